@@ -1,0 +1,16 @@
+/// <summary>
+/// Assembly metadata constants; the two version strings differ only in the last part, and
+/// MajorMinorVersion and SpecificBuildNumber repeat pieces of them.
+/// </summary>
+internal class ProductInfo {
+    public const string AssemblyProduct = "Fentania.Framework";
+    public const string AssemblyCopyright = "Lanlerex 2014";
+    public const string AssemblyTrademark = "Fentania";
+    public const string AssemblyCompany = "Lanlerex";
+    public const string AssemblyFileVersion = "14.1.405.1";
+    public const string AssemblyVersion = "14.1.405.0";
+    public const string MajorMinorVersion = "14.1";
+    public const string SpecificBuildNumber = "405";
+    public ProductInfo() {
+    }
+}

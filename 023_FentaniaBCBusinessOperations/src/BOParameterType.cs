@@ -1,0 +1,6 @@
+namespace Fentania.BC.BusinessOperations {
+	/// <summary>
+	/// Direction of a business operation parameter: input to the operation or output from it.
+	/// </summary>
+	public enum BOParameterType { In, Out }
+}

@@ -1,0 +1,22 @@
+using System.Reflection;
+
+[assembly: AssemblyProduct("Fentania.Framework")]
+[assembly: AssemblyCopyright("Lanlerex 2014")]
+[assembly: AssemblyTrademark("Fentania")]
+[assembly: AssemblyCompany("Lanlerex")]
+[assembly: AssemblyFileVersion("14.1.405.1")]
+[assembly: AssemblyVersion("14.1.405.0")]
+/// <summary>
+/// Constants mirror the assembly attributes above so code can read product and version values
+/// without reflection; keep both sets in step when the version changes.
+/// </summary>
+class ProductInfo {
+    public const string AssemblyProduct = "Fentania.Framework";
+    public const string AssemblyCopyright = "Lanlerex 2014";
+    public const string AssemblyTrademark = "Fentania";
+    public const string AssemblyCompany = "Lanlerex";
+    public const string AssemblyFileVersion = "14.1.405.1";
+    public const string AssemblyVersion = "14.1.405.0";
+    public const string MajorMinorVersion = "14.1";
+    public const string SpecificBuildNumber = "405";
+}

@@ -1,0 +1,19 @@
+using System.Resources;
+using System.Reflection;
+
+/// <summary>
+/// Version constants shared by the assembly attributes; AssemblyVersion keeps the revision at zero
+/// while the file version carries a build revision.
+/// </summary>
+internal class ProductInfo
+{
+    public const string AssemblyProduct = "Fentania.Framework";
+    public const string AssemblyCopyright = "Lanlerex 2014";
+    public const string AssemblyTrademark = "Fentania";
+    public const string AssemblyCompany = "Lanlerex";
+    
+    public const string AssemblyFileVersion = "14.1.405.10000";
+    public const string AssemblyVersion = "14.1.405.0";
+    public const string MajorMinorVersion = "14.1";
+    public const string SpecificBuildNumber = "405";
+}

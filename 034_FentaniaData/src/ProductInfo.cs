@@ -1,0 +1,19 @@
+using System.CodeDom.Compiler;
+using System.Reflection;
+
+using Fentania;
+
+/// <summary>
+/// Version constants live in one class so every assembly attribute can reference them; the file
+/// version and assembly version differ only in the last part.
+/// </summary>
+internal class ProductInfo {
+    public const string AssemblyProduct = "Fentania.Framework";
+    public const string AssemblyCopyright = "Lanlerex 2014";
+    public const string AssemblyTrademark = "Fentania";
+    public const string AssemblyCompany = "Lanlerex";
+    public const string AssemblyFileVersion = "14.1.405.1";
+    public const string AssemblyVersion = "14.1.405.0";
+    public const string MajorMinorVersion = "14.1";
+    public const string SpecificBuildNumber = "405";
+}

@@ -1,0 +1,39 @@
+namespace Fentania.Northwind.Web.App {
+    public partial class DefaultTemplateContent {
+        protected global::DevExpress.Web.ASPxGlobalEvents.ASPxGlobalEvents GE;
+        protected global::DevExpress.ExpressApp.Web.Templates.XafUpdatePanel UPDM;
+        protected global::DevExpress.Web.ASPxDocking.ASPxDockManager ASPxDockManager1;
+        protected global::System.Web.UI.WebControls.HyperLink LogoLink;
+        protected global::DevExpress.ExpressApp.Web.Controls.ThemedImageControl TIC;
+        protected global::DevExpress.ExpressApp.Web.Templates.XafUpdatePanel UPSAC;
+        protected global::Fentania.Web.Templates.ActionContainers.FentaniaActionContainerHolder SAC;
+        protected global::DevExpress.ExpressApp.Web.Templates.XafUpdatePanel UPNTAC;
+        protected global::Fentania.Arms.Web.TabArmsActionContainer NTAC;
+        protected global::Fentania.Web.Templates.ActionContainers.FentaniaActionContainerHolder VN;
+        protected global::DevExpress.ExpressApp.Web.Templates.XafUpdatePanel UPLP;
+        protected global::Fentania.Web.Templates.ActionContainers.FentaniaActionContainerHolder VTC;
+        protected global::Fentania.Web.Templates.ActionContainers.FentaniaActionContainerHolder DAC;
+        protected global::DevExpress.Web.ASPxDocking.ASPxDockZone ASPxDockZone1;
+        protected global::DevExpress.ExpressApp.Web.Templates.XafUpdatePanel UPTB;
+        protected global::Fentania.Web.Templates.ActionContainers.FentaniaActionContainerHolder TB;
+        protected global::DevExpress.ExpressApp.Web.Templates.XafUpdatePanel UPVH;
+        protected global::DevExpress.ExpressApp.Web.Controls.ViewImageControl VIC;
+        protected global::DevExpress.ExpressApp.Web.Controls.ViewCaptionControl VCC;
+        protected global::DevExpress.ExpressApp.Web.Templates.ActionContainers.NavigationHistoryActionContainer VHC;
+        protected global::Fentania.Web.Templates.ActionContainers.FentaniaActionContainerHolder RNC;
+        protected global::DevExpress.ExpressApp.Web.Templates.XafUpdatePanel UPEMA;
+        protected global::Fentania.Web.Templates.ActionContainers.FentaniaActionContainerHolder EMA;
+        protected global::DevExpress.ExpressApp.Web.Templates.XafUpdatePanel UPEI;
+        protected global::DevExpress.ExpressApp.Web.Templates.Controls.ErrorInfoControl ErrorInfo;
+        protected global::DevExpress.ExpressApp.Web.Templates.XafUpdatePanel UPVSC;
+        protected global::DevExpress.ExpressApp.Web.Controls.ViewSiteControl VSC;
+        protected global::Fentania.Web.Templates.ActionContainers.FentaniaActionContainerHolder EditModeActions2;
+        protected global::DevExpress.ExpressApp.Web.Templates.XafUpdatePanel UPDZ;
+        protected global::DevExpress.Web.ASPxDocking.ASPxDockZone ASPxDockZone2;
+        protected global::DevExpress.ExpressApp.Web.Templates.XafUpdatePanel UPQC;
+        protected global::DevExpress.ExpressApp.Web.Templates.ActionContainers.QuickAccessNavigationActionContainer QC;
+        protected global::DevExpress.ExpressApp.Web.Templates.XafUpdatePanel UPIMP;
+        protected global::System.Web.UI.WebControls.Literal InfoMessagesPanel;
+        protected global::DevExpress.ExpressApp.Web.Controls.AboutInfoControl AIC;
+    }
+}

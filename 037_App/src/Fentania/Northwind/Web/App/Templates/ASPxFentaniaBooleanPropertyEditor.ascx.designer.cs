@@ -1,0 +1,5 @@
+namespace Fentania.Northwind.Web.App.Templates {
+    public partial class ASPxFentaniaBooleanPropertyEditor {
+        protected global::System.Web.UI.WebControls.PlaceHolder DefaultControl;
+    }
+}

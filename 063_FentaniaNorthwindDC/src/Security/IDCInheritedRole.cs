@@ -1,0 +1,6 @@
+using DevExpress.ExpressApp.DC;
+
+
+namespace Fentania.Northwind.DC.Security
+{
+}

@@ -1,0 +1,50 @@
+using System;
+using System.ComponentModel;
+using System.Web.UI;
+using DevExpress.ExpressApp;
+using DevExpress.ExpressApp.Editors;
+using DevExpress.ExpressApp.Model;
+using DevExpress.ExpressApp.Web.Editors.ASPx;
+using DevExpress.ExpressApp.Web.Templates;
+using DevExpress.Xpo;
+using Fentania.Editors.Model;
+using Fentania.Editors.NumericEditors;
+using Fentania.Editors.Web;
+using ASPx = DevExpress.Web.ASPxEditors;
+
+namespace Fentania.Editors.Web
+{
+    public class ASPxFentaniaBytePropertyEditor : ASPxBytePropertyEditor, ISupportTemplate
+    {
+        private readonly IModelMemberSpinEdit _model;
+        
+        public TemplateResolverHelper Helper { get; set; }
+
+        /// <summary>
+        /// The helper may return a template with the stock control inside it rather than the spin
+        /// editor alone.
+        /// </summary>
+        protected override object CreateControlCore() {
+            return Helper.CreatePropertyEditorTemplate();
+        }
+
+        public string CurrentTemplatePath
+        {
+            get
+            {
+                return Helper.CurrentTemplatePath;
+            }
+        }
+
+        protected override void OnControlCreated()
+        {
+            base.OnControlCreated();
+
+            // No spin setup happens when there is no editor control or no spin model settings.
+            if (Editor == null || _model == null)
+                return;
+
+            ASPxSpinHelper.ControlSetup(Editor, _model, NumericEditorsEnum.Byte);
+        }
+    }
+}

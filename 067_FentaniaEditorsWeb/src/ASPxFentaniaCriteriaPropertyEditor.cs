@@ -1,0 +1,28 @@
+namespace Fentania.Editors.Web {
+	using System.Diagnostics.CodeAnalysis;
+	using System.Web.UI;
+
+	using DevExpress.ExpressApp;
+	using DevExpress.ExpressApp.Editors;
+	using DevExpress.ExpressApp.Model;
+	using DevExpress.ExpressApp.Web.Editors.ASPx;
+
+	/// <summary>
+	/// Criteria editor rendered through the template helper; Helper has to be assigned before
+	/// control creation.
+	/// </summary>
+	public class ASPxFentaniaCriteriaPropertyEditor : ASPxCriteriaPropertyEditor, ISupportTemplate {
+		#region ISupportTemplate Members
+
+		public TemplateResolverHelper Helper { get; set; }
+
+		protected override object CreateControlCore() {
+			return Helper.CreatePropertyEditorTemplate();
+		}
+
+		public string CurrentTemplatePath {
+			get { return Helper.CurrentTemplatePath; }
+		}
+		#endregion
+	}
+}

@@ -1,0 +1,45 @@
+using System;
+using System.ComponentModel;
+using DevExpress.ExpressApp.Editors;
+using DevExpress.ExpressApp.Web.Editors.ASPx;
+using DevExpress.Xpo;
+using Fentania.Editors.Model;
+using Fentania.Editors.NumericEditors;
+using Fentania.Editors.Web.Model;
+
+
+namespace Fentania.Editors.Web
+{
+    public class ASPxFentaniaDoublePropertyEditor : ASPxDoublePropertyEditor, ISupportTemplate
+    {
+        private readonly IModelMemberSpinEdit _model;
+
+        public TemplateResolverHelper Helper { get; set; }
+
+        /// <summary>
+        /// May return a template that hosts the stock double control.
+        /// </summary>
+        protected override object CreateControlCore() {
+            return Helper.CreatePropertyEditorTemplate();
+        }
+
+        public string CurrentTemplatePath
+        {
+            get
+            {
+                return Helper.CurrentTemplatePath;
+            }
+        }
+
+        protected override void OnControlCreated()
+        {
+            base.OnControlCreated();
+
+            // Spin setup is skipped without the editor control or the spin model settings.
+            if (Editor == null || _model == null)
+                return;
+
+            ASPxSpinHelper.ControlSetup(Editor, _model, NumericEditorsEnum.Double);
+        }
+    }
+}

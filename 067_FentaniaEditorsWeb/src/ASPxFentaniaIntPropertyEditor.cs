@@ -1,0 +1,43 @@
+using System;
+using System.ComponentModel;
+using DevExpress.ExpressApp.Editors;
+using DevExpress.ExpressApp.Web.Editors.ASPx;
+using DevExpress.Xpo;
+using Fentania.Editors.Model;
+using Fentania.Editors.NumericEditors;
+
+namespace Fentania.Editors.Web
+{
+    public class ASPxFentaniaIntPropertyEditor : ASPxIntPropertyEditor, ISupportTemplate
+    {
+        private readonly IModelMemberSpinEdit _model;
+
+        public TemplateResolverHelper Helper { get; set; }
+
+        /// <summary>
+        /// May return a template that hosts the stock integer control.
+        /// </summary>
+        protected override object CreateControlCore() {
+            return Helper.CreatePropertyEditorTemplate();
+        }
+
+        public string CurrentTemplatePath
+        {
+            get
+            {
+                return Helper.CurrentTemplatePath;
+            }
+        }
+
+        protected override void OnControlCreated()
+        {
+            base.OnControlCreated();
+
+            // Spin setup needs both the editor control and the spin model settings.
+            if (Editor == null || _model == null)
+                return;
+
+            ASPxSpinHelper.ControlSetup(Editor, _model, NumericEditorsEnum.Int32);
+        }
+    }
+}

@@ -1,0 +1,73 @@
+using Fentania.BC.DC;
+using Fentania.DC;
+using DevExpress.ExpressApp;
+using DevExpress.ExpressApp.DC;
+
+namespace Fentania.BC.CD
+{
+    [DomainLogic(typeof(AddressInfo))]
+    public class AddressInfoLogic : DomainLogicBase<AddressInfo>
+    {
+        public AddressInfoLogic(AddressInfo instance) : base(instance) { }
+
+        /// <summary>
+        /// The format comes from the Country; with no country it is the empty string.
+        /// </summary>
+        public string AsStringFormat
+        {
+            get
+            {
+                if (Instance.Country != null) { return Instance.Country.AddressFormat; }
+
+                return string.Empty;
+            }
+        }
+
+        public void AfterChange_Country()
+        {
+            ((AsStringSupport)Instance).UpdateAsStringValue();
+        }
+
+        /// <summary>
+        /// Choosing a region forces Country to that region's country. Clearing the region leaves
+        /// Country as it was.
+        /// </summary>
+        public void AfterChange_Region()
+        {
+            if (Instance.Region != null)
+            {
+                Instance.Country = Instance.Region.Country;
+            }
+            ((AsStringSupport)Instance).UpdateAsStringValue();
+        }
+
+        /// <summary>
+        /// A city overwrites both Region and Country with its own values. Clearing the city leaves
+        /// both as they were. Every change rebuilds AsString.
+        /// </summary>
+        public void AfterChange_City()
+        {
+            if (Instance.City != null)
+            {
+                Instance.Region = Instance.City.Region;
+                Instance.Country = Instance.City.Country;
+            }
+            ((AsStringSupport)Instance).UpdateAsStringValue();
+        }
+
+        public void AfterChange_Address1()
+        {
+            ((AsStringSupport)Instance).UpdateAsStringValue();
+        }
+
+        public void AfterChange_Address2()
+        {
+            ((AsStringSupport)Instance).UpdateAsStringValue();
+        }
+
+        public void AfterChange_PostZip()
+        {
+            ((AsStringSupport)Instance).UpdateAsStringValue();
+        }
+    }
+}

@@ -1,0 +1,19 @@
+using DevExpress.ExpressApp.DC;
+using DevExpress.Xpo;
+using System.Collections.Generic;
+
+namespace Fentania.BC.CD
+{
+    [DomainComponent]
+    [DeferredDeletion(false)]
+    public interface ContactsSupport
+    {
+        /// <summary>
+        /// Aggregated: contacts belong to their owner, are edited inside it and are deleted with
+        /// it.
+        /// </summary>
+        [Aggregated]
+        [BackReferenceProperty("ContactsOwner")]
+        IList<ContactInfo> Contacts { get; }
+    }
+}

@@ -1,0 +1,20 @@
+using DevExpress.ExpressApp.DC;
+using DevExpress.ExpressApp.Editors;
+using DevExpress.ExpressApp.Model;
+using DevExpress.ExpressApp.Xpo;
+using DevExpress.Persistent.Base;
+using DevExpress.Xpo;
+using Fentania.Base;
+using DevExpress.Data.Linq;
+using DevExpress.Data.Linq.Helpers;
+namespace Fentania.BC.DC
+{
+	[DomainComponent]
+    [NonPersistentDc]
+    [DeferredDeletion(false)]
+    public interface CurrentHierarchyProvider : ICurrentHierarchyProvider
+    {
+		string CurrentHierarchyName { get; set; }
+
+    }
+}

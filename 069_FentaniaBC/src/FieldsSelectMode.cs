@@ -1,0 +1,9 @@
+namespace Fentania.BC
+{
+    public enum FieldsSelectMode
+    {
+        Intersect = 0,
+
+        Union = 1
+    }
+}

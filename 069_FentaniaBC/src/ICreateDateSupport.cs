@@ -1,0 +1,9 @@
+using System;
+
+namespace Fentania.BC
+{
+    public interface ICreateDateSupport
+    {
+        DateTime CreationDate { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace Fentania.BC
+{
+    public interface IDocument : INumberSupport, ITagsSupport
+    {
+        DateTime DocDate { get; set; }
+    }
+}

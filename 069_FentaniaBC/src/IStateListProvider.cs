@@ -1,0 +1,7 @@
+using System.Collections.Generic;
+
+namespace Fentania.BC {
+    public interface IStateListProvider {
+        IList<IState> States { get; }
+    }
+}

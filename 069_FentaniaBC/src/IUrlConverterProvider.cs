@@ -1,0 +1,6 @@
+namespace Fentania.BC
+{
+    public interface IUrlConverterProvider {
+        string GetAbsoluteUrl(string url);
+    }
+}

@@ -1,0 +1,27 @@
+using System;
+using DevExpress.ExpressApp;
+
+namespace Fentania.FeatureCenter {
+	/// <summary>
+	/// Points the detail view's shortcut at the type's list view, so a stored link reopens the list
+	/// rather than one object.
+	/// </summary>
+	public class AutoCreatableObjectController : ViewController<DetailView> {
+		void view_CustomizeViewShortcut(object sender, CustomizeViewShortcutArgs e) {
+			e.ViewShortcut.ViewId = Application.GetListViewId(View.ObjectTypeInfo.Type);
+			e.ViewShortcut.ObjectKey = String.Empty;
+			e.ViewShortcut.Remove("mode");
+		}
+		protected override void OnActivated() {
+			base.OnActivated();
+			View.CustomizeViewShortcut += new EventHandler<CustomizeViewShortcutArgs>(view_CustomizeViewShortcut);
+		}
+		protected override void OnDeactivated() {
+			if (View != null) {
+				// Removes the same handler; View may already be null at this point.
+				View.CustomizeViewShortcut -= new EventHandler<CustomizeViewShortcutArgs>(view_CustomizeViewShortcut);
+			}
+			base.OnDeactivated();
+		}
+	}
+}

@@ -1,0 +1,38 @@
+using System;
+using System.Windows.Controls;
+using Lanvafen.AgOlap.Controls;
+using Lanvafen.AgOlap.Controls.General;
+using Lanvafen.Olap.Core.Metadata;
+using Lanvafen.Olap.Core;
+using System.Windows.Browser;
+
+namespace OlapControls {
+
+	public partial class Cube : UserControl {
+		public Cube() {
+			this.InitializeComponent();
+		}
+		public string ControlId {
+			get;
+			set;
+		}
+
+		/// <summary>
+		/// Confirming without a selected cube does nothing.
+		/// </summary>
+		private void CubeChoiceControl1_ApplySelection( object sender, EventArgs e ) {
+			if ( this.CubeChoiceControl1.SelectedInfo != null ) {
+				ListEditorHelper.ItemClick( this.ControlId );
+			}
+		}
+
+		/// <summary>
+		/// Passes each change and its readiness to the page's selection handler.
+		/// </summary>
+		private void CubeChoiceControl1_SelectedItemChanged( object sender, ItemEventArgs e ) {
+			CubeChoiceCtrl control = sender as CubeChoiceCtrl;
+			if ( control == null ) return;
+			ListEditorHelper.OlapItemSelected( this.ControlId, e.Info, control.IsReadyToSelection );
+		}
+	}
+}

@@ -1,0 +1,17 @@
+using System;
+
+/// <summary>
+/// Version and product constants for the assembly attributes; the file version differs from the
+/// assembly version only in the last part.
+/// </summary>
+class ProductInfo
+{
+    public const String AssemblyProduct = "Fentania.Framework";
+    public const String AssemblyCopyright = "Lanlerex 2014";
+    public const String AssemblyTrademark = "Fentania";
+    public const String AssemblyCompany = "Lanlerex";
+    public const String AssemblyFileVersion = "14.1.405.1";
+    public const String AssemblyVersion = "14.1.405.0";
+    public const String MajorMinorVersion = "14.1";
+    public const String SpecificBuildNumber = "405";
+}

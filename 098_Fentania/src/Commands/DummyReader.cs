@@ -1,0 +1,11 @@
+namespace Fentania.Commands
+{
+    using System.IO;
+
+    /// <summary>
+    /// Text reader without content
+    /// </summary>
+    public class DummyReader : TextReader
+    {
+    }
+}

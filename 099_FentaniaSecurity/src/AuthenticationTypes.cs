@@ -1,0 +1,15 @@
+using DevExpress.Xpo;
+
+namespace Fentania.Security {
+  public enum AuthenticationTypes {
+    /// <summary>
+    /// Stored values follow declaration order: Standard is 0 and ActiveDirectory is 1.
+    /// </summary>
+    Standard,
+    /// <summary>
+    /// Shown to users as "Windows".
+    /// </summary>
+    [DisplayName("Windows")]
+    ActiveDirectory
+  }
+}

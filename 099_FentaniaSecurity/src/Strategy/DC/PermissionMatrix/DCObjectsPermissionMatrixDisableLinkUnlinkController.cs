@@ -1,0 +1,12 @@
+using DevExpress.ExpressApp.Security.Strategy.PermissionMatrix;
+
+namespace Fentania.Security.Strategy.DC.PermissionMatrix
+{
+    /// <summary>
+    /// Binds the base link/unlink blocking controller to DC object permission objects; it adds no
+    /// behavior of its own.
+    /// </summary>
+    public class DCObjectsPermissionMatrixDisableLinkUnlinkController : PermissionMatrixDisableLinkUnlinkController<IDCSecuritySystemObjectPermissionsObject>
+    {
+    }
+}

@@ -1,0 +1,35 @@
+using DevExpress.ExpressApp;
+using Fentania.Security;
+namespace Fentania.Security.Web {
+    partial class FentaniaSecurityWebModule {
+        /// <summary> 
+        /// Required designer variable.
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary> 
+        /// Clean up any resources being used.
+        /// </summary>
+        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
+        protected override void Dispose(bool disposing) {
+            if(disposing && (components != null)) {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Component Designer generated code 
+        /// <summary> 
+        /// Required method for Designer support.
+        /// Do not modify the contents of this method with the code editor.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            // 
+            // FentaniaSecurityWebModule
+            // 
+            this.RequiredModuleTypes.Add(typeof(FentaniaSecurityModule));
+        }
+        #endregion
+    }
+}
