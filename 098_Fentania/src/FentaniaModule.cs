@@ -2,12 +2,12 @@ using System;
 using System.Resources;
 using DevExpress.ExpressApp;
 using DevExpress.ExpressApp.Utils;
+using DevExpress.Utils;
 using DevExpress.ExpressApp.DC;
 using System.ComponentModel;
 using System.Drawing;
 using DevExpress.Persistent.Base;
 using System.Reflection;
-using Fentania.Core.Values;
 using System.Collections.Generic;
 using DevExpress.ExpressApp.Model;
 
@@ -24,6 +24,8 @@ namespace Fentania {
 																typeof(DevExpress.ExpressApp.Security.ChangePasswordOnLogonParameters),
 																typeof(DevExpress.ExpressApp.Security.ChangePasswordParameters)};
 		private static IValueManager<XafApplication> _valueManager;
+		public static readonly Dictionary<string, string> ObjectSetGlobalContexts = new Dictionary<string, string>();
+		public static readonly Dictionary<Type, Fentania.Data.IObjectSetFunctionFormatProvider> ObjectSetFunctionFormatProviders = new Dictionary<Type, Fentania.Data.IObjectSetFunctionFormatProvider>();
 		public static Func<XafApplication, WizardDialogController> CreateWizardDialogController = delegate(XafApplication application) { return application.CreateController<WizardDialogController>(); };
 		private MethodInfo _createViewParametersMethodInfo;
 		private IContainer components;

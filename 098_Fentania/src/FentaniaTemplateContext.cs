@@ -14,6 +14,7 @@ namespace Fentania {
         public static FentaniaTemplateContext Wizard { get; private set; }
         public static FentaniaTemplateContext Wizard2 { get; private set; }
         public static FentaniaTemplateContext Wizard3 { get; private set; }
+        public static FentaniaTemplateContext Wizard4 { get; private set; }
         public static FentaniaTemplateContext LookupPopupFrame { get; private set; }
         static FentaniaTemplateContext() {
             PopupContainer = new FentaniaTemplateContext() {
@@ -27,6 +28,9 @@ namespace Fentania {
             };
             Wizard3 = new FentaniaTemplateContext() {
                 Name = "Wizard3"
+            };
+            Wizard4 = new FentaniaTemplateContext() {
+                Name = "Wizard4"
             };
             LookupPopupFrame = new FentaniaTemplateContext() {
                 Name = "LookupPopupFrameContext"

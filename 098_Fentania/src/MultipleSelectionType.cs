@@ -7,6 +7,7 @@ namespace Fentania
     {
         None,
         Multiple,
-        Criteria
+        Criteria,
+        All
     }
 }

@@ -2,6 +2,7 @@ using System;
 namespace Fentania {
 	using System.Linq;
 	using DevExpress.Data.Filtering;
+	using DevExpress.ExpressApp;
     using System.Reflection;
 
     [Serializable]

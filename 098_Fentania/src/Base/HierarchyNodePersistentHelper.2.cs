@@ -214,6 +214,15 @@ namespace Fentania.Base {
             return ApplyCriteriaToNonPersistentIList(obj.GetHierarchyChildren(hierarchyName), criteria);
         }
 
+        /// <summary>
+        /// Fills the full name and full path of a new node in each of its type's hierarchies.
+        /// </summary>
+        public static void AfterConstruction(IHierarchyNode obj, ITypeInfo typeInfo) {
+            foreach (var hierarchyName in typeInfo.Type.GetHierarchies()) {
+                UpdateFullNameAndFullPath(obj, hierarchyName);
+            }
+        }
+
         public static void DeletingObject(IHierarchyNode obj) {
             var objectSpace = XPObjectSpace.FindObjectSpaceByObject(obj);
             // Returns early if obj is already marked deleted so its children are not handled

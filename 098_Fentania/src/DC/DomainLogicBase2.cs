@@ -63,6 +63,18 @@ namespace Fentania.DC
         {
         }
 
+        /// <summary>
+        /// True while the instance's session is loading objects from the store.
+        /// </summary>
+        protected bool IsLoading
+        {
+            get
+            {
+                var sessionProvider = Instance as DevExpress.Xpo.ISessionProvider;
+                return sessionProvider != null && sessionProvider.Session.IsObjectsLoading;
+            }
+        }
+
         public virtual void OnLoaded()
         {
             // SafeOn wraps the overridable _On* hook; subclasses should override the underscore

@@ -115,7 +115,7 @@ namespace Fentania.DC
 			// UpdateFullNameOrAndFullName will throw for it.
 			if(namePropertyMembers.Count == 0) return;
 
-			var hierarchies = TypeExtensions.GetHierarchies(TypeInfo.Type);
+			var hierarchies = Fentania.Base.TypeExtensions.GetHierarchies(TypeInfo.Type);
 
 			// Hierarchies with no name member of their own fall back to the member whose attribute
 			// gives no hierarchy name. If no such member exists, FirstOrDefault yields a default

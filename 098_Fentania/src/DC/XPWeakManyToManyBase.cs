@@ -37,12 +37,12 @@ namespace Fentania.DC
 		{
 			// The stored target type is mapped to a class through the session's type records; an
 			// unknown type fails here.
-			get { return FentaniaTypesManagerHelper.GetXPObjectType(Left.TargetType, Session).TypeClassInfo.ClassType; }
+			get { return FentaniaTypesManagerHelper.GetXPObjectType(Left.TargetType.SafeGetId(), Session).TypeClassInfo.ClassType; }
 		}
 
 		public override Type RightObjectType
 		{
-			get { return FentaniaTypesManagerHelper.GetXPObjectType(Right.TargetType, Session).TypeClassInfo.ClassType; }
+			get { return FentaniaTypesManagerHelper.GetXPObjectType(Right.TargetType.SafeGetId(), Session).TypeClassInfo.ClassType; }
 		}
 
 		[Persistent]

@@ -10,7 +10,7 @@ namespace Fentania.Model {
         /// than null; placeholders in the template are resolved against this view node.
         /// </summary>
         public static string Get_HelpPage(IModelViewFentania modelShowHelp) {
-            string helpPage = modelShowHelp.Application.Views.DefaultHelpPage() ?? string.Empty;
+            string helpPage = ((IModelNode)modelShowHelp).Application.Views.DefaultHelpPage() ?? string.Empty;
             return String.Format(new ModelNodeFormatter(), helpPage, modelShowHelp);
         }
 	}

@@ -206,6 +206,7 @@ namespace Fentania.Model {
 namespace Fentania.Model.NodeGenerators {
     public enum ListViewType {
         ListView,
-        LookupListView
+        LookupListView,
+        DefaultListView
     }
 }

@@ -1,12 +1,8 @@
 using DevExpress.Persistent.ValueConverters;
-using DevExpress.ExpressApp.Logic;
 using DevExpress.ExpressApp.Actions;
 using DevExpress.ExpressApp;
 using DevExpress.ExpressApp.DC;
 using DevExpress.ExpressApp.SystemModule;
-using Fentania.Editors;
-using Fentania.MultiDimensional.Controllers;
-using Fentania.MultiDimensional.LogicalClientProvider;
 using DevExpress.ExpressApp.Editors;
 using Fentania.Model;
 
@@ -25,15 +21,6 @@ namespace Fentania.Model {
             return ((IModelActionContainerFentania)modelActionContainer).Category;
         }
     }
-    public static class IModelApplicationExtensions {
-        /// <summary>
-        /// Entry point to the Fentania settings node of the application model.
-        /// </summary>
-        public static IModelFentania Fentania(this DevExpress.ExpressApp.Model.IModelApplication application) {
-            return ((IModelApplicationFentania)application).Fentania;
-        }
-    }
-
     public static class IModelControllerExtensions {
         /// <summary>
         /// Same cast rule as above, applied to controller nodes for the lookup list view and class.

@@ -4,7 +4,7 @@ using DevExpress.ExpressApp;
 using DevExpress.ExpressApp.Model.Core;
 using DevExpress.Persistent.Base.ModelAdapter;
 using DevExpress.ExpressApp.Model.NodeGenerators;
-using DevExpress.ExpressApp.MultipleLookups;
+using DevExpress.Persistent.Base;
 
 namespace Fentania.Model {
     /// <summary>

@@ -58,5 +58,11 @@ namespace Fentania.Properties {
                 return ResourceManager.GetString("FentaniaViewLayoutStrategyInformationText", resourceCulture);
             }
         }
+        
+        internal static string Optional {
+            get {
+                return ResourceManager.GetString("Optional", resourceCulture);
+            }
+        }
     }
 }

@@ -4,7 +4,7 @@ namespace Fentania.RuntimeLicensing {
     using System.Diagnostics;
     using DevExpress.ExpressApp;
     using DevExpress.ExpressApp.Utils;
-    using DevExpress.Persistent.Base.Tracing;
+    using static DevExpress.Persistent.Base.Tracing;
     using Fentania.Licensing.Exceptions;
     using Fentania.Licensing.PI;
 

@@ -2,18 +2,6 @@ using DevExpress.ExpressApp.Security;
 using System.Configuration;
 namespace Fentania.Utils {
     /// <summary>
-    /// Plain name/value pair of a property to set on an object.
-    /// </summary>
-    public class ClassProperty : IClassProperty {
-        public ClassProperty() { }
-        public ClassProperty(string name, string value) {
-            Name = name;
-            Value = value;
-        }
-        public string Name { get; set; }
-        public string Value { get; set; }
-    }
-    /// <summary>
     /// Security section of the configuration file, read under the name "securityConfiguration".
     /// Only securityAssemblies is required.
     /// </summary>

@@ -1,0 +1,9 @@
+using System;
+
+namespace Fentania.Licensing.Exceptions {
+    [Serializable]
+    public class LicenseUnrecoverableException : LicenseException {
+        public LicenseUnrecoverableException(string message) : base(message) {
+        }
+    }
+}

@@ -1,0 +1,177 @@
+// Stand-in for the DevExpress framework, which is not available here.
+using System;
+using System.ComponentModel;
+using DevExpress.ExpressApp.Model;
+using DevExpress.ExpressApp.Templates;
+using DevExpress.ExpressApp.Utils;
+
+namespace DevExpress.ExpressApp.Actions {
+    [ToolboxItem(false)]
+    public abstract class ActionBase : Component {
+        private string caption;
+        private string category;
+        private string imageName;
+        private string toolTip;
+        private bool changedWhileLocked;
+        private ActionChangedType lastChange;
+        private ISelectionContext selectionContext;
+
+        protected ActionBase() {
+            Active = new BoolList();
+            Enabled = new BoolList();
+            Active.ResultValueChanged += delegate { OnChanged(ActionChangedType.ActiveState); };
+            Enabled.ResultValueChanged += delegate { OnChanged(ActionChangedType.EnabledState); };
+            Category = PredefinedCategory.Unspecified.ToString();
+        }
+        protected ActionBase(IContainer container) : this() {
+            if (container != null) container.Add(this);
+        }
+        protected ActionBase(Controller owner, string id, string category) : this() {
+            Id = id;
+            Category = category;
+            if (owner != null) owner.RegisterAction(this);
+        }
+        protected ActionBase(Controller owner, string id, PredefinedCategory category) : this(owner, id, category.ToString()) {
+        }
+        public event EventHandler<ActionChangedEventArgs> Changed;
+        public event CancelEventHandler Executing;
+        public event EventHandler<ActionBaseEventArgs> Executed;
+
+        public string Id { get; set; }
+        public string Caption {
+            get { return caption ?? Id; }
+            set {
+                caption = value;
+                OnChanged(ActionChangedType.Caption);
+            }
+        }
+        public string Category {
+            get { return category; }
+            set {
+                category = value;
+                OnChanged(ActionChangedType.Category);
+            }
+        }
+        public string ImageName {
+            get { return imageName; }
+            set {
+                imageName = value;
+                OnChanged(ActionChangedType.ImageName);
+            }
+        }
+        public string ToolTip {
+            get { return toolTip; }
+            set {
+                toolTip = value;
+                OnChanged(ActionChangedType.ToolTip);
+            }
+        }
+        public string ConfirmationMessage { get; set; }
+        public string Shortcut { get; set; }
+        public object Tag { get; set; }
+        public string TargetObjectsCriteria { get; set; }
+        public TargetObjectsCriteriaMode TargetObjectsCriteriaMode { get; set; }
+        public string TargetViewId { get; set; }
+        public ViewType TargetViewType { get; set; }
+        public Nesting TargetViewNesting { get; set; }
+        public Type TargetObjectType { get; set; }
+        public Type TypeOfView { get; set; }
+        public SelectionDependencyType SelectionDependencyType { get; set; }
+        public ActionItemPaintStyle PaintStyle { get; set; }
+        public BoolList Active { get; private set; }
+        public BoolList Enabled { get; private set; }
+        public Controller Controller { get; private set; }
+        public bool IsDisposed { get; private set; }
+        public XafApplication Application {
+            get { return Controller != null ? Controller.Application : null; }
+        }
+        public Frame Frame {
+            get { return Controller != null ? Controller.Frame : null; }
+        }
+        public IModelAction Model {
+            get { return Id != null && Application != null && Application.Model != null ? Application.Model.ActionDesign.Actions[Id] : null; }
+        }
+        public ISelectionContext SelectionContext {
+            get {
+                if (selectionContext != null) return selectionContext;
+                ViewController viewController = Controller as ViewController;
+                if (viewController != null) return viewController.View;
+                return Frame != null ? Frame.View : null;
+            }
+            set { selectionContext = value; }
+        }
+        protected int LockCount { get; private set; }
+        public void BeginUpdate() {
+            LockCount++;
+        }
+        public void EndUpdate() {
+            if (LockCount == 0) return;
+            if (--LockCount == 0) ReleaseLockedEvents();
+        }
+        protected virtual void ReleaseLockedEvents() {
+            if (!changedWhileLocked) return;
+            changedWhileLocked = false;
+            RaiseChanged(lastChange);
+        }
+        protected void OnChanged(ActionChangedType changedType) {
+            if (LockCount > 0) {
+                changedWhileLocked = true;
+                lastChange = changedType;
+                return;
+            }
+            RaiseChanged(changedType);
+        }
+        private void RaiseChanged(ActionChangedType changedType) {
+            if (Changed != null) Changed(this, new ActionChangedEventArgs(changedType));
+        }
+        internal void SetController(Controller controller) {
+            Controller = controller;
+            Active[Controller.ControllerActiveKey] = controller.IsActivated;
+        }
+        internal void SetControllerActive(bool active) {
+            Active[Controller.ControllerActiveKey] = active;
+            if (active) OnActivated();
+            else OnDeactivated();
+        }
+        protected virtual void OnActivated() {
+        }
+        protected virtual void OnDeactivated() {
+        }
+        // Marks in Active whether the view is one the action targets.
+        internal void SetView(View view) {
+            Active.BeginUpdate();
+            Active["TargetViewType"] = FitsViewType(view, TargetViewType);
+            Active["TargetViewNesting"] = FitsNesting(view, TargetViewNesting);
+            Active["TargetViewId"] = string.IsNullOrEmpty(TargetViewId) || TargetViewId == "Any" || TargetViewId == view.Id;
+            Active["TargetObjectType"] = FitsObjectType(view, TargetObjectType);
+            Active["TypeOfView"] = TypeOfView == null || TypeOfView.IsInstanceOfType(view);
+            Active.EndUpdate();
+        }
+        internal static bool FitsViewType(View view, ViewType viewType) {
+            return viewType == ViewType.Any || (viewType == ViewType.ListView && view is ListView)
+                || (viewType == ViewType.DetailView && view is DetailView) || (viewType == ViewType.DashboardView && view is DashboardView);
+        }
+        internal static bool FitsNesting(View view, Nesting nesting) {
+            return nesting == Nesting.Any || (nesting == Nesting.Root) == view.IsRoot;
+        }
+        internal static bool FitsObjectType(View view, Type objectType) {
+            return objectType == null || (view.ObjectTypeInfo != null && view.ObjectTypeInfo.Type != null && objectType.IsAssignableFrom(view.ObjectTypeInfo.Type));
+        }
+        // Runs the action's handler between Executing and Executed, then shows the view the handler
+        // put into ShowViewParameters.
+        protected void ExecuteCore(Action<ActionBaseEventArgs> raiseExecute, ActionBaseEventArgs args) {
+            CancelEventArgs cancelArgs = new CancelEventArgs();
+            if (Executing != null) Executing(this, cancelArgs);
+            if (cancelArgs.Cancel) return;
+            raiseExecute(args);
+            if (Executed != null) Executed(this, args);
+            if (args.ShowViewParameters.CreatedView != null && Application != null) {
+                Application.ShowViewStrategy.ShowView(args.ShowViewParameters, new ShowViewSource(Frame, this));
+            }
+        }
+        protected override void Dispose(bool disposing) {
+            IsDisposed = true;
+            base.Dispose(disposing);
+        }
+    }
+}

@@ -1,0 +1,60 @@
+// Stand-in for the DevExpress framework, which is not available here.
+using System;
+using DevExpress.ExpressApp.Utils;
+
+namespace DevExpress.ExpressApp.Actions {
+    public class ChoiceActionItem {
+        private string caption;
+        private string imageName;
+
+        public ChoiceActionItem() : this(null, null, null) {
+        }
+        public ChoiceActionItem(string caption, object data) : this(caption, caption, data) {
+        }
+        public ChoiceActionItem(string id, string caption, object data) {
+            Id = id;
+            this.caption = caption;
+            Data = data;
+            Items = new ChoiceActionItemCollection(this);
+            Active = new BoolList();
+            Enabled = new BoolList();
+            Active.ResultValueChanged += delegate { ItemChanged(this, ChoiceActionItemChangesType.Active); };
+            Enabled.ResultValueChanged += delegate { ItemChanged(this, ChoiceActionItemChangesType.Enabled); };
+        }
+        internal event EventHandler<ItemsChangedEventArgs> Changed;
+
+        public string Id { get; set; }
+        public string Caption {
+            get { return caption; }
+            set {
+                caption = value;
+                ItemChanged(this, ChoiceActionItemChangesType.Caption);
+            }
+        }
+        public string ImageName {
+            get { return imageName; }
+            set {
+                imageName = value;
+                ItemChanged(this, ChoiceActionItemChangesType.ImageName);
+            }
+        }
+        public string ToolTip { get; set; }
+        public object Data { get; set; }
+        public bool BeginGroup { get; set; }
+        public BoolList Active { get; private set; }
+        public BoolList Enabled { get; private set; }
+        public ChoiceActionItemCollection Items { get; private set; }
+        public ChoiceActionItem ParentItem { get; internal set; }
+
+        // Passes the change to the collection that holds the item, and from there to the action.
+        protected void ItemChanged(ChoiceActionItem item, ChoiceActionItemChangesType changesType) {
+            if (Changed != null) Changed(this, new ItemsChangedEventArgs(item, changesType));
+        }
+        internal void OnChildChanged(ItemsChangedEventArgs e) {
+            if (Changed != null) Changed(this, e);
+        }
+        public override string ToString() {
+            return Caption;
+        }
+    }
+}

@@ -1,0 +1,66 @@
+// Stand-in for the DevExpress framework, which is not available here.
+using System;
+using System.ComponentModel;
+using DevExpress.ExpressApp.SystemModule;
+
+namespace DevExpress.ExpressApp.Actions {
+    [ToolboxItem(true)]
+    public class PopupWindowShowAction : ActionBase {
+        public PopupWindowShowAction() {
+            IsSizeable = true;
+        }
+        public PopupWindowShowAction(IContainer container) : base(container) {
+            IsSizeable = true;
+        }
+        public PopupWindowShowAction(Controller owner, string id, string category) : base(owner, id, category) {
+            IsSizeable = true;
+        }
+        public PopupWindowShowAction(Controller owner, string id, PredefinedCategory category) : base(owner, id, category) {
+            IsSizeable = true;
+        }
+        public event CustomizePopupWindowParamsEventHandler CustomizePopupWindowParams;
+        public event EventHandler<CustomizeTemplateEventArgs> CustomizeTemplate;
+        public event PopupWindowShowActionExecuteEventHandler Execute;
+        public event EventHandler Cancel;
+
+        public string AcceptButtonCaption { get; set; }
+        public string CancelButtonCaption { get; set; }
+        public bool IsSizeable { get; set; }
+
+        // The popup's view and dialog controller; accepting the dialog runs the action's Execute.
+        public CustomizePopupWindowParamsEventArgs GetPopupWindowParams() {
+            DialogController dialogController = Application != null ? Application.CreateController<DialogController>() : new DialogController();
+            CustomizePopupWindowParamsEventArgs args = new CustomizePopupWindowParamsEventArgs(Application, dialogController);
+            args.IsSizeable = IsSizeable;
+            if (CustomizePopupWindowParams != null) CustomizePopupWindowParams(this, args);
+            DialogController controller = args.DialogController;
+            if (!string.IsNullOrEmpty(AcceptButtonCaption)) controller.AcceptAction.Caption = AcceptButtonCaption;
+            if (!string.IsNullOrEmpty(CancelButtonCaption)) controller.CancelAction.Caption = CancelButtonCaption;
+            TemplateContext context = args.Context;
+            controller.Accepting += delegate { DoExecute(controller.Window); };
+            controller.Cancelling += delegate {
+                if (Cancel != null) Cancel(this, EventArgs.Empty);
+            };
+            controller.FrameAssigned += delegate {
+                controller.Frame.TemplateChanged += delegate {
+                    if (CustomizeTemplate != null) CustomizeTemplate(this, new CustomizeTemplateEventArgs(controller.Frame.Template, context));
+                };
+            };
+            return args;
+        }
+        public void ShowPopupWindow() {
+            CustomizePopupWindowParamsEventArgs args = GetPopupWindowParams();
+            if (args.View == null || Application == null) return;
+            ShowViewParameters parameters = new ShowViewParameters(args.View);
+            parameters.Context = args.Context;
+            parameters.TargetWindow = TargetWindow.NewModalWindow;
+            parameters.Controllers.Add(args.DialogController);
+            Application.ShowViewStrategy.ShowView(parameters, new ShowViewSource(Frame, this));
+        }
+        public void DoExecute(Window popupWindow) {
+            ExecuteCore(args => {
+                if (Execute != null) Execute(this, (PopupWindowShowActionExecuteEventArgs)args);
+            }, new PopupWindowShowActionExecuteEventArgs(this, SelectionContext, popupWindow));
+        }
+    }
+}

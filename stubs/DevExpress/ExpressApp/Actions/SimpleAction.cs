@@ -1,0 +1,23 @@
+// Stand-in for the DevExpress framework, which is not available here.
+using System.ComponentModel;
+
+namespace DevExpress.ExpressApp.Actions {
+    [ToolboxItem(true)]
+    public class SimpleAction : ActionBase {
+        public SimpleAction() {
+        }
+        public SimpleAction(IContainer container) : base(container) {
+        }
+        public SimpleAction(Controller owner, string id, string category) : base(owner, id, category) {
+        }
+        public SimpleAction(Controller owner, string id, PredefinedCategory category) : base(owner, id, category) {
+        }
+        public event SimpleActionExecuteEventHandler Execute;
+
+        public void DoExecute() {
+            ExecuteCore(args => {
+                if (Execute != null) Execute(this, (SimpleActionExecuteEventArgs)args);
+            }, new SimpleActionExecuteEventArgs(this, SelectionContext));
+        }
+    }
+}

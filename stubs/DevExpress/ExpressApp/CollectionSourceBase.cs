@@ -1,0 +1,71 @@
+// Stand-in for the DevExpress framework, which is not available here.
+using System;
+using System.Collections;
+using System.Linq;
+using DevExpress.Data.Filtering;
+using DevExpress.ExpressApp.DC;
+
+namespace DevExpress.ExpressApp {
+    public abstract class CollectionSourceBase : IDisposable {
+        private object collection;
+        private int criteriaLockCount;
+        private bool criteriaChanged;
+
+        protected CollectionSourceBase(IObjectSpace objectSpace) {
+            ObjectSpace = objectSpace;
+            Criteria = new CriteriaDictionary();
+            Criteria.Changed += Criteria_Changed;
+        }
+        public event EventHandler CollectionChanged;
+
+        public IObjectSpace ObjectSpace { get; private set; }
+        public CriteriaDictionary Criteria { get; private set; }
+        public abstract ITypeInfo ObjectTypeInfo { get; }
+        public virtual bool CanApplyCriteria {
+            get { return true; }
+        }
+        public bool IsDisposed { get; private set; }
+        public object Collection {
+            get { return collection ?? (collection = CreateCollection()); }
+        }
+        public IList List {
+            get { return Collection as IList ?? (Collection is IEnumerable ? ((IEnumerable)Collection).Cast<object>().ToList() : null); }
+        }
+        protected abstract object CreateCollection();
+        protected abstract void ApplyCriteriaCore(CriteriaOperator criteria);
+
+        // All entries of Criteria joined with And; null when there are none.
+        public CriteriaOperator GetTotalCriteria() {
+            CriteriaOperator[] operands = Criteria.Values.Where(c => !ReferenceEquals(c, null)).ToArray();
+            if (operands.Length == 0) return null;
+            return operands.Length == 1 ? operands[0] : new GroupOperator(GroupOperatorType.And, operands);
+        }
+        public void BeginUpdateCriteria() {
+            criteriaLockCount++;
+        }
+        public void EndUpdateCriteria() {
+            if (criteriaLockCount > 0 && --criteriaLockCount == 0 && criteriaChanged) ApplyCriteria();
+        }
+        private void Criteria_Changed(object sender, EventArgs e) {
+            if (criteriaLockCount > 0) criteriaChanged = true;
+            else ApplyCriteria();
+        }
+        private void ApplyCriteria() {
+            criteriaChanged = false;
+            if (!CanApplyCriteria) return;
+            ApplyCriteriaCore(GetTotalCriteria());
+            Reload();
+        }
+        public virtual void Reload() {
+            collection = null;
+            OnCollectionChanged();
+        }
+        protected void OnCollectionChanged() {
+            if (CollectionChanged != null) CollectionChanged(this, EventArgs.Empty);
+        }
+        public virtual void Dispose() {
+            IsDisposed = true;
+            collection = null;
+        }
+    }
+}

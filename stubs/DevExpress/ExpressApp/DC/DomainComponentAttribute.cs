@@ -1,0 +1,8 @@
+// Stand-in for the DevExpress framework, which is not available here.
+using System;
+
+namespace DevExpress.ExpressApp.DC {
+    [AttributeUsage(AttributeTargets.Interface | AttributeTargets.Class, Inherited = false)]
+    public class DomainComponentAttribute : Attribute {
+    }
+}

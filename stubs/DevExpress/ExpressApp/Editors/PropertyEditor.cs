@@ -1,0 +1,31 @@
+// Stand-in for the DevExpress framework, which is not available here.
+using System;
+using DevExpress.ExpressApp.DC;
+using DevExpress.ExpressApp.Model;
+using DevExpress.ExpressApp.Utils;
+
+namespace DevExpress.ExpressApp.Editors {
+    public class PropertyEditor : ViewItem {
+        public PropertyEditor(Type objectType, IModelMemberViewItem model) : base(objectType, model.Id) {
+            Model = model;
+            PropertyName = model.PropertyName;
+            AllowEdit = new BoolList();
+            ITypeInfo typeInfo = XafTypesInfo.Instance.FindTypeInfo(objectType);
+            MemberInfo = typeInfo != null ? typeInfo.FindMember(PropertyName) : null;
+        }
+        public IModelMemberViewItem Model { get; private set; }
+        public string PropertyName { get; private set; }
+        public IMemberInfo MemberInfo { get; private set; }
+        public BoolList AllowEdit { get; private set; }
+        public override string Caption {
+            get { return base.Caption ?? Model.Caption; }
+            set { base.Caption = value; }
+        }
+        public object PropertyValue {
+            get { return MemberInfo != null && CurrentObject != null ? MemberInfo.GetValue(CurrentObject) : null; }
+            set {
+                if (MemberInfo != null && CurrentObject != null) MemberInfo.SetValue(CurrentObject, value);
+            }
+        }
+    }
+}

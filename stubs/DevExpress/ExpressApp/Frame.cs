@@ -1,0 +1,95 @@
+// Stand-in for the DevExpress framework, which is not available here.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using DevExpress.ExpressApp.Templates;
+using DevExpress.ExpressApp.Utils;
+
+namespace DevExpress.ExpressApp {
+    public class Frame : IDisposable {
+        private readonly LightDictionary<Type, Controller> controllers = new LightDictionary<Type, Controller>();
+
+        public Frame(XafApplication application, TemplateContext context, params Controller[] controllers)
+            : this(application, context, (ICollection<Controller>)controllers) {
+        }
+        public Frame(XafApplication application, TemplateContext context, ICollection<Controller> controllers) {
+            Application = application;
+            Context = context;
+            if (controllers != null) RegisterControllers(controllers);
+        }
+        public event EventHandler<ViewChangingEventArgs> ViewChanging;
+        public event EventHandler<ViewChangedEventArgs> ViewChanged;
+        public event EventHandler TemplateChanged;
+        public event EventHandler Disposing;
+        public event EventHandler Disposed;
+
+        public XafApplication Application { get; private set; }
+        public TemplateContext Context { get; private set; }
+        public View View { get; private set; }
+        public IFrameTemplate Template { get; private set; }
+        public bool IsDisposed { get; private set; }
+        public LightDictionary<Type, Controller> Controllers {
+            get { return controllers; }
+        }
+        public void SetContext(TemplateContext context) {
+            Context = context;
+        }
+        // Every controller is in the list before any is told its frame, so OnFrameAssigned can find the others.
+        public void RegisterControllers(IEnumerable<Controller> controllersToAdd) {
+            List<Controller> added = new List<Controller>();
+            foreach (Controller controller in controllersToAdd) {
+                if (controller == null || controllers.ContainsKey(controller.GetType())) continue;
+                controllers.Add(controller.GetType(), controller);
+                added.Add(controller);
+            }
+            foreach (Controller controller in added) controller.SetFrame(this);
+            foreach (Controller controller in added) {
+                ViewController viewController = controller as ViewController;
+                if (viewController != null && View != null) viewController.SetView(View);
+                else controller.UpdateActivation();
+            }
+        }
+        public void RegisterController(Controller controller) {
+            RegisterControllers(new Controller[] { controller });
+        }
+        public T GetController<T>() where T : Controller {
+            Controller controller = controllers[typeof(T)];
+            return controller != null ? (T)controller : controllers.OfType<T>().FirstOrDefault();
+        }
+        public virtual void SetView(View view) {
+            SetView(view, null);
+        }
+        public virtual void SetView(View view, Frame sourceFrame) {
+            SetView(view, true, sourceFrame);
+        }
+        public virtual void SetView(View view, bool updateControllers, Frame sourceFrame) {
+            if (View == view) return;
+            ViewChangingEventArgs args = new ViewChangingEventArgs(view, sourceFrame);
+            if (ViewChanging != null) ViewChanging(this, args);
+            View oldView = View;
+            View = view;
+            if (updateControllers) {
+                foreach (ViewController controller in controllers.OfType<ViewController>().ToList()) controller.SetView(view);
+            }
+            if (oldView != null && args.DisposeOldView && !oldView.IsDisposed) oldView.Dispose();
+            if (ViewChanged != null) ViewChanged(this, new ViewChangedEventArgs(sourceFrame));
+        }
+        public virtual void SetTemplate(IFrameTemplate template) {
+            Template = template;
+            if (TemplateChanged != null) TemplateChanged(this, EventArgs.Empty);
+        }
+        public void Dispose() {
+            if (IsDisposed) return;
+            if (Disposing != null) Disposing(this, EventArgs.Empty);
+            IsDisposed = true;
+            foreach (Controller controller in controllers.ToList()) {
+                controller.SetFrame(null);
+                controller.Dispose();
+            }
+            controllers.Clear();
+            if (View != null && !View.IsDisposed) View.Dispose();
+            View = null;
+            if (Disposed != null) Disposed(this, EventArgs.Empty);
+        }
+    }
+}

@@ -1,0 +1,8 @@
+// Stand-in for the DevExpress framework, which is not available here.
+using System;
+
+namespace DevExpress.ExpressApp {
+    public interface IDisposableExt : IDisposable {
+        bool IsDisposed { get; }
+    }
+}

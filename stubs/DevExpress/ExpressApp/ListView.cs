@@ -1,0 +1,49 @@
+// Stand-in for the DevExpress framework, which is not available here.
+using System;
+using System.Collections;
+using System.Linq;
+using DevExpress.ExpressApp.DC;
+using DevExpress.ExpressApp.Model;
+
+namespace DevExpress.ExpressApp {
+    public class ListView : ObjectView {
+        private object currentObject;
+        private IList selectedObjects = new object[0];
+
+        public ListView(IModelListView model, CollectionSourceBase collectionSource, XafApplication application, bool isRoot)
+            : base(collectionSource.ObjectSpace, collectionSource.ObjectTypeInfo, model, isRoot) {
+            CollectionSource = collectionSource;
+        }
+        public CollectionSourceBase CollectionSource { get; private set; }
+        public new IModelListView Model {
+            get { return (IModelListView)base.Model; }
+        }
+        public override ITypeInfo ObjectTypeInfo {
+            get { return CollectionSource.ObjectTypeInfo ?? base.ObjectTypeInfo; }
+        }
+        public override object CurrentObject {
+            get { return currentObject; }
+            set {
+                if (currentObject == value) return;
+                currentObject = value;
+                OnCurrentObjectChanged();
+            }
+        }
+        public override IList SelectedObjects {
+            get { return selectedObjects; }
+        }
+        // Selects the given objects; the first becomes the current object.
+        public void SetSelectedObjects(IList objects) {
+            selectedObjects = objects != null ? objects.Cast<object>().ToArray() : new object[0];
+            OnSelectionChanged();
+            CurrentObject = selectedObjects.Count > 0 ? selectedObjects[0] : null;
+        }
+        public override void Refresh() {
+            CollectionSource.Reload();
+        }
+        protected override void Dispose(bool disposing) {
+            CollectionSource.Dispose();
+            base.Dispose(disposing);
+        }
+    }
+}

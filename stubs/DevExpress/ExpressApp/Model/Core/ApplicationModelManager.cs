@@ -1,0 +1,78 @@
+// Stand-in for the DevExpress framework, which is not available here.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using DevExpress.ExpressApp.DC;
+
+namespace DevExpress.ExpressApp.Model.Core {
+    // Builds application models. Setup takes what the model is made from and asks every module (and
+    // every controller that is an IModelExtender) for its extender interfaces and generator updaters;
+    // CreateModelApplication then makes the model: BOModel from the business types (and the registered
+    // domain components), a ListView, LookupListView and DetailView per class, the controllers and
+    // their actions, image sources and options. Nodes are filled by their generators when first read.
+    public class ApplicationModelManager {
+        private ITypesInfo typesInfo;
+        private List<Type> boModelTypes = new List<Type>();
+        private List<ModuleBase> modules = new List<ModuleBase>();
+        private List<Controller> controllers = new List<Controller>();
+        private ModelStoreBase modelDifferenceStore;
+        private readonly ModelInterfaceExtenders extenders = new ModelInterfaceExtenders();
+        private readonly ModelNodesGeneratorUpdaters updaters = new ModelNodesGeneratorUpdaters();
+
+        public ModelInterfaceExtenders Extenders {
+            get { return extenders; }
+        }
+        public ModelNodesGeneratorUpdaters Updaters {
+            get { return updaters; }
+        }
+        public void Setup(ITypesInfo typesInfo, IEnumerable<Type> boModelTypes, IEnumerable<ModuleBase> modules, IEnumerable<Controller> controllers,
+            IEnumerable<Type> localizerTypes, IEnumerable<string> aspects, ModelStoreBase modelDifferenceStore, string deviceSpecificDifferenceStoreName) {
+            this.typesInfo = typesInfo ?? XafTypesInfo.Instance;
+            this.modules = (modules ?? Enumerable.Empty<ModuleBase>()).ToList();
+            this.controllers = (controllers ?? Enumerable.Empty<Controller>()).ToList();
+            this.modelDifferenceStore = modelDifferenceStore;
+            TypesInfo generatingTypesInfo = this.typesInfo as TypesInfo;
+            IEnumerable<Type> entities = Enumerable.Empty<Type>();
+            if (generatingTypesInfo != null) {
+                generatingTypesInfo.GenerateEntities();
+                entities = generatingTypesInfo.EntityInterfaces;
+            }
+            this.boModelTypes = (boModelTypes ?? Enumerable.Empty<Type>()).Concat(entities).Distinct().ToList();
+            foreach (Type type in this.boModelTypes) {
+                this.typesInfo.FindTypeInfo(type);
+            }
+            extenders.Add<IModelApplication, IModelSources>();
+            foreach (ModuleBase module in this.modules) {
+                module.ExtendModelInterfaces(extenders);
+            }
+            foreach (IModelExtender extender in this.controllers.OfType<IModelExtender>()) {
+                extender.ExtendModelInterfaces(extenders);
+            }
+            foreach (ModuleBase module in this.modules) {
+                module.AddGeneratorUpdaters(updaters);
+            }
+        }
+        public ModelApplicationBase CreateLayer(string id) {
+            return (ModelApplicationBase)new ModelApplicationBase(id, null, null, true).Proxy;
+        }
+        public ModelApplicationBase CreateModelApplication() {
+            return CreateModelApplication(Enumerable.Empty<ModelApplicationBase>());
+        }
+        public ModelApplicationBase CreateModelApplication(IEnumerable<ModelApplicationBase> layers) {
+            ModelApplicationBase model = new ModelApplicationBase("Application", extenders, updaters, false);
+            IModelSources sources = (IModelSources)model.Proxy;
+            sources.Modules = modules;
+            sources.Controllers = controllers;
+            sources.BOModelTypes = boModelTypes;
+            if (modelDifferenceStore != null) {
+                ModelApplicationBase layer = CreateLayer(modelDifferenceStore.Name);
+                modelDifferenceStore.Load(layer);
+                model.AddLayer(layer);
+            }
+            foreach (ModelApplicationBase layer in layers) {
+                model.AddLayer(layer);
+            }
+            return (ModelApplicationBase)model.Proxy;
+        }
+    }
+}

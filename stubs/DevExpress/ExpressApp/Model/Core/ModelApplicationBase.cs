@@ -1,0 +1,90 @@
+// Stand-in for the DevExpress framework, which is not available here.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace DevExpress.ExpressApp.Model.Core {
+    // The root node of an application model (made by ApplicationModelManager), or a layer: a tree of
+    // differences that a store loads and saves. A layer added with AddLayer is applied to the model,
+    // and later changes to the model are recorded in the last layer added.
+    public class ModelApplicationBase : ModelNode {
+        private readonly Dictionary<Type, ModelNodeKind> kinds = new Dictionary<Type, ModelNodeKind>();
+        private readonly List<ModelApplicationBase> layers = new List<ModelApplicationBase>();
+        private readonly ModelInterfaceExtenders extenders;
+        private int suspendRecording;
+
+        internal ModelApplicationBase(string id, ModelInterfaceExtenders extenders, IList<IModelNodesGeneratorUpdater> updaters, bool isLayer) {
+            this.extenders = extenders;
+            Updaters = updaters ?? new List<IModelNodesGeneratorUpdater>();
+            IsLayer = isLayer;
+            Initialize(GetKind(typeof(IModelApplication)), id);
+        }
+        internal IList<IModelNodesGeneratorUpdater> Updaters { get; private set; }
+        internal bool IsLayer { get; private set; }
+        internal ModelApplicationBase RecordingLayer {
+            get { return suspendRecording == 0 && layers.Count > 0 ? layers[layers.Count - 1] : null; }
+        }
+        public ModelApplicationBase LastLayer {
+            get { return layers.Count == 0 ? null : (ModelApplicationBase)layers[layers.Count - 1].Proxy; }
+        }
+        public int LayersCount {
+            get { return layers.Count; }
+        }
+        public void AddLayer(ModelApplicationBase layer) {
+            ModelApplicationBase real = (ModelApplicationBase)GetReal(layer);
+            SuspendRecording();
+            try {
+                Apply(real, this);
+            }
+            finally {
+                ResumeRecording();
+            }
+            layers.Add(real);
+        }
+        internal ModelNodeKind GetKind(Type nodeType) {
+            lock (kinds) {
+                ModelNodeKind kind;
+                if (!kinds.TryGetValue(nodeType, out kind)) {
+                    kind = new ModelNodeKind(nodeType, IsLayer ? null : extenders);
+                    kinds[nodeType] = kind;
+                }
+                return kind;
+            }
+        }
+        internal void SuspendRecording() {
+            suspendRecording++;
+        }
+        internal void ResumeRecording() {
+            suspendRecording--;
+        }
+        internal ModelNode GetOrCreateLayerNode(IList<KeyValuePair<string, Type>> path) {
+            ModelNode node = this;
+            foreach (KeyValuePair<string, Type> step in path) {
+                node = node.FindChild(step.Key) ?? node.CreateChild(step.Key, step.Value);
+            }
+            return node;
+        }
+        // Applies the differences of a layer node to the matching model node, making nodes the
+        // layer added and removing the nodes it removed.
+        private static void Apply(ModelNode layerNode, ModelNode target) {
+            foreach (KeyValuePair<string, object> value in layerNode.OwnValues) {
+                target.SetPropertyValue(target.Kind.FindPropertyName(value.Key), value.Value);
+            }
+            if (layerNode.Index.HasValue) {
+                target.Index = layerNode.Index;
+            }
+            foreach (ModelNode layerChild in layerNode.OrderedNodes()) {
+                ModelNodeKind.PropertyPlan plan = target.Kind.GetPlan(layerChild.Id);
+                ModelNode child = plan != null && plan.IsNodeProperty ? target.GetPropertyNode(layerChild.Id, plan.PropertyType) : target.FindChild(layerChild.Id);
+                if (layerChild.IsRemovedInLayer) {
+                    if (child != null) child.Remove();
+                    continue;
+                }
+                if (child == null) {
+                    child = GetReal(target.AddNode(layerChild.Id, layerChild.Kind.NodeType));
+                }
+                Apply(layerChild, child);
+            }
+        }
+    }
+}

@@ -1,0 +1,296 @@
+// Stand-in for the DevExpress framework, which is not available here.
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Linq;
+using System.Runtime.CompilerServices;
+using System.Runtime.Remoting;
+
+namespace DevExpress.ExpressApp.Model.Core {
+    // The one node class behind every IModel* interface. Callers only ever hold the node's
+    // transparent proxy (ModelNodeProxy), which answers the node interface and its extenders; the
+    // node keeps its values in a dictionary and its children in a list ordered by Index.
+    public class ModelNode : MarshalByRefObject, IModelNode {
+        [ThreadStatic]
+        private static HashSet<KeyValuePair<ModelNode, string>> computing;
+        private readonly List<ModelNode> nodes = new List<ModelNode>();
+        private readonly Dictionary<string, object> values = new Dictionary<string, object>();
+        private ModelNode parent;
+        private string id;
+        private int? index;
+        private bool generated;
+        private ModelNode proxy;
+        private ModelNodeKind kind;
+        internal bool IsRemovedInLayer;
+
+        internal ModelNode() {
+        }
+        internal void Initialize(ModelNodeKind kind, string id) {
+            this.kind = kind;
+            this.id = id;
+            proxy = (ModelNode)new ModelNodeProxy(this).GetTransparentProxy();
+        }
+        internal ModelNodeKind Kind {
+            get { return kind; }
+        }
+        internal ModelNode Proxy {
+            get { return proxy; }
+        }
+        internal ModelNode RealParent {
+            get { return parent; }
+        }
+        internal IEnumerable<KeyValuePair<string, object>> OwnValues {
+            get { return values.ToList(); }
+        }
+        internal ModelNode RealRoot {
+            get {
+                ModelNode node = this;
+                while (node.parent != null) node = node.parent;
+                return node;
+            }
+        }
+        internal ModelApplicationBase Owner {
+            get { return RealRoot as ModelApplicationBase; }
+        }
+
+        public string Id {
+            get { return id; }
+            set { id = value; }
+        }
+        public ModelNode Parent {
+            get { return parent == null ? null : parent.proxy; }
+        }
+        IModelNode IModelNode.Parent {
+            get { return Parent; }
+        }
+        public ModelNode Root {
+            get { return RealRoot.proxy; }
+        }
+        public IModelApplication Application {
+            get { return Owner == null ? null : (IModelApplication)Owner.proxy; }
+        }
+        public int? Index {
+            get { return index; }
+            set {
+                index = value;
+                Record(r => r.index = value);
+            }
+        }
+        public int NodeCount {
+            get {
+                EnsureGenerated();
+                return nodes.Count;
+            }
+        }
+        public ModelNode this[string id] {
+            get { return GetNode(id); }
+        }
+        public ModelNode GetNode(string id) {
+            ModelNode node = FindChild(id);
+            return node == null ? null : node.proxy;
+        }
+        IModelNode IModelNode.GetNode(string id) {
+            return GetNode(id);
+        }
+        public ModelNode GetNode(int index) {
+            return OrderedNodes()[index].proxy;
+        }
+        IModelNode IModelNode.GetNode(int index) {
+            return GetNode(index);
+        }
+        public IEnumerable<T> GetNodes<T>() where T : IModelNode {
+            return OrderedNodes().Where(n => n.kind.CanCastTo(typeof(T))).Select(n => (T)(object)n.proxy).ToList();
+        }
+        public T AddNode<T>() where T : IModelNode {
+            return AddNode<T>(null);
+        }
+        public T AddNode<T>(string id) where T : IModelNode {
+            return (T)(object)AddNode(id, typeof(T));
+        }
+        public ModelNode AddNode(string id, Type nodeType) {
+            EnsureGenerated();
+            if (string.IsNullOrEmpty(id)) {
+                string prefix = nodeType.Name.StartsWith("IModel") ? nodeType.Name.Substring(6) : nodeType.Name;
+                int number = nodes.Count;
+                do id = prefix + number++; while (FindChild(id) != null);
+            }
+            else if (FindChild(id) != null) {
+                throw new InvalidOperationException(string.Format("A node with the Id '{0}' already exists in '{1}'.", id, this.id));
+            }
+            ModelNode node = CreateChild(id, nodeType);
+            node.Record(r => { });
+            return node.proxy;
+        }
+        public ModelNode AddClonedNode(ModelNode source, string id) {
+            ModelNode original = GetReal(source);
+            ModelNode clone = GetReal(AddNode(id, original.kind.NodeType));
+            clone.CopyFrom(original);
+            return clone.proxy;
+        }
+        public void ClearNodes() {
+            EnsureGenerated();
+            foreach (ModelNode node in nodes.ToList()) {
+                node.Remove();
+            }
+        }
+        public void Remove() {
+            if (parent == null) {
+                return;
+            }
+            Record(r => {
+                r.IsRemovedInLayer = true;
+                r.nodes.Clear();
+                r.values.Clear();
+            });
+            parent.nodes.Remove(this);
+            parent = null;
+        }
+        public object GetValue(string name) {
+            return GetPropertyValue(name);
+        }
+        public T GetValue<T>(string name) {
+            return (T)ModelValueConverter.Convert(GetPropertyValue(name), typeof(T), this);
+        }
+        public void SetValue(string name, object value) {
+            SetPropertyValue(name, value);
+        }
+        public void SetValue<T>(string name, T value) {
+            SetPropertyValue(name, value);
+        }
+        public bool HasValue(string name) {
+            return kind.IsKey(name) || values.ContainsKey(name);
+        }
+        public void ClearValue(string name) {
+            values.Remove(name);
+        }
+        public override bool Equals(object obj) {
+            return ReferenceEquals(obj, this) || ReferenceEquals(obj, proxy);
+        }
+        public override int GetHashCode() {
+            return RuntimeHelpers.GetHashCode(this);
+        }
+        public override string ToString() {
+            return id;
+        }
+
+        internal static ModelNode GetReal(object node) {
+            if (node != null && RemotingServices.IsTransparentProxy(node)) {
+                ModelNodeProxy realProxy = RemotingServices.GetRealProxy(node) as ModelNodeProxy;
+                return realProxy == null ? null : realProxy.Node;
+            }
+            return node as ModelNode;
+        }
+        internal List<ModelNode> OrderedNodes() {
+            EnsureGenerated();
+            return nodes.Select((n, i) => new KeyValuePair<int, ModelNode>(n.index ?? i, n)).OrderBy(p => p.Key).Select(p => p.Value).ToList();
+        }
+        internal ModelNode FindChild(string id) {
+            EnsureGenerated();
+            return nodes.FirstOrDefault(n => n.id == id);
+        }
+        internal ModelNode CreateChild(string id, Type nodeType) {
+            ModelApplicationBase owner = Owner;
+            ModelNode node = new ModelNode();
+            node.Initialize(owner == null ? new ModelNodeKind(nodeType, null) : owner.GetKind(nodeType), id);
+            node.parent = this;
+            nodes.Add(node);
+            return node;
+        }
+        // A child that a read-only node property stands for (e.g. IModelListView.Columns).
+        internal ModelNode GetPropertyNode(string name, Type nodeType) {
+            ModelNode node = nodes.FirstOrDefault(n => n.id == name);
+            return node ?? CreateChild(name, nodeType);
+        }
+        internal object GetPropertyValue(string name) {
+            if (kind.IsKey(name)) {
+                return id;
+            }
+            object value;
+            if (values.TryGetValue(name, out value)) {
+                return value;
+            }
+            ModelNodeKind.PropertyPlan plan = kind.GetPlan(name);
+            if (plan == null) {
+                return null;
+            }
+            if (plan.IsNodeProperty) {
+                return GetPropertyNode(name, plan.PropertyType).proxy;
+            }
+            if (computing == null) {
+                computing = new HashSet<KeyValuePair<ModelNode, string>>();
+            }
+            KeyValuePair<ModelNode, string> key = new KeyValuePair<ModelNode, string>(this, name);
+            if (!computing.Add(key)) {
+                return null;
+            }
+            try {
+                return plan.Compute(proxy);
+            }
+            finally {
+                computing.Remove(key);
+            }
+        }
+        internal void SetPropertyValue(string name, object value) {
+            if (kind.IsKey(name)) {
+                Id = value == null ? null : value.ToString();
+                return;
+            }
+            values[name] = value;
+            ModelNodeKind.PropertyPlan plan = kind.GetPlan(name);
+            string persistentName = plan != null && plan.PersistentName != null ? plan.PersistentName : name;
+            Record(r => r.values[persistentName] = value);
+        }
+        internal void SetRawValue(string name, object value) {
+            values[name] = value;
+        }
+        internal void EnsureGenerated() {
+            if (generated) {
+                return;
+            }
+            generated = true;
+            ModelApplicationBase owner = Owner;
+            if (kind.GeneratorType == null || owner == null || owner.IsLayer) {
+                return;
+            }
+            owner.SuspendRecording();
+            try {
+                ModelNodesGeneratorBase generator = (ModelNodesGeneratorBase)Activator.CreateInstance(kind.GeneratorType);
+                generator.GenerateNodes(proxy);
+                foreach (IModelNodesGeneratorUpdater updater in owner.Updaters.Where(u => u.GeneratorType == kind.GeneratorType)) {
+                    updater.UpdateNode(proxy);
+                }
+            }
+            finally {
+                owner.ResumeRecording();
+            }
+        }
+        // The path of Ids from the application down to this node, with the node interfaces.
+        internal List<KeyValuePair<string, Type>> GetPath() {
+            List<KeyValuePair<string, Type>> path = new List<KeyValuePair<string, Type>>();
+            for (ModelNode node = this; node.parent != null; node = node.parent) {
+                path.Insert(0, new KeyValuePair<string, Type>(node.id, node.kind.NodeType));
+            }
+            return path;
+        }
+        // Changes made after a layer was added go into the last layer, so they can be saved.
+        private void Record(Action<ModelNode> change) {
+            ModelApplicationBase owner = Owner;
+            ModelApplicationBase layer = owner == null ? null : owner.RecordingLayer;
+            if (layer != null) {
+                change(layer.GetOrCreateLayerNode(GetPath()));
+            }
+        }
+        private void CopyFrom(ModelNode source) {
+            generated = true;
+            foreach (KeyValuePair<string, object> value in source.values.ToList()) {
+                SetPropertyValue(value.Key, value.Value);
+            }
+            foreach (ModelNode child in source.OrderedNodes()) {
+                ModelNode copy = CreateChild(child.id, child.kind.NodeType);
+                copy.Record(r => { });
+                copy.Index = child.index;
+                copy.CopyFrom(child);
+            }
+        }
+    }
+}

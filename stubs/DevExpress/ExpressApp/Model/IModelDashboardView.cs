@@ -1,0 +1,5 @@
+// Stand-in for the DevExpress framework, which is not available here.
+namespace DevExpress.ExpressApp.Model {
+    public interface IModelDashboardView : IModelCompositeView {
+    }
+}

@@ -1,0 +1,8 @@
+// Stand-in for the DevExpress framework, which is not available here.
+using DevExpress.ExpressApp.Model.NodeGenerators;
+
+namespace DevExpress.ExpressApp.Model {
+    [ModelNodesGenerator(typeof(ImageSourceNodesGenerator))]
+    public interface IModelImageSources : IModelNode, IModelList<IModelImageSource> {
+    }
+}

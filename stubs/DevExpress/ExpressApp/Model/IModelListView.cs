@@ -1,0 +1,11 @@
+// Stand-in for the DevExpress framework, which is not available here.
+using System;
+
+namespace DevExpress.ExpressApp.Model {
+    public interface IModelListView : IModelObjectView {
+        IModelColumns Columns { get; }
+        Type EditorType { get; set; }
+        string Criteria { get; set; }
+        IModelDetailView DetailView { get; set; }
+    }
+}

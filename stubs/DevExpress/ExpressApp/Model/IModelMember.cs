@@ -1,0 +1,27 @@
+// Stand-in for the DevExpress framework, which is not available here.
+using System;
+using System.ComponentModel;
+using DevExpress.ExpressApp.DC;
+
+namespace DevExpress.ExpressApp.Model {
+    [KeyProperty("Name")]
+    public interface IModelMember : IModelNode {
+        string Name { get; set; }
+        [Localizable(true)]
+        string Caption { get; set; }
+        [Browsable(false)]
+        IMemberInfo MemberInfo { get; }
+        [Browsable(false)]
+        IModelClass ModelClass { get; }
+        [Browsable(false)]
+        Type Type { get; }
+        bool AllowEdit { get; set; }
+        string DisplayFormat { get; set; }
+        string EditMask { get; set; }
+        bool ImmediatePostData { get; set; }
+        int RowCount { get; set; }
+        int Size { get; set; }
+        string ToolTip { get; set; }
+        Type PropertyEditorType { get; set; }
+    }
+}

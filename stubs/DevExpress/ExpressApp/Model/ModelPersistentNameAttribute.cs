@@ -1,0 +1,13 @@
+// Stand-in for the DevExpress framework, which is not available here.
+using System;
+
+namespace DevExpress.ExpressApp.Model {
+    // The name a model property is saved under in model differences.
+    [AttributeUsage(AttributeTargets.Property)]
+    public class ModelPersistentNameAttribute : Attribute {
+        public ModelPersistentNameAttribute(string name) {
+            Name = name;
+        }
+        public string Name { get; private set; }
+    }
+}

@@ -1,0 +1,21 @@
+// Stand-in for the DevExpress framework, which is not available here.
+using DevExpress.ExpressApp.DC;
+using DevExpress.ExpressApp.Model.Core;
+
+namespace DevExpress.ExpressApp.Model.NodeGenerators {
+    // One member node per public member of the class's type, with its [ModelDefault] values.
+    public class ModelBOModelMemberNodesGenerator : ModelNodesGeneratorBase {
+        protected override void GenerateNodesCore(ModelNode node) {
+            IModelClass modelClass = node.Parent as IModelClass;
+            if (modelClass == null || modelClass.TypeInfo == null) {
+                return;
+            }
+            foreach (IMemberInfo member in modelClass.TypeInfo.Members) {
+                if (member.IsPublic && node.GetNode(member.Name) == null) {
+                    IModelMember modelMember = node.AddNode<IModelMember>(member.Name);
+                    ModelBOModelClassNodesGenerator.ApplyModelDefaults(modelMember, member.FindAttributes<ModelDefaultAttribute>());
+                }
+            }
+        }
+    }
+}

@@ -1,0 +1,80 @@
+// Stand-in for the DevExpress framework, which is not available here.
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Linq;
+using System.Reflection;
+using DevExpress.ExpressApp.DC;
+using DevExpress.ExpressApp.Editors;
+using DevExpress.ExpressApp.Model;
+using DevExpress.ExpressApp.Model.Core;
+using DevExpress.ExpressApp.Updating;
+
+namespace DevExpress.ExpressApp {
+    [ToolboxItem(false)]
+    public class ModuleBase : Component {
+        public ModuleBase() {
+            RequiredModuleTypes = new ModuleTypeList();
+            AdditionalExportedTypes = new List<Type>();
+            AdditionalControllerTypes = new List<Type>();
+        }
+        public ModuleTypeList RequiredModuleTypes { get; private set; }
+        public List<Type> AdditionalExportedTypes { get; private set; }
+        public List<Type> AdditionalControllerTypes { get; private set; }
+        public XafApplication Application { get; private set; }
+        public ApplicationModulesManager ModuleManager { get; private set; }
+        public virtual string Name {
+            get { return GetType().Name; }
+        }
+        public Version Version {
+            get { return GetType().Assembly.GetName().Version; }
+        }
+        public virtual void Setup(XafApplication application) {
+            Application = application;
+        }
+        public virtual void Setup(ApplicationModulesManager moduleManager) {
+            ModuleManager = moduleManager;
+        }
+        public virtual void CustomizeTypesInfo(ITypesInfo typesInfo) {
+        }
+        public virtual void ExtendModelInterfaces(ModelInterfaceExtenders extenders) {
+        }
+        public virtual void AddGeneratorUpdaters(ModelNodesGeneratorUpdaters updaters) {
+        }
+        protected virtual void RegisterEditorDescriptors(List<EditorDescriptor> editorDescriptors) {
+        }
+        internal void CollectEditorDescriptors(List<EditorDescriptor> editorDescriptors) {
+            RegisterEditorDescriptors(editorDescriptors);
+        }
+        public virtual IEnumerable<ModuleUpdater> GetModuleUpdaters(IObjectSpace objectSpace, Version versionFromDB) {
+            return ModuleUpdater.EmptyModuleUpdaters;
+        }
+        public IEnumerable<Type> GetExportedTypes() {
+            return GetDeclaredExportedTypes().Concat(AdditionalExportedTypes).Distinct().ToList();
+        }
+        public IEnumerable<Type> GetControllerTypes() {
+            return GetDeclaredControllerTypes().Concat(AdditionalControllerTypes).Distinct().ToList();
+        }
+        // Business classes of the module's assembly: persistent classes and classes marked as domain
+        // components or non-persistent.
+        protected virtual IEnumerable<Type> GetDeclaredExportedTypes() {
+            return GetAssemblyTypes().Where(t => t.IsClass && !t.ContainsGenericParameters && (typeof(DevExpress.Xpo.IXPSimpleObject).IsAssignableFrom(t)
+                || t.IsDefined(typeof(DomainComponentAttribute), false) || t.IsDefined(typeof(DevExpress.Xpo.NonPersistentAttribute), false)));
+        }
+        // Public controllers of the module's assembly that can be created without arguments.
+        protected virtual IEnumerable<Type> GetDeclaredControllerTypes() {
+            return GetAssemblyTypes().Where(t => typeof(Controller).IsAssignableFrom(t) && !t.IsAbstract && !t.ContainsGenericParameters
+                && t.GetConstructor(Type.EmptyTypes) != null);
+        }
+        // The stand-in's own modules name their types themselves.
+        private IEnumerable<Type> GetAssemblyTypes() {
+            if (GetType().Assembly == typeof(ModuleBase).Assembly) return Type.EmptyTypes;
+            try {
+                return GetType().Assembly.GetExportedTypes();
+            }
+            catch (ReflectionTypeLoadException e) {
+                return e.Types.Where(t => t != null && t.IsPublic);
+            }
+        }
+    }
+}

@@ -1,0 +1,34 @@
+// Stand-in for the DevExpress framework, which is not available here.
+using System;
+using DevExpress.ExpressApp.Security;
+using DevExpress.Persistent.Base;
+
+namespace DevExpress.ExpressApp {
+    // Holds the current security strategy; web programs keep one per session through ValueManager.
+    public static class SecuritySystem {
+        private static IValueManager<ISecurityStrategyBase> Manager {
+            get { return ValueManager.GetValueManager<ISecurityStrategyBase>("SecuritySystem.Instance"); }
+        }
+        public static ISecurityStrategyBase Instance {
+            get { return Manager.Value; }
+        }
+        public static void SetInstance(ISecurityStrategyBase security) {
+            Manager.Value = security;
+        }
+        public static object CurrentUser {
+            get { return Instance != null ? Instance.User : null; }
+        }
+        public static object CurrentUserId {
+            get { return Instance != null ? Instance.UserId : null; }
+        }
+        public static string CurrentUserName {
+            get { return Instance != null ? Instance.UserName : string.Empty; }
+        }
+        public static Type UserType {
+            get { return Instance != null ? Instance.UserType : null; }
+        }
+        public static object LogonParameters {
+            get { return Instance != null ? Instance.LogonParameters : null; }
+        }
+    }
+}

@@ -1,0 +1,53 @@
+// Stand-in for the DevExpress framework, which is not available here.
+using System;
+using System.ComponentModel;
+using DevExpress.ExpressApp.Actions;
+
+namespace DevExpress.ExpressApp.SystemModule {
+    public class DialogController : WindowController {
+        public DialogController() {
+            AcceptAction = new SimpleAction(this, "DialogOK", PredefinedCategory.PopupActions);
+            AcceptAction.Caption = "OK";
+            AcceptAction.Execute += AcceptAction_Execute;
+            CancelAction = new SimpleAction(this, "DialogCancel", PredefinedCategory.PopupActions);
+            CancelAction.Caption = "Cancel";
+            CancelAction.Execute += CancelAction_Execute;
+            SaveOnAccept = true;
+        }
+        public event EventHandler<DialogControllerAcceptingEventArgs> Accepting;
+        public event EventHandler Cancelling;
+
+        public SimpleAction AcceptAction { get; private set; }
+        public SimpleAction CancelAction { get; private set; }
+        [DefaultValue(true)]
+        public bool SaveOnAccept { get; set; }
+
+        private void AcceptAction_Execute(object sender, SimpleActionExecuteEventArgs e) {
+            Accept(e);
+        }
+        private void CancelAction_Execute(object sender, SimpleActionExecuteEventArgs e) {
+            Cancel(e);
+        }
+        // Accepting handlers may cancel; otherwise the view's changes are saved when SaveOnAccept is
+        // set and the window closes.
+        protected virtual void Accept(SimpleActionExecuteEventArgs args) {
+            DialogControllerAcceptingEventArgs acceptingArgs = new DialogControllerAcceptingEventArgs(args);
+            if (Accepting != null) Accepting(this, acceptingArgs);
+            if (acceptingArgs.Cancel) return;
+            Window window = Window;
+            if (SaveOnAccept && window != null && window.View != null && window.View.ObjectSpace != null) window.View.ObjectSpace.CommitChanges();
+            if (window != null) window.Close();
+        }
+        protected virtual void Cancel(SimpleActionExecuteEventArgs args) {
+            if (Cancelling != null) Cancelling(this, EventArgs.Empty);
+            if (Window != null) Window.Close();
+        }
+    }
+
+    public class DialogControllerAcceptingEventArgs : CancelEventArgs {
+        public DialogControllerAcceptingEventArgs(SimpleActionExecuteEventArgs acceptActionArgs) {
+            AcceptActionArgs = acceptActionArgs;
+        }
+        public SimpleActionExecuteEventArgs AcceptActionArgs { get; private set; }
+    }
+}

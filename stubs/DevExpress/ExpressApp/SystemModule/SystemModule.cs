@@ -1,0 +1,19 @@
+// Stand-in for the DevExpress framework, which is not available here.
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using DevExpress.ExpressApp.Model;
+
+namespace DevExpress.ExpressApp.SystemModule {
+    // Added to every application before its own modules.
+    [ToolboxItem(false)]
+    public sealed class SystemModule : ModuleBase {
+        public override void ExtendModelInterfaces(ModelInterfaceExtenders extenders) {
+            base.ExtendModelInterfaces(extenders);
+            extenders.Add<IModelActionDesign, IModelActionDesignContainerMapping>();
+        }
+        protected override IEnumerable<Type> GetDeclaredControllerTypes() {
+            return new[] { typeof(DialogController), typeof(ModificationsController), typeof(NewObjectViewController), typeof(RefreshController) };
+        }
+    }
+}

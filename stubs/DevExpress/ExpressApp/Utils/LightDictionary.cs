@@ -1,0 +1,62 @@
+// Stand-in for the DevExpress framework, which is not available here.
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace DevExpress.ExpressApp.Utils {
+    public class LightDictionary<TKey, TValue> : IEnumerable<TValue> {
+        private readonly Dictionary<TKey, TValue> items = new Dictionary<TKey, TValue>();
+        private readonly List<TKey> keys = new List<TKey>();
+
+        public TValue this[TKey key] {
+            get {
+                TValue value;
+                return items.TryGetValue(key, out value) ? value : default(TValue);
+            }
+            set {
+                if (!items.ContainsKey(key)) keys.Add(key);
+                items[key] = value;
+            }
+        }
+        public int Count {
+            get { return items.Count; }
+        }
+        public IEnumerable<TKey> Keys {
+            get { return keys; }
+        }
+        public IEnumerable<TValue> Values {
+            get { return keys.Select(k => items[k]); }
+        }
+        public void Add(TKey key, TValue value) {
+            items.Add(key, value);
+            keys.Add(key);
+        }
+        public bool ContainsKey(TKey key) {
+            return items.ContainsKey(key);
+        }
+        public bool TryGetValue(TKey key, out TValue value) {
+            return items.TryGetValue(key, out value);
+        }
+        public bool Remove(TKey key) {
+            if (!items.Remove(key)) return false;
+            keys.Remove(key);
+            return true;
+        }
+        public void Clear() {
+            items.Clear();
+            keys.Clear();
+        }
+        public List<TKey> GetKeys() {
+            return new List<TKey>(keys);
+        }
+        public List<TValue> GetValues() {
+            return Values.ToList();
+        }
+        public IEnumerator<TValue> GetEnumerator() {
+            return GetValues().GetEnumerator();
+        }
+        IEnumerator IEnumerable.GetEnumerator() {
+            return GetEnumerator();
+        }
+    }
+}

@@ -1,0 +1,101 @@
+// Stand-in for the DevExpress framework, which is not available here.
+using System;
+using System.Collections;
+using System.ComponentModel;
+using System.Drawing;
+using DevExpress.ExpressApp.DC;
+using DevExpress.ExpressApp.Model;
+using DevExpress.ExpressApp.Utils;
+
+namespace DevExpress.ExpressApp {
+    public abstract class View : ISelectionContext, IDisposable {
+        private string id;
+        private string caption;
+        private object control;
+
+        protected View(IObjectSpace objectSpace, IModelView model, bool isRoot) {
+            ObjectSpace = objectSpace;
+            IsRoot = isRoot;
+            AllowEdit = new BoolList();
+            SetModel(model);
+        }
+        public event EventHandler CurrentObjectChanged;
+        public event EventHandler SelectionChanged;
+        public event EventHandler ControlsCreated;
+        public event EventHandler CaptionChanged;
+        public event CancelEventHandler Disposing;
+        public event EventHandler Closed;
+
+        public string Id {
+            get { return id ?? (Model != null ? Model.Id : null); }
+            set { id = value; }
+        }
+        public virtual string Caption {
+            get { return caption ?? (Model != null ? Model.Caption : null); }
+            set {
+                caption = value;
+                if (CaptionChanged != null) CaptionChanged(this, EventArgs.Empty);
+            }
+        }
+        public IModelView Model { get; private set; }
+        public IObjectSpace ObjectSpace { get; private set; }
+        public bool IsRoot { get; private set; }
+        public bool IsDisposed { get; private set; }
+        public BoolList AllowEdit { get; private set; }
+        public Point ScrollPosition { get; set; }
+        public virtual ITypeInfo ObjectTypeInfo {
+            get { return null; }
+        }
+        public abstract object CurrentObject { get; set; }
+        public virtual IList SelectedObjects {
+            get { return CurrentObject != null ? new object[] { CurrentObject } : new object[0]; }
+        }
+        public object Control {
+            get { return control; }
+        }
+        public bool IsControlCreated {
+            get { return control != null; }
+        }
+        public virtual void SetModel(IModelView model) {
+            Model = model;
+        }
+        public void CreateControls() {
+            if (control != null) return;
+            control = CreateControlsCore();
+            if (ControlsCreated != null) ControlsCreated(this, EventArgs.Empty);
+        }
+        // The platform shows the view through this object; a view with no platform gets a plain marker.
+        protected virtual object CreateControlsCore() {
+            return new object();
+        }
+        public virtual void BreakLinksToControls() {
+            control = null;
+        }
+        public virtual void Refresh() {
+        }
+        protected virtual void OnCurrentObjectChanged() {
+            if (CurrentObjectChanged != null) CurrentObjectChanged(this, EventArgs.Empty);
+        }
+        protected virtual void OnSelectionChanged() {
+            if (SelectionChanged != null) SelectionChanged(this, EventArgs.Empty);
+        }
+        public void Close() {
+            if (Closed != null) Closed(this, EventArgs.Empty);
+            Dispose();
+        }
+        public void Dispose() {
+            if (IsDisposed) return;
+            CancelEventArgs args = new CancelEventArgs();
+            if (Disposing != null) Disposing(this, args);
+            if (args.Cancel) return;
+            Dispose(true);
+            IsDisposed = true;
+        }
+        protected virtual void Dispose(bool disposing) {
+            control = null;
+        }
+        public override string ToString() {
+            return Id;
+        }
+    }
+}

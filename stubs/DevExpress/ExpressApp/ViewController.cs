@@ -1,0 +1,83 @@
+// Stand-in for the DevExpress framework, which is not available here.
+using System;
+using System.ComponentModel;
+using System.Linq;
+using DevExpress.ExpressApp.Actions;
+
+namespace DevExpress.ExpressApp {
+    public class ViewController : Controller {
+        private View view;
+
+        public event EventHandler ViewChanged;
+        public event EventHandler ViewControlsCreated;
+
+        public View View {
+            get { return view; }
+        }
+        public IObjectSpace ObjectSpace {
+            get { return view != null ? view.ObjectSpace : null; }
+        }
+        [DefaultValue(ViewType.Any)]
+        public ViewType TargetViewType { get; set; }
+        [DefaultValue(null)]
+        public Type TargetObjectType { get; set; }
+        [DefaultValue(null)]
+        public string TargetViewId { get; set; }
+        [DefaultValue(Nesting.Any)]
+        public Nesting TargetViewNesting { get; set; }
+        [DefaultValue(null)]
+        public Type TypeOfView { get; set; }
+
+        public void SetView(View view) {
+            if (this.view == view) return;
+            Deactivate();
+            if (this.view != null) this.view.ControlsCreated -= View_ControlsCreated;
+            this.view = view;
+            Active.BeginUpdate();
+            try {
+                if (view != null) {
+                    SetTargetKeys(view);
+                    foreach (ActionBase action in Actions.ToArray()) action.SetView(view);
+                    view.ControlsCreated += View_ControlsCreated;
+                    OnViewChanged();
+                }
+            }
+            finally {
+                Active.EndUpdate();
+            }
+            UpdateActivation();
+        }
+        private void SetTargetKeys(View view) {
+            Active["TypeOfView"] = TypeOfView == null || TypeOfView.IsInstanceOfType(view);
+            Active["TargetViewType"] = ActionBase.FitsViewType(view, TargetViewType);
+            Active["TargetViewNesting"] = ActionBase.FitsNesting(view, TargetViewNesting);
+            Active["TargetViewId"] = string.IsNullOrEmpty(TargetViewId) || TargetViewId == "Any" || TargetViewId == view.Id;
+            Active["TargetObjectType"] = ActionBase.FitsObjectType(view, TargetObjectType);
+        }
+        protected internal override bool CanActivate() {
+            return base.CanActivate() && view != null;
+        }
+        protected virtual void OnViewChanged() {
+            if (ViewChanged != null) ViewChanged(this, EventArgs.Empty);
+        }
+        protected override void OnActivated() {
+            base.OnActivated();
+            if (view.IsControlCreated) OnViewControlsCreated();
+        }
+        protected virtual void OnViewControlsCreated() {
+            if (ViewControlsCreated != null) ViewControlsCreated(this, EventArgs.Empty);
+        }
+        private void View_ControlsCreated(object sender, EventArgs e) {
+            if (IsActivated) OnViewControlsCreated();
+        }
+    }
+
+    public class ViewController<TView> : ViewController where TView : View {
+        public ViewController() {
+            TypeOfView = typeof(TView);
+        }
+        public new TView View {
+            get { return base.View as TView; }
+        }
+    }
+}

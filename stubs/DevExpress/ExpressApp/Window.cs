@@ -1,0 +1,32 @@
+// Stand-in for the DevExpress framework, which is not available here.
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using DevExpress.ExpressApp.Templates;
+
+namespace DevExpress.ExpressApp {
+    public class Window : Frame {
+        public Window(XafApplication application, TemplateContext context, ICollection<Controller> controllers, bool isMain, bool activateControllersImmediately)
+            : base(application, context, null) {
+            IsMain = isMain;
+            if (controllers != null) RegisterControllers(controllers);
+        }
+        public event EventHandler<CancelEventArgs> Closing;
+        public event EventHandler Closed;
+
+        public bool IsMain { get; private set; }
+        public new IWindowTemplate Template {
+            get { return base.Template as IWindowTemplate; }
+        }
+        public bool Close() {
+            if (IsDisposed) return true;
+            CancelEventArgs args = new CancelEventArgs();
+            if (Closing != null) Closing(this, args);
+            if (args.Cancel) return false;
+            if (Template != null) Template.Close();
+            Dispose();
+            if (Closed != null) Closed(this, EventArgs.Empty);
+            return true;
+        }
+    }
+}

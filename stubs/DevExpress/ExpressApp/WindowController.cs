@@ -1,0 +1,17 @@
+// Stand-in for the DevExpress framework, which is not available here.
+using System.ComponentModel;
+
+namespace DevExpress.ExpressApp {
+    public class WindowController : Controller {
+        [DefaultValue(WindowType.Any)]
+        public WindowType TargetWindowType { get; set; }
+        public Window Window {
+            get { return Frame as Window; }
+        }
+        protected internal override bool CanActivate() {
+            Window window = Window;
+            if (!base.CanActivate() || window == null) return false;
+            return TargetWindowType == WindowType.Any || (TargetWindowType == WindowType.Main) == window.IsMain;
+        }
+    }
+}

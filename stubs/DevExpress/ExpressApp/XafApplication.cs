@@ -1,0 +1,259 @@
+// Stand-in for the DevExpress framework, which is not available here.
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Data;
+using System.Linq;
+using DevExpress.ExpressApp.DC;
+using DevExpress.ExpressApp.Editors;
+using DevExpress.ExpressApp.Model;
+using DevExpress.ExpressApp.Model.Core;
+using DevExpress.ExpressApp.SystemModule;
+using DevExpress.ExpressApp.Xpo;
+
+namespace DevExpress.ExpressApp {
+    [ToolboxItem(false)]
+    public abstract class XafApplication : Component {
+        private ApplicationModulesManager modulesManager;
+        private ShowViewStrategyBase showViewStrategy;
+
+        protected XafApplication() {
+            Modules = new ModuleList();
+        }
+        public event EventHandler SetupComplete;
+        public event EventHandler<CustomProcessShortcutEventArgs> CustomProcessShortcut;
+        public event EventHandler<CreateCustomModelDifferenceStoreEventArgs> CreateCustomModelDifferenceStore;
+        public event EventHandler<CreateCustomModelDifferenceStoreEventArgs> CreateCustomUserModelDifferenceStore;
+        public event EventHandler<CreateCustomObjectSpaceProviderEventArgs> CreateCustomObjectSpaceProvider;
+
+        public ModuleList Modules { get; private set; }
+        public string ApplicationName { get; set; }
+        public string Title { get; set; }
+        public string ConnectionString { get; set; }
+        public IDbConnection Connection { get; set; }
+        public IModelApplication Model { get; protected set; }
+        public IObjectSpaceProvider ObjectSpaceProvider { get; private set; }
+        public bool IsSetup { get; private set; }
+        public ITypesInfo TypesInfo {
+            get { return XafTypesInfo.Instance; }
+        }
+        public EditorDescriptors EditorDescriptors {
+            get { return modulesManager != null ? modulesManager.EditorDescriptors : null; }
+        }
+        protected ApplicationModulesManager ModulesManager {
+            get { return modulesManager; }
+        }
+        public ShowViewStrategyBase ShowViewStrategy {
+            get { return showViewStrategy ?? (showViewStrategy = CreateShowViewStrategy()); }
+            set { showViewStrategy = value; }
+        }
+        protected virtual ShowViewStrategyBase CreateShowViewStrategy() {
+            return new ShowViewStrategyBase(this);
+        }
+
+        public void Setup() {
+            Setup(ApplicationName, (IObjectSpaceProvider)null);
+        }
+        public void Setup(string applicationName, string connectionString, params string[] moduleAssemblies) {
+            ConnectionString = connectionString;
+            foreach (string assemblyName in moduleAssemblies.Where(a => !string.IsNullOrWhiteSpace(a))) {
+                foreach (Type moduleType in ApplicationModulesManager.GetModuleTypes(assemblyName, string.Empty)) {
+                    if (Modules.FindModule(moduleType) == null) Modules.Add((ModuleBase)Activator.CreateInstance(moduleType));
+                }
+            }
+            Setup(applicationName, (IObjectSpaceProvider)null);
+        }
+        public void Setup(string applicationName, IObjectSpaceProvider objectSpaceProvider) {
+            if (IsSetup) return;
+            OnSetupStarted();
+            if (applicationName != null) ApplicationName = applicationName;
+            modulesManager = new ApplicationModulesManager();
+            modulesManager.AddModules(Modules);
+            Modules.Clear();
+            Modules.AddRange(modulesManager.Modules);
+            modulesManager.SetupModules(this);
+            foreach (Type type in modulesManager.ExportedTypes) XafTypesInfo.Instance.FindTypeInfo(type);
+            foreach (ModuleBase module in Modules) module.CustomizeTypesInfo(XafTypesInfo.Instance);
+            Model = CreateModel();
+            ObjectSpaceProvider = objectSpaceProvider ?? CreateObjectSpaceProvider();
+            IsSetup = true;
+            OnSetupComplete();
+        }
+        protected virtual void OnSetupStarted() {
+        }
+        protected virtual void OnSetupComplete() {
+            if (SetupComplete != null) SetupComplete(this, EventArgs.Empty);
+        }
+        // The model is made from the modules, their business classes and one instance of each of their
+        // controllers, with the differences of the application's and the user's stores on top.
+        protected virtual IModelApplication CreateModel() {
+            ApplicationModelManager modelManager = new ApplicationModelManager();
+            List<Controller> controllers = modulesManager.ControllerTypes.Select(t => (Controller)Activator.CreateInstance(t)).ToList();
+            modelManager.Setup(XafTypesInfo.Instance, modulesManager.ExportedTypes, Modules, controllers, null, null, CreateModelDifferenceStore(), null);
+            List<ModelApplicationBase> layers = new List<ModelApplicationBase>();
+            ModelDifferenceStore userStore = CreateUserModelDifferenceStore();
+            if (userStore != null) {
+                ModelApplicationBase userLayer = modelManager.CreateLayer(userStore.Name);
+                userStore.Load(userLayer);
+                layers.Add(userLayer);
+            }
+            return (IModelApplication)modelManager.CreateModelApplication(layers);
+        }
+        protected ModelDifferenceStore CreateModelDifferenceStore() {
+            CreateCustomModelDifferenceStoreEventArgs args = new CreateCustomModelDifferenceStoreEventArgs();
+            if (CreateCustomModelDifferenceStore != null) CreateCustomModelDifferenceStore(this, args);
+            return args.Store;
+        }
+        protected ModelDifferenceStore CreateUserModelDifferenceStore() {
+            CreateCustomModelDifferenceStoreEventArgs args = new CreateCustomModelDifferenceStoreEventArgs();
+            if (CreateCustomUserModelDifferenceStore != null) CreateCustomUserModelDifferenceStore(this, args);
+            return args.Store;
+        }
+        private IObjectSpaceProvider CreateObjectSpaceProvider() {
+            CreateCustomObjectSpaceProviderEventArgs args = new CreateCustomObjectSpaceProviderEventArgs(ConnectionString, Connection);
+            OnCreateCustomObjectSpaceProvider(args);
+            if (args.ObjectSpaceProvider == null) CreateDefaultObjectSpaceProvider(args);
+            return args.ObjectSpaceProvider;
+        }
+        protected virtual void OnCreateCustomObjectSpaceProvider(CreateCustomObjectSpaceProviderEventArgs args) {
+            if (CreateCustomObjectSpaceProvider != null) CreateCustomObjectSpaceProvider(this, args);
+        }
+        protected virtual void CreateDefaultObjectSpaceProvider(CreateCustomObjectSpaceProviderEventArgs args) {
+            args.ObjectSpaceProvider = new XPObjectSpaceProvider(args.ConnectionString, args.Connection);
+        }
+
+        public IObjectSpace CreateObjectSpace() {
+            return ObjectSpaceProvider.CreateObjectSpace();
+        }
+        public T CreateController<T>() where T : Controller, new() {
+            T controller = new T();
+            controller.SetApplication(this);
+            return controller;
+        }
+        // One new instance of every controller the modules declare; dialog controllers are added to a
+        // window by whoever shows it.
+        public IList<Controller> CreateControllers() {
+            List<Controller> controllers = new List<Controller>();
+            if (modulesManager == null) return controllers;
+            foreach (Type type in modulesManager.ControllerTypes.Where(t => !typeof(DialogController).IsAssignableFrom(t))) {
+                Controller controller = (Controller)Activator.CreateInstance(type);
+                controller.SetApplication(this);
+                controllers.Add(controller);
+            }
+            return controllers;
+        }
+        public Window CreateWindow(TemplateContext context, ICollection<Controller> controllers, bool isMain) {
+            return CreateWindow(context, controllers, isMain, true);
+        }
+        public Window CreateWindow(TemplateContext context, ICollection<Controller> controllers, bool isMain, bool activateControllersImmediately) {
+            return new Window(this, context, MergeControllers(controllers), isMain, activateControllersImmediately);
+        }
+        public Frame CreateFrame(TemplateContext context) {
+            return new Frame(this, context, CreateControllers());
+        }
+        public NestedFrame CreateNestedFrame(Editors.ViewItem viewItem, TemplateContext context) {
+            return new NestedFrame(this, context, viewItem, CreateControllers());
+        }
+        private ICollection<Controller> MergeControllers(ICollection<Controller> controllers) {
+            List<Controller> result = new List<Controller>();
+            if (controllers != null) result.AddRange(controllers.Where(c => c != null));
+            foreach (Controller controller in CreateControllers()) {
+                if (result.Any(c => c.GetType() == controller.GetType())) controller.Dispose();
+                else result.Add(controller);
+            }
+            return result;
+        }
+
+        public string FindListViewId(Type type) {
+            return FindViewId(type, "_ListView");
+        }
+        public string FindDetailViewId(Type type) {
+            return FindViewId(type, "_DetailView");
+        }
+        public string FindLookupListViewId(Type type) {
+            return FindViewId(type, "_LookupListView") ?? FindListViewId(type);
+        }
+        private string FindViewId(Type type, string suffix) {
+            if (type == null) return null;
+            string id = type.Name + suffix;
+            return Model == null || Model.Views[id] != null ? id : null;
+        }
+        public CollectionSourceBase CreateCollectionSource(IObjectSpace objectSpace, Type objectType, string listViewId) {
+            CollectionSource collectionSource = new CollectionSource(objectSpace, objectType);
+            IModelListView model = FindModelView(listViewId) as IModelListView;
+            if (model != null && !string.IsNullOrEmpty(model.Criteria)) {
+                collectionSource.Criteria["ModelCriteria"] = DevExpress.Data.Filtering.CriteriaOperator.Parse(model.Criteria);
+            }
+            return collectionSource;
+        }
+        public ListView CreateListView(IObjectSpace objectSpace, Type objectType, bool isRoot) {
+            string listViewId = FindListViewId(objectType);
+            return CreateListView(listViewId, CreateCollectionSource(objectSpace, objectType, listViewId), isRoot);
+        }
+        public ListView CreateListView(string listViewId, CollectionSourceBase collectionSource, bool isRoot) {
+            return CreateListView(FindModelView(listViewId) as IModelListView, collectionSource, isRoot);
+        }
+        public ListView CreateListView(IModelListView modelListView, CollectionSourceBase collectionSource, bool isRoot) {
+            ListView view = new ListView(modelListView, collectionSource, this, isRoot);
+            OnViewCreated(view);
+            return view;
+        }
+        public DetailView CreateDetailView(IObjectSpace objectSpace, object obj) {
+            return CreateDetailView(objectSpace, obj, true);
+        }
+        public DetailView CreateDetailView(IObjectSpace objectSpace, object obj, bool isRoot) {
+            return CreateDetailView(objectSpace, FindDetailViewId(obj.GetType()), isRoot, obj);
+        }
+        public DetailView CreateDetailView(IObjectSpace objectSpace, string detailViewId, bool isRoot) {
+            return CreateDetailView(objectSpace, detailViewId, isRoot, null);
+        }
+        public DetailView CreateDetailView(IObjectSpace objectSpace, string detailViewId, bool isRoot, object obj) {
+            return CreateDetailView(objectSpace, FindModelView(detailViewId) as IModelDetailView, isRoot, obj);
+        }
+        public DetailView CreateDetailView(IObjectSpace objectSpace, IModelDetailView modelDetailView, bool isRoot, object obj) {
+            DetailView view = new DetailView(modelDetailView, objectSpace, obj, this, isRoot);
+            OnViewCreated(view);
+            return view;
+        }
+        protected virtual void OnViewCreated(View view) {
+        }
+        private IModelView FindModelView(string viewId) {
+            return Model != null && viewId != null ? Model.Views[viewId] : null;
+        }
+
+        // Opens the view a shortcut names: handlers of CustomProcessShortcut may supply it.
+        public View ProcessShortcut(ViewShortcut shortcut) {
+            CustomProcessShortcutEventArgs args = new CustomProcessShortcutEventArgs(shortcut);
+            if (CustomProcessShortcut != null) CustomProcessShortcut(this, args);
+            if (args.Handled) return args.View;
+            ViewParameters parameters = CreateViewParameters(shortcut);
+            if (parameters is ListViewParameters) {
+                ListView listView = CreateListView(parameters.ViewId, CreateCollectionSource(parameters.ObjectSpace, parameters.ObjectType, parameters.ViewId), true);
+                listView.ScrollPosition = parameters.ScrollPosition;
+                return listView;
+            }
+            object obj = parameters.ObjectKey != null ? parameters.ObjectSpace.GetObjectByKey(parameters.ObjectType, parameters.ObjectKey) : null;
+            return CreateDetailView(parameters.ObjectSpace, parameters.ViewId, true, obj);
+        }
+        protected virtual ViewParameters CreateViewParameters(ViewShortcut shortcut) {
+            IModelView modelView = FindModelView(shortcut.ViewId);
+            IModelObjectView objectView = modelView as IModelObjectView;
+            Type objectType = objectView != null && objectView.ModelClass != null ? objectView.ModelClass.TypeInfo.Type : null;
+            if (objectType == null && !string.IsNullOrEmpty(shortcut.ObjectClassName)) {
+                ITypeInfo typeInfo = XafTypesInfo.Instance.FindTypeInfo(shortcut.ObjectClassName);
+                if (typeInfo != null) objectType = typeInfo.Type;
+            }
+            IObjectSpace objectSpace = CreateObjectSpace();
+            ViewParameters parameters = modelView is IModelListView
+                ? (ViewParameters)new ListViewParameters(objectSpace, objectType, shortcut.ViewId)
+                : new DetailViewParameters(objectSpace, objectType, shortcut.ViewId);
+            if (!string.IsNullOrEmpty(shortcut.ObjectKey) && objectType != null) parameters.ObjectKey = objectSpace.GetObjectKey(objectType, shortcut.ObjectKey);
+            parameters.ScrollPosition = shortcut.ScrollPosition;
+            return parameters;
+        }
+
+        public virtual void Exit() {
+            ShowViewStrategy.CloseAllWindows();
+        }
+    }
+}

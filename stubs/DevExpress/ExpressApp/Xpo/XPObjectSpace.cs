@@ -1,0 +1,163 @@
+// Stand-in for the DevExpress framework, which is not available here.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+using System.Runtime.CompilerServices;
+using DevExpress.Data.Filtering;
+using DevExpress.Xpo;
+using DevExpress.Xpo.Helpers;
+using DevExpress.Xpo.Metadata;
+
+namespace DevExpress.ExpressApp.Xpo {
+    // An object space over one unit of work: objects are created, found and changed in it and written
+    // to the store by CommitChanges. Lists it returns also hold its new, not yet committed objects.
+    public class XPObjectSpace : IObjectSpace {
+        static readonly ConditionalWeakTable<Session, XPObjectSpace> spaces = new ConditionalWeakTable<Session, XPObjectSpace>();
+        readonly UnitOfWork session;
+        bool isModified;
+
+        public XPObjectSpace(UnitOfWork unitOfWork) {
+            session = unitOfWork;
+            spaces.Remove(session);
+            spaces.Add(session, this);
+            session.ObjectChanged += (sender, e) => isModified = true;
+        }
+
+        public event EventHandler Committing;
+        public event EventHandler Committed;
+        public event EventHandler RolledBack;
+        public event EventHandler Refreshing;
+        public event EventHandler<ObjectManipulatingEventArgs> ObjectReloaded;
+        public event EventHandler Disposed;
+
+        public UnitOfWork Session {
+            get { return session; }
+        }
+        public bool IsDisposed { get; private set; }
+        public bool IsModified {
+            get { return isModified; }
+        }
+
+        // The object space whose session holds the object, or null.
+        public static XPObjectSpace FindObjectSpaceByObject(object obj) {
+            ISessionProvider provider = obj as ISessionProvider;
+            XPObjectSpace result;
+            return provider != null && provider.Session != null && spaces.TryGetValue(provider.Session, out result) ? result : null;
+        }
+
+        // For a domain component interface the object is of the class made for it.
+        public object CreateObject(Type type) {
+            DC.TypesInfo typesInfo = XafTypesInfo.Instance as DC.TypesInfo;
+            Type entityClass = type.IsInterface && typesInfo != null ? typesInfo.FindEntityClass(type) : null;
+            XPClassInfo classInfo = session.Dictionary.QueryClassInfo(entityClass ?? type);
+            object result = classInfo != null ? classInfo.CreateNewObject(session) : Activator.CreateInstance(type);
+            isModified = true;
+            return result;
+        }
+        public T CreateObject<T>() {
+            return (T)CreateObject(typeof(T));
+        }
+
+        // This space's copy of an object of another space; other objects are returned as they are.
+        public object GetObject(object obj) {
+            ISessionProvider provider = obj as ISessionProvider;
+            if (provider == null || provider.Session == session || !(obj is IXPSimpleObject)) return obj;
+            NestedUnitOfWork nested = session as NestedUnitOfWork;
+            if (nested != null && nested.Parent == provider.Session) return nested.GetNestedObject(obj);
+            return session.GetObjectByKey(session.GetClassInfo(obj), provider.Session.GetKeyValue(obj));
+        }
+        public T GetObject<T>(T obj) {
+            return (T)GetObject((object)obj);
+        }
+
+        public IList GetObjects(Type type, CriteriaOperator criteria) {
+            return new XPCollection(PersistentCriteriaEvaluationBehavior.InTransaction, session, type, criteria);
+        }
+        public IList GetObjects(Type type) {
+            return GetObjects(type, null);
+        }
+        public IList<T> GetObjects<T>(CriteriaOperator criteria) {
+            return new XPCollection<T>(PersistentCriteriaEvaluationBehavior.InTransaction, session, criteria);
+        }
+        public IList<T> GetObjects<T>() {
+            return GetObjects<T>(null);
+        }
+        public object FindObject(Type type, CriteriaOperator criteria) {
+            return FindObject(type, criteria, false);
+        }
+        // With inTransaction the search also covers this space's new objects and skips its deleted ones.
+        public object FindObject(Type type, CriteriaOperator criteria, bool inTransaction) {
+            PersistentCriteriaEvaluationBehavior behavior = inTransaction ? PersistentCriteriaEvaluationBehavior.InTransaction : PersistentCriteriaEvaluationBehavior.BeforeTransaction;
+            return session.FindObject(behavior, type, criteria);
+        }
+        public T FindObject<T>(CriteriaOperator criteria) {
+            return (T)FindObject(typeof(T), criteria, false);
+        }
+        public T FindObject<T>(CriteriaOperator criteria, bool inTransaction) {
+            return (T)FindObject(typeof(T), criteria, inTransaction);
+        }
+        public object GetObjectByKey(Type type, object key) {
+            return session.GetObjectByKey(type, key);
+        }
+        public T GetObjectByKey<T>(object key) {
+            return (T)GetObjectByKey(typeof(T), key);
+        }
+
+        public object GetKeyValue(object obj) {
+            return session.GetKeyValue(obj);
+        }
+        public string GetKeyValueAsString(object obj) {
+            return ObjectKeyHelper.Instance.SerializeObjectKey(GetKeyValue(obj));
+        }
+        public object GetObjectKey(Type type, string keyString) {
+            XPMemberInfo key = session.GetClassInfo(type).KeyProperty;
+            return key == null ? null : ObjectKeyHelper.Instance.DeserializeObjectKey(keyString, key.MemberType);
+        }
+
+        public bool IsNewObject(object obj) {
+            return session.IsNewObject(obj);
+        }
+        public bool IsDeletedObject(object obj) {
+            return session.IsObjectMarkedDeleted(obj);
+        }
+
+        // Deletes an object or every object of a list.
+        public void Delete(object obj) {
+            session.Delete(obj);
+            isModified = true;
+        }
+        public void CommitChanges() {
+            if (Committing != null) Committing(this, EventArgs.Empty);
+            session.CommitChanges();
+            isModified = false;
+            if (Committed != null) Committed(this, EventArgs.Empty);
+        }
+        public void Rollback() {
+            session.RollbackTransaction();
+            isModified = false;
+            if (RolledBack != null) RolledBack(this, EventArgs.Empty);
+        }
+        // Drops unsaved changes and reads every loaded object again from the store.
+        public void Refresh() {
+            if (Refreshing != null) Refreshing(this, EventArgs.Empty);
+            session.RollbackTransaction();
+            isModified = false;
+            foreach (object obj in session.LoadedObjects) {
+                session.Reload(obj);
+                if (ObjectReloaded != null) ObjectReloaded(this, new ObjectManipulatingEventArgs(obj));
+            }
+        }
+        // A space over a nested unit of work: its CommitChanges passes the changes to this space.
+        public IObjectSpace CreateNestedObjectSpace() {
+            return new XPObjectSpace(new NestedUnitOfWork(session));
+        }
+
+        public void Dispose() {
+            if (IsDisposed) return;
+            IsDisposed = true;
+            session.Dispose();
+            if (Disposed != null) Disposed(this, EventArgs.Empty);
+        }
+    }
+}

@@ -1,0 +1,12 @@
+// Stand-in for the DevExpress framework, which is not available here.
+using System;
+
+namespace DevExpress.Persistent.Base {
+    [AttributeUsage(AttributeTargets.Property)]
+    public class CriteriaOptionsAttribute : Attribute {
+        public CriteriaOptionsAttribute(string objectTypeMemberName) {
+            ObjectTypeMemberName = objectTypeMemberName;
+        }
+        public string ObjectTypeMemberName { get; private set; }
+    }
+}

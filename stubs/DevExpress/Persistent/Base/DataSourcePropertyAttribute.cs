@@ -1,0 +1,12 @@
+// Stand-in for the DevExpress framework, which is not available here.
+using System;
+
+namespace DevExpress.Persistent.Base {
+    [AttributeUsage(AttributeTargets.Property)]
+    public class DataSourcePropertyAttribute : Attribute {
+        public DataSourcePropertyAttribute(string dataSourceProperty) {
+            DataSourceProperty = dataSourceProperty;
+        }
+        public string DataSourceProperty { get; private set; }
+    }
+}

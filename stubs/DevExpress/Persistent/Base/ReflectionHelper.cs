@@ -1,0 +1,56 @@
+// Stand-in for the DevExpress framework, which is not available here.
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Linq;
+using System.Reflection;
+using DevExpress.ExpressApp.DC;
+
+namespace DevExpress.Persistent.Base {
+    public static class ReflectionHelper {
+        public static Type FindType(string typeName) {
+            if (string.IsNullOrEmpty(typeName)) return null;
+            Type type = Type.GetType(typeName, false);
+            if (type != null) return type;
+            foreach (Assembly assembly in AppDomain.CurrentDomain.GetAssemblies()) {
+                type = assembly.GetType(typeName, false);
+                if (type != null) return type;
+            }
+            return null;
+        }
+        public static Type GetType(string typeName) {
+            Type type = FindType(typeName);
+            if (type == null) throw new TypeLoadException(string.Format("The type '{0}' was not found.", typeName));
+            return type;
+        }
+        public static object CreateObject(Type type, params object[] args) {
+            return Activator.CreateInstance(type, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, args, null);
+        }
+        public static IEnumerable<ITypeInfo> FindTypeDescendants(ITypeInfo typeInfo) {
+            return new[] { typeInfo }.Concat(typeInfo.Descendants);
+        }
+        public static void SetMemberValue(object obj, string memberName, object value) {
+            PropertyInfo property = obj.GetType().GetProperty(memberName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+            if (property != null) {
+                property.SetValue(obj, value, null);
+                return;
+            }
+            FieldInfo field = obj.GetType().GetField(memberName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+            if (field == null) throw new ArgumentException(string.Format("The member '{0}' was not found in '{1}'.", memberName, obj.GetType()), "memberName");
+            field.SetValue(obj, value);
+        }
+        public static object Convert(object value, Type type) {
+            if (value == null || type.IsInstanceOfType(value)) return value;
+            Type target = Nullable.GetUnderlyingType(type) ?? type;
+            string text = value as string;
+            if (text != null) {
+                if (text.Length == 0 && target != typeof(string)) return null;
+                if (target.IsEnum) return Enum.Parse(target, text);
+                if (target == typeof(Guid)) return new Guid(text);
+                TypeConverter converter = TypeDescriptor.GetConverter(target);
+                if (converter.CanConvertFrom(typeof(string))) return converter.ConvertFromInvariantString(text);
+            }
+            return System.Convert.ChangeType(value, target, System.Globalization.CultureInfo.InvariantCulture);
+        }
+    }
+}

@@ -1,0 +1,1 @@
+// Stand-in for the DevExpress framework, which is not available here.

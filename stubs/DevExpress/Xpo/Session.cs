@@ -1,0 +1,501 @@
+// Stand-in for the DevExpress framework, which is not available here.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+using System.Runtime.CompilerServices;
+using DevExpress.Data.Filtering;
+using DevExpress.Data.Filtering.Helpers;
+using DevExpress.Data.Utils;
+using DevExpress.Xpo.DB;
+using DevExpress.Xpo.Metadata;
+
+namespace DevExpress.Xpo {
+    public enum PersistentCriteriaEvaluationBehavior { BeforeTransaction, InTransaction }
+
+    public delegate void SessionManipulationEventHandler(object sender, SessionManipulationEventArgs e);
+
+    public class SessionManipulationEventArgs : EventArgs {
+        public SessionManipulationEventArgs(Session session) {
+            Session = session;
+        }
+        public Session Session { get; private set; }
+    }
+
+    // Loads objects from the data layer's store on demand (one object per stored record, kept by key),
+    // tracks new, changed and deleted objects, and writes them back on commit. Queries read the stored
+    // records; InTransaction queries also see this session's new objects and leave out its deleted ones.
+    // A plain Session writes at once on Save/Delete unless BeginTransaction was called; a UnitOfWork
+    // writes on CommitChanges.
+    public class Session : IDisposable {
+        readonly IDataLayer dataLayer;
+        readonly Dictionary<string, object> loaded = new Dictionary<string, object>();
+        readonly ObjectList newObjects = new ObjectList();
+        readonly ObjectList objectsToSave = new ObjectList();
+        readonly ObjectList objectsToDelete = new ObjectList();
+        int loadingCount;
+        bool explicitTransaction;
+        bool committing;
+
+        public Session() : this(XpoDefault.DataLayer) { }
+        public Session(IDataLayer layer) {
+            dataLayer = layer ?? XpoDefault.DataLayer;
+        }
+
+        public event SessionManipulationEventHandler BeforeCommitTransaction;
+        public event SessionManipulationEventHandler AfterCommitTransaction;
+        public event SessionManipulationEventHandler AfterRollbackTransaction;
+        public event ObjectChangeEventHandler ObjectChanged;
+
+        public IDataLayer DataLayer {
+            get { return dataLayer; }
+        }
+        public XPDictionary Dictionary {
+            get { return dataLayer.Dictionary; }
+        }
+        public bool IsObjectsLoading {
+            get { return loadingCount > 0; }
+        }
+        public virtual bool InTransaction {
+            get { return explicitTransaction; }
+        }
+        public bool IsDisposed { get; private set; }
+
+        public XPClassInfo GetClassInfo(Type classType) {
+            return Dictionary.GetClassInfo(classType);
+        }
+        public XPClassInfo GetClassInfo(object theObject) {
+            return Dictionary.GetClassInfo(theObject.GetType());
+        }
+        public XPClassInfo GetClassInfo<T>() {
+            return GetClassInfo(typeof(T));
+        }
+
+        public object GetKeyValue(object theObject) {
+            if (theObject == null) return null;
+            XPMemberInfo key = GetClassInfo(theObject).KeyProperty;
+            return key == null ? null : key.GetValue(theObject);
+        }
+
+        #region Object types
+        public XPObjectType GetObjectType(object theObject) {
+            return theObject == null ? null : GetObjectType(GetClassInfo(theObject));
+        }
+        // The stored type record of a class, written to the store at once when it is missing.
+        public XPObjectType GetObjectType(XPClassInfo classInfo) {
+            CriteriaOperator criteria = CriteriaOperator.Parse("TypeName = ? And AssemblyName = ?", classInfo.FullName, classInfo.AssemblyName);
+            XPObjectType result = (XPObjectType)FindObject(PersistentCriteriaEvaluationBehavior.InTransaction, typeof(XPObjectType), criteria);
+            if (result != null) return result;
+            Session session = new Session(DataLayer);
+            XPObjectType created = new XPObjectType(session, classInfo.AssemblyName, classInfo.FullName);
+            session.Save(created);
+            return GetObjectByKey<XPObjectType>(created.Oid);
+        }
+        public XPObjectType GetObjectType(int id) {
+            return GetObjectByKey<XPObjectType>(id);
+        }
+        #endregion
+
+        #region Reading
+        public T GetObjectByKey<T>(object id) {
+            return (T)GetObjectByKey(typeof(T), id);
+        }
+        public object GetObjectByKey(Type classType, object id) {
+            return GetObjectByKey(GetClassInfo(classType), id);
+        }
+        public object GetObjectByKey(XPClassInfo classInfo, object id, bool alwaysGetFromDb) {
+            object result = GetObjectByKey(classInfo, id);
+            if (alwaysGetFromDb && result != null && !IsNewObject(result)) Reload(result);
+            return result;
+        }
+        public virtual object GetObjectByKey(XPClassInfo classInfo, object id) {
+            if (id == null || classInfo.KeyProperty == null) return null;
+            string keyText = InvariantValueText.ToText(id);
+            object found;
+            if (loaded.TryGetValue(IdentityKey(classInfo, keyText), out found) && classInfo.ClassType.IsInstanceOfType(found)) {
+                if (FindRecord(GetClassInfo(found), keyText) != null) return found;
+                loaded.Remove(IdentityKey(classInfo, keyText));
+            }
+            found = newObjects.FirstOrDefault(o => classInfo.ClassType.IsInstanceOfType(o) && KeyText(o) == keyText);
+            if (found != null) return found;
+            DataRecord record = FindRecord(classInfo, keyText);
+            return record == null ? null : Materialize(record);
+        }
+
+        public ICollection GetObjects(XPClassInfo classInfo, CriteriaOperator criteria) {
+            return GetObjects(classInfo, criteria, PersistentCriteriaEvaluationBehavior.BeforeTransaction);
+        }
+        public ICollection GetObjects(XPClassInfo classInfo, CriteriaOperator criteria, PersistentCriteriaEvaluationBehavior behavior) {
+            return Select(classInfo, criteria, behavior);
+        }
+        public object FindObject(Type classType, CriteriaOperator criteria) {
+            return FindObject(PersistentCriteriaEvaluationBehavior.BeforeTransaction, classType, criteria);
+        }
+        public object FindObject(PersistentCriteriaEvaluationBehavior behavior, Type classType, CriteriaOperator criteria) {
+            return Select(GetClassInfo(classType), criteria, behavior).FirstOrDefault();
+        }
+        public T FindObject<T>(CriteriaOperator criteria) {
+            return (T)FindObject(typeof(T), criteria);
+        }
+        public T FindObject<T>(PersistentCriteriaEvaluationBehavior behavior, CriteriaOperator criteria) {
+            return (T)FindObject(behavior, typeof(T), criteria);
+        }
+
+        // Evaluates an expression such as "Count()" or "Sum([Amount])" over the stored objects that match criteria.
+        public object Evaluate(Type objectType, CriteriaOperator expression, CriteriaOperator criteria) {
+            return Evaluate(GetClassInfo(objectType), expression, criteria);
+        }
+        public object Evaluate<T>(CriteriaOperator expression, CriteriaOperator criteria) {
+            return Evaluate(typeof(T), expression, criteria);
+        }
+        public object Evaluate(XPClassInfo classInfo, CriteriaOperator expression, CriteriaOperator criteria) {
+            List<object> objects = Select(classInfo, criteria, PersistentCriteriaEvaluationBehavior.BeforeTransaction);
+            return new ExpressionEvaluator(new EvaluatorContextDescriptorDefault(classInfo.ClassType), expression).EvaluateOnObjects(objects);
+        }
+
+        internal List<object> Select(XPClassInfo classInfo, CriteriaOperator criteria, PersistentCriteriaEvaluationBehavior behavior) {
+            bool inTransaction = behavior == PersistentCriteriaEvaluationBehavior.InTransaction;
+            List<object> result = new List<object>();
+            foreach (DataRecord record in SelectRecords()) {
+                Type type = Dictionary.FindType(record.ClassName);
+                if (type == null || !classInfo.ClassType.IsAssignableFrom(type)) continue;
+                object theObject = Materialize(record);
+                if (!(inTransaction && IsObjectMarkedDeleted(theObject))) result.Add(theObject);
+            }
+            if (inTransaction) result.AddRange(newObjects.Where(o => classInfo.ClassType.IsInstanceOfType(o) && !result.Contains(o)));
+            if (ReferenceEquals(criteria, null)) return result;
+            ExpressionEvaluator evaluator = new ExpressionEvaluator(new EvaluatorContextDescriptorDefault(classInfo.ClassType), criteria);
+            return result.Where(evaluator.Fit).ToList();
+        }
+
+        // The records this session reads; a nested unit of work reads its parent's objects instead.
+        protected virtual IEnumerable<DataRecord> SelectRecords() {
+            return dataLayer.DataStore.GetRecords();
+        }
+        protected virtual DataRecord FindRecord(XPClassInfo classInfo, string keyText) {
+            return dataLayer.DataStore.FindRecords(keyText).FirstOrDefault(r => {
+                Type type = Dictionary.FindType(r.ClassName);
+                return type != null && classInfo.ClassType.IsAssignableFrom(type);
+            });
+        }
+
+        // The object of this session for a record, created (without AfterConstruction) when not yet loaded.
+        internal object Materialize(DataRecord record) {
+            XPClassInfo classInfo = Dictionary.GetClassInfo(Dictionary.FindType(record.ClassName));
+            string identity = IdentityKey(classInfo, record.Key);
+            object theObject;
+            if (loaded.TryGetValue(identity, out theObject)) return theObject;
+            loadingCount++;
+            try {
+                theObject = classInfo.CreateNewObject(this);
+                loaded[identity] = theObject;
+                ApplyRecord(theObject, classInfo, record);
+            }
+            finally {
+                loadingCount--;
+            }
+            XPBaseObject baseObject = theObject as XPBaseObject;
+            if (baseObject != null) baseObject.RaiseLoaded();
+            return theObject;
+        }
+        void ApplyRecord(object theObject, XPClassInfo classInfo, DataRecord record) {
+            foreach (XPMemberInfo member in classInfo.PersistentProperties) {
+                if (member.IsReadOnly) continue;
+                object value = member == classInfo.KeyProperty
+                    ? InvariantValueText.FromText(record.Key, member.MemberType)
+                    : ReadMember(record.Values, member.Name, member);
+                member.SetValue(theObject, value);
+            }
+        }
+        object ReadMember(Dictionary<string, string> values, string name, XPMemberInfo member) {
+            if (member.IsStruct) {
+                object box = Activator.CreateInstance(member.MemberType);
+                foreach (XPMemberInfo sub in member.SubMembers) {
+                    if (!sub.IsReadOnly) sub.SetValue(box, ReadMember(values, name + "." + sub.Name, sub));
+                }
+                return box;
+            }
+            string text;
+            values.TryGetValue(name, out text);
+            XPClassInfo reference = member.ReferenceType;
+            if (reference != null) {
+                if (text == null || reference.KeyProperty == null) return null;
+                return GetObjectByKey(reference, InvariantValueText.FromText(text, reference.KeyProperty.MemberType));
+            }
+            if (member.Converter != null) {
+                return member.Converter.ConvertFromStorageType(text == null ? null : InvariantValueText.FromText(text, member.Converter.StorageType));
+            }
+            return InvariantValueText.FromText(text, member.MemberType);
+        }
+
+        // The record an object is written as: its class, key and the given members' values as text.
+        internal DataRecord BuildRecord(object theObject, IEnumerable<XPMemberInfo> members) {
+            DataRecord record = new DataRecord(ClassName(theObject.GetType()), KeyText(theObject));
+            XPMemberInfo key = GetClassInfo(theObject).KeyProperty;
+            foreach (XPMemberInfo member in members) {
+                if (member.IsPersistent && member != key) WriteMember(record.Values, member.Name, member, member.GetValue(theObject));
+            }
+            return record;
+        }
+        void WriteMember(Dictionary<string, string> values, string name, XPMemberInfo member, object value) {
+            if (member.IsStruct) {
+                foreach (XPMemberInfo sub in member.SubMembers) WriteMember(values, name + "." + sub.Name, sub, value == null ? null : sub.GetValue(value));
+                return;
+            }
+            if (member.ReferenceType != null) value = value == null ? null : GetKeyValue(value);
+            else if (member.Converter != null) value = member.Converter.ConvertToStorageType(value);
+            values[name] = InvariantValueText.ToText(value);
+        }
+
+        internal static string ClassName(Type type) {
+            return type.FullName + ", " + type.Assembly.GetName().Name;
+        }
+        internal string KeyText(object theObject) {
+            return InvariantValueText.ToText(GetKeyValue(theObject));
+        }
+        static string IdentityKey(XPClassInfo classInfo, string keyText) {
+            return classInfo.KeyProperty.Owner.FullName + "|" + keyText;
+        }
+        #endregion
+
+        #region State
+        public bool IsNewObject(object theObject) {
+            return newObjects.Contains(theObject);
+        }
+        public bool IsObjectToSave(object theObject) {
+            return objectsToSave.Contains(theObject);
+        }
+        public bool IsObjectMarkedDeleted(object theObject) {
+            XPBaseObject baseObject = theObject as XPBaseObject;
+            return baseObject != null ? baseObject.IsDeleted : objectsToDelete.Contains(theObject);
+        }
+        internal void RegisterNewObject(object theObject) {
+            newObjects.Add(theObject);
+            objectsToSave.Add(theObject);
+        }
+        internal void OnObjectChanged(object theObject, string propertyName, object oldValue, object newValue) {
+            if (!IsObjectMarkedDeleted(theObject)) objectsToSave.Add(theObject);
+            if (ObjectChanged != null) ObjectChanged(this, new ObjectChangeEventArgs(theObject, propertyName, oldValue, newValue));
+        }
+        #endregion
+
+        #region Writing
+        public void Save(object theObject) {
+            if (theObject == null || IsObjectMarkedDeleted(theObject)) return;
+            objectsToSave.Add(theObject);
+            if (!InTransaction) CommitChangesCore();
+        }
+        public void Save(ICollection objects) {
+            foreach (object theObject in objects.Cast<object>().ToList()) objectsToSave.Add(theObject);
+            if (!InTransaction) CommitChangesCore();
+        }
+        // Deletes an object, or each object of a collection. OnDeleting/OnDeleted run at once; the stored
+        // record goes on commit.
+        public void Delete(object theObject) {
+            if (theObject == null) return;
+            if (!(theObject is IXPSimpleObject) && theObject is IEnumerable) {
+                foreach (object item in ((IEnumerable)theObject).Cast<object>().ToList()) DeleteCore(item);
+            }
+            else {
+                DeleteCore(theObject);
+            }
+            if (!InTransaction) CommitChangesCore();
+        }
+        public void Delete(ICollection objects) {
+            Delete((object)objects);
+        }
+        void DeleteCore(object theObject) {
+            if (theObject == null || IsObjectMarkedDeleted(theObject)) return;
+            XPBaseObject baseObject = theObject as XPBaseObject;
+            if (baseObject != null) {
+                baseObject.RaiseDeleting();
+                baseObject.IsDeleted = true;
+            }
+            objectsToSave.Remove(theObject);
+            if (!newObjects.Remove(theObject)) objectsToDelete.Add(theObject);
+            if (baseObject != null) baseObject.RaiseDeleted();
+        }
+
+        public void BeginTransaction() {
+            explicitTransaction = true;
+        }
+        public void CommitTransaction() {
+            CommitChangesCore();
+        }
+        public virtual void RollbackTransaction() {
+            DropChanges();
+        }
+
+        // Restores an object's stored values, dropping its unsaved changes.
+        public void Reload(object theObject) {
+            XPClassInfo classInfo = GetClassInfo(theObject);
+            DataRecord record = classInfo.KeyProperty == null ? null : FindRecord(classInfo, KeyText(theObject));
+            if (record == null) return;
+            loadingCount++;
+            try {
+                ApplyRecord(theObject, classInfo, record);
+            }
+            finally {
+                loadingCount--;
+            }
+            objectsToSave.Remove(theObject);
+            objectsToDelete.Remove(theObject);
+            XPBaseObject baseObject = theObject as XPBaseObject;
+            if (baseObject != null) baseObject.IsDeleted = false;
+        }
+        // Takes the values a nested unit of work committed: updates this session's object or adds a new one.
+        internal void ApplyNestedRecord(DataRecord record) {
+            XPClassInfo classInfo = Dictionary.GetClassInfo(Dictionary.FindType(record.ClassName));
+            object theObject = GetObjectByKey(classInfo, InvariantValueText.FromText(record.Key, classInfo.KeyProperty.MemberType));
+            loadingCount++;
+            try {
+                if (theObject == null) {
+                    theObject = classInfo.CreateNewObject(this);
+                    newObjects.Add(theObject);
+                }
+                ApplyRecord(theObject, classInfo, record);
+            }
+            finally {
+                loadingCount--;
+            }
+            objectsToSave.Add(theObject);
+            if (ObjectChanged != null) ObjectChanged(this, new ObjectChangeEventArgs(theObject, null, null, null));
+            if (!InTransaction) CommitChangesCore();
+        }
+        // Deleted objects leave the store when their deletion is committed, so no deleted records stay
+        // behind; this writes the deletions still pending in this session.
+        public void PurgeDeletedObjects() {
+            if (objectsToDelete.Any()) CommitChangesCore();
+        }
+        internal IEnumerable<object> LoadedObjects {
+            get { return loaded.Values.ToList(); }
+        }
+        // Forgets every loaded object, so the next reads see the store as it is now.
+        public void DropIdentityMap() {
+            loaded.Clear();
+        }
+
+        protected void CommitChangesCore() {
+            if (committing) return;
+            committing = true;
+            List<object> saved;
+            try {
+                if (BeforeCommitTransaction != null) BeforeCommitTransaction(this, new SessionManipulationEventArgs(this));
+                List<object> savingDone = new List<object>();
+                List<object> pending;
+                while ((pending = objectsToSave.Where(o => !savingDone.Contains(o)).ToList()).Count > 0) {
+                    foreach (object theObject in pending) {
+                        savingDone.Add(theObject);
+                        XPBaseObject baseObject = theObject as XPBaseObject;
+                        if (baseObject != null) baseObject.RaiseSaving();
+                    }
+                }
+                saved = objectsToSave.Where(o => GetClassInfo(o).IsPersistent && GetClassInfo(o).KeyProperty != null).ToList();
+                AssignKeys(saved.Where(IsNewObject).ToList());
+                List<object> deleted = objectsToDelete.ToList();
+                WriteChanges(saved, deleted);
+                foreach (object theObject in saved) {
+                    if (newObjects.Remove(theObject)) loaded[IdentityKey(GetClassInfo(theObject), KeyText(theObject))] = theObject;
+                }
+                foreach (object theObject in deleted) loaded.Remove(IdentityKey(GetClassInfo(theObject), KeyText(theObject)));
+                objectsToSave.Clear();
+                objectsToDelete.Clear();
+                explicitTransaction = false;
+            }
+            finally {
+                committing = false;
+            }
+            foreach (XPBaseObject baseObject in saved.OfType<XPBaseObject>()) baseObject.RaiseSaved();
+            if (AfterCommitTransaction != null) AfterCommitTransaction(this, new SessionManipulationEventArgs(this));
+        }
+
+        // Writes saved and deleted objects to the store; a nested unit of work writes to its parent.
+        protected virtual void WriteChanges(IList<object> saved, IList<object> deleted) {
+            List<ModificationStatement> statements = new List<ModificationStatement>();
+            foreach (object theObject in saved) statements.Add(new InsertStatement(BuildRecord(theObject, GetClassInfo(theObject).PersistentProperties)));
+            foreach (object theObject in deleted) statements.Add(new DeleteStatement(ClassName(theObject.GetType()), new[] { KeyText(theObject) }));
+            if (statements.Count > 0) dataLayer.ModifyData(statements.ToArray());
+        }
+
+        void AssignKeys(IList<object> objects) {
+            Dictionary<Type, long> lastNumbers = new Dictionary<Type, long>();
+            foreach (object theObject in objects) {
+                XPMemberInfo key = GetClassInfo(theObject).KeyProperty;
+                if (!key.IsAutoGenerate) continue;
+                object value = key.GetValue(theObject);
+                if (key.MemberType == typeof(Guid)) {
+                    if ((Guid)value == Guid.Empty) key.SetValue(theObject, XpoDefault.NewGuid());
+                    continue;
+                }
+                if (Convert.ToInt64(value) != 0) continue;
+                Type keySpace = key.Owner.ClassType;
+                long last;
+                if (!lastNumbers.TryGetValue(keySpace, out last)) last = LastNumber(keySpace);
+                lastNumbers[keySpace] = ++last;
+                key.SetValue(theObject, Convert.ChangeType(last, key.MemberType));
+            }
+        }
+        long LastNumber(Type keySpace) {
+            long last = 0, number;
+            foreach (DataRecord record in dataLayer.DataStore.GetRecords()) {
+                Type type = Dictionary.FindType(record.ClassName);
+                if (type != null && keySpace.IsAssignableFrom(type) && long.TryParse(record.Key, out number)) last = Math.Max(last, number);
+            }
+            return last;
+        }
+
+        protected void DropChanges() {
+            foreach (XPBaseObject baseObject in newObjects.OfType<XPBaseObject>()) baseObject.IsInvalidated = true;
+            List<object> changed = objectsToSave.Concat(objectsToDelete).Where(o => !newObjects.Contains(o)).ToList();
+            newObjects.Clear();
+            foreach (object theObject in changed) Reload(theObject);
+            objectsToSave.Clear();
+            objectsToDelete.Clear();
+            explicitTransaction = false;
+            if (AfterRollbackTransaction != null) AfterRollbackTransaction(this, new SessionManipulationEventArgs(this));
+        }
+        #endregion
+
+        public void Dispose() {
+            if (IsDisposed) return;
+            IsDisposed = true;
+            foreach (XPBaseObject baseObject in loaded.Values.Concat(newObjects).OfType<XPBaseObject>()) baseObject.IsInvalidated = true;
+        }
+
+        // Objects by reference, in the order they were added.
+        sealed class ObjectList : IEnumerable<object> {
+            readonly List<object> items = new List<object>();
+            readonly HashSet<object> set = new HashSet<object>(ReferenceComparer.Instance);
+            public void Add(object item) {
+                if (set.Add(item)) items.Add(item);
+            }
+            public bool Remove(object item) {
+                if (!set.Remove(item)) return false;
+                items.Remove(item);
+                return true;
+            }
+            public bool Contains(object item) {
+                return item != null && set.Contains(item);
+            }
+            public void Clear() {
+                items.Clear();
+                set.Clear();
+            }
+            public IEnumerator<object> GetEnumerator() {
+                return items.ToList().GetEnumerator();
+            }
+            IEnumerator IEnumerable.GetEnumerator() {
+                return GetEnumerator();
+            }
+        }
+        sealed class ReferenceComparer : IEqualityComparer<object> {
+            public static readonly ReferenceComparer Instance = new ReferenceComparer();
+            bool IEqualityComparer<object>.Equals(object x, object y) {
+                return ReferenceEquals(x, y);
+            }
+            public int GetHashCode(object obj) {
+                return RuntimeHelpers.GetHashCode(obj);
+            }
+        }
+    }
+}

@@ -1,0 +1,247 @@
+// Stand-in for the DevExpress framework, which is not available here.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Linq;
+using DevExpress.Data.Filtering;
+using DevExpress.Data.Filtering.Helpers;
+using DevExpress.Xpo.Metadata;
+
+namespace DevExpress.Xpo {
+    // A list of persistent objects. It loads on first use from its session (objects of its class that
+    // match Criteria), or holds the objects it was given; Filter then narrows it in memory. In an
+    // owner's collection, adding an object sets the object's reference to the owner and removing clears it.
+    public abstract class XPBaseCollection : IBindingList {
+        readonly List<object> items = new List<object>();
+        CriteriaOperator criteria;
+        CriteriaOperator filter;
+        object owner;
+        XPMemberInfo ownerReference;
+        bool loaded;
+
+        protected XPBaseCollection(Session session, XPClassInfo classInfo) {
+            Session = session ?? XpoDefault.Session;
+            ObjectClassInfo = classInfo;
+            LoadingEnabled = true;
+            Sorting = new SortingCollection();
+        }
+
+        public event ListChangedEventHandler ListChanged;
+
+        public Session Session { get; private set; }
+        public XPClassInfo ObjectClassInfo { get; protected set; }
+        public SortingCollection Sorting { get; set; }
+        public PersistentCriteriaEvaluationBehavior CriteriaEvaluationBehavior { get; set; }
+        public bool LoadingEnabled { get; set; }
+        public bool SelectDeleted { get; set; }
+        public bool CaseSensitive { get; set; }
+        public bool IsLoaded {
+            get { return loaded; }
+        }
+        public CriteriaOperator Criteria {
+            get { return criteria; }
+            set {
+                criteria = value;
+                Reload();
+            }
+        }
+        public CriteriaOperator Filter {
+            get { return filter; }
+            set {
+                filter = value;
+                if (loaded) Reload();
+            }
+        }
+        public int Count {
+            get { return Items.Count; }
+        }
+        public object Owner {
+            get { return owner; }
+        }
+
+        protected List<object> Items {
+            get {
+                if (!loaded) Load();
+                items.RemoveAll(o => !SelectDeleted && Session.IsObjectMarkedDeleted(o));
+                return items;
+            }
+        }
+
+        public void Load() {
+            if (loaded) return;
+            loaded = true;
+            if (LoadingEnabled) {
+                CriteriaOperator loadCriteria = criteria;
+                if (owner != null) loadCriteria = CriteriaOperator.And(new BinaryOperator(new OperandProperty(ownerReference.Name), new OperandValue(owner), BinaryOperatorType.Equal), criteria);
+                PersistentCriteriaEvaluationBehavior behavior = owner != null ? PersistentCriteriaEvaluationBehavior.InTransaction : CriteriaEvaluationBehavior;
+                items.Clear();
+                items.AddRange(Session.Select(ObjectClassInfo, loadCriteria, behavior));
+            }
+            ApplyFilterAndSorting();
+        }
+        public void Reload() {
+            if (LoadingEnabled) {
+                loaded = false;
+                items.Clear();
+            }
+            else {
+                ApplyFilterAndSorting();
+            }
+            OnListChanged(new ListChangedEventArgs(ListChangedType.Reset, -1));
+        }
+
+        protected void Init(CriteriaOperator theCriteria, PersistentCriteriaEvaluationBehavior behavior, SortProperty[] sortProperties) {
+            criteria = theCriteria;
+            CriteriaEvaluationBehavior = behavior;
+            if (sortProperties != null) Sorting.AddRange(sortProperties);
+        }
+        protected void SetOwner(object theOwner, XPMemberInfo property) {
+            owner = theOwner;
+            XPClassInfo ownerClass = Session.GetClassInfo(theOwner);
+            ownerReference = property.ReferenceType != null && ownerClass.IsAssignableTo(property.ReferenceType) ? property
+                : ObjectClassInfo.PersistentProperties.FirstOrDefault(m => m.ReferenceType != null && ownerClass.IsAssignableTo(m.ReferenceType));
+            if (ownerReference == null) throw new ArgumentException("No member of " + ObjectClassInfo + " refers to " + ownerClass);
+        }
+        protected void SetItems(IEnumerable objects, CriteriaOperator copyFilter) {
+            LoadingEnabled = false;
+            loaded = true;
+            items.AddRange(objects.Cast<object>());
+            filter = copyFilter;
+            ApplyFilterAndSorting();
+        }
+        void ApplyFilterAndSorting() {
+            if (!ReferenceEquals(filter, null)) {
+                ExpressionEvaluator evaluator = new ExpressionEvaluator(new EvaluatorContextDescriptorDefault(ObjectClassInfo.ClassType), filter, CaseSensitive);
+                items.RemoveAll(o => !evaluator.Fit(o));
+            }
+            if (Sorting == null || Sorting.Count == 0) return;
+            List<object> sorted = items.ToList();
+            sorted.Sort((a, b) => {
+                foreach (SortProperty sort in Sorting) {
+                    ExpressionEvaluator evaluator = new ExpressionEvaluator(new EvaluatorContextDescriptorDefault(ObjectClassInfo.ClassType), sort.Property);
+                    int result = EvalHelper.CompareForSort(evaluator.Evaluate(a), evaluator.Evaluate(b));
+                    if (result != 0) return sort.Direction == SortingDirection.Descending ? -result : result;
+                }
+                return 0;
+            });
+            items.Clear();
+            items.AddRange(sorted);
+        }
+
+        public int BaseAdd(object newObject) {
+            int index = Items.IndexOf(newObject);
+            if (index >= 0) return index;
+            items.Add(newObject);
+            if (owner != null) ownerReference.SetValue(newObject, owner);
+            index = items.Count - 1;
+            OnListChanged(new ListChangedEventArgs(ListChangedType.ItemAdded, index));
+            return index;
+        }
+        public bool BaseRemove(object theObject) {
+            int index = Items.IndexOf(theObject);
+            if (index < 0) return false;
+            items.RemoveAt(index);
+            if (owner != null && ReferenceEquals(ownerReference.GetValue(theObject), owner)) ownerReference.SetValue(theObject, null);
+            OnListChanged(new ListChangedEventArgs(ListChangedType.ItemDeleted, index));
+            return true;
+        }
+        public int BaseIndexOf(object theObject) {
+            return Items.IndexOf(theObject);
+        }
+        public void BaseInsert(int index, object newObject) {
+            BaseAdd(newObject);
+        }
+
+        protected virtual void OnListChanged(ListChangedEventArgs e) {
+            if (ListChanged != null) ListChanged(this, e);
+        }
+
+        #region IBindingList
+        object IList.this[int index] {
+            get { return Items[index]; }
+            set { throw new NotSupportedException(); }
+        }
+        bool IList.IsReadOnly {
+            get { return false; }
+        }
+        bool IList.IsFixedSize {
+            get { return false; }
+        }
+        int IList.Add(object value) {
+            return BaseAdd(value);
+        }
+        void IList.Clear() {
+            foreach (object theObject in Items.ToList()) BaseRemove(theObject);
+        }
+        bool IList.Contains(object value) {
+            return Items.Contains(value);
+        }
+        int IList.IndexOf(object value) {
+            return BaseIndexOf(value);
+        }
+        void IList.Insert(int index, object value) {
+            BaseInsert(index, value);
+        }
+        void IList.Remove(object value) {
+            BaseRemove(value);
+        }
+        void IList.RemoveAt(int index) {
+            BaseRemove(Items[index]);
+        }
+        void ICollection.CopyTo(Array array, int index) {
+            ((ICollection)Items).CopyTo(array, index);
+        }
+        bool ICollection.IsSynchronized {
+            get { return false; }
+        }
+        object ICollection.SyncRoot {
+            get { return this; }
+        }
+        IEnumerator IEnumerable.GetEnumerator() {
+            return Items.ToList().GetEnumerator();
+        }
+        bool IBindingList.AllowNew {
+            get { return true; }
+        }
+        bool IBindingList.AllowEdit {
+            get { return true; }
+        }
+        bool IBindingList.AllowRemove {
+            get { return true; }
+        }
+        bool IBindingList.SupportsChangeNotification {
+            get { return true; }
+        }
+        bool IBindingList.SupportsSearching {
+            get { return false; }
+        }
+        bool IBindingList.SupportsSorting {
+            get { return false; }
+        }
+        bool IBindingList.IsSorted {
+            get { return false; }
+        }
+        PropertyDescriptor IBindingList.SortProperty {
+            get { return null; }
+        }
+        ListSortDirection IBindingList.SortDirection {
+            get { return ListSortDirection.Ascending; }
+        }
+        object IBindingList.AddNew() {
+            object newObject = ObjectClassInfo.CreateNewObject(Session);
+            BaseAdd(newObject);
+            return newObject;
+        }
+        void IBindingList.AddIndex(PropertyDescriptor property) { }
+        void IBindingList.ApplySort(PropertyDescriptor property, ListSortDirection direction) {
+            throw new NotSupportedException();
+        }
+        int IBindingList.Find(PropertyDescriptor property, object key) {
+            return Items.FindIndex(o => Equals(property.GetValue(o), key));
+        }
+        void IBindingList.RemoveIndex(PropertyDescriptor property) { }
+        void IBindingList.RemoveSort() { }
+        #endregion
+    }
+}

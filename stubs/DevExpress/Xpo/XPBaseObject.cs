@@ -1,0 +1,108 @@
+// Stand-in for the DevExpress framework, which is not available here.
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using DevExpress.Xpo.Helpers;
+using DevExpress.Xpo.Metadata;
+
+namespace DevExpress.Xpo {
+    // Base of persistent classes. Property values live in a dictionary (GetPropertyValue/SetPropertyValue);
+    // a change marks the object for saving in its session and raises PropertyChanged. AfterConstruction
+    // runs for new objects only, not for objects loaded from the store.
+    public abstract class XPBaseObject : IXPSimpleObject, IXPInvalidateableObject, INotifyPropertyChanged {
+        readonly Dictionary<string, object> values = new Dictionary<string, object>();
+        readonly Session session;
+
+        protected XPBaseObject(Session session) {
+            this.session = session ?? XpoDefault.Session;
+            if (!this.session.IsObjectsLoading) {
+                this.session.RegisterNewObject(this);
+                AfterConstruction();
+            }
+        }
+
+        public event PropertyChangedEventHandler PropertyChanged;
+
+        [Browsable(false)]
+        public Session Session {
+            get { return session; }
+        }
+        [Browsable(false)]
+        public XPClassInfo ClassInfo {
+            get { return session.GetClassInfo(GetType()); }
+        }
+        [Browsable(false)]
+        public XPDictionary Dictionary {
+            get { return session.Dictionary; }
+        }
+        [Browsable(false)]
+        public bool IsDeleted { get; internal set; }
+        [Browsable(false)]
+        public bool IsInvalidated { get; internal set; }
+
+        public virtual void AfterConstruction() { }
+        protected virtual void OnSaving() { }
+        protected virtual void OnSaved() { }
+        protected virtual void OnDeleting() { }
+        protected virtual void OnDeleted() { }
+        protected virtual void OnLoaded() { }
+        internal void RaiseSaving() {
+            OnSaving();
+        }
+        internal void RaiseSaved() {
+            OnSaved();
+        }
+        internal void RaiseDeleting() {
+            OnDeleting();
+        }
+        internal void RaiseDeleted() {
+            OnDeleted();
+        }
+        internal void RaiseLoaded() {
+            OnLoaded();
+        }
+
+        public void Save() {
+            session.Save(this);
+        }
+        public void Delete() {
+            session.Delete(this);
+        }
+
+        public object GetPropertyValue(string propertyName) {
+            object value;
+            values.TryGetValue(propertyName, out value);
+            return value;
+        }
+        public T GetPropertyValue<T>(string propertyName) {
+            object value = GetPropertyValue(propertyName);
+            return value == null ? default(T) : (T)value;
+        }
+        public bool SetPropertyValue(string propertyName, object newValue) {
+            object oldValue = GetPropertyValue(propertyName);
+            if (Equals(oldValue, newValue)) return false;
+            values[propertyName] = newValue;
+            OnChanged(propertyName, oldValue, newValue);
+            return true;
+        }
+        public bool SetPropertyValue<T>(string propertyName, T newValue) {
+            return SetPropertyValue(propertyName, (object)newValue);
+        }
+        public bool SetPropertyValue<T>(string propertyName, ref T propertyValueHolder, T newValue) {
+            if (EqualityComparer<T>.Default.Equals(propertyValueHolder, newValue)) return false;
+            T oldValue = propertyValueHolder;
+            propertyValueHolder = newValue;
+            OnChanged(propertyName, oldValue, newValue);
+            return true;
+        }
+
+        protected virtual void OnChanged(string propertyName, object oldValue, object newValue) {
+            if (session.IsObjectsLoading) return;
+            session.OnObjectChanged(this, propertyName, oldValue, newValue);
+            if (PropertyChanged != null) PropertyChanged(this, new PropertyChangedEventArgs(propertyName));
+        }
+        protected void OnChanged(string propertyName) {
+            OnChanged(propertyName, null, null);
+        }
+    }
+}
