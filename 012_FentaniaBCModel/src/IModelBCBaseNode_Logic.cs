@@ -4,7 +4,6 @@ using DevExpress.ExpressApp.Model;
 using DevExpress.ExpressApp.DC;
 using DevExpress.ExpressApp.Utils;
 using DevExpress.ExpressApp.Model.Core;
-using DevExpress.ExpressApp.Model.ModelBuildHelpers.BOModelElements;
 using DevExpress.ExpressApp.Model.NodeGenerators;
 
 namespace Fentania.BC.Model {

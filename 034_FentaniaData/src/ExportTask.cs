@@ -67,6 +67,10 @@ namespace Fentania.Data
         #endregion
 
         #region Methods ITask
+        public void Execute()
+        {
+        }
+
         public ITaskResult GetResult()
         {
             return Result;

@@ -250,7 +250,7 @@ namespace Fentania.Data
                     continue;
                 }
 
-                MemberMap map = MemberMap.CreateDefault(memberInfo);
+                IMemberMap map = MemberMap.CreateDefault(memberInfo);
                 result.MemberMapping.Add(map);
             }
 

@@ -312,6 +312,12 @@ namespace Fentania.DockPanels {
 			dockPanelItems.Add(panelNode.Guid, item);
 			OnDockPanelAdded(new DockPanelAddedEventArgs() { DockPanel = item });
 		}
+		/// <summary>
+		/// Each platform's docking controller makes its own panel items; this one never docks.
+		/// </summary>
+		protected virtual DockPanelItem CreateDockPanelItem(IModelDockPanel panelNode) {
+			throw new NotSupportedException("Dock panels are made by a platform's docking controller.");
+		}
 		protected Dictionary<Guid, DockPanelItem> AllPanels {
 			// ToDictionary throws ArgumentException if two groups hold a panel with the same Guid.
 			get { return _mainPanels.Values.Concat(_classPanels.Values).Concat(_viewPanels.Values).Concat(_customPanels.Values).ToDictionary(a => a.Model.Guid); }

@@ -61,7 +61,8 @@ namespace Fentania.ManagedOperations
     public enum ManagedOperationZoneTypes
     {
         Global,
-        Local
+        Local,
+        None
     }
     public enum ManagedOperationRuntimeStatus
     {

@@ -7,7 +7,7 @@ using System.Threading;
 using DevExpress.ExpressApp;
 using DevExpress.Persistent.Base;
 using DevExpress.Persistent.Base.General;
-using DevExpress.Persistent.Base.Tracing;
+using static DevExpress.Persistent.Base.Tracing;
 using Fentania.Utils;
 
 namespace Fentania.ManagedOperations {

@@ -9,6 +9,7 @@ using DevExpress.ExpressApp.Xpo;
 using Fentania.Utils;
 using Fentania.Base;
 using DevExpress.Persistent.Base;
+using Fentania.Model.NodeGenerators;
 
 namespace Fentania.ManagedOperations {
     /// <summary>
@@ -17,6 +18,7 @@ namespace Fentania.ManagedOperations {
     /// </summary>
     [DeferredDeletion(false)]
     [ImageName("ManagedOperation")]
+    [CreateDetailView(Id = "ManagedOperationStorage_DetailView_Process"), CreateDetailView(Id = "ManagedOperationStorage_DetailView_Marquee"), CreateDetailView(Id = "ManagedOperationStorage_DetailView_SubProcess")]
     public class ManagedOperationStorage : BaseObject, ITreeNode {
         public ManagedOperationStorage(Session session) : base(session) { }
         /// <summary>

@@ -4,7 +4,7 @@ using System.Linq;
 using System.Text;
 using System.Threading;
 using DevExpress.ExpressApp;
-using DevExpress.Persistent.Base.Tracing;
+using static DevExpress.Persistent.Base.Tracing;
 using Fentania.ManagedOperations.Localization;
 
 namespace Fentania.ManagedOperations {

@@ -3,6 +3,7 @@ using System.Timers;
 using DevExpress.ExpressApp;
 using DevExpress.ExpressApp.Actions;
 using DevExpress.ExpressApp.Utils;
+using DevExpress.ExpressApp.SystemModule;
 using Fentania.ManagedOperations.Localization;
 using Fentania.Utils;
 

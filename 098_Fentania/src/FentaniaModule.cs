@@ -14,7 +14,7 @@ using DevExpress.ExpressApp.Model;
 namespace Fentania {
 	[ToolboxBitmap(typeof(FentaniaModule), "Bitmaps256.Fentania.ico")]
 	[ToolboxTabName("Fentania 14.1: Modules")]
-	public sealed class FentaniaModule : ModuleBase {
+	public sealed class FentaniaModule : ModuleBase, Fentania.Commands.ICommandEnumerator {
 		/// <summary>
 		/// Types listed here are handled by the layout strategies as standard framework objects;
 		/// the static constructor may append ReportData when that type is present.
@@ -143,6 +143,9 @@ namespace Fentania {
 			}
 			// This is invoked on the stored Application, not on the shortcut's sender.
 			return (ViewParameters)_createViewParametersMethodInfo.Invoke(Application, new object[] { shortcut });
+		}
+		public IEnumerable<Fentania.Commands.ICommand> Commands {
+			get { yield return new Fentania.Commands.CommandPurge(); }
 		}
 		#region InitializeComponent
 		private void InitializeComponent() {

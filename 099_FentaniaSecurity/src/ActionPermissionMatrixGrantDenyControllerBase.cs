@@ -2,6 +2,7 @@ using DevExpress.ExpressApp.Actions;
 using DevExpress.ExpressApp;
 using DevExpress.Persistent.Base;
 using DevExpress.ExpressApp.Editors;
+using DevExpress.ExpressApp.Utils;
 
 namespace Fentania.Security {
     /// <summary>

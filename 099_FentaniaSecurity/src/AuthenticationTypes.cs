@@ -1,4 +1,5 @@
 using DevExpress.Xpo;
+using DisplayName = DevExpress.ExpressApp.DC.XafDisplayNameAttribute;
 
 namespace Fentania.Security {
   public enum AuthenticationTypes {
@@ -10,6 +11,10 @@ namespace Fentania.Security {
     /// Shown to users as "Windows".
     /// </summary>
     [DisplayName("Windows")]
-    ActiveDirectory
+    ActiveDirectory,
+    /// <summary>
+    /// Password logon, that is Standard.
+    /// </summary>
+    Password = Standard
   }
 }

@@ -91,6 +91,9 @@ namespace Fentania.Security {
                 FentaniaSecuritySystem.SynchronizeWithModelIfNecessary(application.CreateObjectSpace(), (IModelApplicationFentania)application.Model);
             }
         }
+        public override IEnumerable<DevExpress.ExpressApp.Updating.ModuleUpdater> GetModuleUpdaters(IObjectSpace objectSpace, Version versionFromDB) {
+            return new[] { new FentaniaSecurityUpdater(objectSpace, versionFromDB) };
+        }
         protected override IEnumerable<Type> GetDeclaredExportedTypes() {
             List<Type> result = new List<Type>();
             result.AddRange(new Type[] {
@@ -106,6 +109,7 @@ namespace Fentania.Security {
             List<Type> result = new List<Type>();
             result.AddRange(new Type[] {
                 typeof(Fentania.Security.ActionOperationApplyWindowController),
+                typeof(Fentania.Security.Strategy.ActionPermissionMatrixGrantDenyController),
                 typeof(Fentania.Security.Strategy.DC.PermissionMatrix.DCListViewProcessMatrixTypePermissionObjectController),
                 typeof(Fentania.Security.Strategy.DC.PermissionMatrix.DCPermissionMatrixGrantDenyController),
                 typeof(Fentania.Security.Strategy.DC.PermissionMatrix.DCMembersPermissionMatrixDisableLinkUnlinkController),

@@ -298,7 +298,7 @@ namespace Fentania.Security
                     foreach (Model.IModelRole roleModel in modelApplicationFentania.Fentania().Security().Roles)
                     {
                         Model.IModelRole role = roleModel;
-                        DevExpress.Xpo.XPBaseObject securityRole = (DevExpress.Xpo.XPBaseObject)objectSpace.FindObject(security.RoleType, new DevExpress.Data.Filtering.BinaryOperator("Name", role.Id));
+                        DevExpress.Xpo.XPBaseObject securityRole = (DevExpress.Xpo.XPBaseObject)objectSpace.FindObject(security.RoleType, new DevExpress.Data.Filtering.BinaryOperator("Name", role.Id), true);
                         if (securityRole == null)
                         {
                             Tracing.Tracer.LogVerboseText("Создаю роль '{0}'", role.Id);

@@ -3,7 +3,6 @@ using DevExpress.ExpressApp.Model;
 using DevExpress.Xpo;
 using DevExpress.ExpressApp.Model.Core;
 using DevExpress.ExpressApp.DC;
-using DevExpress.ExpressApp.Attributes;
 using DevExpress.ExpressApp.Editors;
 
 namespace Fentania.Editors.Model

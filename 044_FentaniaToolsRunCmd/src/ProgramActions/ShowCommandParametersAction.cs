@@ -13,11 +13,9 @@ namespace Fentania.Tools.RunCmd.ProgramActions {
         }
 
         public void Run() {
-            // An unknown name raises ArgumentException with the command name given as the
-            // parameter name.
             var cmd = _program.Registry.FindCommand(_commandName);
             if (cmd == null)
-                throw new ArgumentException(Properties.Resources.UnknownCommand, _commandName);
+                throw new ArgumentException(string.Format(Properties.Resources.UnknownCommand, _commandName));
             // A null description list means the command takes no parameters. An empty list still
             // prints the heading with no lines under it.
             if (cmd.ParametersDescription == null) {

@@ -1,7 +1,6 @@
 using DevExpress.ExpressApp;
 using DevExpress.Xpo;
 using DevExpress.ExpressApp.Model;
-using Fentania.Reports.Localization;
 using Fentania.Reports.UI;
 using System.ComponentModel;
 using System.Drawing.Design;

@@ -2,6 +2,7 @@ using System;
 using DevExpress.ExpressApp;
 using DevExpress.ExpressApp.SystemModule;
 using DevExpress.Xpo;
+using Fentania.Model.NodeGenerators;
 
 namespace Fentania.Utils
 {
@@ -10,6 +11,8 @@ namespace Fentania.Utils
     /// message severity.
     /// </summary>
     [NonPersistent]
+    [CreateDetailView(Id = "MessageObjectWarning_DetailView"), CreateDetailView(Id = "MessageObjectError_DetailView")]
+    [CreateDetailView(Id = "MessageObjectInfo_DetailView"), CreateDetailView(Id = "MessageObjectSuccess_DetailView")]
     public class MessageObject
     {
         public MessageObject()

@@ -30,6 +30,9 @@ namespace Fentania.Utils {
         public static void Recursive<T>(IEnumerable<T> items, Func<T, IEnumerable<T>> children, Action<T> action) {
             Recursive<object, T>(null, items, (context, item) => children(item), (context, item) => { action(item); return null; });
         }
+        public static void Recursive<T>(T root, Func<T, IEnumerable<T>> children, Action<T> action) {
+            Recursive(new[] { root }, children, action);
+        }
         /// <summary>
         /// The first item, parents before their children, that matches; default when none does.
         /// </summary>

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using DevExpress.Xpo;
 using DevExpress.ExpressApp;
 using DevExpress.ExpressApp.Security.Strategy;

@@ -13,13 +13,14 @@ using DevExpress.ExpressApp;
 using DevExpress.ExpressApp.DC;
 using DevExpress.ExpressApp.Utils.CodeGeneration;
 using DevExpress.Persistent.Base;
-using DevExpress.Persistent.Base.Tracing;
+using static DevExpress.Persistent.Base.Tracing;
 using DevExpress.Utils.Design;
 using DevExpress.Xpo;
 using DevExpress.Xpo.Metadata;
 using DevExpress.Xpo.Metadata.Helpers;
 using Fentania.DC;
 using Fentania.XF.Generator;
+using AggregatedAttribute = DevExpress.ExpressApp.DC.AggregatedAttribute;
 
 namespace Fentania.XF {
     public class EntityGenerator {
@@ -35,6 +36,10 @@ namespace Fentania.XF {
         public const string LogicSuffix = "Logic";
 
         #endregion
+
+        public EntityGenerator(XafApplication application, IEnumerable<EntityInfo> entities, CodeCompileUnit compileUnit)
+            : this(application, entities, compileUnit, new Microsoft.CSharp.CSharpCodeProvider(), null) {
+        }
 
         public EntityGenerator(XafApplication application, IEnumerable<EntityInfo> entities, CodeCompileUnit compileUnit, CodeDomProvider codeProvider, CodeNamespace mainNamespace) {
             if(codeProvider == null) {

@@ -36,7 +36,7 @@ namespace DevExpress.ExpressApp {
             if (path.Contains(moduleType)) throw new InvalidOperationException("Modules require each other: " + string.Join(" -> ", path.Concat(new[] { moduleType }).Select(t => t.FullName)));
             if (module == null) module = (ModuleBase)Activator.CreateInstance(moduleType);
             path.Add(moduleType);
-            foreach (Type requiredType in module.RequiredModuleTypes.ToList()) AddModule(requiredType, null, path);
+            foreach (Type requiredType in module.GetRequiredModuleTypes().ToList()) AddModule(requiredType, null, path);
             path.Remove(moduleType);
             Modules.Add(module);
             return module;

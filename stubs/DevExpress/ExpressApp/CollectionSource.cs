@@ -12,6 +12,13 @@ namespace DevExpress.ExpressApp {
             : base(objectSpace) {
             objectTypeInfo = XafTypesInfo.Instance.FindTypeInfo(objectType);
         }
+        public CollectionSource(IObjectSpace objectSpace, Type objectType, bool isServerMode, CollectionSourceMode mode)
+            : this(objectSpace, objectType) {
+            IsServerMode = isServerMode;
+            Mode = mode;
+        }
+        public bool IsServerMode { get; private set; }
+        public CollectionSourceMode Mode { get; private set; }
         public override ITypeInfo ObjectTypeInfo {
             get { return objectTypeInfo; }
         }

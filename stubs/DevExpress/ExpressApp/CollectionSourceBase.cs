@@ -7,6 +7,8 @@ using DevExpress.ExpressApp.DC;
 
 namespace DevExpress.ExpressApp {
     public abstract class CollectionSourceBase : IDisposable {
+        // A criterion that no object meets.
+        public static readonly CriteriaOperator EmptyCollectionCriteria = CriteriaOperator.Parse("1 = 0");
         private object collection;
         private int criteriaLockCount;
         private bool criteriaChanged;
@@ -25,6 +27,15 @@ namespace DevExpress.ExpressApp {
             get { return true; }
         }
         public bool IsDisposed { get; private set; }
+        // Whether objects may be added to or removed from the list (both by default).
+        public bool AllowAdd { get; private set; } = true;
+        public bool AllowRemove { get; private set; } = true;
+        protected void SetAllowAdd(bool value) {
+            AllowAdd = value;
+        }
+        protected void SetAllowRemove(bool value) {
+            AllowRemove = value;
+        }
         public object Collection {
             get { return collection ?? (collection = CreateCollection()); }
         }
@@ -55,6 +66,16 @@ namespace DevExpress.ExpressApp {
             if (!CanApplyCriteria) return;
             ApplyCriteriaCore(GetTotalCriteria());
             Reload();
+        }
+        public void Add(object obj) {
+            IList list = Collection as IList;
+            if (list != null && !list.Contains(obj)) list.Add(obj);
+            OnCollectionChanged();
+        }
+        public void Remove(object obj) {
+            IList list = Collection as IList;
+            if (list != null && list.Contains(obj)) list.Remove(obj);
+            OnCollectionChanged();
         }
         public virtual void Reload() {
             collection = null;

@@ -25,6 +25,9 @@ namespace DevExpress.ExpressApp {
         public IList<T> GetItems<T>() {
             return items.OfType<T>().ToList();
         }
+        protected override void SaveModelCore() {
+            foreach (ViewItem item in items) item.SaveModel();
+        }
         protected override void Dispose(bool disposing) {
             foreach (ViewItem item in items) item.Dispose();
             items.Clear();

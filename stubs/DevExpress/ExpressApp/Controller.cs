@@ -80,6 +80,11 @@ namespace DevExpress.ExpressApp {
             OnDeactivated();
             activated = false;
         }
+        // A frame brackets a change of its view with these calls to every controller.
+        protected internal virtual void BeginUpdate() {
+        }
+        protected internal virtual void EndUpdate() {
+        }
         protected void RegisterActions(IContainer container) {
             if (container == null) return;
             foreach (IComponent component in container.Components) {

@@ -69,10 +69,20 @@ namespace DevExpress.ExpressApp {
             View oldView = View;
             View = view;
             if (updateControllers) {
-                foreach (ViewController controller in controllers.OfType<ViewController>().ToList()) controller.SetView(view);
+                List<ViewController> viewControllers = controllers.OfType<ViewController>().ToList();
+                foreach (ViewController controller in viewControllers) controller.BeginUpdate();
+                foreach (ViewController controller in viewControllers) controller.SetView(view);
+                foreach (ViewController controller in viewControllers) controller.EndUpdate();
             }
             if (oldView != null && args.DisposeOldView && !oldView.IsDisposed) oldView.Dispose();
             if (ViewChanged != null) ViewChanged(this, new ViewChangedEventArgs(sourceFrame));
+        }
+        // Asks the application for a template of the frame's context; a frame keeps the one it has.
+        public void CreateTemplate() {
+            if (Template == null) SetTemplate(Application.CreateTemplate(Context));
+        }
+        public void SaveModel() {
+            if (View != null) View.SaveModel();
         }
         public virtual void SetTemplate(IFrameTemplate template) {
             Template = template;

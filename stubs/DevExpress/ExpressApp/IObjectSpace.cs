@@ -3,11 +3,13 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using DevExpress.Data.Filtering;
+using DevExpress.Data.Filtering.Helpers;
 
 namespace DevExpress.ExpressApp {
     public interface IObjectSpace : IDisposable {
         event EventHandler Committed;
         event EventHandler<ObjectManipulatingEventArgs> ObjectReloaded;
+        event EventHandler Reloaded;
         bool IsDisposed { get; }
         bool IsModified { get; }
         object CreateObject(Type type);
@@ -15,9 +17,13 @@ namespace DevExpress.ExpressApp {
         object GetObject(object obj);
         T GetObject<T>(T obj);
         IList GetObjects(Type type);
+        IList CreateCollection(Type objectType);
+        IList CreateCollection(Type objectType, CriteriaOperator criteria);
         IList GetObjects(Type type, CriteriaOperator criteria);
         IList<T> GetObjects<T>();
         IList<T> GetObjects<T>(CriteriaOperator criteria);
+        IList GetObjects(Type type, CriteriaOperator criteria, bool inTransaction);
+        IList<T> GetObjects<T>(CriteriaOperator criteria, bool inTransaction);
         object FindObject(Type type, CriteriaOperator criteria);
         object FindObject(Type type, CriteriaOperator criteria, bool inTransaction);
         T FindObject<T>(CriteriaOperator criteria);
@@ -27,12 +33,18 @@ namespace DevExpress.ExpressApp {
         object GetObjectKey(Type type, string keyString);
         object GetKeyValue(object obj);
         string GetKeyValueAsString(object obj);
+        Type GetKeyPropertyType(Type type);
+        string GetKeyPropertyName(Type type);
+        bool? IsObjectFitForCriteria(object obj, CriteriaOperator criteria);
+        ExpressionEvaluator GetExpressionEvaluator(Type type, CriteriaOperator criteria);
         bool IsNewObject(object obj);
         bool IsDeletedObject(object obj);
         void Delete(object obj);
         void CommitChanges();
         void Rollback();
         void Refresh();
+        object ReloadObject(object obj);
+        void ReloadCollection(object collection);
         IObjectSpace CreateNestedObjectSpace();
     }
 }

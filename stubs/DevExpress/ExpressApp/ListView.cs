@@ -3,6 +3,7 @@ using System;
 using System.Collections;
 using System.Linq;
 using DevExpress.ExpressApp.DC;
+using DevExpress.ExpressApp.Editors;
 using DevExpress.ExpressApp.Model;
 
 namespace DevExpress.ExpressApp {
@@ -13,8 +14,15 @@ namespace DevExpress.ExpressApp {
         public ListView(IModelListView model, CollectionSourceBase collectionSource, XafApplication application, bool isRoot)
             : base(collectionSource.ObjectSpace, collectionSource.ObjectTypeInfo, model, isRoot) {
             CollectionSource = collectionSource;
+            Type editorType = model != null ? model.EditorType : null;
+            if (editorType != null && typeof(ListEditor).IsAssignableFrom(editorType)) Editor = (ListEditor)editorType.GetConstructor(new[] { typeof(IModelListView) }).Invoke(new object[] { model });
         }
         public CollectionSourceBase CollectionSource { get; private set; }
+        // The detail view its objects open in.
+        public string DetailViewId {
+            get { return Model != null && Model.DetailView != null ? Model.DetailView.Id : null; }
+        }
+        public ListEditor Editor { get; private set; }
         public new IModelListView Model {
             get { return (IModelListView)base.Model; }
         }

@@ -29,6 +29,13 @@ namespace DevExpress.ExpressApp {
         public Version Version {
             get { return GetType().Assembly.GetName().Version; }
         }
+        // The modules this one needs; RequiredModuleTypes unless a module adds more.
+        protected virtual ModuleTypeList GetRequiredModuleTypesCore() {
+            return RequiredModuleTypes;
+        }
+        internal ModuleTypeList GetRequiredModuleTypes() {
+            return GetRequiredModuleTypesCore();
+        }
         public virtual void Setup(XafApplication application) {
             Application = application;
         }
@@ -45,6 +52,14 @@ namespace DevExpress.ExpressApp {
         }
         internal void CollectEditorDescriptors(List<EditorDescriptor> editorDescriptors) {
             RegisterEditorDescriptors(editorDescriptors);
+        }
+        // Localizers (IXafResourceLocalizer) the application sets up and activates after the model is built.
+        public virtual ICollection<Type> GetXafResourceLocalizerTypes() {
+            return Type.EmptyTypes;
+        }
+        // Popup actions to run before the main window is shown; a module adds its own to the list.
+        public virtual IList<Actions.PopupWindowShowAction> GetStartupActions() {
+            return new List<Actions.PopupWindowShowAction>();
         }
         public virtual IEnumerable<ModuleUpdater> GetModuleUpdaters(IObjectSpace objectSpace, Version versionFromDB) {
             return ModuleUpdater.EmptyModuleUpdaters;

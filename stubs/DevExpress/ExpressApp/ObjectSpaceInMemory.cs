@@ -2,10 +2,15 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Data;
 using System.Linq;
 using DevExpress.Data.Filtering;
 using DevExpress.Data.Filtering.Helpers;
 using DevExpress.ExpressApp.DC;
+using DevExpress.ExpressApp.Xpo;
+using DevExpress.Xpo;
+using DevExpress.Xpo.DB;
+using DevExpress.Xpo.Metadata;
 
 namespace DevExpress.ExpressApp {
     // An object space over objects kept in a list, for objects that are not stored, such as
@@ -18,8 +23,14 @@ namespace DevExpress.ExpressApp {
         public static ObjectSpaceInMemory CreateNew() {
             return new ObjectSpaceInMemory();
         }
+        // Persistent objects kept in a DataSet: every object space made for the same DataSet shares them.
+        public static IObjectSpace CreateNew(DataSet dataSet) {
+            XPDictionary dictionary = XpoTypesInfoHelper.GetXpoTypeInfoSource().XPDictionary;
+            return new XPObjectSpace(new UnitOfWork(new SimpleDataLayer(dictionary, new DataSetDataStore(dataSet, AutoCreateOption.DatabaseAndSchema))));
+        }
         public event EventHandler Committed;
         public event EventHandler<ObjectManipulatingEventArgs> ObjectReloaded;
+        public event EventHandler Reloaded;
 
         public bool IsDisposed { get; private set; }
         public bool IsModified { get; private set; }
@@ -44,6 +55,12 @@ namespace DevExpress.ExpressApp {
         public IList GetObjects(Type type) {
             return GetObjects(type, null);
         }
+        public IList CreateCollection(Type objectType) {
+            return GetObjects(objectType, null);
+        }
+        public IList CreateCollection(Type objectType, CriteriaOperator criteria) {
+            return GetObjects(objectType, criteria);
+        }
         public IList GetObjects(Type type, CriteriaOperator criteria) {
             ExpressionEvaluator evaluator = new ExpressionEvaluator(new EvaluatorContextDescriptorDefault(type), criteria);
             return objects.Where(o => type.IsInstanceOfType(o) && evaluator.Fit(o)).ToList();
@@ -53,6 +70,12 @@ namespace DevExpress.ExpressApp {
         }
         public IList<T> GetObjects<T>(CriteriaOperator criteria) {
             return GetObjects(typeof(T), criteria).Cast<T>().ToList();
+        }
+        public IList GetObjects(Type type, CriteriaOperator criteria, bool inTransaction) {
+            return GetObjects(type, criteria);
+        }
+        public IList<T> GetObjects<T>(CriteriaOperator criteria, bool inTransaction) {
+            return GetObjects<T>(criteria);
         }
         public object FindObject(Type type, CriteriaOperator criteria) {
             return GetObjects(type, criteria).Cast<object>().FirstOrDefault();
@@ -82,6 +105,20 @@ namespace DevExpress.ExpressApp {
             if (obj == null) return null;
             IMemberInfo keyMember = XafTypesInfo.Instance.FindTypeInfo(obj.GetType()).KeyMember;
             return keyMember != null ? keyMember.GetValue(obj) : null;
+        }
+        public Type GetKeyPropertyType(Type type) {
+            IMemberInfo keyMember = XafTypesInfo.Instance.FindTypeInfo(type).KeyMember;
+            return keyMember != null ? keyMember.MemberType : null;
+        }
+        public string GetKeyPropertyName(Type type) {
+            IMemberInfo keyMember = XafTypesInfo.Instance.FindTypeInfo(type).KeyMember;
+            return keyMember != null ? keyMember.Name : null;
+        }
+        public bool? IsObjectFitForCriteria(object obj, CriteriaOperator criteria) {
+            return GetExpressionEvaluator(obj.GetType(), criteria).Fit(obj);
+        }
+        public ExpressionEvaluator GetExpressionEvaluator(Type type, CriteriaOperator criteria) {
+            return new ExpressionEvaluator(new EvaluatorContextDescriptorDefault(type), criteria);
         }
         public string GetKeyValueAsString(object obj) {
             object key = GetKeyValue(obj);
@@ -114,8 +151,16 @@ namespace DevExpress.ExpressApp {
             IsModified = false;
         }
         public void Refresh() {
-            if (ObjectReloaded == null) return;
-            foreach (object obj in objects.ToList()) ObjectReloaded(this, new ObjectManipulatingEventArgs(obj));
+            if (ObjectReloaded != null) {
+                foreach (object obj in objects.ToList()) ObjectReloaded(this, new ObjectManipulatingEventArgs(obj));
+            }
+            if (Reloaded != null) Reloaded(this, EventArgs.Empty);
+        }
+        public object ReloadObject(object obj) {
+            return obj;
+        }
+        public void ReloadCollection(object collection) {
+            if (collection is CollectionSourceBase) ((CollectionSourceBase)collection).Reload();
         }
         public IObjectSpace CreateNestedObjectSpace() {
             ObjectSpaceInMemory nested = new ObjectSpaceInMemory();

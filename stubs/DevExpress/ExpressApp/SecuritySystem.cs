@@ -30,5 +30,19 @@ namespace DevExpress.ExpressApp {
         public static object LogonParameters {
             get { return Instance != null ? Instance.LogonParameters : null; }
         }
+        // With no security, or one that answers no requests, everything is granted.
+        public static bool IsGranted(IPermissionRequest permissionRequest) {
+            IRequestSecurity security = Instance as IRequestSecurity;
+            return security == null || security.IsGranted(permissionRequest);
+        }
+        public static void Demand(IPermissionRequest permissionRequest) {
+            if (!IsGranted(permissionRequest)) {
+                throw new System.Security.SecurityException(string.Format("Access is denied: {0}.", permissionRequest.GetHashObject()));
+            }
+        }
+        public static void ReloadPermissions() {
+            IRequestSecurity security = Instance as IRequestSecurity;
+            if (security != null) security.ReloadPermissions();
+        }
     }
 }

@@ -16,6 +16,10 @@ namespace DevExpress.ExpressApp {
         public IList<Window> Windows {
             get { return windows.AsReadOnly(); }
         }
+        // Views open in windows of their own here, so a view may always work in a nested object space.
+        public virtual bool CanUseNestedObjectSpace() {
+            return true;
+        }
         public void ShowView(ShowViewParameters parameters, ShowViewSource showViewSource) {
             View view = parameters.CreatedView;
             if (view == null) return;

@@ -24,7 +24,9 @@ namespace DevExpress.ExpressApp {
         public event EventHandler ControlsCreated;
         public event EventHandler CaptionChanged;
         public event CancelEventHandler Disposing;
+        public event EventHandler Closing;
         public event EventHandler Closed;
+        public event HandledEventHandler CustomModelSaving;
 
         public string Id {
             get { return id ?? (Model != null ? Model.Id : null); }
@@ -42,6 +44,8 @@ namespace DevExpress.ExpressApp {
         public bool IsRoot { get; private set; }
         public bool IsDisposed { get; private set; }
         public BoolList AllowEdit { get; private set; }
+        // Any object the view's creator hands on with it (e.g. to the view's controllers).
+        public object Tag { get; set; }
         public Point ScrollPosition { get; set; }
         public virtual ITypeInfo ObjectTypeInfo {
             get { return null; }
@@ -73,6 +77,14 @@ namespace DevExpress.ExpressApp {
         }
         public virtual void Refresh() {
         }
+        // Writes the view's settings into its model node; a CustomModelSaving handler may do it instead.
+        public void SaveModel() {
+            HandledEventArgs args = new HandledEventArgs();
+            if (CustomModelSaving != null) CustomModelSaving(this, args);
+            if (!args.Handled) SaveModelCore();
+        }
+        protected virtual void SaveModelCore() {
+        }
         protected virtual void OnCurrentObjectChanged() {
             if (CurrentObjectChanged != null) CurrentObjectChanged(this, EventArgs.Empty);
         }
@@ -80,6 +92,7 @@ namespace DevExpress.ExpressApp {
             if (SelectionChanged != null) SelectionChanged(this, EventArgs.Empty);
         }
         public void Close() {
+            if (Closing != null) Closing(this, EventArgs.Empty);
             if (Closed != null) Closed(this, EventArgs.Empty);
             Dispose();
         }

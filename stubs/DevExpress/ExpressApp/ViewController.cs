@@ -36,8 +36,10 @@ namespace DevExpress.ExpressApp {
             Active.BeginUpdate();
             try {
                 if (view != null) {
+                    OnViewChanging(view);
                     SetTargetKeys(view);
                     foreach (ActionBase action in Actions.ToArray()) action.SetView(view);
+                    foreach (ActionBase action in Actions.ToArray()) UpdateActionActivity(action);
                     view.ControlsCreated += View_ControlsCreated;
                     OnViewChanged();
                 }
@@ -54,8 +56,14 @@ namespace DevExpress.ExpressApp {
             Active["TargetViewId"] = string.IsNullOrEmpty(TargetViewId) || TargetViewId == "Any" || TargetViewId == view.Id;
             Active["TargetObjectType"] = ActionBase.FitsObjectType(view, TargetObjectType);
         }
+        // Runs before the target checks are written for the new view, e.g. to add checks of one's own.
+        protected virtual void OnViewChanging(View view) {
+        }
         protected internal override bool CanActivate() {
             return base.CanActivate() && view != null;
+        }
+        // Sets the action's Active keys that depend on the view; runs whenever the view is set.
+        protected virtual void UpdateActionActivity(ActionBase action) {
         }
         protected virtual void OnViewChanged() {
             if (ViewChanged != null) ViewChanged(this, EventArgs.Empty);

@@ -18,6 +18,9 @@ namespace DevExpress.ExpressApp {
         public new IWindowTemplate Template {
             get { return base.Template as IWindowTemplate; }
         }
+        public bool Close(bool isForceRetry) {
+            return Close();
+        }
         public bool Close() {
             if (IsDisposed) return true;
             CancelEventArgs args = new CancelEventArgs();

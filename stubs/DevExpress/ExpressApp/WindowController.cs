@@ -8,6 +8,13 @@ namespace DevExpress.ExpressApp {
         public Window Window {
             get { return Frame as Window; }
         }
+        // Called once the controller's frame is set to a window, before FrameAssigned is raised.
+        protected virtual void OnWindowChanging(Window window) {
+        }
+        protected override void OnFrameAssigned() {
+            if (Window != null) OnWindowChanging(Window);
+            base.OnFrameAssigned();
+        }
         protected internal override bool CanActivate() {
             Window window = Window;
             if (!base.CanActivate() || window == null) return false;

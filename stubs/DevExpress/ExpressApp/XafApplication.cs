@@ -8,23 +8,37 @@ using DevExpress.ExpressApp.DC;
 using DevExpress.ExpressApp.Editors;
 using DevExpress.ExpressApp.Model;
 using DevExpress.ExpressApp.Model.Core;
+using DevExpress.ExpressApp.Actions;
+using DevExpress.ExpressApp.Layout;
+using DevExpress.ExpressApp.Security;
 using DevExpress.ExpressApp.SystemModule;
+using DevExpress.ExpressApp.Updating;
 using DevExpress.ExpressApp.Xpo;
 
 namespace DevExpress.ExpressApp {
     [ToolboxItem(false)]
-    public abstract class XafApplication : Component {
+    public abstract class XafApplication : Component, ISupportInitialize {
         private ApplicationModulesManager modulesManager;
         private ShowViewStrategyBase showViewStrategy;
+        protected bool isLoggedOn;
 
         protected XafApplication() {
             Modules = new ModuleList();
         }
-        public event EventHandler SetupComplete;
+        public event EventHandler<EventArgs> SetupComplete;
         public event EventHandler<CustomProcessShortcutEventArgs> CustomProcessShortcut;
         public event EventHandler<CreateCustomModelDifferenceStoreEventArgs> CreateCustomModelDifferenceStore;
         public event EventHandler<CreateCustomModelDifferenceStoreEventArgs> CreateCustomUserModelDifferenceStore;
         public event EventHandler<CreateCustomObjectSpaceProviderEventArgs> CreateCustomObjectSpaceProvider;
+        public event EventHandler<CreateCustomCollectionSourceEventArgs> CreateCustomCollectionSource;
+        public event EventHandler<CreateCustomTemplateEventArgs> CreateCustomTemplate;
+        public event EventHandler<CustomizeLanguagesListEventArgs> CustomizeLanguagesList;
+        public event EventHandler<DatabaseVersionMismatchEventArgs> DatabaseVersionMismatch;
+        public event EventHandler<StatusUpdatingEventArgs> StatusUpdating;
+        public event EventHandler<LoggingOffEventArgs> LoggingOff;
+        public event EventHandler<DetailViewCreatingEventArgs> DetailViewCreating;
+        public event EventHandler<LogonEventArgs> LoggedOn;
+        public event EventHandler LoggedOff;
 
         public ModuleList Modules { get; private set; }
         public string ApplicationName { get; set; }
@@ -33,6 +47,13 @@ namespace DevExpress.ExpressApp {
         public IDbConnection Connection { get; set; }
         public IModelApplication Model { get; protected set; }
         public IObjectSpaceProvider ObjectSpaceProvider { get; private set; }
+        public IList<IObjectSpaceProvider> ObjectSpaceProviders {
+            get { return ObjectSpaceProvider != null ? new[] { ObjectSpaceProvider } : new IObjectSpaceProvider[0]; }
+        }
+        public ISecurityStrategyBase Security { get; set; }
+        public bool IsLoggedOn {
+            get { return isLoggedOn; }
+        }
         public bool IsSetup { get; private set; }
         public ITypesInfo TypesInfo {
             get { return XafTypesInfo.Instance; }
@@ -75,6 +96,13 @@ namespace DevExpress.ExpressApp {
             foreach (Type type in modulesManager.ExportedTypes) XafTypesInfo.Instance.FindTypeInfo(type);
             foreach (ModuleBase module in Modules) module.CustomizeTypesInfo(XafTypesInfo.Instance);
             Model = CreateModel();
+            foreach (Type localizerType in Modules.SelectMany(m => m.GetXafResourceLocalizerTypes()).Distinct()) {
+                Localization.IXafResourceLocalizer localizer = (Localization.IXafResourceLocalizer)Activator.CreateInstance(localizerType);
+                localizer.Setup(Model);
+                localizer.Activate();
+            }
+            if (CustomizeLanguagesList != null) CustomizeLanguagesList(this, new CustomizeLanguagesListEventArgs(new List<string>()));
+            SecuritySystem.SetInstance(Security);
             ObjectSpaceProvider = objectSpaceProvider ?? CreateObjectSpaceProvider();
             IsSetup = true;
             OnSetupComplete();
@@ -90,6 +118,7 @@ namespace DevExpress.ExpressApp {
             ApplicationModelManager modelManager = new ApplicationModelManager();
             List<Controller> controllers = modulesManager.ControllerTypes.Select(t => (Controller)Activator.CreateInstance(t)).ToList();
             modelManager.Setup(XafTypesInfo.Instance, modulesManager.ExportedTypes, Modules, controllers, null, null, CreateModelDifferenceStore(), null);
+            modelManager.EditorDescriptors = modulesManager.EditorDescriptors;
             List<ModelApplicationBase> layers = new List<ModelApplicationBase>();
             ModelDifferenceStore userStore = CreateUserModelDifferenceStore();
             if (userStore != null) {
@@ -122,8 +151,67 @@ namespace DevExpress.ExpressApp {
             args.ObjectSpaceProvider = new XPObjectSpaceProvider(args.ConnectionString, args.Connection);
         }
 
+        void ISupportInitialize.BeginInit() {
+        }
+        void ISupportInitialize.EndInit() {
+        }
+        protected virtual LayoutManager CreateLayoutManagerCore(bool simple) {
+            return null;
+        }
+
+        public DatabaseUpdater CreateDatabaseUpdater(IObjectSpaceProvider objectSpaceProvider) {
+            DatabaseUpdater updater = new DatabaseUpdater(objectSpaceProvider, Modules);
+            updater.StatusUpdating += (sender, e) => { if (StatusUpdating != null) StatusUpdating(this, e); };
+            return updater;
+        }
+        // The store must fit the modules before anyone logs on: a DatabaseVersionMismatch handler may
+        // update it; unhandled, the mismatch is an error.
+        protected void CheckCompatibility() {
+            DatabaseUpdater updater = CreateDatabaseUpdater(ObjectSpaceProvider);
+            CompatibilityError error = updater.CheckCompatibility();
+            if (error == null) return;
+            DatabaseVersionMismatchEventArgs args = new DatabaseVersionMismatchEventArgs(updater, error);
+            if (DatabaseVersionMismatch != null) DatabaseVersionMismatch(this, args);
+            if (!args.Handled) throw new CompatibilityException(error);
+        }
+        // The security strategy authenticates through an object space that is not secured (the user
+        // is not known yet) and keeps it for the user; a user its authentication creates is saved.
+        public void Logon(PopupWindowShowActionExecuteEventArgs logonWindowArgs) {
+            CheckCompatibility();
+            IObjectSpace objectSpace = ObjectSpaceProvider.CreateUpdatingObjectSpace(false);
+            try {
+                Security.Logon(objectSpace);
+                objectSpace.CommitChanges();
+            }
+            catch {
+                objectSpace.Dispose();
+                throw;
+            }
+            isLoggedOn = true;
+            OnLoggedOn(new LogonEventArgs(SecuritySystem.LogonParameters));
+        }
+        protected virtual void OnLoggedOn(LogonEventArgs args) {
+            if (LoggedOn != null) LoggedOn(this, args);
+        }
+        public virtual void LogOff() {
+            if (!isLoggedOn) return;
+            OnLoggingOff(new LoggingOffEventArgs(SecuritySystem.LogonParameters, false));
+            isLoggedOn = false;
+            SecuritySystem.Instance.Logoff();
+            OnLoggedOff();
+        }
+        protected virtual void OnLoggingOff(LoggingOffEventArgs args) {
+            if (LoggingOff != null) LoggingOff(this, args);
+        }
+        protected virtual void OnLoggedOff() {
+            if (LoggedOff != null) LoggedOff(this, EventArgs.Empty);
+        }
+
         public IObjectSpace CreateObjectSpace() {
             return ObjectSpaceProvider.CreateObjectSpace();
+        }
+        public IObjectSpace CreateObjectSpace(Type objectType) {
+            return CreateObjectSpace();
         }
         public T CreateController<T>() where T : Controller, new() {
             T controller = new T();
@@ -141,6 +229,12 @@ namespace DevExpress.ExpressApp {
                 controllers.Add(controller);
             }
             return controllers;
+        }
+        // Templates come from the handlers of CreateCustomTemplate; none answering gives null.
+        public Templates.IFrameTemplate CreateTemplate(TemplateContext context) {
+            CreateCustomTemplateEventArgs args = new CreateCustomTemplateEventArgs(this, context);
+            if (CreateCustomTemplate != null) CreateCustomTemplate(this, args);
+            return args.Template;
         }
         public Window CreateWindow(TemplateContext context, ICollection<Controller> controllers, bool isMain) {
             return CreateWindow(context, controllers, isMain, true);
@@ -167,6 +261,31 @@ namespace DevExpress.ExpressApp {
         public string FindListViewId(Type type) {
             return FindViewId(type, "_ListView");
         }
+        public string GetDetailViewId(Type type) {
+            return FindDetailViewId(type);
+        }
+        // Whether a detail view may be opened from the given frame.
+        public bool ShowDetailViewFrom(Frame sourceFrame) {
+            return sourceFrame != null;
+        }
+        // A root view's objects open in a new object space; a nested view's in its own.
+        public IObjectSpace GetObjectSpaceToShowDetailViewFrom(Frame sourceFrame, Type objectType) {
+            View view = sourceFrame != null ? sourceFrame.View : null;
+            return view != null && !view.IsRoot && view.ObjectSpace != null ? view.ObjectSpace : CreateObjectSpace();
+        }
+
+        // The classes of domain components are made in memory at every start: the file their assembly
+        // would be kept in (in the program's folder) is never written, and no module versions are kept
+        // with it between runs, so none count as up to date.
+        private static readonly string DcAssemblyFileName = "DcAssembly.dll";
+        private bool? isActualModulesVersionInfo;
+        private string GetDcAssemblyFilePath() {
+            return System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, DcAssemblyFileName);
+        }
+        private bool IsActualModulesVersionInfo() {
+            return isActualModulesVersionInfo ?? false;
+        }
+
         public string FindDetailViewId(Type type) {
             return FindViewId(type, "_DetailView");
         }
@@ -179,12 +298,19 @@ namespace DevExpress.ExpressApp {
             return Model == null || Model.Views[id] != null ? id : null;
         }
         public CollectionSourceBase CreateCollectionSource(IObjectSpace objectSpace, Type objectType, string listViewId) {
+            CreateCustomCollectionSourceEventArgs args = new CreateCustomCollectionSourceEventArgs(objectSpace, objectType, listViewId, CollectionSourceMode.Normal);
+            if (CreateCustomCollectionSource != null) CreateCustomCollectionSource(this, args);
+            if (args.CollectionSource != null) return args.CollectionSource;
             CollectionSource collectionSource = new CollectionSource(objectSpace, objectType);
             IModelListView model = FindModelView(listViewId) as IModelListView;
             if (model != null && !string.IsNullOrEmpty(model.Criteria)) {
                 collectionSource.Criteria["ModelCriteria"] = DevExpress.Data.Filtering.CriteriaOperator.Parse(model.Criteria);
             }
             return collectionSource;
+        }
+        public PropertyCollectionSource CreatePropertyCollectionSource(IObjectSpace objectSpace, Type masterObjectType, object masterObject, IMemberInfo memberInfo,
+            string listViewId, bool isServerMode, CollectionSourceMode mode) {
+            return new PropertyCollectionSource(objectSpace, masterObjectType, masterObject, memberInfo, isServerMode, mode);
         }
         public ListView CreateListView(IObjectSpace objectSpace, Type objectType, bool isRoot) {
             string listViewId = FindListViewId(objectType);
@@ -204,13 +330,22 @@ namespace DevExpress.ExpressApp {
         public DetailView CreateDetailView(IObjectSpace objectSpace, object obj, bool isRoot) {
             return CreateDetailView(objectSpace, FindDetailViewId(obj.GetType()), isRoot, obj);
         }
+        public DetailView CreateDetailView(IObjectSpace objectSpace, object obj, View sourceView) {
+            return CreateDetailView(objectSpace, obj, true);
+        }
         public DetailView CreateDetailView(IObjectSpace objectSpace, string detailViewId, bool isRoot) {
             return CreateDetailView(objectSpace, detailViewId, isRoot, null);
         }
         public DetailView CreateDetailView(IObjectSpace objectSpace, string detailViewId, bool isRoot, object obj) {
             return CreateDetailView(objectSpace, FindModelView(detailViewId) as IModelDetailView, isRoot, obj);
         }
+        public DetailView CreateDetailView(IObjectSpace objectSpace, IModelDetailView modelDetailView, bool isRoot) {
+            return CreateDetailView(objectSpace, modelDetailView, isRoot, null);
+        }
         public DetailView CreateDetailView(IObjectSpace objectSpace, IModelDetailView modelDetailView, bool isRoot, object obj) {
+            DetailViewCreatingEventArgs args = new DetailViewCreatingEventArgs(modelDetailView != null ? modelDetailView.Id : null, objectSpace, obj, isRoot);
+            if (DetailViewCreating != null) DetailViewCreating(this, args);
+            if (args.View != null) return args.View;
             DetailView view = new DetailView(modelDetailView, objectSpace, obj, this, isRoot);
             OnViewCreated(view);
             return view;

@@ -3,7 +3,7 @@ using System;
 
 namespace DevExpress.Xpo {
     // A named value attached to a member, e.g. Custom("DisplayFormat", "D").
-    [AttributeUsage(AttributeTargets.Property | AttributeTargets.Field | AttributeTargets.Class, AllowMultiple = true)]
+    [AttributeUsage(AttributeTargets.Property | AttributeTargets.Field | AttributeTargets.Class | AttributeTargets.Interface, AllowMultiple = true)]
     public sealed class CustomAttribute : Attribute {
         public CustomAttribute(string name, string value) {
             Name = name;

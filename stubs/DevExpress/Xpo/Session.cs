@@ -33,6 +33,7 @@ namespace DevExpress.Xpo {
         readonly ObjectList newObjects = new ObjectList();
         readonly ObjectList objectsToSave = new ObjectList();
         readonly ObjectList objectsToDelete = new ObjectList();
+        readonly Dictionary<object, DataRecord> originals = new Dictionary<object, DataRecord>(ReferenceComparer.Instance);
         int loadingCount;
         bool explicitTransaction;
         bool committing;
@@ -55,6 +56,9 @@ namespace DevExpress.Xpo {
         }
         public bool IsObjectsLoading {
             get { return loadingCount > 0; }
+        }
+        public bool IsObjectsSaving {
+            get { return committing; }
         }
         public virtual bool InTransaction {
             get { return explicitTransaction; }
@@ -153,6 +157,24 @@ namespace DevExpress.Xpo {
             return new ExpressionEvaluator(new EvaluatorContextDescriptorDefault(classInfo.ClassType), expression).EvaluateOnObjects(objects);
         }
 
+        public object EvaluateInTransaction(XPClassInfo classInfo, CriteriaOperator expression, CriteriaOperator criteria) {
+            List<object> objects = Select(classInfo, criteria, PersistentCriteriaEvaluationBehavior.InTransaction);
+            return new ExpressionEvaluator(new EvaluatorContextDescriptorDefault(classInfo.ClassType), expression).EvaluateOnObjects(objects);
+        }
+        // Rows of selected values; no caller runs these yet, so they give no rows.
+        public List<object[]> SelectData(XPClassInfo classInfo, CriteriaOperatorCollection properties, CriteriaOperator criteria, CriteriaOperatorCollection groupProperties,
+            CriteriaOperator groupCriteria, bool selectDeleted, int skipSelectedRecords, int topSelectedRecords, SortingCollection sorting) {
+            return null;
+        }
+        public List<object[]> SelectDataInTransaction(XPClassInfo classInfo, CriteriaOperatorCollection properties, CriteriaOperator criteria, CriteriaOperatorCollection groupProperties,
+            CriteriaOperator groupCriteria, bool selectDeleted, int skipSelectedRecords, int topSelectedRecords, SortingCollection sorting) {
+            return null;
+        }
+        public object SelectDataAsync(XPClassInfo classInfo, CriteriaOperatorCollection properties, CriteriaOperator criteria, CriteriaOperatorCollection groupProperties,
+            CriteriaOperator groupCriteria, bool selectDeleted, int skipSelectedRecords, int topSelectedRecords, SortingCollection sorting, AsyncSelectDataCallback callback) {
+            return null;
+        }
+
         internal List<object> Select(XPClassInfo classInfo, CriteriaOperator criteria, PersistentCriteriaEvaluationBehavior behavior) {
             bool inTransaction = behavior == PersistentCriteriaEvaluationBehavior.InTransaction;
             List<object> result = new List<object>();
@@ -189,7 +211,9 @@ namespace DevExpress.Xpo {
             try {
                 theObject = classInfo.CreateNewObject(this);
                 loaded[identity] = theObject;
+                if (theObject is XPBaseObject) ((XPBaseObject)theObject).RaiseLoading();
                 ApplyRecord(theObject, classInfo, record);
+                originals[theObject] = record;
             }
             finally {
                 loadingCount--;
@@ -333,7 +357,9 @@ namespace DevExpress.Xpo {
             if (record == null) return;
             loadingCount++;
             try {
+                if (theObject is XPBaseObject) ((XPBaseObject)theObject).RaiseLoading();
                 ApplyRecord(theObject, classInfo, record);
+                originals[theObject] = record;
             }
             finally {
                 loadingCount--;
@@ -412,9 +438,26 @@ namespace DevExpress.Xpo {
         // Writes saved and deleted objects to the store; a nested unit of work writes to its parent.
         protected virtual void WriteChanges(IList<object> saved, IList<object> deleted) {
             List<ModificationStatement> statements = new List<ModificationStatement>();
-            foreach (object theObject in saved) statements.Add(new InsertStatement(BuildRecord(theObject, GetClassInfo(theObject).PersistentProperties)));
+            foreach (object theObject in saved) statements.Add(new InsertStatement(RecordToWrite(theObject)));
             foreach (object theObject in deleted) statements.Add(new DeleteStatement(ClassName(theObject.GetType()), new[] { KeyText(theObject) }));
             if (statements.Count > 0) dataLayer.ModifyData(statements.ToArray());
+        }
+        // A loaded object writes the members this session changed; the others keep what the store
+        // holds now, so changes another session made to them meanwhile stay.
+        DataRecord RecordToWrite(object theObject) {
+            DataRecord record = BuildRecord(theObject, GetClassInfo(theObject).PersistentProperties);
+            DataRecord original;
+            bool loadedBefore = originals.TryGetValue(theObject, out original);
+            originals[theObject] = record;
+            DataRecord stored = loadedBefore ? FindRecord(GetClassInfo(theObject), record.Key) : null;
+            if (stored == null) return record;
+            DataRecord result = new DataRecord(record.ClassName, record.Key);
+            foreach (KeyValuePair<string, string> value in record.Values) {
+                string originalValue, storedValue;
+                original.Values.TryGetValue(value.Key, out originalValue);
+                result.Values[value.Key] = value.Value == originalValue && stored.Values.TryGetValue(value.Key, out storedValue) ? storedValue : value.Value;
+            }
+            return result;
         }
 
         void AssignKeys(IList<object> objects) {

@@ -18,10 +18,13 @@ namespace DevExpress.Xpo {
         CriteriaOperator filter;
         object owner;
         XPMemberInfo ownerReference;
+        string manyToManyAssociation;
+        bool ownerIsLeft;
         bool loaded;
+        Session session;
 
         protected XPBaseCollection(Session session, XPClassInfo classInfo) {
-            Session = session ?? XpoDefault.Session;
+            this.session = session ?? XpoDefault.Session;
             ObjectClassInfo = classInfo;
             LoadingEnabled = true;
             Sorting = new SortingCollection();
@@ -29,7 +32,15 @@ namespace DevExpress.Xpo {
 
         public event ListChangedEventHandler ListChanged;
 
-        public Session Session { get; private set; }
+        // A new session reloads the collection from it.
+        public Session Session {
+            get { return session; }
+            set {
+                if (session == value) return;
+                session = value ?? XpoDefault.Session;
+                Reload();
+            }
+        }
         public XPClassInfo ObjectClassInfo { get; protected set; }
         public SortingCollection Sorting { get; set; }
         public PersistentCriteriaEvaluationBehavior CriteriaEvaluationBehavior { get; set; }
@@ -62,6 +73,7 @@ namespace DevExpress.Xpo {
 
         protected List<object> Items {
             get {
+                if (manyToManyAssociation != null) loaded = false;
                 if (!loaded) Load();
                 items.RemoveAll(o => !SelectDeleted && Session.IsObjectMarkedDeleted(o));
                 return items;
@@ -71,7 +83,12 @@ namespace DevExpress.Xpo {
         public void Load() {
             if (loaded) return;
             loaded = true;
-            if (LoadingEnabled) {
+            if (manyToManyAssociation != null) {
+                items.Clear();
+                items.AddRange(Helpers.IntermediateObject.Find(Session, manyToManyAssociation, owner, ownerIsLeft)
+                    .Select(l => l.GetOther(ObjectClassInfo, ownerIsLeft)).Where(o => o != null && !Session.IsObjectMarkedDeleted(o)).Distinct());
+            }
+            else if (LoadingEnabled) {
                 CriteriaOperator loadCriteria = criteria;
                 if (owner != null) loadCriteria = CriteriaOperator.And(new BinaryOperator(new OperandProperty(ownerReference.Name), new OperandValue(owner), BinaryOperatorType.Equal), criteria);
                 PersistentCriteriaEvaluationBehavior behavior = owner != null ? PersistentCriteriaEvaluationBehavior.InTransaction : CriteriaEvaluationBehavior;
@@ -96,8 +113,18 @@ namespace DevExpress.Xpo {
             CriteriaEvaluationBehavior = behavior;
             if (sortProperties != null) Sorting.AddRange(sortProperties);
         }
+        // A collection member whose association's other end is a collection too is many-to-many: its
+        // links are IntermediateObject records.
         protected void SetOwner(object theOwner, XPMemberInfo property) {
             owner = theOwner;
+            AssociationAttribute association = property != null && property.IsCollection ? (AssociationAttribute)property.FindAttributeInfo(typeof(AssociationAttribute)) : null;
+            XPMemberInfo otherEnd = association == null || association.Name == null ? null : ObjectClassInfo.Members.FirstOrDefault(m => m != property && m.IsCollection
+                && m.FindAttributeInfo(typeof(AssociationAttribute)) is AssociationAttribute && ((AssociationAttribute)m.FindAttributeInfo(typeof(AssociationAttribute))).Name == association.Name);
+            if (otherEnd != null) {
+                manyToManyAssociation = association.Name;
+                ownerIsLeft = Helpers.IntermediateObject.IsLeft(property, otherEnd);
+                return;
+            }
             XPClassInfo ownerClass = Session.GetClassInfo(theOwner);
             ownerReference = property.ReferenceType != null && ownerClass.IsAssignableTo(property.ReferenceType) ? property
                 : ObjectClassInfo.PersistentProperties.FirstOrDefault(m => m.ReferenceType != null && ownerClass.IsAssignableTo(m.ReferenceType));
@@ -133,7 +160,8 @@ namespace DevExpress.Xpo {
             int index = Items.IndexOf(newObject);
             if (index >= 0) return index;
             items.Add(newObject);
-            if (owner != null) ownerReference.SetValue(newObject, owner);
+            if (manyToManyAssociation != null) Helpers.IntermediateObject.Link(Session, manyToManyAssociation, owner, ownerIsLeft, newObject);
+            else if (owner != null) ownerReference.SetValue(newObject, owner);
             index = items.Count - 1;
             OnListChanged(new ListChangedEventArgs(ListChangedType.ItemAdded, index));
             return index;
@@ -142,7 +170,13 @@ namespace DevExpress.Xpo {
             int index = Items.IndexOf(theObject);
             if (index < 0) return false;
             items.RemoveAt(index);
-            if (owner != null && ReferenceEquals(ownerReference.GetValue(theObject), owner)) ownerReference.SetValue(theObject, null);
+            if (manyToManyAssociation != null) {
+                string itemKey = Session.KeyText(theObject);
+                foreach (Helpers.IntermediateObject link in Helpers.IntermediateObject.Find(Session, manyToManyAssociation, owner, ownerIsLeft)) {
+                    if ((ownerIsLeft ? link.RightKey : link.LeftKey) == itemKey) Session.Delete(link);
+                }
+            }
+            else if (owner != null && ReferenceEquals(ownerReference.GetValue(theObject), owner)) ownerReference.SetValue(theObject, null);
             OnListChanged(new ListChangedEventArgs(ListChangedType.ItemDeleted, index));
             return true;
         }

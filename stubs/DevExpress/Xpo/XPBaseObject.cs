@@ -11,6 +11,7 @@ namespace DevExpress.Xpo {
     // runs for new objects only, not for objects loaded from the store.
     public abstract class XPBaseObject : IXPSimpleObject, IXPInvalidateableObject, INotifyPropertyChanged {
         readonly Dictionary<string, object> values = new Dictionary<string, object>();
+        readonly Dictionary<string, XPBaseCollection> collections = new Dictionary<string, XPBaseCollection>();
         readonly Session session;
 
         protected XPBaseObject(Session session) {
@@ -39,12 +40,17 @@ namespace DevExpress.Xpo {
         public bool IsDeleted { get; internal set; }
         [Browsable(false)]
         public bool IsInvalidated { get; internal set; }
+        [Browsable(false)]
+        public bool IsLoading {
+            get { return session.IsObjectsLoading; }
+        }
 
         public virtual void AfterConstruction() { }
         protected virtual void OnSaving() { }
         protected virtual void OnSaved() { }
         protected virtual void OnDeleting() { }
         protected virtual void OnDeleted() { }
+        protected virtual void OnLoading() { }
         protected virtual void OnLoaded() { }
         internal void RaiseSaving() {
             OnSaving();
@@ -58,6 +64,9 @@ namespace DevExpress.Xpo {
         internal void RaiseDeleted() {
             OnDeleted();
         }
+        internal void RaiseLoading() {
+            OnLoading();
+        }
         internal void RaiseLoaded() {
             OnLoaded();
         }
@@ -68,7 +77,26 @@ namespace DevExpress.Xpo {
         public void Delete() {
             session.Delete(this);
         }
+        public void Reload() {
+            session.Reload(this);
+        }
+        // An association's collection: the objects whose reference points to this object.
+        protected XPCollection<T> GetCollection<T>(string propertyName) where T : class {
+            XPBaseCollection collection;
+            if (!collections.TryGetValue(propertyName, out collection)) {
+                collection = new XPCollection<T>(session, this, ClassInfo.GetMember(propertyName));
+                collections.Add(propertyName, collection);
+            }
+            return (XPCollection<T>)collection;
+        }
 
+        // A member's value through its property, by name.
+        public object GetMemberValue(string propertyName) {
+            return ClassInfo.GetMember(propertyName).GetValue(this);
+        }
+        public void SetMemberValue(string propertyName, object newValue) {
+            ClassInfo.GetMember(propertyName).SetValue(this, newValue);
+        }
         public object GetPropertyValue(string propertyName) {
             object value;
             values.TryGetValue(propertyName, out value);

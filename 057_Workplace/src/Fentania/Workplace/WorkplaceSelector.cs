@@ -6,6 +6,7 @@ using DevExpress.ExpressApp.Utils;
 using DevExpress.Persistent.Base;
 using DevExpress.Xpo;
 using System;
+using System.ComponentModel;
 using System.Linq;
 
 namespace Fentania.Workplace

@@ -11,7 +11,6 @@ using DevExpress.ExpressApp.Utils;
 using Fentania.Security.Model;
 using DevExpress.Xpo;
 using Fentania.Model;
-using Fentania.Localization;
 namespace Fentania.Security.Strategy.DC
 {
     /// <summary>

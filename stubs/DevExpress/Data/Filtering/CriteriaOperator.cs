@@ -22,6 +22,9 @@ namespace DevExpress.Data.Filtering {
                 return null;
             }
         }
+        public CriteriaOperator Not() {
+            return new UnaryOperator(UnaryOperatorType.Not, this);
+        }
         public static CriteriaOperator And(params CriteriaOperator[] operands) {
             return Combine(GroupOperatorType.And, operands);
         }
@@ -60,6 +63,13 @@ namespace DevExpress.Data.Filtering {
             lock (customFunctions) return customFunctions.Values.ToArray();
         }
 
+        // A copy sharing no nodes with the original: its text read back.
+        public static CriteriaOperator Clone(CriteriaOperator criteria) {
+            return ReferenceEquals(criteria, null) ? null : Parse(criteria.ToString());
+        }
+        public string LegacyToString() {
+            return ToString();
+        }
         public static string ToString(CriteriaOperator criteria) {
             return ReferenceEquals(criteria, null) ? null : criteria.ToString();
         }

@@ -45,6 +45,10 @@ namespace DevExpress.ExpressApp.Actions {
         public BoolList Enabled { get; private set; }
         public ChoiceActionItemCollection Items { get; private set; }
         public ChoiceActionItem ParentItem { get; internal set; }
+        // The ids from the top item down to this one, separated by '/'.
+        public string GetIdPath() {
+            return ParentItem != null ? ParentItem.GetIdPath() + "/" + Id : Id;
+        }
 
         // Passes the change to the collection that holds the item, and from there to the action.
         protected void ItemChanged(ChoiceActionItem item, ChoiceActionItemChangesType changesType) {

@@ -33,6 +33,10 @@ namespace DevExpress.ExpressApp.Actions {
             get { return selectedItem; }
             set { selectedItem = value; }
         }
+        public int SelectedIndex {
+            get { return Items.IndexOf(selectedItem); }
+            set { selectedItem = value >= 0 && value < Items.Count ? Items[value] : null; }
+        }
         private void Items_Changed(object sender, ItemsChangedEventArgs e) {
             OnItemsChanged(e.Item, e.ChangesType);
         }

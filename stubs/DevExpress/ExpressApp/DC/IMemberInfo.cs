@@ -24,6 +24,8 @@ namespace DevExpress.ExpressApp.DC {
         bool IsManyToMany { get; }
         bool IsInStruct { get; }
         IMemberInfo LastMember { get; }
+        // The criteria a calculated member's value comes from; null for a stored member.
+        string Expression { get; }
         object GetValue(object obj);
         void SetValue(object obj, object value);
         IList<IMemberInfo> GetPath();

@@ -15,6 +15,8 @@ namespace DevExpress.ExpressApp.DC {
         bool IsDomainComponent { get; }
         bool IsVisible { get; }
         ITypeInfo Base { get; }
+        // The store that describes the type (for persistent types, the XPO source).
+        object Source { get; }
         ITypeInfo UnderlyingTypeInfo { get; }
         IAssemblyInfo AssemblyInfo { get; }
         IEnumerable<IMemberInfo> Members { get; }
@@ -22,6 +24,8 @@ namespace DevExpress.ExpressApp.DC {
         IMemberInfo KeyMember { get; }
         IMemberInfo DefaultMember { get; }
         IEnumerable<ITypeInfo> Descendants { get; }
+        IEnumerable<ITypeInfo> Implementors { get; }
+        IEnumerable<ITypeInfo> FindTypeDescendants();
         IEnumerable<ITypeInfo> ImplementedInterfaces { get; }
         IMemberInfo FindMember(string name);
         IEnumerable<T> FindAttributes<T>(bool recursive) where T : Attribute;

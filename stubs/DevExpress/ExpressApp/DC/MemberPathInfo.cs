@@ -28,6 +28,9 @@ namespace DevExpress.ExpressApp.DC {
             return new MemberPathInfo(owner, name, path);
         }
         public string Name { get; private set; }
+        public string Expression {
+            get { return null; }
+        }
         public string BindingName {
             get { return Name; }
         }

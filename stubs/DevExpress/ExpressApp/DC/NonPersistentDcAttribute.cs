@@ -2,7 +2,7 @@
 using System;
 
 namespace DevExpress.ExpressApp.DC {
-    [AttributeUsage(AttributeTargets.Interface | AttributeTargets.Class, Inherited = false)]
+    [AttributeUsage(AttributeTargets.Interface | AttributeTargets.Class | AttributeTargets.Property, Inherited = false)]
     public class NonPersistentDcAttribute : Attribute {
     }
 }

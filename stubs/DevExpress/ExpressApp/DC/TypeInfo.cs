@@ -9,7 +9,7 @@ using System.Reflection;
 namespace DevExpress.ExpressApp.DC {
     // Describes a class or an interface by reflection. XPO's attributes and base interface are
     // recognised by name, so this file does not depend on the ORM's declarations.
-    public class TypeInfo : ITypeInfo {
+    public class TypeInfo : BaseInfo, ITypeInfo {
         private readonly TypesInfo owner;
         private readonly List<Attribute> addedAttributes = new List<Attribute>();
         private readonly List<XafMemberInfo> createdMembers = new List<XafMemberInfo>();
@@ -39,8 +39,12 @@ namespace DevExpress.ExpressApp.DC {
         public bool IsListType {
             get { return Type != typeof(string) && typeof(IEnumerable).IsAssignableFrom(Type); }
         }
+        // A business class: a domain component interface, a persistent class or a class marked [DomainComponent].
         public bool IsDomainComponent {
-            get { return Type.IsInterface && (Type.IsDefined(typeof(DomainComponentAttribute), false) || owner.IsRegisteredEntity(Type)); }
+            get {
+                if (Type.IsInterface) return Type.IsDefined(typeof(DomainComponentAttribute), false) || owner.IsRegisteredEntity(Type);
+                return Type.IsClass && (Type.IsDefined(typeof(DomainComponentAttribute), false) || IsPersistent);
+            }
         }
         public bool IsPersistent {
             get {
@@ -94,6 +98,14 @@ namespace DevExpress.ExpressApp.DC {
         }
         public IEnumerable<ITypeInfo> Descendants {
             get { return owner.KnownTypes.Where(t => t != this && Type.IsAssignableFrom(t.Type)).ToList(); }
+        }
+        // The known types that implement this interface; a class made for a domain component stands
+        // for its interface and is not listed.
+        public IEnumerable<ITypeInfo> Implementors {
+            get { return Type.IsInterface ? Descendants.Where(t => !t.Type.Assembly.IsDynamic).ToList() : new List<ITypeInfo>(); }
+        }
+        public IEnumerable<ITypeInfo> FindTypeDescendants() {
+            return Descendants;
         }
         public IEnumerable<ITypeInfo> ImplementedInterfaces {
             get { return Type.GetInterfaces().Select(i => owner.FindTypeInfo(i)).ToList(); }
@@ -149,6 +161,10 @@ namespace DevExpress.ExpressApp.DC {
         }
         public bool Implements<T>() {
             return typeof(T).IsAssignableFrom(Type);
+        }
+        // A class that is not abstract, or a domain component that has its class made.
+        public bool CanInstantiate() {
+            return Type.IsInterface ? owner.FindEntityClass(Type) != null : Type.IsClass && !Type.IsAbstract;
         }
         public object CreateInstance(params object[] args) {
             Type type = Type.IsInterface ? owner.FindEntityClass(Type) : Type;

@@ -15,7 +15,11 @@ namespace DevExpress.ExpressApp.DC {
         private readonly List<IEntityStore> entityStores = new List<IEntityStore>();
         private readonly Dictionary<Type, EntityRegistration> entities = new Dictionary<Type, EntityRegistration>();
         private readonly HashSet<Type> sharedParts = new HashSet<Type>();
+        private readonly Dictionary<Type, Type> entityInterfaces = new Dictionary<Type, Type>();
 
+        public TypeHierarchyHelper TypeHierarchyHelper {
+            get { return new TypeHierarchyHelper(this); }
+        }
         public IEnumerable<ITypeInfo> PersistentTypes {
             get {
                 GenerateEntities();
@@ -33,6 +37,9 @@ namespace DevExpress.ExpressApp.DC {
                 return null;
             }
             lock (locker) {
+                // The class made for a domain component is described by the component's interface.
+                Type entityInterface;
+                if (entityInterfaces.TryGetValue(type, out entityInterface)) type = entityInterface;
                 TypeInfo result;
                 if (!infos.TryGetValue(type, out result)) {
                     result = new TypeInfo(type, this);
@@ -123,6 +130,7 @@ namespace DevExpress.ExpressApp.DC {
             lock (locker) {
                 foreach (EntityRegistration registration in pending) {
                     registration.EntityClass = classes[registration.Interface];
+                    entityInterfaces[registration.EntityClass] = registration.Interface;
                 }
             }
             foreach (Type type in classes.Values) {

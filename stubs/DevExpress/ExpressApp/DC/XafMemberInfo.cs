@@ -35,6 +35,7 @@ namespace DevExpress.ExpressApp.DC {
             get { return property != null ? property.DeclaringType : null; }
         }
         public string Name { get; private set; }
+        public string Expression { get; set; }
         public string BindingName {
             get { return Name; }
         }

@@ -10,6 +10,7 @@ namespace DevExpress.ExpressApp.Editors {
             Model = model;
             PropertyName = model.PropertyName;
             AllowEdit = new BoolList();
+            AllowEdit.ResultValueChanged += delegate { OnAllowEditChanged(); };
             ITypeInfo typeInfo = XafTypesInfo.Instance.FindTypeInfo(objectType);
             MemberInfo = typeInfo != null ? typeInfo.FindMember(PropertyName) : null;
         }
@@ -20,6 +21,19 @@ namespace DevExpress.ExpressApp.Editors {
         public override string Caption {
             get { return base.Caption ?? Model.Caption; }
             set { base.Caption = value; }
+        }
+        public override void Refresh() {
+            ReadValue();
+        }
+        public void ReadValue() {
+            ReadValueCore();
+        }
+        protected virtual void ReadValueCore() {
+        }
+        protected virtual void OnAllowEditChanged() {
+        }
+        protected virtual bool IsMemberSetterRequired() {
+            return true;
         }
         public object PropertyValue {
             get { return MemberInfo != null && CurrentObject != null ? MemberInfo.GetValue(CurrentObject) : null; }

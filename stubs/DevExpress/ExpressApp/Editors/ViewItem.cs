@@ -33,6 +33,9 @@ namespace DevExpress.ExpressApp.Editors {
         public void CreateControl() {
             if (control != null) return;
             control = CreateControlCore();
+            OnControlCreated();
+        }
+        protected virtual void OnControlCreated() {
             if (ControlCreated != null) ControlCreated(this, EventArgs.Empty);
         }
         // The platform's editor returns its control here.
@@ -44,8 +47,19 @@ namespace DevExpress.ExpressApp.Editors {
         }
         public virtual void Refresh() {
         }
+        public virtual void BreakLinksToControl(bool unwireEventsOnly) {
+            if (!unwireEventsOnly) control = null;
+        }
+        public void SaveModel() {
+            SaveModelCore();
+        }
+        protected virtual void SaveModelCore() {
+        }
         public virtual void Dispose() {
+            Dispose(true);
             control = null;
+        }
+        protected virtual void Dispose(bool disposing) {
         }
     }
 }

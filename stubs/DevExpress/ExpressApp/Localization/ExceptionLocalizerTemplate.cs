@@ -17,11 +17,12 @@ namespace DevExpress.ExpressApp.Localization {
         }
     }
 
-    public enum ExceptionId { WrongOperatorType }
+    public enum ExceptionId { WrongOperatorType, NewObjectCannotBeShownInAnotherObjectSpace = 1057 }
 
     public class SystemExceptionResourceLocalizer : IExceptionTextProvider<ExceptionId> {
         private static readonly Dictionary<ExceptionId, string> texts = new Dictionary<ExceptionId, string> {
-            { ExceptionId.WrongOperatorType, "The operator type '{0}' is not supported." }
+            { ExceptionId.WrongOperatorType, "The operator type '{0}' is not supported." },
+            { ExceptionId.NewObjectCannotBeShownInAnotherObjectSpace, "The object is new and not saved yet, so it cannot be opened in another object space. Save it first." }
         };
         public string GetText(ExceptionId id) {
             string text;

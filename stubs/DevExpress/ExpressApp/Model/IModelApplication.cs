@@ -15,5 +15,6 @@ namespace DevExpress.ExpressApp.Model {
         IModelActionDesign ActionDesign { get; }
         IModelOptions Options { get; }
         IModelImageSources ImageSources { get; }
+        IModelLocalization Localization { get; }
     }
 }

@@ -18,12 +18,13 @@ namespace DevExpress.ExpressApp.Model {
         IModelClass BaseClass { get; }
         [DefaultValue(true)]
         bool AllowEdit { get; set; }
+        bool IsCreatableItem { get; set; }
         IModelListView DefaultListView { get; set; }
         IModelListView DefaultLookupListView { get; set; }
         IModelDetailView DefaultDetailView { get; set; }
         IModelBOModelClassMembers OwnMembers { get; }
         [Browsable(false)]
-        IEnumerable<IModelMember> AllMembers { get; }
+        IModelList<IModelMember> AllMembers { get; }
         IModelMember FindMember(string name);
     }
 }

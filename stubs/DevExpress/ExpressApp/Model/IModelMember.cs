@@ -5,7 +5,7 @@ using DevExpress.ExpressApp.DC;
 
 namespace DevExpress.ExpressApp.Model {
     [KeyProperty("Name")]
-    public interface IModelMember : IModelNode {
+    public interface IModelMember : IModelCommonMemberViewItem {
         string Name { get; set; }
         [Localizable(true)]
         string Caption { get; set; }
@@ -14,7 +14,10 @@ namespace DevExpress.ExpressApp.Model {
         [Browsable(false)]
         IModelClass ModelClass { get; }
         [Browsable(false)]
-        Type Type { get; }
+        Type Type { get; set; }
+        bool IsCalculated { get; set; }
+        bool IsCustom { get; set; }
+        string Expression { get; set; }
         bool AllowEdit { get; set; }
         string DisplayFormat { get; set; }
         string EditMask { get; set; }
@@ -22,6 +25,5 @@ namespace DevExpress.ExpressApp.Model {
         int RowCount { get; set; }
         int Size { get; set; }
         string ToolTip { get; set; }
-        Type PropertyEditorType { get; set; }
     }
 }

@@ -3,7 +3,7 @@ using System;
 using System.ComponentModel;
 
 namespace DevExpress.ExpressApp.Model {
-    public interface IModelMemberViewItem : IModelViewItem {
+    public interface IModelMemberViewItem : IModelViewItem, IModelCommonMemberViewItem {
         string PropertyName { get; set; }
         [Browsable(false)]
         IModelView ParentView { get; }

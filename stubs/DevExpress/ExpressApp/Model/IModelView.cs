@@ -7,5 +7,7 @@ namespace DevExpress.ExpressApp.Model {
         [Localizable(true)]
         string Caption { get; set; }
         string ImageName { get; set; }
+        [Browsable(false)]
+        IModelObjectView AsObjectView { get; }
     }
 }

@@ -13,6 +13,7 @@ namespace DevExpress.ExpressApp.Security {
         public virtual void SetLogonParameters(object logonParameters) {
             this.logonParameters = logonParameters;
         }
+        public virtual Type UserType { get; set; }
         public virtual bool AskLogonParametersViaUI {
             get { return true; }
         }
@@ -21,6 +22,10 @@ namespace DevExpress.ExpressApp.Security {
         }
         public virtual IList<Type> GetBusinessClasses() {
             return logonParameters != null ? new Type[] { logonParameters.GetType() } : new Type[0];
+        }
+        // Whether the member is one the authentication itself reads (user name, password).
+        public virtual bool IsSecurityMember(object theObject, string memberName) {
+            return false;
         }
         public virtual void ClearSecuredLogonParameters() {
         }

@@ -5,6 +5,7 @@ using System.Linq;
 namespace DevExpress.ExpressApp.Security {
     public interface IPermissionDictionary {
         IEnumerable<T> GetPermissions<T>() where T : IOperationPermission;
+        T FindFirst<T>() where T : IOperationPermission;
     }
 
     public class PermissionDictionary : IPermissionDictionary {
@@ -15,6 +16,9 @@ namespace DevExpress.ExpressApp.Security {
         }
         public IEnumerable<T> GetPermissions<T>() where T : IOperationPermission {
             return permissions.OfType<T>();
+        }
+        public T FindFirst<T>() where T : IOperationPermission {
+            return permissions.OfType<T>().FirstOrDefault();
         }
     }
 }

@@ -2,9 +2,6 @@
 using System;
 
 namespace DevExpress.ExpressApp.Security {
-    public interface IPermissionRequest {
-    }
-
     public class ServerPermissionRequest : IPermissionRequest {
         public ServerPermissionRequest(Type objectType, object targetObject, string memberName, string operation) {
             ObjectType = objectType;
@@ -16,5 +13,8 @@ namespace DevExpress.ExpressApp.Security {
         public object TargetObject { get; private set; }
         public string MemberName { get; private set; }
         public string Operation { get; private set; }
+        public object GetHashObject() {
+            return string.Join("|", ObjectType, MemberName, Operation, TargetObject == null ? 0 : TargetObject.GetHashCode());
+        }
     }
 }

@@ -8,14 +8,14 @@ using DevExpress.Data.Filtering.Helpers;
 
 namespace DevExpress.ExpressApp.Security {
     // Answers permission requests on objects and members from the permissions of the current user.
-    public class ServerPermissionRequestProcessor {
+    public class ServerPermissionRequestProcessor : PermissionRequestProcessorBase<ServerPermissionRequest>, ISelectDataSecurity {
         private readonly IPermissionDictionary permissions;
 
         public ServerPermissionRequestProcessor(IPermissionDictionary permissions) {
             this.permissions = permissions;
         }
 
-        public bool IsGranted(ServerPermissionRequest permissionRequest) {
+        public override bool IsGranted(ServerPermissionRequest permissionRequest) {
             return IsGrantedCore(permissionRequest, permissions, true);
         }
         public IList<string> GetSelectObjectCriteria(Type type) {
@@ -25,14 +25,18 @@ namespace DevExpress.ExpressApp.Security {
             return GetSelectMemberCriteriaCore(type, permissions, memberName);
         }
 
+        // Persistent types and the strategy's additional secured types are secured; other objects are free.
         protected virtual bool IsSecuredType(Type type) {
-            return type != null;
+            if (type == null) return false;
+            if (SecurityStrategy.AdditionalSecuredTypes.Contains(type)) return true;
+            DC.ITypeInfo typeInfo = XafTypesInfo.Instance.FindTypeInfo(type);
+            return typeInfo != null && typeInfo.IsPersistent;
         }
 
         protected virtual bool IsGrantedCore(ServerPermissionRequest permissionRequest, IPermissionDictionary permissions, bool needToCheckBackReference) {
             Type type = permissionRequest.ObjectType;
             string operation = permissionRequest.Operation;
-            if (!IsSecuredType(type)) return true;
+            if (!IsSecuredType(type) || permissions.FindFirst<IsAdministratorPermission>() != null) return true;
             if (permissions.GetPermissions<TypeOperationPermission>().Any(p => p.Operation == operation && p.ObjectType.IsAssignableFrom(type)))
                 return true;
             object target = permissionRequest.TargetObject;
@@ -57,7 +61,7 @@ namespace DevExpress.ExpressApp.Security {
         }
 
         private IList<string> ReadCriteria(Type type, IPermissionDictionary permissions, string memberName) {
-            if (!IsSecuredType(type) || permissions.GetPermissions<TypeOperationPermission>().Any(p => p.Operation == SecurityOperations.Read && p.ObjectType.IsAssignableFrom(type)))
+            if (!IsSecuredType(type) || permissions.FindFirst<IsAdministratorPermission>() != null || permissions.GetPermissions<TypeOperationPermission>().Any(p => p.Operation == SecurityOperations.Read && p.ObjectType.IsAssignableFrom(type)))
                 return new List<string>();
             List<string> result = permissions.GetPermissions<ObjectOperationPermission>()
                 .Where(p => p.Operation == SecurityOperations.Read && p.ObjectType.IsAssignableFrom(type))

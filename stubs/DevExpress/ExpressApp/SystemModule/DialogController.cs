@@ -16,12 +16,19 @@ namespace DevExpress.ExpressApp.SystemModule {
         }
         public event EventHandler<DialogControllerAcceptingEventArgs> Accepting;
         public event EventHandler Cancelling;
+        public event EventHandler WindowTemplateChanged;
 
         public SimpleAction AcceptAction { get; private set; }
         public SimpleAction CancelAction { get; private set; }
         [DefaultValue(true)]
         public bool SaveOnAccept { get; set; }
 
+        protected override void OnFrameAssigned() {
+            base.OnFrameAssigned();
+            Frame.TemplateChanged += delegate {
+                if (WindowTemplateChanged != null) WindowTemplateChanged(this, EventArgs.Empty);
+            };
+        }
         private void AcceptAction_Execute(object sender, SimpleActionExecuteEventArgs e) {
             Accept(e);
         }

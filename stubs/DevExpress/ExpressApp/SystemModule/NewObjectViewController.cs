@@ -1,7 +1,10 @@
 // Stand-in for the DevExpress framework, which is not available here.
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
+using System.Linq;
 using DevExpress.ExpressApp.Actions;
+using DevExpress.ExpressApp.DC;
 
 namespace DevExpress.ExpressApp.SystemModule {
     public class NewObjectViewController : ViewController {
@@ -12,6 +15,8 @@ namespace DevExpress.ExpressApp.SystemModule {
         }
         public event EventHandler<ObjectCreatingEventArgs> ObjectCreating;
         public event EventHandler<ObjectCreatedEventArgs> ObjectCreated;
+        public event EventHandler<CollectTypesEventArgs> CollectDescendantTypes;
+        public event EventHandler<ProcessNewObjectEventArgs> CustomAddObjectToCollection;
 
         public SingleChoiceAction NewObjectAction { get; private set; }
 
@@ -19,7 +24,13 @@ namespace DevExpress.ExpressApp.SystemModule {
             base.OnActivated();
             NewObjectAction.Items.Clear();
             if (View.ObjectTypeInfo != null && View.ObjectTypeInfo.Type != null) {
-                NewObjectAction.Items.Add(new ChoiceActionItem(View.ObjectTypeInfo.Type.Name, View.ObjectTypeInfo.Type));
+                // The view's type and the known classes and domain components deriving from it;
+                // handlers may change the list.
+                CollectTypesEventArgs args = new CollectTypesEventArgs();
+                args.Types.Add(View.ObjectTypeInfo.Type);
+                foreach (ITypeInfo descendant in View.ObjectTypeInfo.Descendants.Where(d => d.IsInterface ? d.IsDomainComponent : !d.IsAbstract)) args.Types.Add(descendant.Type);
+                if (CollectDescendantTypes != null) CollectDescendantTypes(this, args);
+                foreach (Type type in args.Types) NewObjectAction.Items.Add(new ChoiceActionItem(type.Name, type));
             }
         }
         private void NewObjectAction_Execute(object sender, SingleChoiceActionExecuteEventArgs e) {
@@ -34,10 +45,24 @@ namespace DevExpress.ExpressApp.SystemModule {
             if (creatingArgs.Cancel) return;
             object newObject = creatingArgs.NewObject ?? objectSpace.CreateObject(objectType);
             if (ObjectCreated != null) ObjectCreated(this, new ObjectCreatedEventArgs(newObject, objectSpace));
+            // In a nested list the new object joins the master's collection, unless a handler adds it.
+            ListView listView = View as ListView;
+            if (listView != null && !listView.IsRoot && listView.CollectionSource != null) {
+                ProcessNewObjectEventArgs addArgs = new ProcessNewObjectEventArgs(newObject, objectSpace, listView.CollectionSource);
+                if (CustomAddObjectToCollection != null) CustomAddObjectToCollection(this, addArgs);
+                if (!addArgs.Handled) listView.CollectionSource.Add(newObject);
+            }
             if (creatingArgs.ShowDetailView) {
                 showViewParameters.CreatedView = Application.CreateDetailView(objectSpace, newObject, true);
             }
         }
+    }
+
+    public class CollectTypesEventArgs : EventArgs {
+        public CollectTypesEventArgs() {
+            Types = new List<Type>();
+        }
+        public ICollection<Type> Types { get; private set; }
     }
 
     public class ObjectCreatingEventArgs : CancelEventArgs {

@@ -13,7 +13,8 @@ namespace DevExpress.ExpressApp.SystemModule {
             extenders.Add<IModelActionDesign, IModelActionDesignContainerMapping>();
         }
         protected override IEnumerable<Type> GetDeclaredControllerTypes() {
-            return new[] { typeof(DialogController), typeof(ModificationsController), typeof(NewObjectViewController), typeof(RefreshController) };
+            return new[] { typeof(DialogController), typeof(ModificationsController), typeof(NewObjectViewController), typeof(RefreshController),
+                typeof(ListViewProcessCurrentObjectController), typeof(DeleteObjectsViewController) };
         }
     }
 }

@@ -21,7 +21,7 @@ namespace DevExpress.ExpressApp.Utils {
         }
         // groupPath may name nested groups, e.g. "Exceptions/UserVisibleExceptions".
         public static string GetLocalizedText(string groupPath, string itemName, string defaultText) {
-            IModelNode node = ApplicationModel != null ? ApplicationModel.GetNode("Localization") : null;
+            IModelNode node = ApplicationModel != null ? ApplicationModel.Localization : null;
             foreach (string group in groupPath.Split('/', '\\')) {
                 if (node == null) break;
                 node = node.GetNode(group);
@@ -31,6 +31,10 @@ namespace DevExpress.ExpressApp.Utils {
             return string.IsNullOrEmpty(value) ? defaultText : value;
         }
 
+        public static string GetActionCaption(string actionId) {
+            IModelAction action = ApplicationModel != null && actionId != null ? ApplicationModel.ActionDesign.Actions[actionId] : null;
+            return action != null && !string.IsNullOrEmpty(action.Caption) ? action.Caption : ConvertCompoundName(actionId);
+        }
         public static string GetClassCaption(string classFullName) {
             Type type = ReflectionHelper.FindType(classFullName);
             if (type == null) return ConvertCompoundName(classFullName.Substring(classFullName.LastIndexOf('.') + 1));

@@ -4,14 +4,25 @@ using System.Collections.Generic;
 using System.Linq;
 
 namespace DevExpress.ExpressApp.Utils {
+    // What reading a key that is not there gives.
+    public enum ReadByNonExistentKeyMode { ReturnDefaultValue, ThrowException }
+
     public class LightDictionary<TKey, TValue> : IEnumerable<TValue> {
         private readonly Dictionary<TKey, TValue> items = new Dictionary<TKey, TValue>();
         private readonly List<TKey> keys = new List<TKey>();
 
+        public LightDictionary() : this(ReadByNonExistentKeyMode.ReturnDefaultValue) {
+        }
+        public LightDictionary(ReadByNonExistentKeyMode readByNonExistentKeyMode) {
+            ReadByNonExistentKeyMode = readByNonExistentKeyMode;
+        }
+        public ReadByNonExistentKeyMode ReadByNonExistentKeyMode { get; private set; }
         public TValue this[TKey key] {
             get {
                 TValue value;
-                return items.TryGetValue(key, out value) ? value : default(TValue);
+                if (items.TryGetValue(key, out value)) return value;
+                if (ReadByNonExistentKeyMode == ReadByNonExistentKeyMode.ThrowException) throw new KeyNotFoundException(key.ToString());
+                return default(TValue);
             }
             set {
                 if (!items.ContainsKey(key)) keys.Add(key);
@@ -45,6 +56,10 @@ namespace DevExpress.ExpressApp.Utils {
         public void Clear() {
             items.Clear();
             keys.Clear();
+        }
+        // Puts every entry into the target, in order, replacing entries of the same key.
+        public void CopyTo(LightDictionary<TKey, TValue> target) {
+            foreach (TKey key in keys) target[key] = items[key];
         }
         public List<TKey> GetKeys() {
             return new List<TKey>(keys);

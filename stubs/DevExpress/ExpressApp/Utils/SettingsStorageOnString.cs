@@ -5,17 +5,17 @@ using System.Xml.Linq;
 
 namespace DevExpress.ExpressApp.Utils {
     // Options kept as "path\name" = value, saved to and read from a string (XML).
-    public class SettingsStorageOnString {
+    public class SettingsStorageOnString : SettingsStorage {
         public SettingsStorageOnString() {
             Values = new Dictionary<string, string>();
         }
         public Dictionary<string, string> Values { get; private set; }
 
-        public string LoadOption(string optionPath, string optionName) {
+        public override string LoadOption(string optionPath, string optionName) {
             string value;
             return Values.TryGetValue(optionPath + "\\" + optionName, out value) ? value : null;
         }
-        public void SaveOption(string optionPath, string optionName, string optionValue) {
+        public override void SaveOption(string optionPath, string optionName, string optionValue) {
             Values[optionPath + "\\" + optionName] = optionValue;
         }
         public void SetContentFromString(string content) {

@@ -5,6 +5,8 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.CompilerServices;
 using DevExpress.Data.Filtering;
+using DevExpress.Data.Filtering.Helpers;
+using DevExpress.ExpressApp.Security;
 using DevExpress.Xpo;
 using DevExpress.Xpo.Helpers;
 using DevExpress.Xpo.Metadata;
@@ -15,8 +17,13 @@ namespace DevExpress.ExpressApp.Xpo {
     public class XPObjectSpace : IObjectSpace {
         static readonly ConditionalWeakTable<Session, XPObjectSpace> spaces = new ConditionalWeakTable<Session, XPObjectSpace>();
         readonly UnitOfWork session;
+        readonly ISelectDataSecurity selectDataSecurity;
         bool isModified;
 
+        // With a select data security, reads show only the objects it lets the user read.
+        public XPObjectSpace(UnitOfWork unitOfWork, ISelectDataSecurity selectDataSecurity) : this(unitOfWork) {
+            this.selectDataSecurity = selectDataSecurity;
+        }
         public XPObjectSpace(UnitOfWork unitOfWork) {
             session = unitOfWork;
             spaces.Remove(session);
@@ -29,6 +36,7 @@ namespace DevExpress.ExpressApp.Xpo {
         public event EventHandler RolledBack;
         public event EventHandler Refreshing;
         public event EventHandler<ObjectManipulatingEventArgs> ObjectReloaded;
+        public event EventHandler Reloaded;
         public event EventHandler Disposed;
 
         public UnitOfWork Session {
@@ -71,17 +79,31 @@ namespace DevExpress.ExpressApp.Xpo {
             return (T)GetObject((object)obj);
         }
 
+        public IList CreateCollection(Type objectType) {
+            return GetObjects(objectType, null);
+        }
+        public IList CreateCollection(Type objectType, CriteriaOperator criteria) {
+            return GetObjects(objectType, criteria);
+        }
         public IList GetObjects(Type type, CriteriaOperator criteria) {
-            return new XPCollection(PersistentCriteriaEvaluationBehavior.InTransaction, session, type, criteria);
+            return new XPCollection(PersistentCriteriaEvaluationBehavior.InTransaction, session, type, SecureCriteria(type, criteria));
         }
         public IList GetObjects(Type type) {
             return GetObjects(type, null);
         }
         public IList<T> GetObjects<T>(CriteriaOperator criteria) {
-            return new XPCollection<T>(PersistentCriteriaEvaluationBehavior.InTransaction, session, criteria);
+            return new XPCollection<T>(PersistentCriteriaEvaluationBehavior.InTransaction, session, SecureCriteria(typeof(T), criteria));
         }
         public IList<T> GetObjects<T>() {
             return GetObjects<T>(null);
+        }
+        public IList GetObjects(Type type, CriteriaOperator criteria, bool inTransaction) {
+            PersistentCriteriaEvaluationBehavior behavior = inTransaction ? PersistentCriteriaEvaluationBehavior.InTransaction : PersistentCriteriaEvaluationBehavior.BeforeTransaction;
+            return new XPCollection(behavior, session, type, SecureCriteria(type, criteria));
+        }
+        public IList<T> GetObjects<T>(CriteriaOperator criteria, bool inTransaction) {
+            PersistentCriteriaEvaluationBehavior behavior = inTransaction ? PersistentCriteriaEvaluationBehavior.InTransaction : PersistentCriteriaEvaluationBehavior.BeforeTransaction;
+            return new XPCollection<T>(behavior, session, SecureCriteria(typeof(T), criteria));
         }
         public object FindObject(Type type, CriteriaOperator criteria) {
             return FindObject(type, criteria, false);
@@ -89,7 +111,7 @@ namespace DevExpress.ExpressApp.Xpo {
         // With inTransaction the search also covers this space's new objects and skips its deleted ones.
         public object FindObject(Type type, CriteriaOperator criteria, bool inTransaction) {
             PersistentCriteriaEvaluationBehavior behavior = inTransaction ? PersistentCriteriaEvaluationBehavior.InTransaction : PersistentCriteriaEvaluationBehavior.BeforeTransaction;
-            return session.FindObject(behavior, type, criteria);
+            return session.FindObject(behavior, type, SecureCriteria(type, criteria));
         }
         public T FindObject<T>(CriteriaOperator criteria) {
             return (T)FindObject(typeof(T), criteria, false);
@@ -98,7 +120,9 @@ namespace DevExpress.ExpressApp.Xpo {
             return (T)FindObject(typeof(T), criteria, inTransaction);
         }
         public object GetObjectByKey(Type type, object key) {
-            return session.GetObjectByKey(type, key);
+            object obj = session.GetObjectByKey(type, key);
+            CriteriaOperator readable = obj != null ? SecureCriteria(obj.GetType(), null) : null;
+            return ReferenceEquals(readable, null) || IsObjectFitForCriteria(obj, readable) == true ? obj : null;
         }
         public T GetObjectByKey<T>(object key) {
             return (T)GetObjectByKey(typeof(T), key);
@@ -109,6 +133,20 @@ namespace DevExpress.ExpressApp.Xpo {
         }
         public string GetKeyValueAsString(object obj) {
             return ObjectKeyHelper.Instance.SerializeObjectKey(GetKeyValue(obj));
+        }
+        public Type GetKeyPropertyType(Type type) {
+            XPMemberInfo key = session.GetClassInfo(type).KeyProperty;
+            return key == null ? null : key.MemberType;
+        }
+        public string GetKeyPropertyName(Type type) {
+            XPMemberInfo key = session.GetClassInfo(type).KeyProperty;
+            return key == null ? null : key.Name;
+        }
+        public bool? IsObjectFitForCriteria(object obj, CriteriaOperator criteria) {
+            return GetExpressionEvaluator(obj.GetType(), criteria).Fit(obj);
+        }
+        public ExpressionEvaluator GetExpressionEvaluator(Type type, CriteriaOperator criteria) {
+            return new ExpressionEvaluator(new EvaluatorContextDescriptorDefault(type), criteria);
         }
         public object GetObjectKey(Type type, string keyString) {
             XPMemberInfo key = session.GetClassInfo(type).KeyProperty;
@@ -147,10 +185,27 @@ namespace DevExpress.ExpressApp.Xpo {
                 session.Reload(obj);
                 if (ObjectReloaded != null) ObjectReloaded(this, new ObjectManipulatingEventArgs(obj));
             }
+            if (Reloaded != null) Reloaded(this, EventArgs.Empty);
+        }
+        public object ReloadObject(object obj) {
+            session.Reload(obj);
+            if (ObjectReloaded != null) ObjectReloaded(this, new ObjectManipulatingEventArgs(obj));
+            return obj;
+        }
+        // Reads an object collection or a collection source's list again.
+        public void ReloadCollection(object collection) {
+            if (collection is XPBaseCollection) ((XPBaseCollection)collection).Reload();
+            else if (collection is CollectionSourceBase) ((CollectionSourceBase)collection).Reload();
         }
         // A space over a nested unit of work: its CommitChanges passes the changes to this space.
         public IObjectSpace CreateNestedObjectSpace() {
-            return new XPObjectSpace(new NestedUnitOfWork(session));
+            return new XPObjectSpace(new NestedUnitOfWork(session), selectDataSecurity);
+        }
+
+        private CriteriaOperator SecureCriteria(Type type, CriteriaOperator criteria) {
+            IList<string> readable = selectDataSecurity != null ? selectDataSecurity.GetSelectObjectCriteria(type) : null;
+            if (readable == null || readable.Count == 0) return criteria;
+            return CriteriaOperator.And(criteria, CriteriaOperator.Or(readable.Select(c => CriteriaOperator.Parse(c))));
         }
 
         public void Dispose() {

@@ -31,10 +31,10 @@ namespace DevExpress.ExpressApp.Xpo {
                 return dataLayer ?? (dataLayer = XpoDefault.GetDataLayer(connectionString, XpoTypesInfoHelper.GetXpoTypeInfoSource().XPDictionary, AutoCreateOption.DatabaseAndSchema));
             }
         }
-        public IObjectSpace CreateObjectSpace() {
+        public virtual IObjectSpace CreateObjectSpace() {
             return new XPObjectSpace(new UnitOfWork(DataLayer));
         }
-        public IObjectSpace CreateUpdatingObjectSpace(bool allowUpdateSchema) {
+        public virtual IObjectSpace CreateUpdatingObjectSpace(bool allowUpdateSchema) {
             return CreateObjectSpace();
         }
     }

@@ -1,4 +1,5 @@
 // Stand-in for the DevExpress framework, which is not available here.
+using DevExpress.ExpressApp.DC.Xpo;
 using DevExpress.Xpo;
 
 namespace DevExpress.ExpressApp.Xpo {

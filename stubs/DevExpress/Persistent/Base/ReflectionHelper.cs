@@ -2,6 +2,7 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using DevExpress.ExpressApp.DC;
@@ -25,6 +26,15 @@ namespace DevExpress.Persistent.Base {
         }
         public static object CreateObject(Type type, params object[] args) {
             return Activator.CreateInstance(type, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, args, null);
+        }
+        public static object CreateObject(string typeName, params object[] args) {
+            return CreateObject(GetType(typeName), args);
+        }
+        // An assembly by name or file name, relative to path (the program's folder when path is empty).
+        public static Assembly GetAssembly(string assemblyName, string path) {
+            string fileName = assemblyName.EndsWith(".dll", StringComparison.OrdinalIgnoreCase) || assemblyName.EndsWith(".exe", StringComparison.OrdinalIgnoreCase) ? assemblyName : assemblyName + ".dll";
+            string filePath = Path.Combine(string.IsNullOrEmpty(path) ? AppDomain.CurrentDomain.BaseDirectory : path, fileName);
+            return File.Exists(filePath) ? Assembly.LoadFrom(filePath) : Assembly.Load(Path.GetFileNameWithoutExtension(fileName));
         }
         public static IEnumerable<ITypeInfo> FindTypeDescendants(ITypeInfo typeInfo) {
             return new[] { typeInfo }.Concat(typeInfo.Descendants);

@@ -25,9 +25,16 @@ namespace DevExpress.Persistent.Validation {
             Id = id;
             TargetContextIDs = targetContextIDs;
         }
+        public RuleRequiredFieldAttribute(string id, string targetContextIDs, string messageTemplate) : this(id, targetContextIDs) {
+            CustomMessageTemplate = messageTemplate;
+        }
+        public RuleRequiredFieldAttribute(string id, DefaultContexts targetContexts) : this(id, targetContexts.ToString()) { }
+        public RuleRequiredFieldAttribute(string id, DefaultContexts targetContexts, string messageTemplate) : this(id, targetContexts.ToString(), messageTemplate) { }
         public string Id { get; private set; }
         public string TargetContextIDs { get; private set; }
         public string CustomMessageTemplate { get; set; }
+        // The rule is checked only on objects that fit this criteria.
+        public string TargetCriteria { get; set; }
 
         public RuleRequiredField CreateRule(Type targetType, string propertyName) {
             return new RuleRequiredField(new RuleRequiredFieldProperties {

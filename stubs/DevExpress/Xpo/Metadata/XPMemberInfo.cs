@@ -63,11 +63,17 @@ namespace DevExpress.Xpo.Metadata {
         public bool IsCollection {
             get { return MemberType != typeof(string) && MemberType != typeof(byte[]) && typeof(IEnumerable).IsAssignableFrom(MemberType); }
         }
-        // The persistent class this member refers to, or null.
+        // A collection holding the other end of an association.
+        internal bool IsAssociationListType() {
+            return IsCollection && HasAttribute(typeof(AssociationAttribute));
+        }
+        // The persistent class this member refers to, or null; for a domain component interface, the
+        // class made for it.
         public XPClassInfo ReferenceType {
             get {
-                if (Converter != null || !MemberType.IsClass || !typeof(IXPSimpleObject).IsAssignableFrom(MemberType)) return null;
-                return Owner.Dictionary.GetClassInfo(MemberType);
+                Type type = MemberType.IsInterface ? ((DevExpress.ExpressApp.DC.TypesInfo)DevExpress.ExpressApp.XafTypesInfo.Instance).FindEntityClass(MemberType) : MemberType;
+                if (Converter != null || type == null || !type.IsClass || !typeof(IXPSimpleObject).IsAssignableFrom(type)) return null;
+                return Owner.Dictionary.GetClassInfo(type);
             }
         }
         public bool IsStruct {

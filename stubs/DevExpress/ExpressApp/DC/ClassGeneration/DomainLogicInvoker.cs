@@ -57,6 +57,9 @@ namespace DevExpress.ExpressApp.DC.ClassGeneration {
             if (onChanged != null) {
                 onChanged.Invoke(instance, new[] { propertyName, oldValue, newValue });
             }
+            // Then the logic's AfterChange_<Property>, except while the object is being loaded.
+            DevExpress.Xpo.XPBaseObject persistent = instance as DevExpress.Xpo.XPBaseObject;
+            if (persistent == null || !persistent.IsLoading) Lifecycle(instance, "AfterChange_" + propertyName);
         }
         public static void Lifecycle(object instance, string name) {
             ObjectState state = states.GetOrCreateValue(instance);

@@ -16,6 +16,7 @@ namespace DevExpress.ExpressApp.Model.Core {
         private List<ModuleBase> modules = new List<ModuleBase>();
         private List<Controller> controllers = new List<Controller>();
         private ModelStoreBase modelDifferenceStore;
+        private List<string> aspects = new List<string>();
         private readonly ModelInterfaceExtenders extenders = new ModelInterfaceExtenders();
         private readonly ModelNodesGeneratorUpdaters updaters = new ModelNodesGeneratorUpdaters();
 
@@ -25,12 +26,15 @@ namespace DevExpress.ExpressApp.Model.Core {
         public ModelNodesGeneratorUpdaters Updaters {
             get { return updaters; }
         }
+        // The editors the modules registered; the application gives them.
+        public Editors.EditorDescriptors EditorDescriptors { get; set; }
         public void Setup(ITypesInfo typesInfo, IEnumerable<Type> boModelTypes, IEnumerable<ModuleBase> modules, IEnumerable<Controller> controllers,
             IEnumerable<Type> localizerTypes, IEnumerable<string> aspects, ModelStoreBase modelDifferenceStore, string deviceSpecificDifferenceStoreName) {
             this.typesInfo = typesInfo ?? XafTypesInfo.Instance;
             this.modules = (modules ?? Enumerable.Empty<ModuleBase>()).ToList();
             this.controllers = (controllers ?? Enumerable.Empty<Controller>()).ToList();
             this.modelDifferenceStore = modelDifferenceStore;
+            this.aspects = (aspects ?? Enumerable.Empty<string>()).ToList();
             TypesInfo generatingTypesInfo = this.typesInfo as TypesInfo;
             IEnumerable<Type> entities = Enumerable.Empty<Type>();
             if (generatingTypesInfo != null) {
@@ -52,18 +56,21 @@ namespace DevExpress.ExpressApp.Model.Core {
                 module.AddGeneratorUpdaters(updaters);
             }
         }
+        // A layer knows the model's node interfaces and extenders, so its nodes answer them too.
         public ModelApplicationBase CreateLayer(string id) {
-            return (ModelApplicationBase)new ModelApplicationBase(id, null, null, true).Proxy;
+            return (ModelApplicationBase)new ModelApplicationBase(id, extenders, null, true).Proxy;
         }
         public ModelApplicationBase CreateModelApplication() {
             return CreateModelApplication(Enumerable.Empty<ModelApplicationBase>());
         }
         public ModelApplicationBase CreateModelApplication(IEnumerable<ModelApplicationBase> layers) {
             ModelApplicationBase model = new ModelApplicationBase("Application", extenders, updaters, false);
+            model.SetAspects(aspects);
             IModelSources sources = (IModelSources)model.Proxy;
             sources.Modules = modules;
             sources.Controllers = controllers;
             sources.BOModelTypes = boModelTypes;
+            sources.EditorDescriptors = EditorDescriptors ?? new Editors.EditorDescriptors(Enumerable.Empty<Editors.EditorDescriptor>());
             if (modelDifferenceStore != null) {
                 ModelApplicationBase layer = CreateLayer(modelDifferenceStore.Name);
                 modelDifferenceStore.Load(layer);

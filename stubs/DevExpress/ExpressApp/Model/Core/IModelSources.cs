@@ -5,7 +5,7 @@ using DevExpress.ExpressApp.Editors;
 
 namespace DevExpress.ExpressApp.Model.Core {
     // What the application model is made from; the application node answers this interface.
-    // ApplicationModelManager sets all but EditorDescriptors, which the application sets.
+    // ApplicationModelManager sets them; the editor descriptors come from the application.
     public interface IModelSources : IModelNode {
         IEnumerable<ModuleBase> Modules { get; set; }
         IEnumerable<Controller> Controllers { get; set; }

@@ -12,15 +12,31 @@ namespace DevExpress.ExpressApp.Model.Core {
         private readonly List<ModelApplicationBase> layers = new List<ModelApplicationBase>();
         private readonly ModelInterfaceExtenders extenders;
         private int suspendRecording;
+        private List<string> aspects = new List<string>();
 
         internal ModelApplicationBase(string id, ModelInterfaceExtenders extenders, IList<IModelNodesGeneratorUpdater> updaters, bool isLayer) {
             this.extenders = extenders;
+            Creator = new ModelApplicationCreator(new ModelApplicationCreatorProperties(typeof(IModelApplication), extenders));
             Updaters = updaters ?? new List<IModelNodesGeneratorUpdater>();
             IsLayer = isLayer;
             Initialize(GetKind(typeof(IModelApplication)), id);
         }
         internal IList<IModelNodesGeneratorUpdater> Updaters { get; private set; }
         internal bool IsLayer { get; private set; }
+        internal ModelApplicationCreator Creator { get; private set; }
+        // The model this layer was added to.
+        internal ModelApplicationBase MasterApplication { get; private set; }
+        internal IList<ModelApplicationBase> Layers {
+            get { return layers.ToList(); }
+        }
+        public ICurrentAspectProvider CurrentAspectProvider { get; set; }
+        // The languages the model keeps values for, besides the default one ("").
+        public IEnumerable<string> GetAspectNames() {
+            return aspects.ToList();
+        }
+        internal void SetAspects(IEnumerable<string> names) {
+            aspects = (names ?? Enumerable.Empty<string>()).Where(a => !string.IsNullOrEmpty(a)).Distinct().ToList();
+        }
         internal ModelApplicationBase RecordingLayer {
             get { return suspendRecording == 0 && layers.Count > 0 ? layers[layers.Count - 1] : null; }
         }
@@ -40,12 +56,20 @@ namespace DevExpress.ExpressApp.Model.Core {
                 ResumeRecording();
             }
             layers.Add(real);
+            real.MasterApplication = this;
+        }
+        // Takes the last layer off the stack; the values it gave stay in the model.
+        internal void RemoveLastLayer() {
+            if (layers.Count == 0) return;
+            ModelApplicationBase layer = layers[layers.Count - 1];
+            layers.RemoveAt(layers.Count - 1);
+            if (layer.MasterApplication == this) layer.MasterApplication = null;
         }
         internal ModelNodeKind GetKind(Type nodeType) {
             lock (kinds) {
                 ModelNodeKind kind;
                 if (!kinds.TryGetValue(nodeType, out kind)) {
-                    kind = new ModelNodeKind(nodeType, IsLayer ? null : extenders);
+                    kind = new ModelNodeKind(nodeType, extenders);
                     kinds[nodeType] = kind;
                 }
                 return kind;

@@ -22,6 +22,7 @@ namespace DevExpress.ExpressApp.Model.Core {
         private ModelNode proxy;
         private ModelNodeKind kind;
         internal bool IsRemovedInLayer;
+        private Dictionary<Type, object> logicObjects;
 
         internal ModelNode() {
         }
@@ -163,6 +164,44 @@ namespace DevExpress.ExpressApp.Model.Core {
         public void ClearValue(string name) {
             values.Remove(name);
         }
+        public bool IsNewNode { get; private set; }
+        public void SetIsNewNode(bool value) {
+            IsNewNode = value;
+        }
+        public ModelNodeInfo NodeInfo {
+            get { return new ModelNodeInfo(kind.NodeType); }
+        }
+        public ModelApplicationCreator CreatorInstance {
+            get { return Owner == null ? null : Owner.Creator; }
+        }
+        // For a node of a layer added to a model: the model's node at the same place.
+        public ModelNode Master {
+            get {
+                ModelApplicationBase owner = Owner;
+                ModelNode node = owner == null ? null : owner.MasterApplication;
+                foreach (KeyValuePair<string, Type> step in GetPath()) {
+                    if (node == null) break;
+                    node = node.FindChild(step.Key);
+                }
+                return node == null ? null : node.proxy;
+            }
+        }
+        // The nodes at this node's place in the layers of its model that hold it, lowest layer first.
+        public IEnumerable<ModelNode> EnumerateAllLayers() {
+            List<ModelNode> result = new List<ModelNode>();
+            ModelApplicationBase owner = Owner;
+            if (owner == null) return result;
+            List<KeyValuePair<string, Type>> path = GetPath();
+            foreach (ModelApplicationBase layer in owner.Layers) {
+                ModelNode node = layer;
+                foreach (KeyValuePair<string, Type> step in path) {
+                    if (node == null) break;
+                    node = node.FindChild(step.Key);
+                }
+                if (node != null && !node.IsRemovedInLayer) result.Add(node.proxy);
+            }
+            return result;
+        }
         public override bool Equals(object obj) {
             return ReferenceEquals(obj, this) || ReferenceEquals(obj, proxy);
         }
@@ -198,6 +237,7 @@ namespace DevExpress.ExpressApp.Model.Core {
         }
         // A child that a read-only node property stands for (e.g. IModelListView.Columns).
         internal ModelNode GetPropertyNode(string name, Type nodeType) {
+            EnsureGenerated();
             ModelNode node = nodes.FirstOrDefault(n => n.id == name);
             return node ?? CreateChild(name, nodeType);
         }
@@ -239,6 +279,26 @@ namespace DevExpress.ExpressApp.Model.Core {
             ModelNodeKind.PropertyPlan plan = kind.GetPlan(name);
             string persistentName = plan != null && plan.PersistentName != null ? plan.PersistentName : name;
             Record(r => r.values[persistentName] = value);
+        }
+        internal void SetPropertyFromAccessor(string name, object value) {
+            ModelNodeKind.PropertyPlan plan = kind.IsKey(name) ? null : kind.GetPlan(name);
+            if (plan != null && plan.Set != null) {
+                plan.Set(proxy, value);
+            }
+            else {
+                SetPropertyValue(name, value);
+            }
+        }
+        // The per-node object of a [DomainLogic] class that keeps state.
+        internal object GetLogicObject(Type logicType) {
+            if (logicObjects == null) logicObjects = new Dictionary<Type, object>();
+            object result;
+            if (!logicObjects.TryGetValue(logicType, out result)) {
+                System.Reflection.ConstructorInfo withNode = logicType.GetConstructors().FirstOrDefault(c => c.GetParameters().Length == 1 && kind.CanCastTo(c.GetParameters()[0].ParameterType));
+                result = withNode != null ? withNode.Invoke(new object[] { proxy }) : Activator.CreateInstance(logicType);
+                logicObjects[logicType] = result;
+            }
+            return result;
         }
         internal void SetRawValue(string name, object value) {
             values[name] = value;

@@ -123,14 +123,17 @@ namespace DevExpress.ExpressApp.Model.Core {
                 if (property == null && !inherited) {
                     continue;
                 }
-                MethodInfo logic = DomainLogicRegistry.GetLogicTypes(type).Select(t => t.GetMethod("Get_" + name, BindingFlags.Public | BindingFlags.Static))
-                    .FirstOrDefault(m => m != null && m.GetParameters().Length == 1);
+                Func<object, object> logic = FindLogicGetter(type, name);
+                Action<object, object> logicSetter = FindLogicSetter(type, name);
                 if (plan == null) {
                     plan = new PropertyPlan { PropertyType = (property ?? FindProperty(name)).PropertyType };
                 }
                 if (logic != null) {
-                    plan.Compute = node => ModelValueConverter.Invoke(logic, null, new object[] { node });
+                    plan.Compute = logic;
                     plan.HasSource = true;
+                }
+                if (logicSetter != null) {
+                    plan.Set = logicSetter;
                 }
                 if (property == null) {
                     continue;
@@ -143,7 +146,9 @@ namespace DevExpress.ExpressApp.Model.Core {
                 ModelValueCalculatorAttribute calculator = (ModelValueCalculatorAttribute)Attribute.GetCustomAttribute(property, typeof(ModelValueCalculatorAttribute));
                 DefaultValueAttribute defaultValue = (DefaultValueAttribute)Attribute.GetCustomAttribute(property, typeof(DefaultValueAttribute));
                 if (logic == null && calculator != null) {
-                    plan.Compute = ModelExpression.Compile(calculator, type);
+                    // A calculator that gives null leaves the value to the source before it.
+                    Func<object, object> earlier = plan.Compute, calculated = ModelExpression.Compile(calculator, type);
+                    plan.Compute = earlier == null ? calculated : node => calculated(node) ?? earlier(node);
                     plan.HasSource = true;
                 }
                 else if (logic == null && defaultValue != null) {
@@ -161,6 +166,59 @@ namespace DevExpress.ExpressApp.Model.Core {
             return plan;
         }
 
+        // The [DomainLogic] classes serving nodes of an interface: its own, and those of its base
+        // interfaces for methods written for it (their node parameter is of the derived interface).
+        private static IEnumerable<KeyValuePair<Type, MethodInfo>> FindLogicMethods(Type type, string name, int parameterCount) {
+            foreach (Type registered in new[] { type }.Concat(type.GetInterfaces())) {
+                foreach (Type logic in DomainLogicRegistry.GetLogicTypes(registered)) {
+                    foreach (MethodInfo method in logic.GetMethods(BindingFlags.Public | BindingFlags.Static).Where(m => m.Name == name)) {
+                        ParameterInfo[] parameters = method.GetParameters();
+                        if (parameters.Length == parameterCount && parameters[0].ParameterType.IsAssignableFrom(type)
+                            && (registered == type || !parameters[0].ParameterType.IsAssignableFrom(registered))) {
+                            yield return new KeyValuePair<Type, MethodInfo>(logic, method);
+                        }
+                    }
+                }
+            }
+        }
+        // A logic class that keeps state per node has an instance property of the same name and is
+        // made once per node (given the node when it takes one).
+        private static PropertyInfo FindLogicProperty(Type type, string name, out Type logicType) {
+            foreach (Type logic in DomainLogicRegistry.GetLogicTypes(type).Where(l => !l.IsAbstract)) {
+                PropertyInfo property = logic.GetProperty(name, BindingFlags.Public | BindingFlags.Instance);
+                if (property != null && property.GetIndexParameters().Length == 0) {
+                    logicType = logic;
+                    return property;
+                }
+            }
+            logicType = null;
+            return null;
+        }
+        private static Func<object, object> FindLogicGetter(Type type, string name) {
+            MethodInfo method = FindLogicMethods(type, "Get_" + name, 1).Select(p => p.Value).FirstOrDefault();
+            if (method != null) {
+                return node => ModelValueConverter.Invoke(method, null, new[] { node });
+            }
+            Type logicType;
+            PropertyInfo property = FindLogicProperty(type, name, out logicType);
+            if (property == null || !property.CanRead) {
+                return null;
+            }
+            return node => ModelValueConverter.Invoke(property.GetGetMethod(), ModelNode.GetReal(node).GetLogicObject(logicType), new object[0]);
+        }
+        private static Action<object, object> FindLogicSetter(Type type, string name) {
+            MethodInfo method = FindLogicMethods(type, "Set_" + name, 2).Select(p => p.Value).FirstOrDefault();
+            if (method != null) {
+                return (node, value) => ModelValueConverter.Invoke(method, null, new[] { node, value });
+            }
+            Type logicType;
+            PropertyInfo property = FindLogicProperty(type, name, out logicType);
+            if (property == null || !property.CanWrite) {
+                return null;
+            }
+            return (node, value) => ModelValueConverter.Invoke(property.GetSetMethod(), ModelNode.GetReal(node).GetLogicObject(logicType), new[] { value });
+        }
+
         internal class PropertyPlan {
             public Type PropertyType;
             public bool CanWrite;
@@ -168,6 +226,7 @@ namespace DevExpress.ExpressApp.Model.Core {
             public bool IsNodeProperty;
             public string PersistentName;
             public Func<object, object> Compute;
+            public Action<object, object> Set;
         }
     }
 }

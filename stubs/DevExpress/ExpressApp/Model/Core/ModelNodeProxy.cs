@@ -9,7 +9,8 @@ using System.Runtime.Remoting.Proxies;
 
 namespace DevExpress.ExpressApp.Model.Core {
     // The transparent proxy of a ModelNode: casts to the node interface and its extenders succeed
-    // (IRemotingTypeInfo), property accessors read and write the node's values, list interfaces go
+    // (IRemotingTypeInfo), property accessors read and write the node's values (a setter through its
+    // [DomainLogic] Set_<Property> or logic property when there is one), list interfaces go
     // to a ModelNodeList over the children, other interface methods to the [DomainLogic] class, and
     // ModelNode's own members to the node.
     internal class ModelNodeProxy : RealProxy, IRemotingTypeInfo {
@@ -49,7 +50,7 @@ namespace DevExpress.ExpressApp.Model.Core {
                 return ModelValueConverter.Convert(Node.GetPropertyValue(method.Name.Substring(4)), method.ReturnType, Node);
             }
             if (method.IsSpecialName && args.Length == 1 && method.Name.StartsWith("set_")) {
-                Node.SetPropertyValue(method.Name.Substring(4), args[0]);
+                Node.SetPropertyFromAccessor(method.Name.Substring(4), args[0]);
                 return null;
             }
             MethodInfo logic = Node.Kind.FindLogicMethod(method, Node.Proxy);

@@ -59,8 +59,8 @@ namespace DevExpress.ExpressApp.Model.Core {
         public static IModelDetailView Get_DefaultDetailView(IModelClass modelClass) {
             return FindView(modelClass, ModelViewsNodesGenerator.DetailViewSuffix) as IModelDetailView;
         }
-        public static IEnumerable<IModelMember> Get_AllMembers(IModelClass modelClass) {
-            return modelClass.OwnMembers.ToList();
+        public static IModelList<IModelMember> Get_AllMembers(IModelClass modelClass) {
+            return modelClass.OwnMembers;
         }
         public static IModelMember FindMember(IModelClass modelClass, string name) {
             return modelClass.OwnMembers[name];
@@ -101,6 +101,9 @@ namespace DevExpress.ExpressApp.Model.Core {
         public static string Get_ImageName(IModelView view) {
             IModelObjectView objectView = view as IModelObjectView;
             return objectView != null && objectView.ModelClass != null ? objectView.ModelClass.ImageName : null;
+        }
+        public static IModelObjectView Get_AsObjectView(IModelView view) {
+            return view as IModelObjectView;
         }
     }
 

@@ -7,7 +7,7 @@ using DevExpress.ExpressApp.Model.Core;
 namespace DevExpress.ExpressApp.Model.NodeGenerators {
     // A ListView, a LookupListView and a DetailView for every class of BOModel, named
     // <Class>_ListView, <Class>_LookupListView and <Class>_DetailView (the full name, with '_' for
-    // '.', when two classes share a name).
+    // '.', when two classes share a name), and <Class>_<Collection>_ListView for its collections.
     public class ModelViewsNodesGenerator : ModelNodesGeneratorBase {
         public const string ListViewSuffix = "_ListView";
         public const string LookupListViewSuffix = "_LookupListView";
@@ -34,6 +34,13 @@ namespace DevExpress.ExpressApp.Model.NodeGenerators {
                 string detailViewId = GetViewId(modelClass, DetailViewSuffix);
                 if (views[detailViewId] == null) {
                     views.AddNode<IModelDetailView>(detailViewId).ModelClass = modelClass;
+                }
+                foreach (IModelMember member in modelClass.OwnMembers) {
+                    IModelClass elementClass = member.MemberInfo != null && member.MemberInfo.IsList ? node.Application.BOModel.GetClass(member.MemberInfo.ListElementType) : null;
+                    string nestedListViewId = GetViewId(modelClass, "_" + member.Name + ListViewSuffix);
+                    if (elementClass != null && views[nestedListViewId] == null) {
+                        views.AddNode<IModelListView>(nestedListViewId).ModelClass = elementClass;
+                    }
                 }
             }
         }

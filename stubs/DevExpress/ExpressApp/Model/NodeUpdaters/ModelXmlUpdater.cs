@@ -86,18 +86,25 @@ namespace DevExpress.ExpressApp.Model.NodeUpdaters {
                 Type type = child.Kind.NodeType;
                 ModelNodeKind.PropertyPlan plan = node.Kind.GetPlan(child.Id);
                 bool isProperty = plan != null && plan.IsNodeProperty;
-                element.Add(Write(child, isProperty ? child.Id : type.Name.StartsWith("IModel") ? type.Name.Substring(6) : type.Name, !isProperty));
+                element.Add(Write(child, isProperty ? child.Id : ElementName(type), !isProperty));
             }
             return element;
+        }
+        // A node interface's [ModelPersistentName], else its name without "IModel".
+        private static string ElementName(Type type) {
+            ModelPersistentNameAttribute persistentName = (ModelPersistentNameAttribute)Attribute.GetCustomAttribute(type, typeof(ModelPersistentNameAttribute), false);
+            if (persistentName != null) return persistentName.Name;
+            return type.Name.StartsWith("IModel") ? type.Name.Substring(6) : type.Name;
         }
         private static Type FindNodeType(string name) {
             lock (nodeTypes) {
                 Type result;
                 if (!nodeTypes.TryGetValue(name, out result)) {
                     string typeName = "IModel" + name;
-                    result = AppDomain.CurrentDomain.GetAssemblies().Where(a => !a.IsDynamic).SelectMany(a => {
+                    List<Type> nodeInterfaces = AppDomain.CurrentDomain.GetAssemblies().Where(a => !a.IsDynamic).SelectMany(a => {
                         try { return a.GetExportedTypes(); } catch (Exception) { return new Type[0]; }
-                    }).FirstOrDefault(t => t.IsInterface && t.Name == typeName && typeof(IModelNode).IsAssignableFrom(t));
+                    }).Where(t => t.IsInterface && typeof(IModelNode).IsAssignableFrom(t)).ToList();
+                    result = nodeInterfaces.FirstOrDefault(t => ElementName(t) == name) ?? nodeInterfaces.FirstOrDefault(t => t.Name == typeName);
                     nodeTypes[name] = result;
                 }
                 return result;

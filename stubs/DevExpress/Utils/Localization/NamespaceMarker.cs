@@ -1,5 +1,5 @@
 // Stand-in for the DevExpress framework, which is not available here.
-namespace DevExpress.ExpressApp.Security.Strategy {
+namespace DevExpress.Utils.Localization {
     // The parts import this namespace but use none of its types yet.
     internal static class NamespaceMarker {
     }

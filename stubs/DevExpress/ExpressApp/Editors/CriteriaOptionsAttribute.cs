@@ -1,7 +1,7 @@
 // Stand-in for the DevExpress framework, which is not available here.
 using System;
 
-namespace DevExpress.Persistent.Base {
+namespace DevExpress.ExpressApp.Editors {
     [AttributeUsage(AttributeTargets.Property)]
     public class CriteriaOptionsAttribute : Attribute {
         public CriteriaOptionsAttribute(string objectTypeMemberName) {

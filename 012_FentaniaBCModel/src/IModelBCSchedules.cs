@@ -1,0 +1,6 @@
+namespace Fentania.BC.Model
+{
+    public interface IModelBCSchedules : IModelBCFolderProperty<IModelBCSchedule>
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace Fentania.BC.Model
+{
+    public interface IModelBCTerms : IModelBCFolderProperty<IModelBCTerm>
+    {
+    }
+}

@@ -1,0 +1,49 @@
+// Stand-in for the DevExpress framework, which is not available here.
+using System;
+using DevExpress.ExpressApp.Actions;
+using DevExpress.Persistent.Base;
+
+namespace DevExpress.ExpressApp.CloneObject {
+    // Copies the current object into a new one and shows it. A CustomCloneObject handler may make the
+    // copy its own way; otherwise the Cloner copies it into a new object space.
+    public class CloneObjectViewController : ViewController {
+        public CloneObjectViewController() {
+            CloneObjectAction = new SimpleAction(this, "CloneObject", PredefinedCategory.RecordEdit);
+            CloneObjectAction.SelectionDependencyType = SelectionDependencyType.RequireSingleObject;
+            CloneObjectAction.Execute += (sender, e) => CloneObject(e);
+        }
+        public event EventHandler<CustomCloneObjectEventArgs> CustomCloneObject;
+
+        public SimpleAction CloneObjectAction { get; private set; }
+
+        protected virtual void CloneObject(SimpleActionExecuteEventArgs e) {
+            object source = View.CurrentObject;
+            if (source == null) return;
+            CustomCloneObjectEventArgs args = new CustomCloneObjectEventArgs(Application, source, source.GetType());
+            if (CustomCloneObject != null) CustomCloneObject(this, args);
+            if (args.ClonedObject == null) {
+                if (args.TargetObjectSpace == null) args.TargetObjectSpace = args.CreateDefaultTargetObjectSpace();
+                args.ClonedObject = new Cloner().CloneTo(args.TargetObjectSpace.GetObject(source), args.TargetType);
+            }
+            e.ShowViewParameters.CreatedView = Application.CreateDetailView(args.TargetObjectSpace, args.ClonedObject, true);
+        }
+    }
+
+    public class CustomCloneObjectEventArgs : EventArgs {
+        private readonly XafApplication application;
+
+        public CustomCloneObjectEventArgs(XafApplication application, object sourceObject, Type targetType) {
+            this.application = application;
+            SourceObject = sourceObject;
+            TargetType = targetType;
+        }
+        public object SourceObject { get; private set; }
+        public Type TargetType { get; private set; }
+        public IObjectSpace TargetObjectSpace { get; set; }
+        public object ClonedObject { get; set; }
+
+        public IObjectSpace CreateDefaultTargetObjectSpace() {
+            return application.CreateObjectSpace();
+        }
+    }
+}

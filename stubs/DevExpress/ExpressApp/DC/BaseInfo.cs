@@ -1,0 +1,10 @@
+// Stand-in for the DevExpress framework, which is not available here.
+namespace DevExpress.ExpressApp.DC {
+    // What type descriptions share: the store describing the persistent types, which in the stand-in
+    // is the one XPO source of the application's classes.
+    public abstract class BaseInfo {
+        public object Source {
+            get { return DevExpress.ExpressApp.Xpo.XpoTypesInfoHelper.GetXpoTypeInfoSource(); }
+        }
+    }
+}

@@ -1,0 +1,68 @@
+// Stand-in for the DevExpress framework, which is not available here.
+using System;
+using DevExpress.ExpressApp.Model;
+
+namespace DevExpress.ExpressApp.Editors {
+    // Shows the member's object in a detail view of its own, inside a nested frame.
+    public class DetailPropertyEditor : PropertyEditor, IComplexViewItem {
+        private XafApplication application;
+        private IObjectSpace objectSpace;
+        private ViewEditMode viewEditMode;
+
+        public DetailPropertyEditor(Type objectType, IModelMemberViewItem model) : base(objectType, model) {
+        }
+        public NestedFrame Frame { get; private set; }
+        public DetailView DetailView { get; private set; }
+        public ViewEditMode ViewEditMode {
+            get { return viewEditMode; }
+            set {
+                viewEditMode = value;
+                if (DetailView != null) DetailView.ViewEditMode = value;
+            }
+        }
+        public void Setup(IObjectSpace objectSpace, XafApplication application) {
+            this.objectSpace = objectSpace;
+            this.application = application;
+        }
+        // The detail view is the one the model names, else the default one of the member's type.
+        protected override object CreateControlCore() {
+            if (application == null) return base.CreateControlCore();
+            Frame = application.CreateNestedFrame(this, TemplateContext.NestedFrame);
+            Frame.CreateTemplate();
+            if (DetailView == null) {
+                string viewId = Model.View != null ? Model.View.Id : MemberInfo != null ? application.FindDetailViewId(MemberInfo.MemberType) : null;
+                if (viewId != null) SetDetailView(application.CreateDetailView(objectSpace, viewId, false));
+            }
+            else {
+                Frame.SetView(DetailView);
+            }
+            return Frame.Template;
+        }
+        private void SetDetailView(DetailView detailView) {
+            DetailView = detailView;
+            if (detailView != null) {
+                detailView.ViewEditMode = viewEditMode;
+                detailView.CurrentObject = PropertyValue;
+            }
+            if (Frame != null) Frame.SetView(detailView);
+        }
+        protected override void ReadValueCore() {
+            if (DetailView != null) DetailView.CurrentObject = PropertyValue;
+        }
+        protected override void SaveModelCore() {
+            if (DetailView != null) DetailView.SaveModel();
+        }
+        public override void BreakLinksToControl(bool unwireEventsOnly) {
+            if (DetailView != null) DetailView.BreakLinksToControls();
+            base.BreakLinksToControl(unwireEventsOnly);
+        }
+        protected override void Dispose(bool disposing) {
+            if (disposing && Frame != null) {
+                Frame.Dispose();
+                Frame = null;
+                DetailView = null;
+            }
+            base.Dispose(disposing);
+        }
+    }
+}

@@ -1,0 +1,26 @@
+// Stand-in for the DevExpress framework, which is not available here.
+using System;
+using System.Collections;
+using DevExpress.ExpressApp.Actions;
+
+namespace DevExpress.ExpressApp.SystemModule {
+    // Deletes the selected objects; Deleting handlers may change the list first. A root view commits
+    // the deletion at once.
+    public class DeleteObjectsViewController : ViewController {
+        public DeleteObjectsViewController() {
+            DeleteAction = new SimpleAction(this, "Delete", PredefinedCategory.Edit);
+            DeleteAction.SelectionDependencyType = SelectionDependencyType.RequireMultipleObjects;
+            DeleteAction.Execute += (sender, e) => Delete(e);
+        }
+        public event EventHandler<DeletingEventArgs> Deleting;
+
+        public SimpleAction DeleteAction { get; private set; }
+
+        protected virtual void Delete(SimpleActionExecuteEventArgs args) {
+            DeletingEventArgs deletingArgs = new DeletingEventArgs(new ArrayList(args.SelectedObjects));
+            if (Deleting != null) Deleting(this, deletingArgs);
+            foreach (object obj in deletingArgs.Objects) ObjectSpace.Delete(obj);
+            if (View.IsRoot) ObjectSpace.CommitChanges();
+        }
+    }
+}

@@ -1,0 +1,24 @@
+// Stand-in for the DevExpress framework, which is not available here.
+using DevExpress.ExpressApp.Actions;
+
+namespace DevExpress.ExpressApp.SystemModule {
+    // In a nested list: Link adds objects picked from a list of all objects of the list's class to
+    // the master's collection, Unlink takes the selected ones out of it (they are not deleted).
+    public class LinkUnlinkController : ViewController<ListView> {
+        public LinkUnlinkController() {
+            TargetViewNesting = Nesting.Nested;
+            LinkAction = new PopupWindowShowAction(this, "Link", PredefinedCategory.Link);
+            LinkAction.CustomizePopupWindowParams += (sender, e) => e.View = Application.CreateListView(ObjectSpace, View.ObjectTypeInfo.Type, true);
+            LinkAction.Execute += (sender, e) => {
+                foreach (object obj in e.PopupWindowViewSelectedObjects) View.CollectionSource.Add(ObjectSpace.GetObject(obj));
+            };
+            UnlinkAction = new SimpleAction(this, "Unlink", PredefinedCategory.Link);
+            UnlinkAction.SelectionDependencyType = SelectionDependencyType.RequireMultipleObjects;
+            UnlinkAction.Execute += (sender, e) => {
+                foreach (object obj in new System.Collections.ArrayList(e.SelectedObjects)) View.CollectionSource.Remove(obj);
+            };
+        }
+        public PopupWindowShowAction LinkAction { get; private set; }
+        public SimpleAction UnlinkAction { get; private set; }
+    }
+}

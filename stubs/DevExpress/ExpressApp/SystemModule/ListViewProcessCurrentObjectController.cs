@@ -1,0 +1,36 @@
+// Stand-in for the DevExpress framework, which is not available here.
+using System;
+using DevExpress.ExpressApp.Actions;
+
+namespace DevExpress.ExpressApp.SystemModule {
+    // Opens the list's current object: a CustomProcessSelectedItem handler may do it its own way,
+    // otherwise a detail view shows the object (in a new object space for a root list).
+    public class ListViewProcessCurrentObjectController : ViewController<ListView> {
+        public ListViewProcessCurrentObjectController() {
+            ProcessCurrentObjectAction = new SimpleAction(this, "ListViewShowObject", PredefinedCategory.OpenObject);
+            ProcessCurrentObjectAction.SelectionDependencyType = SelectionDependencyType.RequireSingleObject;
+            ProcessCurrentObjectAction.Execute += (sender, e) => ProcessCurrentObject(e);
+        }
+        public event EventHandler<CustomProcessListViewSelectedItemEventArgs> CustomProcessSelectedItem;
+        public event EventHandler<CustomizeShowViewParametersEventArgs> CustomizeShowViewParameters;
+
+        public SimpleAction ProcessCurrentObjectAction { get; private set; }
+
+        protected virtual void ProcessCurrentObject(SimpleActionExecuteEventArgs e) {
+            CustomProcessListViewSelectedItemEventArgs args = new CustomProcessListViewSelectedItemEventArgs(e);
+            if (CustomProcessSelectedItem != null) CustomProcessSelectedItem(this, args);
+            if (args.Handled || View.CurrentObject == null) return;
+            IObjectSpace objectSpace = View.IsRoot ? Application.CreateObjectSpace() : ObjectSpace;
+            e.ShowViewParameters.CreatedView = Application.CreateDetailView(objectSpace, objectSpace.GetObject(View.CurrentObject), View);
+            if (CustomizeShowViewParameters != null) CustomizeShowViewParameters(this, new CustomizeShowViewParametersEventArgs(e.ShowViewParameters));
+        }
+    }
+
+    public class CustomProcessListViewSelectedItemEventArgs : EventArgs {
+        public CustomProcessListViewSelectedItemEventArgs(SimpleActionExecuteEventArgs innerArgs) {
+            InnerArgs = innerArgs;
+        }
+        public SimpleActionExecuteEventArgs InnerArgs { get; private set; }
+        public bool Handled { get; set; }
+    }
+}
