@@ -45,6 +45,11 @@ namespace Fentania.Tests {
         public override void MapiMailTo() { }
     }
 
+    // What a platform module's report creator gives the template list.
+    public class PopupReportCreator : ReportCreator {
+        protected override DialogController GetDialogController(XafApplication application) { return application.CreateController<DialogController>(); }
+    }
+
     public class FentaniaReportsTests {
         static FentaniaReportsTests() {
             // What the application's own module does in its Setup.
@@ -56,7 +61,9 @@ namespace Fentania.Tests {
         static WinApplication SetUp(string name) {
             var application = new WinApplication();
             application.Modules.Add(new FentaniaReportsModule());
-            application.Setup(name, "Data Source=" + Path.Combine(Path.GetTempPath(), name + ".xml"));
+            var file = Path.Combine(Path.GetTempPath(), name + ".xml");
+            File.Delete(file);
+            application.Setup(name, "Data Source=" + file);
             return application;
         }
 
@@ -114,6 +121,31 @@ namespace Fentania.Tests {
             service.DoAction(parameters.TemplateAction, null);
             Assert.Equal(FentaniaReportExportFormat.Csv, service.Saved);
             Assert.Equal("First quarter", service.FentaniaReportBuilder.Parameters.Name);
+        }
+
+        [Fact]
+        public void ParametersWithoutADefaultTemplateOfferTheReportsTemplatesInAReadOnlyPopup() {
+            var application = SetUp("fentania-reports-pick");
+            var objectSpace = application.CreateObjectSpace();
+            var parameters = objectSpace.CreateObject<ISalesParameters>();
+            var template = objectSpace.CreateObject<ITextTemplate>();
+            template.ReportId = parameters.ReportId;
+            objectSpace.CreateObject<ITextTemplate>().ReportId = "Other";
+            objectSpace.CommitChanges();
+            var frame = application.CreateWindow(TemplateContext.View, null, true);
+            frame.SetView(application.CreateDetailView(objectSpace, parameters));
+            FentaniaReportsManager.Instance.SetReportCreator(new PopupReportCreator());
+            try {
+                ((DevExpress.ExpressApp.Actions.SimpleAction)frame.GetController<Fentania.Reports.Controllers.CreateReportViewController>().Actions["saCreateReport"]).DoExecute();
+            } finally {
+                FentaniaReportsManager.Instance.SetReportCreator(null);
+            }
+            var popup = application.ShowViewStrategy.Windows.Last();
+            var list = (ListView)popup.View;
+            Assert.Equal(TemplateContext.PopupWindow, popup.Context);
+            Assert.False(list.Editor.AllowEdit);
+            Assert.Same(parameters, list.Tag);
+            Assert.Equal(template.ReportId, list.CollectionSource.List.Cast<ITextTemplate>().Single().ReportId);
         }
 
         [Fact]

@@ -4,9 +4,11 @@ using System.Linq;
 using System.Threading;
 using DevExpress.ExpressApp;
 using DevExpress.ExpressApp.Actions;
+using DevExpress.ExpressApp.Editors;
 using DevExpress.ExpressApp.SystemModule;
 using DevExpress.ExpressApp.Win;
 using Fentania.ManagedOperations;
+using Fentania.ManagedOperations.Model;
 using Fentania.Utils;
 using Xunit;
 
@@ -96,6 +98,26 @@ namespace Fentania.Tests {
             Assert.Equal(ManagedOperationStatus.Cancelled, Storage(application, operation).Status);
         }
 
+        /// <summary>With managed delete on, Delete of a list hands the selected objects to a background operation.</summary>
+        [Fact]
+        public void ManagedDeleteRemovesTheSelectedObjectsInTheBackground() {
+            var application = Setup("mo-delete");
+            ((IModelManagedDeleteOptionsNode)application.Model.Options).ManagedDelete.UseManagedDeleteInApp = true;
+            var objectSpace = application.CreateObjectSpace();
+            objectSpace.CreateObject<ManagedOperationStorage>();
+            objectSpace.CreateObject<ManagedOperationStorage>();
+            objectSpace.CommitChanges();
+            var window = application.CreateWindow(TemplateContext.View, null, true);
+            var listView = application.CreateListView(application.CreateObjectSpace(), typeof(ManagedOperationStorage), true);
+            window.SetView(listView);
+            listView.SetSelectedObjects(listView.CollectionSource.List);
+
+            Execute(window, "Delete");
+            Assert.Empty(listView.CollectionSource.List);
+            Assert.Equal("Delete", Shown(application).Caption);
+            Assert.True(SpinWait.SpinUntil(() => application.CreateObjectSpace().GetObjects<ManagedOperationStorage>().Count == 0, 10000));
+        }
+
         /// <summary>TimeExpired marks operations that stopped reporting; Zone switches the list to the local operations.</summary>
         [Fact]
         public void OperationsListMarksStalledOperationsAndSwitchesToTheLocalZone() {
@@ -144,7 +166,7 @@ namespace Fentania.Tests {
             Assert.Equal("Warnings: 1", item.ExceptionsCount);
         }
 
-        /// <summary>In nested lists a local sub-operation opens from the in-memory store, and a log's trace item opens in a popup.</summary>
+        /// <summary>In detail views' nested lists a local sub-operation opens from the in-memory store, and a log's trace item opens in a popup.</summary>
         [Fact]
         public void NestedListsOpenSubOperationsAndTraceItems() {
             var application = Setup("mo-nested");
@@ -154,23 +176,22 @@ namespace Fentania.Tests {
             Assert.True(Finishes(operation));
             var localSpace = ObjectSpaceInMemory.CreateNew(ManagedOperation.LocalData);
             var root = localSpace.GetObjectByKey<ManagedOperationStorage>(operation.OperationStorageId);
-            var frame = application.CreateNestedFrame(null, TemplateContext.NestedFrame);
-            var processCurrentObject = frame.GetController<ListViewProcessCurrentObjectController>().ProcessCurrentObjectAction;
 
-            frame.SetView(NestedList(application, localSpace, typeof(ManagedOperationStorage), "ManagedOperationStorage_ChildProcess_ListView", root.ChildProcess));
-            processCurrentObject.DoExecute();
+            OpenFirstOfNestedList(application, localSpace, root, "ChildProcess");
             Assert.Equal("Child", ((ManagedOperationStorage)Shown(application).CurrentObject).NameProcess);
             Assert.NotSame(localSpace, Shown(application).ObjectSpace);
 
-            frame.SetView(NestedList(application, localSpace, typeof(OperationTraceItem), "LogStorage_OperationTraceItems_ListView", root.LogStorage.OperationTraceItems));
-            processCurrentObject.DoExecute();
+            OpenFirstOfNestedList(application, localSpace, root.LogStorage, "OperationTraceItems");
             Assert.Contains("Message=Child", ((OperationTraceItem)Shown(application).CurrentObject).Log);
+            Assert.Equal(TemplateContext.PopupWindow, application.ShowViewStrategy.Windows.Last().Context);
         }
 
-        static ListView NestedList(XafApplication application, IObjectSpace objectSpace, Type type, string viewId, System.Collections.IList selected) {
-            var listView = application.CreateListView(viewId, application.CreateCollectionSource(objectSpace, type, viewId), false);
-            listView.SetSelectedObjects(selected);
-            return listView;
+        static void OpenFirstOfNestedList(XafApplication application, IObjectSpace objectSpace, object obj, string member) {
+            var detailView = application.CreateDetailView(objectSpace, obj);
+            detailView.CreateControls();
+            var nested = detailView.GetItems<ListPropertyEditor>().Single(e => e.PropertyName == member);
+            nested.ListView.SetSelectedObjects(nested.ListView.CollectionSource.List);
+            nested.Frame.GetController<ListViewProcessCurrentObjectController>().ProcessCurrentObjectAction.DoExecute();
         }
 
         /// <summary>The progress dialog follows a running operation; its Cancel button stops it.</summary>

@@ -25,6 +25,10 @@ namespace DevExpress.ExpressApp {
         public IList<T> GetItems<T>() {
             return items.OfType<T>().ToList();
         }
+        protected override object CreateControlsCore() {
+            foreach (ViewItem item in items) item.CreateControl();
+            return base.CreateControlsCore();
+        }
         protected override void SaveModelCore() {
             foreach (ViewItem item in items) item.SaveModel();
         }

@@ -1,4 +1,5 @@
 // Stand-in for the DevExpress framework, which is not available here.
+using System.Linq;
 using DevExpress.ExpressApp.DC;
 using DevExpress.ExpressApp.Editors;
 using DevExpress.ExpressApp.Model;
@@ -11,6 +12,15 @@ namespace DevExpress.ExpressApp {
         public DetailView(IModelDetailView model, IObjectSpace objectSpace, object obj, XafApplication application, bool isRoot)
             : base(objectSpace, obj != null ? XafTypesInfo.Instance.FindTypeInfo(obj.GetType()) : null, model, isRoot) {
             currentObject = obj;
+            if (model == null || ObjectTypeInfo == null) return;
+            // A property editor per model item; a collection gets a nested list.
+            foreach (IModelPropertyEditor item in model.Items.OfType<IModelPropertyEditor>()) {
+                IMemberInfo member = ObjectTypeInfo.FindMember(item.PropertyName);
+                bool isList = member != null && member.IsList;
+                PropertyEditor editor = isList ? new ListPropertyEditor(ObjectTypeInfo.Type, item) : new PropertyEditor(ObjectTypeInfo.Type, item);
+                if (isList) ((ListPropertyEditor)editor).Setup(objectSpace, application);
+                AddItem(editor);
+            }
         }
         public new IModelDetailView Model {
             get { return (IModelDetailView)base.Model; }

@@ -15,7 +15,8 @@ namespace DevExpress.ExpressApp {
             : base(collectionSource.ObjectSpace, collectionSource.ObjectTypeInfo, model, isRoot) {
             CollectionSource = collectionSource;
             Type editorType = model != null ? model.EditorType : null;
-            if (editorType != null && typeof(ListEditor).IsAssignableFrom(editorType)) Editor = (ListEditor)editorType.GetConstructor(new[] { typeof(IModelListView) }).Invoke(new object[] { model });
+            if (editorType == null || !typeof(ListEditor).IsAssignableFrom(editorType)) editorType = typeof(PlainListEditor);
+            Editor = (ListEditor)editorType.GetConstructor(new[] { typeof(IModelListView) }).Invoke(new object[] { model });
         }
         public CollectionSourceBase CollectionSource { get; private set; }
         // The detail view its objects open in.

@@ -124,6 +124,11 @@ namespace DevExpress.ExpressApp.Model.Core {
         public static string Get_Caption(IModelMemberViewItem item) {
             return item.ModelMember != null ? item.ModelMember.Caption : item.PropertyName;
         }
+        // A collection shows in its class's nested list view, <Class>_<Collection>_ListView.
+        public static IModelView Get_View(IModelMemberViewItem item) {
+            IModelMember member = item.ModelMember;
+            return member == null || member.MemberInfo == null || !member.MemberInfo.IsList ? null : item.Application.Views[ModelViewsNodesGenerator.GetViewId(member.ModelClass, "_" + member.Name + ModelViewsNodesGenerator.ListViewSuffix)];
+        }
     }
 
     [DomainLogic(typeof(IModelViewItem))]
