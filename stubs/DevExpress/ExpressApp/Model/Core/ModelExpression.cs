@@ -253,7 +253,7 @@ namespace DevExpress.ExpressApp.Model.Core {
                 Type result;
                 string key = home.FullName + "|" + name;
                 if (typesByName.TryGetValue(key, out result)) return result;
-                result = ModelValueConverter.FindType(name);
+                result = DevExpress.Persistent.Base.ReflectionHelper.FindType(name);
                 if (result == null) {
                     string simple = name.Substring(name.LastIndexOf('.') + 1);
                     IEnumerable<Assembly> assemblies = new[] { home, typeof(ModelExpression).Assembly }.Concat(AppDomain.CurrentDomain.GetAssemblies());

@@ -24,7 +24,7 @@ namespace DevExpress.ExpressApp.Model.Core {
                     return FindNode(node, target, text);
                 }
                 if (target == typeof(Type)) {
-                    return FindType(text);
+                    return DevExpress.Persistent.Base.ReflectionHelper.FindType(text);
                 }
                 if (text.Length == 0 && underlying != null) {
                     return null;
@@ -59,15 +59,6 @@ namespace DevExpress.ExpressApp.Model.Core {
                 System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e.InnerException).Throw();
                 throw;
             }
-        }
-        public static Type FindType(string name) {
-            Type type = Type.GetType(name, false);
-            if (type != null) return type;
-            foreach (Assembly assembly in AppDomain.CurrentDomain.GetAssemblies()) {
-                type = assembly.GetType(name, false);
-                if (type != null) return type;
-            }
-            return null;
         }
         // A node named by its Id in a difference file: classes in BOModel, views in Views, actions and
         // controllers in ActionDesign.

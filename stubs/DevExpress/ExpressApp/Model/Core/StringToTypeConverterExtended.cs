@@ -12,7 +12,7 @@ namespace DevExpress.ExpressApp.Model.Core {
         public override object ConvertFrom(ITypeDescriptorContext context, CultureInfo culture, object value) {
             string name = value as string;
             if (name == null) return base.ConvertFrom(context, culture, value);
-            return name.Length == 0 ? null : ModelValueConverter.FindType(name);
+            return name.Length == 0 ? null : DevExpress.Persistent.Base.ReflectionHelper.FindType(name);
         }
         public override object ConvertTo(ITypeDescriptorContext context, CultureInfo culture, object value, Type destinationType) {
             Type type = value as Type;
