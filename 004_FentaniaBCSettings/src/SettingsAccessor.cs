@@ -11,7 +11,7 @@ using DevExpress.Xpo;
 using DevExpress.ExpressApp.Xpo;
 using DevExpress.Persistent.Base;
 using DevExpress.Persistent.Base.General;
-using DevExpress.Persistent.Base.Tracing;
+using static DevExpress.Persistent.Base.Tracing;
 using DevExpress.ExpressApp.DC;
 using DevExpress.ExpressApp.Model;
 using DevExpress.ExpressApp.Model.Core;
@@ -401,6 +401,10 @@ namespace Fentania.BC.Settings {
 			return rootSettings;
 		}
 
+		public T GetRootSettings<T>(SettingsValueSlice settingValueSlice = null) {
+			return (T)GetRootSettings(settingValueSlice);
+		}
+
 		private IObjectSpace objectSpace;
 		public IObjectSpace ObjectSpace {
 			get {
@@ -446,8 +450,6 @@ namespace Fentania.BC.Settings {
 
 			ClearCache(null);
 			Updaters.Clear();
-			defaultResultValue.Remove();
-			defaultLayerValue.Remove();
 			rootSlice.Dispose();
 			rootSlice = null;
 			currentSlice = null;
@@ -458,6 +460,9 @@ namespace Fentania.BC.Settings {
 				slices.Clear();
 				slices = null;
 			}
+			// The slices find their nodes beside the default nodes, so these go last.
+			defaultResultValue.Remove();
+			defaultLayerValue.Remove();
 
 			manager = null;
 			SliceTypes = null;
@@ -504,7 +509,7 @@ namespace Fentania.BC.Settings {
             {
                 // Reports a shared space only while the one from Setup is alive.
                 return _rootObjectSpace == null || _rootObjectSpace.IsDisposed ?
-                    ObjectSpaceFactoryStrategy.CreatedInternally : ObjectSpaceFactoryStrategy.SharedWithFentania;
+                    ObjectSpaceFactoryStrategy.New : ObjectSpaceFactoryStrategy.Nested;
             }
         }
 	    #endregion
@@ -524,6 +529,11 @@ namespace Fentania.BC.Settings {
 		public override IEnumerable<ModuleUpdater> GetModuleUpdaters(IObjectSpace objectSpace, Version versionFromDB) {
 			ModuleUpdater updater = new Fentania.BC.Settings.DatabaseUpdate.Updater(objectSpace, versionFromDB);
 			return new ModuleUpdater[] { updater };
+		}
+
+		public override void AddGeneratorUpdaters(ModelNodesGeneratorUpdaters updaters) {
+			base.AddGeneratorUpdaters(updaters);
+			updaters.Add(new SettingsObjectViewsUpdater());
 		}
 
 		public override void ExtendModelInterfaces(DevExpress.ExpressApp.Model.ModelInterfaceExtenders extenders) {

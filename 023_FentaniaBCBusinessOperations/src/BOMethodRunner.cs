@@ -108,14 +108,14 @@ namespace Fentania.BC.BusinessOperations
         }
 
         /// <summary>
-        /// Operations created here are shown in the view site zone and are not started; the caller
+        /// Operations created here are kept in the global zone (the application's store) and are not started; the caller
         /// sets ProcessCode and starts them.
         /// </summary>
         protected IManagedOperation CreateManagedOperation(string name)
         {
             var managedOperation = new ManagedOperation(Application);
             managedOperation.Name = name;
-            managedOperation.ZoneType = ManagedOperationZoneTypes.ViewSite;
+            managedOperation.ZoneType = ManagedOperationZoneTypes.Global;
 
             return managedOperation;
         }

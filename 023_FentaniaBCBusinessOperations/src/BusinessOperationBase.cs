@@ -404,7 +404,7 @@ namespace Fentania.BC.BusinessOperations {
             // The process takes the operation's caption as its name.
             return new Fentania.ManagedOperations.ManagedOperation(BusinessOperationManager.Instance.Application) {
                 Name = Name,
-                ZoneType = Fentania.ManagedOperations.ManagedOperationZoneTypes.CurrentThread
+                ZoneType = Fentania.ManagedOperations.ManagedOperationZoneTypes.Local
             };
         }
         protected virtual Fentania.ManagedOperations.IManagedOperation CreateManagedOperationStub() {

@@ -147,19 +147,19 @@ namespace Fentania.BC.BusinessOperations
         /// ObjectTypeOrSuccessors takes either. Any other mode matches nothing.
         /// </summary>
         private static bool IsContextTypeMatch(Type businessOperaritoContextType, Type contextObjectType,
-            BusinessOperationContextTypeMatchMode matchMode)
+            ContextTypeMatchMode matchMode)
         {
             switch (matchMode)
             {
-                case BusinessOperationContextTypeMatchMode.ExactObjectType:
+                case ContextTypeMatchMode.ExactObjectType:
                     return contextObjectType == businessOperaritoContextType;
-                case BusinessOperationContextTypeMatchMode.SuccessorsOnly:
+                case ContextTypeMatchMode.SuccessorsOnly:
                     // For interfaces the match is by simple name only, so two interfaces with the
                     // same name in different namespaces both match.
                     return businessOperaritoContextType.IsInterface
                                ? contextObjectType.GetInterface(businessOperaritoContextType.Name) != null
                                : contextObjectType.IsSubclassOf(businessOperaritoContextType);
-                case BusinessOperationContextTypeMatchMode.ObjectTypeOrSuccessors:
+                case ContextTypeMatchMode.ObjectTypeOrSuccessors:
                     return businessOperaritoContextType.IsAssignableFrom(contextObjectType);
                 default:
                     return false;

@@ -65,6 +65,10 @@ namespace Fentania.BC.BusinessOperations {
         }
 
         private void InitializeComponent() {
+            // The BusinessOperations node extends the BC node of the BC model module and is read from its
+            // project; operations run as managed operations.
+            RequiredModuleTypes.Add(typeof(FentaniaBCModelModule));
+            RequiredModuleTypes.Add(typeof(Fentania.ManagedOperations.FentaniaManagedOperationsModule));
         }
     }
 }

@@ -44,13 +44,13 @@ namespace Fentania.BC.BusinessOperations {
         }
 
         public void Start() {
-            Status = ManagedOperationStatus.InProcess;
+            Status = ManagedOperationStatus.Running;
         }
 
         /// <summary>
         /// Only step counts are kept; the message, details and type are discarded.
         /// </summary>
-        public void NextStep(string message = null, int? currentStep = null, int? totalStep = null, string details = null, TraceMessageTypes messageType = TraceMessageTypes.Information) {
+        public void NextStep(string message = null, int? currentStep = null, int? totalStep = null, string details = null, TraceMessageTypes messageType = TraceMessageTypes.Info) {
             if(currentStep.HasValue) {
                 CurrentStep = currentStep.Value;
             }

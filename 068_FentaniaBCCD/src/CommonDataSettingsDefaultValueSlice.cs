@@ -14,7 +14,7 @@ namespace Fentania.BC.CD
         {
             var countries = ObjectSpace.GetObjects<Country>();
             // ToList materializes the slices now, so later changes to countries are not reflected.
-            return countries.Select(c => GetChildSlice<CommonDataSettingsCountry>(c)).ToList();
+            return countries.Select(c => (CommonDataSettingsCountry)GetChildSlice(c)).ToList();
         }
     }
 }

@@ -12,7 +12,7 @@ namespace Fentania.BC.CD
         /// Aggregated: contacts belong to their owner, are edited inside it and are deleted with
         /// it.
         /// </summary>
-        [Aggregated]
+        [DevExpress.ExpressApp.DC.Aggregated]
         [BackReferenceProperty("ContactsOwner")]
         IList<ContactInfo> Contacts { get; }
     }

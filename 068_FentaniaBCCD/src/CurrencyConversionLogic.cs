@@ -28,7 +28,7 @@ namespace Fentania.BC.CD {
                                                                           .FentaniaCommonData
                                                                           .UseUniqueDateConversion.Value;
             if (useUniqueDateConversion) {
-                Validator.RuleSet.Validate(ObjectSpace, Instance, "CurrencyConvertionDateContext");
+                Validator.RuleSet.Validate(ObjectSpace, Instance, "CurrencyConversionDateContext");
             }
         }
     }

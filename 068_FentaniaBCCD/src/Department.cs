@@ -22,7 +22,7 @@ namespace Fentania.BC.CD
         IList<Department> ChildrenDepartments { get; }
         IList<Employee> Employees { get; }
         Employee Manager { get; set; }
-        [Aggregated]
+        [DevExpress.ExpressApp.DC.Aggregated]
         AddressInfo Address { get; set; }
     }
 }

@@ -89,6 +89,11 @@ namespace Fentania.BC.CD
             SettingsAccessor.Instance.CurrentSlice = SettingsAccessor.Instance.GetSlice(SecuritySystem.CurrentUser);
         }
 
+        public override System.Collections.Generic.IEnumerable<ModuleUpdater> GetModuleUpdaters(IObjectSpace objectSpace, System.Version versionFromDB)
+        {
+            return new ModuleUpdater[] { new DatabaseUpdate.Updater(objectSpace, versionFromDB) };
+        }
+
         #endregion Setup-Cleanup
 
         #region ExtendModelInterfaces
@@ -146,6 +151,7 @@ namespace Fentania.BC.CD
             XafTypesInfo.Instance.RegisterEntity<Relation.ContractStepLine>(EntityNamespace, true, null);
 
             XafTypesInfo.Instance.RegisterEntity<ITM.UOM>(EntityNamespace, true, null);
+            XafTypesInfo.Instance.RegisterEntity<ITM.GroupUOM>(EntityNamespace, true, null);
             XafTypesInfo.Instance.RegisterEntity<ITM.UOMConversion>(EntityNamespace, true, null);
         }
         #endregion

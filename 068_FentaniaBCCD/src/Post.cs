@@ -15,7 +15,7 @@ namespace Fentania.BC.CD
     [MapInheritance(MapInheritanceType.ParentTable)]
     public interface Post : ContactInfo
     {
-        [Aggregated]
+        [DevExpress.ExpressApp.DC.Aggregated]
         AddressInfo AddressInfo { get; set; }
     }
 }

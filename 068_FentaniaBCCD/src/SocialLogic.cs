@@ -28,9 +28,9 @@ namespace Fentania.BC.CD {
             // The first match wins, and "google" matches any address containing it, not just one
             // domain.
             Instance.NetworkType = address.Contains("facebook.com") ? SocialNetwork.Facebook :
-                                   address.Contains("vk.com") ? SocialNetwork.Vkontakte :
+                                   address.Contains("vk.com") ? SocialNetwork.VK :
                                    address.Contains("yandex.ru") ? SocialNetwork.Yandex :
-                                   address.Contains("google") ? SocialNetwork.GooglePlus :
+                                   address.Contains("google") ? SocialNetwork.Google :
                                    address.Contains("mail.ru") ? SocialNetwork.MailRu :
                                    address.Contains("linkedin.com") ? SocialNetwork.LinkedIn :
                                    SocialNetwork.Other;

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Reflection;
 using System.ComponentModel;
@@ -10,6 +11,7 @@ using DevExpress.ExpressApp.Model;
 using DevExpress.ExpressApp.Model.Core;
 using DevExpress.ExpressApp.Security;
 using DevExpress.ExpressApp.Security.ClientServer;
+using DevExpress.ExpressApp.Updating;
 using DevExpress.Persistent.BaseImpl;
 using DevExpress.Persistent.Base;
 using DevExpress.Utils;
@@ -19,6 +21,7 @@ using Fentania.BC.Entities;
 using Fentania.BC.DC;
 using Fentania.BC.Model;
 using Fentania.BC.Model.NodeGenerators;
+using Fentania.XF.Model.NodeGenerators;
 using DevExpress.Data.Filtering;
 using Fentania.BC.DynamicProperties;
 using Fentania.BC.DynamicProperties.DC;
@@ -148,6 +151,11 @@ namespace Fentania.BC
             }
         }
 
+
+        public override IEnumerable<ModuleUpdater> GetModuleUpdaters(IObjectSpace objectSpace, Version versionFromDB)
+        {
+            return new ModuleUpdater[] { new Updater(objectSpace, versionFromDB) };
+        }
 
         public static void RegisterDC()
         {

@@ -1,4 +1,5 @@
 using System;
+using Fentania.Base;
 
 namespace Fentania.BC
 {

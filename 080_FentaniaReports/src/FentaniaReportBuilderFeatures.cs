@@ -20,6 +20,10 @@ namespace Fentania.Reports
         ExportToXls = 128,
         ExportToXlsx = 256,
         ExportToZip = 512,
-        SmtpMailTo = 1024
+        SmtpMailTo = 1024,
+        // Names other parts use: every export but Zip, Xlsx alone, and the zip file.
+        Default = ExportToCsv | ExportToHtml | ExportToImage | ExportToMht | ExportToPdf | ExportToRtf | ExportToText | ExportToXls | ExportToXlsx,
+        ExportSupportsXlsx = ExportToXlsx,
+        SaveToFile = ExportToZip
     }
 }

@@ -150,8 +150,8 @@ namespace Fentania.Reports
             {
                 FentaniaReportUIServiceFeatures uiServiceFeatures = FentaniaReportUIServiceBase.GetUIServiceFeatures(Instance.DefaultTemplate);
                 // Every enum value is tested, so None is added too, since HasFlag(0) is always
-                // true.
-                foreach (FentaniaReportUIServiceFeatures action in Enum.GetValues(typeof(FentaniaReportUIServiceFeatures)))
+                // true. Aliases share a value, so each value is taken once.
+                foreach (FentaniaReportUIServiceFeatures action in Enum.GetValues(typeof(FentaniaReportUIServiceFeatures)).Cast<FentaniaReportUIServiceFeatures>().Distinct())
                 {
                     if (uiServiceFeatures.HasFlag(action))
                     {

@@ -59,6 +59,11 @@ namespace Fentania.BC.Numerators
             XafTypesInfo.Instance.RegisterEntity<IDCMissingNumber>(EntityNamespace, false, null);
         }
 
+        public override System.Collections.Generic.IEnumerable<ModuleUpdater> GetModuleUpdaters(IObjectSpace objectSpace, Version versionFromDB)
+        {
+            return new ModuleUpdater[] { new Updater(objectSpace, versionFromDB) };
+        }
+
         private void FentaniaModuleUpdaterOnCollectObjectSpaceFactories(object sender, CollectObjectSpaceFactoriesEventArgs e)
         {
             e.Factories.Add(NumeratorManager.Instance);

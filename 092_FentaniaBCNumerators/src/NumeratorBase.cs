@@ -3,7 +3,7 @@ using System.Linq;
 using DevExpress.Data.Filtering;
 using DevExpress.ExpressApp;
 using DevExpress.Persistent.Base;
-using DevExpress.Persistent.Base.Tracing;
+using static DevExpress.Persistent.Base.Tracing;
 using Fentania.Base;
 
 namespace Fentania.BC.Numerators

@@ -13,7 +13,7 @@ namespace Fentania.Security.DC
     /// owner's type permissions.
     /// </summary>
     [DomainLogic(typeof(IDCSecuritySystemTypePermissionsObjectOwner))]
-    public class DCSecuritySystemTypePermissionsObjectOwnerLogic : DomainLogicBase<IDCSecuritySystemTypePermissionsObjectOwner>
+    public class DCSecuritySystemTypePermissionsObjectOwnerLogic : DomainLogicBase2<IDCSecuritySystemTypePermissionsObjectOwner>
     {
         private DCTypePermissionMatrix _matrix;
 
@@ -63,7 +63,7 @@ namespace Fentania.Security.DC
 
         public IList<IDCSecuritySystemTypePermissionObject> TypePermissions {
             get {
-                return GetWeakList<IDCSecuritySystemTypePermissionObject>(x => x.TypePermissions);
+                return GetWeakList<IDCSecuritySystemTypePermissionObject>("TypePermissions");
             }
         }
 

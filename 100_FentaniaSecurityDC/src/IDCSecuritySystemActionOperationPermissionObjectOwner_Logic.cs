@@ -12,7 +12,7 @@ using DevExpress.ExpressApp;
 namespace Fentania.Security.DC
 {
 	[DomainLogic(typeof(IDCSecuritySystemActionOperationPermissionObjectOwner))]
-	public class IDCSecuritySystemActionOperationPermissionObjectOwner_Logic : DomainLogicBase<IDCSecuritySystemActionOperationPermissionObjectOwner>
+	public class IDCSecuritySystemActionOperationPermissionObjectOwner_Logic : DomainLogicBase2<IDCSecuritySystemActionOperationPermissionObjectOwner>
 	{
 		DCActionPermissionMatrix matrix = null;
 
@@ -69,7 +69,7 @@ namespace Fentania.Security.DC
 
 		public IList<IDCSecuritySystemActionOperationPermissionObject> ActionPermissions
 		{
-			get { return GetWeakList<IDCSecuritySystemActionOperationPermissionObject>(x => x.ActionPermissions); }
+			get { return GetWeakList<IDCSecuritySystemActionOperationPermissionObject>("ActionPermissions"); }
 		}
 	}
 }

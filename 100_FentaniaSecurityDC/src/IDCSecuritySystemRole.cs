@@ -1,6 +1,7 @@
 using DevExpress.ExpressApp.DC;
 using DevExpress.ExpressApp.Security;
 using System.Collections.Generic;
+using System.ComponentModel;
 using DevExpress.ExpressApp.Model;
 using DevExpress.Xpo;
 using DevExpress.Persistent.Base;

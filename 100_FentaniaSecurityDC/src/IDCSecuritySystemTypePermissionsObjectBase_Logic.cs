@@ -28,12 +28,12 @@ namespace Fentania.Security.DC
 
 		public IList<IDCSecuritySystemMemberPermissionsObject> MemberPermissions
 		{
-			get { return GetWeakList<IDCSecuritySystemMemberPermissionsObject>(x => x.MemberPermissions); }
+			get { return GetWeakList<IDCSecuritySystemMemberPermissionsObject>("MemberPermissions"); }
 		}
 
 		public IList<IDCSecuritySystemObjectPermissionsObject> ObjectPermissions
 		{
-			get { return GetWeakList<IDCSecuritySystemObjectPermissionsObject>(x => x.ObjectPermissions); }
+			get { return GetWeakList<IDCSecuritySystemObjectPermissionsObject>("ObjectPermissions"); }
 		}
 
 		public IDCSecuritySystemObjectPermissionsObject CreateObjectPermissionsObject()

@@ -77,7 +77,10 @@ namespace Fentania.Tests {
             Assert.Contains("Database successfully updated.", output);
             var store = File.ReadAllText(Path.Combine(folder, "RunCmd.Data.xml"));
             foreach (var module in new[] { "FentaniaModule", "FentaniaXFModule", "FentaniaEditorsModule", "FentaniaFiltersModule", "FentaniaDockPanelsModule",
-                "FentaniaWorkplaceModule", "FentaniaBCModelModule", "FentaniaReportsModule", "FentaniaDataModule", "FentaniaManagedOperationsModule", "FentaniaSecurityModule" }) {
+                "FentaniaWorkplaceModule", "FentaniaBCModelModule", "FentaniaReportsModule", "FentaniaDataModule", "FentaniaManagedOperationsModule", "FentaniaSecurityModule",
+                "FentaniaBCModule", "FentaniaBCSettingsModule", "FentaniaBCNumeratorsModule", "FentaniaBCNumeratorsXpoModule", "FentaniaBusinessOperationsModule", "FentaniaArmsModule",
+                "FentaniaBusinessOperationsArmModule", "FentaniaSecurityDCModule", "FentaniaBCCDModule", "ToDoListModule", "FentaniaBCVersioningModule", "FentaniaBCXpoModule",
+                "FentaniaReportsXafModule", "FentaniaReportsXpoModule", "FentaniaReportsFileModule", "FentaniaReportsArmModule", "FentaniaOlapModule" }) {
                 Assert.Contains("<Value Name=\"Name\">" + module + "</Value>", store);
             }
             Assert.Contains("(up to date)", Run(folder, "/DBUPDATE SILENT"));

@@ -9,7 +9,7 @@ namespace Fentania.Excel.Template.Data
 	/// <summary>
 	/// Класс "Сущность Отчета"
 	/// </summary>
-	public abstract class ReportEntityBase : IEquatable<ReportEntityBase>
+	public abstract partial class ReportEntityBase : IEquatable<ReportEntityBase>
 	{
 		private string _name;
 
@@ -30,8 +30,9 @@ namespace Fentania.Excel.Template.Data
 		internal virtual string ExcelId
 		{
 			// Only spaces become underscores; other characters are passed through unchanged, so a
-			// name like "A-B" keeps its hyphen. A null Name throws here.
-			get { return CovertToCorrectId(Name); }
+			// name like "A-B" keeps its hyphen. A null Name throws here. An id set by the user wins.
+			get { return _excelId ?? CovertToCorrectId(Name); }
+			set { _excelId = value; }
 		}
 
 

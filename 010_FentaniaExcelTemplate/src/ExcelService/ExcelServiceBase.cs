@@ -4,7 +4,6 @@ using System;
 using System.Linq;
 
 using DevExpress.Spreadsheet;
-using DevExpress.Spreadsheet.Formulas;
 
 
 using Fentania.Excel.Template.Data;

@@ -534,9 +534,9 @@ namespace Fentania.Excel.Template.ExcelService
 				// position.
 				var rngCopy = tblInfo.WorkSheet.Range.FromLTRB(
 					tblInfo.Coord.C1,
-					tblInfo.Coord.R1 + i * tblInfo.RowSize + 1,
+					tblInfo.Coord.R1 + i * tblInfo.RowSize + tblInfo.RowSize,
 					tblInfo.Coord.C2,
-					tblInfo.Coord.R2 + i * tblInfo.RowSize + 1);
+					tblInfo.Coord.R2 + i * tblInfo.RowSize + tblInfo.RowSize);
 				rngTemplate.CopyFrom(rngCopy);
 				//DevExpress не копирует высоту строки при копировании диапазонов - сделаем это сами
 				for (int j = 0; j < tblInfo.Range.RowCount; j++)

@@ -72,9 +72,8 @@ namespace Fentania.Excel.Template.Report
 		/// </summary>
 		public void UpdateTemplate()
 		{
-			// Proceeds if either check passes, so a name with no existing file reaches
-			// LoadDocument and throws there.
-			if (!VerifyTemplateFile() && !IsExistsTemplateFile())
+			// A missing name or a missing file stops here with its error text.
+			if (!VerifyTemplateFile() || !IsExistsTemplateFile())
 				throw new UserFriendlyException(string.Format("Unable to update template. Error: {0}", _errorText));
 
 			using (var workbook = new Workbook())
@@ -98,7 +97,7 @@ namespace Fentania.Excel.Template.Report
 		public void CreateReport(Stream stream, DocumentFormat format, string sheetName = "")
 		{
 			// For a template held in memory, the file checks are skipped entirely.
-			if (_excelTemplate.IsTemplateFromFile && !VerifyTemplateFile() && !IsExistsTemplateFile())
+			if (_excelTemplate.IsTemplateFromFile && (!VerifyTemplateFile() || !IsExistsTemplateFile()))
 				throw new UserFriendlyException(string.Format("Unable to create report. Error: {0}", _errorText));
 
 			using (var workbook = new Workbook())

@@ -25,6 +25,20 @@ namespace Fentania.BC.BusinessOperations.CollectionCreators
             return result;
         }
 
+        /// <summary>
+        /// Untyped sources (such as a view's selected objects) are converted item by item.
+        /// </summary>
+        private static IEnumerable MakeCollection<TCollection, TParameterType>(IEnumerable src)
+            where TCollection : List<TParameterType>, new()
+        {
+            var result = new TCollection();
+            foreach (object item in src)
+            {
+                result.Add(ConvertFromObject<TCollection, TParameterType>(item));
+            }
+            return result;
+        }
+
         private static TParameterType ConvertFromObject<TCollection, TParameterType>(object obj)
             where TCollection : List<TParameterType>, new()
         {

@@ -343,7 +343,7 @@ namespace Fentania.BC.BusinessOperations.Controllers
                     // hook.
                     if (_executeRegularBOAction == null)
                     {
-                        _executeRegularBOAction = new SimpleAction(this, Resources.ExecuteItemCaption, DevExpress.Persistent.Base.PredefinedCategory.Edit)
+                        _executeRegularBOAction = new SimpleAction(this, Resources.ExecuteItemCaption, PredefinedCategory.Edit)
                         {
                             SelectionDependencyType = SelectionDependencyType.RequireSingleObject,
                             ImageName = "Action_Debug_Start"

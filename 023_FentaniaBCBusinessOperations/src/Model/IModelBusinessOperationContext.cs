@@ -37,8 +37,8 @@ namespace Fentania.BC.BusinessOperations.Model {
         /// </summary>
         [Category("Context")]
         [Description("Specifies the context property type match mode.")]
-        [DefaultValue(BusinessOperationContextTypeMatchMode.ExactObjectType)]
-        BusinessOperationContextTypeMatchMode ContextTypeMatchMode { get; set; }
+        [DefaultValue(ContextTypeMatchMode.ExactObjectType)]
+        ContextTypeMatchMode ContextTypeMatchMode { get; set; }
         /// <summary>
         /// Criteria are evaluated against ContextDataType, and ContextObjectsCriteriaMode decides
         /// whether every selected object or only some must match.

@@ -2,7 +2,6 @@ namespace Fentania.BC.BusinessOperations.Model {
     using System;
 	using System.ComponentModel;
 	using DevExpress.ExpressApp.Core.Design;
-	using DevExpress.ExpressApp.Core.ModelEditor;
 	using DevExpress.ExpressApp.Model;
     using DevExpress.Persistent.Base;
     using Fentania.BC.BusinessOperations;

@@ -18,6 +18,7 @@ using Fentania;
 using Fentania.ActionExecutor;
 using DevExpress.ExpressApp.Utils;
 using DevExpress.Persistent.Base;
+using Fentania.Actions;
 
 namespace Fentania.BC.ToDoList.Controllers
 { 

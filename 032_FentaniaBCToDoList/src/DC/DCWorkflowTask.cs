@@ -41,10 +41,10 @@ namespace Fentania.BC.ToDoList.DC
         [ModelDefault("EditMask", "dd.MM.yyyy HH:mm"), ModelDefault("DisplayFormat", "{0:dd.MM.yyyy HH:mm}")]
         DateTime? RealEndDate { get; set; }
 
-        [DevExpress.Xpo.DisplayName("Start on"), ModelDefault("EditMask", "dd.MM.yyyy HH:mm"), ModelDefault("DisplayFormat", "{0:dd.MM.yyyy HH:mm}")]
+        [System.ComponentModel.DisplayName("Start on"), ModelDefault("EditMask", "dd.MM.yyyy HH:mm"), ModelDefault("DisplayFormat", "{0:dd.MM.yyyy HH:mm}")]
         DateTime? ExpectedStartDate { get; set; }
 
-        [DevExpress.Xpo.DisplayName("End on"), ModelDefault("EditMask", "dd.MM.yyyy HH:mm"), ModelDefault("DisplayFormat", "{0:dd.MM.yyyy HH:mm}")]
+        [System.ComponentModel.DisplayName("End on"), ModelDefault("EditMask", "dd.MM.yyyy HH:mm"), ModelDefault("DisplayFormat", "{0:dd.MM.yyyy HH:mm}")]
         DateTime? ExpectedEndDate { get; set; }
 
         [VisibleInListView(false), ModelDefault("EditMask", "dd.MM.yyyy HH:mm"), ModelDefault("DisplayFormat", "{0:dd.MM.yyyy HH:mm}")]

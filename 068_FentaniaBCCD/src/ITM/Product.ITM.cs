@@ -6,12 +6,11 @@ using System.ComponentModel;
 namespace Fentania.BC.CD.ITM
 {
     /// <summary>
-    /// Not persisted on its own; it combines UOMObject and IEntity.
+    /// The rest of Product (Product.cs): it adds IEntity and the default property.
     /// </summary>
     [XafDefaultProperty("Name")]
     [Description("BC.CD.Inventory.Product")]
-    [NonPersistentDc]
-    public interface Product : 
+    public partial interface Product : 
                               UOMObject,
                               IEntity
     {

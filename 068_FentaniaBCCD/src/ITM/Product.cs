@@ -10,7 +10,7 @@ namespace Fentania.BC.CD.ITM
     [XafDisplayName("Product")]
     [ImageName("BO_CD_Product")]
     [DeferredDeletion(false)]
-    public interface Product : ClassifierItem, UOMObject
+    public partial interface Product : ClassifierItem, UOMObject
     {
         /// <summary>
         /// Group is optional; IsService marks products that are services.

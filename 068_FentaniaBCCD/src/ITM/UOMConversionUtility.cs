@@ -128,10 +128,7 @@ namespace Fentania.BC.CD.ITM
                         cacheRate = UOMCache.GetCacheItem(cacheKeyName);
                         if (cacheRate != null)
                         {
-                            // This multiplies by the cached target rate, while the uncached
-                            // branches divide by it; e.g. source rate 10, target rate 2, count 1
-                            // gives 20 here and 5 below.
-                            return sourceToBaseRate * count * (decimal)cacheRate.Value;
+                            return sourceToBaseRate * count / (decimal)cacheRate.Value;
 
                         }
 
@@ -168,7 +165,7 @@ namespace Fentania.BC.CD.ITM
                     cacheRate = UOMCache.GetCacheItem(cacheKeyName);
                     if (cacheRate != null)
                     {
-                        return sourceToBaseRate * count * (decimal)cacheRate.Value;
+                        return sourceToBaseRate * count / (decimal)cacheRate.Value;
 
                     }
 

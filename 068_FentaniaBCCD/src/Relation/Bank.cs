@@ -14,11 +14,11 @@ namespace Fentania.BC.CD.Relation
         /// <summary>
         /// Address and accounts are aggregated, so they are owned by and deleted with the bank.
         /// </summary>
-        [Aggregated]
+        [DevExpress.ExpressApp.DC.Aggregated]
         AddressInfo AddressPost { get; set; }
         string CorrAccount { get; set; }
         string Swift { get; set; }
-        [Aggregated]
+        [DevExpress.ExpressApp.DC.Aggregated]
         IList<BankAccount> BankAccounts { get; }
     }
 }

@@ -43,18 +43,17 @@ namespace Fentania.BC.CD.Relation
             if (contract == null) { return; }
             if (contract.ContractType == null) { return; }
 
-            // Item ids must match the member names "OwnCompany" and "Partner"; otherwise nothing
-            // is renamed.
-            ViewItem itemOwnCompany = View.Items.FirstOrDefault(x => x.Id == "OwnCompany");
+            // The items are those of the members "Own" and "Partnet".
+            ViewItem itemOwnCompany = View.Items.FirstOrDefault(x => x.Id == "Own");
             if(itemOwnCompany != null){
                 // An empty role name falls back to the model caption of the member.
-                itemOwnCompany.Caption = !string.IsNullOrEmpty(contract.ContractType.RoleOwnCompany) ? contract.ContractType.RoleOwnCompany : CaptionHelper.GetMemberCaption(typeof(Contract), "OwnCompany");
+                itemOwnCompany.Caption = !string.IsNullOrEmpty(contract.ContractType.RoleOwnCompany) ? contract.ContractType.RoleOwnCompany : CaptionHelper.GetMemberCaption(typeof(Contract), "Own");
             }
 
-            ViewItem itemPartner = View.Items.FirstOrDefault(x => x.Id == "Partner");
+            ViewItem itemPartner = View.Items.FirstOrDefault(x => x.Id == "Partnet");
             if (itemPartner != null)
             {
-                itemPartner.Caption = !string.IsNullOrEmpty(contract.ContractType.RolePartner) ? contract.ContractType.RolePartner : CaptionHelper.GetMemberCaption(typeof(Contract), "Partner");
+                itemPartner.Caption = !string.IsNullOrEmpty(contract.ContractType.RolePartner) ? contract.ContractType.RolePartner : CaptionHelper.GetMemberCaption(typeof(Contract), "Partnet");
             }
         }
 

@@ -45,7 +45,7 @@ namespace Fentania.BC.DC
             this.AddNote.Shortcut = null;
             this.AddNote.Tag = null;
             this.AddNote.TargetObjectsCriteria = null;
-            this.AddNote.TargetObjectType = typeof(Fentania.BC.NotesSupport);
+            this.AddNote.TargetObjectType = typeof(Fentania.BC.DC.NotesSupport);
             this.AddNote.TargetViewId = null;
             this.AddNote.ToolTip = null;
             this.AddNote.TypeOfView = null;

@@ -70,7 +70,7 @@ namespace Fentania.BC.DC
                 return;
 
             foreach (string hierarchyName in typeInfo.Type.GetHierarchies())
-                instance.UpdateFullPath(hierarchyName);
+                HierarchyNodePersistentHelper.UpdateFullPath(instance, hierarchyName);
         }
         /// <summary>
         /// Guards the two shared caches, which are filled once per type and shared by all
@@ -104,12 +104,12 @@ namespace Fentania.BC.DC
             // That is why the name branch returns before the parent check.
             if (NameProperties[TypeInfo].ContainsKey(propertyName))
             {
-                NameProperties[TypeInfo][propertyName].ForEach(a => Instance.UpdateFullName(a));
+                NameProperties[TypeInfo][propertyName].ForEach(a => HierarchyNodePersistentHelper.UpdateFullName(Instance, a));
                 return;
             }
             if (ParentProperties[TypeInfo].ContainsKey(propertyName))
             {
-                Instance.UpdateFullNameAndFullPath(ParentProperties[TypeInfo][propertyName]);
+                HierarchyNodePersistentHelper.UpdateFullNameAndFullPath(Instance, ParentProperties[TypeInfo][propertyName]);
             }
         }
 
@@ -207,41 +207,41 @@ namespace Fentania.BC.DC
 
         public string GetHierarchyNodeName(string hierarchyName = null)
         {
-            return Instance.GetNodeName(hierarchyName);
+            return HierarchyNodePersistentHelper.GetNodeName(Instance, hierarchyName);
         }
         public string GetHierarchyNodeFullName(string hierarchyName = null)
         {
-            return Instance.GetNodeFullName(hierarchyName);
+            return HierarchyNodePersistentHelper.GetNodeFullName(Instance, hierarchyName);
         }
 
         public void SetHierarchyNodeFullName(string value, string hierarchyName = null)
         {
-            Instance.SetNodeFullName(value, hierarchyName);
+            HierarchyNodePersistentHelper.SetNodeFullName(Instance, value, hierarchyName);
         }
 
         public string GetHierarchyNodeFullPath(string hierarchyName = null)
         {
-            return Instance.GetNodeFullPath(hierarchyName);
+            return HierarchyNodePersistentHelper.GetNodeFullPath(Instance, hierarchyName);
         }
 
         public void SetHierarchyNodeFullPath(string value, string hierarchyName = null)
         {
-            Instance.SetNodeFullPath(value, hierarchyName);
+            HierarchyNodePersistentHelper.SetNodeFullPath(Instance, value, hierarchyName);
         }
 
         public IHierarchyNode GetHierarchyParent(string hierarchyName = null)
         {
-            return Instance.GetParent(hierarchyName);
+            return HierarchyNodePersistentHelper.GetParent(Instance, hierarchyName);
         }
 
         public void SetHierarchyParent(IHierarchyNode value, string hierarchyName = null)
         {
-            Instance.SetParent(value, hierarchyName);
+            HierarchyNodePersistentHelper.SetParent(Instance, value, hierarchyName);
         }
 
         public System.Collections.IList GetHierarchyChildren(string hierarchyName = null)
         {
-            return Instance.GetChildren(hierarchyName);
+            return HierarchyNodePersistentHelper.GetChildren(Instance, hierarchyName);
         }
     }
     #endregion

@@ -12,7 +12,6 @@ using DevExpress.ExpressApp.Security.Strategy;
 using DevExpress.ExpressApp.Xpo;
 using Fentania.DC;
 using Fentania.Base;
-using Fentania.BC.Utils;
 
 namespace Fentania.BC.DC {
     [DomainLogic(typeof(StateSupport))]

@@ -6,6 +6,7 @@ using DevExpress.ExpressApp.DC;
 using DevExpress.Persistent.Base;
 using DevExpress.Xpo.Metadata;
 using Fentania.Base;
+using Fentania.XF;
 
 namespace Fentania.BC.Entities
 {
@@ -57,7 +58,7 @@ namespace Fentania.BC.Entities
                 throw new ArgumentException(String.Format("'{0}' is not assignable from '{1}'", extensionType, typeof(IEntityExtension)));
             if (!entityType.IsPersistent() && extensionType.IsPersistent())
                 throw new InvalidOperationException(String.Format("Can't use persistent extension '{0}' for non-persistent entity '{1}'", extensionType, entityType));
-			EntityInfo info = entityType.EntityInfo(true);
+			EntityInfo info = entityType.EntityInfo() ?? Fentania.EntityFactory.Instance.RegisterEntity(entityType);
             return info.RegisterExtension(new EntityExtensionInfo(extensionType, false)
             {
 				PropertyName = propertyName,
@@ -79,7 +80,7 @@ namespace Fentania.BC.Entities
         {
             if (obj == null) throw new ArgumentNullException("obj");
             ITypeInfo objTypeInfo = XafTypesInfo.Instance.FindEntityTypeInfo(obj.GetType());
-            var info = objTypeInfo.Type.EntityInfo(false);
+            var info = objTypeInfo.Type.EntityInfo();
             var dictExt=info.Extensions;
             EntityExtensionInfo extInfo;
             if (!dictExt.TryGetValue(typeof(TExtension), out extInfo))

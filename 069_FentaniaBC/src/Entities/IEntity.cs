@@ -5,6 +5,7 @@ using DevExpress.Persistent.Base;
 using DevExpress.Xpo;
 using Fentania.Base;
 using Fentania.BC.DynamicProperties;
+using Fentania.BC.DynamicProperties.DC;
 
 namespace Fentania.BC.Entities {
     /// <summary>

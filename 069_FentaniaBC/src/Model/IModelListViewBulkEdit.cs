@@ -43,7 +43,7 @@ namespace Fentania.BC.Model {
         /// </summary>
         [Category("Behavior")]
         [Description("Selection mode for fields in mass editing")]
-        FieldsSelectMode FieldsSelectMode { get; set; }
+        Fentania.BC.FieldsSelectMode FieldsSelectMode { get; set; }
 
         /// <summary>
         /// When a dynamic property shares its name with a class field, true shows the class field.

@@ -49,7 +49,7 @@ namespace Fentania.BC.Parameters
         /// <summary>
         /// Is an object to calculating
         /// </summary>
-        [DevExpress.Xpo.DisplayName("Object with parameters")]
+        [System.ComponentModel.DisplayName("Object with parameters")]
         public IObjectWithCalculatedParameters<ICalculatedParameter> Object
         {
             get;
@@ -59,7 +59,7 @@ namespace Fentania.BC.Parameters
         /// <summary>
         /// Calculating context provided in Object
         /// </summary>
-        [DevExpress.Xpo.DisplayName("Calculation context")]
+        [System.ComponentModel.DisplayName("Calculation context")]
         public object Context
         {
             // The context is fetched again from Object on every read.

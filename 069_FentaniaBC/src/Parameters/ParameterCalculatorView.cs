@@ -23,7 +23,7 @@ namespace Fentania.BC.Parameters
         }
         #endregion
 
-        [DevExpress.Xpo.DisplayName("Calculator context")]
+        [System.ComponentModel.DisplayName("Calculator context")]
         public object Context { get { return _target.GetContext(); } }
 
         private readonly IParameterCalculatorSupport _target;

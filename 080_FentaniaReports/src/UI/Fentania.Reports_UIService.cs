@@ -17,7 +17,10 @@ namespace Fentania.Reports.UI {
         Preview = 1,
         [XafDisplayName("Send via mail")]
         MapiMailTo = 2,
-        SaveToFile = 4
+        SaveToFile = 4,
+        // Names other parts use for the same two actions.
+        PreviewDialog = Preview, CanPreview = Preview, PreviewReport = Preview,
+        Export = SaveToFile, CanSave = SaveToFile, SaveReport = SaveToFile, Open = SaveToFile, Download = SaveToFile
     }
 
     /// <summary>

@@ -179,7 +179,9 @@ namespace Fentania.Base
 	{
 		Default = 0,
 		Cascade = 1,
-		Replacement = 2
+		Replacement = 2,
+		// Deletes all descendants with the node (the name the docflow hierarchy uses).
+		All = Cascade
 	}
     #endregion
 
@@ -210,7 +212,9 @@ namespace Fentania.Base
 	{
 		Default = 0,
 		DirectDatabaseCount = 1,
-		CollectionCount = 2
+		CollectionCount = 2,
+		// Counts the real items of the children collection.
+		ByRealCount = CollectionCount
 	}
     #endregion
 }

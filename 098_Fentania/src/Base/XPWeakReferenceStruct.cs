@@ -81,6 +81,17 @@ namespace Fentania.Base
         }
 
         /// <summary>
+        /// Creates a reference to the specified object through its object space; an object not yet
+        /// saved is referred to by the key it already has.
+        /// </summary>
+        public static XPWeakReferenceStruct SetTargetObject(object value, IObjectSpace objectSpace) {
+            XPObjectSpace xpoObjectSpace = objectSpace as XPObjectSpace;
+            if (value == null || xpoObjectSpace == null)
+                return SetTargetObject(value);
+            return new XPWeakReferenceStruct() { TargetType = xpoObjectSpace.Session.GetObjectType(value), TargetKeyValue = xpoObjectSpace.GetKeyValue(value) };
+        }
+
+        /// <summary>
         /// Sets the target object.
         /// </summary>
         /// <exception cref="System.InvalidOperationException"></exception>

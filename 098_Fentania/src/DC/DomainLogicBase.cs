@@ -118,7 +118,7 @@ namespace Fentania.DC {
                     if (args.ListChangedType != ListChangedType.ItemAdded)
                         return;
                     TDetails details = list[args.NewIndex];
-                    backReferenceMemberInfo.SetValue(details, Fentania.Base.XPWeakReferenceStruct.SetTargetObject(Instance));
+                    backReferenceMemberInfo.SetValue(details, Fentania.Base.XPWeakReferenceStruct.SetTargetObject(Instance, ObjectSpace));
                 };
             }
             // The cached collection is kept without finalization; its lifetime follows this helper

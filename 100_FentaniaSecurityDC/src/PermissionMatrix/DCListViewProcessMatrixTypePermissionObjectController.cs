@@ -72,7 +72,7 @@ namespace Fentania.Security.DC.PermissionMatrix {
                 Application.ShowViewStrategy.ShowView(svp, new ShowViewSource(Frame, null));
                 // The view is switched to edit mode after it is shown, so the popup opens ready
                 // for editing.
-                view.ViewEditMode = ViewEditMode.Edit;
+                view.ViewEditMode = DevExpress.ExpressApp.Editors.ViewEditMode.Edit;
                 // Marks the selection as handled so the default detail view does not open as well.
                 e.Handled = true;
             }

@@ -1,5 +1,9 @@
 // Stand-in for the DevExpress framework, which is not available here.
 using System;
+using System.Collections;
+using System.Linq;
+using DevExpress.Xpo;
+
 using DevExpress.Data.Filtering;
 using DevExpress.ExpressApp.DC;
 
@@ -22,8 +26,15 @@ namespace DevExpress.ExpressApp {
         public override ITypeInfo ObjectTypeInfo {
             get { return objectTypeInfo; }
         }
+        // The object space's list, in Sorting's order and cut to TopReturnedObjects, behind a proxy.
         protected override object CreateCollection() {
-            return ObjectSpace.GetObjects(objectTypeInfo.Type, appliedCriteria);
+            IList objects = ObjectSpace.GetObjects(objectTypeInfo.Type, appliedCriteria);
+            XPBaseCollection xpCollection = objects as XPBaseCollection;
+            if (xpCollection != null) {
+                if (Sorting != null) xpCollection.Sorting = new SortingCollection(Sorting.ToArray());
+                xpCollection.TopReturnedObjects = TopReturnedObjects;
+            }
+            return new ProxyCollection(ObjectSpace, objectTypeInfo, objects);
         }
         protected override void ApplyCriteriaCore(CriteriaOperator criteria) {
             appliedCriteria = criteria;

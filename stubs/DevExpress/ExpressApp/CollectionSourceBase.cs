@@ -3,7 +3,10 @@ using System;
 using System.Collections;
 using System.Linq;
 using DevExpress.Data.Filtering;
+using System.Collections.Generic;
 using DevExpress.ExpressApp.DC;
+using DevExpress.Xpo;
+
 
 namespace DevExpress.ExpressApp {
     public abstract class CollectionSourceBase : IDisposable {
@@ -12,13 +15,30 @@ namespace DevExpress.ExpressApp {
         private object collection;
         private int criteriaLockCount;
         private bool criteriaChanged;
+        private int topReturnedObjects;
 
         protected CollectionSourceBase(IObjectSpace objectSpace) {
             ObjectSpace = objectSpace;
             Criteria = new CriteriaDictionary();
             Criteria.Changed += Criteria_Changed;
+            Sorting = new List<SortProperty>();
+            if (objectSpace != null) objectSpace.Reloaded += ObjectSpace_Reloaded;
         }
         public event EventHandler CollectionChanged;
+        // At most this many objects are loaded (0: all), in the order of Sorting.
+        public int TopReturnedObjects {
+            get { return topReturnedObjects; }
+            set {
+                if (topReturnedObjects == value) return;
+                topReturnedObjects = value;
+                if (collection != null) Reload();
+            }
+        }
+        public IList<SortProperty> Sorting { get; set; }
+        // A reloaded object space is read again.
+        private void ObjectSpace_Reloaded(object sender, EventArgs e) {
+            if (collection != null && !IsDisposed) Reload();
+        }
 
         public IObjectSpace ObjectSpace { get; private set; }
         public CriteriaDictionary Criteria { get; private set; }
@@ -77,6 +97,10 @@ namespace DevExpress.ExpressApp {
             if (list != null && list.Contains(obj)) list.Remove(obj);
             OnCollectionChanged();
         }
+        // Drops the loaded collection; it is read again on next use.
+        public void ResetCollection() {
+            Reload();
+        }
         public virtual void Reload() {
             collection = null;
             OnCollectionChanged();
@@ -87,6 +111,8 @@ namespace DevExpress.ExpressApp {
         public virtual void Dispose() {
             IsDisposed = true;
             collection = null;
+            if (ObjectSpace != null) ObjectSpace.Reloaded -= ObjectSpace_Reloaded;
+
         }
     }
 }

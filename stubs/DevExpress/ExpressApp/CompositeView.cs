@@ -25,9 +25,18 @@ namespace DevExpress.ExpressApp {
         public IList<T> GetItems<T>() {
             return items.OfType<T>().ToList();
         }
+        // Arranges the items' controls on the platform's layout control, when there is one.
+        public Layout.LayoutManager LayoutManager { get; set; }
         protected override object CreateControlsCore() {
             foreach (ViewItem item in items) item.CreateControl();
-            return base.CreateControlsCore();
+            object layout = LayoutManager != null ? LayoutManager.LayoutControls(Model, items) : null;
+            return layout ?? base.CreateControlsCore();
+        }
+
+        // The items' controls are made anew by the next CreateControls (a web page builds them per request).
+        public override void BreakLinksToControls() {
+            foreach (ViewItem item in items) item.BreakLinksToControl(false);
+            base.BreakLinksToControls();
         }
         protected override void SaveModelCore() {
             foreach (ViewItem item in items) item.SaveModel();

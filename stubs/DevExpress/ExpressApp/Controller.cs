@@ -9,12 +9,13 @@ namespace DevExpress.ExpressApp {
     [ToolboxItem(false)]
     public class Controller : Component {
         internal const string ControllerActiveKey = "Controller active";
-        private readonly ActionList actions = new ActionList();
+        private readonly ActionList actions;
         private XafApplication application;
         private Frame frame;
         private bool activated;
 
         public Controller() {
+            actions = new ActionList(this);
             Active = new BoolList();
             Active.ResultValueChanged += delegate { UpdateActivation(); };
         }

@@ -30,7 +30,11 @@ namespace DevExpress.ExpressApp {
             base.Clear();
             OnChanged();
         }
+        public IList<CriteriaOperator> GetValues() {
+            return new List<CriteriaOperator>(Values);
+        }
         private void OnChanged() {
+
             if (Changed != null) Changed(this, EventArgs.Empty);
         }
     }

@@ -1,4 +1,5 @@
 // Stand-in for the DevExpress framework, which is not available here.
+using System;
 using System.Linq;
 using DevExpress.ExpressApp.DC;
 using DevExpress.ExpressApp.Editors;
@@ -12,17 +13,39 @@ namespace DevExpress.ExpressApp {
         public DetailView(IModelDetailView model, IObjectSpace objectSpace, object obj, XafApplication application, bool isRoot)
             : base(objectSpace, obj != null ? XafTypesInfo.Instance.FindTypeInfo(obj.GetType()) : null, model, isRoot) {
             currentObject = obj;
+            if (application != null) LayoutManager = application.CreateLayoutManager(false);
             if (model == null || ObjectTypeInfo == null) return;
+
             // A property editor per model item; a collection gets a nested list.
             foreach (IModelPropertyEditor item in model.Items.OfType<IModelPropertyEditor>()) {
                 IMemberInfo member = ObjectTypeInfo.FindMember(item.PropertyName);
                 bool isList = member != null && member.IsList;
-                PropertyEditor editor = isList ? new ListPropertyEditor(ObjectTypeInfo.Type, item) : new PropertyEditor(ObjectTypeInfo.Type, item);
+                PropertyEditor editor = isList ? new ListPropertyEditor(ObjectTypeInfo.Type, item) : CreatePropertyEditor(application, item, member);
+
                 if (isList) ((ListPropertyEditor)editor).Setup(objectSpace, application);
                 AddItem(editor);
             }
         }
+        // The item's own editor type, else the default one the modules registered for the member's
+        // type (a business object reference takes the lookup editor), else a plain PropertyEditor.
+        private PropertyEditor CreatePropertyEditor(XafApplication application, IModelPropertyEditor item, IMemberInfo member) {
+            Type editorType = item.PropertyEditorType;
+            string alias = member == null ? null : member.FindAttribute<DevExpress.Persistent.Base.EditorAliasAttribute>() != null ? member.FindAttribute<DevExpress.Persistent.Base.EditorAliasAttribute>().Alias
+                : member.FindAttribute<CriteriaOptionsAttribute>() != null ? "CriteriaPropertyEditor" : null;
+            if ((editorType == null || editorType.IsAbstract) && alias != null && application != null && application.EditorDescriptors != null) editorType = application.EditorDescriptors.FindPropertyEditorType(alias, member.MemberType);
+            if ((editorType == null || editorType.IsAbstract) && member != null && application != null && application.EditorDescriptors != null) {
+                ITypeInfo memberTypeInfo = XafTypesInfo.Instance.FindTypeInfo(member.MemberType);
+                bool isLookup = memberTypeInfo != null && (memberTypeInfo.IsPersistent || memberTypeInfo.IsDomainComponent);
+                editorType = application.EditorDescriptors.FindPropertyEditorType(member.MemberType, isLookup);
+            }
+            if (editorType == null || editorType.IsAbstract || !typeof(PropertyEditor).IsAssignableFrom(editorType)) return new PropertyEditor(ObjectTypeInfo.Type, item);
+            PropertyEditor editor = (PropertyEditor)Activator.CreateInstance(editorType, ObjectTypeInfo.Type, item);
+            IComplexViewItem complex = editor as IComplexViewItem;
+            if (complex != null) complex.Setup(ObjectSpace, application);
+            return editor;
+        }
         public new IModelDetailView Model {
+
             get { return (IModelDetailView)base.Model; }
         }
         public ViewEditMode ViewEditMode {

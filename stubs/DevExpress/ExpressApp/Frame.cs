@@ -74,6 +74,7 @@ namespace DevExpress.ExpressApp {
                 foreach (ViewController controller in viewControllers) controller.SetView(view);
                 foreach (ViewController controller in viewControllers) controller.EndUpdate();
             }
+            if (Template != null) Template.SetView(view);
             if (oldView != null && args.DisposeOldView && !oldView.IsDisposed) oldView.Dispose();
             if (ViewChanged != null) ViewChanged(this, new ViewChangedEventArgs(sourceFrame));
         }
@@ -86,7 +87,9 @@ namespace DevExpress.ExpressApp {
         }
         public virtual void SetTemplate(IFrameTemplate template) {
             Template = template;
+            if (template != null && View != null) template.SetView(View);
             if (TemplateChanged != null) TemplateChanged(this, EventArgs.Empty);
+
         }
         public void Dispose() {
             if (IsDisposed) return;

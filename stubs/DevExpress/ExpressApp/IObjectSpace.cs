@@ -7,10 +7,18 @@ using DevExpress.Data.Filtering.Helpers;
 
 namespace DevExpress.ExpressApp {
     public interface IObjectSpace : IDisposable {
+        event EventHandler<System.ComponentModel.CancelEventArgs> Committing;
         event EventHandler Committed;
+        event EventHandler<System.ComponentModel.CancelEventArgs> RollingBack;
+        event EventHandler<ObjectManipulatingEventArgs> ObjectSaved;
         event EventHandler<ObjectManipulatingEventArgs> ObjectReloaded;
+        event EventHandler<ObjectManipulatingEventArgs> ObjectSaving;
+        event EventHandler<ObjectsManipulatingEventArgs> ObjectDeleted;
+        event EventHandler<ObjectChangedEventArgs> ObjectChanged;
         event EventHandler Reloaded;
+        event EventHandler Disposed;
         bool IsDisposed { get; }
+        DevExpress.ExpressApp.DC.ITypesInfo TypesInfo { get; }
         bool IsModified { get; }
         object CreateObject(Type type);
         T CreateObject<T>();
@@ -37,9 +45,12 @@ namespace DevExpress.ExpressApp {
         string GetKeyPropertyName(Type type);
         bool? IsObjectFitForCriteria(object obj, CriteriaOperator criteria);
         ExpressionEvaluator GetExpressionEvaluator(Type type, CriteriaOperator criteria);
+        EvaluatorContextDescriptor GetEvaluatorContextDescriptor(Type type);
         bool IsNewObject(object obj);
         bool IsDeletedObject(object obj);
+        bool IsDisposedObject(object obj);
         void Delete(object obj);
+        void SetModified(object obj);
         void CommitChanges();
         void Rollback();
         void Refresh();

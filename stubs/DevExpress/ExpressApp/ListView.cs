@@ -15,8 +15,28 @@ namespace DevExpress.ExpressApp {
             : base(collectionSource.ObjectSpace, collectionSource.ObjectTypeInfo, model, isRoot) {
             CollectionSource = collectionSource;
             Type editorType = model != null ? model.EditorType : null;
+            // Else the default list editor registered for the objects' type.
+            if ((editorType == null || editorType.IsAbstract) && application != null && application.EditorDescriptors != null && ObjectTypeInfo != null) editorType = application.EditorDescriptors.FindListEditorType(ObjectTypeInfo.Type);
             if (editorType == null || !typeof(ListEditor).IsAssignableFrom(editorType)) editorType = typeof(PlainListEditor);
             Editor = (ListEditor)editorType.GetConstructor(new[] { typeof(IModelListView) }).Invoke(new object[] { model });
+            Editor.Setup(collectionSource, application);
+            if (model != null && model.TopReturnedObjects > 0) collectionSource.TopReturnedObjects = model.TopReturnedObjects;
+            Editor.SelectionChanged += delegate { SetSelectedObjects(Editor.GetSelectedObjects()); };
+            Editor.FocusedObjectChanged += delegate { CurrentObject = Editor.FocusedObject; };
+            collectionSource.CollectionChanged += CollectionSource_CollectionChanged;
+        }
+        // The editor's control shows the collection source's objects, again whenever they change.
+        protected override object CreateControlsCore() {
+            Editor.DataSource = CollectionSource.Collection;
+            return Editor.CreateControls() ?? base.CreateControlsCore();
+        }
+        private void CollectionSource_CollectionChanged(object sender, EventArgs e) {
+            if (IsControlCreated && !CollectionSource.IsDisposed) Editor.DataSource = CollectionSource.Collection;
+        }
+
+        public override void BreakLinksToControls() {
+            Editor.BreakLinksToControls();
+            base.BreakLinksToControls();
         }
         public CollectionSourceBase CollectionSource { get; private set; }
         // The detail view its objects open in.
@@ -51,7 +71,10 @@ namespace DevExpress.ExpressApp {
             CollectionSource.Reload();
         }
         protected override void Dispose(bool disposing) {
+            CollectionSource.CollectionChanged -= CollectionSource_CollectionChanged;
+            Editor.Dispose();
             CollectionSource.Dispose();
+
             base.Dispose(disposing);
         }
     }

@@ -17,11 +17,15 @@ namespace DevExpress.ExpressApp {
             RequiredModuleTypes = new ModuleTypeList();
             AdditionalExportedTypes = new List<Type>();
             AdditionalControllerTypes = new List<Type>();
+            ResourcesExportedToModel = new List<Type>();
         }
+        // Localizable resource types the module shows in the model's localization.
+        public List<Type> ResourcesExportedToModel { get; private set; }
+
         public ModuleTypeList RequiredModuleTypes { get; private set; }
         public List<Type> AdditionalExportedTypes { get; private set; }
         public List<Type> AdditionalControllerTypes { get; private set; }
-        public XafApplication Application { get; private set; }
+        public XafApplication Application { get; protected set; }
         public ApplicationModulesManager ModuleManager { get; private set; }
         public virtual string Name {
             get { return GetType().Name; }
@@ -47,6 +51,8 @@ namespace DevExpress.ExpressApp {
         public virtual void ExtendModelInterfaces(ModelInterfaceExtenders extenders) {
         }
         public virtual void AddGeneratorUpdaters(ModelNodesGeneratorUpdaters updaters) {
+        }
+        public virtual void AddModelNodeUpdaters(DevExpress.ExpressApp.Model.Core.IModelNodeUpdaterRegistrator updaterRegistrator) {
         }
         protected virtual void RegisterEditorDescriptors(List<EditorDescriptor> editorDescriptors) {
         }

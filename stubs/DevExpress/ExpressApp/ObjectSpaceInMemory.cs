@@ -28,11 +28,21 @@ namespace DevExpress.ExpressApp {
             XPDictionary dictionary = XpoTypesInfoHelper.GetXpoTypeInfoSource().XPDictionary;
             return new XPObjectSpace(new UnitOfWork(new SimpleDataLayer(dictionary, new DataSetDataStore(dataSet, AutoCreateOption.DatabaseAndSchema))));
         }
+        public event EventHandler<System.ComponentModel.CancelEventArgs> Committing;
         public event EventHandler Committed;
+        public event EventHandler<System.ComponentModel.CancelEventArgs> RollingBack;
+        public event EventHandler<ObjectManipulatingEventArgs> ObjectSaved;
         public event EventHandler<ObjectManipulatingEventArgs> ObjectReloaded;
+        public event EventHandler<ObjectManipulatingEventArgs> ObjectSaving;
+        public event EventHandler<ObjectsManipulatingEventArgs> ObjectDeleted;
+        public event EventHandler<ObjectChangedEventArgs> ObjectChanged;
         public event EventHandler Reloaded;
+        public event EventHandler Disposed;
 
         public bool IsDisposed { get; private set; }
+        public ITypesInfo TypesInfo {
+            get { return XafTypesInfo.Instance; }
+        }
         public bool IsModified { get; private set; }
 
         public object CreateObject(Type type) {
@@ -120,6 +130,9 @@ namespace DevExpress.ExpressApp {
         public ExpressionEvaluator GetExpressionEvaluator(Type type, CriteriaOperator criteria) {
             return new ExpressionEvaluator(new EvaluatorContextDescriptorDefault(type), criteria);
         }
+        public EvaluatorContextDescriptor GetEvaluatorContextDescriptor(Type type) {
+            return new EvaluatorContextDescriptorDefault(type);
+        }
         public string GetKeyValueAsString(object obj) {
             object key = GetKeyValue(obj);
             return key != null ? key.ToString() : null;
@@ -130,6 +143,9 @@ namespace DevExpress.ExpressApp {
         public bool IsDeletedObject(object obj) {
             return deletedObjects.Contains(obj);
         }
+        public bool IsDisposedObject(object obj) {
+            return obj != null && IsDisposed;
+        }
         public void Delete(object obj) {
             if (objects.Remove(obj)) {
                 deletedObjects.Add(obj);
@@ -138,12 +154,19 @@ namespace DevExpress.ExpressApp {
             }
         }
         public void CommitChanges() {
+            System.ComponentModel.CancelEventArgs committing = new System.ComponentModel.CancelEventArgs();
+            if (Committing != null) Committing(this, committing);
+            if (committing.Cancel) return;
+            if (ObjectSaved != null) foreach (object obj in newObjects.ToList()) ObjectSaved(this, new ObjectManipulatingEventArgs(obj));
             newObjects.Clear();
             deletedObjects.Clear();
             IsModified = false;
             if (Committed != null) Committed(this, EventArgs.Empty);
         }
         public void Rollback() {
+            System.ComponentModel.CancelEventArgs rollingBack = new System.ComponentModel.CancelEventArgs();
+            if (RollingBack != null) RollingBack(this, rollingBack);
+            if (rollingBack.Cancel) return;
             foreach (object obj in newObjects) objects.Remove(obj);
             objects.AddRange(deletedObjects);
             newObjects.Clear();
@@ -167,9 +190,13 @@ namespace DevExpress.ExpressApp {
             nested.objects.AddRange(objects);
             return nested;
         }
+        public void SetModified(object obj) {
+            IsModified = true;
+        }
         public void Dispose() {
             IsDisposed = true;
             objects.Clear();
+            if (Disposed != null) Disposed(this, EventArgs.Empty);
         }
     }
 }

@@ -12,9 +12,20 @@ namespace DevExpress.ExpressApp {
         }
         public View CreatedView { get; set; }
         public TargetWindow TargetWindow { get; set; }
+        public NewWindowTarget NewWindowTarget { get; set; }
         public TemplateContext Context { get; set; }
         public List<Controller> Controllers { get; private set; }
         public bool CreateAllControllers { get; set; }
+        // Takes over the other parameters' view, target, context and controllers.
+        public void Assign(ShowViewParameters source) {
+            CreatedView = source.CreatedView;
+            TargetWindow = source.TargetWindow;
+            NewWindowTarget = source.NewWindowTarget;
+            Context = source.Context;
+            CreateAllControllers = source.CreateAllControllers;
+            Controllers.Clear();
+            Controllers.AddRange(source.Controllers);
+        }
     }
 
     public class ShowViewSource {
@@ -24,5 +35,8 @@ namespace DevExpress.ExpressApp {
         }
         public Frame SourceFrame { get; private set; }
         public ActionBase SourceAction { get; private set; }
+        public View SourceView {
+            get { return SourceFrame != null ? SourceFrame.View : null; }
+        }
     }
 }

@@ -20,7 +20,7 @@ namespace DevExpress.ExpressApp {
         public virtual bool CanUseNestedObjectSpace() {
             return true;
         }
-        public void ShowView(ShowViewParameters parameters, ShowViewSource showViewSource) {
+        public virtual void ShowView(ShowViewParameters parameters, ShowViewSource showViewSource) {
             View view = parameters.CreatedView;
             if (view == null) return;
             Frame sourceFrame = showViewSource != null ? showViewSource.SourceFrame : null;

@@ -32,7 +32,7 @@ namespace DevExpress.ExpressApp {
         public static bool operator !=(TemplateContext x, TemplateContext y) {
             return x.name != y.name;
         }
-        public static explicit operator string(TemplateContext context) {
+        public static implicit operator string(TemplateContext context) {
             return context.name;
         }
         public static implicit operator TemplateContext(string name) {

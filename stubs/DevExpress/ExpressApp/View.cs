@@ -17,16 +17,28 @@ namespace DevExpress.ExpressApp {
             ObjectSpace = objectSpace;
             IsRoot = isRoot;
             AllowEdit = new BoolList();
+            AllowNew = new BoolList();
+            AllowDelete = new BoolList();
             SetModel(model);
         }
         public event EventHandler CurrentObjectChanged;
         public event EventHandler SelectionChanged;
+        public event EventHandler ControlsCreating;
         public event EventHandler ControlsCreated;
         public event EventHandler CaptionChanged;
         public event CancelEventHandler Disposing;
         public event EventHandler Closing;
         public event EventHandler Closed;
         public event HandledEventHandler CustomModelSaving;
+        public event EventHandler<CustomizeViewShortcutArgs> CustomizeViewShortcut;
+
+        // The shortcut (view id, object key) that opens this view again; handlers may add to it.
+        public ViewShortcut CreateShortcut() {
+            string key = this is DetailView && CurrentObject != null && ObjectSpace != null ? ObjectSpace.GetKeyValueAsString(CurrentObject) : null;
+            ViewShortcut shortcut = new ViewShortcut(ObjectTypeInfo != null ? ObjectTypeInfo.Type : null, key, Id);
+            if (CustomizeViewShortcut != null) CustomizeViewShortcut(this, new CustomizeViewShortcutArgs(shortcut));
+            return shortcut;
+        }
 
         public string Id {
             get { return id ?? (Model != null ? Model.Id : null); }
@@ -44,6 +56,8 @@ namespace DevExpress.ExpressApp {
         public bool IsRoot { get; private set; }
         public bool IsDisposed { get; private set; }
         public BoolList AllowEdit { get; private set; }
+        public BoolList AllowNew { get; private set; }
+        public BoolList AllowDelete { get; private set; }
         // Any object the view's creator hands on with it (e.g. to the view's controllers).
         public object Tag { get; set; }
         public Point ScrollPosition { get; set; }
@@ -65,6 +79,7 @@ namespace DevExpress.ExpressApp {
         }
         public void CreateControls() {
             if (control != null) return;
+            if (ControlsCreating != null) ControlsCreating(this, EventArgs.Empty);
             control = CreateControlsCore();
             if (ControlsCreated != null) ControlsCreated(this, EventArgs.Empty);
         }
@@ -72,7 +87,10 @@ namespace DevExpress.ExpressApp {
         protected virtual object CreateControlsCore() {
             return new object();
         }
+        public event EventHandler ControlsDestroying;
+        // The controls are dropped (ControlsDestroying first); the next CreateControls makes new ones.
         public virtual void BreakLinksToControls() {
+            if (control != null && ControlsDestroying != null) ControlsDestroying(this, EventArgs.Empty);
             control = null;
         }
         public virtual void Refresh() {

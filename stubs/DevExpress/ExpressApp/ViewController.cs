@@ -32,6 +32,7 @@ namespace DevExpress.ExpressApp {
             if (this.view == view) return;
             Deactivate();
             if (this.view != null) this.view.ControlsCreated -= View_ControlsCreated;
+            if (this.view != null) this.view.ControlsDestroying -= View_ControlsDestroying;
             this.view = view;
             Active.BeginUpdate();
             try {
@@ -41,6 +42,7 @@ namespace DevExpress.ExpressApp {
                     foreach (ActionBase action in Actions.ToArray()) action.SetView(view);
                     foreach (ActionBase action in Actions.ToArray()) UpdateActionActivity(action);
                     view.ControlsCreated += View_ControlsCreated;
+                    view.ControlsDestroying += View_ControlsDestroying;
                     OnViewChanged();
                 }
             }
@@ -77,6 +79,12 @@ namespace DevExpress.ExpressApp {
         }
         private void View_ControlsCreated(object sender, EventArgs e) {
             if (IsActivated) OnViewControlsCreated();
+        }
+        // Before the view drops its controls.
+        protected virtual void OnViewControlsDestroying() {
+        }
+        private void View_ControlsDestroying(object sender, EventArgs e) {
+            if (IsActivated) OnViewControlsDestroying();
         }
     }
 

@@ -26,6 +26,8 @@ namespace DevExpress.ExpressApp {
             Modules = new ModuleList();
         }
         public event EventHandler<EventArgs> SetupComplete;
+        // Raised once the modules are set up, before the model and the object space provider are made.
+        public event EventHandler<SetupEventArgs> SettingUp;
         public event EventHandler<CustomProcessShortcutEventArgs> CustomProcessShortcut;
         public event EventHandler<CreateCustomModelDifferenceStoreEventArgs> CreateCustomModelDifferenceStore;
         public event EventHandler<CreateCustomModelDifferenceStoreEventArgs> CreateCustomUserModelDifferenceStore;
@@ -37,6 +39,7 @@ namespace DevExpress.ExpressApp {
         public event EventHandler<StatusUpdatingEventArgs> StatusUpdating;
         public event EventHandler<LoggingOffEventArgs> LoggingOff;
         public event EventHandler<DetailViewCreatingEventArgs> DetailViewCreating;
+        public event EventHandler<LogonEventArgs> LoggingOn;
         public event EventHandler<LogonEventArgs> LoggedOn;
         public event EventHandler LoggedOff;
 
@@ -63,6 +66,9 @@ namespace DevExpress.ExpressApp {
         }
         protected ApplicationModulesManager ModulesManager {
             get { return modulesManager; }
+        }
+        public Window MainWindow {
+            get { return ShowViewStrategy.MainWindow; }
         }
         public ShowViewStrategyBase ShowViewStrategy {
             get { return showViewStrategy ?? (showViewStrategy = CreateShowViewStrategy()); }
@@ -93,6 +99,7 @@ namespace DevExpress.ExpressApp {
             Modules.Clear();
             Modules.AddRange(modulesManager.Modules);
             modulesManager.SetupModules(this);
+            if (SettingUp != null) SettingUp(this, new SetupEventArgs());
             foreach (Type type in modulesManager.ExportedTypes) XafTypesInfo.Instance.FindTypeInfo(type);
             foreach (ModuleBase module in Modules) module.CustomizeTypesInfo(XafTypesInfo.Instance);
             Model = CreateModel();
@@ -151,12 +158,15 @@ namespace DevExpress.ExpressApp {
             args.ObjectSpaceProvider = new XPObjectSpaceProvider(args.ConnectionString, args.Connection);
         }
 
-        void ISupportInitialize.BeginInit() {
+        public void BeginInit() {
         }
-        void ISupportInitialize.EndInit() {
+        public void EndInit() {
         }
         protected virtual LayoutManager CreateLayoutManagerCore(bool simple) {
             return null;
+        }
+        public LayoutManager CreateLayoutManager(bool simple) {
+            return CreateLayoutManagerCore(simple);
         }
 
         public DatabaseUpdater CreateDatabaseUpdater(IObjectSpaceProvider objectSpaceProvider) {
@@ -178,6 +188,7 @@ namespace DevExpress.ExpressApp {
         // is not known yet) and keeps it for the user; a user its authentication creates is saved.
         public void Logon(PopupWindowShowActionExecuteEventArgs logonWindowArgs) {
             CheckCompatibility();
+            if (LoggingOn != null) LoggingOn(this, new LogonEventArgs(SecuritySystem.LogonParameters));
             IObjectSpace objectSpace = ObjectSpaceProvider.CreateUpdatingObjectSpace(false);
             try {
                 Security.Logon(objectSpace);
@@ -234,8 +245,18 @@ namespace DevExpress.ExpressApp {
         public Templates.IFrameTemplate CreateTemplate(TemplateContext context) {
             CreateCustomTemplateEventArgs args = new CreateCustomTemplateEventArgs(this, context);
             if (CreateCustomTemplate != null) CreateCustomTemplate(this, args);
-            return args.Template;
+            return args.Template ?? CreateDefaultTemplate(context);
         }
+        // The platform's own template for a context no handler answered.
+        protected virtual Templates.IFrameTemplate CreateDefaultTemplate(TemplateContext context) {
+            return null;
+        }
+        // The given controllers, then a new one of each module controller of the base type not among them.
+        protected IList<Controller> CreateControllers(Type baseType, bool createAllControllers, IEnumerable<Controller> additionalControllers) {
+            List<Controller> result = MergeControllers(additionalControllers != null ? additionalControllers.ToList() : null).ToList();
+            return result.Where(c => baseType.IsInstanceOfType(c) || additionalControllers != null && additionalControllers.Contains(c)).ToList();
+        }
+
         public Window CreateWindow(TemplateContext context, ICollection<Controller> controllers, bool isMain) {
             return CreateWindow(context, controllers, isMain, true);
         }
@@ -294,6 +315,7 @@ namespace DevExpress.ExpressApp {
         }
         private string FindViewId(Type type, string suffix) {
             if (type == null) return null;
+            type = XafTypesInfo.Instance.FindTypeInfo(type).Type;
             string id = type.Name + suffix;
             return Model == null || Model.Views[id] != null ? id : null;
         }

@@ -7,6 +7,7 @@ namespace DevExpress.Xpo {
     public interface IDataLayer : IDisposable {
         XPDictionary Dictionary { get; }
         IDataStore DataStore { get; }
+        System.Data.IDbConnection Connection { get; }
         ModificationResult ModifyData(params ModificationStatement[] dmlStatements);
     }
 }

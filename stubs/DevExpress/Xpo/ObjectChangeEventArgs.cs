@@ -11,6 +11,13 @@ namespace DevExpress.Xpo {
             OldValue = oldValue;
             NewValue = newValue;
         }
+        public ObjectChangeEventArgs(Session session, object obj, ObjectChangeReason reason, string propertyName, object oldValue, object newValue)
+            : this(obj, propertyName, oldValue, newValue) {
+            Session = session;
+            Reason = reason;
+        }
+        public Session Session { get; private set; }
+        public ObjectChangeReason Reason { get; private set; }
         public object Object { get; private set; }
         public string PropertyName { get; private set; }
         public object OldValue { get; private set; }

@@ -244,6 +244,10 @@ namespace DevExpress.Xpo {
             XPClassInfo reference = member.ReferenceType;
             if (reference != null) {
                 if (text == null || reference.KeyProperty == null) return null;
+                // A domain component reference may hold an entity of a derived component.
+                DataRecord stored = member.MemberType.IsInterface ? FindRecord(GetClassInfo(member.MemberType), text) : null;
+                Type storedType = stored == null ? null : Dictionary.FindType(stored.ClassName);
+                if (storedType != null) reference = GetClassInfo(storedType);
                 return GetObjectByKey(reference, InvariantValueText.FromText(text, reference.KeyProperty.MemberType));
             }
             if (member.Converter != null) {
@@ -288,6 +292,12 @@ namespace DevExpress.Xpo {
         }
         public bool IsObjectToSave(object theObject) {
             return objectsToSave.Contains(theObject);
+        }
+        public ICollection GetObjectsToSave() {
+            return new Helpers.ObjectSet(objectsToSave);
+        }
+        internal IList<object> ObjectsToSave {
+            get { return objectsToSave.ToList(); }
         }
         public bool IsObjectMarkedDeleted(object theObject) {
             XPBaseObject baseObject = theObject as XPBaseObject;
@@ -396,6 +406,12 @@ namespace DevExpress.Xpo {
         internal IEnumerable<object> LoadedObjects {
             get { return loaded.Values.ToList(); }
         }
+        // Removes every record of the store and forgets the loaded objects.
+        public void ClearDatabase() {
+            ModificationStatement[] deletes = dataLayer.DataStore.GetRecords().Select(r => (ModificationStatement)new DeleteStatement(r.ClassName, new[] { r.Key })).ToArray();
+            if (deletes.Length > 0) dataLayer.ModifyData(deletes);
+            DropIdentityMap();
+        }
         // Forgets every loaded object, so the next reads see the store as it is now.
         public void DropIdentityMap() {
             loaded.Clear();
@@ -488,7 +504,7 @@ namespace DevExpress.Xpo {
         }
 
         protected void DropChanges() {
-            foreach (XPBaseObject baseObject in newObjects.OfType<XPBaseObject>()) baseObject.IsInvalidated = true;
+            foreach (XPBaseObject baseObject in newObjects.OfType<XPBaseObject>()) baseObject.RaiseInvalidate(false);
             List<object> changed = objectsToSave.Concat(objectsToDelete).Where(o => !newObjects.Contains(o)).ToList();
             newObjects.Clear();
             foreach (object theObject in changed) Reload(theObject);
@@ -502,7 +518,7 @@ namespace DevExpress.Xpo {
         public void Dispose() {
             if (IsDisposed) return;
             IsDisposed = true;
-            foreach (XPBaseObject baseObject in loaded.Values.Concat(newObjects).OfType<XPBaseObject>()) baseObject.IsInvalidated = true;
+            foreach (XPBaseObject baseObject in loaded.Values.Concat(newObjects).OfType<XPBaseObject>()) baseObject.RaiseInvalidate(true);
         }
 
         // Objects by reference, in the order they were added.

@@ -2,10 +2,9 @@
 using System;
 using System.Collections.Generic;
 using DevExpress.Data.Filtering;
+using DevExpress.Xpo.DB;
 
 namespace DevExpress.Xpo {
-    public enum SortingDirection { Ascending, Descending }
-
     [Serializable]
     public class SortProperty {
         public SortProperty() { }

@@ -6,6 +6,8 @@ using System.ComponentModel;
 using System.Linq;
 using DevExpress.Data.Filtering;
 using DevExpress.Data.Filtering.Helpers;
+using DevExpress.Xpo.DB;
+
 using DevExpress.Xpo.Metadata;
 
 namespace DevExpress.Xpo {
@@ -45,6 +47,8 @@ namespace DevExpress.Xpo {
         public SortingCollection Sorting { get; set; }
         public PersistentCriteriaEvaluationBehavior CriteriaEvaluationBehavior { get; set; }
         public bool LoadingEnabled { get; set; }
+        // At most this many objects are loaded from the session (0: all).
+        public int TopReturnedObjects { get; set; }
         public bool SelectDeleted { get; set; }
         public bool CaseSensitive { get; set; }
         public bool IsLoaded {
@@ -96,6 +100,7 @@ namespace DevExpress.Xpo {
                 items.AddRange(Session.Select(ObjectClassInfo, loadCriteria, behavior));
             }
             ApplyFilterAndSorting();
+            if (TopReturnedObjects > 0 && manyToManyAssociation == null && LoadingEnabled && items.Count > TopReturnedObjects) items.RemoveRange(TopReturnedObjects, items.Count - TopReturnedObjects);
         }
         public void Reload() {
             if (LoadingEnabled) {
@@ -129,6 +134,13 @@ namespace DevExpress.Xpo {
             ownerReference = property.ReferenceType != null && ownerClass.IsAssignableTo(property.ReferenceType) ? property
                 : ObjectClassInfo.PersistentProperties.FirstOrDefault(m => m.ReferenceType != null && ownerClass.IsAssignableTo(m.ReferenceType));
             if (ownerReference == null) throw new ArgumentException("No member of " + ObjectClassInfo + " refers to " + ownerClass);
+        }
+        // Links of a many-to-many relation between domain components, to objects of itemClass.
+        internal void SetManyToMany(object theOwner, string relationName, bool theOwnerIsLeft, XPClassInfo itemClass) {
+            owner = theOwner;
+            manyToManyAssociation = relationName;
+            ownerIsLeft = theOwnerIsLeft;
+            ObjectClassInfo = itemClass;
         }
         protected void SetItems(IEnumerable objects, CriteriaOperator copyFilter) {
             LoadingEnabled = false;

@@ -9,7 +9,7 @@ namespace DevExpress.Xpo {
     // Base of persistent classes. Property values live in a dictionary (GetPropertyValue/SetPropertyValue);
     // a change marks the object for saving in its session and raises PropertyChanged. AfterConstruction
     // runs for new objects only, not for objects loaded from the store.
-    public abstract class XPBaseObject : IXPSimpleObject, IXPInvalidateableObject, INotifyPropertyChanged {
+    public abstract class XPBaseObject : IXPObject, IXPInvalidateableObject, INotifyPropertyChanged, IXPReceiveOnChangedFromXPPropertyDescriptor {
         readonly Dictionary<string, object> values = new Dictionary<string, object>();
         readonly Dictionary<string, XPBaseCollection> collections = new Dictionary<string, XPBaseCollection>();
         readonly Session session;
@@ -40,6 +40,13 @@ namespace DevExpress.Xpo {
         public bool IsDeleted { get; internal set; }
         [Browsable(false)]
         public bool IsInvalidated { get; internal set; }
+        // Runs when the session drops the object; disposing when the session itself is disposed.
+        protected virtual void Invalidate(bool disposing) {
+            IsInvalidated = true;
+        }
+        internal void RaiseInvalidate(bool disposing) {
+            Invalidate(disposing);
+        }
         [Browsable(false)]
         public bool IsLoading {
             get { return session.IsObjectsLoading; }
@@ -129,8 +136,15 @@ namespace DevExpress.Xpo {
             session.OnObjectChanged(this, propertyName, oldValue, newValue);
             if (PropertyChanged != null) PropertyChanged(this, new PropertyChangedEventArgs(propertyName));
         }
+        void IXPReceiveOnChangedFromXPPropertyDescriptor.FireChangedByXPPropertyDescriptor(string memberName) {
+            OnChanged(memberName);
+        }
         protected void OnChanged(string propertyName) {
             OnChanged(propertyName, null, null);
+        }
+        // Reports a change made outside SetPropertyValue, as SetPropertyValue does.
+        protected void RaiseChangeEvent(ObjectChangeEventArgs args) {
+            OnChanged(args.PropertyName, args.OldValue, args.NewValue);
         }
     }
 }

@@ -35,7 +35,7 @@ namespace Fentania.BC.DynamicProperties.DC
 
         /// <summary>
         /// Finds the member marked with DynamicPropertyOwnerPropertyAttribute. Throws if it is
-        /// absent or its type does not implement IInstancePropertiesSupport.
+        /// absent or its type neither implements IInstancePropertiesSupport nor is a weak reference.
         /// </summary>
         public static IMemberInfo GetDynamicPropertiesOwnerMember(this ITypeInfo typeInfo)
         {
@@ -46,7 +46,7 @@ namespace Fentania.BC.DynamicProperties.DC
                 throw new InvalidOperationException("Owner property not found.");
             }
 
-            if (!typeof(IInstancePropertiesSupport).IsAssignableFrom(info.MemberType))
+            if (!typeof(IInstancePropertiesSupport).IsAssignableFrom(info.MemberType) && info.MemberType != typeof(XPWeakReferenceStruct))
             {
                 throw new InvalidOperationException("Owner property item type must be IInstancePropertiesSupport.");
             }

@@ -56,7 +56,11 @@ namespace Fentania.BC.DynamicProperties.DC
 
         public IInstancePropertiesSupport PropertyOwner
         {
-            get { return (IInstancePropertiesSupport)OwnerMember.GetValue(Instance); }
+            get {
+                // A weak reference owner is read through the object space.
+                var owner = OwnerMember.GetValue(Instance);
+                return (IInstancePropertiesSupport)(owner is XPWeakReferenceStruct ? ((XPWeakReferenceStruct)owner).GetTargetObject(ObjectSpace) : owner);
+            }
         }
 
         public object GetValue(IInstancePropertiesSupport component)

@@ -18,7 +18,7 @@ namespace Fentania.BC.DynamicProperties.DC {
         [Browsable(false)]
         [NonPersistentDc]
         [BackReferenceProperty("Owner")]
-        [Aggregated]
+        [DevExpress.ExpressApp.DC.Aggregated]
         [DynamicPropertiesProperty]
         IList<PersistentDynamicProperty> DynamicProperties { get; }
     }

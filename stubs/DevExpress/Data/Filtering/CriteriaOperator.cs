@@ -10,6 +10,9 @@ namespace DevExpress.Data.Filtering {
     public abstract class CriteriaOperator {
         static readonly Dictionary<string, ICustomFunctionOperator> customFunctions =
             new Dictionary<string, ICustomFunctionOperator>(StringComparer.OrdinalIgnoreCase);
+        static CriteriaOperator() {
+            RegisterCustomFunction(new IsExactTypeFunction());
+        }
 
         public static CriteriaOperator Parse(string criteria, params object[] parameters) {
             return new CriteriaParser(criteria, parameters).Parse();

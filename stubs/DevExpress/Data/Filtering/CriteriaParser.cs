@@ -100,11 +100,18 @@ namespace DevExpress.Data.Filtering {
             bool negate = Keyword("Not");
             CriteriaOperator result = null;
             if (Keyword("In")) {
-                Expect("(");
                 InOperator inOperator = new InOperator(left);
-                if (!Symbol(")")) {
-                    do inOperator.Operands.Add(ParseOr()); while (Symbol(","));
-                    Expect(")");
+                if (Symbol("?")) {
+                    // In ?: one parameter that holds the values.
+                    if (parameterIndex >= parameters.Length) throw Error("Too few parameters");
+                    foreach (object value in (System.Collections.IEnumerable)parameters[parameterIndex++]) inOperator.Operands.Add(value as CriteriaOperator ?? new OperandValue(value));
+                }
+                else {
+                    Expect("(");
+                    if (!Symbol(")")) {
+                        do inOperator.Operands.Add(ParseOr()); while (Symbol(","));
+                        Expect(")");
+                    }
                 }
                 result = inOperator;
             }

@@ -36,6 +36,8 @@ namespace DevExpress.ExpressApp.Actions {
         public event EventHandler<ActionChangedEventArgs> Changed;
         public event CancelEventHandler Executing;
         public event EventHandler<ActionBaseEventArgs> Executed;
+        // Raised last, once the view the action made is shown.
+        public event EventHandler<ActionBaseEventArgs> ExecuteCompleted;
 
         public string Id { get; set; }
         public string Caption {
@@ -157,6 +159,9 @@ namespace DevExpress.ExpressApp.Actions {
         internal static bool FitsObjectType(View view, Type objectType) {
             return objectType == null || (view.ObjectTypeInfo != null && view.ObjectTypeInfo.Type != null && objectType.IsAssignableFrom(view.ObjectTypeInfo.Type));
         }
+        // Kinds of action whose work is done elsewhere (e.g. by a script in the page) override this.
+        protected virtual void RaiseExecute(ActionBaseEventArgs eventArgs) {
+        }
         // Runs the action's handler between Executing and Executed, then shows the view the handler
         // put into ShowViewParameters.
         protected void ExecuteCore(Action<ActionBaseEventArgs> raiseExecute, ActionBaseEventArgs args) {
@@ -168,7 +173,14 @@ namespace DevExpress.ExpressApp.Actions {
             if (args.ShowViewParameters.CreatedView != null && Application != null) {
                 Application.ShowViewStrategy.ShowView(args.ShowViewParameters, new ShowViewSource(Frame, this));
             }
+            if (ExecuteCompleted != null) ExecuteCompleted(this, args);
         }
+        // The confirmation message with {0} filled by the current object.
+        public string GetFormattedConfirmationMessage() {
+            if (string.IsNullOrEmpty(ConfirmationMessage) || !ConfirmationMessage.Contains("{0}")) return ConfirmationMessage;
+            return string.Format(ConfirmationMessage, SelectionContext != null ? SelectionContext.CurrentObject : null);
+        }
+
         protected override void Dispose(bool disposing) {
             IsDisposed = true;
             base.Dispose(disposing);

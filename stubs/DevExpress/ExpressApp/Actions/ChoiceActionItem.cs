@@ -39,13 +39,19 @@ namespace DevExpress.ExpressApp.Actions {
             }
         }
         public string ToolTip { get; set; }
+        public string Shortcut { get; set; }
         public object Data { get; set; }
         public bool BeginGroup { get; set; }
         public BoolList Active { get; private set; }
         public BoolList Enabled { get; private set; }
         public ChoiceActionItemCollection Items { get; private set; }
         public ChoiceActionItem ParentItem { get; internal set; }
+        // The captions from the top item down to this one, separated by '.'.
+        public string GetItemPath() {
+            return ParentItem != null ? ParentItem.GetItemPath() + "." + Caption : Caption;
+        }
         // The ids from the top item down to this one, separated by '/'.
+
         public string GetIdPath() {
             return ParentItem != null ? ParentItem.GetIdPath() + "/" + Id : Id;
         }

@@ -17,6 +17,9 @@ namespace DevExpress.ExpressApp.Actions {
         public ChoiceActionItem FirstActiveItem {
             get { return this.FirstOrDefault(item => item.Active && item.Enabled); }
         }
+        public void AddRange(System.Collections.Generic.IEnumerable<ChoiceActionItem> items) {
+            foreach (ChoiceActionItem item in items) Add(item);
+        }
         public ChoiceActionItem Find(object data) {
             return this.FirstOrDefault(item => Equals(item.Data, data));
         }

@@ -48,7 +48,12 @@ namespace DevExpress.ExpressApp.Actions {
             };
             return args;
         }
+        // Lets CustomizeTemplate handlers change a template the popup is shown in.
+        public void OnCustomizeTemplate(Templates.IFrameTemplate template, TemplateContext context) {
+            if (CustomizeTemplate != null) CustomizeTemplate(this, new CustomizeTemplateEventArgs(template, context));
+        }
         public void ShowPopupWindow() {
+
             CustomizePopupWindowParamsEventArgs args = GetPopupWindowParams();
             if (args.View == null || Application == null) return;
             ShowViewParameters parameters = new ShowViewParameters(args.View);

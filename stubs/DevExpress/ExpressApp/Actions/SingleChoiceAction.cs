@@ -4,7 +4,7 @@ using System.ComponentModel;
 
 namespace DevExpress.ExpressApp.Actions {
     [ToolboxItem(true)]
-    public class SingleChoiceAction : ActionBase {
+    public class SingleChoiceAction : ChoiceActionBase {
         private ChoiceActionItem selectedItem;
         private bool itemsChangedWhileLocked;
 
@@ -25,17 +25,21 @@ namespace DevExpress.ExpressApp.Actions {
         public event SingleChoiceActionExecuteEventHandler Execute;
         public event EventHandler<ItemsChangedEventArgs> ItemsChanged;
 
-        public ChoiceActionItemCollection Items { get; private set; }
         public SingleChoiceActionItemType ItemType { get; set; }
         public bool ShowItemsOnClick { get; set; }
         public EmptyItemsBehavior EmptyItemsBehavior { get; set; }
+        public event EventHandler SelectedItemChanged;
         public ChoiceActionItem SelectedItem {
             get { return selectedItem; }
-            set { selectedItem = value; }
+            set {
+                if (selectedItem == value) return;
+                selectedItem = value;
+                if (SelectedItemChanged != null) SelectedItemChanged(this, EventArgs.Empty);
+            }
         }
         public int SelectedIndex {
             get { return Items.IndexOf(selectedItem); }
-            set { selectedItem = value >= 0 && value < Items.Count ? Items[value] : null; }
+            set { SelectedItem = value >= 0 && value < Items.Count ? Items[value] : null; }
         }
         private void Items_Changed(object sender, ItemsChangedEventArgs e) {
             OnItemsChanged(e.Item, e.ChangesType);
@@ -55,7 +59,7 @@ namespace DevExpress.ExpressApp.Actions {
             base.ReleaseLockedEvents();
         }
         public void DoExecute(ChoiceActionItem selectedItem) {
-            if (ItemType == SingleChoiceActionItemType.ItemIsMode) this.selectedItem = selectedItem;
+            if (ItemType == SingleChoiceActionItemType.ItemIsMode) SelectedItem = selectedItem;
             ExecuteCore(args => {
                 if (Execute != null) Execute(this, (SingleChoiceActionExecuteEventArgs)args);
             }, new SingleChoiceActionExecuteEventArgs(this, SelectionContext, selectedItem));

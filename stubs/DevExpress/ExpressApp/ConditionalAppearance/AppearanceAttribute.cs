@@ -9,7 +9,19 @@ namespace DevExpress.ExpressApp.ConditionalAppearance {
         public AppearanceAttribute(string id) {
             Id = id;
         }
+        public AppearanceAttribute(string id, AppearanceItemType appearanceItemType, string criteria) : this(id) {
+            AppearanceItemType = appearanceItemType.ToString();
+            Criteria = criteria;
+        }
         public string Id { get; private set; }
+        public string AppearanceItemType { get; set; }
+        public string Criteria { get; set; }
+        public string TargetItems { get; set; }
+        public string Context { get; set; }
+        public bool Enabled { get; set; }
+        public string FontColor { get; set; }
+        public string BackColor { get; set; }
+        public int Priority { get; set; }
         public ViewItemVisibility Visibility { get; set; }
     }
 }

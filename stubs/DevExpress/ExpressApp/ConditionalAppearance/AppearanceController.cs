@@ -42,6 +42,9 @@ namespace DevExpress.ExpressApp.ConditionalAppearance {
             Refresh();
         }
 
+        // Rules are collected anew on every Refresh, so there is no cache to drop.
+        public void ResetRulesCache() {
+        }
         public IList<IAppearanceRuleProperties> GetAppearanceRules() {
             CollectAppearanceRulesEventArgs args = new CollectAppearanceRulesEventArgs();
             if (CollectAppearanceRules != null) CollectAppearanceRules(this, args);

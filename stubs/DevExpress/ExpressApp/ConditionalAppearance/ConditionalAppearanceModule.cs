@@ -7,6 +7,10 @@ namespace DevExpress.ExpressApp.ConditionalAppearance {
         protected override IEnumerable<Type> GetDeclaredExportedTypes() {
             return Type.EmptyTypes;
         }
+        public override void ExtendModelInterfaces(DevExpress.ExpressApp.Model.ModelInterfaceExtenders extenders) {
+            base.ExtendModelInterfaces(extenders);
+            extenders.Add<DevExpress.ExpressApp.Model.IModelClass, IModelConditionalAppearance>();
+        }
         protected override IEnumerable<Type> GetDeclaredControllerTypes() {
             return new[] { typeof(AppearanceController) };
         }

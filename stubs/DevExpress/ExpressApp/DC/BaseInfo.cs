@@ -6,5 +6,10 @@ namespace DevExpress.ExpressApp.DC {
         public object Source {
             get { return DevExpress.ExpressApp.Xpo.XpoTypesInfoHelper.GetXpoTypeInfoSource(); }
         }
+        // Attributes of a removed type are no longer found on the description.
+        internal readonly System.Collections.Generic.List<System.Type> RemovedAttributeTypes = new System.Collections.Generic.List<System.Type>();
+        public void RemoveAttributes<T>() where T : System.Attribute {
+            RemovedAttributeTypes.Add(typeof(T));
+        }
     }
 }

@@ -10,10 +10,19 @@ namespace DevExpress.ExpressApp.DC {
 
         protected DCBaseObject(Session session) : base(session) {
         }
+        // A new object gets its key at once, so that it can be referred to before it is saved.
+        public override void AfterConstruction() {
+            oid = XpoDefault.NewGuid();
+            base.AfterConstruction();
+        }
         [Key(true)]
         public Guid Oid {
             get { return oid; }
             set { oid = value; }
+        }
+        // Tells objects apart (callers build cache keys from it): the class and the key.
+        public override string ToString() {
+            return GetType().Name + "(" + oid + ")";
         }
     }
 }

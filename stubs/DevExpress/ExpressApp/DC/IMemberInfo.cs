@@ -19,6 +19,7 @@ namespace DevExpress.ExpressApp.DC {
         Type ListElementType { get; }
         ITypeInfo ListElementTypeInfo { get; }
         bool IsAggregated { get; }
+        bool IsAliased { get; }
         bool IsAssociation { get; }
         IMemberInfo AssociatedMemberInfo { get; }
         bool IsManyToMany { get; }
@@ -26,6 +27,7 @@ namespace DevExpress.ExpressApp.DC {
         IMemberInfo LastMember { get; }
         // The criteria a calculated member's value comes from; null for a stored member.
         string Expression { get; }
+        IEnumerable<T> FindAttributes<T>(bool recursive) where T : Attribute;
         object GetValue(object obj);
         void SetValue(object obj, object value);
         IList<IMemberInfo> GetPath();

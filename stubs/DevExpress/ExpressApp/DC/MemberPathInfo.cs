@@ -71,6 +71,9 @@ namespace DevExpress.ExpressApp.DC {
         public bool IsAggregated {
             get { return LastMember.IsAggregated; }
         }
+        public bool IsAliased {
+            get { return LastMember.IsAliased; }
+        }
         public bool IsAssociation {
             get { return LastMember.IsAssociation; }
         }
@@ -120,6 +123,9 @@ namespace DevExpress.ExpressApp.DC {
         }
         public IEnumerable<T> FindAttributes<T>() where T : Attribute {
             return LastMember.FindAttributes<T>();
+        }
+        public IEnumerable<T> FindAttributes<T>(bool recursive) where T : Attribute {
+            return LastMember.FindAttributes<T>(recursive);
         }
         public void AddAttribute(Attribute attribute) {
             LastMember.AddAttribute(attribute);

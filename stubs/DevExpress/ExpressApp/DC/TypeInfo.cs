@@ -15,6 +15,9 @@ namespace DevExpress.ExpressApp.DC {
         private readonly List<XafMemberInfo> createdMembers = new List<XafMemberInfo>();
         private List<XafMemberInfo> members;
         private Dictionary<string, IMemberInfo> pathMembers;
+        // Set by modules in CustomizeTypesInfo; key and default members hold for derived types too.
+        private bool? isDomainComponent;
+        private IMemberInfo keyMember, defaultMember;
 
         public TypeInfo(Type type, TypesInfo owner) {
             Type = type;
@@ -41,7 +44,9 @@ namespace DevExpress.ExpressApp.DC {
         }
         // A business class: a domain component interface, a persistent class or a class marked [DomainComponent].
         public bool IsDomainComponent {
+            set { isDomainComponent = value; }
             get {
+                if (isDomainComponent.HasValue) return isDomainComponent.Value;
                 if (Type.IsInterface) return Type.IsDefined(typeof(DomainComponentAttribute), false) || owner.IsRegisteredEntity(Type);
                 return Type.IsClass && (Type.IsDefined(typeof(DomainComponentAttribute), false) || IsPersistent);
             }
@@ -87,10 +92,19 @@ namespace DevExpress.ExpressApp.DC {
             get { return GetMembers().Where(m => m.DeclaringType == Type || m.DeclaringType == null).Cast<IMemberInfo>().ToList(); }
         }
         public IMemberInfo KeyMember {
-            get { return GetMembers().FirstOrDefault(m => m.IsKey); }
+            get { return FindSetMember(t => t.keyMember) ?? GetMembers().FirstOrDefault(m => m.IsKey); }
+            set { keyMember = value; }
+        }
+        private IMemberInfo FindSetMember(Func<TypeInfo, IMemberInfo> member) {
+            for (TypeInfo t = this; t != null; t = t.Base as TypeInfo) {
+                if (member(t) != null) return t == this ? member(t) : FindMember(member(t).Name);
+            }
+            return null;
         }
         public IMemberInfo DefaultMember {
+            set { defaultMember = value; }
             get {
+                if (FindSetMember(t => t.defaultMember) != null) return FindSetMember(t => t.defaultMember);
                 DefaultPropertyAttribute defaultProperty = FindAttribute<DefaultPropertyAttribute>();
                 IMemberInfo result = defaultProperty == null ? null : FindMember(defaultProperty.Name);
                 return result ?? GetMembers().FirstOrDefault(m => m.Name == "Name" || m.Name == "Title" || m.Name == "Caption");
@@ -191,6 +205,10 @@ namespace DevExpress.ExpressApp.DC {
                         if (property.GetIndexParameters().Length == 0 && names.Add(property.Name)) {
                             result.Add(new XafMemberInfo(this, property));
                         }
+                    }
+                    // Properties a TypeDescriptionProvider adds to a class are members too.
+                    if (!Type.IsInterface) {
+                        result.AddRange(TypeDescriptor.GetProperties(Type).Cast<PropertyDescriptor>().Where(d => names.Add(d.Name)).Select(d => new XafMemberInfo(this, d)));
                     }
                     result.AddRange(createdMembers.Where(m => names.Add(m.Name)));
                     members = result;

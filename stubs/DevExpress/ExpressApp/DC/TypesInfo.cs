@@ -88,8 +88,9 @@ namespace DevExpress.ExpressApp.DC {
             if (!interfaceType.IsInterface) throw new ArgumentException(string.Format("'{0}' is not an interface.", interfaceType.FullName));
             lock (locker) {
                 EntityRegistration registration;
+                // A class already made stays (another application set up in the process registers it again).
                 if (entities.TryGetValue(interfaceType, out registration) && registration.EntityClass != null) {
-                    throw new InvalidOperationException(string.Format("The entity '{0}' is already generated.", interfaceType.FullName));
+                    return;
                 }
                 entities[interfaceType] = new EntityRegistration { Name = name, Interface = interfaceType, BaseClass = baseClass ?? typeof(DCBaseObject) };
             }

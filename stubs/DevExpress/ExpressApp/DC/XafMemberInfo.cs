@@ -9,12 +9,13 @@ using System.Runtime.CompilerServices;
 using System.Text.RegularExpressions;
 
 namespace DevExpress.ExpressApp.DC {
-    // A member of a TypeInfo: a property found by reflection or a member made at run time
+    // A member of a TypeInfo: a property found by reflection or added by a TypeDescriptionProvider, or a member made at run time
     // (CreateMember, its values kept beside each object).
-    public class XafMemberInfo : IMemberInfo {
+    public class XafMemberInfo : BaseInfo, IMemberInfo {
         private readonly ConditionalWeakTable<object, Dictionary<string, object>> customValues;
         private readonly List<Attribute> addedAttributes = new List<Attribute>();
         private readonly PropertyInfo property;
+        private readonly PropertyDescriptor descriptor;
         private bool? isManyToMany;
         private IMemberInfo associatedMemberInfo;
         private bool associatedMemberFound;
@@ -24,6 +25,12 @@ namespace DevExpress.ExpressApp.DC {
             this.property = property;
             Name = property.Name;
             MemberType = property.PropertyType;
+        }
+        internal XafMemberInfo(TypeInfo owner, PropertyDescriptor descriptor) {
+            Owner = owner;
+            this.descriptor = descriptor;
+            Name = descriptor.Name;
+            MemberType = descriptor.PropertyType;
         }
         internal XafMemberInfo(TypeInfo owner, string name, Type memberType) {
             Owner = owner;
@@ -64,6 +71,7 @@ namespace DevExpress.ExpressApp.DC {
         }
         public bool IsReadOnly {
             get {
+                if (descriptor != null) return descriptor.IsReadOnly;
                 return property != null && (property.GetSetMethod() == null || (FindAttribute<ReadOnlyAttribute>() != null && FindAttribute<ReadOnlyAttribute>().IsReadOnly));
             }
         }
@@ -98,6 +106,9 @@ namespace DevExpress.ExpressApp.DC {
         }
         public ITypeInfo ListElementTypeInfo {
             get { return ListElementType == null ? null : XafTypesInfo.Instance.FindTypeInfo(ListElementType); }
+        }
+        public bool IsAliased {
+            get { return HasOrmAttribute("PersistentAliasAttribute"); }
         }
         public bool IsAggregated {
             get { return HasOrmAttribute("AggregatedAttribute"); }
@@ -145,11 +156,16 @@ namespace DevExpress.ExpressApp.DC {
                 object value;
                 return customValues.GetOrCreateValue(obj).TryGetValue(Name, out value) ? value : null;
             }
+            if (descriptor != null) return descriptor.GetValue(obj);
             return property.GetValue(obj, null);
         }
         public void SetValue(object obj, object value) {
             if (customValues != null) {
                 customValues.GetOrCreateValue(obj)[Name] = value;
+                return;
+            }
+            if (descriptor != null) {
+                descriptor.SetValue(obj, value);
                 return;
             }
             property.SetValue(obj, value, null);
@@ -165,7 +181,13 @@ namespace DevExpress.ExpressApp.DC {
             if (property != null) {
                 result = result.Concat(Attribute.GetCustomAttributes(property, typeof(T), true).Cast<T>());
             }
-            return result.ToList();
+            if (descriptor != null) {
+                result = result.Concat(descriptor.Attributes.OfType<T>());
+            }
+            return result.Where(a => !RemovedAttributeTypes.Any(t => t.IsInstanceOfType(a))).ToList();
+        }
+        public IEnumerable<T> FindAttributes<T>(bool recursive) where T : Attribute {
+            return FindAttributes<T>();
         }
         public void AddAttribute(Attribute attribute) {
             addedAttributes.Add(attribute);

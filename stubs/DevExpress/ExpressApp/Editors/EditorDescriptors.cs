@@ -54,5 +54,41 @@ namespace DevExpress.ExpressApp.Editors {
         public IEnumerable<IEditorTypeRegistration> PropertyEditorRegistrations {
             get { return descriptors.OfType<PropertyEditorDescriptor>().Select(d => d.RegistrationParameters).ToList(); }
         }
+        // The default property editor registered for a member type: a reference to a business object
+        // takes the "LookupProperty" editor, any other type the one registered for the nearest type.
+        // Editors of an alias declared not to be its type's default (AliasRegistration) are left out.
+        public Type FindPropertyEditorType(Type memberType, bool isLookup) {
+            List<string> nonDefaultAliases = PropertyEditorRegistrations.Where(r => r is AliasRegistration && !r.IsDefaultEditor).Select(r => r.Alias).ToList();
+            return FindDefaultEditorType(PropertyEditorRegistrations.Where(r => (r.Alias == "LookupProperty") == isLookup && !nonDefaultAliases.Contains(r.Alias)), Nullable.GetUnderlyingType(memberType) ?? memberType);
+        }
+        // The editor registered under a member's alias ([EditorAlias]), a default one first; null when none.
+        public Type FindPropertyEditorType(string alias, Type memberType) {
+            Type type = Nullable.GetUnderlyingType(memberType) ?? memberType;
+            List<IEditorTypeRegistration> registrations = PropertyEditorRegistrations.Where(r => r.Alias == alias).ToList();
+            return FindDefaultEditorType(registrations, type) ?? registrations.Where(r => r.EditorType != null && r.ElementType.IsAssignableFrom(type)).Select(r => r.EditorType).LastOrDefault();
+        }
+        public Type FindListEditorType(Type objectType) {
+            return FindDefaultEditorType(ListEditorRegistrations, objectType);
+        }
+        // Of equally near registrations the later one (of a later module) wins.
+        private static Type FindDefaultEditorType(IEnumerable<IEditorTypeRegistration> registrations, Type type) {
+            IEditorTypeRegistration found = null;
+            int foundDistance = int.MaxValue;
+            foreach (IEditorTypeRegistration registration in registrations.Where(r => r.EditorType != null && r.IsDefaultEditor && r.ElementType.IsAssignableFrom(type))) {
+                int distance = Distance(registration.ElementType, type);
+                if (distance <= foundDistance) {
+                    found = registration;
+                    foundDistance = distance;
+                }
+            }
+            return found != null ? found.EditorType : null;
+        }
+        private static int Distance(Type baseType, Type type) {
+            if (baseType.IsInterface) return 1000;
+            int distance = 0;
+            for (Type t = type; t != null && t != baseType; t = t.BaseType) distance++;
+            return distance;
+        }
+
     }
 }

@@ -1,5 +1,8 @@
 // Stand-in for the DevExpress framework, which is not available here.
+using System;
+using System.Collections;
 using DevExpress.ExpressApp.Model;
+
 
 namespace DevExpress.ExpressApp.Editors {
     // Shows a list view's objects; a list view makes one of its model's EditorType.
@@ -9,8 +12,65 @@ namespace DevExpress.ExpressApp.Editors {
         }
         public IModelListView Model { get; private set; }
         public bool AllowEdit { get; set; }
+        // The row context menu; null for an editor that has none.
+        public virtual DevExpress.ExpressApp.Templates.IContextMenuTemplate ContextMenuTemplate {
+            get { return null; }
+        }
         // The platform's editor redraws its control here.
         public virtual void Refresh() {
+        }
+
+        private object dataSource;
+        public event EventHandler SelectionChanged;
+        public event EventHandler FocusedObjectChanged;
+        public event EventHandler ProcessSelectedItem;
+        public CollectionSourceBase CollectionSource { get; private set; }
+        public XafApplication Application { get; private set; }
+        public object Control { get; private set; }
+        // The objects shown; setting them hands them to the control.
+        public object DataSource {
+            get { return dataSource; }
+            set {
+                dataSource = value;
+                AssignDataSourceToControl(value);
+            }
+        }
+        public virtual object FocusedObject { get; set; }
+        public virtual void Setup(CollectionSourceBase collectionSource, XafApplication application) {
+            CollectionSource = collectionSource;
+            Application = application;
+        }
+        public object CreateControls() {
+            if (Control == null) {
+                Control = CreateControlsCore();
+                AssignDataSourceToControl(dataSource);
+            }
+            return Control;
+        }
+        // The next CreateControls makes a new control.
+        public virtual void BreakLinksToControls() {
+            Control = null;
+        }
+        protected virtual object CreateControlsCore() {
+            return null;
+        }
+        protected virtual void AssignDataSourceToControl(object dataSource) {
+        }
+        public virtual IList GetSelectedObjects() {
+            return FocusedObject != null ? new[] { FocusedObject } : new object[0];
+        }
+        protected virtual void OnSelectionChanged() {
+            if (SelectionChanged != null) SelectionChanged(this, EventArgs.Empty);
+        }
+        protected virtual void OnFocusedObjectChanged() {
+            if (FocusedObjectChanged != null) FocusedObjectChanged(this, EventArgs.Empty);
+        }
+        // The user asked to open the focused object (double click, Enter).
+        protected virtual void OnProcessSelectedItem() {
+            if (ProcessSelectedItem != null) ProcessSelectedItem(this, EventArgs.Empty);
+        }
+        public virtual void Dispose() {
+            Control = null;
         }
     }
 }

@@ -27,9 +27,29 @@ namespace DevExpress.ExpressApp.Editors {
         }
         public void ReadValue() {
             ReadValueCore();
+            if (ValueRead != null) ValueRead(this, EventArgs.Empty);
         }
+        public event EventHandler ValueRead;
         protected virtual void ReadValueCore() {
         }
+        // Writes what the control shows into the property.
+        public void WriteValue() {
+            WriteValueCore();
+        }
+        protected virtual void WriteValueCore() {
+            PropertyValue = GetControlValueCore();
+        }
+        public object ControlValue {
+            get { return GetControlValueCore(); }
+        }
+        protected virtual object GetControlValueCore() {
+            return PropertyValue;
+        }
+        public event EventHandler ControlValueChanged;
+        protected virtual void OnControlValueChanged() {
+            if (ControlValueChanged != null) ControlValueChanged(this, EventArgs.Empty);
+        }
+
         protected virtual void OnAllowEditChanged() {
         }
         protected virtual bool IsMemberSetterRequired() {

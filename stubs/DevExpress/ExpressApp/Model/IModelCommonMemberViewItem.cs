@@ -8,5 +8,7 @@ namespace DevExpress.ExpressApp.Model {
         Type PropertyEditorType { get; set; }
         EditMaskType EditMaskType { get; set; }
         LookupEditorMode LookupEditorMode { get; set; }
+        string Caption { get; set; }
+        bool AllowEdit { get; set; }
     }
 }

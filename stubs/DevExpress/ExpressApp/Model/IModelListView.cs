@@ -7,5 +7,9 @@ namespace DevExpress.ExpressApp.Model {
         Type EditorType { get; set; }
         string Criteria { get; set; }
         IModelDetailView DetailView { get; set; }
+        // At most this many objects are loaded (0: all).
+        int TopReturnedObjects { get; set; }
+        bool UseServerMode { get; set; }
+
     }
 }

@@ -5,6 +5,8 @@ using System.ComponentModel;
 namespace DevExpress.ExpressApp.Model {
     public interface IModelMemberViewItem : IModelViewItem, IModelCommonMemberViewItem {
         string PropertyName { get; set; }
+        [Localizable(true)]
+        new string Caption { get; set; }
         [Browsable(false)]
         IModelView ParentView { get; }
         [ModelValueCalculator("ModelMember", "AllowEdit")]

@@ -5,6 +5,7 @@ namespace DevExpress.ExpressApp.Model {
     public interface IModelNode {
         IModelApplication Application { get; }
         IModelNode Parent { get; }
+        IModelNode Root { get; }
         int? Index { get; set; }
         int NodeCount { get; }
         IModelNode GetNode(int index);

@@ -9,6 +9,9 @@ namespace DevExpress.ExpressApp.Security {
     // parameters types, and the permission classes of stored roles.
     public sealed class SecurityModule : ModuleBase {
         public Type UserType { get; set; }
+        static SecurityModule() {
+            DevExpress.Data.Filtering.CriteriaOperator.RegisterCustomFunction(new CurrentUserIdOperator());
+        }
         public override void Setup(XafApplication application) {
             base.Setup(application);
             List<Type> types = new List<Type>();

@@ -17,6 +17,8 @@ namespace DevExpress.ExpressApp.SystemModule {
         public event EventHandler<DialogControllerAcceptingEventArgs> Accepting;
         public event EventHandler Cancelling;
         public event EventHandler WindowTemplateChanged;
+        // Raised, with the dialog's view as sender, when the dialog window closes.
+        public event EventHandler ViewClosed;
 
         public SimpleAction AcceptAction { get; private set; }
         public SimpleAction CancelAction { get; private set; }
@@ -27,6 +29,10 @@ namespace DevExpress.ExpressApp.SystemModule {
             base.OnFrameAssigned();
             Frame.TemplateChanged += delegate {
                 if (WindowTemplateChanged != null) WindowTemplateChanged(this, EventArgs.Empty);
+            };
+            Window window = Frame as Window;
+            if (window != null) window.Closed += delegate {
+                if (ViewClosed != null) ViewClosed(window.View, EventArgs.Empty);
             };
         }
         private void AcceptAction_Execute(object sender, SimpleActionExecuteEventArgs e) {
@@ -55,6 +61,13 @@ namespace DevExpress.ExpressApp.SystemModule {
         public DialogControllerAcceptingEventArgs(SimpleActionExecuteEventArgs acceptActionArgs) {
             AcceptActionArgs = acceptActionArgs;
         }
+        // Callers pass the accept action's own show-view parameters with its arguments.
+        public DialogControllerAcceptingEventArgs(ShowViewParameters showViewParameters, SimpleActionExecuteEventArgs acceptActionArgs) : this(acceptActionArgs) {
+        }
         public SimpleActionExecuteEventArgs AcceptActionArgs { get; private set; }
+        // What the accept action shows once it has run.
+        public ShowViewParameters ShowViewParameters {
+            get { return AcceptActionArgs.ShowViewParameters; }
+        }
     }
 }

@@ -16,6 +16,20 @@ namespace DevExpress.ExpressApp.SystemModule {
 
         public SimpleAction ProcessCurrentObjectAction { get; private set; }
 
+        // The list editor asks for its focused object to be opened (double click, Enter).
+        protected override void OnActivated() {
+            base.OnActivated();
+            View.Editor.ProcessSelectedItem += Editor_ProcessSelectedItem;
+        }
+        protected override void OnDeactivated() {
+            if (View != null) View.Editor.ProcessSelectedItem -= Editor_ProcessSelectedItem;
+            base.OnDeactivated();
+        }
+        private void Editor_ProcessSelectedItem(object sender, EventArgs e) {
+            if (ProcessCurrentObjectAction.Active && ProcessCurrentObjectAction.Enabled) ProcessCurrentObjectAction.DoExecute();
+        }
+
+
         protected virtual void ProcessCurrentObject(SimpleActionExecuteEventArgs e) {
             CustomProcessListViewSelectedItemEventArgs args = new CustomProcessListViewSelectedItemEventArgs(e);
             if (CustomProcessSelectedItem != null) CustomProcessSelectedItem(this, args);

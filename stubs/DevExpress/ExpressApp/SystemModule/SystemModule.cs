@@ -11,10 +11,14 @@ namespace DevExpress.ExpressApp.SystemModule {
         public override void ExtendModelInterfaces(ModelInterfaceExtenders extenders) {
             base.ExtendModelInterfaces(extenders);
             extenders.Add<IModelActionDesign, IModelActionDesignContainerMapping>();
+            extenders.Add<IModelClass, IModelClassReportsVisibility>();
+            extenders.Add<IModelApplication, IModelApplicationNavigationItems>();
         }
         protected override IEnumerable<Type> GetDeclaredControllerTypes() {
             return new[] { typeof(DialogController), typeof(ModificationsController), typeof(NewObjectViewController), typeof(RefreshController),
-                typeof(ListViewProcessCurrentObjectController), typeof(DeleteObjectsViewController) };
+                typeof(ListViewProcessCurrentObjectController), typeof(DeleteObjectsViewController), typeof(ShowNavigationItemController),
+                typeof(ViewNavigationController), typeof(DiagnosticInfoController) };
+
         }
     }
 }

@@ -31,6 +31,13 @@ namespace DevExpress.ExpressApp.Utils {
             return string.IsNullOrEmpty(value) ? defaultText : value;
         }
 
+        // An object's text: its default member's value, else its ToString().
+        public static string GetDisplayText(object obj) {
+            if (obj == null) return null;
+            IMemberInfo member = XafTypesInfo.Instance.FindTypeInfo(obj.GetType()).DefaultMember;
+            object value = member != null ? member.GetValue(obj) : obj;
+            return value != null ? value.ToString() : null;
+        }
         public static string GetActionCaption(string actionId) {
             IModelAction action = ApplicationModel != null && actionId != null ? ApplicationModel.ActionDesign.Actions[actionId] : null;
             return action != null && !string.IsNullOrEmpty(action.Caption) ? action.Caption : ConvertCompoundName(actionId);
@@ -44,6 +51,9 @@ namespace DevExpress.ExpressApp.Utils {
             return displayName != null ? displayName.DisplayName : ConvertCompoundName(type.Name);
         }
 
+        public static string GetMemberCaption(Type type, string memberName) {
+            return GetMemberCaption(XafTypesInfo.Instance.FindTypeInfo(type), memberName);
+        }
         public static string GetMemberCaption(ITypeInfo typeInfo, string memberName) {
             IModelClass modelClass = ApplicationModel != null && typeInfo.Type != null ? ApplicationModel.BOModel.GetClass(typeInfo.Type) : null;
             IModelMember modelMember = modelClass != null ? modelClass.FindMember(memberName) : null;

@@ -12,10 +12,11 @@ namespace DevExpress.ExpressApp.Utils {
         }
         public Type EnumType { get; private set; }
         public Array Values { get; private set; }
+        // A value that several names share takes the first declared one.
         public string GetCaption(object value) {
-            FieldInfo field = EnumType.GetField(value.ToString());
+            FieldInfo field = Array.Find(EnumType.GetFields(BindingFlags.Public | BindingFlags.Static), f => Equals(f.GetValue(null), value)) ?? EnumType.GetField(value.ToString());
             DisplayNameAttribute displayName = field != null ? field.GetCustomAttribute<DisplayNameAttribute>() : null;
-            return displayName != null ? displayName.DisplayName : CaptionHelper.ConvertCompoundName(value.ToString());
+            return displayName != null ? displayName.DisplayName : CaptionHelper.ConvertCompoundName(field != null ? field.Name : value.ToString());
         }
     }
 }

@@ -11,6 +11,16 @@ namespace DevExpress.ExpressApp.Utils {
         }
         public string ImageName { get; private set; }
         public Image Image { get; private set; }
+        // Served by the web image handler (ImageResourceHttpHandler).
+        public string ImageUrl {
+            get { return IsEmpty ? string.Empty : "ImageResource.axd?name=" + System.Uri.EscapeDataString(ImageName); }
+        }
+        public int Width {
+            get { return Image != null ? Image.Width : 0; }
+        }
+        public int Height {
+            get { return Image != null ? Image.Height : 0; }
+        }
         public bool IsEmpty {
             get { return Image == null; }
         }

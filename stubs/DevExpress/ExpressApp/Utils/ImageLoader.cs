@@ -15,6 +15,17 @@ namespace DevExpress.ExpressApp.Utils {
         private readonly List<Assembly> assemblies = new List<Assembly>();
 
         public static ImageLoader Instance { get; } = new ImageLoader();
+        // Whether image assemblies were named (AddAssembly); until then every loaded assembly is searched.
+        public static bool IsInitialized {
+            get { lock (Instance.cache) return Instance.assemblies.Count > 0; }
+        }
+        // One source per image assembly.
+        public IList<ImageSource> ImageSources {
+            get { lock (cache) return assemblies.Select(a => (ImageSource)new AssemblyResourceImageSource(a.GetName().Name)).ToList(); }
+        }
+        public ImageInfo GetEnumValueImageInfo(object enumValue) {
+            return GetImageInfo(GetEnumValueImageName(enumValue) ?? (enumValue != null ? enumValue.ToString() : null));
+        }
 
         // With no assembly added, every loaded assembly is searched.
         public void AddAssembly(Assembly assembly) {
@@ -35,7 +46,14 @@ namespace DevExpress.ExpressApp.Utils {
                 return info;
             }
         }
+        // The image name an enum value's [ImageName] gives, or null.
+        public string GetEnumValueImageName(object enumValue) {
+            FieldInfo field = enumValue != null ? enumValue.GetType().GetField(enumValue.ToString()) : null;
+            DevExpress.Persistent.Base.ImageNameAttribute attribute = field != null ? field.GetCustomAttribute<DevExpress.Persistent.Base.ImageNameAttribute>() : null;
+            return attribute != null ? attribute.ImageName : null;
+        }
         public ImageInfo GetLargeImageInfo(string imageName) {
+
             return string.IsNullOrEmpty(imageName) ? ImageInfo.Empty : GetImageInfo(imageName + "_32x32");
         }
 

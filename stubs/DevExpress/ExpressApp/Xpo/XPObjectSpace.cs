@@ -14,7 +14,7 @@ using DevExpress.Xpo.Metadata;
 namespace DevExpress.ExpressApp.Xpo {
     // An object space over one unit of work: objects are created, found and changed in it and written
     // to the store by CommitChanges. Lists it returns also hold its new, not yet committed objects.
-    public class XPObjectSpace : IObjectSpace {
+    public class XPObjectSpace : BaseObjectSpace, IObjectSpace {
         static readonly ConditionalWeakTable<Session, XPObjectSpace> spaces = new ConditionalWeakTable<Session, XPObjectSpace>();
         readonly UnitOfWork session;
         readonly ISelectDataSecurity selectDataSecurity;
@@ -28,14 +28,22 @@ namespace DevExpress.ExpressApp.Xpo {
             session = unitOfWork;
             spaces.Remove(session);
             spaces.Add(session, this);
-            session.ObjectChanged += (sender, e) => isModified = true;
+            session.ObjectChanged += (sender, e) => {
+                isModified = true;
+                if (ObjectChanged != null) ObjectChanged(this, new ObjectChangedEventArgs(e.Object, e.PropertyName, e.OldValue, e.NewValue));
+            };
         }
 
-        public event EventHandler Committing;
+        public event EventHandler<System.ComponentModel.CancelEventArgs> Committing;
+        public event EventHandler<System.ComponentModel.CancelEventArgs> RollingBack;
+        public event EventHandler<ObjectManipulatingEventArgs> ObjectSaved;
         public event EventHandler Committed;
         public event EventHandler RolledBack;
         public event EventHandler Refreshing;
         public event EventHandler<ObjectManipulatingEventArgs> ObjectReloaded;
+        public event EventHandler<ObjectManipulatingEventArgs> ObjectSaving;
+        public event EventHandler<ObjectsManipulatingEventArgs> ObjectDeleted;
+        public event EventHandler<ObjectChangedEventArgs> ObjectChanged;
         public event EventHandler Reloaded;
         public event EventHandler Disposed;
 
@@ -43,11 +51,19 @@ namespace DevExpress.ExpressApp.Xpo {
             get { return session; }
         }
         public bool IsDisposed { get; private set; }
+        public DC.ITypesInfo TypesInfo {
+            get { return XafTypesInfo.Instance; }
+        }
         public bool IsModified {
             get { return isModified; }
         }
 
+        // The criteria joined with And; nulls are left out.
+        public static CriteriaOperator CombineCriteria(params CriteriaOperator[] criteria) {
+            return CriteriaOperator.And(criteria);
+        }
         // The object space whose session holds the object, or null.
+
         public static XPObjectSpace FindObjectSpaceByObject(object obj) {
             ISessionProvider provider = obj as ISessionProvider;
             XPObjectSpace result;
@@ -120,7 +136,9 @@ namespace DevExpress.ExpressApp.Xpo {
             return (T)FindObject(typeof(T), criteria, inTransaction);
         }
         public object GetObjectByKey(Type type, object key) {
-            object obj = session.GetObjectByKey(type, key);
+            DC.TypesInfo typesInfo = XafTypesInfo.Instance as DC.TypesInfo;
+            Type entityClass = type.IsInterface && typesInfo != null ? typesInfo.FindEntityClass(type) : null;
+            object obj = session.GetObjectByKey(entityClass ?? type, key);
             CriteriaOperator readable = obj != null ? SecureCriteria(obj.GetType(), null) : null;
             return ReferenceEquals(readable, null) || IsObjectFitForCriteria(obj, readable) == true ? obj : null;
         }
@@ -148,6 +166,9 @@ namespace DevExpress.ExpressApp.Xpo {
         public ExpressionEvaluator GetExpressionEvaluator(Type type, CriteriaOperator criteria) {
             return new ExpressionEvaluator(new EvaluatorContextDescriptorDefault(type), criteria);
         }
+        public EvaluatorContextDescriptor GetEvaluatorContextDescriptor(Type type) {
+            return new EvaluatorContextDescriptorDefault(type);
+        }
         public object GetObjectKey(Type type, string keyString) {
             XPMemberInfo key = session.GetClassInfo(type).KeyProperty;
             return key == null ? null : ObjectKeyHelper.Instance.DeserializeObjectKey(keyString, key.MemberType);
@@ -159,19 +180,43 @@ namespace DevExpress.ExpressApp.Xpo {
         public bool IsDeletedObject(object obj) {
             return session.IsObjectMarkedDeleted(obj);
         }
+        // An object whose session is gone.
+        public bool IsDisposedObject(object obj) {
+            DevExpress.Xpo.XPBaseObject xpObject = obj as DevExpress.Xpo.XPBaseObject;
+            return xpObject != null && xpObject.IsInvalidated;
+        }
 
         // Deletes an object or every object of a list.
         public void Delete(object obj) {
+            object[] objects = obj is IEnumerable && !(obj is IXPSimpleObject) ? ((IEnumerable)obj).Cast<object>().ToArray() : new[] { obj };
             session.Delete(obj);
             isModified = true;
+            if (ObjectDeleted != null) ObjectDeleted(this, new ObjectsManipulatingEventArgs(objects));
         }
+        // ObjectSaving is raised for each object to be saved, before the unit of work commits.
         public void CommitChanges() {
-            if (Committing != null) Committing(this, EventArgs.Empty);
+            System.ComponentModel.CancelEventArgs committing = new System.ComponentModel.CancelEventArgs();
+            if (Committing != null) Committing(this, committing);
+            if (committing.Cancel) return;
+            object[] saved = session.ObjectsToSave.Cast<object>().ToArray();
+            if (ObjectSaving != null) foreach (object obj in session.ObjectsToSave) ObjectSaving(this, new ObjectManipulatingEventArgs(obj));
             session.CommitChanges();
             isModified = false;
+            if (ObjectSaved != null) foreach (object obj in saved) ObjectSaved(this, new ObjectManipulatingEventArgs(obj));
             if (Committed != null) Committed(this, EventArgs.Empty);
         }
+        // The object is written on the next commit.
+        public void SetModified(object obj) {
+            if (obj != null) session.Save(obj);
+            isModified = true;
+        }
+        protected override void SetIsModified(bool value) {
+            isModified = value;
+        }
         public void Rollback() {
+            System.ComponentModel.CancelEventArgs rollingBack = new System.ComponentModel.CancelEventArgs();
+            if (RollingBack != null) RollingBack(this, rollingBack);
+            if (rollingBack.Cancel) return;
             session.RollbackTransaction();
             isModified = false;
             if (RolledBack != null) RolledBack(this, EventArgs.Empty);

@@ -17,6 +17,9 @@ namespace DevExpress.ExpressApp.Xpo {
         public XPObjectSpaceProvider(IDataLayer dataLayer) {
             this.dataLayer = dataLayer;
         }
+        public XPObjectSpaceProvider(IXpoDataStoreProvider dataStoreProvider)
+            : this(new SimpleDataLayer(XpoTypesInfoHelper.GetXpoTypeInfoSource().XPDictionary, dataStoreProvider.CreateWorkingStore())) {
+        }
 
         public IDbConnection Connection { get; private set; }
         public string ConnectionString {

@@ -1,6 +1,8 @@
 // Stand-in for the DevExpress framework, which is not available here.
 using System;
 using System.Collections.Generic;
+using System.Reflection;
+using DevExpress.Data.Filtering;
 using DevExpress.ExpressApp;
 
 namespace DevExpress.Persistent.Base {
@@ -17,6 +19,28 @@ namespace DevExpress.Persistent.Base {
             if (text != null && text.StartsWith("@") && ReadOnlyParameters.TryGetValue(text.Substring(1), out parameter))
                 return parameter();
             return value;
+        }
+
+        // Parses the criteria and puts the current values of the "@Name" read-only parameters in.
+        public static CriteriaOperator ParseCriteriaWithReadOnlyParameters(string criteria, Type objectType) {
+            CriteriaOperator result = CriteriaOperator.Parse(criteria);
+            PutReadOnlyParameterValues(result);
+            return result;
+        }
+        static void PutReadOnlyParameterValues(CriteriaOperator op) {
+            OperandValue value = op as OperandValue;
+            if (value != null) {
+                value.Value = TryGetReadOnlyParameterValue(value.Value);
+                return;
+            }
+            if (ReferenceEquals(op, null)) return;
+            foreach (PropertyInfo property in op.GetType().GetProperties()) {
+                if (property.GetIndexParameters().Length > 0) continue;
+                if (typeof(CriteriaOperator).IsAssignableFrom(property.PropertyType))
+                    PutReadOnlyParameterValues((CriteriaOperator)property.GetValue(op, null));
+                else if (typeof(IEnumerable<CriteriaOperator>).IsAssignableFrom(property.PropertyType))
+                    foreach (CriteriaOperator operand in (IEnumerable<CriteriaOperator>)property.GetValue(op, null)) PutReadOnlyParameterValues(operand);
+            }
         }
     }
 }

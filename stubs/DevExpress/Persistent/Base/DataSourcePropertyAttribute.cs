@@ -7,6 +7,11 @@ namespace DevExpress.Persistent.Base {
         public DataSourcePropertyAttribute(string dataSourceProperty) {
             DataSourceProperty = dataSourceProperty;
         }
+        public DataSourcePropertyAttribute(string dataSourceProperty, DataSourcePropertyIsNullMode isNullMode)
+            : this(dataSourceProperty) {
+            DataSourcePropertyIsNullMode = isNullMode;
+        }
         public string DataSourceProperty { get; private set; }
+        public DataSourcePropertyIsNullMode? DataSourcePropertyIsNullMode { get; private set; }
     }
 }

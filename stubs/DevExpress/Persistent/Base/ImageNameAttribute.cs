@@ -2,7 +2,7 @@
 using System;
 
 namespace DevExpress.Persistent.Base {
-    [AttributeUsage(AttributeTargets.Class | AttributeTargets.Interface | AttributeTargets.Property)]
+    [AttributeUsage(AttributeTargets.Class | AttributeTargets.Interface | AttributeTargets.Property | AttributeTargets.Field)]
     public class ImageNameAttribute : Attribute {
         public ImageNameAttribute(string imageName) {
             ImageName = imageName;

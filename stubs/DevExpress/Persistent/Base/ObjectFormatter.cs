@@ -17,9 +17,17 @@ namespace DevExpress.Persistent.Base {
         public object Value { get; set; }
     }
 
-    // Replaces each {MemberPath} in a format with the member's value, e.g. "{Name} ({Owner.Name})".
-    public static class ObjectFormatter {
-        private static readonly Regex placeholder = new Regex(@"\{([^{}]+)\}");
+    // Replaces each {MemberPath} (or {0:MemberPath}) in a format with the member's value, e.g. "{Name} ({0:Owner.Name})".
+    // As a format provider, "{0:Owner.Name}" in String.Format gives the member's value of argument 0.
+    public class ObjectFormatter : IFormatProvider, ICustomFormatter {
+        private static readonly Regex placeholder = new Regex(@"\{(?:0:)?([^{}]+)\}");
+
+        public object GetFormat(Type formatType) {
+            return formatType == typeof(ICustomFormatter) ? this : null;
+        }
+        string ICustomFormatter.Format(string format, object arg, IFormatProvider formatProvider) {
+            return string.IsNullOrEmpty(format) ? Convert.ToString(arg) : FormatEntry(arg, format);
+        }
 
         public static event EventHandler<CustomGetValueEventArgs> CustomGetValue;
 
@@ -36,7 +44,7 @@ namespace DevExpress.Persistent.Base {
             if (matches.Count == 0) return format;
             string[] values = new string[matches.Count];
             for (int i = 0; i < matches.Count; i++)
-                values[i] = Convert.ToString(GetValue(obj, matches[i].Groups[1].Value));
+                values[i] = FormatEntry(obj, matches[i].Groups[1].Value);
             StringBuilder result = new StringBuilder();
             int position = 0;
             bool dropNextDelimiter = false;
@@ -51,6 +59,14 @@ namespace DevExpress.Persistent.Base {
             }
             result.Append(format.Substring(position));
             return result.ToString();
+        }
+
+        // An entry is a member path, optionally followed by ':' and the value's format, e.g. "Date:dd.MM.yyyy".
+        private static string FormatEntry(object obj, string entry) {
+            int colon = entry.IndexOf(':');
+            object value = GetValue(obj, colon < 0 ? entry : entry.Substring(0, colon));
+            IFormattable formattable = value as IFormattable;
+            return colon >= 0 && formattable != null ? formattable.ToString(entry.Substring(colon + 1), null) : Convert.ToString(value);
         }
 
         private static object GetValue(object obj, string memberPath) {

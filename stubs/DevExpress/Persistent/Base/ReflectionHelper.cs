@@ -36,6 +36,17 @@ namespace DevExpress.Persistent.Base {
             string filePath = Path.Combine(string.IsNullOrEmpty(path) ? AppDomain.CurrentDomain.BaseDirectory : path, fileName);
             return File.Exists(filePath) ? Assembly.LoadFrom(filePath) : Assembly.Load(Path.GetFileNameWithoutExtension(fileName));
         }
+        // As GetAssembly (an assembly already loaded first), but null when there is none.
+        public static Assembly LoadAssembly(string assemblyName, string path) {
+            Assembly loaded = AppDomain.CurrentDomain.GetAssemblies().FirstOrDefault(a => a.GetName().Name == assemblyName);
+            if (loaded != null) return loaded;
+            try {
+                return GetAssembly(assemblyName, path);
+            }
+            catch (IOException) {
+                return null;
+            }
+        }
         public static IEnumerable<ITypeInfo> FindTypeDescendants(ITypeInfo typeInfo) {
             return new[] { typeInfo }.Concat(typeInfo.Descendants);
         }

@@ -29,11 +29,18 @@ namespace DevExpress.Persistent.Base {
                     manager = type.GetConstructor(new[] { typeof(string) }) != null
                         ? Activator.CreateInstance(type, key)
                         : Activator.CreateInstance(type);
+                    IKeyedValueManager keyed = manager as IKeyedValueManager;
+                    if (keyed != null) keyed.SetKey(key);
                     managers.Add(id, manager);
                 }
                 return (IValueManager<ValueType>)manager;
             }
         }
+    }
+
+    // A value manager made without its key is told it after it is made.
+    internal interface IKeyedValueManager {
+        void SetKey(string key);
     }
 
     // The default store: one value per key for the whole process.

@@ -4,6 +4,7 @@ using System.Collections.Generic;
 namespace DevExpress.Xpo.DB {
     // One stored object: its class ("Namespace.Class, Assembly"), its key and its member values as
     // invariant text (references hold the referenced object's key; struct members are "Member.SubMember").
+    [System.Serializable]
     public sealed class DataRecord {
         public DataRecord(string className, string key) {
             ClassName = className;

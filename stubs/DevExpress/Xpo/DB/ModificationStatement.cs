@@ -2,11 +2,13 @@
 using System.Collections.Generic;
 
 namespace DevExpress.Xpo.DB {
+    [System.Serializable]
     public abstract class ModificationStatement {
         public int RecordsAffected { get; set; }
     }
 
     // Writes a record, replacing one of the same class and key.
+    [System.Serializable]
     public sealed class InsertStatement : ModificationStatement {
         public InsertStatement(DataRecord record) {
             Record = record;
@@ -14,6 +16,7 @@ namespace DevExpress.Xpo.DB {
         public DataRecord Record { get; private set; }
     }
 
+    [System.Serializable]
     public sealed class UpdateStatement : ModificationStatement {
         public UpdateStatement(DataRecord record) {
             Record = record;
@@ -22,6 +25,7 @@ namespace DevExpress.Xpo.DB {
     }
 
     // Removes the records of the given class with the given keys.
+    [System.Serializable]
     public sealed class DeleteStatement : ModificationStatement {
         public DeleteStatement(string className, IEnumerable<string> keys) {
             ClassName = className;
@@ -31,6 +35,7 @@ namespace DevExpress.Xpo.DB {
         public IList<string> Keys { get; private set; }
     }
 
+    [System.Serializable]
     public class ModificationResult {
         public ModificationResult(int recordsAffected) {
             RecordsAffected = recordsAffected;

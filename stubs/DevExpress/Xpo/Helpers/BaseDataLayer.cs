@@ -13,6 +13,10 @@ namespace DevExpress.Xpo.Helpers {
         IDataStore IDataLayer.DataStore {
             get { return ConnectionProvider; }
         }
+        // The stand-in's stores are files or memory, with no database connection.
+        public System.Data.IDbConnection Connection {
+            get { return null; }
+        }
         public ModificationResult ModifyData(params ModificationStatement[] dmlStatements) {
             return ConnectionProvider.ModifyData(dmlStatements);
         }

@@ -205,7 +205,7 @@ namespace Fentania.Reports.Xaf
 
         /// <summary>
         /// This loads the layout, then the data miner picked by ReportId gathers data for the
-        /// parameters and commits it.
+        /// parameters, hands it to the report and commits it.
         /// </summary>
         protected override void BuildReportCore()
         {
@@ -213,8 +213,8 @@ namespace Fentania.Reports.Xaf
             // TypedReportData.CreateReport does.
             ReportEngine = (TypedXafReport)_template.TypedReportData.LoadReport(ObjectSpace);
             TypeFentaniaReport reportHelper = TypeFentaniaReport.CreateInstance(Parameters.ReportId);
-            FentaniaDataMineBase xafDataMine = reportHelper.CreateDataMinerInstance();
-            xafDataMine.GetDataOfReport(Parameters);
+            IDataMinerOperation xafDataMine = reportHelper.CreateDataMinerInstance();
+            ReportEngine.DataSourceCollection = xafDataMine.GetDataOfReport(Parameters);
             ObjectSpace.CommitChanges();
         }
     }

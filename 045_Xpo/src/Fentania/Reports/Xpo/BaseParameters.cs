@@ -6,7 +6,7 @@ using DevExpress.Persistent.Base;
 using DevExpress.Persistent.Validation;
 using DevExpress.Xpo;
 using DevExpress.Data.Filtering;
-using DisplayNameAttribute = DevExpress.Xpo.DisplayNameAttribute;
+using DisplayNameAttribute = System.ComponentModel.DisplayNameAttribute;
 
 namespace Fentania.Reports.Xpo
 {

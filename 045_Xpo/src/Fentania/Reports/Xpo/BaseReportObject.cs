@@ -7,7 +7,7 @@ using DevExpress.Xpo.Metadata;
 using DevExpress.ExpressApp;
 using DevExpress.Persistent.Validation;
 using DevExpress.Data.Filtering;
-using DisplayNameAttribute = DevExpress.Xpo.DisplayNameAttribute;
+using DisplayNameAttribute = System.ComponentModel.DisplayNameAttribute;
 
 namespace Fentania.Reports.Xpo
 {

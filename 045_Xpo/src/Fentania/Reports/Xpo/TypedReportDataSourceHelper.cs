@@ -11,11 +11,11 @@ namespace Fentania.Reports.Xpo
     public static class TypedReportDataSourceHelper
     {
         /// <summary>
-        /// Entry point for typed report setup; it does nothing at present.
+        /// Entry point for typed report setup: creates the missing typed report objects.
         /// </summary>
         public static void InitializeTypedReports(IObjectSpace objectSpace)
         {
-
+            Services.TypeReportInitHelper.InitializeTypeReporObjects(objectSpace);
         }
     }
 }

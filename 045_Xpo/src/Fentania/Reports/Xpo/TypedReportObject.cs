@@ -21,7 +21,7 @@ namespace Fentania.Reports.Xpo
     [System.ComponentModel.DisplayName("Вид отчета")]
     public abstract class TypedReportObject : BaseObject
     {
-        [DevExpress.Xpo.DisplayName("Шаблоны")]
+        [System.ComponentModel.DisplayName("Шаблоны")]
         public XPCollection<TypedReportData> ReportDataCollection
         {
             // Each read builds a new collection of templates whose DataTypeName equals this type's
@@ -57,7 +57,7 @@ namespace Fentania.Reports.Xpo
         protected TypedReportObject(Session session) : base(session) { }
 
         [VisibleInDetailView(false)]
-        [DevExpress.Xpo.DisplayName("Наименование")]
+        [System.ComponentModel.DisplayName("Наименование")]
         public string Name
         {
             // The name is the class caption from the model, not a stored value.

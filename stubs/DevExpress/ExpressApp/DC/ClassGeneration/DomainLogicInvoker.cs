@@ -19,7 +19,9 @@ namespace DevExpress.ExpressApp.DC.ClassGeneration {
             get { return lifecycleMethods; }
         }
         internal static bool HasLogic(Type entityInterface, string name) {
-            return LogicTypes(entityInterface).Any(t => t.GetMethods(BindingFlags.Public | BindingFlags.Static | BindingFlags.Instance).Any(m => m.Name == name));
+            // A logic object's property of the member's name implements the member too.
+            string accessor = name.StartsWith("Get_") ? "get_" + name.Substring(4) : null;
+            return LogicTypes(entityInterface).Any(t => t.GetMethods(BindingFlags.Public | BindingFlags.Static | BindingFlags.Instance).Any(m => m.Name == name || m.Name == accessor));
         }
         public static object Invoke(object instance, RuntimeMethodHandle methodHandle, RuntimeTypeHandle typeHandle, object[] args) {
             MethodInfo method = (MethodInfo)MethodBase.GetMethodFromHandle(methodHandle, typeHandle);
@@ -29,14 +31,18 @@ namespace DevExpress.ExpressApp.DC.ClassGeneration {
             string logicName = getter ? "Get_" + name.Substring(4) : setter ? "Set_" + name.Substring(4) : name;
             Type[] parameterTypes = method.GetParameters().Select(p => p.ParameterType).ToArray();
             object result;
-            if (TryCallLogic(instance, method.DeclaringType, logicName, parameterTypes, args, out result)) {
+            if (TryCallLogic(instance, method.DeclaringType, logicName, parameterTypes, args, out result)
+                || (getter || setter) && TryCallLogic(instance, method.DeclaringType, name, parameterTypes, args, out result)) {
                 return result;
             }
             ObjectState state = states.GetOrCreateValue(instance);
             if (getter) {
                 string property = name.Substring(4);
                 if (!state.Values.TryGetValue(property, out result)) {
-                    result = CreateDefault(method.ReturnType);
+                    // A back reference list is read anew each time, so it follows its items' references.
+                    result = CreateBackReferenceList(instance, method.DeclaringType.GetProperty(property));
+                    if (result != null) return result;
+                    result = CreateManyToManyList(instance, method.DeclaringType.GetProperty(property)) ?? CreateDefault(method.ReturnType);
                     if (result is IList) state.Values[property] = result;
                 }
                 return result;
@@ -44,12 +50,31 @@ namespace DevExpress.ExpressApp.DC.ClassGeneration {
             if (setter) {
                 string property = name.Substring(4);
                 object old;
+                Changing(instance, property, args[0]);
                 state.Values.TryGetValue(property, out old);
                 state.Values[property] = args[0];
                 Changed(instance, property, old, args[0]);
                 return null;
             }
             throw new InvalidOperationException(string.Format("No domain logic implements '{0}.{1}' for '{2}'.", method.DeclaringType.FullName, name, instance.GetType().FullName));
+        }
+        // Before a member is set, the logic's BeforeChange_<Property>(value), except while loading.
+        public static void Changing(object instance, string propertyName, object newValue) {
+            DevExpress.Xpo.XPBaseObject persistent = instance as DevExpress.Xpo.XPBaseObject;
+            if (persistent != null && persistent.IsLoading) return;
+            ObjectState state = states.GetOrCreateValue(instance);
+            foreach (Type logic in EntityLogicTypes(instance)) {
+                foreach (MethodInfo method in logic.GetMethods(BindingFlags.Public | BindingFlags.Static | BindingFlags.Instance).Where(m => m.Name == "BeforeChange_" + propertyName)) {
+                    ParameterInfo[] parameters = method.GetParameters();
+                    if (method.IsStatic && parameters.Length == 2 && parameters[0].ParameterType.IsInstanceOfType(instance)) {
+                        Call(method, null, new[] { instance, newValue });
+                    }
+                    else if (!method.IsStatic && parameters.Length == 1) {
+                        object logicObject = GetLogicObject(instance, logic, state);
+                        if (logicObject != null) Call(method, logicObject, new[] { newValue });
+                    }
+                }
+            }
         }
         public static void Changed(object instance, string propertyName, object oldValue, object newValue) {
             MethodInfo onChanged = instance.GetType().GetMethod("OnChanged", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null,
@@ -72,6 +97,10 @@ namespace DevExpress.ExpressApp.DC.ClassGeneration {
                     if (method.IsStatic && parameters.Length == 1 && parameters[0].ParameterType.IsInstanceOfType(instance)) {
                         Call(method, null, new[] { instance });
                     }
+                    // (instance, IObjectSpace): the object space that holds the object.
+                    else if (method.IsStatic && parameters.Length == 2 && parameters[0].ParameterType.IsInstanceOfType(instance) && parameters[1].ParameterType == typeof(IObjectSpace)) {
+                        Call(method, null, new object[] { instance, DevExpress.ExpressApp.Xpo.XPObjectSpace.FindObjectSpaceByObject(instance) });
+                    }
                     else if (!method.IsStatic && parameters.Length <= 1 && (parameters.Length == 0 || parameters[0].ParameterType.IsInstanceOfType(instance))) {
                         object logicObject = GetLogicObject(instance, logic, state);
                         if (logicObject != null) Call(method, logicObject, parameters.Length == 0 ? new object[0] : new[] { instance });
@@ -86,10 +115,14 @@ namespace DevExpress.ExpressApp.DC.ClassGeneration {
             foreach (Type logic in interfaces.SelectMany(i => DomainLogicRegistry.GetLogicTypes(i))) {
                 foreach (MethodInfo method in logic.GetMethods(BindingFlags.Public | BindingFlags.Static | BindingFlags.Instance).Where(m => m.Name == name)) {
                     ParameterInfo[] parameters = method.GetParameters();
-                    if (method.IsStatic && parameters.Length == args.Length + 1 && parameters[0].ParameterType.IsInstanceOfType(instance)
+                    // The object first: a static method, or one of a logic object.
+                    if (parameters.Length == args.Length + 1 && parameters[0].ParameterType.IsInstanceOfType(instance)
                         && DomainLogicRegistry.Match(parameters, 1, parameterTypes)) {
-                        result = Call(method, null, new[] { instance }.Concat(args).ToArray());
-                        return true;
+                        object target = method.IsStatic ? null : GetLogicObject(instance, logic, state);
+                        if (method.IsStatic || target != null) {
+                            result = Call(method, target, new[] { instance }.Concat(args).ToArray());
+                            return true;
+                        }
                     }
                     if (parameters.Length == args.Length && DomainLogicRegistry.Match(parameters, 0, parameterTypes)) {
                         object logicObject = method.IsStatic ? null : GetLogicObject(instance, logic, state);
@@ -134,6 +167,48 @@ namespace DevExpress.ExpressApp.DC.ClassGeneration {
             catch (TargetInvocationException e) {
                 throw e.InnerException;
             }
+        }
+        // A [ManyToManyAlias] list of a stored object: its links are kept under the relation's name,
+        // the two ends told apart by their end names (ordinal order).
+        private static object CreateManyToManyList(object instance, PropertyInfo property) {
+            ManyToManyAliasAttribute alias = property == null ? null : (ManyToManyAliasAttribute)Attribute.GetCustomAttribute(property, typeof(ManyToManyAliasAttribute));
+            DevExpress.Xpo.ISessionProvider provider = instance as DevExpress.Xpo.ISessionProvider;
+            if (alias == null || provider == null || !property.PropertyType.IsGenericType) return null;
+            Type itemType = property.PropertyType.GetGenericArguments()[0];
+            ManyToManyAliasAttribute otherEnd = new[] { itemType }.Concat(itemType.GetInterfaces()).SelectMany(i => i.GetProperties())
+                .Select(p => (ManyToManyAliasAttribute)Attribute.GetCustomAttribute(p, typeof(ManyToManyAliasAttribute)))
+                .FirstOrDefault(a => a != null && a.RelationName == alias.RelationName && a.EndName != alias.EndName);
+            TypesInfo typesInfo = (TypesInfo)XafTypesInfo.Instance;
+            Type itemClass = typesInfo.FindEntityClass(itemType) ?? typesInfo.EntityInterfaces.Where(itemType.IsAssignableFrom).Select(typesInfo.FindEntityClass).FirstOrDefault();
+            if (itemClass == null) return null;
+            DevExpress.Xpo.XPBaseCollection list = (DevExpress.Xpo.XPBaseCollection)Activator.CreateInstance(typeof(DevExpress.Xpo.XPCollection<>).MakeGenericType(itemType), provider.Session);
+            list.SetManyToMany(instance, alias.RelationName, string.CompareOrdinal(otherEnd != null ? otherEnd.EndName : string.Empty, alias.EndName) < 0, provider.Session.GetClassInfo(itemClass));
+            return list;
+        }
+        // A read-only [BackReferenceProperty] list of a stored object: the objects whose reference
+        // member of that name is the object; adding one sets its reference.
+        private static object CreateBackReferenceList(object instance, PropertyInfo property) {
+            BackReferencePropertyAttribute back = property == null || property.CanWrite ? null
+                : (BackReferencePropertyAttribute)Attribute.GetCustomAttribute(property, typeof(BackReferencePropertyAttribute));
+            DevExpress.Xpo.ISessionProvider provider = instance as DevExpress.Xpo.ISessionProvider;
+            string backName = back != null ? back.PropertyName : ImpliedBackReference(property);
+            if (backName == null || provider == null || !property.PropertyType.IsGenericType) return null;
+            Type itemType = property.PropertyType.GetGenericArguments()[0];
+            TypesInfo typesInfo = (TypesInfo)XafTypesInfo.Instance;
+            Type itemClass = itemType.IsInterface ? typesInfo.FindEntityClass(itemType) : itemType;
+            DevExpress.Xpo.Metadata.XPMemberInfo reference = itemClass == null ? null : provider.Session.GetClassInfo(itemClass).FindMember(backName);
+            if (reference == null || reference.ReferenceType == null) return null;
+            return Activator.CreateInstance(typeof(DevExpress.Xpo.XPCollection<>).MakeGenericType(itemType), provider.Session, instance, reference);
+        }
+        // A read-only list of domain components with no attribute pairs with the item's only
+        // reference to the list's interface (one to many).
+        private static string ImpliedBackReference(PropertyInfo property) {
+            if (property == null || property.CanWrite || !property.PropertyType.IsGenericType || Attribute.IsDefined(property, typeof(ManyToManyAliasAttribute))) return null;
+            Type itemType = property.PropertyType.GetGenericArguments()[0];
+            if (!itemType.IsInterface) return null;
+            string[] references = new[] { itemType }.Concat(itemType.GetInterfaces()).SelectMany(i => i.GetProperties())
+                .Where(p => p.PropertyType == property.DeclaringType).Select(p => p.Name).Distinct().ToArray();
+            return references.Length == 1 ? references[0] : null;
         }
         private static object CreateDefault(Type type) {
             if (type.IsValueType) {

@@ -43,21 +43,24 @@ namespace DevExpress.ExpressApp.DC.ClassGeneration {
                 foreach (PropertyInfo property in declaring.GetProperties()) {
                     PropertyBuilder builder;
                     if (!properties.TryGetValue(property.Name, out builder)) {
+                        // A read-only member that another interface redeclares writable is made from the writable one.
+                        PropertyInfo declared = property.CanWrite ? property : new[] { entityInterface }.Concat(entityInterface.GetInterfaces())
+                            .Select(i => i.GetProperty(property.Name)).FirstOrDefault(p => p != null && p.CanWrite && p.PropertyType == property.PropertyType) ?? property;
                         builder = type.DefineProperty(property.Name, PropertyAttributes.None, property.PropertyType, null);
-                        CopyAttributes(property.GetCustomAttributesData(), builder.SetCustomAttribute);
-                        FieldSizeAttribute fieldSize = (FieldSizeAttribute)Attribute.GetCustomAttribute(property, typeof(FieldSizeAttribute));
+                        CopyAttributes(declared.GetCustomAttributesData(), builder.SetCustomAttribute);
+                        FieldSizeAttribute fieldSize = (FieldSizeAttribute)Attribute.GetCustomAttribute(declared, typeof(FieldSizeAttribute));
                         ConstructorInfo size = fieldSize == null ? null : SizeAttributeConstructor;
                         if (size != null) {
                             builder.SetCustomAttribute(new CustomAttributeBuilder(size, new object[] { fieldSize.Size }));
                         }
                         properties.Add(property.Name, builder);
-                        bool viaLogic = DomainLogicInvoker.HasLogic(entityInterface, "Get_" + property.Name) || !property.CanWrite;
+                        bool viaLogic = DomainLogicInvoker.HasLogic(entityInterface, "Get_" + property.Name) || !declared.CanWrite;
                         FieldBuilder field = viaLogic ? null : type.DefineField("_" + property.Name, property.PropertyType, FieldAttributes.Private);
                         MethodInfo getter = property.GetGetMethod();
                         if (getter != null) {
                             accessors[getter.Name] = field == null ? DefineInvoke(type, getter, getter.Name) : DefineGetter(type, field, getter.Name);
                         }
-                        MethodInfo setter = property.GetSetMethod();
+                        MethodInfo setter = declared.GetSetMethod();
                         if (setter != null) {
                             accessors[setter.Name] = field == null ? DefineInvoke(type, setter, setter.Name) : DefineSetter(type, field, property.Name, setter.Name);
                         }
@@ -79,6 +82,17 @@ namespace DevExpress.ExpressApp.DC.ClassGeneration {
                     MethodBuilder implementation = DefineInvoke(type, method, declaring.Name + "." + method.Name);
                     type.DefineMethodOverride(implementation, method);
                 }
+            }
+            // The entity is the stored data of each of its domain component interfaces.
+            foreach (Type part in new[] { entityInterface }.Concat(entityInterface.GetInterfaces()).Where(i => Attribute.IsDefined(i, typeof(DomainComponentAttribute)))) {
+                Type data = typeof(DevExpress.Xpo.Helpers.IPersistentInterfaceData<>).MakeGenericType(part);
+                type.AddInterfaceImplementation(data);
+                MethodBuilder instance = type.DefineMethod(data.FullName + ".get_Instance", MethodAttributes.Private | MethodAttributes.Virtual | MethodAttributes.Final
+                    | MethodAttributes.HideBySig | MethodAttributes.NewSlot | MethodAttributes.SpecialName, part, Type.EmptyTypes);
+                ILGenerator il = instance.GetILGenerator();
+                il.Emit(OpCodes.Ldarg_0);
+                il.Emit(OpCodes.Ret);
+                type.DefineMethodOverride(instance, data.GetProperty("Instance").GetGetMethod());
             }
             foreach (string lifecycle in DomainLogicInvoker.LifecycleMethods) {
                 MethodInfo baseMethod = baseClass.GetMethod(lifecycle, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null);
@@ -109,6 +123,11 @@ namespace DevExpress.ExpressApp.DC.ClassGeneration {
             MethodBuilder method = type.DefineMethod(name, Accessor, typeof(void), new[] { field.FieldType });
             ILGenerator il = method.GetILGenerator();
             LocalBuilder old = il.DeclareLocal(typeof(object));
+            il.Emit(OpCodes.Ldarg_0);
+            il.Emit(OpCodes.Ldstr, propertyName);
+            il.Emit(OpCodes.Ldarg_1);
+            if (field.FieldType.IsValueType) il.Emit(OpCodes.Box, field.FieldType);
+            il.Emit(OpCodes.Call, typeof(DomainLogicInvoker).GetMethod("Changing"));
             il.Emit(OpCodes.Ldarg_0);
             il.Emit(OpCodes.Ldfld, field);
             if (field.FieldType.IsValueType) il.Emit(OpCodes.Box, field.FieldType);

@@ -14,5 +14,10 @@ namespace DevExpress.ExpressApp.DC.Xpo {
         public Type GetGeneratedEntityType(Type type) {
             return ((TypesInfo)XafTypesInfo.Instance).FindEntityClass(type);
         }
+        // The domain component interface a generated class was made for; null for other classes.
+        public Type GetInterfaceType(Type classType) {
+            ITypeInfo typeInfo = classType != null ? XafTypesInfo.Instance.FindTypeInfo(classType) : null;
+            return typeInfo != null && typeInfo.Type != classType && typeInfo.Type.IsInterface ? typeInfo.Type : null;
+        }
     }
 }

@@ -19,6 +19,7 @@ namespace DevExpress.ExpressApp.Model.Core {
         private List<string> aspects = new List<string>();
         private readonly ModelInterfaceExtenders extenders = new ModelInterfaceExtenders();
         private readonly ModelNodesGeneratorUpdaters updaters = new ModelNodesGeneratorUpdaters();
+        private readonly ModelNodeUpdaterRegistrator nodeUpdaters = new ModelNodeUpdaterRegistrator();
 
         public ModelInterfaceExtenders Extenders {
             get { return extenders; }
@@ -54,6 +55,7 @@ namespace DevExpress.ExpressApp.Model.Core {
             }
             foreach (ModuleBase module in this.modules) {
                 module.AddGeneratorUpdaters(updaters);
+                module.AddModelNodeUpdaters(nodeUpdaters);
             }
         }
         // A layer knows the model's node interfaces and extenders, so its nodes answer them too.
@@ -66,6 +68,7 @@ namespace DevExpress.ExpressApp.Model.Core {
         public ModelApplicationBase CreateModelApplication(IEnumerable<ModelApplicationBase> layers) {
             ModelApplicationBase model = new ModelApplicationBase("Application", extenders, updaters, false);
             model.SetAspects(aspects);
+            model.NodeUpdaters = nodeUpdaters;
             IModelSources sources = (IModelSources)model.Proxy;
             sources.Modules = modules;
             sources.Controllers = controllers;

@@ -23,6 +23,7 @@ namespace DevExpress.ExpressApp.Model.Core {
         }
         internal IList<IModelNodesGeneratorUpdater> Updaters { get; private set; }
         internal bool IsLayer { get; private set; }
+        internal ModelNodeUpdaterRegistrator NodeUpdaters { get; set; }
         internal ModelApplicationCreator Creator { get; private set; }
         // The model this layer was added to.
         internal ModelApplicationBase MasterApplication { get; private set; }
@@ -30,6 +31,9 @@ namespace DevExpress.ExpressApp.Model.Core {
             get { return layers.ToList(); }
         }
         public ICurrentAspectProvider CurrentAspectProvider { get; set; }
+        public string CurrentAspect {
+            get { return CurrentAspectProvider != null ? CurrentAspectProvider.CurrentAspect ?? string.Empty : string.Empty; }
+        }
         // The languages the model keeps values for, besides the default one ("").
         public IEnumerable<string> GetAspectNames() {
             return aspects.ToList();
@@ -90,7 +94,7 @@ namespace DevExpress.ExpressApp.Model.Core {
         }
         // Applies the differences of a layer node to the matching model node, making nodes the
         // layer added and removing the nodes it removed.
-        private static void Apply(ModelNode layerNode, ModelNode target) {
+        internal static void Apply(ModelNode layerNode, ModelNode target) {
             foreach (KeyValuePair<string, object> value in layerNode.OwnValues) {
                 target.SetPropertyValue(target.Kind.FindPropertyName(value.Key), value.Value);
             }

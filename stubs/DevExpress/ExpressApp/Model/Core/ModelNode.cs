@@ -53,6 +53,11 @@ namespace DevExpress.ExpressApp.Model.Core {
         internal ModelApplicationBase Owner {
             get { return RealRoot as ModelApplicationBase; }
         }
+        // 0 for the default language, else 1 + the current aspect's place among the aspect names.
+        public int GetCurrentAspectIndex() {
+            ModelApplicationBase owner = Owner;
+            return owner == null ? 0 : owner.GetAspectNames().ToList().IndexOf(owner.CurrentAspect) + 1;
+        }
 
         public string Id {
             get { return id; }
@@ -66,6 +71,9 @@ namespace DevExpress.ExpressApp.Model.Core {
         }
         public ModelNode Root {
             get { return RealRoot.proxy; }
+        }
+        IModelNode IModelNode.Root {
+            get { return Root; }
         }
         public IModelApplication Application {
             get { return Owner == null ? null : (IModelApplication)Owner.proxy; }
@@ -147,7 +155,10 @@ namespace DevExpress.ExpressApp.Model.Core {
             parent = null;
         }
         public object GetValue(string name) {
-            return GetPropertyValue(name);
+            // Text read from a difference file comes back as the property's type.
+            object value = GetPropertyValue(name);
+            ModelNodeKind.PropertyPlan plan = value is string ? kind.GetPlan(name) : null;
+            return plan != null && !plan.IsNodeProperty && plan.PropertyType != typeof(string) ? ModelValueConverter.Convert(value, plan.PropertyType, this) : value;
         }
         public T GetValue<T>(string name) {
             return (T)ModelValueConverter.Convert(GetPropertyValue(name), typeof(T), this);
@@ -163,6 +174,22 @@ namespace DevExpress.ExpressApp.Model.Core {
         }
         public void ClearValue(string name) {
             values.Remove(name);
+        }
+        public ModelValueInfo GetValueInfo(string name) {
+            ModelNodeKind.PropertyPlan plan = kind.IsKey(name) ? null : kind.GetPlan(name);
+            return plan == null || plan.IsNodeProperty ? null : new ModelValueInfo(name, plan.PropertyType);
+        }
+        // A copy of this node with all its children (node properties made first), beside it.
+        public ModelNode Clone(string id) {
+            MakePropertyNodes();
+            return parent.AddClonedNode(this, id);
+        }
+        // Lays another node's values and children over this node's.
+        public void Merge(ModelNode node) {
+            ModelApplicationBase.Apply(GetReal(node), this);
+        }
+        public void ApplyDiffValues(ModelNode node) {
+            Merge(node);
         }
         public bool IsNewNode { get; private set; }
         public void SetIsNewNode(bool value) {
@@ -233,6 +260,7 @@ namespace DevExpress.ExpressApp.Model.Core {
             node.Initialize(owner == null ? new ModelNodeKind(nodeType, null) : owner.GetKind(nodeType), id);
             node.parent = this;
             nodes.Add(node);
+            if (owner != null && !owner.IsLayer && owner.NodeUpdaters != null) owner.NodeUpdaters.Update(node);
             return node;
         }
         // A child that a read-only node property stands for (e.g. IModelListView.Columns).
@@ -339,6 +367,13 @@ namespace DevExpress.ExpressApp.Model.Core {
             if (layer != null) {
                 change(layer.GetOrCreateLayerNode(GetPath()));
             }
+        }
+        private void MakePropertyNodes() {
+            foreach (string name in kind.Interfaces.Where(i => !i.IsAssignableFrom(typeof(ModelNode))).SelectMany(i => i.GetProperties()).Select(p => p.Name).Distinct().ToList()) {
+                ModelNodeKind.PropertyPlan plan = kind.GetPlan(name);
+                if (plan != null && plan.IsNodeProperty) GetPropertyNode(name, plan.PropertyType);
+            }
+            foreach (ModelNode child in OrderedNodes()) child.MakePropertyNodes();
         }
         private void CopyFrom(ModelNode source) {
             generated = true;

@@ -100,6 +100,21 @@ namespace DevExpress.ExpressApp.Model.Core {
                 return result;
             }
         }
+        // Else a method of the per-node object of a [DomainLogic] class (see FindLogicProperty).
+        public MethodInfo FindLogicInstanceMethod(MethodBase method, out Type logicType) {
+            Type[] parameterTypes = method.GetParameters().Select(p => p.ParameterType).ToArray();
+            foreach (Type type in interfaces.Where(i => method.DeclaringType.IsAssignableFrom(i)).Reverse()) {
+                foreach (Type logic in DomainLogicRegistry.GetLogicTypes(type).Where(l => !l.IsAbstract)) {
+                    MethodInfo result = logic.GetMethod(method.Name, BindingFlags.Public | BindingFlags.Instance, null, parameterTypes, null);
+                    if (result != null) {
+                        logicType = logic;
+                        return result;
+                    }
+                }
+            }
+            logicType = null;
+            return null;
+        }
         private void Add(Type type) {
             if (interfaces.Contains(type)) {
                 return;

@@ -54,6 +54,11 @@ namespace DevExpress.ExpressApp.Model.Core {
                 return null;
             }
             MethodInfo logic = Node.Kind.FindLogicMethod(method, Node.Proxy);
+            Type logicType = null;
+            MethodInfo instanceLogic = logic == null ? Node.Kind.FindLogicInstanceMethod(method, out logicType) : null;
+            if (instanceLogic != null) {
+                return instanceLogic.Invoke(Node.GetLogicObject(logicType), args);
+            }
             if (logic == null) {
                 throw new InvalidOperationException(string.Format("No domain logic implements '{0}.{1}'.", declaringType.FullName, method.Name));
             }

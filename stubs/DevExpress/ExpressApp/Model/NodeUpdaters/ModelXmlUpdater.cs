@@ -36,7 +36,7 @@ namespace DevExpress.ExpressApp.Model.NodeUpdaters {
             }
             return node == null ? null : Write(node, "Application", false);
         }
-        private static void Read(ModelNode target, XElement element) {
+        internal static void Read(ModelNode target, XElement element) {
             foreach (XAttribute attribute in element.Attributes()) {
                 if (attribute.Name.LocalName == "Id" || attribute.Name.LocalName == "Removed") continue;
                 if (attribute.Name.LocalName == "Index") {
@@ -70,7 +70,7 @@ namespace DevExpress.ExpressApp.Model.NodeUpdaters {
                 Read(child, childElement);
             }
         }
-        private static XElement Write(ModelNode node, string elementName, bool writeId) {
+        internal static XElement Write(ModelNode node, string elementName, bool writeId) {
             XElement element = new XElement(elementName);
             if (writeId) element.SetAttributeValue("Id", node.Id);
             if (node.IsRemovedInLayer) {
@@ -91,7 +91,7 @@ namespace DevExpress.ExpressApp.Model.NodeUpdaters {
             return element;
         }
         // A node interface's [ModelPersistentName], else its name without "IModel".
-        private static string ElementName(Type type) {
+        internal static string ElementName(Type type) {
             ModelPersistentNameAttribute persistentName = (ModelPersistentNameAttribute)Attribute.GetCustomAttribute(type, typeof(ModelPersistentNameAttribute), false);
             if (persistentName != null) return persistentName.Name;
             return type.Name.StartsWith("IModel") ? type.Name.Substring(6) : type.Name;

@@ -40,13 +40,13 @@ namespace Fentania.BC.BusinessOperations.Arm {
                 // Captured before the children are built so both child ids extend the parent's,
                 // for example "X/Execute" and "X/Rollback".
                 var id=Id;
-                var executeMethod=new ArmItemBusinessOperation(info, armItemsAction, "", runBusinessOperation, BusinessOperationMethod.ReDo) {
+                var executeMethod=new ArmItemBusinessOperation(info, armItemsAction, "", runBusinessOperation, BusinessOperationMethod.Execute) {
                     Id= id+"/Execute",
                     Caption=RemoveAmpersansd(Properties.Resources.ExecuteItemCaption),
                     ImageName=BOHierarchyBuilder.ExecuteActionImageName
                 };
                 Items.Add(executeMethod);
-                var undoMethod = new ArmItemBusinessOperation(info, armItemsAction, "", runBusinessOperation, BusinessOperationMethod.UnDo)
+                var undoMethod = new ArmItemBusinessOperation(info, armItemsAction, "", runBusinessOperation, BusinessOperationMethod.Rollback)
                 {
                     Id = id + "/Rollback",
                     Caption = RemoveAmpersansd(Properties.Resources.RollbackItemCaption),
@@ -55,7 +55,7 @@ namespace Fentania.BC.BusinessOperations.Arm {
                 Items.Add(undoMethod);
                 return;
             } else
-                _method = BusinessOperationMethod.ReDo;
+                _method = BusinessOperationMethod.Execute;
         }
 
         public IModelArmItemBusinessOperation Model {

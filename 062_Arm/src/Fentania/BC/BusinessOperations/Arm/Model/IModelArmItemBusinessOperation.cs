@@ -1,7 +1,6 @@
 using System.ComponentModel;
 using System.Drawing.Design;
 using DevExpress.Persistent.Base;
-using DevExpress.Persistent.Base.PredefinedMaps;
 using DevExpress.ExpressApp.Model;
 using Fentania.Arms.Model;
 using Fentania.BC.BusinessOperations.Controllers;

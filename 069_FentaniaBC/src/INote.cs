@@ -1,0 +1,9 @@
+namespace Fentania.BC
+{
+    /// <summary>
+    /// Marks a note object.
+    /// </summary>
+    public interface INote
+    {
+    }
+}

@@ -1,0 +1,17 @@
+// Stand-in for the DevExpress framework, which is not available here.
+using System;
+using System.Collections.Generic;
+using DevExpress.Persistent.BaseImpl;
+
+namespace DevExpress.ExpressApp.Reports {
+    // Keeps the application's reports: exports the report data class it is given.
+    public sealed class ReportsModule : ModuleBase {
+        public ReportsModule() {
+            ReportDataType = typeof(ReportData);
+        }
+        public Type ReportDataType { get; set; }
+        protected override IEnumerable<Type> GetDeclaredExportedTypes() {
+            return new[] { ReportDataType };
+        }
+    }
+}

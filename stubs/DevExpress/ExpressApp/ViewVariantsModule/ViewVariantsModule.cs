@@ -1,0 +1,12 @@
+// Stand-in for the DevExpress framework, which is not available here.
+using System;
+using System.Collections.Generic;
+
+namespace DevExpress.ExpressApp.ViewVariantsModule {
+    // The view variants module: required by modules; it adds no types of its own.
+    public sealed class ViewVariantsModule : ModuleBase {
+        protected override IEnumerable<Type> GetDeclaredExportedTypes() {
+            return Type.EmptyTypes;
+        }
+    }
+}

@@ -1,0 +1,97 @@
+// Stand-in for the DevExpress framework, which is not available here.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+using System.Web;
+using System.Web.UI;
+using System.Web.UI.WebControls;
+using DevExpress.ExpressApp.DC;
+using DevExpress.ExpressApp.Editors;
+using DevExpress.ExpressApp.Model;
+
+namespace DevExpress.ExpressApp.Web.Editors.ASPx {
+    // A list view's objects as a table: a column per visible model column, a check box per row that
+    // selects it and an Open button that opens it (ProcessSelectedItem).
+    public class ASPxGridListEditor : ListEditor {
+        private readonly List<object> selected = new List<object>();
+        private object focused;
+        private Table table;
+
+        public ASPxGridListEditor(IModelListView model) : base(model) {
+        }
+        public override object FocusedObject {
+            get { return focused; }
+            set {
+                if (focused == value) return;
+                focused = value;
+                OnFocusedObjectChanged();
+            }
+        }
+        public override IList GetSelectedObjects() {
+            return selected.Count > 0 ? selected.ToArray() : base.GetSelectedObjects();
+        }
+        protected IList<IModelColumn> VisibleColumns {
+            get {
+                return Model == null ? new List<IModelColumn>() : Model.Columns.Cast<IModelColumn>()
+                    .Where(c => (c.Index ?? 0) >= 0).OrderBy(c => c.Index ?? 0).ToList();
+            }
+        }
+        protected override object CreateControlsCore() {
+            table = new Table { CssClass = "Grid" };
+            return table;
+        }
+        protected override void AssignDataSourceToControl(object dataSource) {
+            if (table == null) return;
+            table.Rows.Clear();
+            IList<IModelColumn> columns = VisibleColumns;
+            TableHeaderRow header = new TableHeaderRow();
+            header.Cells.Add(new TableHeaderCell());
+            foreach (IModelColumn column in columns) header.Cells.Add(new TableHeaderCell { Text = HttpUtility.HtmlEncode(column.Caption ?? column.PropertyName) });
+            header.Cells.Add(new TableHeaderCell());
+            table.Rows.Add(header);
+            IEnumerable objects = dataSource as IEnumerable;
+            if (objects == null) return;
+            ITypeInfo typeInfo = CollectionSource != null ? CollectionSource.ObjectTypeInfo : null;
+            int index = 0;
+            foreach (object obj in objects) {
+                TableRow row = new TableRow();
+                object rowObject = obj;
+                CheckBox check = new CheckBox { ID = "s" + index, Checked = selected.Contains(obj) };
+                check.CheckedChanged += delegate {
+                    if (check.Checked && !selected.Contains(rowObject)) selected.Add(rowObject);
+                    if (!check.Checked) selected.Remove(rowObject);
+                    OnSelectionChanged();
+                };
+                TableCell checkCell = new TableCell();
+                checkCell.Controls.Add(check);
+                row.Cells.Add(checkCell);
+                foreach (IModelColumn column in columns) {
+                    IMemberInfo member = typeInfo != null ? typeInfo.FindMember(column.PropertyName) : null;
+                    object value = member != null ? member.GetValue(obj) : null;
+                    row.Cells.Add(new TableCell { Text = HttpUtility.HtmlEncode(value == null ? string.Empty : Format(value, column.DisplayFormat)) });
+                }
+                Button open = new Button { ID = "o" + index, Text = "Open", CausesValidation = false };
+                open.Click += delegate {
+                    FocusedObject = rowObject;
+                    OnProcessSelectedItem();
+                };
+                TableCell openCell = new TableCell();
+                openCell.Controls.Add(open);
+                row.Cells.Add(openCell);
+                table.Rows.Add(row);
+                index++;
+            }
+        }
+        private static string Format(object value, string format) {
+            return string.IsNullOrEmpty(format) ? Convert.ToString(value) : string.Format(format.Contains("{") ? format : "{0:" + format + "}", value);
+        }
+        public override void BreakLinksToControls() {
+            table = null;
+            base.BreakLinksToControls();
+        }
+        public override void Refresh() {
+            AssignDataSourceToControl(DataSource);
+        }
+    }
+}

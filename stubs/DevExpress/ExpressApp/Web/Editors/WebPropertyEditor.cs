@@ -1,0 +1,83 @@
+// Stand-in for the DevExpress framework, which is not available here.
+using System;
+using System.Web.UI.WebControls;
+using DevExpress.ExpressApp.Editors;
+using DevExpress.ExpressApp.Model;
+
+namespace DevExpress.ExpressApp.Web.Editors {
+    // A property editor of a page: its control is a one-cell table holding the edit-mode control (in
+    // a detail view in Edit mode, when the member may be edited) or the view-mode control (a label).
+    // An edit control's change (postback data) writes the value into the property.
+    public abstract class WebPropertyEditor : PropertyEditor {
+        private bool reading;
+
+        protected WebPropertyEditor(Type objectType, IModelMemberViewItem model) : base(objectType, model) {
+        }
+        public WebControl Editor { get; private set; }
+        public ViewEditMode ViewEditMode {
+            get {
+                DetailView view = View as DetailView;
+                return (view == null || view.ViewEditMode == ViewEditMode.Edit) && AllowEdit && Model.AllowEdit ? ViewEditMode.Edit : ViewEditMode.View;
+            }
+        }
+        public virtual bool SupportInlineEdit {
+            get { return true; }
+        }
+        protected override object CreateControlCore() {
+            Table table = RenderHelper.CreateTable();
+            table.CssClass = "PropertyEditor";
+            TableRow row = new TableRow();
+            TableCell cell = new TableCell();
+            Editor = ViewEditMode == ViewEditMode.Edit ? CreateEditModeControlCore() : CreateViewModeControlCore();
+            if (Editor != null) {
+                if (string.IsNullOrEmpty(Editor.ID)) Editor.ID = "Editor";
+                cell.Controls.Add(Editor);
+            }
+            row.Cells.Add(cell);
+            table.Rows.Add(row);
+            return table;
+        }
+        protected override void OnControlCreated() {
+            ReadValue();
+            base.OnControlCreated();
+        }
+        protected abstract WebControl CreateEditModeControlCore();
+        protected virtual WebControl CreateViewModeControlCore() {
+            return new Label();
+        }
+        protected override void ReadValueCore() {
+            if (Editor == null) return;
+            reading = true;
+            try {
+                if (ViewEditMode == ViewEditMode.Edit) ReadEditModeValueCore();
+                else ReadViewModeValueCore();
+            }
+            finally {
+                reading = false;
+            }
+        }
+        protected virtual void ReadEditModeValueCore() {
+        }
+        protected virtual void ReadViewModeValueCore() {
+            Label label = Editor as Label;
+            if (label != null) label.Text = System.Web.HttpUtility.HtmlEncode(GetPropertyDisplayValue());
+        }
+        // The value as text, by the model's DisplayFormat when it has one.
+        protected virtual string GetPropertyDisplayValue() {
+            object value = PropertyValue;
+            if (value == null) return string.Empty;
+            string format = Model.DisplayFormat;
+            return string.IsNullOrEmpty(format) ? Convert.ToString(value) : string.Format(format.Contains("{") ? format : "{0:" + format + "}", value);
+        }
+        // Edit controls raise this when the user changed their value.
+        protected void EditValueChangedHandler(object sender, EventArgs e) {
+            if (reading) return;
+            WriteValue();
+            OnControlValueChanged();
+        }
+        public override void BreakLinksToControl(bool unwireEventsOnly) {
+            if (!unwireEventsOnly) Editor = null;
+            base.BreakLinksToControl(unwireEventsOnly);
+        }
+    }
+}

@@ -1,0 +1,41 @@
+// Stand-in for the DevExpress framework, which is not available here.
+using System;
+using System.Linq;
+using System.Web;
+
+namespace DevExpress.ExpressApp.Web {
+    // Reads what a request asks for from its query string and writes query strings for shortcuts.
+    public interface IHttpRequestManager {
+        TemplateContext GetTemplateContext();
+        ViewShortcut GetViewShortcut();
+        string GetQueryString(ViewShortcut shortcut);
+    }
+
+    public class DefaultHttpRequestManager : IHttpRequestManager {
+        public const string PopupWindowIdParamName = "PopupWindowId";
+        public const string ActionIdParamName = "ActionID";
+
+        // The request's query values as a shortcut (ViewID, ObjectKey and whatever else it carries).
+        public virtual ViewShortcut GetViewShortcut() {
+            ViewShortcut shortcut = new ViewShortcut();
+            HttpContext context = HttpContext.Current;
+            if (context == null) return shortcut;
+            foreach (string key in context.Request.QueryString.AllKeys.Where(k => k != null)) shortcut[key] = context.Request.QueryString[key];
+            return shortcut;
+        }
+        // The id of the popup action whose window the request shows; null when it shows none.
+        public virtual string GetPopupWindowShowActionId() {
+            return HttpContext.Current != null ? HttpContext.Current.Request.QueryString[ActionIdParamName] : null;
+        }
+        // The requested popup window's context, else the main window's.
+        public virtual TemplateContext GetTemplateContext() {
+            string popupId = HttpContext.Current != null ? HttpContext.Current.Request.QueryString[PopupWindowIdParamName] : null;
+            WebApplication application = WebApplication.Instance;
+            PopupWindow popup = popupId != null && application != null ? application.PopupWindowManager.FindWindow(popupId) : null;
+            return popup != null ? popup.Context : TemplateContext.ApplicationWindow;
+        }
+        public virtual string GetQueryString(ViewShortcut shortcut) {
+            return "?" + string.Join("&", shortcut.Where(p => p.Value != null).Select(p => HttpUtility.UrlEncode(p.Key) + "=" + HttpUtility.UrlEncode(p.Value)));
+        }
+    }
+}

@@ -1,0 +1,50 @@
+// Stand-in for the DevExpress framework, which is not available here.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using DevExpress.ExpressApp.Actions;
+using DevExpress.ExpressApp.Templates;
+using DevExpress.ExpressApp.Web.Templates;
+
+namespace DevExpress.ExpressApp.Web.SystemModule {
+    // Once a frame (window or nested) has a template, the template shows the frame's view and its
+    // containers get the frame's actions: each action goes to the first container listing its
+    // category, else to the first container that lists none (it takes every other action).
+    public class ActionControlsSiteController : Controller {
+        protected override void OnFrameAssigned() {
+            base.OnFrameAssigned();
+            Frame.TemplateChanged += Frame_TemplateChanged;
+            Frame.ViewChanged += Frame_ViewChanged;
+        }
+        private void Frame_TemplateChanged(object sender, EventArgs e) {
+            if (Frame == null || Frame.Template == null) return;
+            RegisterActions(Frame.Template);
+            TemplateContent.PlaceView(Frame.Template, Frame.View);
+        }
+        private void Frame_ViewChanged(object sender, ViewChangedEventArgs e) {
+            if (Frame != null && Frame.Template != null) TemplateContent.PlaceView(Frame.Template, Frame.View);
+        }
+        private void RegisterActions(IFrameTemplate template) {
+            ICollection<IActionContainer> containers = template.GetContainers() ?? new IActionContainer[0];
+            List<string> taken = containers.SelectMany(Categories).ToList();
+            foreach (ActionBase action in Frame.Controllers.SelectMany(c => c.Actions).ToList()) {
+                IActionContainer container = containers.FirstOrDefault(c => Categories(c).Contains(action.Category));
+                IEnumerable<IActionContainer> targets = container != null ? new[] { container }
+                    : taken.Contains(action.Category) ? new IActionContainer[0] : containers.Where(c => !Categories(c).Any()).Take(1);
+                foreach (IActionContainer target in targets) {
+                    if (!target.Actions.Contains(action)) target.Register(action);
+                }
+            }
+        }
+        private static IEnumerable<string> Categories(IActionContainer container) {
+            return (container.ContainerId ?? string.Empty).Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries).Select(c => c.Trim());
+        }
+        protected override void Dispose(bool disposing) {
+            if (disposing && Frame != null) {
+                Frame.TemplateChanged -= Frame_TemplateChanged;
+                Frame.ViewChanged -= Frame_ViewChanged;
+            }
+            base.Dispose(disposing);
+        }
+    }
+}

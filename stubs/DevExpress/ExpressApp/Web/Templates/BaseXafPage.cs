@@ -1,0 +1,125 @@
+// Stand-in for the DevExpress framework, which is not available here.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Web;
+using System.Web.UI;
+using System.Web.UI.HtmlControls;
+using System.Web.UI.WebControls;
+using DevExpress.ExpressApp.Templates;
+
+namespace DevExpress.ExpressApp.Web.Templates {
+    // The page that serves a request: it shows the window the request names (or the logon content
+    // before logon) through a template content in InnerContentPlaceHolder, and is that window's template.
+    public class BaseXafPage : Page, IWindowTemplate, IViewSiteTemplate, ICallbackManagerHolder {
+        protected TemplateContent templateContent;
+        private PlaceHolder content;
+        private XafCallbackManager callbackManager;
+        private ActionContainers.ActionContainerHolder pageActions;
+        private WebWindow window;
+
+        public TemplateContent TemplateContent {
+            get { return templateContent; }
+        }
+        // Pages made from markup return their own content control.
+        public virtual Control InnerContentPlaceHolder {
+            get {
+                if (content == null) {
+                    HtmlForm form = new HtmlForm { ID = "form1" };
+                    content = new PlaceHolder { ID = "Content" };
+                    form.Controls.Add(content);
+                    Controls.Add(form);
+                }
+                return content;
+            }
+        }
+        public WebApplicationSettings Settings {
+            get { return WebApplication.Instance != null ? WebApplication.Instance.Settings : new WebApplicationSettings(); }
+        }
+        public XafCallbackManager CallbackManager {
+            get {
+                if (callbackManager == null) {
+                    callbackManager = new XafCallbackManager { ID = "CallbackManager" };
+                    InnerContentPlaceHolder.Controls.Add(callbackManager);
+                }
+                return callbackManager;
+            }
+        }
+        public WebWindow Window {
+            get { return window; }
+        }
+        protected virtual ContextActionsMenu CreateContextActionsMenu() {
+            return new ContextActionsMenu(this, "Edit", "RecordEdit", "ListView");
+        }
+        protected override void OnInit(EventArgs e) {
+            base.OnInit(e);
+            ShowRequestWindow();
+        }
+        // Binds the request's window (none before logon) to this page.
+        public void ShowRequestWindow() {
+            WebApplication application = WebApplication.Instance;
+            window = application != null ? application.GetRequestWindow() : null;
+            if (window != null) {
+                window.BeginRequest(this);
+                window.SetTemplate(this);
+            }
+            else EnsureContent();
+            _ = CallbackManager;
+        }
+        protected void EnsureContent() {
+            if (templateContent != null) return;
+            InitContent();
+            AddPageActions();
+        }
+        // Makes the template content for the request's template type and adds it to the page.
+        // After the content: the actions no container of the content takes (e.g. a dialog's OK and Cancel).
+        private void AddPageActions() {
+            pageActions = new ActionContainers.ActionContainerHolder { ID = "PageActions", CssClass = "Actions" };
+            InnerContentPlaceHolder.Controls.Add(pageActions);
+        }
+        protected virtual void InitContent() {
+            TemplateType type = WebWindowTemplateHttpHandler.CurrentRequestTemplateType;
+            templateContent = new TemplateContentFactory().CreateTemplateContent(this, Settings, type);
+            templateContent.ID = type.ToString();
+            InnerContentPlaceHolder.Controls.Add(templateContent);
+        }
+        // The window's scripts of this request go into the page; a closed popup's page goes back to the main one.
+        protected override void OnPreRender(EventArgs e) {
+            base.OnPreRender(e);
+            ClientScript.GetPostBackEventReference(CallbackManager, string.Empty);
+            if (window == null) return;
+            window.RaisePagePreRender();
+            if (window is PopupWindow && window.IsDisposed) window.RegisterStartupScript("ClosePopupWindow", "window.location.href='?';", true);
+            foreach (KeyValuePair<string, string> script in window.ClientScripts) ClientScript.RegisterClientScriptBlock(GetType(), script.Key, script.Value, false);
+            foreach (KeyValuePair<string, string> script in window.StartupScripts) ClientScript.RegisterStartupScript(GetType(), script.Key, script.Value, false);
+        }
+
+        public IActionContainer DefaultContainer {
+            get {
+                EnsureContent();
+                return templateContent.DefaultContainer;
+            }
+        }
+        public ICollection<IActionContainer> GetContainers() {
+            EnsureContent();
+            List<IActionContainer> containers = TemplateContent.FindActionContainers(templateContent).ToList();
+            containers.Add(pageActions);
+            return containers;
+        }
+        public void SetView(View view) {
+            EnsureContent();
+        }
+        public object ViewSiteControl {
+            get {
+                EnsureContent();
+                return templateContent.ViewSiteControl;
+            }
+        }
+        public bool IsSizeable { get; set; }
+        public void SetCaption(string caption) {
+            if (Header != null) Title = caption;
+        }
+        public void Close() {
+        }
+    }
+}

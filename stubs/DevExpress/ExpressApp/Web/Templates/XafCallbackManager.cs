@@ -1,0 +1,52 @@
+// Stand-in for the DevExpress framework, which is not available here.
+using System;
+using System.Collections.Generic;
+using System.Web.UI;
+
+namespace DevExpress.ExpressApp.Web.Templates {
+    // Runs on the server what a page's script asks for (ProcessAction of the handler it names).
+    public interface IXafCallbackHandler {
+        void ProcessAction(string parameter);
+    }
+
+    public interface ICallbackManagerHolder {
+        XafCallbackManager CallbackManager { get; }
+    }
+
+    // The parts of a script GetScript writes, each a script expression: handlers may change them.
+    public class ScriptCreatingEventArgs : EventArgs {
+        public ScriptCreatingEventArgs(string handlerId, string parameters, string confirmation) {
+            HandlerId = handlerId;
+            Parameters = parameters;
+            Confirmation = confirmation;
+        }
+        public string HandlerId { get; set; }
+        public string Parameters { get; set; }
+        // '' for none; the script asks confirm() with any other.
+        public string Confirmation { get; set; }
+    }
+
+    // A page's postback target: the script of GetScript posts "handlerId:parameter" back to it and
+    // the registered handler with that id processes the parameter.
+    public class XafCallbackManager : Control, IPostBackEventHandler {
+        private readonly Dictionary<string, IXafCallbackHandler> handlers = new Dictionary<string, IXafCallbackHandler>();
+
+        public event EventHandler<ScriptCreatingEventArgs> ScriptCreating;
+
+        public void RegisterHandler(string handlerId, IXafCallbackHandler handler) {
+            handlers[handlerId] = handler;
+        }
+        // parameters is a script expression (e.g. "'Refresh'").
+        public string GetScript(string handlerId, string parameters) {
+            ScriptCreatingEventArgs args = new ScriptCreatingEventArgs("'" + handlerId + "'", parameters, "''");
+            if (ScriptCreating != null) ScriptCreating(this, args);
+            return string.Format("if({0}=='' || confirm({0})) __doPostBack('{1}', {2} + ':' + {3});", args.Confirmation, UniqueID, args.HandlerId, args.Parameters);
+        }
+        public void RaisePostBackEvent(string eventArgument) {
+            int separator = (eventArgument ?? string.Empty).IndexOf(':');
+            if (separator < 0) return;
+            IXafCallbackHandler handler;
+            if (handlers.TryGetValue(eventArgument.Substring(0, separator), out handler)) handler.ProcessAction(eventArgument.Substring(separator + 1));
+        }
+    }
+}

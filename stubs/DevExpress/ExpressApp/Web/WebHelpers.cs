@@ -1,0 +1,57 @@
+// Stand-in for the DevExpress framework, which is not available here.
+using System;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Web;
+using System.Web.UI.WebControls;
+using DevExpress.ExpressApp.Utils;
+using DevExpress.Web.ASPxEditors;
+using DevExpress.Web.ASPxRoundPanel;
+
+namespace DevExpress.ExpressApp.Web {
+    public static class ConfirmationsHelper {
+        // The text as a quoted script string ('' when empty), as confirm() gets it.
+        public static string FormatConfirmationMessage(string message) {
+            return "'" + HttpUtility.JavaScriptStringEncode(message ?? string.Empty) + "'";
+        }
+    }
+
+    // Makes the plain controls templates and editors are built of.
+    public static class RenderHelper {
+        public static ASPxRoundPanel CreateASPxRoundPanel() {
+            return new ASPxRoundPanel();
+        }
+        public static Table CreateTable() {
+            return new Table { CellPadding = 0, CellSpacing = 0 };
+        }
+        public static ASPxLabel CreateASPxLabel() {
+            return new ASPxLabel();
+        }
+    }
+
+    public class ImageInfoEventArgs : EventArgs {
+        public ImageInfoEventArgs(string imageName) {
+            ImageName = imageName;
+        }
+        public string ImageName { get; private set; }
+        public ImageInfo ImageInfo { get; set; }
+    }
+
+    // Serves ImageInfo.ImageUrl ("ImageResource.axd?name=<image>") from the images ImageLoader finds.
+    public class ImageResourceHttpHandler : IHttpHandler {
+        public bool IsReusable {
+            get { return true; }
+        }
+        public void ProcessRequest(HttpContext context) {
+            ImageInfo info = ImageLoader.Instance.GetImageInfo(context.Request.QueryString["name"]);
+            if (info.IsEmpty) {
+                context.Response.StatusCode = 404;
+                return;
+            }
+            MemoryStream stream = new MemoryStream();
+            lock (info.Image) info.Image.Save(stream, ImageFormat.Png);
+            context.Response.ContentType = "image/png";
+            context.Response.BinaryWrite(stream.ToArray());
+        }
+    }
+}

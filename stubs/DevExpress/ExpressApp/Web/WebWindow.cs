@@ -1,0 +1,79 @@
+// Stand-in for the DevExpress framework, which is not available here.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Web;
+using System.Web.UI;
+
+namespace DevExpress.ExpressApp.Web {
+    // A window shown by pages. A request's page binds it (CurrentRequestWindow) and its template;
+    // scripts registered during the request are written into that page.
+    public class WebWindow : Window {
+        private const string RequestWindowKey = "DevExpress.ExpressApp.Web.WebWindow";
+        [ThreadStatic] private static WebWindow requestWindowWithoutContext;
+        [ThreadStatic] private static Page requestPageWithoutContext;
+        private readonly Dictionary<string, string> clientScripts = new Dictionary<string, string>();
+        private readonly Dictionary<string, string> startupScripts = new Dictionary<string, string>();
+
+        public WebWindow(XafApplication application, TemplateContext context, ICollection<Controller> controllers, bool isMain)
+            : base(application, context, controllers, isMain, true) {
+        }
+        public event EventHandler PagePreRender;
+
+        // The window of the request being served; outside a page, the session's main window.
+        public static WebWindow CurrentRequestWindow {
+            get {
+                WebWindow window = HttpContext.Current != null ? HttpContext.Current.Items[RequestWindowKey] as WebWindow : requestWindowWithoutContext;
+                if (window != null) return window;
+                WebApplication application = WebApplication.Instance;
+                return application != null ? application.MainWindow as WebWindow : null;
+            }
+        }
+        public static Page CurrentRequestPage {
+            get { return HttpContext.Current != null ? HttpContext.Current.Handler as Page : requestPageWithoutContext; }
+        }
+        // Called by the page that serves a request with this window.
+        internal void BeginRequest(Page page) {
+            if (HttpContext.Current != null) HttpContext.Current.Items[RequestWindowKey] = this;
+            else {
+                requestWindowWithoutContext = this;
+                requestPageWithoutContext = page;
+            }
+            clientScripts.Clear();
+            startupScripts.Clear();
+        }
+        internal void RaisePagePreRender() {
+            if (PagePreRender != null) PagePreRender(this, EventArgs.Empty);
+        }
+        // Scripts of this request by key: one key holds one script, a later one replaces it.
+        public IDictionary<string, string> ClientScripts {
+            get { return clientScripts; }
+        }
+        public IDictionary<string, string> StartupScripts {
+            get { return startupScripts; }
+        }
+        public void RegisterClientScript(string key, string script, bool addScriptTags) {
+            clientScripts[key] = addScriptTags ? "<script type=\"text/javascript\">" + script + "</script>" : script;
+        }
+        public void RegisterClientScript(string key, string script) {
+            RegisterClientScript(key, script, true);
+        }
+        public void RegisterStartupScript(string key, string script, bool addScriptTags) {
+            startupScripts[key] = addScriptTags ? "<script type=\"text/javascript\">" + script + "</script>" : script;
+        }
+        public void RegisterStartupScript(string key, string script) {
+            RegisterStartupScript(key, script, true);
+        }
+    }
+
+    // A window shown over the main one (a dialog); the page shows it when the request names its Id.
+    public class PopupWindow : WebWindow {
+        public PopupWindow(XafApplication application, TemplateContext context, ICollection<Controller> controllers)
+            : base(application, context, controllers, false) {
+            Id = Guid.NewGuid().ToString("N");
+        }
+        public string Id { get; private set; }
+        // The popup action that opened it, if any.
+        public string SourceActionId { get; internal set; }
+    }
+}

@@ -1,0 +1,30 @@
+// Stand-in for the DevExpress framework, which is not available here.
+using System;
+using System.Windows.Forms;
+using DevExpress.ExpressApp.Model;
+
+namespace DevExpress.ExpressApp.Win.Editors {
+    // A date picker whose check box is cleared for no date (null, or DateTime.MinValue for a
+    // property that cannot be null).
+    public class DatePropertyEditor : WinPropertyEditor {
+        public DatePropertyEditor(Type objectType, IModelMemberViewItem model) : base(objectType, model) {
+        }
+        public new DateTimePicker Control {
+            get { return (DateTimePicker)base.Control; }
+        }
+        protected override object CreateControlCore() {
+            DateTimePicker picker = new DateTimePicker { ShowCheckBox = true, Format = DateTimePickerFormat.Short };
+            picker.ValueChanged += delegate { OnUserChange(); };
+            return picker;
+        }
+        protected override void SetControlValue(object value) {
+            bool hasDate = value is DateTime && (DateTime)value != DateTime.MinValue;
+            if (hasDate) Control.Value = (DateTime)value;
+            Control.Checked = hasDate;
+        }
+        protected override object GetControlValueCore() {
+            if (Control.Checked) return Control.Value;
+            return AllowsNull ? (object)null : DateTime.MinValue;
+        }
+    }
+}

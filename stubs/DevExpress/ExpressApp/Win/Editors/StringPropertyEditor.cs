@@ -1,0 +1,39 @@
+// Stand-in for the DevExpress framework, which is not available here.
+using System;
+using System.ComponentModel;
+using System.Windows.Forms;
+using DevExpress.ExpressApp.Model;
+
+namespace DevExpress.ExpressApp.Win.Editors {
+    // A text box: text, or a value its type converts from text (numbers, Guids, ...); a value its
+    // type cannot read from text is shown read-only. A password property hides its characters.
+    public class StringPropertyEditor : WinPropertyEditor {
+        public StringPropertyEditor(Type objectType, IModelMemberViewItem model) : base(objectType, model) {
+        }
+        public new TextBox Control {
+            get { return (TextBox)base.Control; }
+        }
+        private TypeConverter Converter {
+            get { return TypeDescriptor.GetConverter(ValueType); }
+        }
+        protected override object CreateControlCore() {
+            TextBox textBox = new TextBox();
+            textBox.UseSystemPasswordChar = PropertyName != null && PropertyName.IndexOf("Password", StringComparison.OrdinalIgnoreCase) >= 0;
+            textBox.TextChanged += delegate { OnUserChange(); };
+            return textBox;
+        }
+        protected override bool IsEditable {
+            get { return base.IsEditable && (ValueType == typeof(string) || Converter.CanConvertFrom(typeof(string))); }
+        }
+        protected override void SetControlValue(object value) {
+            Control.Text = value == null ? string.Empty : value is string ? (string)value
+                : Converter.CanConvertTo(typeof(string)) ? Converter.ConvertToString(value) : value.ToString();
+        }
+        protected override object GetControlValueCore() {
+            string text = Control.Text;
+            if (ValueType == typeof(string)) return text;
+            if (text.Trim().Length == 0 && AllowsNull) return null;
+            return Converter.ConvertFromString(text);
+        }
+    }
+}

@@ -1,0 +1,80 @@
+// Stand-in for the DevExpress framework, which is not available here.
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using DevExpress.ExpressApp.Editors;
+using DevExpress.ExpressApp.Model;
+
+namespace DevExpress.ExpressApp.Win.Editors {
+    // A property editor on a Windows Forms control: the control shows the property's value, and
+    // what the user enters goes to the property at once (a value that cannot be read marks the
+    // control and is not written). The control is enabled while the property may be edited.
+    public class WinPropertyEditor : PropertyEditor {
+        private bool reading;
+
+        public WinPropertyEditor(Type objectType, IModelMemberViewItem model) : base(objectType, model) {
+        }
+        public new Control Control {
+            get { return base.Control as Control; }
+        }
+        protected override void OnControlCreated() {
+            base.OnControlCreated();
+            ReadValue();
+            UpdateControlEnabled();
+        }
+        protected override void ReadValueCore() {
+            if (Control == null) return;
+            reading = true;
+            try {
+                SetControlValue(PropertyValue);
+                Control.BackColor = SystemColors.Window;
+            }
+            finally {
+                reading = false;
+            }
+        }
+        protected virtual void SetControlValue(object value) {
+        }
+        // The control calls this when the user changed it.
+        protected void OnUserChange() {
+            if (reading) return;
+            try {
+                WriteValue();
+                Control.BackColor = SystemColors.Window;
+            }
+            catch (Exception e) when (e is FormatException || e is ArgumentException || e is NotSupportedException || e is OverflowException || e.InnerException is FormatException) {
+                Control.BackColor = Color.MistyRose;
+                return;
+            }
+            OnControlValueChanged();
+        }
+        protected override void OnAllowEditChanged() {
+            UpdateControlEnabled();
+        }
+        protected virtual bool IsEditable {
+            get { return AllowEdit && Model.AllowEdit && (View == null || View.AllowEdit) && MemberInfo != null && !MemberInfo.IsReadOnly; }
+        }
+        protected void UpdateControlEnabled() {
+            if (Control != null) Control.Enabled = IsEditable;
+        }
+        protected Type ValueType {
+            get { return MemberInfo != null ? Nullable.GetUnderlyingType(MemberInfo.MemberType) ?? MemberInfo.MemberType : typeof(object); }
+        }
+        protected bool AllowsNull {
+            get { return MemberInfo == null || !MemberInfo.MemberType.IsValueType || Nullable.GetUnderlyingType(MemberInfo.MemberType) != null; }
+        }
+    }
+
+    // An item of a combo box: a value and the text shown for it.
+    internal class ComboItem {
+        public ComboItem(object value, string text) {
+            Value = value;
+            Text = text;
+        }
+        public object Value { get; private set; }
+        public string Text { get; private set; }
+        public override string ToString() {
+            return Text;
+        }
+    }
+}

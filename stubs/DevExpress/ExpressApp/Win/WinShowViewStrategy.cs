@@ -1,0 +1,43 @@
+// Stand-in for the DevExpress framework, which is not available here.
+using System.Collections.Generic;
+using System.Windows.Forms;
+
+namespace DevExpress.ExpressApp.Win {
+    // Shows each window in the form its template is (a template that is only a control gets a form
+    // around it): a modal window with ShowDialog, others with Show; the main window's form is run
+    // by WinApplication.Start. Closing a form closes its window.
+    public class WinShowViewStrategy : ShowViewStrategyBase {
+        private readonly HashSet<Window> closing = new HashSet<Window>();
+
+        public WinShowViewStrategy(XafApplication application) : base(application) {
+        }
+        protected override void ShowWindow(Window window, bool modal) {
+            window.CreateTemplate();
+            Form form = GetForm(window);
+            if (form == null) return;
+            window.Closing += delegate { closing.Add(window); };
+            window.Disposed += delegate { closing.Remove(window); };
+            form.FormClosed += delegate {
+                if (!window.IsDisposed && !closing.Contains(window)) window.Close();
+            };
+            if (window.IsMain) return;
+            Form owner = MainWindow != null ? GetForm(MainWindow) : null;
+            // Modal only while the program's message loop runs; code that drives the application without Start() goes on.
+            if (modal && System.Windows.Forms.Application.MessageLoop) form.ShowDialog(owner != null && owner.Visible ? owner : null);
+            else form.Show();
+        }
+        // The form a window's template is or is hosted in.
+        public static Form GetForm(Window window) {
+            object template = ((Frame)window).Template;
+            Form form = template as Form;
+            Control control = template as Control;
+            if (form != null || control == null) return form;
+            if (control.Parent is Form) return (Form)control.Parent;
+            form = new Form { Size = new System.Drawing.Size(640, 480), StartPosition = FormStartPosition.CenterScreen };
+            control.Dock = DockStyle.Fill;
+            form.Controls.Add(control);
+            return form;
+        }
+    }
+
+}

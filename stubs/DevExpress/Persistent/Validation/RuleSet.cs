@@ -1,0 +1,37 @@
+// Stand-in for the DevExpress framework, which is not available here.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using DevExpress.ExpressApp;
+
+namespace DevExpress.Persistent.Validation {
+    // Rules come from the rule attributes (those with CreateRule(Type, string)) on the properties of
+    // the target's class, its base classes and interfaces.
+    public class RuleSet {
+        public void Validate(IObjectSpace objectSpace, object target, string contextId) {
+            List<string> errors = new List<string>();
+            foreach (RuleBase rule in GetRules(target.GetType()).Where(r => r.IsInContext(contextId))) {
+                RuleValidationResult result = rule.Validate(objectSpace, target);
+                if (result.State == ValidationState.Invalid) errors.Add(result.ErrorMessage);
+            }
+            if (errors.Count > 0) throw new ValidationException(string.Join(Environment.NewLine, errors));
+        }
+
+        private static IEnumerable<RuleBase> GetRules(Type type) {
+            foreach (Type declaring in ClassAndBases(type).Concat(type.GetInterfaces())) {
+                foreach (PropertyInfo property in declaring.GetProperties(BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly)) {
+                    foreach (object attribute in property.GetCustomAttributes(false)) {
+                        MethodInfo create = attribute.GetType().GetMethod("CreateRule", new[] { typeof(Type), typeof(string) });
+                        RuleBase rule = create != null ? create.Invoke(attribute, new object[] { declaring, property.Name }) as RuleBase : null;
+                        if (rule != null) yield return rule;
+                    }
+                }
+            }
+        }
+
+        private static IEnumerable<Type> ClassAndBases(Type type) {
+            for (; type != null; type = type.BaseType) yield return type;
+        }
+    }
+}

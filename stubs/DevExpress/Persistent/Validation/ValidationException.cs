@@ -1,0 +1,9 @@
+// Stand-in for the DevExpress framework, which is not available here.
+using System;
+
+namespace DevExpress.Persistent.Validation {
+    // Thrown when an object breaks rules of the validated context.
+    public class ValidationException : Exception {
+        public ValidationException(string message) : base(message) { }
+    }
+}

@@ -1,0 +1,17 @@
+// Stand-in for the DevExpress framework, which is not available here.
+using System;
+using System.Web.UI.WebControls;
+
+namespace DevExpress.Web.ASPxClasses {
+    // The base of the plain ASPx controls: a WebControl that renders a <div> (or its own tag).
+    public class ASPxWebControl : WebControl {
+        public ASPxWebControl() : base(System.Web.UI.HtmlTextWriterTag.Div) {
+        }
+        // Raised when a callback of any ASPx control fails; web programs send it to their error handler.
+        public static event EventHandler CallbackError;
+        public string ClientInstanceName { get; set; }
+        protected static void RaiseCallbackError(object sender) {
+            if (CallbackError != null) CallbackError(sender, EventArgs.Empty);
+        }
+    }
+}

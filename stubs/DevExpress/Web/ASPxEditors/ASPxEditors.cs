@@ -1,0 +1,46 @@
+// Stand-in for the DevExpress framework, which is not available here.
+using System;
+using System.Web.UI;
+using System.Web.UI.WebControls;
+
+namespace DevExpress.Web.ASPxEditors {
+    public class ASPxLabel : Label {
+    }
+
+    public class ASPxImage : System.Web.UI.WebControls.Image {
+        // No image renders nothing rather than an empty <img>.
+        protected override void Render(HtmlTextWriter writer) {
+            if (!string.IsNullOrEmpty(ImageUrl)) base.Render(writer);
+        }
+    }
+
+    // A text box with a panel under it that holds the drop-down template's controls.
+    public class ASPxDropDownEdit : WebControl, INamingContainer {
+        private readonly TextBox textBox = new TextBox { ID = "T" };
+        private readonly Panel dropDown = new Panel { ID = "DD" };
+
+        public ASPxDropDownEdit() : base(HtmlTextWriterTag.Div) {
+            AllowUserInput = true;
+        }
+        public object Value { get; set; }
+        public string Text {
+            get { return textBox.Text; }
+            set { textBox.Text = value; }
+        }
+        public bool AllowUserInput { get; set; }
+        public ITemplate DropDownWindowTemplate { get; set; }
+        protected override void CreateChildControls() {
+            Controls.Clear();
+            textBox.ReadOnly = !AllowUserInput;
+            if (string.IsNullOrEmpty(textBox.Text) && Value != null) textBox.Text = Convert.ToString(Value);
+            Controls.Add(textBox);
+            dropDown.Controls.Clear();
+            if (DropDownWindowTemplate != null) DropDownWindowTemplate.InstantiateIn(dropDown);
+            Controls.Add(dropDown);
+        }
+        protected override void Render(HtmlTextWriter writer) {
+            EnsureChildControls();
+            base.Render(writer);
+        }
+    }
+}

@@ -1,0 +1,6 @@
+// Stand-in for the DevExpress framework, which is not available here.
+namespace DevExpress.Xpo {
+    public enum ObjectChangeReason {
+        PropertyChanged
+    }
+}

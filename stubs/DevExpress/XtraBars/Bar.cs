@@ -1,0 +1,34 @@
+// Stand-in for the DevExpress framework, which is not available here.
+using System.Windows.Forms;
+
+namespace DevExpress.XtraBars {
+    // A tool strip of item links; the main menu is a menu strip.
+    public class Bar {
+        public Bar(BarManager manager, string barName) : this(manager, barName, false) {
+        }
+        public Bar(BarManager manager, string barName, bool isMainMenu) {
+            BarName = barName;
+            ToolStrip = isMainMenu ? new MenuStrip() : new ToolStrip();
+            ToolStrip.Name = barName;
+            ToolStrip.Dock = DockStyle.Top;
+            ItemLinks = new BarItemLinkCollection();
+            ItemLinks.Changed += delegate { Rebuild(); };
+            if (isMainMenu) manager.MainMenu = this;
+            manager.Bars.Add(this);
+        }
+        public string BarName { get; private set; }
+        public BarManager Manager { get; internal set; }
+        public BarItemLinkCollection ItemLinks { get; private set; }
+        public ToolStrip ToolStrip { get; private set; }
+        public bool Visible {
+            get { return ToolStrip.Visible; }
+            set { ToolStrip.Visible = value; }
+        }
+        internal void Attach() {
+            if (Manager != null && Manager.Form != null && ToolStrip.Parent != Manager.Form) Manager.Form.Controls.Add(ToolStrip);
+        }
+        internal void Rebuild() {
+            ItemLinks.FillItems(ToolStrip.Items, this == Manager.MainMenu);
+        }
+    }
+}

@@ -1,0 +1,58 @@
+// Stand-in for the DevExpress framework, which is not available here.
+using System;
+using System.Collections.ObjectModel;
+using System.ComponentModel;
+using System.Windows.Forms;
+
+namespace DevExpress.XtraBars {
+    // Bars docked on a form (tool strips, one of them may be the main menu) and the items their
+    // links show.
+    [ToolboxItem(false)]
+    public class BarManager : Component {
+        private Control form;
+
+        public BarManager() {
+            Bars = new Bars(this);
+            Items = new BarManagerItems();
+        }
+        public BarManager(IContainer container) : this() {
+            if (container != null) container.Add(this);
+        }
+        public Bars Bars { get; private set; }
+        public BarManagerItems Items { get; private set; }
+        // The control the bars dock to.
+        public Control Form {
+            get { return form; }
+            set {
+                form = value;
+                foreach (Bar bar in Bars) bar.Attach();
+            }
+        }
+        public Bar MainMenu { get; set; }
+        protected int UpdateCount { get; private set; }
+        public void BeginUpdate() {
+            UpdateCount++;
+        }
+        public void EndUpdate() {
+            if (UpdateCount > 0 && --UpdateCount == 0) {
+                foreach (Bar bar in Bars) bar.Rebuild();
+            }
+        }
+    }
+
+    public class Bars : Collection<Bar> {
+        private readonly BarManager manager;
+
+        internal Bars(BarManager manager) {
+            this.manager = manager;
+        }
+        protected override void InsertItem(int index, Bar item) {
+            base.InsertItem(index, item);
+            item.Manager = manager;
+            item.Attach();
+        }
+    }
+
+    public class BarManagerItems : Collection<BarItem> {
+    }
+}

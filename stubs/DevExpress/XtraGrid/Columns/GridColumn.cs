@@ -1,0 +1,49 @@
+// Stand-in for the DevExpress framework, which is not available here.
+using System;
+using System.Collections.ObjectModel;
+using System.Windows.Forms;
+using DevExpress.Data;
+
+namespace DevExpress.XtraGrid.Columns {
+    // A column showing one field (a property path) of the row objects.
+    public class GridColumn {
+        private string caption;
+
+        public GridColumn() {
+            GridColumnCore = new DataGridViewTextBoxColumn { SortMode = DataGridViewColumnSortMode.Programmatic };
+            Visible = true;
+        }
+        public string FieldName { get; set; }
+        public string Caption {
+            get { return caption ?? FieldName; }
+            set {
+                caption = value;
+                GridColumnCore.HeaderText = Caption;
+            }
+        }
+        public Type ColumnType { get; set; }
+        public string DisplayFormat { get; set; }
+        public ColumnSortOrder SortOrder { get; set; }
+        public bool Visible {
+            get { return GridColumnCore.Visible; }
+            set { GridColumnCore.Visible = value; }
+        }
+        public int Width {
+            get { return GridColumnCore.Width; }
+            set { if (value > 0) GridColumnCore.Width = value; }
+        }
+        public DataGridViewColumn GridColumnCore { get; private set; }
+    }
+
+    public class GridColumnCollection : Collection<GridColumn> {
+        internal event Action<GridColumn> ColumnAdded;
+        protected override void InsertItem(int index, GridColumn item) {
+            base.InsertItem(index, item);
+            if (ColumnAdded != null) ColumnAdded(item);
+        }
+        public GridColumn ColumnByFieldName(string fieldName) {
+            foreach (GridColumn column in this) if (column.FieldName == fieldName) return column;
+            return null;
+        }
+    }
+}

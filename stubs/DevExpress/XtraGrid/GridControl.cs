@@ -1,0 +1,23 @@
+// Stand-in for the DevExpress framework, which is not available here.
+using System.Windows.Forms;
+using DevExpress.XtraGrid.Views.Grid;
+
+namespace DevExpress.XtraGrid {
+    // The grid control; its MainView decides the rows and columns it shows.
+    public class GridControl : DataGridView {
+        // The row handle of the automatic filter row (this grid has none).
+        public const int AutoFilterRowHandle = -2147483646;
+
+        public GridControl() {
+            VirtualMode = true;
+            ReadOnly = true;
+            AllowUserToAddRows = false;
+            AllowUserToDeleteRows = false;
+            AutoGenerateColumns = false;
+            SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+            RowHeadersVisible = false;
+            AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
+        }
+        public GridView MainView { get; set; }
+    }
+}

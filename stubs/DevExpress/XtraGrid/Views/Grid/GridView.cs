@@ -1,0 +1,154 @@
+// Stand-in for the DevExpress framework, which is not available here.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.Data;
+using DevExpress.Utils;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Views.Base;
+using DevExpress.XtraGrid.Views.Grid.ViewInfo;
+
+namespace DevExpress.XtraGrid.Views.Grid {
+    // Rows of its data source's objects and a column per field, on its grid control. A click on a
+    // column header sorts by that column unless a Click handler marked the click handled.
+    public class GridView {
+        private readonly List<object> rows = new List<object>();
+        private IList dataSource;
+        private int sortLockCount;
+
+        public GridView(GridControl gridControl) {
+            GridControl = gridControl;
+            gridControl.MainView = this;
+            Columns = new GridColumnCollection();
+            Columns.ColumnAdded += column => gridControl.Columns.Add(column.GridColumnCore);
+            gridControl.CellValueNeeded += (sender, e) => {
+                GridColumn column = Columns.FirstOrDefault(c => c.GridColumnCore.Index == e.ColumnIndex);
+                if (column != null && e.RowIndex < rows.Count) e.Value = FormatValue(GetCellValue(rows[e.RowIndex], column), column);
+            };
+            gridControl.MouseClick += GridControl_MouseClick;
+            gridControl.SelectionChanged += (sender, e) => {
+                if (SelectionChanged != null) SelectionChanged(this, EventArgs.Empty);
+            };
+            gridControl.CurrentCellChanged += (sender, e) => {
+                if (FocusedRowChanged != null) FocusedRowChanged(this, EventArgs.Empty);
+            };
+            gridControl.CellDoubleClick += (sender, e) => {
+                if (e.RowIndex >= 0 && DoubleClick != null) DoubleClick(this, EventArgs.Empty);
+            };
+        }
+        public event EventHandler Click;
+        public event EventHandler DoubleClick;
+        public event EventHandler SelectionChanged;
+        public event EventHandler FocusedRowChanged;
+        // Raised for a cell that is about to be edited; this grid's rows are read-only and it has no
+        // automatic filter row, so it is not raised.
+        public event CustomRowCellEditEventHandler CustomRowCellEdit;
+
+        public GridControl GridControl { get; private set; }
+        public GridColumnCollection Columns { get; private set; }
+        public IList DataSource {
+            get { return dataSource; }
+            set {
+                dataSource = value;
+                RefreshData();
+            }
+        }
+        public int RowCount {
+            get { return rows.Count; }
+        }
+        public int FocusedRowHandle {
+            get { return GridControl.CurrentRow != null ? GridControl.CurrentRow.Index : -1; }
+            set {
+                if (value < 0 || value >= rows.Count) {
+                    GridControl.ClearSelection();
+                    return;
+                }
+                DataGridViewColumn column = GridControl.Columns.Cast<DataGridViewColumn>().FirstOrDefault(c => c.Visible);
+                if (column != null) GridControl.CurrentCell = GridControl.Rows[value].Cells[column.Index];
+                GridControl.Rows[value].Selected = true;
+            }
+        }
+        // True while the user drags a column border.
+        public bool IsSizingState {
+            get { return GridControl.Cursor == Cursors.SizeWE; }
+        }
+        public object GetRow(int rowHandle) {
+            return rowHandle >= 0 && rowHandle < rows.Count ? rows[rowHandle] : null;
+        }
+        public int GetRowHandle(object row) {
+            return rows.IndexOf(row);
+        }
+        public int[] GetSelectedRows() {
+            return GridControl.SelectedRows.Cast<DataGridViewRow>().Select(r => r.Index).OrderBy(i => i).ToArray();
+        }
+        public object GetRowCellValue(int rowHandle, GridColumn column) {
+            object row = GetRow(rowHandle);
+            return row != null ? GetCellValue(row, column) : null;
+        }
+        public GridHitInfo CalcHitInfo(Point point) {
+            DataGridView.HitTestInfo hit = GridControl.HitTest(point.X, point.Y);
+            GridColumn column = hit.ColumnIndex >= 0 ? Columns.FirstOrDefault(c => c.GridColumnCore.Index == hit.ColumnIndex) : null;
+            return new GridHitInfo(column, hit.Type == DataGridViewHitTestType.ColumnHeader && column != null, hit.Type == DataGridViewHitTestType.Cell ? hit.RowIndex : -1);
+        }
+        public void BeginSort() {
+            sortLockCount++;
+        }
+        public void EndSort() {
+            if (sortLockCount > 0 && --sortLockCount == 0) RefreshData();
+        }
+        // Reads the data source again, in the order of the sorted column.
+        public void RefreshData() {
+            object focused = GetRow(FocusedRowHandle);
+            rows.Clear();
+            if (dataSource != null) rows.AddRange(dataSource.Cast<object>());
+            GridColumn sorted = Columns.FirstOrDefault(c => c.SortOrder != ColumnSortOrder.None);
+            if (sorted != null) {
+                List<object> ordered = rows.Select(r => new { Row = r, Value = GetCellValue(r, sorted) })
+                    .OrderBy(x => x.Value as IComparable ?? (x.Value != null ? x.Value.ToString() : null)).Select(x => x.Row).ToList();
+
+                if (sorted.SortOrder == ColumnSortOrder.Descending) ordered.Reverse();
+                rows.Clear();
+                rows.AddRange(ordered);
+            }
+            foreach (GridColumn column in Columns) {
+                column.GridColumnCore.HeaderCell.SortGlyphDirection = column.SortOrder == ColumnSortOrder.Ascending ? SortOrder.Ascending
+                    : column.SortOrder == ColumnSortOrder.Descending ? SortOrder.Descending : SortOrder.None;
+            }
+            GridControl.RowCount = rows.Count;
+            GridControl.Invalidate();
+            int index = focused != null ? rows.IndexOf(focused) : -1;
+            if (index >= 0) FocusedRowHandle = index;
+        }
+        // The value of the column's field (a property path) of a row object.
+        protected virtual object GetCellValue(object row, GridColumn column) {
+            object value = row;
+            foreach (string part in (column.FieldName ?? string.Empty).Split('.')) {
+                if (value == null) return null;
+                PropertyDescriptor property = TypeDescriptor.GetProperties(value)[part];
+                if (property == null) return null;
+                value = property.GetValue(value);
+            }
+            return value;
+        }
+        protected virtual string FormatValue(object value, GridColumn column) {
+            if (value == null) return string.Empty;
+            return string.IsNullOrEmpty(column.DisplayFormat) ? value.ToString() : string.Format(column.DisplayFormat, value);
+        }
+        private void GridControl_MouseClick(object sender, MouseEventArgs e) {
+            DXMouseEventArgs args = DXMouseEventArgs.GetMouseArgs(e);
+            if (Click != null) Click(this, args);
+            if (args.Handled || e.Button != MouseButtons.Left || IsSizingState) return;
+            GridHitInfo hit = CalcHitInfo(e.Location);
+            if (!hit.InColumn) return;
+            ColumnSortOrder order = hit.Column.SortOrder == ColumnSortOrder.Ascending ? ColumnSortOrder.Descending : ColumnSortOrder.Ascending;
+            BeginSort();
+            foreach (GridColumn column in Columns) column.SortOrder = ColumnSortOrder.None;
+            hit.Column.SortOrder = order;
+            EndSort();
+        }
+    }
+}

@@ -1,0 +1,19 @@
+// Stand-in for the DevExpress framework, which is not available here.
+using DevExpress.XtraGrid.Columns;
+
+namespace DevExpress.XtraGrid.Views.Grid.ViewInfo {
+    // What a point of the grid is over: a column header, a row, or neither.
+    public class GridHitInfo {
+        public GridHitInfo(GridColumn column, bool inColumn, int rowHandle) {
+            Column = column;
+            InColumn = inColumn;
+            RowHandle = rowHandle;
+        }
+        public GridColumn Column { get; private set; }
+        public bool InColumn { get; private set; }
+        public int RowHandle { get; private set; }
+        public bool InRow {
+            get { return RowHandle >= 0; }
+        }
+    }
+}

@@ -1,0 +1,5 @@
+// Stand-in for the Lanvafen OLAP core library, which is not available here.
+namespace Lanvafen.Olap.Core.Metadata {
+    public class CubeDefInfo : InfoBase {
+    }
+}

@@ -1,0 +1,7 @@
+// Stand-in for the Lanvafen OLAP core library, which is not available here.
+namespace Lanvafen.Olap.Core.Metadata {
+    public class HierarchyInfo : InfoBase {
+        public string ParentCubeId { get; set; }
+        public string ParentDimensionId { get; set; }
+    }
+}

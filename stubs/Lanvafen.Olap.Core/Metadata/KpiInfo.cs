@@ -1,0 +1,6 @@
+// Stand-in for the Lanvafen OLAP core library, which is not available here.
+namespace Lanvafen.Olap.Core.Metadata {
+    public class KpiInfo : InfoBase {
+        public string ParentCubeId { get; set; }
+    }
+}

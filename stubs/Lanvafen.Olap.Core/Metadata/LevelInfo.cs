@@ -1,0 +1,8 @@
+// Stand-in for the Lanvafen OLAP core library, which is not available here.
+namespace Lanvafen.Olap.Core.Metadata {
+    public class LevelInfo : InfoBase {
+        public string ParentCubeId { get; set; }
+        public string ParentDimensionId { get; set; }
+        public string ParentHirerachyId { get; set; }
+    }
+}
