@@ -60,7 +60,7 @@ namespace Fentania.Docflow
         /// they are deleted along with it.
         /// </summary>
         [System.ComponentModel.Browsable(false)]
-        [Aggregated]
+        [DevExpress.ExpressApp.DC.Aggregated]
         [BackReferenceProperty("Document")]
         IList<IDocflowTasksGroup> TasksGroups { get; }
 
@@ -71,22 +71,22 @@ namespace Fentania.Docflow
         [VisibleInDetailView(false), VisibleInListView(false), VisibleInLookupListView(false)]
         IList<IDocflowTasksHierarchy> TasksHierarchies { get; }
 
-        [Aggregated]
+        [DevExpress.ExpressApp.DC.Aggregated]
         [BackReferenceProperty("Document")]
         [VisibleInDetailView(false)]
         IList<IDocflowProperty> Properties { get; }
 
-        [Aggregated]
+        [DevExpress.ExpressApp.DC.Aggregated]
         [BackReferenceProperty("Document")]
         [VisibleInDetailView(false)]
         IList<DC.Signatures.IDocflowSignature> Signatures { get; }
 
-        [Aggregated]
+        [DevExpress.ExpressApp.DC.Aggregated]
         [BackReferenceProperty("Document")]
         [VisibleInDetailView(false)]
         IList<IDocflowNote> DocflowNotes { get; }
 
-        [Aggregated]
+        [DevExpress.ExpressApp.DC.Aggregated]
         [BackReferenceProperty("Document")]
         [VisibleInDetailView(false)]
         IList<IDocflowPlan> Plan { get; }
@@ -99,7 +99,7 @@ namespace Fentania.Docflow
         [ChildrenProperty]
         IList<IDocflowSupport> LinkedDocuments { get; }
         
-        [Aggregated, NonPersistentDc, System.ComponentModel.Browsable(false)]
+        [DevExpress.ExpressApp.DC.Aggregated, NonPersistentDc, System.ComponentModel.Browsable(false)]
         IList<IDocflowDocumentVersion> Versions { get; }
     
 		[VisibleInDetailView(false), NonPersistentDc]

@@ -6,7 +6,6 @@ using DevExpress.ExpressApp;
 using DevExpress.ExpressApp.DC;
 using DevExpress.ExpressApp.Model;
 using DevExpress.ExpressApp.Model.Core;
-using DevExpress.ExpressApp.SecuritySystem;
 using DevExpress.ExpressApp.Utils;
 using Fentania.BC;
 using Fentania.BC.DC;

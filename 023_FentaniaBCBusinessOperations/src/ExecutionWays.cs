@@ -8,6 +8,14 @@ namespace Fentania.BC.BusinessOperations {
 		/// <summary>
 		/// The business operation method executed by the executor.
 		/// </summary>
-		Asynchronous
+		Asynchronous,
+		/// <summary>
+		/// Run with its user interface; taken away from InteractiveAndAutonomous it leaves Asynchronous.
+		/// </summary>
+		WithUI = 2,
+		/// <summary>
+		/// Run interactively (WithUI) and autonomously (Asynchronous).
+		/// </summary>
+		InteractiveAndAutonomous = Asynchronous | WithUI
 	}
 }

@@ -8,8 +8,6 @@ using DevExpress.ExpressApp.Security.Strategy;
 using System;
 using DevExpress.ExpressApp.Security.ClientServer;
 using DevExpress.ExpressApp.Xpo;
-using DevExpress.ExpressApp.Win.Security.ClientServer;
-using Fentania.BC.Settings.Win;
 using Fentania.BC.Settings.Test.BusinessObjects;
 
 namespace Fentania.BC.Settings.Test

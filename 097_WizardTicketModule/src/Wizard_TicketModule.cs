@@ -33,7 +33,7 @@ namespace Wizard_Ticket.Module
         /// </summary>
         public override IEnumerable<ModuleUpdater> GetModuleUpdaters(IObjectSpace objectSpace, Version versionFromDB)
         {
-            ModuleUpdater updater = new Updater(objectSpace, versionFromDB);
+            ModuleUpdater updater = new DatabaseUpdate.Updater(objectSpace, versionFromDB);
             return new ModuleUpdater[] { updater };
             
         }

@@ -80,7 +80,8 @@ namespace Fentania.Tests {
                 "FentaniaWorkplaceModule", "FentaniaBCModelModule", "FentaniaReportsModule", "FentaniaDataModule", "FentaniaManagedOperationsModule", "FentaniaSecurityModule",
                 "FentaniaBCModule", "FentaniaBCSettingsModule", "FentaniaBCNumeratorsModule", "FentaniaBCNumeratorsXpoModule", "FentaniaBusinessOperationsModule", "FentaniaArmsModule",
                 "FentaniaBusinessOperationsArmModule", "FentaniaSecurityDCModule", "FentaniaBCCDModule", "ToDoListModule", "FentaniaBCVersioningModule", "FentaniaBCXpoModule",
-                "FentaniaReportsXafModule", "FentaniaReportsXpoModule", "FentaniaReportsFileModule", "FentaniaReportsArmModule", "FentaniaOlapModule" }) {
+                "FentaniaReportsXafModule", "FentaniaReportsXpoModule", "FentaniaReportsFileModule", "FentaniaReportsArmModule", "FentaniaOlapModule",
+                "TesteSegurancaFentaniaModule", "FentaniaExcelTemplateModule", "FentaniaReportsExcelModule", "Wizard_TicketModule", "FentaniaDocflowModule", "FentaniaWorkflowModule" }) {
                 Assert.Contains("<Value Name=\"Name\">" + module + "</Value>", store);
             }
             Assert.Contains("(up to date)", Run(folder, "/DBUPDATE SILENT"));

@@ -4,6 +4,7 @@ using System.Linq;
 using DevExpress.ExpressApp;
 using DevExpress.ExpressApp.Actions;
 using DevExpress.ExpressApp.Editors;
+using DevExpress.ExpressApp.Model.Core;
 using DevExpress.ExpressApp.SystemModule;
 using DevExpress.ExpressApp.Utils;
 using DevExpress.Persistent.Base;
@@ -155,7 +156,7 @@ namespace Fentania.Docflow.Controllers {
         /// </summary>
         void ControllerCustomNextStep(object sender, CustomNextStepEventArgs e) {
             var model = ((WizardDialogController)sender).Model;
-            switch(model.Id) {
+            switch(((ModelNode)model).Id) {
                 case "CreateTaskAction":
                 var taskModel = (TaskCreationHelper)((WizardDialogController)sender).CurrentObject;
                 switch (taskModel.TaskCreationType) {
@@ -367,7 +368,7 @@ namespace Fentania.Docflow.Controllers {
             if (controller == null) return;
             var taskModel = (TaskCreationHelper)controller.CurrentObject;
             var newObjectSpace = controller.Frame.View.ObjectSpace;
-            switch (controller.Model.Id) {
+            switch (((ModelNode)controller.Model).Id) {
                 case "CreateTaskAction":
                     switch (taskModel.TaskCreationType) {
                         case TaskCreationParameters.Clone:

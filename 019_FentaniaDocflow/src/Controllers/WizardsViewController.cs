@@ -14,18 +14,13 @@ using DevExpress.ExpressApp.Security;
 using DevExpress.ExpressApp.SystemModule;
 using DevExpress.ExpressApp.Templates;
 using DevExpress.ExpressApp.Utils;
-using DevExpress.ExpressApp.Win.Editors;
 using DevExpress.Xpo;
 using Fentania.BC;
 using Fentania.BC.DC;
 using Fentania.BC.DynamicProperties;
 using Fentania.BC.Model;
-using Fentania.BC.ModuleBase;
 using Fentania.Base;
-using Fentania.Base.FlyWeight;
-using Fentania.DynamicProperties;
 using Fentania.Model;
-using Fentania.DynamicProperties.Model;
 using Fentania.Docflow.Model;
 
 namespace Fentania.Docflow.Controllers 

@@ -14,7 +14,6 @@ namespace Fentania.Docflow.DC {
 	using DevExpress.Data.Linq;
 	using DevExpress.Data.Linq.Helpers;
 	using DevExpress.Xpo.DB;
-	using Fentania.ToDoList;
 	
 	
 	/// <summary>
@@ -64,7 +63,7 @@ namespace Fentania.Docflow.DC.Signatures {
 		/// <summary>
 		/// ApprovmentDocument is always the signature's own Document.
 		/// </summary>
-		public Fentania.Docflow.DC.IDocflowSupport Get_ApprovmentDocument() {
+		public Fentania.Docflow.IDocflowSupport Get_ApprovmentDocument() {
 			return Instance.Document;
 		}
 	}

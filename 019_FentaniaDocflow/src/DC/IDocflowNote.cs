@@ -20,7 +20,7 @@ namespace Fentania.Docflow.DC
 	[XafDisplayName("DocflowNote")]
 	[DomainComponent]
 	[DeferredDeletion(false)]
-	public interface IDocflowNote : BC.DC.INote, INotesSupport, IDocflowNotesSupport
+	public interface IDocflowNote : BC.DC.NoteObject, NotesSupport, IDocflowNotesSupport
     {
         /// <summary>
         /// The owner document is set by the code that creates the note, not by the user.
@@ -34,7 +34,7 @@ namespace Fentania.Docflow.DC
         /// Redeclared with new so the child collection carries its own aggregation and tree
         /// attributes.
         /// </summary>
-        [Aggregated]
+        [DevExpress.ExpressApp.DC.Aggregated]
         [ChildrenProperty]
         [ModelDefault("AllowEdit", "false")]
         new IList<IDocflowNote> DocflowNotes { get; }

@@ -16,7 +16,7 @@ namespace Fentania.Docflow.DC
     [DomainComponent, NonPersistentDc]
     public interface IDocflowNotesSupport : INotesSupport
     {
-        [Notes, Aggregated]
+        [Notes, DevExpress.ExpressApp.DC.Aggregated]
         IList<IDocflowNote> DocflowNotes { get; }
     }
 }

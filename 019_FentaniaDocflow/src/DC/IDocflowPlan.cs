@@ -10,13 +10,9 @@ using DevExpress.Persistent.Base;
 using DevExpress.ExpressApp.ConditionalAppearance;
 using Fentania.BC.DC;
 using Fentania.BC.DynamicProperties.DC;
-using Fentania.BC.DynamicProperties.Model;
 using Fentania.BC.DynamicProperties;
 using Fentania.BC;
 using Fentania.BC.Model;
-using Fentania.BC.Base;
-using Fentania.BC.DC.Interface;
-using Fentania.BC.DC.Interfaces.Items;
 
 namespace Fentania.Docflow.DC {
 	#region DcDocflowPlan

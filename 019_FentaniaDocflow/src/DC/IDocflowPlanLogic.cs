@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using DevExpress.ExpressApp.DC;
+using Fentania.BC.ToDoList;
 using Fentania.BC.ToDoList.DC;
 using Fentania.DC;
 

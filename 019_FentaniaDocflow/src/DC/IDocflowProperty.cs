@@ -2,16 +2,16 @@ using System;
 using DevExpress.ExpressApp.DC;
 using DevExpress.ExpressApp.Utils;
 using Fentania.BC.DynamicProperties.DC;
-using Fentania.BC.DynamicProperties.DC.Interfaces;
 using Fentania.Base;
 using DevExpress.ExpressApp.Model;
 using Fentania.BC.DynamicProperties;
 using Fentania.Docflow.Model;
 using Fentania.BC;
+using Fentania.BC.DC;
+using Fentania.BC.Model;
 using DevExpress.Persistent.Base;
 using System.ComponentModel;
 using DevExpress.Xpo;
-using Fentania.BC.DynamicProperties.Model;
 
 namespace Fentania.Docflow.DC {
 	#region DcDocflowProperty
@@ -22,7 +22,7 @@ namespace Fentania.Docflow.DC {
 	[XafDisplayName("DocflowProperty")]
 	[DomainComponent()]
 	[DeferredDeletion(false)]
-	public interface IDocflowProperty : ModelPathSupport, IProjectInstanceProvider, IInstanceProperty {
+	public interface IDocflowProperty : ModelPathSupport, IProjectInstanceProvider, IInstanceProperty, IPersistentPropertyValue {
 		/// <summary>
 		/// Dynamic property that belongs to a document and, optionally, to one task group or task.
 		/// The task group or task owns it through its LocalProperties collection.

@@ -329,7 +329,7 @@ namespace Fentania.Docflow.DC {
         /// <summary>
         /// New tasks start in Unknown, which AfterChange_State treats as not yet started.
         /// </summary>
-        public void After_Construction() {
+        public void AfterConstruction() {
             Instance.State = WorkflowTaskStates.Unknown;
             try { if (_projectInstance == null) { _projectInstance = Project.Instance; } } catch { }
         }

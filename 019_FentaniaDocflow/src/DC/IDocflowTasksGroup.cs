@@ -9,7 +9,6 @@ using DevExpress.Persistent.Base;
 using System.Xml.Serialization;
 using Fentania.BC;
 using DevExpress.Xpo;
-using Fentania.BC.Base;
 using Fentania.Docflow.DC.Signatures;
 using Fentania.BC.ToDoList;
 

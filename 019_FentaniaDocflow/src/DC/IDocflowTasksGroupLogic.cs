@@ -24,6 +24,7 @@ using Fentania.ManagedOperations;
 using System.ComponentModel;
 using Fentania.Base;
 using System.Linq.Expressions;
+using NameSupport = Fentania.BC.DC.NameSupport;
 
 namespace Fentania.Docflow.DC
 {
@@ -338,7 +339,7 @@ namespace Fentania.Docflow.DC
 					signature.SignatureTask = newTask;
 				// A dependent signature that is already signed or otherwise resolved gives a task
 				// that starts out Executed.
-				if ( ( ( IDocflowTask )newTask ).Signature.SignatureStatus != DocflowSignatureStatus.NotSigned )
+				if ( ( ( IDocflowTask )newTask ).Signature.SignatureStatus != SignatureStatus.NotSigned )
 					newTask.State = WorkflowTaskStates.Executed;
 				return newTask;
 			}

@@ -28,7 +28,7 @@ namespace Fentania.Docflow.DC {
 		, Criteria = "ExpectedEndDate < CurrentDate", Priority = 1
 		, BackColor = "LightSalmon", TargetItems = "ExpectedEndDate")]
 	[DeferredDeletion(false)]
-	public interface IDocflowTasksHierarchy : DCWorkflowTask, IDocflowNotesSupport, ModelPathSupport {
+	public interface IDocflowTasksHierarchy : DCWorkflowTask, IDocflowNotesSupport, ModelPathSupport, IHierarchyNode {
 
 		#region Hierarchy
 		/// <summary>

@@ -42,9 +42,9 @@ namespace Fentania.Docflow.DatabaseUpdate {
                     userGroupEntity = ObjectSpace.CreateEntity<IDocflowParticipantUserGroup>();
                     userGroupEntity.Name = userGroup.Id;
                     userGroupEntity.ParticipantName = userGroup.Id;
-                    // The manager is resolved by the manager's Id and stays null when no such user
-                    // is found. It is set only on groups created here.
-                    if (userGroup.Manager != null) userGroupEntity.Manager = ObjectSpace.FindObject<IDocflowParticipantUser>(CriteriaOperator.Parse("[Name] = ?", userGroup.Manager.Id));
+                    // The manager is resolved by the manager's Id, among the users made above too, and
+                    // stays null when no such user is found. It is set only on groups created here.
+                    if (userGroup.Manager != null) userGroupEntity.Manager = ObjectSpace.FindObject<IDocflowParticipantUser>(CriteriaOperator.Parse("[Name] = ?", userGroup.Manager.Id), true);
                 }
             }
             var roles = participants.OfType<IModelDocflowParticipantRole>();

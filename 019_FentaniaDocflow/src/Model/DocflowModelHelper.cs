@@ -25,7 +25,7 @@ namespace Fentania.Docflow.Model {
             return (IModelApplication)((IModelNode)FentaniaModule.Application.Model).Root;
         }
 
-        public static IModelDocflowDocument GetDocflowDocument(IModelNode currentNode) {
+        public static IModelDocflowDocument GetDocflowDocument(this IModelNode currentNode) {
             // Walks up through parents until a docflow document node is found; returns null when
             // the root is reached first.
             while (!(currentNode is IModelDocflowDocument)) {
@@ -38,7 +38,7 @@ namespace Fentania.Docflow.Model {
             return currentNode as IModelDocflowDocument;
         }
 
-        public static IModelDocflowSchema GetDocflowDocumnetSchema(IModelNode currentNode) {
+        public static IModelDocflowSchema GetDocflowDocumnetSchema(this IModelNode currentNode) {
             // Same upward walk for the schema node; the nearest enclosing schema wins.
             while (!(currentNode is IModelDocflowSchema)) {
                 currentNode = currentNode.Parent;

@@ -1,5 +1,4 @@
 using Fentania.BC.Model;
-using Fentania.BC.Model.Interfaces;
 using DevExpress.ExpressApp.Model;
 using System.ComponentModel;
 using DevExpress.Persistent.Base;

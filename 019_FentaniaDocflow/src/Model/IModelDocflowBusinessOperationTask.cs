@@ -14,7 +14,6 @@ using DevExpress.Xpo;
 using Fentania.BC.BusinessOperations.Model;
 using Fentania.BC.Model;
 using Fentania.Docflow.Base;
-using Fentania.ManagedOperations.Base;
 
 namespace Fentania.Docflow.Model
 {

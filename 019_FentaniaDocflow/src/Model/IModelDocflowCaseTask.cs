@@ -13,10 +13,8 @@ using DevExpress.Xpo;
 using Fentania.BC.BusinessOperations;
 using Fentania.BC.Model;
 using Fentania.BC.ToDoList;
-using Fentania.ManagedOperations.Base;
 using Fentania.Docflow.Base;
 using Fentania.Docflow.Model;
-using Fentania.Xpo.Helpers;
 
 
 namespace Fentania.Docflow.Model

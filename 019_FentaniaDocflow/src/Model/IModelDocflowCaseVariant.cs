@@ -12,7 +12,6 @@ using DevExpress.Xpo;
 
 using Fentania.BC.Model;
 using Fentania.Docflow.Base;
-using Fentania.Xpo.Helpers;
 using Fentania.Docflow.BusinessObjects;
 
 

@@ -11,7 +11,6 @@ using Fentania.BC.Model;
 using Fentania.BC.ToDoList;
 using Fentania.ManagedOperations;
 using Fentania.Docflow.BusinessObjects;
-using Fentania.Xpo.Helpers;
 using DevExpress.Utils;
 
 namespace Fentania.Docflow.Model

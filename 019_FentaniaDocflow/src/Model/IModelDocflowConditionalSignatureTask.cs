@@ -8,15 +8,11 @@ using DevExpress.Xpo;
 
 using Fentania.BC;
 using Fentania.BC.BusinessOperations.Model;
-using Fentania.BC.BusinessOperations.Security.Model;
 using Fentania.BC.Model;
 using Fentania.BC.ToDoList;
-using Fentania.BC.ToDoList.BusinessObjects;
-using Fentania.ManagedOperations.Base;
 using Fentania.ManagedOperations.Model;
 using Fentania.Docflow.BusinessObjects;
 using Fentania.Docflow.Model;
-using Fentania.Xpo.Helpers;
 
 
 namespace Fentania.Docflow.Model

@@ -14,7 +14,6 @@ using DevExpress.Xpo;
 using Fentania.ManagedOperations;
 using Fentania.BC.Model;
 using Fentania.Docflow.Base;
-using Fentania.Xpo.Helpers;
 using Fentania.Docflow.Addin.Base;
 
 namespace Fentania.Docflow.Model 

@@ -13,7 +13,6 @@ using DevExpress.Xpo;
 
 using Fentania.BC.Model;
 using Fentania.Docflow.Base;
-using Fentania.Xpo.Helpers;
 
 
 namespace Fentania.Docflow.Model 

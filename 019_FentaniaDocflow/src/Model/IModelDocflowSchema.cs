@@ -12,7 +12,6 @@ using DevExpress.Persistent.Validation;
 using DevExpress.Xpo;
 
 using Fentania.BC.Model;
-using Fentania.Xpo.Helpers;
 
 
 namespace Fentania.Docflow.Model

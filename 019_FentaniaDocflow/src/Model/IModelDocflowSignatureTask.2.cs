@@ -13,7 +13,7 @@ namespace Fentania.Docflow.Model {
     [ModelPersistentName("Signature")]
     [ModelDisplayName("Signature")]
     [Description("Abstarct signature")]
-    public interface IModelDocflowSignatureTask : IModelDocflowTask {
+    public partial interface IModelDocflowSignatureTask : IModelDocflowTask {
         [Browsable(false)]
         CalculatedModelNodeList<IModelDocflowProperty> AvailableProperties { get; }
 

@@ -1,6 +1,5 @@
 using Fentania.BC.ToDoList;
 using DevExpress.ExpressApp.Model;
-using Fentania.BC.DynamicProperties.Model;
 
 namespace Fentania.Docflow.Model
 {
@@ -11,7 +10,7 @@ namespace Fentania.Docflow.Model
     /// just a description. Actual signature task properties should implement
     /// exactly Approval or Controlled interfaces.
 	/// </summary>
-	public interface IModelDocflowSignatureTask : IModelDocflowTask {
+	public partial interface IModelDocflowSignatureTask : IModelDocflowTask {
         /// <summary>
         /// Gets a collection of temporary signature output values
         /// </summary>

@@ -63,6 +63,8 @@ namespace Fentania.Docflow.Model
     public enum TasksGroupType { 
         Parallel,
         Sequential,
-        Rollback
+        Rollback,
+        // A group that takes members made from templates.
+        Regular
     }
 }

@@ -5,6 +5,7 @@ namespace Fentania.Docflow.Model {
     using DevExpress.ExpressApp.Model;
     using DevExpress.Persistent.Base;
     using Fentania.BC;
+    using Fentania.BC.Model;
     using Fentania.BC.ToDoList;
     using System.Drawing.Design;
     using DevExpress.Xpo;

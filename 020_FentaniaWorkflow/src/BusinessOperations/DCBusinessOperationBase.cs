@@ -98,7 +98,7 @@ namespace Fentania.Workflow.BusinessOperations {
         /// <summary>
         /// Параметры бизнес-операции
         /// </summary>
-        [DynamicPropertiesProperty, BackReferenceProperty("BusinessOperationBase"), Aggregated]
+        [DynamicPropertiesProperty, BackReferenceProperty("BusinessOperationBase"), DevExpress.ExpressApp.DC.Aggregated]
         IList<DCBusinessOperationParameter> Parameters {
             // The parameters are owned by the operation and are deleted with it; they act as its
             // dynamic properties.

@@ -115,7 +115,8 @@ namespace Fentania.Workflow.BusinessOperations
 
 		public virtual IInstanceProperty GetParameter(string parameterName)
 		{
-			return Instance.GetParameter(parameterName);
+			// Instance.GetParameter would come back here; a parameter is named by its definition.
+			return Instance.Parameters.FirstOrDefault(parameter => parameter.Definition != null && parameter.Definition.Name == parameterName);
 		}
 
 		public virtual void InitializeParameters(DCWorkflowProcess workflowDefinition)

@@ -8,7 +8,6 @@ using DevExpress.Persistent.Validation;
 
 using Fentania.BC.DynamicProperties;
 using Fentania.BC.DynamicProperties.DC;
-using Fentania.BC.DynamicProperties.Xpo;
 using Fentania.Base;
 using Fentania.Workflow.DC;
 

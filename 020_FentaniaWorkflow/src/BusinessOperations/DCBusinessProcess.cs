@@ -19,7 +19,6 @@ using Fentania.Workflow.DC;
 using Fentania.BC.DynamicProperties.DC;
 using Fentania.Base;
 using Fentania.BC.DynamicProperties;
-using Fentania.BC.Security;
 
 
 namespace Fentania.Workflow.BusinessOperations {
@@ -32,7 +31,7 @@ namespace Fentania.Workflow.BusinessOperations {
         /// <summary>
         /// Этапы, выполняемые в процессе
         /// </summary>
-        [BackReferenceProperty("BusinessProcess"), Aggregated]
+        [BackReferenceProperty("BusinessProcess"), DevExpress.ExpressApp.DC.Aggregated]
         IList<DCDocflowStage> Stages {
             // The stages are owned by the process and are deleted with it. The back-reference is
             // the association on DCDocflowStage.

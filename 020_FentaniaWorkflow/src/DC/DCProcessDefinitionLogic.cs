@@ -6,6 +6,7 @@ using DevExpress.ExpressApp;
 using DevExpress.ExpressApp.DC;
 using System.IO;
 using DevExpress.ExpressApp.Workflow.DC;
+using Fentania.DC;
 using Fentania.Workflow.Enums;
 using Fentania.Workflow.BusinessOperations;
 

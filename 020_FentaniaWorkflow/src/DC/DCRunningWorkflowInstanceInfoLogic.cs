@@ -3,6 +3,7 @@ using DevExpress.Data.Filtering;
 using DevExpress.ExpressApp;
 using DevExpress.ExpressApp.DC;
 using DevExpress.ExpressApp.Workflow.DC;
+using Fentania.DC;
 using DevExpress.ExpressApp.Workflow.Visualization;
 
 namespace Fentania.Workflow.DC

@@ -10,11 +10,8 @@ using System.Drawing;
 using DevExpress.ExpressApp.Editors;
 using Fentania.BC.DC;
 using Fentania.BC;
-using Fentania.BC.Enums;
 using Fentania.BC.Entities;
-using Fentania.BC.Helpers.Queries;
 using DevExpress.Xpo.DB;
-using Fentania.BC.Metatags.Helpers;
 using Fentania.BC.DynamicProperties.DC;
 using DevExpress.ExpressApp;
 

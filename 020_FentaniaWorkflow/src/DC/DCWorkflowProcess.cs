@@ -10,13 +10,11 @@ using DevExpress.Xpo;
 using DevExpress.Data.Filtering;
 using DevExpress.ExpressApp.DC;
 using DevExpress.ExpressApp.Xpo;
-using DevExpress.ExpressApp.Workflow.Helpers;
 using DevExpress.ExpressApp.Model;
 
 using Fentania.BC;
 using Fentania.BC.DynamicProperties.DC;
 using Fentania.Base;
-using Fentania.Base.MetaData;
 using Fentania.BC.DC;
 using Fentania.Workflow.Enums;
 using Fentania.Workflow.Helpers;
@@ -96,7 +94,7 @@ namespace Fentania.Workflow.DC {
         /// <summary>
         /// Параметры процесса
         /// </summary>
-        [DynamicPropertiesProperty, BackReferenceProperty("Process"), Aggregated]
+        [DynamicPropertiesProperty, BackReferenceProperty("Process"), DevExpress.ExpressApp.DC.Aggregated]
         IList<DCWorkflowProcessParameter> Parameters {
             // The parameters are owned by the definition and are deleted with it. Business
             // operation parameters refer to them.

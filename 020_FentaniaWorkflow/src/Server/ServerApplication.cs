@@ -2,7 +2,6 @@ using System;
 
 using DevExpress.ExpressApp;
 using DevExpress.ExpressApp.Xpo;
-using Fentania.BC.Service;
 using Fentania.Workflow;
 using Fentania.Workflow.BusinessOperations;
 using Fentania.Workflow.Server;

@@ -59,8 +59,8 @@ namespace Fentania.Workflow.Server {
             serverApplication.Logon();
             // Запустить сервер
             IObjectSpaceProvider objectSpaceProvider = serverApplication.ObjectSpaceProvider;
-            // The base address and port are fixed, so only one server can listen per machine.
-            _server = new WorkflowServer("http://localhost:46232", objectSpaceProvider, objectSpaceProvider);
+            // The base address comes from the WorkflowServerUri setting.
+            _server = new WorkflowServer(Settings.Default.WorkflowServerUri, objectSpaceProvider, objectSpaceProvider);
             // Custom initialization runs before the handler is attached and before the server
             // starts.
             serverInit(_server, objectSpaceProvider);

@@ -43,10 +43,6 @@ namespace Wizard_Ticket.Module.BusinessObjects
             get { return _number; }
             set { SetPropertyValue(nameof(Number), ref _number, value); }
         }
-        /// <summary>
-        /// The setter assigns the field without SetPropertyValue, so no change notification is
-        /// raised for this property.
-        /// </summary>
         public bool IsDeleted
         {
             get
@@ -55,7 +51,7 @@ namespace Wizard_Ticket.Module.BusinessObjects
             }
             set
             {
-                _isDeleted = value; 
+                SetPropertyValue(nameof(IsDeleted), ref _isDeleted, value);
             }
 
         }

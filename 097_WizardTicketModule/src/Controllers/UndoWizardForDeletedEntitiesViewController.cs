@@ -40,14 +40,14 @@ namespace Wizard_Ticket.Module.Controllers
             // is deleted.
             saDeletedUndo.Active["NotDeleted"] = false;
             saDeletedCancel.Active["NotDeleted"] = false;
-            // Undo is placed before Cancel.
-            saDeletedUndo.Model.Index = 0;
-            saDeletedCancel.Model.Index = 1;
         }
 
         protected override void OnActivated()
         {
             base.OnActivated();
+            // Undo is placed before Cancel (the action models exist once the controller has its application).
+            saDeletedUndo.Model.Index = 0;
+            saDeletedCancel.Model.Index = 1;
 
             detailView = View as DetailView;
             if (detailView != null)
@@ -120,8 +120,8 @@ namespace Wizard_Ticket.Module.Controllers
         }
 
         /// <summary>
-        /// Returns true for objects without a code; otherwise true when some object of the type has
-        /// a Code starting with the filter text.
+        /// Returns true for objects without a code; otherwise true when no record of the type that is
+        /// not deleted has a Code starting with the object's code.
         /// </summary>
         bool UndoActionCheckCodeUnique(Type objectType, object objectEntity)
         {
@@ -134,10 +134,8 @@ namespace Wizard_Ticket.Module.Controllers
                 {
                     return true;
                 }
-                // The '{localObject.Code}' text sits inside a plain string, not an interpolated
-                // one, so it is passed to the criteria as literal text.
-                IList checkResult = checkObjectSpace.GetObjects(objectType, CriteriaOperator.Parse("StartsWith(Code, '{localObject.Code}')"));
-                return checkResult.Count > 0;
+                IList checkResult = checkObjectSpace.GetObjects(objectType, CriteriaOperator.Parse("StartsWith(Code, ?) And IsDeleted = False", obj.Code));
+                return checkResult.Count == 0;
             }
         }
 

@@ -259,6 +259,12 @@ namespace Fentania.Base {
                         }
                         break;
                     }
+                    case DeletingMode.Restrict: {
+                        if (items.Count > 0) {
+                            throw new UserFriendlyException("Нельзя удалить узел, у которого есть подчинённые.");
+                        }
+                        break;
+                    }
                     case DeletingMode.Replacement: {
                         // Children move up to obj's own parent; if obj is a root they become
                         // roots.

@@ -181,7 +181,14 @@ namespace Fentania.Base
 		Cascade = 1,
 		Replacement = 2,
 		// Deletes all descendants with the node (the name the docflow hierarchy uses).
-		All = Cascade
+		All = Cascade,
+		// The names the feature center's hierarchies use: Clear clears the children's parent (as
+		// Default), Children deletes them (as Cascade), Restrict refuses to delete a node that has
+		// children, Ignore leaves them as they are.
+		Clear = Default,
+		Children = Cascade,
+		Restrict = 3,
+		Ignore = 4
 	}
     #endregion
 

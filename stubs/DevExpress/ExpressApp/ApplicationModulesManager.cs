@@ -56,6 +56,10 @@ namespace DevExpress.ExpressApp {
                 controllerTypes.AddRange(module.GetControllerTypes().Except(controllerTypes));
                 module.CollectEditorDescriptors(editorDescriptors);
             }
+            // A controller that another collected controller derives from is replaced by it (a
+            // platform module's controller takes the place of the one it specializes).
+            controllerTypes.RemoveAll(t => controllerTypes.Any(d => d != t && t.IsAssignableFrom(d)));
+
             EditorDescriptors = new EditorDescriptors(editorDescriptors);
         }
         // The module types of an assembly given by name or file (relative to path, or to the

@@ -9,6 +9,9 @@ namespace DevExpress.ExpressApp {
     [ToolboxItem(false)]
     public class Controller : Component {
         internal const string ControllerActiveKey = "Controller active";
+        // Active is false until the controller has a frame (code may set a controller up before).
+        private const string FrameAssignedKey = "Frame assigned";
+        private bool settingFrame;
         private readonly ActionList actions;
         private XafApplication application;
         private Frame frame;
@@ -17,11 +20,14 @@ namespace DevExpress.ExpressApp {
         public Controller() {
             actions = new ActionList(this);
             Active = new BoolList();
-            Active.ResultValueChanged += delegate { UpdateActivation(); };
+            Active[FrameAssignedKey] = false;
+            Active.ResultValueChanged += delegate { if (!settingFrame) UpdateActivation(); };
         }
         public event EventHandler FrameAssigned;
         public event EventHandler Activated;
         public event EventHandler Deactivated;
+        // Raised once the application has made the controller.
+        public event EventHandler AfterConstruction;
 
         public BoolList Active { get; private set; }
         public virtual string Name {
@@ -47,10 +53,16 @@ namespace DevExpress.ExpressApp {
             if (this.frame == frame) return;
             Deactivate();
             this.frame = frame;
+            settingFrame = true;
+            Active[FrameAssignedKey] = frame != null;
+            settingFrame = false;
             if (frame != null) {
                 if (application == null) application = frame.Application;
                 OnFrameAssigned();
             }
+        }
+        protected internal virtual void OnAfterConstruction() {
+            if (AfterConstruction != null) AfterConstruction(this, EventArgs.Empty);
         }
         protected virtual void OnFrameAssigned() {
             if (FrameAssigned != null) FrameAssigned(this, EventArgs.Empty);

@@ -39,7 +39,10 @@ namespace DevExpress.ExpressApp {
                 editorType = application.EditorDescriptors.FindPropertyEditorType(member.MemberType, isLookup);
             }
             if (editorType == null || editorType.IsAbstract || !typeof(PropertyEditor).IsAssignableFrom(editorType)) return new PropertyEditor(ObjectTypeInfo.Type, item);
-            PropertyEditor editor = (PropertyEditor)Activator.CreateInstance(editorType, ObjectTypeInfo.Type, item);
+            // By the (Type, model) constructor: Activator's binder does not match the model node's proxy.
+            System.Reflection.ConstructorInfo constructor = editorType.GetConstructors().FirstOrDefault(c => c.GetParameters().Length == 2
+                && c.GetParameters()[0].ParameterType == typeof(Type) && c.GetParameters()[1].ParameterType.IsAssignableFrom(typeof(IModelPropertyEditor)));
+            PropertyEditor editor = constructor != null ? (PropertyEditor)constructor.Invoke(new object[] { ObjectTypeInfo.Type, item }) : (PropertyEditor)Activator.CreateInstance(editorType, ObjectTypeInfo.Type, item);
             IComplexViewItem complex = editor as IComplexViewItem;
             if (complex != null) complex.Setup(ObjectSpace, application);
             return editor;

@@ -42,6 +42,10 @@ namespace DevExpress.ExpressApp {
         public event EventHandler<LogonEventArgs> LoggingOn;
         public event EventHandler<LogonEventArgs> LoggedOn;
         public event EventHandler LoggedOff;
+        // Raised when the application's model is (re)built.
+        public event EventHandler ModelChanged;
+        // Raised in Setup with a copy of the current culture; the thread then formats with the handlers' culture.
+        public event EventHandler<CustomizeFormattingCultureEventArgs> CustomizeFormattingCulture;
 
         public ModuleList Modules { get; private set; }
         public string ApplicationName { get; set; }
@@ -103,6 +107,12 @@ namespace DevExpress.ExpressApp {
             foreach (Type type in modulesManager.ExportedTypes) XafTypesInfo.Instance.FindTypeInfo(type);
             foreach (ModuleBase module in Modules) module.CustomizeTypesInfo(XafTypesInfo.Instance);
             Model = CreateModel();
+            if (ModelChanged != null) ModelChanged(this, EventArgs.Empty);
+            if (CustomizeFormattingCulture != null) {
+                CustomizeFormattingCultureEventArgs cultureArgs = new CustomizeFormattingCultureEventArgs((System.Globalization.CultureInfo)System.Globalization.CultureInfo.CurrentCulture.Clone());
+                CustomizeFormattingCulture(this, cultureArgs);
+                System.Threading.Thread.CurrentThread.CurrentCulture = cultureArgs.FormattingCulture;
+            }
             foreach (Type localizerType in Modules.SelectMany(m => m.GetXafResourceLocalizerTypes()).Distinct()) {
                 Localization.IXafResourceLocalizer localizer = (Localization.IXafResourceLocalizer)Activator.CreateInstance(localizerType);
                 localizer.Setup(Model);
@@ -227,6 +237,7 @@ namespace DevExpress.ExpressApp {
         public T CreateController<T>() where T : Controller, new() {
             T controller = new T();
             controller.SetApplication(this);
+            controller.OnAfterConstruction();
             return controller;
         }
         // One new instance of every controller the modules declare; dialog controllers are added to a
@@ -237,6 +248,7 @@ namespace DevExpress.ExpressApp {
             foreach (Type type in modulesManager.ControllerTypes.Where(t => !typeof(DialogController).IsAssignableFrom(t))) {
                 Controller controller = (Controller)Activator.CreateInstance(type);
                 controller.SetApplication(this);
+                controller.OnAfterConstruction();
                 controllers.Add(controller);
             }
             return controllers;
@@ -281,6 +293,9 @@ namespace DevExpress.ExpressApp {
 
         public string FindListViewId(Type type) {
             return FindViewId(type, "_ListView");
+        }
+        public string GetListViewId(Type type) {
+            return FindListViewId(type);
         }
         public string GetDetailViewId(Type type) {
             return FindDetailViewId(type);
@@ -374,7 +389,7 @@ namespace DevExpress.ExpressApp {
         }
         protected virtual void OnViewCreated(View view) {
         }
-        private IModelView FindModelView(string viewId) {
+        public IModelView FindModelView(string viewId) {
             return Model != null && viewId != null ? Model.Views[viewId] : null;
         }
 

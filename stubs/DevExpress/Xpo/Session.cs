@@ -423,7 +423,7 @@ namespace DevExpress.Xpo {
             List<object> saved;
             try {
                 if (BeforeCommitTransaction != null) BeforeCommitTransaction(this, new SessionManipulationEventArgs(this));
-                List<object> savingDone = new List<object>();
+                HashSet<object> savingDone = new HashSet<object>(ReferenceComparer.Instance);
                 List<object> pending;
                 while ((pending = objectsToSave.Where(o => !savingDone.Contains(o)).ToList()).Count > 0) {
                     foreach (object theObject in pending) {

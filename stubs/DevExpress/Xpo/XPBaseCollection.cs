@@ -131,8 +131,9 @@ namespace DevExpress.Xpo {
                 return;
             }
             XPClassInfo ownerClass = Session.GetClassInfo(theOwner);
-            ownerReference = property.ReferenceType != null && ownerClass.IsAssignableTo(property.ReferenceType) ? property
-                : ObjectClassInfo.PersistentProperties.FirstOrDefault(m => m.ReferenceType != null && ownerClass.IsAssignableTo(m.ReferenceType));
+            // A domain component reference also takes an entity of a derived component.
+            ownerReference = property.ReferenceType != null && (ownerClass.IsAssignableTo(property.ReferenceType) || property.MemberType.IsInstanceOfType(theOwner)) ? property
+                : ObjectClassInfo.PersistentProperties.FirstOrDefault(m => m.ReferenceType != null && (ownerClass.IsAssignableTo(m.ReferenceType) || m.MemberType.IsInstanceOfType(theOwner)));
             if (ownerReference == null) throw new ArgumentException("No member of " + ObjectClassInfo + " refers to " + ownerClass);
         }
         // Links of a many-to-many relation between domain components, to objects of itemClass.

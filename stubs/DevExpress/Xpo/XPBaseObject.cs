@@ -97,6 +97,27 @@ namespace DevExpress.Xpo {
             return (XPCollection<T>)collection;
         }
 
+        // An untyped association collection: its objects are of the association's element type.
+        protected XPCollection GetCollection(string propertyName) {
+            XPBaseCollection collection;
+            if (!collections.TryGetValue(propertyName, out collection)) {
+                collection = new XPCollection(session, this, ClassInfo.GetMember(propertyName));
+                collections.Add(propertyName, collection);
+            }
+            return (XPCollection)collection;
+        }
+        // A new (uncached) collection of the association member.
+        protected XPCollection<T> CreateCollection<T>(XPMemberInfo property) where T : class {
+            return new XPCollection<T>(session, this, property);
+        }
+        // Delayed members are kept in memory like the others.
+        protected object GetDelayedPropertyValue(string propertyName) {
+            return GetPropertyValue(propertyName);
+        }
+        protected bool SetDelayedPropertyValue<T>(string propertyName, T newValue) {
+            return SetPropertyValue(propertyName, (object)newValue);
+        }
+
         // A member's value through its property, by name.
         public object GetMemberValue(string propertyName) {
             return ClassInfo.GetMember(propertyName).GetValue(this);

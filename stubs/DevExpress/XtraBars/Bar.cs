@@ -27,7 +27,10 @@ namespace DevExpress.XtraBars {
         internal void Attach() {
             if (Manager != null && Manager.Form != null && ToolStrip.Parent != Manager.Form) Manager.Form.Controls.Add(ToolStrip);
         }
+        // A bar of a manager that is updating is made once the update ends.
         internal void Rebuild() {
+            if (Manager == null || Manager.IsUpdating || Manager.IsDisposed || ToolStrip.IsDisposed) return;
+
             ItemLinks.FillItems(ToolStrip.Items, this == Manager.MainMenu);
         }
     }

@@ -45,6 +45,11 @@ namespace DevExpress.XtraBars {
         public object Tag { get; set; }
         public int Width { get; set; }
         public string Name { get; set; }
+        public BarManager Manager { get; internal set; }
+        internal bool CanRebuild {
+            get { return Manager == null || !Manager.IsUpdating && !Manager.IsDisposed; }
+        }
+
 
         public void BeginUpdate() {
             lockCount++;
@@ -81,8 +86,13 @@ namespace DevExpress.XtraBars {
             stripItem.Image = glyph;
             stripItem.DisplayStyle = glyph == null || PaintStyle == BarItemPaintStyle.Caption ? ToolStripItemDisplayStyle.Text : ToolStripItemDisplayStyle.ImageAndText;
             stripItem.Enabled = enabled;
-            stripItem.Available = visibility == BarItemVisibility.Always || visibility == BarItemVisibility.OnlyInRuntime;
+            bool available = visibility == BarItemVisibility.Always || visibility == BarItemVisibility.OnlyInRuntime;
+            if (stripItem.Available != available) {
+                stripItem.Available = available;
+                if (stripItem.Owner != null) stripItem.Owner.PerformLayout();
+            }
             stripItem.Tag = Tag;
+
         }
     }
 

@@ -13,7 +13,8 @@ namespace DevExpress.XtraBars {
 
         public BarManager() {
             Bars = new Bars(this);
-            Items = new BarManagerItems();
+            Items = new BarManagerItems(this);
+
         }
         public BarManager(IContainer container) : this() {
             if (container != null) container.Add(this);
@@ -30,6 +31,14 @@ namespace DevExpress.XtraBars {
         }
         public Bar MainMenu { get; set; }
         protected int UpdateCount { get; private set; }
+        internal bool IsUpdating {
+            get { return UpdateCount > 0; }
+        }
+        internal bool IsDisposed { get; private set; }
+        protected override void Dispose(bool disposing) {
+            IsDisposed = true;
+            base.Dispose(disposing);
+        }
         public void BeginUpdate() {
             UpdateCount++;
         }
@@ -54,5 +63,14 @@ namespace DevExpress.XtraBars {
     }
 
     public class BarManagerItems : Collection<BarItem> {
+        private readonly BarManager manager;
+
+        internal BarManagerItems(BarManager manager) {
+            this.manager = manager;
+        }
+        protected override void InsertItem(int index, BarItem item) {
+            base.InsertItem(index, item);
+            item.Manager = manager;
+        }
     }
 }

@@ -11,7 +11,10 @@ namespace DevExpress.XtraBars {
         protected internal override ToolStripItem CreateToolStripItem(BarItemLink link, bool inMenu) {
             ToolStripDropDownItem stripItem = inMenu ? (ToolStripDropDownItem)new ToolStripMenuItem() : new ToolStripDropDownButton();
             ItemLinks.FillItems(stripItem.DropDownItems, true);
-            System.EventHandler refill = delegate { ItemLinks.FillItems(stripItem.DropDownItems, true); };
+            System.EventHandler refill = delegate {
+                if (!stripItem.IsDisposed && CanRebuild) ItemLinks.FillItems(stripItem.DropDownItems, true);
+            };
+
             ItemLinks.Changed += refill;
             stripItem.Disposed += delegate { ItemLinks.Changed -= refill; };
             return stripItem;

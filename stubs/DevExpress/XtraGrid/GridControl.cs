@@ -17,6 +17,8 @@ namespace DevExpress.XtraGrid {
             SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             RowHeadersVisible = false;
             AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
+            BackgroundColor = System.Drawing.SystemColors.Window;
+
         }
         public GridView MainView { get; set; }
     }

@@ -1,37 +1,21 @@
 using System.Xml.Serialization;
 using DevExpress.ExpressApp.DC;
-using DevExpress.ExpressApp.Logic;
 using DevExpress.ExpressApp.Model;
 using DevExpress.Persistent.Base;
-using DevExpress.ExpressApp.SecuritySystem;
 using DevExpress.ExpressApp.Utils;
 using DevExpress.ExpressApp.Model.Core;
 
 using Fentania.Base;
 using Fentania.BC;
-using Fentania.Base.Logic;
-using Fentania.Base.DC;
 using Fentania.BC.Model;
-using Fentania.BC.Model.Core;
-using Fentania.BC.Logic;
 using Fentania.BC.DC;
-using Fentania.BC.Security;
-using Fentania.BC.Security.Permissions;
-using Fentania.BC.Security.Permissions.Core;
-using Fentania.BC.Security.DC;
-using Fentania.BC.Security.DC.Core;
-using Fentania.BC.WebServices.DC;
-using Fentania.Serialization;
-using Fentania.DynamicProperties;
 using Fentania.BC.DynamicProperties;
 using Fentania.BC.DynamicProperties.DC;
 using DevExpress.ExpressApp;
 
 using Fentania.Docflow.DC;
-using Fentania.BC.ObjectSpace;
 using Fentania.BC.ToDoList;
 using Fentania.BC.ToDoList.DC;
-using Fentania.BC.Model.Handlers;
 using Fentania.Docflow.DC.Tasks;
 
 

@@ -121,7 +121,9 @@ namespace Fentania.Docflow.DC.Signatures
 	/// </summary>
 	[Flags]
 	public enum SignatureStatus {
-		NotViewed = 0, Yes = 1, No = 2
+		NotViewed = 0, Yes = 1, No = 2,
+		// The names the automatic, conditional and dependent signatures use.
+		NotSigned = NotViewed, Undefined = NotViewed, Signed = Yes, Failed = No
 	}
 	#endregion
 }

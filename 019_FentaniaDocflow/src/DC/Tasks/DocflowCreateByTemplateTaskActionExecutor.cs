@@ -13,7 +13,7 @@ using DevExpress.ExpressApp.Utils;
 using DevExpress.ExpressApp.Xpo;
 using DevExpress.Persistent.Base;
 using DevExpress.Persistent.Base.General;
-using DevExpress.Persistent.Base.Tracing;
+using static DevExpress.Persistent.Base.Tracing;
 using DevExpress.Persistent.BaseImpl;
 using DevExpress.Xpo;
 using Fentania.ActionExecutor;
@@ -48,7 +48,7 @@ namespace Fentania.Docflow.DC.Tasks
         {
             // Templates can only be added to a Regular task group. Interactively this is shown to
             // the user as an error, while DoExecute only logs it and returns.
-            if (TaskOwner.TasksGroup.Model.TasksGroupType != DocflowTasksGroupTypes.Regular)
+            if (TaskOwner.TasksGroup.Model.TasksGroupType != TasksGroupType.Regular)
             {
                 throw new UserFriendlyException(
                     CaptionHelper.GetLocalizedText("Messages\\DocflowMessages", "TemplateCreationError"));
@@ -172,9 +172,21 @@ namespace Fentania.Docflow.DC.Tasks
             DetailViewClosed(null, null);
         }
 
+        /// <summary>
+        /// Refreshes the main window once the dialog closes (or, called without a view, once the
+        /// tasks are made), so it shows the new tasks.
+        /// </summary>
+        private void DetailViewClosed(object sender, EventArgs e)
+        {
+            var view = sender as DetailView;
+            if (view != null) view.Closed -= DetailViewClosed;
+            if (Application.MainWindow.View != null)
+                Application.MainWindow.View.ObjectSpace.Refresh();
+        }
+
         public override void DoExecute()
         {
-            if (TaskOwner.TasksGroup.Model.TasksGroupType != DocflowTasksGroupTypes.Regular)
+            if (TaskOwner.TasksGroup.Model.TasksGroupType != TasksGroupType.Regular)
             {
                 Tracer.LogVerboseText("Creating tasks by template: "+ TaskOwner.ModelId, new object[0]);
                 Tracer.LogVerboseText(CaptionHelper.GetLocalizedText("Messages\\DocflowMessages", "TemplateCreationError"), new object[0]);

@@ -1,7 +1,5 @@
-using Fentania.DynamicProperties;
 using Fentania.Base;
 using Fentania.BC.DC;
-using Fentania.BC.DC.WorkflowTasks;
 using Fentania.BC.ToDoList;
 using Fentania.BC.ToDoList.DC;
 using Fentania.DC;

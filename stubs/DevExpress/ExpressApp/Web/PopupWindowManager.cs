@@ -10,9 +10,12 @@ namespace DevExpress.ExpressApp.Web {
         public IList<PopupWindow> Windows {
             get { return windows.AsReadOnly(); }
         }
+        // The action whose execution is showing a view now (a popup registered meanwhile was opened by it).
+        internal string SourceActionId { get; set; }
         public void RegisterWindow(WebWindow window) {
             PopupWindow popup = window as PopupWindow;
             if (popup == null || windows.Contains(popup)) return;
+            if (popup.SourceActionId == null) popup.SourceActionId = SourceActionId;
             windows.Add(popup);
             popup.Disposed += delegate { windows.Remove(popup); };
         }

@@ -20,6 +20,15 @@ namespace DevExpress.ExpressApp.Web {
             if (parameters.CreatedView == null) return;
             showViewSource = showViewSource ?? new ShowViewSource(null, null);
             Frame source = showViewSource.SourceFrame;
+            Application.PopupWindowManager.SourceActionId = showViewSource.SourceAction != null ? showViewSource.SourceAction.Id : null;
+            try {
+                ShowViewCore(parameters, showViewSource, source);
+            }
+            finally {
+                Application.PopupWindowManager.SourceActionId = null;
+            }
+        }
+        private void ShowViewCore(ShowViewParameters parameters, ShowViewSource showViewSource, Frame source) {
             if (parameters.TargetWindow == TargetWindow.NewModalWindow) ShowViewInModalWindow(parameters, showViewSource);
             else if (parameters.TargetWindow == TargetWindow.NewWindow) ShowViewInNewWindow(parameters, showViewSource);
             else if (source != null && (source.Context == TemplateContext.LookupWindow || source.Context == TemplateContext.LookupControl)) ShowViewFromLookupView(parameters, showViewSource);
@@ -56,7 +65,6 @@ namespace DevExpress.ExpressApp.Web {
             }
             Window window = Application.CreatePopupWindow(parameters.Context.Name != null ? parameters.Context : TemplateContext.PopupWindow,
                 parameters.CreatedView.Id, parameters.CreateAllControllers, parameters.Controllers.ToArray());
-            if (showViewSource.SourceAction != null) ((PopupWindow)window).SourceActionId = showViewSource.SourceAction.Id;
             window.SetView(parameters.CreatedView, showViewSource.SourceFrame);
             Application.PopupWindowManager.RegisterWindow((WebWindow)window);
             WebWindow currentWindow = GetCurrentWindow(showViewSource);

@@ -134,6 +134,12 @@ namespace DevExpress.ExpressApp.Web {
             }
             return (WebWindow)MainWindow;
         }
+        // Detail views open with their editors in edit mode.
+        protected override void OnViewCreated(View view) {
+            base.OnViewCreated(view);
+            DetailView detailView = view as DetailView;
+            if (detailView != null) detailView.ViewEditMode = DevExpress.ExpressApp.Editors.ViewEditMode.Edit;
+        }
         private void ShowViewInMainWindow(View view, Frame sourceFrame) {
             MainWindow.SetView(view, sourceFrame);
         }

@@ -9,9 +9,19 @@ namespace DevExpress.Persistent.Validation {
     // Rules come from the rule attributes (those with CreateRule(Type, string)) on the properties of
     // the target's class, its base classes and interfaces.
     public class RuleSet {
+        // Rules the application model adds (ValidationModule's CustomizeApplicationModelRules).
+        internal readonly List<IRule> ModelRules = new List<IRule>();
+
+        public RuleSetValidationResult ValidateTarget(IObjectSpace objectSpace, object target, ContextIdentifier context) {
+            RuleSetValidationResult result = new RuleSetValidationResult();
+            foreach (RuleBase rule in GetRules(target.GetType()).Concat(ModelRules.OfType<RuleBase>()).Where(r => r.IsInContext(context.ToString())))
+                result.Results.Add(rule.Validate(objectSpace, target));
+            return result;
+        }
+
         public void Validate(IObjectSpace objectSpace, object target, string contextId) {
             List<string> errors = new List<string>();
-            foreach (RuleBase rule in GetRules(target.GetType()).Where(r => r.IsInContext(contextId))) {
+            foreach (RuleBase rule in GetRules(target.GetType()).Concat(ModelRules.OfType<RuleBase>()).Where(r => r.IsInContext(contextId))) {
                 RuleValidationResult result = rule.Validate(objectSpace, target);
                 if (result.State == ValidationState.Invalid) errors.Add(result.ErrorMessage);
             }

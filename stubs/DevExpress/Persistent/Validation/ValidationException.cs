@@ -5,5 +5,9 @@ namespace DevExpress.Persistent.Validation {
     // Thrown when an object breaks rules of the validated context.
     public class ValidationException : Exception {
         public ValidationException(string message) : base(message) { }
+        public ValidationException(string message, RuleSetValidationResult result) : base(message) {
+            Result = result;
+        }
+        public RuleSetValidationResult Result { get; private set; }
     }
 }

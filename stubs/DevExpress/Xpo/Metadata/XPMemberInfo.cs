@@ -71,7 +71,10 @@ namespace DevExpress.Xpo.Metadata {
         // class made for it.
         public XPClassInfo ReferenceType {
             get {
-                Type type = MemberType.IsInterface ? ((DevExpress.ExpressApp.DC.TypesInfo)DevExpress.ExpressApp.XafTypesInfo.Instance).FindEntityClass(MemberType) : MemberType;
+                DevExpress.ExpressApp.DC.TypesInfo typesInfo = (DevExpress.ExpressApp.DC.TypesInfo)DevExpress.ExpressApp.XafTypesInfo.Instance;
+                // A shared part that is no entity itself refers to the class made for a component that has it.
+                Type type = MemberType.IsInterface ? typesInfo.FindEntityClass(MemberType)
+                    ?? typesInfo.EntityInterfaces.Where(MemberType.IsAssignableFrom).Select(typesInfo.FindEntityClass).FirstOrDefault() : MemberType;
                 if (Converter != null || type == null || !type.IsClass || !typeof(IXPSimpleObject).IsAssignableFrom(type)) return null;
                 return Owner.Dictionary.GetClassInfo(type);
             }

@@ -105,6 +105,10 @@ namespace DevExpress.ExpressApp.DC.ClassGeneration {
                         object logicObject = GetLogicObject(instance, logic, state);
                         if (logicObject != null) Call(method, logicObject, parameters.Length == 0 ? new object[0] : new[] { instance });
                     }
+                    else if (!method.IsStatic && parameters.Length == 2 && parameters[0].ParameterType.IsInstanceOfType(instance) && parameters[1].ParameterType == typeof(IObjectSpace)) {
+                        object logicObject = GetLogicObject(instance, logic, state);
+                        if (logicObject != null) Call(method, logicObject, new object[] { instance, DevExpress.ExpressApp.Xpo.XPObjectSpace.FindObjectSpaceByObject(instance) });
+                    }
                 }
             }
         }
@@ -195,7 +199,9 @@ namespace DevExpress.ExpressApp.DC.ClassGeneration {
             if (backName == null || provider == null || !property.PropertyType.IsGenericType) return null;
             Type itemType = property.PropertyType.GetGenericArguments()[0];
             TypesInfo typesInfo = (TypesInfo)XafTypesInfo.Instance;
-            Type itemClass = itemType.IsInterface ? typesInfo.FindEntityClass(itemType) : itemType;
+            // For a shared part that is no entity itself, the back reference of a component that has it.
+            Type itemClass = itemType.IsInterface ? typesInfo.FindEntityClass(itemType)
+                ?? typesInfo.EntityInterfaces.Where(itemType.IsAssignableFrom).Select(typesInfo.FindEntityClass).FirstOrDefault() : itemType;
             DevExpress.Xpo.Metadata.XPMemberInfo reference = itemClass == null ? null : provider.Session.GetClassInfo(itemClass).FindMember(backName);
             if (reference == null || reference.ReferenceType == null) return null;
             return Activator.CreateInstance(typeof(DevExpress.Xpo.XPCollection<>).MakeGenericType(itemType), provider.Session, instance, reference);

@@ -14,6 +14,8 @@ namespace DevExpress.ExpressApp.Model.NodeGenerators {
                 if (member.IsPublic && node.GetNode(member.Name) == null) {
                     IModelMember modelMember = node.AddNode<IModelMember>(member.Name);
                     ModelBOModelClassNodesGenerator.ApplyModelDefaults(modelMember, member.FindAttributes<ModelDefaultAttribute>());
+                    DevExpress.Persistent.Base.IndexAttribute index = member.FindAttribute<DevExpress.Persistent.Base.IndexAttribute>();
+                    if (index != null) modelMember.Index = index.Value;
                 }
             }
         }

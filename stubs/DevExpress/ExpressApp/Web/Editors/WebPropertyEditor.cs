@@ -17,8 +17,12 @@ namespace DevExpress.ExpressApp.Web.Editors {
         public ViewEditMode ViewEditMode {
             get {
                 DetailView view = View as DetailView;
-                return (view == null || view.ViewEditMode == ViewEditMode.Edit) && AllowEdit && Model.AllowEdit ? ViewEditMode.Edit : ViewEditMode.View;
+                return (view == null || view.ViewEditMode == ViewEditMode.Edit) && AllowEdit && Model.AllowEdit && CanEditValueType ? ViewEditMode.Edit : ViewEditMode.View;
             }
+        }
+        // Whether the edit control can take a value of the member's type.
+        protected virtual bool CanEditValueType {
+            get { return true; }
         }
         public virtual bool SupportInlineEdit {
             get { return true; }

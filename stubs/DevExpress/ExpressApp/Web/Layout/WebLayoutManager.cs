@@ -10,7 +10,7 @@ using DevExpress.ExpressApp.Model;
 
 namespace DevExpress.ExpressApp.Web.Layout {
     // The control that holds one layout item's editor.
-    public class LayoutItemTemplateContainer : PlaceHolder {
+    public class LayoutItemTemplateContainer : PlaceHolder, INamingContainer {
         public LayoutItemTemplateContainer(IModelViewLayoutElement model, ViewItem viewItem) {
             Model = model;
             ViewItem = viewItem;

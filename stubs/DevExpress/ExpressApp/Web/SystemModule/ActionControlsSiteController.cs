@@ -25,7 +25,9 @@ namespace DevExpress.ExpressApp.Web.SystemModule {
             if (Frame != null && Frame.Template != null) TemplateContent.PlaceView(Frame.Template, Frame.View);
         }
         private void RegisterActions(IFrameTemplate template) {
-            ICollection<IActionContainer> containers = template.GetContainers() ?? new IActionContainer[0];
+            // The template's containers and those among its controls.
+            List<IActionContainer> containers = (template.GetContainers() ?? new IActionContainer[0]).ToList();
+            if (template is System.Web.UI.Control) containers.AddRange(TemplateContent.FindActionContainers((System.Web.UI.Control)template).Except(containers));
             List<string> taken = containers.SelectMany(Categories).ToList();
             foreach (ActionBase action in Frame.Controllers.SelectMany(c => c.Actions).ToList()) {
                 IActionContainer container = containers.FirstOrDefault(c => Categories(c).Contains(action.Category));

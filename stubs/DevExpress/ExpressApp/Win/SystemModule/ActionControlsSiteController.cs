@@ -4,6 +4,9 @@ using System.Collections.Generic;
 using System.Linq;
 using DevExpress.ExpressApp.Actions;
 using DevExpress.ExpressApp.Templates;
+using DevExpress.ExpressApp.Win.Controls;
+using DevExpress.XtraBars;
+
 
 namespace DevExpress.ExpressApp.Win.SystemModule {
     // Puts the frame's actions into its template's containers once the frame has a template: an
@@ -19,10 +22,17 @@ namespace DevExpress.ExpressApp.Win.SystemModule {
         }
         private void RegisterActions(IFrameTemplate template) {
             ICollection<IActionContainer> containers = template.GetContainers();
-            foreach (ActionBase action in Frame.Controllers.SelectMany(c => c.Actions).ToList()) {
-                List<IActionContainer> targets = containers.Where(c => c.ContainerId == action.Category).ToList();
-                if (targets.Count == 0 && template.DefaultContainer != null) targets.Add(template.DefaultContainer);
-                foreach (IActionContainer container in targets) container.Register(action);
+            BarManager barManager = template is IBarManagerHolder ? ((IBarManagerHolder)template).BarManager : null;
+            if (barManager != null) barManager.BeginUpdate();
+            try {
+                foreach (ActionBase action in Frame.Controllers.SelectMany(c => c.Actions).ToList()) {
+                    List<IActionContainer> targets = containers.Where(c => c.ContainerId == action.Category).ToList();
+                    if (targets.Count == 0 && template.DefaultContainer != null) targets.Add(template.DefaultContainer);
+                    foreach (IActionContainer container in targets) container.Register(action);
+                }
+            }
+            finally {
+                if (barManager != null) barManager.EndUpdate();
             }
         }
         protected override void Dispose(bool disposing) {

@@ -27,7 +27,8 @@ namespace DevExpress.ExpressApp.Win.Templates {
         private bool closing;
 
         public FormTemplate() {
-            Size = new Size(960, 640);
+            Size = new Size(1200, 720);
+
             StartPosition = FormStartPosition.CenterScreen;
             ViewSitePanel = new PanelControl { Dock = DockStyle.Fill, BorderStyle = XtraEditors.Controls.BorderStyles.NoBorder };
             Controls.Add(ViewSitePanel);
@@ -96,10 +97,10 @@ namespace DevExpress.ExpressApp.Win.Templates {
         }
         protected override void Dispose(bool disposing) {
             if (disposing) {
+                BarManager.Dispose();
                 foreach (IActionContainer container in containers.ActionContainerComponents) {
                     if (container is IDisposable) ((IDisposable)container).Dispose();
                 }
-                BarManager.Dispose();
             }
             base.Dispose(disposing);
         }

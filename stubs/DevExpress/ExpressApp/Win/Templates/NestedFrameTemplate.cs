@@ -49,8 +49,8 @@ namespace DevExpress.ExpressApp.Win.Templates {
         }
         protected override void Dispose(bool disposing) {
             if (disposing) {
-                foreach (IActionContainer container in containers.ActionContainerComponents) ((IDisposable)container).Dispose();
                 BarManager.Dispose();
+                foreach (IActionContainer container in containers.ActionContainerComponents) ((IDisposable)container).Dispose();
             }
             base.Dispose(disposing);
         }

@@ -11,7 +11,7 @@ namespace DevExpress.ExpressApp.Workflow.Server {
     // Hosts each active definition (from WorkflowDefinitionProvider) under the base address + its
     // unique id and runs its instances in this process (WorkflowHost, through System.Activities; no
     // WCF endpoint is opened). A service's error goes to CustomHandleException; unhandled, it is
-    // thrown from Start or logged on a timer.
+    // logged, and thrown from Start.
     public class WorkflowServer {
         private readonly object locker = new object();
         private readonly Dictionary<string, WorkflowHost> hosts = new Dictionary<string, WorkflowHost>();
@@ -75,9 +75,9 @@ namespace DevExpress.ExpressApp.Workflow.Server {
                         hosts.Add(definition.GetUniqueId(), new WorkflowHost(this, definition, activitiesObjectSpaceProvider));
                         Tracing.Tracer.LogText("Workflow '{0}' hosted at {1}", definition.Name, address);
                     }
+                    // One definition that cannot be hosted does not keep the others from it.
                     catch (Exception e) {
-                        Exception error = new InvalidOperationException(string.Format("The workflow '{0}' cannot be hosted at {1}: {2}", definition.Name, address, e.Message), e);
-                        if (!Handle(service, error)) throw error;
+                        Handle(service, new InvalidOperationException(string.Format("The workflow '{0}' cannot be hosted at {1}: {2}", definition.Name, address, e.Message), e));
                     }
                 }
             }

@@ -15,6 +15,9 @@ namespace DevExpress.ExpressApp.Web.Editors.ASPx {
         protected Type ValueType {
             get { return MemberInfo != null ? Nullable.GetUnderlyingType(MemberInfo.MemberType) ?? MemberInfo.MemberType : typeof(string); }
         }
+        protected override bool CanEditValueType {
+            get { return ValueType == typeof(string) || TypeDescriptor.GetConverter(ValueType).CanConvertFrom(typeof(string)); }
+        }
         protected override WebControl CreateEditModeControlCore() {
             TextBox textBox = new TextBox();
             textBox.TextChanged += EditValueChangedHandler;
