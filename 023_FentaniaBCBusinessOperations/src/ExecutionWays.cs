@@ -10,12 +10,12 @@ namespace Fentania.BC.BusinessOperations {
 		/// </summary>
 		Asynchronous,
 		/// <summary>
-		/// Run with its user interface; taken away from InteractiveAndAutonomous it leaves Asynchronous.
+		/// Run with its user interface; taken away from InteractiveAndAutonomous it leaves Synchronous.
 		/// </summary>
 		WithUI = 2,
 		/// <summary>
-		/// Run interactively (WithUI) and autonomously (Asynchronous).
+		/// Run interactively (WithUI) and on its own (Synchronous).
 		/// </summary>
-		InteractiveAndAutonomous = Asynchronous | WithUI
+		InteractiveAndAutonomous = Synchronous | WithUI
 	}
 }

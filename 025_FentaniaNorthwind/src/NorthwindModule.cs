@@ -90,6 +90,11 @@ namespace Fentania.Northwind
             e.Rules.AddRange(ruleHelper.CreateRuleUnique<Fentania.BC.Xpo.ClassifierItemBase>("Code").ToArray());
         }
 
+        public override IEnumerable<DevExpress.ExpressApp.Updating.ModuleUpdater> GetModuleUpdaters(IObjectSpace objectSpace, Version versionFromDB)
+        {
+            return new DevExpress.ExpressApp.Updating.ModuleUpdater[] { new Updater(objectSpace, versionFromDB) };
+        }
+
         public override void ExtendModelInterfaces(ModelInterfaceExtenders extenders)
         {
             extenders.Add<IModelBCSettings, IModelNorthwindSettings>();

@@ -1,6 +1,5 @@
 using System.ComponentModel;
 using DevExpress.ExpressApp;
-using Fentania.BC.Annotations;
 
 namespace Fentania.Northwind.Reports
 {
@@ -14,6 +13,11 @@ namespace Fentania.Northwind.Reports
         public FentaniaNorthwindReportsModule()
         {
             InitializeComponent();   
+        }
+
+        public override System.Collections.Generic.IEnumerable<DevExpress.ExpressApp.Updating.ModuleUpdater> GetModuleUpdaters(IObjectSpace objectSpace, System.Version versionFromDB)
+        {
+            return new DevExpress.ExpressApp.Updating.ModuleUpdater[] { new DatabaseUpdate.Updater(objectSpace, versionFromDB) };
         }
 
         protected override void Dispose(bool disposing)

@@ -81,7 +81,7 @@ namespace Fentania.Tests {
                 "FentaniaBCModule", "FentaniaBCSettingsModule", "FentaniaBCNumeratorsModule", "FentaniaBCNumeratorsXpoModule", "FentaniaBusinessOperationsModule", "FentaniaArmsModule",
                 "FentaniaBusinessOperationsArmModule", "FentaniaSecurityDCModule", "FentaniaBCCDModule", "ToDoListModule", "FentaniaBCVersioningModule", "FentaniaBCXpoModule",
                 "FentaniaReportsXafModule", "FentaniaReportsXpoModule", "FentaniaReportsFileModule", "FentaniaReportsArmModule", "FentaniaOlapModule",
-                "TesteSegurancaFentaniaModule", "FentaniaExcelTemplateModule", "FentaniaReportsExcelModule", "Wizard_TicketModule", "FentaniaDocflowModule", "FentaniaWorkflowModule" }) {
+                "TesteSegurancaFentaniaModule", "FentaniaExcelTemplateModule", "FentaniaReportsExcelModule", "Wizard_TicketModule", "FentaniaDocflowModule", "FentaniaWorkflowModule", "NorthwindModule", "CommandsModule", "FentaniaNorthwindReportsModule" }) {
                 Assert.Contains("<Value Name=\"Name\">" + module + "</Value>", store);
             }
             Assert.Contains("(up to date)", Run(folder, "/DBUPDATE SILENT"));
@@ -143,6 +143,29 @@ namespace Fentania.Tests {
             Assert.Equal(3, output.Split(new[] { "Success" }, StringSplitOptions.None).Length - 1);
             Assert.True(File.Exists(Path.Combine(folder, "set.xml")));
             Assert.Contains("Command 'nothing' is unknown", output);
+        }
+
+        [Fact]
+        public void TheDemoCommandListsTheUsersRolesAndCategoriesOfTheNorthwindStore() {
+            var folder = Install("demo");
+            Run(folder, "/dbupdate silent");
+            // A category comes in through the import command, as a user brings in data.
+            var data = new System.Data.DataSet();
+            var table = data.Tables.Add("Category");
+            foreach (var column in new[] { "Oid", "Code", "Name" }) table.Columns.Add(column);
+            table.Rows.Add("6f1b2c3d-0000-4000-8000-000000000001", "1", "Beverages");
+            data.WriteXml(Path.Combine(folder, "categories.xml"), System.Data.XmlWriteMode.WriteSchema);
+            var member = "<MemberMap><MemberName>{0}</MemberName><ColumnName>{0}</ColumnName></MemberMap>";
+            File.WriteAllText(Path.Combine(folder, "categories-import.xml"), "<ImportSettings><Name>Categories</Name><Schema><TypeMapping><TypeMap>" +
+                "<TypeFullName>Fentania.Northwind.Classifiers.Category</TypeFullName><TableName>Category</TableName><KeyMemberName>Oid</KeyMemberName>" +
+                "<KeyMemberType>System.Guid</KeyMemberType><KeyColumnName>Oid</KeyColumnName><KeyColumnType>System.Guid</KeyColumnType><MemberMapping>" +
+                string.Format(member, "Oid") + string.Format(member, "Code") + string.Format(member, "Name") + "</MemberMapping></TypeMap></TypeMapping></Schema></ImportSettings>");
+            Assert.Contains("Object created: 1", Run(folder, "/l /c import keyssave:2 datasourcetype:Fentania.Data.DataSetDataSource settings:categories-import.xml sourcepath:categories.xml"));
+            Assert.Contains("  1    Beverages", Run(folder, "/l /c demo Table:Categories"));
+            Assert.Contains("Список пользователей:\n  " + Environment.UserName, Run(folder, "/l /c demo Table:Users"));
+            Assert.Contains("  Administrator", Run(folder, "/l /c demo TABLE:roles"));
+            Assert.Contains("Недопустимое значение параметра Table:\"Orders\"", Run(folder, "demo Table:Orders"));
+            Assert.Contains("Не указан обязательный параметр \"Table\"", Run(folder, "demo"));
         }
     }
 }

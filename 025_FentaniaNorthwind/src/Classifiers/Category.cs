@@ -73,12 +73,12 @@ namespace Fentania.Northwind.Classifiers
         }
 
         /// <summary>
-        /// Dictionary.Add throws if the member already has an entry, so each member can be set only
-        /// once per object.
+        /// Inserts or overwrites the member's index; the numerators set it to 0 when the object is
+        /// deleted and again when it is numbered anew.
         /// </summary>
         void IDeletedNumbersSupport.SetRealIndex(NumeratorBase numerator, string member, long value)
         {
-            RealIndex.Add(member, value);
+            RealIndex[member] = value;
         }
 
     }

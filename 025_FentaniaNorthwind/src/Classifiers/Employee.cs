@@ -14,6 +14,7 @@ using DevExpress.Xpo.Metadata;
 using System.Drawing;
 using DevExpress.Persistent.Validation;
 using Fentania.BC;
+using ActionInfo = Fentania.BC.ActionInfo;
 
 namespace Fentania.Northwind.Classifiers
 {
@@ -42,8 +43,8 @@ namespace Fentania.Northwind.Classifiers
         public override void AfterConstruction()
         {
             base.AfterConstruction();
-            // New employees start in the Working status.
-            CurrentStatus = StatusTypes.Working;
+            // New employees start in the Draft status.
+            CurrentStatus = StatusTypes.Draft;
         }
 
         /// <summary>

@@ -79,9 +79,9 @@ namespace Fentania.Northwind.Classifiers
         /// </summary>
         Int64 IDeletedNumbersSupport.GetRealIndex(NumeratorBase numerator, String member) { if (!RealIndex.ContainsKey(member)) { return 0; } return RealIndex[member]; } 
         /// <summary>
-        /// Dictionary.Add throws if the member already has an entry, so each member can be set only
-        /// once per object.
+        /// Inserts or overwrites the member's index; the numerators set it to 0 when the object is
+        /// deleted and again when it is numbered anew.
         /// </summary>
-        void IDeletedNumbersSupport.SetRealIndex(NumeratorBase numerator, String member, Int64 value) { RealIndex.Add(member, value); }
+        void IDeletedNumbersSupport.SetRealIndex(NumeratorBase numerator, String member, Int64 value) { RealIndex[member] = value; }
     }
 }

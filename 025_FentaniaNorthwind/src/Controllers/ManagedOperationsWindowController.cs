@@ -62,7 +62,7 @@ namespace Fentania.Northwind.Controllers
             var process = new ManagedOperation(Application)
             {
                 Name = "Процесс с подпроцессами",
-                TracingStrategy = TracingStrategy.SubProcesses,
+                TracingStrategy = TracingStrategy.CopyToParent,
                 ZoneType = (sender as ActionBase).Id == "ASyncLocalSub" ? ManagedOperationZoneTypes.Local : ManagedOperationZoneTypes.Global
             };
             // All sub-processes share one Operation1 instance, so they share its state and Count.
@@ -142,7 +142,7 @@ namespace Fentania.Northwind.Controllers
             var process = new ManagedOperation(Application)
             {
                 Name = "Процесс с подпроцессами с исключениями",
-                TracingStrategy = TracingStrategy.SubProcesses,
+                TracingStrategy = TracingStrategy.CopyToParent,
                 ZoneType = (sender as ActionBase).Id == "ASyncLocalSubWithExceptions" ? ManagedOperationZoneTypes.Local : ManagedOperationZoneTypes.Global
             };
             // Only two sub-processes are created, so both share one throwing

@@ -23,8 +23,8 @@ namespace Fentania.Northwind.Controllers
             var managedOperation = new ManagedOperation(Application)
             {
                 ZoneType = ((ActionBase)sender).Id == SyncLocalSub.Id
-                         ? ManagedOperationZoneTypes.DataOwn
-                         : ManagedOperationZoneTypes.DataGlobal,
+                         ? ManagedOperationZoneTypes.Local
+                         : ManagedOperationZoneTypes.Global,
                 Name = "Синхронный длительный процесс с подпроцессами"
             };
             // No ProcessCode is set here, so the work comes only from the five subprocesses. Each
@@ -65,8 +65,8 @@ namespace Fentania.Northwind.Controllers
             var managedOperation = new ManagedOperation(Application)
             {
                 ZoneType = ((ActionBase)sender).Id == SyncLocalMarquee.Id
-                         ? ManagedOperationZoneTypes.DataOwn
-                         : ManagedOperationZoneTypes.DataGlobal,
+                         ? ManagedOperationZoneTypes.Local
+                         : ManagedOperationZoneTypes.Global,
                 Name = "Синхронный длительный процесс Marquee",
                 ProcessCode = operation.Stage1,
                 TotalStep = operation.Count,
@@ -87,8 +87,8 @@ namespace Fentania.Northwind.Controllers
             var managedOperation = new ManagedOperation(Application)
             {
                 ZoneType = ((ActionBase)sender).Id == SyncLocalProgress.Id
-                         ? ManagedOperationZoneTypes.DataOwn
-                         : ManagedOperationZoneTypes.DataGlobal,
+                         ? ManagedOperationZoneTypes.Local
+                         : ManagedOperationZoneTypes.Global,
                 Name = "Синхронный длительный процесс Progress",
                 ProcessCode = operation.Stage1,
                 TotalStep = operation.Count,
@@ -105,8 +105,8 @@ namespace Fentania.Northwind.Controllers
             var managedOperation = new ManagedOperation(Application)
             {
                 ZoneType = ((ActionBase)sender).Id == SyncLocalDefault.Id
-                         ? ManagedOperationZoneTypes.DataOwn
-                         : ManagedOperationZoneTypes.DataGlobal,
+                         ? ManagedOperationZoneTypes.Local
+                         : ManagedOperationZoneTypes.Global,
                 Name = "Синхронный длительный процесс",
                 ProcessCode = operation.Stage1,
                 TotalStep = operation.Count,
@@ -120,8 +120,8 @@ namespace Fentania.Northwind.Controllers
             var managedOperation = new ManagedOperation(Application)
             {
                 ZoneType = ((ActionBase)sender).Id == SyncLocalEmpty.Id
-                         ? ManagedOperationZoneTypes.DataOwn
-                         : ManagedOperationZoneTypes.DataGlobal,
+                         ? ManagedOperationZoneTypes.Local
+                         : ManagedOperationZoneTypes.Global,
                 Name = "Пустой процесс",
                 ProcessCode = item =>
                 {
@@ -140,10 +140,10 @@ namespace Fentania.Northwind.Controllers
             var managedOperation = new ManagedOperation(Application)
             {
                 ZoneType = ((ActionBase)sender).Id == SyncLocalSubWithExceptions.Id
-                         ? ManagedOperationZoneTypes.DataOwn
-                         : ManagedOperationZoneTypes.DataGlobal,
+                         ? ManagedOperationZoneTypes.Local
+                         : ManagedOperationZoneTypes.Global,
                 Name = "Синхронный длительный процесс с подпроцессами с исключениями",
-                TracingStrategy = TracingStrategy.SplitSubtasks
+                TracingStrategy = TracingStrategy.OwnLevel
             };
             managedOperation.CreateSubProcess("Подпроцесс 1", (ManagedOperations.IManagedOperation item) =>
                 {

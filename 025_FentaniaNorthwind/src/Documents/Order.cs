@@ -31,13 +31,13 @@ namespace Fentania.Northwind.Documents
         }
 
         /// <summary>
-        /// New orders start in the Editing status. Defaults come from root settings only when a
+        /// New orders start in the Draft status. Defaults come from root settings only when a
         /// settings accessor exists.
         /// </summary>
         public override void AfterConstruction()
         {
             base.AfterConstruction();
-            this.CurrentStatus = StatusTypes.Editing;
+            this.CurrentStatus = StatusTypes.Draft;
 
             // Without an accessor, such as outside a configured application, the defaults are
             // skipped.

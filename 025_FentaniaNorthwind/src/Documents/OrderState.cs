@@ -6,11 +6,11 @@ namespace Fentania.Northwind.Documents
     [Description("Отражает текущее состояние заказа.")]
     public enum OrderState
     {
-        [DevExpress.Xpo.DisplayName("Регистрируется")]
+        [DevExpress.ExpressApp.DC.XafDisplayName("Регистрируется")]
         Registrating,
-        [DevExpress.Xpo.DisplayName("В работе")]
+        [DevExpress.ExpressApp.DC.XafDisplayName("В работе")]
         Working,
-        [DevExpress.Xpo.DisplayName("Закрыт")]
+        [DevExpress.ExpressApp.DC.XafDisplayName("Закрыт")]
         Closed,
         /// <summary>
         /// This hidden state is set apart from the visible states at 100 and is left out of

@@ -8,11 +8,11 @@ namespace Fentania.Northwind.Operations
     {
         public Operation3(XafApplication app)
         {
-            // Only errors and warnings are traced for this process and its subprocesses.
+            // The subprocesses' traces go to the root process's log.
             Process = new ManagedOperation(app)
             {
                 Name = "Длительный процесс с подпроцессами",
-                TracingStrategy = TracingStrategy.OnlyErrorAndWarning,
+                TracingStrategy = TracingStrategy.RootLevel,
             };
             // All five subprocesses run the same Stage1 and read Count and Timeout when they run,
             // so later changes to those values still take effect.

@@ -7,7 +7,6 @@ using DevExpress.ExpressApp.Model;
 using Fentania.BC.Xpo;
 using Fentania.Northwind.Classifiers;
 using Fentania.Northwind.Documents;
-using Fentania.Northwind.Enums;
 using Fentania.Reports.Xpo;
 
 

@@ -40,7 +40,7 @@ namespace Fentania.Northwind.Reports.DataSourceObjects
             set { _orderParameters = value as OrderParameters; }
         }
 
-        [DevExpress.Xpo.DisplayName("Параметры список")]
+        [System.ComponentModel.DisplayName("Параметры список")]
         public XPCollection<OrderParameters> ParametersList
         {
             // A new collection over the current session on every read, so it lists every stored
@@ -48,7 +48,7 @@ namespace Fentania.Northwind.Reports.DataSourceObjects
             get { return new XPCollection<OrderParameters>(Session); }
         }
 
-        [VisibleInDetailView(false), VisibleInLookupListView(false), VisibleInListView(false), DevExpress.Xpo.DisplayName("Источник")]
+        [VisibleInDetailView(false), VisibleInLookupListView(false), VisibleInListView(false), System.ComponentModel.DisplayName("Источник")]
         public BindingList<OrderSource> Source
         {
             get { return _ds; }

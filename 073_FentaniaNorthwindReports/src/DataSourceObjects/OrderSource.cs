@@ -6,7 +6,6 @@ using DevExpress.Persistent.BaseImpl;
 using DevExpress.Xpo;
 using Fentania.BC.Xpo;
 using Fentania.Northwind.Documents;
-using Fentania.Northwind.Enums;
 using Fentania.Reports.Xpo;
 using System.ComponentModel;
 
@@ -38,12 +37,12 @@ namespace Fentania.Northwind.Reports.DataSourceObjects
         #region Public Props
 
         #region --- Document ---
-        [DevExpress.Xpo.DisplayNameAttribute("Дата создания")]
+        [System.ComponentModel.DisplayNameAttribute("Дата создания")]
         [DevExpress.Xpo.CustomAttribute("EditMask", "dd.MM.yyyy")]
         [DevExpress.Xpo.CustomAttribute("DisplayFormat", "{0:dd.MM.yyyy}")]
         public DateTime DateCreated { get; set; }
 
-        [DevExpress.Xpo.DisplayNameAttribute("Дата документа")]
+        [System.ComponentModel.DisplayNameAttribute("Дата документа")]
         [DevExpress.Xpo.CustomAttribute("EditMask", "dd.MM.yyyy")]
         [DevExpress.Xpo.CustomAttribute("DisplayFormat", "{0:dd.MM.yyyy}")]
         public DateTime DateDoc { get; set; }
@@ -58,7 +57,7 @@ namespace Fentania.Northwind.Reports.DataSourceObjects
         #endregion
 
 
-        [DevExpress.Xpo.DisplayNameAttribute("Заказчик")]
+        [System.ComponentModel.DisplayNameAttribute("Заказчик")]
         public string Customer { get; set; }
 
         public string Employee { get; set; }
@@ -84,7 +83,7 @@ namespace Fentania.Northwind.Reports.DataSourceObjects
 
         public DateTime ShippedDate { get; set; }
 
-        [DevExpress.Xpo.DisplayNameAttribute("Детализация")]
+        [System.ComponentModel.DisplayNameAttribute("Детализация")]
         public BindingList<OrderDetailSource> Details
         {
             // The list is created on first access, so Details is never null.

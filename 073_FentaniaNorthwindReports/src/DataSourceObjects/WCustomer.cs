@@ -5,7 +5,7 @@ using DevExpress.Xpo;
 using DevExpress.ExpressApp.Model;
 using DevExpress.Persistent.Base;
 using Fentania.Northwind.Classifiers;
-using Fentania.Northwind.Common;
+using DisplayNameAttribute = System.ComponentModel.DisplayNameAttribute;
 using Fentania.Northwind.Documents;
 using Fentania.Reports.Xpo;
 using Fentania.BC.Xpo;

@@ -5,7 +5,7 @@ using DevExpress.Persistent.BaseImpl;
 using DevExpress.Xpo;
 using Fentania.BC.Xpo;
 using Fentania.Northwind.Classifiers;
-using Fentania.Northwind.Common;
+using DisplayNameAttribute = System.ComponentModel.DisplayNameAttribute;
 using Fentania.Reports.Xpo;
 using DevExpress.Persistent.Base;
 using Fentania.Northwind.Reports.Parameters;

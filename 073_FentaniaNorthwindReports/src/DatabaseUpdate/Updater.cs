@@ -1,6 +1,5 @@
 using System;
 using DevExpress.ExpressApp;
-using Fentania.BC.Annotations;
 using DevExpress.Xpo;
 using DevExpress.ExpressApp.Updating;
 

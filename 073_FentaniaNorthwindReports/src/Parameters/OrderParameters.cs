@@ -12,7 +12,7 @@ using DevExpress.Xpo.Metadata;
 using Fentania.Northwind.Documents;
 using DevExpress.ExpressApp;
 using System.Collections.Generic;
-using DevExpress.ExpressApp.Data;
+using AggregatedAttribute = DevExpress.Xpo.AggregatedAttribute;
 using DevExpress.Data.Filtering;
 using System.Linq;
 
@@ -41,19 +41,19 @@ namespace Fentania.Northwind.Reports.Parameters
         /// <summary>
         /// Aggregated: the WCustomer rows belong to this set and are deleted with it.
         /// </summary>
-        [DevExpress.Xpo.DisplayName("Заказчики"), Association("Order-WCustomer", typeof(WCustomer)), Aggregated]
+        [System.ComponentModel.DisplayName("Заказчики"), Association("Order-WCustomer", typeof(WCustomer)), Aggregated]
         public XPCollection<WCustomer> WCustomers
         {
             get { return GetCollection<WCustomer>("WCustomers"); }
         }
 
-        [Association("Order-WEmployee", typeof(WEmployee)), DevExpress.Xpo.DisplayName("Сотрудники"), Aggregated]
+        [Association("Order-WEmployee", typeof(WEmployee)), System.ComponentModel.DisplayName("Сотрудники"), Aggregated]
         public XPCollection<WEmployee> WEmployees
         {
             get { return GetCollection<WEmployee>("WEmployees"); }
         }
 
-        [Association("Order-WShipper", typeof(WShipper)), DevExpress.Xpo.DisplayName("Грузоотправители"), Aggregated]
+        [Association("Order-WShipper", typeof(WShipper)), System.ComponentModel.DisplayName("Грузоотправители"), Aggregated]
         public XPCollection<WShipper> WShippers
         {
             get { return GetCollection<WShipper>("WShippers"); }

@@ -522,19 +522,22 @@ namespace DevExpress.Xpo {
         }
 
         // Objects by reference, in the order they were added.
+        // Objects in the order added; adding, finding and removing one take constant time.
         sealed class ObjectList : IEnumerable<object> {
-            readonly List<object> items = new List<object>();
-            readonly HashSet<object> set = new HashSet<object>(ReferenceComparer.Instance);
+            readonly LinkedList<object> items = new LinkedList<object>();
+            readonly Dictionary<object, LinkedListNode<object>> set = new Dictionary<object, LinkedListNode<object>>(ReferenceComparer.Instance);
             public void Add(object item) {
-                if (set.Add(item)) items.Add(item);
+                if (item != null && !set.ContainsKey(item)) set.Add(item, items.AddLast(item));
             }
             public bool Remove(object item) {
-                if (!set.Remove(item)) return false;
-                items.Remove(item);
+                LinkedListNode<object> node;
+                if (item == null || !set.TryGetValue(item, out node)) return false;
+                set.Remove(item);
+                items.Remove(node);
                 return true;
             }
             public bool Contains(object item) {
-                return item != null && set.Contains(item);
+                return item != null && set.ContainsKey(item);
             }
             public void Clear() {
                 items.Clear();

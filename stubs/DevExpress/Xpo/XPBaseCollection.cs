@@ -21,6 +21,7 @@ namespace DevExpress.Xpo {
         object owner;
         XPMemberInfo ownerReference;
         string manyToManyAssociation;
+        Type manyToManyItemType;
         bool ownerIsLeft;
         bool loaded;
         Session session;
@@ -90,7 +91,7 @@ namespace DevExpress.Xpo {
             if (manyToManyAssociation != null) {
                 items.Clear();
                 items.AddRange(Helpers.IntermediateObject.Find(Session, manyToManyAssociation, owner, ownerIsLeft)
-                    .Select(l => l.GetOther(ObjectClassInfo, ownerIsLeft)).Where(o => o != null && !Session.IsObjectMarkedDeleted(o)).Distinct());
+                    .Select(l => l.GetOther(ObjectClassInfo, ownerIsLeft, manyToManyItemType)).Where(o => o != null && !Session.IsObjectMarkedDeleted(o)).Distinct());
             }
             else if (LoadingEnabled) {
                 CriteriaOperator loadCriteria = criteria;
@@ -137,7 +138,8 @@ namespace DevExpress.Xpo {
             if (ownerReference == null) throw new ArgumentException("No member of " + ObjectClassInfo + " refers to " + ownerClass);
         }
         // Links of a many-to-many relation between domain components, to objects of itemClass.
-        internal void SetManyToMany(object theOwner, string relationName, bool theOwnerIsLeft, XPClassInfo itemClass) {
+        internal void SetManyToMany(object theOwner, string relationName, bool theOwnerIsLeft, XPClassInfo itemClass, Type itemType) {
+            manyToManyItemType = itemType;
             owner = theOwner;
             manyToManyAssociation = relationName;
             ownerIsLeft = theOwnerIsLeft;
@@ -169,12 +171,16 @@ namespace DevExpress.Xpo {
             items.AddRange(sorted);
         }
 
+        // An item that is an entity of a derived domain component has its own class's member of that name.
+        XPMemberInfo OwnerReferenceOf(object item) {
+            return ownerReference.Owner.ClassType.IsInstanceOfType(item) ? ownerReference : Session.GetClassInfo(item).FindMember(ownerReference.Name) ?? ownerReference;
+        }
         public int BaseAdd(object newObject) {
             int index = Items.IndexOf(newObject);
             if (index >= 0) return index;
             items.Add(newObject);
             if (manyToManyAssociation != null) Helpers.IntermediateObject.Link(Session, manyToManyAssociation, owner, ownerIsLeft, newObject);
-            else if (owner != null) ownerReference.SetValue(newObject, owner);
+            else if (owner != null) OwnerReferenceOf(newObject).SetValue(newObject, owner);
             index = items.Count - 1;
             OnListChanged(new ListChangedEventArgs(ListChangedType.ItemAdded, index));
             return index;
@@ -189,7 +195,7 @@ namespace DevExpress.Xpo {
                     if ((ownerIsLeft ? link.RightKey : link.LeftKey) == itemKey) Session.Delete(link);
                 }
             }
-            else if (owner != null && ReferenceEquals(ownerReference.GetValue(theObject), owner)) ownerReference.SetValue(theObject, null);
+            else if (owner != null && ReferenceEquals(OwnerReferenceOf(theObject).GetValue(theObject), owner)) OwnerReferenceOf(theObject).SetValue(theObject, null);
             OnListChanged(new ListChangedEventArgs(ListChangedType.ItemDeleted, index));
             return true;
         }

@@ -60,6 +60,14 @@ namespace DevExpress.XtraBars {
         protected void OnChanged() {
             if (lockCount == 0 && Changed != null) Changed(this, EventArgs.Empty);
         }
+        internal readonly List<BarItemLinkCollection> LinkOwners = new List<BarItemLinkCollection>();
+        // A disposed item leaves every bar and menu it was on.
+        protected override void Dispose(bool disposing) {
+            if (disposing) {
+                foreach (BarItemLinkCollection owner in LinkOwners.ToList()) owner.Remove(this);
+            }
+            base.Dispose(disposing);
+        }
         public void PerformClick() {
             OnClick(null);
         }
@@ -118,14 +126,18 @@ namespace DevExpress.XtraBars {
         public BarItemLink Add(BarItem item) {
             BarItemLink link = new BarItemLink(item);
             links.Add(link);
+            if (!item.LinkOwners.Contains(this)) item.LinkOwners.Add(this);
             OnChanged();
             return link;
         }
         public void Remove(BarItem item) {
+            item.LinkOwners.Remove(this);
             if (links.RemoveAll(l => l.Item == item) > 0) OnChanged();
         }
         public void Clear() {
+            foreach (BarItemLink link in links) link.Item.LinkOwners.Remove(this);
             links.Clear();
+
             OnChanged();
         }
         private void OnChanged() {

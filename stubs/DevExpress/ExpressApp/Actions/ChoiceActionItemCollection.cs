@@ -27,6 +27,8 @@ namespace DevExpress.ExpressApp.Actions {
             return this.FirstOrDefault(item => item.Id == id);
         }
         protected override void InsertItem(int index, ChoiceActionItem item) {
+            // An item is held once: adding one that is already here changes nothing.
+            if (Contains(item)) return;
             base.InsertItem(index, item);
             item.Changed += Item_Changed;
             OnChanged(new ItemsChangedEventArgs(item, ChoiceActionItemChangesType.Add));

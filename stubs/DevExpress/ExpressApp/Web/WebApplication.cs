@@ -87,6 +87,7 @@ namespace DevExpress.ExpressApp.Web {
             ShowStartupWindow();
         }
         public override void LogOff() {
+            BindMainWindow();
             base.LogOff();
             PopupWindowManager.CloseAll();
             if (MainWindow != null) MainWindow.Close();
@@ -147,7 +148,13 @@ namespace DevExpress.ExpressApp.Web {
             if (disposing) DisposeCore();
             base.Dispose(disposing);
         }
+        // Outside a request (session end), what the windows' controllers do on closing goes to the main window.
+        private void BindMainWindow() {
+            WebWindow main = MainWindow as WebWindow;
+            if (main != null && !main.IsDisposed && System.Web.HttpContext.Current == null) main.BeginRequest(null);
+        }
         protected virtual void DisposeCore() {
+            BindMainWindow();
             PopupWindowManager.CloseAll();
             ShowViewStrategy.CloseAllWindows();
         }

@@ -24,8 +24,12 @@ namespace DevExpress.ExpressApp.Win {
         // The folder of the user's model differences.
         public string UserModelDifferenceFilePath { get; set; } = PathHelper.GetApplicationFolder();
 
+        // Start ran: windows are shown in forms.
+        internal bool Started { get; private set; }
         public void Start() {
             if (!IsSetup) Setup();
+            Started = true;
+
             if (Title == null) Title = Model != null && !string.IsNullOrEmpty(Model.Title) ? Model.Title : ApplicationName;
             if (!LogonUser()) return;
             Window mainWindow = CreateWindow(TemplateContext.ApplicationWindow, null, true);
@@ -84,6 +88,7 @@ namespace DevExpress.ExpressApp.Win {
         protected override IFrameTemplate CreateDefaultTemplate(TemplateContext context) {
             if (context == TemplateContext.ApplicationWindow) return new MainForm();
             if (context == TemplateContext.NestedFrame) return new NestedFrameTemplate();
+            if (context == TemplateContext.LookupWindow) return new LookupForm();
             return new DetailViewForm();
         }
         // Subscribed last, after the modules and the application's own handlers: a store that

@@ -3,16 +3,20 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 
 namespace DevExpress.ExpressApp.Win {
-    // Shows each window in the form its template is (a template that is only a control gets a form
-    // around it): a modal window with ShowDialog, others with Show; the main window's form is run
-    // by WinApplication.Start. Closing a form closes its window.
+    // Once WinApplication.Start runs, shows each window in the form its template is (a template that
+    // is only a control gets a form around it): a modal window with ShowDialog, others with Show; the
+    // main window's form is run by Start. Closing a form closes its window. Before Start (an
+    // application set up by code), windows stay frames with no form.
     public class WinShowViewStrategy : ShowViewStrategyBase {
         private readonly HashSet<Window> closing = new HashSet<Window>();
 
         public WinShowViewStrategy(XafApplication application) : base(application) {
         }
         protected override void ShowWindow(Window window, bool modal) {
+            WinApplication application = Application as WinApplication;
+            if (application == null || !application.Started) return;
             window.CreateTemplate();
+
             Form form = GetForm(window);
             if (form == null) return;
             window.Closing += delegate { closing.Add(window); };
@@ -22,8 +26,10 @@ namespace DevExpress.ExpressApp.Win {
             };
             if (window.IsMain) return;
             Form owner = MainWindow != null ? GetForm(MainWindow) : null;
-            // Modal only while the program's message loop runs; code that drives the application without Start() goes on.
-            if (modal && System.Windows.Forms.Application.MessageLoop) form.ShowDialog(owner != null && owner.Visible ? owner : null);
+            // Code that drives the application without Start() never gets here (see Started); the
+            // logon window is modal before the main window's message loop runs.
+            if (modal) form.ShowDialog(owner != null && owner.Visible ? owner : null);
+
             else form.Show();
         }
         // The form a window's template is or is hosted in.

@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Data.Common;
 using System.IO;
 using System.Linq;
+using System.Xml;
 using System.Xml.Linq;
 
 namespace DevExpress.Xpo.DB {
@@ -110,13 +111,28 @@ namespace DevExpress.Xpo.DB {
         }
         void Save() {
             if (FileName == null) return;
-            XElement root = new XElement("Objects", records.Select(r => new XElement("Object",
-                new XAttribute("Class", r.ClassName), new XAttribute("Key", r.Key),
-                r.Values.Where(v => v.Value != null).Select(v => new XElement("Value", new XAttribute("Name", v.Key), v.Value)))));
             string directory = Path.GetDirectoryName(FileName);
             if (!string.IsNullOrEmpty(directory)) Directory.CreateDirectory(directory);
             string temporary = FileName + ".tmp";
-            new XDocument(root).Save(temporary);
+            // Written element by element (the same text an XDocument would save), so large stores save quickly.
+            using (XmlWriter writer = XmlWriter.Create(temporary, new XmlWriterSettings { Indent = true })) {
+                writer.WriteStartDocument();
+                writer.WriteStartElement("Objects");
+                foreach (DataRecord record in records) {
+                    writer.WriteStartElement("Object");
+                    writer.WriteAttributeString("Class", record.ClassName);
+                    writer.WriteAttributeString("Key", record.Key);
+                    foreach (KeyValuePair<string, string> value in record.Values.Where(v => v.Value != null)) {
+                        writer.WriteStartElement("Value");
+                        writer.WriteAttributeString("Name", value.Key);
+                        writer.WriteString(value.Value);
+                        writer.WriteFullEndElement();
+                    }
+                    writer.WriteEndElement();
+                }
+                writer.WriteEndElement();
+                writer.WriteEndDocument();
+            }
             if (File.Exists(FileName)) File.Delete(FileName);
             File.Move(temporary, FileName);
         }

@@ -40,10 +40,18 @@ namespace DevExpress.Xpo.Helpers {
             link.left = ownerIsLeft ? owner : item;
             link.right = ownerIsLeft ? item : owner;
         }
-        internal object GetOther(XPClassInfo otherClass, bool ownerIsLeft) {
+        internal object GetOther(XPClassInfo otherClass, bool ownerIsLeft, Type itemInterface) {
             string key = ownerIsLeft ? RightKey : LeftKey;
             if (key == null || otherClass.KeyProperty == null) return null;
-            return Session.GetObjectByKey(otherClass, Data.Utils.InvariantValueText.FromText(key, otherClass.KeyProperty.MemberType));
+            object id = Data.Utils.InvariantValueText.FromText(key, otherClass.KeyProperty.MemberType);
+            object other = Session.GetObjectByKey(otherClass, id);
+            // A domain component list may link an entity of another component that has its item interface.
+            if (other == null && itemInterface != null) {
+                ExpressApp.DC.TypesInfo typesInfo = (ExpressApp.DC.TypesInfo)ExpressApp.XafTypesInfo.Instance;
+                other = typesInfo.EntityInterfaces.Where(itemInterface.IsAssignableFrom).Select(typesInfo.FindEntityClass)
+                    .Where(c => c != null && c != otherClass.ClassType).Select(c => Session.GetObjectByKey(Session.GetClassInfo(c), id)).FirstOrDefault(o => o != null);
+            }
+            return other;
         }
     }
 }

@@ -115,6 +115,7 @@ namespace DevExpress.Xpo.Metadata {
 
         bool GetIsPersistent() {
             if (HasAttribute(typeof(NonPersistentAttribute)) || HasAttribute(typeof(DevExpress.ExpressApp.DC.NonPersistentDcAttribute))) return false;
+            if (HasAttribute(typeof(PersistentAliasAttribute))) return false;
             bool explicitly = HasAttribute(typeof(PersistentAttribute));
             if (property != null && !explicitly && (property.GetGetMethod() == null || property.GetSetMethod() == null)) return false;
             if (fieldInfo != null && !explicitly) return false;

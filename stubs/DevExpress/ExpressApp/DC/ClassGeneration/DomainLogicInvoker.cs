@@ -40,9 +40,9 @@ namespace DevExpress.ExpressApp.DC.ClassGeneration {
                 string property = name.Substring(4);
                 if (!state.Values.TryGetValue(property, out result)) {
                     // A back reference list is read anew each time, so it follows its items' references.
-                    result = CreateBackReferenceList(instance, method.DeclaringType.GetProperty(property));
+                    result = CreateBackReferenceList(instance, DeclaredProperty(instance, method.DeclaringType, property));
                     if (result != null) return result;
-                    result = CreateManyToManyList(instance, method.DeclaringType.GetProperty(property)) ?? CreateDefault(method.ReturnType);
+                    result = CreateManyToManyList(instance, DeclaredProperty(instance, method.DeclaringType, property)) ?? CreateDefault(method.ReturnType);
                     if (result is IList) state.Values[property] = result;
                 }
                 return result;
@@ -57,6 +57,11 @@ namespace DevExpress.ExpressApp.DC.ClassGeneration {
                 return null;
             }
             throw new InvalidOperationException(string.Format("No domain logic implements '{0}.{1}' for '{2}'.", method.DeclaringType.FullName, name, instance.GetType().FullName));
+        }
+        // A member that a derived interface of the object redeclares (with its own attributes): the most derived declaration.
+        private static PropertyInfo DeclaredProperty(object instance, Type declaringInterface, string name) {
+            return instance.GetType().GetInterfaces().Where(i => declaringInterface.IsAssignableFrom(i)).OrderByDescending(i => i.GetInterfaces().Length)
+                .Select(i => i.GetProperty(name, BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly)).FirstOrDefault(p => p != null) ?? declaringInterface.GetProperty(name);
         }
         // Before a member is set, the logic's BeforeChange_<Property>(value), except while loading.
         public static void Changing(object instance, string propertyName, object newValue) {
@@ -128,6 +133,15 @@ namespace DevExpress.ExpressApp.DC.ClassGeneration {
                             return true;
                         }
                     }
+                    // (instance, arguments, IObjectSpace): the object space that holds the object last.
+                    if (parameters.Length == args.Length + 2 && parameters[0].ParameterType.IsInstanceOfType(instance)
+                        && parameters[parameters.Length - 1].ParameterType == typeof(IObjectSpace) && DomainLogicRegistry.Match(parameters, 1, parameterTypes)) {
+                        object target = method.IsStatic ? null : GetLogicObject(instance, logic, state);
+                        if (method.IsStatic || target != null) {
+                            result = Call(method, target, new[] { instance }.Concat(args).Concat(new object[] { DevExpress.ExpressApp.Xpo.XPObjectSpace.FindObjectSpaceByObject(instance) }).ToArray());
+                            return true;
+                        }
+                    }
                     if (parameters.Length == args.Length && DomainLogicRegistry.Match(parameters, 0, parameterTypes)) {
                         object logicObject = method.IsStatic ? null : GetLogicObject(instance, logic, state);
                         if (method.IsStatic || logicObject != null) {
@@ -186,7 +200,7 @@ namespace DevExpress.ExpressApp.DC.ClassGeneration {
             Type itemClass = typesInfo.FindEntityClass(itemType) ?? typesInfo.EntityInterfaces.Where(itemType.IsAssignableFrom).Select(typesInfo.FindEntityClass).FirstOrDefault();
             if (itemClass == null) return null;
             DevExpress.Xpo.XPBaseCollection list = (DevExpress.Xpo.XPBaseCollection)Activator.CreateInstance(typeof(DevExpress.Xpo.XPCollection<>).MakeGenericType(itemType), provider.Session);
-            list.SetManyToMany(instance, alias.RelationName, string.CompareOrdinal(otherEnd != null ? otherEnd.EndName : string.Empty, alias.EndName) < 0, provider.Session.GetClassInfo(itemClass));
+            list.SetManyToMany(instance, alias.RelationName, string.CompareOrdinal(otherEnd != null ? otherEnd.EndName : string.Empty, alias.EndName) < 0, provider.Session.GetClassInfo(itemClass), itemType);
             return list;
         }
         // A read-only [BackReferenceProperty] list of a stored object: the objects whose reference

@@ -18,6 +18,9 @@ namespace DevExpress.ExpressApp.Web.SystemModule {
         }
         private void Frame_TemplateChanged(object sender, EventArgs e) {
             if (Frame == null || Frame.Template == null) return;
+            // A template control made with new has its controls made here (as a loaded one has on loading).
+            System.Web.UI.UserControl userControl = Frame.Template as System.Web.UI.UserControl;
+            if (userControl != null) userControl.InitializeAsUserControl(userControl.Page ?? WebWindow.CurrentRequestPage);
             RegisterActions(Frame.Template);
             TemplateContent.PlaceView(Frame.Template, Frame.View);
         }

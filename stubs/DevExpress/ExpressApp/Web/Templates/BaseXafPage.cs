@@ -18,6 +18,10 @@ namespace DevExpress.ExpressApp.Web.Templates {
         private ActionContainers.ActionContainerHolder pageActions;
         private WebWindow window;
 
+        // Postbacks carry arguments made on the client (callbacks), which event validation would refuse.
+        public BaseXafPage() {
+            EnableEventValidation = false;
+        }
         public TemplateContent TemplateContent {
             get { return templateContent; }
         }

@@ -41,6 +41,8 @@ namespace DevExpress.ExpressApp.Win.Templates {
             MainMenuStrip = (MenuStrip)MainMenuBar.ToolStrip;
             foreach (string[] menu in MenuCategories) {
                 BarSubItem subMenu = new BarSubItem { Caption = menu[0] };
+                BarManager.Items.Add(subMenu);
+
                 MainMenuBar.ItemLinks.Add(subMenu);
                 for (int i = 1; i < menu.Length; i++) {
                     AddContainer(new BarActionContainer(menu[i], BarManager, ToolBar.ItemLinks));
@@ -95,6 +97,14 @@ namespace DevExpress.ExpressApp.Win.Templates {
         public void SetVisible(bool isVisible) {
             ToolBar.Visible = isVisible;
         }
+        // Coming back to a window shows what other windows saved meanwhile: a root list view whose
+        // object space has no unsaved changes is read again.
+        protected override void OnActivated(EventArgs e) {
+            base.OnActivated(e);
+            ListView listView = View as ListView;
+            if (listView != null && listView.IsRoot && listView.ObjectSpace != null && !listView.ObjectSpace.IsDisposed && !listView.ObjectSpace.IsModified) listView.ObjectSpace.Refresh();
+        }
+
         protected override void Dispose(bool disposing) {
             if (disposing) {
                 BarManager.Dispose();

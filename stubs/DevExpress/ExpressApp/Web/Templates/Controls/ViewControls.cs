@@ -20,7 +20,7 @@ namespace DevExpress.ExpressApp.Web.Templates.Controls {
     // The image of the view's class.
     public class ViewImageControl : WebControl, IViewBoundControl {
         public ViewImageControl() : base(HtmlTextWriterTag.Span) {
-            Control = new ViewImage { ID = "Image", UseLargeImage = true };
+            Control = new ViewImage { ID = "Img", UseLargeImage = true };
             Controls.Add(Control);
         }
         public ViewImage Control { get; private set; }
@@ -35,7 +35,7 @@ namespace DevExpress.ExpressApp.Web.Templates.Controls {
     // The view's caption (with its object's in ViewAndObjectCaption mode).
     public class ViewCaptionControl : WebControl, IViewBoundControl {
         public ViewCaptionControl() : base(HtmlTextWriterTag.Span) {
-            Control = new ASPxLabel { ID = "Caption" };
+            Control = new ASPxLabel { ID = "Text" };
             Controls.Add(Control);
         }
         public ASPxLabel Control { get; private set; }
