@@ -9,6 +9,7 @@ using DevExpress.Persistent.Base;
 using DevExpress.ExpressApp;
 using DevExpress.ExpressApp.Xpo;
 using DevExpress.ExpressApp.SystemModule;
+using DevExpress.ExpressApp.Editors;
 
 using DevExpress.ExpressApp.Model.NodeGenerators;
 using DevExpress.Xpo;

@@ -8,7 +8,7 @@ namespace Fentania.BC.Model
     /// Model node for a term; the Category attributes group its settings in the model editor under
     /// Data, Layout, Appearance, Format and Behavior.
     /// </summary>
-    public interface IModelBCTerm : IModelBCNode
+    public interface IModelBCTerm : IModelBCNode, IModelToolTipOptions
     {
         /// <summary>
         /// Redeclared with new to attach a converter, so the Type set in the model editor as a
@@ -69,5 +69,40 @@ namespace Fentania.BC.Model
         [Category("Layout")]
         [ModelBrowsable(typeof(DevExpress.ExpressApp.Model.Core.VisibilityCalculatorBase))]
         int RowCount { get; set; }
+
+        [Category("Behavior")]
+        [DefaultValue(true)]
+        bool AllowEdit { get; set; }
+
+        [Category("Behavior")]
+        bool ImmediatePostData { get; set; }
+
+        [Category("Behavior")]
+        bool IsPassword { get; set; }
+
+        [Category("Behavior")]
+        DevExpress.ExpressApp.Editors.LookupEditorMode LookupEditorMode { get; set; }
+
+        [Category("Data")]
+        string DataSourceCriteria { get; set; }
+
+        [Category("Data")]
+        string DataSourcePropertyIsNullCriteria { get; set; }
+
+        [Category("Data")]
+        DevExpress.Persistent.Base.DataSourcePropertyIsNullMode DataSourcePropertyIsNullMode { get; set; }
+
+        [Category("Data")]
+        string LookupProperty { get; set; }
+
+        [Category("Format")]
+        string DisplayFormat { get; set; }
+
+        [Category("Format")]
+        string EditMask { get; set; }
+
+        [Category("Appearance")]
+        [Localizable(true)]
+        string ToolTip { get; set; }
     }
 }

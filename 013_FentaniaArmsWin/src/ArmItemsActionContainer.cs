@@ -50,7 +50,7 @@ namespace Fentania.Arms.Win
             }
         }
 
-        String IActionContainer.ContainerId
+        public String ContainerId
         {
             get
             {

@@ -242,7 +242,7 @@ namespace Fentania.Arms.Win {
             resources.ApplyResources(this.navBarControl, "navBarControl");
             this.navBarControl.LookAndFeel.UseDefaultLookAndFeel = false;
             this.navBarControl.Name = "navBarControl";
-            this.navBarControl.OptionsNavPane.ExpandedWidth = ((int)(resources.GetObject("resource.ExpandedWidth")));
+            this.navBarControl.OptionsNavPane.ExpandedWidth = ((int?)(resources.GetObject("resource.ExpandedWidth"))).GetValueOrDefault();
             this.navBarControl.PaintStyleKind = NavBarViewKind.NavigationPane;
             this.navBarControl.StoreDefaultPaintStyleName = false;
             this.navBarControl.ActiveGroupChanged += new NavBarGroupEventHandler(this.navBarControl_ActiveGroupChanged);

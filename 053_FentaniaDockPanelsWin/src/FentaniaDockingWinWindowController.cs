@@ -7,6 +7,7 @@ using DevExpress.ExpressApp.Actions;
 using DevExpress.ExpressApp.Utils;
 using DevExpress.ExpressApp.Win.Controls;
 using DevExpress.ExpressApp.Win.Templates;
+using DevExpress.ExpressApp.Win.SystemModule;
 using DevExpress.XtraBars.Docking;
 using Fentania.DockPanels.Model;
 using Fentania.DockPanels.Win.Templates;
@@ -97,6 +98,33 @@ namespace Fentania.DockPanels.Win {
             }
         }
 
+        /// <summary>
+        /// Detaches the controller from the dock manager and its panels.
+        /// </summary>
+        void ClearDockManagerHandlers() {
+            if(DockManager == null) return;
+            DockManager.RegisterDockPanel -= DockManager_RegisterDockPanel;
+            DockManager.UnregisterDockPanel -= DockManager_UnregisterDockPanel;
+            DockManager.Load -= DockManager_Load;
+            foreach(var panel in DockManager.Panels) panel.VisibilityChanged -= panel_VisibilityChanged;
+        }
+
+        /// <summary>
+        /// A template that docks panels supplies the dock manager; docking is supported, and the
+        /// controller active, only while there is one.
+        /// </summary>
+        void Frame_TemplateChanged(object sender, EventArgs e) {
+            var holder = Frame.Template as IDockManagerHolder;
+            DockManager = holder != null ? holder.DockManager : null;
+            Active.BeginUpdate();
+            try {
+                Active.SetItemValue(Key1, DockManager != null);
+                Active.SetItemValue(Key2, DockManager != null);
+            }
+            finally {
+                Active.EndUpdate();
+            }
+        }
 
         void FentaniaDockingWindowController_SettingsReloaded(object sender, EventArgs e) {
             SynchronizeWithInfo();

@@ -84,7 +84,7 @@ namespace Fentania.Win {
         public override ICollection<Type> GetXafResourceLocalizerTypes() {
             // Only the popup container template exposes localizable resources to the model.
             List<Type> types = new List<Type>();
-            types.Add(typeof(PopupContainerTemplate));
+            types.Add(typeof(PopupContainerTemplateLocalizer));
             return types;
         }
     }

@@ -14,6 +14,8 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
+using ListView = DevExpress.ExpressApp.ListView;
+
 
 
 namespace Fentania.Win
@@ -93,6 +95,7 @@ namespace Fentania.Win
             }
             // base.OnActivated runs only on the supported path, after the early returns.
             base.OnActivated();
+            View.ControlsCreated += ViewOnControlsCreated;
             DevExpress.ExpressApp.SystemModule.RefreshController refreshController =
                 Frame.GetController<DevExpress.ExpressApp.SystemModule.RefreshController>();
             if (refreshController != null) {
@@ -193,9 +196,11 @@ namespace Fentania.Win
                 }
                 view.BeginSort();
                 foreach (GridColumn gridViewColumn in view.Columns) {
-                    // Keeps sorting to a single column to match the one server SortProperty.
-                    gridViewColumn.SortOrder = ColumnSortOrder.None;
+                    // Keeps sorting to a single column to match the one server SortProperty; the
+                    // clicked column keeps its order for the cycle below.
+                    if (gridViewColumn != hi.Column) gridViewColumn.SortOrder = ColumnSortOrder.None;
                 }
+
                 // Cycles the order: unsorted or descending becomes ascending, ascending becomes
                 // descending.
                 if (hi.Column.SortOrder == ColumnSortOrder.None || hi.Column.SortOrder == ColumnSortOrder.Descending) {
@@ -326,7 +331,8 @@ namespace Fentania.Win
                 // DescriptionAttribute text.
                 PartSize enumValue = (PartSize)sliderSource;
                 var descriptor = new EnumDescriptor(enumType);
-                var item = new ChoiceActionItem(descriptor.GetCaption(sliderSource), sliderSource);
+                var item = new ChoiceActionItem(enumValue.ToString(), descriptor.GetCaption(sliderSource), sliderSource);
+
                 item.ImageName = ImageLoader.Instance.GetEnumValueImageName(sliderSource);
                 // Single throws if two members share a value or a member has no
                 // DescriptionAttribute.
@@ -389,6 +395,7 @@ namespace Fentania.Win
             if (gridView != null) {
                 gridView.Click -= GridViewOnClick;
             }
+            View.ControlsCreated -= ViewOnControlsCreated;
             base.OnDeactivated();
         }
 

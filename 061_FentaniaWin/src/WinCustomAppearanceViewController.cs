@@ -6,7 +6,7 @@ using DevExpress.ExpressApp.Actions;
 using DevExpress.Xpo;
 using Fentania.CustomAppearances;
 using DevExpress.ExpressApp.Xpo;
-using DevExpress.ExpressApp.ModelDifference;
+using ListView = DevExpress.ExpressApp.ListView;
 using DevExpress.Data.Filtering;
 using DevExpress.Utils;
 

@@ -1,6 +1,6 @@
 using DevExpress.ExpressApp.Actions;
 using System.Windows.Forms;
-using Fentania.Controllers;
+using Fentania;
 using Help = System.Windows.Forms.Help;
 
 namespace Fentania.Win

@@ -72,6 +72,17 @@ namespace Fentania.Northwind.DC {
             Fentania.BC.Numerators.NumeratorManager.Instance.PersistenceProvider = new Fentania.BC.Numerators.DC.DCNumeratorPersistenceProvider();
         }
 
+        public override void AddGeneratorUpdaters(ModelNodesGeneratorUpdaters updaters)
+        {
+            base.AddGeneratorUpdaters(updaters);
+            updaters.Add(new Model.RulesNodeGeneratorUpdater());
+        }
+
+        public override System.Collections.Generic.IEnumerable<ModuleUpdater> GetModuleUpdaters(IObjectSpace objectSpace, Version versionFromDB)
+        {
+            return new ModuleUpdater[] { new Updater(objectSpace, versionFromDB) };
+        }
+
         private void Project_CustomizeProjectInstance(object sender, System.EventArgs e)
         {
             Fentania.BC.Project.Instance.ApplicationModel = (DevExpress.ExpressApp.Model.Core.ModelApplicationBase)Fentania.BC.Project.Instance.XafApplication.Model;

@@ -135,13 +135,13 @@ namespace Fentania.Editors.Web
             { }
             else
             {
-                _myModelExtension.EnumViewType = enumViewType.ComboBox;
+                _myModelExtension.EnumViewType = enumViewType.Standard;
 
             }
             
             // A combo box has a single column and no "select all" entry, so those model settings
             // are reset.
-            if (_myModelExtension.EnumViewType == enumViewType.ComboBox)
+            if (_myModelExtension.EnumViewType == enumViewType.Standard)
             {
           
                 _columnCount.ColumnsCount = 1;
@@ -164,7 +164,7 @@ namespace Fentania.Editors.Web
         protected override WebControl CreateEditModeControlCore()
         {
             
-            if (_myModelExtension.EnumViewType == enumViewType.CheckListBox)
+            if (_myModelExtension.EnumViewType == enumViewType.CheckedListBox)
             {
                       _checkListBox = new ASPxCheckBoxList();
                 // Both events route to the same handler, so a change is reported whether it
@@ -199,7 +199,7 @@ namespace Fentania.Editors.Web
                 _columnCount.ColumnsCount = (byte)_checkListBox.RepeatColumns;
                 return _checkListBox;
             }
-            else if (_myModelExtension.EnumViewType == enumViewType.DropDownMenu)
+            else if (_myModelExtension.EnumViewType == enumViewType.CheckedComboBox)
             {
                 _dropDownControl = new ASPxDropDownEdit();
 
@@ -289,7 +289,7 @@ namespace Fentania.Editors.Web
                         return _enumDescriptor.GetCaption(0);
                     
                 }
-                else if (_myModelExtension.EnumViewType==enumViewType.ComboBox)
+                else if (_myModelExtension.EnumViewType==enumViewType.Standard)
                 {
                     return _enumDescriptor.GetCaption(PropertyValue);
                 }
@@ -308,7 +308,7 @@ namespace Fentania.Editors.Web
         protected override void ReadEditModeValueCore()
         {
           
-            if (_myModelExtension.EnumViewType!=enumViewType.ComboBox)
+            if (_myModelExtension.EnumViewType!=enumViewType.Standard)
             {
                
                 // The value is read before the list is cleared, and each contained member's item
@@ -336,7 +336,7 @@ namespace Fentania.Editors.Web
                     {
                         _checkListBox.Items.FindByText(_allItemsName).Selected =true;
                     }
-                    if (_myModelExtension.EnumViewType == enumViewType.DropDownMenu)
+                    if (_myModelExtension.EnumViewType == enumViewType.CheckedComboBox)
                     {
                         _dropDownControl.Text = GetPropertyDisplayValue();
                     }
@@ -360,7 +360,7 @@ namespace Fentania.Editors.Web
         protected override void SetupControl(WebControl control)
         {
             base.SetupControl(control);
-            if (_myModelExtension.EnumViewType==enumViewType.ComboBox && control is ASPxComboBox)
+            if (_myModelExtension.EnumViewType==enumViewType.Standard && control is ASPxComboBox)
             {
                 var edit = (ASPxComboBox)control;
                 edit.ShowImageInEditBox = true;
@@ -392,11 +392,11 @@ namespace Fentania.Editors.Web
                 int enumValue;
                 string loc;
 
-                if (allItems == 1 && index == 0 && _myModelExtension.EnumViewType != enumViewType.ComboBox)
+                if (allItems == 1 && index == 0 && _myModelExtension.EnumViewType != enumViewType.Standard)
                 {
                     enumValue = 0;
                     title = _allItemsName;
-                    if (_myModelExtension.EnumViewType == enumViewType.CheckListBox)
+                    if (_myModelExtension.EnumViewType == enumViewType.CheckedListBox)
                     {
                         if (!DevExpress.ExpressApp.Utils.ImageLoader.Instance.GetImageInfo("AllItems").IsEmpty)
                         {
@@ -428,7 +428,7 @@ namespace Fentania.Editors.Web
                     }
                     enumValue = (int) _enumDescriptor.Values.GetValue(index);
                     title = descriptor.GetCaption(enumValue);
-                    if (_myModelExtension.EnumViewType == enumViewType.CheckListBox)
+                    if (_myModelExtension.EnumViewType == enumViewType.CheckedListBox)
                     {
                         ImageInfo imageInfo = DevExpress.ExpressApp.Utils.ImageLoader.Instance.GetEnumValueImageInfo(_enumDescriptor.Values.GetValue(index));
                         loc = imageInfo.ImageName;
@@ -448,7 +448,7 @@ namespace Fentania.Editors.Web
                 }
 
                 // Only the checkbox list binds an ImageUrl field.
-                if (_myModelExtension.EnumViewType == enumViewType.CheckListBox)
+                if (_myModelExtension.EnumViewType == enumViewType.CheckedListBox)
                 {
                     yield return new { Title = title, PropertyValue = enumValue, ImageUrl = template };
                 }
@@ -495,7 +495,7 @@ namespace Fentania.Editors.Web
         {
             
             object number = null;  
-            if (_myModelExtension.EnumViewType!=enumViewType.ComboBox)
+            if (_myModelExtension.EnumViewType!=enumViewType.Standard)
             {
                 if (_checkListBox.SelectedItems.Count > 0)
                 {

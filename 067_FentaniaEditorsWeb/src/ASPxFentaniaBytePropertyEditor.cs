@@ -20,6 +20,12 @@ namespace Fentania.Editors.Web
         
         public TemplateResolverHelper Helper { get; set; }
 
+        public ASPxFentaniaBytePropertyEditor(System.Type objectType, DevExpress.ExpressApp.Model.IModelMemberViewItem model)
+            : base(objectType, model) {
+            _model = model.ModelMember as IModelMemberSpinEdit;
+            Helper = new TemplateResolverHelper(this, base.CreateControlCore);
+        }
+
         /// <summary>
         /// The helper may return a template with the stock control inside it rather than the spin
         /// editor alone.
@@ -44,7 +50,7 @@ namespace Fentania.Editors.Web
             if (Editor == null || _model == null)
                 return;
 
-            ASPxSpinHelper.ControlSetup(Editor, _model, NumericEditorsEnum.Byte);
+            ASPxSpinHelper.ControlSetup(Editor, _model, NumericEditorsEnum.BytePropertyEditor);
         }
     }
 }

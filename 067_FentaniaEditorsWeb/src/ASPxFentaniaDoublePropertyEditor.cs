@@ -16,6 +16,12 @@ namespace Fentania.Editors.Web
 
         public TemplateResolverHelper Helper { get; set; }
 
+        public ASPxFentaniaDoublePropertyEditor(System.Type objectType, DevExpress.ExpressApp.Model.IModelMemberViewItem model)
+            : base(objectType, model) {
+            _model = model.ModelMember as IModelMemberSpinEdit;
+            Helper = new TemplateResolverHelper(this, base.CreateControlCore);
+        }
+
         /// <summary>
         /// May return a template that hosts the stock double control.
         /// </summary>
@@ -39,7 +45,7 @@ namespace Fentania.Editors.Web
             if (Editor == null || _model == null)
                 return;
 
-            ASPxSpinHelper.ControlSetup(Editor, _model, NumericEditorsEnum.Double);
+            ASPxSpinHelper.ControlSetup(Editor, _model, NumericEditorsEnum.DoublePropertyEditor);
         }
     }
 }

@@ -13,6 +13,12 @@ namespace Fentania.Editors.Web
 
         public TemplateResolverHelper Helper { get; set; }
 
+        public ASPxFentaniaFloatPropertyEditor(System.Type objectType, DevExpress.ExpressApp.Model.IModelMemberViewItem model)
+            : base(objectType, model) {
+            _model = model.ModelMember as IModelMemberSpinEdit;
+            Helper = new TemplateResolverHelper(this, base.CreateControlCore);
+        }
+
         /// <summary>
         /// May return a template that hosts the stock float control.
         /// </summary>
@@ -36,7 +42,7 @@ namespace Fentania.Editors.Web
             if (Editor == null || _model == null)
                 return;
 
-            ASPxSpinHelper.ControlSetup(Editor, _model, NumericEditorsEnum.Float);
+            ASPxSpinHelper.ControlSetup(Editor, _model, NumericEditorsEnum.FloatPropertyEditor);
         }
     }
 }

@@ -20,6 +20,12 @@ namespace Fentania.Editors.Web
         
         public TemplateResolverHelper Helper { get; set; }
 
+        public ASPxFentaniaInt64PropertyEditor(System.Type objectType, DevExpress.ExpressApp.Model.IModelMemberViewItem model)
+            : base(objectType, model) {
+            _model = model.ModelMember as IModelMemberSpinEdit;
+            Helper = new TemplateResolverHelper(this, base.CreateControlCore);
+        }
+
         /// <summary>
         /// The helper may return a template wrapping the stock Int64 control rather than the
         /// control alone.
@@ -44,7 +50,7 @@ namespace Fentania.Editors.Web
             if (Editor == null || _model == null)
                 return;
 
-            ASPxSpinHelper.ControlSetup(Editor, _model, NumericEditorsEnum.Int64);
+            ASPxSpinHelper.ControlSetup(Editor, _model, NumericEditorsEnum.LongPropertyEditor);
         }
     }
 }

@@ -14,6 +14,12 @@ namespace Fentania.Editors.Web
 
         public TemplateResolverHelper Helper { get; set; }
 
+        public ASPxFentaniaIntPropertyEditor(System.Type objectType, DevExpress.ExpressApp.Model.IModelMemberViewItem model)
+            : base(objectType, model) {
+            _model = model.ModelMember as IModelMemberSpinEdit;
+            Helper = new TemplateResolverHelper(this, base.CreateControlCore);
+        }
+
         /// <summary>
         /// May return a template that hosts the stock integer control.
         /// </summary>
@@ -37,7 +43,7 @@ namespace Fentania.Editors.Web
             if (Editor == null || _model == null)
                 return;
 
-            ASPxSpinHelper.ControlSetup(Editor, _model, NumericEditorsEnum.Int32);
+            ASPxSpinHelper.ControlSetup(Editor, _model, NumericEditorsEnum.IntegerPropertyEditor);
         }
     }
 }

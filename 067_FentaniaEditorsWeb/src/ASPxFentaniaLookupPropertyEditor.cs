@@ -18,6 +18,11 @@ namespace Fentania.Editors.Web {
 
 		public TemplateResolverHelper Helper { get; set; }
 
+		public ASPxFentaniaLookupPropertyEditor(System.Type objectType, DevExpress.ExpressApp.Model.IModelMemberViewItem model)
+			: base(objectType, model) {
+			Helper = new TemplateResolverHelper(this, base.CreateControlCore);
+		}
+
 		/// <summary>
 		/// Delegates control creation to the helper, so the template decides what is rendered.
 		/// </summary>

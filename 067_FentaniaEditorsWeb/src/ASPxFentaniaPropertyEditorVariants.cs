@@ -16,6 +16,11 @@ namespace Fentania.Editors.Web
 	{
 		public TemplateResolverHelper Helper { get; set; }
 
+		public ASPxFentaniaImagePropertyEditor(System.Type objectType, DevExpress.ExpressApp.Model.IModelMemberViewItem model)
+			: base(objectType, model) {
+			Helper = new TemplateResolverHelper(this, base.CreateControlCore);
+		}
+
 		protected override object CreateControlCore()
 		{
 			return Helper.CreatePropertyEditorTemplate();
@@ -31,6 +36,11 @@ namespace Fentania.Editors.Web
 	{
 		public TemplateResolverHelper Helper { get; set; }
 
+		public ASPxFentaniaProtectedContentPropertyEditor(System.Type objectType, DevExpress.ExpressApp.Model.IModelMemberViewItem model)
+			: base(objectType, model) {
+			Helper = new TemplateResolverHelper(this, base.CreateControlCore);
+		}
+
 		protected override object CreateControlCore()
 		{
 			return Helper.CreatePropertyEditorTemplate();
@@ -45,6 +55,11 @@ namespace Fentania.Editors.Web
 	public class ASPxFileDataPropertyEditor : FileDataPropertyEditor, ISupportTemplate
 	{
 		public TemplateResolverHelper Helper { get; set; }
+
+		public ASPxFileDataPropertyEditor(System.Type objectType, DevExpress.ExpressApp.Model.IModelMemberViewItem model)
+			: base(objectType, model) {
+			Helper = new TemplateResolverHelper(this, base.CreateControlCore);
+		}
 		
 		protected override object CreateControlCore()
 		{

@@ -16,6 +16,11 @@ namespace Fentania.Editors.Web {
 
 		public TemplateResolverHelper Helper { get; set; }
 
+		public ASPxFentaniaTypePropertyEditor(System.Type objectType, DevExpress.ExpressApp.Model.IModelMemberViewItem model)
+			: base(objectType, model) {
+			Helper = new TemplateResolverHelper(this, base.CreateControlCore);
+		}
+
 		protected override object CreateControlCore() {
 			return Helper.CreatePropertyEditorTemplate();
 		}

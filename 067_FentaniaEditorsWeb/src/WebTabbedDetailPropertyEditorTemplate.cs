@@ -355,13 +355,13 @@ function {1}_EndCallback(s, e)
 
         public void SetExpandType(TabbedExpandTypes type) {
             switch (type) {
-                case TabbedExpandTypes.All:
+                case TabbedExpandTypes.None:
                     TabsPanel.CollapseAll();
                     break;
-                case TabbedExpandTypes.ExpandAll:
+                case TabbedExpandTypes.All:
                     TabsPanel.ExpandAll();
                     break;
-                case TabbedExpandTypes.ExpandOnlyRoot:
+                case TabbedExpandTypes.FirstLevel:
                     // Expands only the first top-level node; an empty tree is left as is.
                     if (TabsPanel.Nodes.Count > 0) {
                         TabsPanel.Nodes[0].Expanded = true;

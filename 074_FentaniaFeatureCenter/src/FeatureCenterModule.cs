@@ -276,6 +276,10 @@ namespace Fentania.FeatureCenter {
             return result;
         }
 
+        public override IEnumerable<DevExpress.ExpressApp.Updating.ModuleUpdater> GetModuleUpdaters(IObjectSpace objectSpace, Version versionFromDB) {
+            return new DevExpress.ExpressApp.Updating.ModuleUpdater[] { new Updater(objectSpace, versionFromDB) };
+        }
+
         public override void AddGeneratorUpdaters(ModelNodesGeneratorUpdaters updaters) {
             base.AddGeneratorUpdaters(updaters);
             updaters.Add(new ModelImageSourcesUpdater());

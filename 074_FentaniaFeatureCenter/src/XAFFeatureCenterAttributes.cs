@@ -2,15 +2,7 @@ using System;
 using DevExpress.ExpressApp;
 
 namespace Fentania.FeatureCenter {
-    public enum Hints {
-        PeriodStractPropertyEditorHint,
-        WinTreeListEditorObjectHint,
-        FentaniaSpinEditorsObject,
-        ViewIdPropertyEditorHint,
-        MultipleLookupCheckBoxesOnListView,
-        MultipleLookupMasterObject,
-        ListViewHint
-    }
+    // Hints is declared once, in Hints.cs (all members).
 
     /// <summary>
     /// With AllowMultiple false, a type carries at most one hint. With Inherited false, subclasses

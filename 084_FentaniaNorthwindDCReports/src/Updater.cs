@@ -9,7 +9,6 @@ using Fentania.Reports;
 using Fentania.Northwind.DC.Reports;
 using Fentania.Northwind.DC.Classifiers;
 using Fentania.Northwind.DC.Documents;
-using Fentania.Arms.ModuleBase.DC;
 
 namespace Fentania.Northwind.DC.Reports
 {

@@ -30,11 +30,8 @@ namespace Fentania.Web {
 		}
 		protected override void OnFrameAssigned() {
 			base.OnFrameAssigned();
-			// Any other context leaves this reason unset, so no deactivation happens outside
-			// popups.
-			if(Frame.Context.Name == Fentania.Web.FentaniaTemplateContext.PopupContainer.Name) {
-				Active[_isPopup] = true;
-			}
+			// Any other context sets this reason false, so no deactivation happens outside popups.
+			Active[_isPopup] = Frame.Context.Name == FentaniaTemplateContext.PopupContainer.Name;
 		}
 		protected override void OnActivated() {
 			base.OnActivated();

@@ -28,6 +28,8 @@ namespace Fentania.Web
 
 		private string GetCallbackManagerGetScript()
 		{
+			// The base starts or stops the refresh when it activates, before the view has controls.
+			if (Control == null) return null;
 			ICallbackManagerHolder callbackManagerHolder = Control.Page as ICallbackManagerHolder;
 			if (callbackManagerHolder == null)
 			{

@@ -34,9 +34,8 @@ namespace Fentania.Web {
                 // twice, and a null Criteria dictionary skips filtering entirely.
                 if (listView != null && listView.CollectionSource != null && listView.CollectionSource.Criteria != null && !listView.CollectionSource.Criteria.ContainsKey("Type")) {
                     CriteriaOperator criteria = GetCriteria(CustomAppearanceViewController.TypeInfo);
-                    // The cast applies CriteriaOperator's overloaded comparison, so a null
-                    // criteria adds no "Type" filter and the list stays unfiltered.
-                    if ((CriteriaOperator)(criteria != null)) {
+                    // A null criteria adds no "Type" filter and the list stays unfiltered.
+                    if (!ReferenceEquals(criteria, null)) {
                         listView.CollectionSource.Criteria.Add("Type", criteria);
                     }
                 }

@@ -23,6 +23,8 @@ namespace Fentania.ManagedOperations
         Cancelled = 0x8,
         Completed = 0x10,
         TimeExpired = 0x20,
+        Finalized = 0x40,
+        FinalizePending = 0x80,
         [Browsable(false)]
         Errors = 0x100,
         [Browsable(false)]

@@ -48,7 +48,9 @@ namespace Fentania {
 					lock (_factories) {
 						var args = new CollectObjectSpaceFactoriesEventArgs();
 						OnCollectObjectSpaceFactories(args);
-						_factories.AddRange(args.Factories);
+						// Each application set up in the process subscribes its modules again: a factory
+						// collected twice would get its strategy back from the wrong turn.
+						_factories.AddRange(args.Factories.Distinct());
 					}
 				}
 				// A copy is returned, so callers cannot change the cached list.

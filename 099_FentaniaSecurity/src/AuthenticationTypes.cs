@@ -15,6 +15,17 @@ namespace Fentania.Security {
     /// <summary>
     /// Password logon, that is Standard.
     /// </summary>
-    Password = Standard
+    Password = Standard,
+    /// <summary>
+    /// The web logon's names: by the application's users (Standard) or as the current Windows
+    /// identity (ActiveDirectory).
+    /// </summary>
+    ByApplication = Standard,
+    CurrentWindowsIdentity = ActiveDirectory,
+    /// <summary>
+    /// The Windows logon's names: no operating-system sign-in (Standard) or Windows (ActiveDirectory).
+    /// </summary>
+    None = Standard,
+    Windows = ActiveDirectory
   }
 }

@@ -12,6 +12,17 @@ using Xunit;
 
 namespace Fentania.Tests {
     public class FentaniaBCModelTests {
+        public FentaniaBCModelTests() {
+            NewProjectLoader();
+        }
+
+        /// <summary>A program keeps one project loader (a web program one per session); in the tests' process it still
+        /// holds the project of an earlier test's application and its modules' handlers, so each test starts with a new one.</summary>
+        internal static void NewProjectLoader() {
+            var loader = typeof(SafeThreadProjectLoader).GetProperty("ValueManager", BindingFlags.NonPublic | BindingFlags.Static);
+            ((DevExpress.Persistent.Base.IValueManager<SafeThreadProjectLoader>)loader.GetValue(null)).Clear();
+        }
+
         static WinApplication SetUp(string name) {
             var application = new WinApplication();
             application.Modules.Add(new FentaniaBCModelModule());

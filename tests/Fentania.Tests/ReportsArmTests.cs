@@ -112,7 +112,8 @@ namespace Fentania.Tests {
             var set = Assert.IsType<ArmItemReportParamSet>(MainWindowReportItem(application).Items.Skip(1).Single());
             Assert.Equal("March", set.Caption);
 
-            // Without a platform module no report creator is set.
+            // Without a platform module no report creator is set (a Win or web module set up earlier in the process set one).
+            FentaniaReportsManager.Instance.SetReportCreator(null);
             Assert.Contains("ReportCreator is not set", Assert.Throws<UserFriendlyException>(() => set.ArmItemsAction.DoExecute(set)).Message);
 
             var objectSpace = application.CreateObjectSpace();

@@ -81,7 +81,8 @@ namespace Fentania.Tests {
                 "FentaniaBCModule", "FentaniaBCSettingsModule", "FentaniaBCNumeratorsModule", "FentaniaBCNumeratorsXpoModule", "FentaniaBusinessOperationsModule", "FentaniaArmsModule",
                 "FentaniaBusinessOperationsArmModule", "FentaniaSecurityDCModule", "FentaniaBCCDModule", "ToDoListModule", "FentaniaBCVersioningModule", "FentaniaBCXpoModule",
                 "FentaniaReportsXafModule", "FentaniaReportsXpoModule", "FentaniaReportsFileModule", "FentaniaReportsArmModule", "FentaniaOlapModule",
-                "TesteSegurancaFentaniaModule", "FentaniaExcelTemplateModule", "FentaniaReportsExcelModule", "Wizard_TicketModule", "FentaniaDocflowModule", "FentaniaWorkflowModule", "NorthwindModule", "CommandsModule", "FentaniaNorthwindReportsModule" }) {
+                "TesteSegurancaFentaniaModule", "FentaniaExcelTemplateModule", "FentaniaReportsExcelModule", "Wizard_TicketModule", "FentaniaDocflowModule", "FentaniaWorkflowModule", "NorthwindModule", "CommandsModule", "FentaniaNorthwindReportsModule",
+                "NorthwindDCModule", "FentaniaNorthwindDCBusinessOperationsModule", "FentaniaNorthwindDCReportsModule", "ExcelModule", "BCDemoModule" }) {
                 Assert.Contains("<Value Name=\"Name\">" + module + "</Value>", store);
             }
             Assert.Contains("(up to date)", Run(folder, "/DBUPDATE SILENT"));

@@ -20,8 +20,10 @@ namespace Fentania.Tests {
         }
 
         /// <summary>As 096 and the DC programs do: the module, and role security over the DC user and role
-        /// with FentaniaAuthentication; an out-of-date store is updated.</summary>
+        /// with FentaniaAuthentication; an out-of-date store is updated. Roles are not synchronized with the
+        /// model (096 leaves that off; tests of 061's program switch it on for the process).</summary>
         WinApplication Start() {
+            FentaniaSecuritySystem.SinchronizeWithModel = false;
             var application = new WinApplication();
             application.Modules.Add(new FentaniaSecurityDCModule());
             application.Security = new SecurityStrategyComplex(typeof(IDCSecuritySystemUser), typeof(IDCSecuritySystemRole), new FentaniaAuthentication());

@@ -8,7 +8,6 @@ namespace Fentania.BCDemo
     using DevExpress.ExpressApp.DC;
     using DevExpress.ExpressApp.Model;
     using DevExpress.ExpressApp.Security;
-    using DevExpress.ExpressApp.Drawing;
     using DevExpress.ExpressApp.Xpo;
     using DevExpress.ExpressApp.Utils;
     using DevExpress.ExpressApp.Updating;
@@ -113,6 +112,11 @@ namespace Fentania.BCDemo
                 ,DevExpress.Persistent.Base.ExpandObjectMembers.Never 
                 ,false );
 
+        }
+
+        public override IEnumerable<ModuleUpdater> GetModuleUpdaters( IObjectSpace objectSpace, Version versionFromDB )
+        {
+            return new ModuleUpdater[] { new DatabaseUpdate.Updater( objectSpace, versionFromDB ) };
         }
 
         void application_LoggedOn( object sender, LogonEventArgs e )

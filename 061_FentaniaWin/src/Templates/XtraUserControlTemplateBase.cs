@@ -9,7 +9,7 @@ using DevExpress.ExpressApp.Win.Controls;
 using DevExpress.ExpressApp.Win.SystemModule;
 
 using DevExpress.ExpressApp.Templates;
-using DevExpress.ExpressApp.Win.Utils;
+using DevExpress.ExpressApp.Utils;
 using DevExpress.ExpressApp.Model;
 using DevExpress.XtraEditors;
 using System.Windows.Forms;

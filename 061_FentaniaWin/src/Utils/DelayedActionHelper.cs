@@ -1,6 +1,6 @@
 using System;
 using System.Windows.Forms;
-using DevExpress.Persistent.Base.Tracing;
+using static DevExpress.Persistent.Base.Tracing;
 using System.Threading;
 
 namespace Fentania.Win.Utils {

@@ -28,7 +28,7 @@ namespace Fentania.Northwind.DC.Controllers
             // The action caption fills the placeholder of the localized text. An in-memory object
             // space means nothing is stored.
             MessageObject obj2 = new MessageObject(CaptionHelper.GetLocalizedText("Messages", "Message"), CaptionHelper.GetLocalizedText(@"Messages\Confirmations", "PopupWindowActionIsExecuted."), new object[] { this.MessageAction.Caption });
-            args.View = base.Application.CreateDetailView(DevExpress.ExpressApp.ObjectSpaceInMemory.CreateNew(), obj2.GetDetailViewId(MessageType.Information), true, obj2);
+            args.View = base.Application.CreateDetailView(DevExpress.ExpressApp.ObjectSpaceInMemory.CreateNew(), obj2.GetDetailViewId(MessageType.Info), true, obj2);
         }
 
         private void DoNothingAction_Execute(object sender, SimpleActionExecuteEventArgs e)

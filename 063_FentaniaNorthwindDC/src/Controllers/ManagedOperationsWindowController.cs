@@ -62,7 +62,7 @@ namespace Fentania.Northwind.DC.Controllers
             var operation = new Operation1(Application);
             var process = new ManagedOperation(Application) {
                 Name = "Процесс с подпроцессами",
-                TracingStrategy = TracingStrategy.Sub,
+                TracingStrategy = TracingStrategy.CopyToParent,
                 ZoneType = (sender as DevExpress.ExpressApp.Actions.ActionBase).Id == "ASyncLocalSub" ? ManagedOperationZoneTypes.Local : ManagedOperationZoneTypes.Global,
             };
             // All sub-processes call Stage1 on one shared Operation1 instance. Each sub-process is
@@ -126,7 +126,7 @@ namespace Fentania.Northwind.DC.Controllers
             var operation = new OperationWithException();
             var process = new ManagedOperation(Application) {
                 Name = "Процесс с подпроцессами с исключениями",
-                TracingStrategy = TracingStrategy.Sub,
+                TracingStrategy = TracingStrategy.CopyToParent,
                 ZoneType = ( sender as DevExpress.ExpressApp.Actions.ActionBase ).Id == "ASyncLocalSubWithExceptions" ? ManagedOperationZoneTypes.Local : ManagedOperationZoneTypes.Global,
             };
             // Only two sub-processes are created here, compared with five in the run without

@@ -21,14 +21,14 @@ namespace Fentania.Northwind.DC.Controllers
         }
 
         /// <summary>
-        /// Only the Id "SyncLocalSub" selects the Small zone; any other action wired here, such as
-        /// SyncGlobSub, gets Big, so renaming an Id silently moves the display zone.
+        /// Only the Id "SyncLocalSub" selects the Local zone; any other action wired here, such as
+        /// SyncGlobSub, gets Global, so renaming an Id silently moves the display zone.
         /// </summary>
         void SyncSub_Execute(object sender, SimpleActionExecuteEventArgs e)
         {
             var mo = new ManagedOperation(Application)
                 {
-                    ZoneType = ((SimpleAction)sender).Id == "SyncLocalSub" ? ManagedOperationZoneTypes.Small : ManagedOperationZoneTypes.Big,
+                    ZoneType = ((SimpleAction)sender).Id == "SyncLocalSub" ? ManagedOperationZoneTypes.Local : ManagedOperationZoneTypes.Global,
                     Name = "Синхронный длительный процесс с подпроцессами"
                 };
 
@@ -55,7 +55,7 @@ namespace Fentania.Northwind.DC.Controllers
             // matches the work that Stage1 performs.
             var mo = new ManagedOperation(Application)
                 {
-                    ZoneType = ((SimpleAction) sender).Id == "SyncLocalMarquee" ? ManagedOperationZoneTypes.Small : ManagedOperationZoneTypes.Big,
+                    ZoneType = ((SimpleAction) sender).Id == "SyncLocalMarquee" ? ManagedOperationZoneTypes.Local : ManagedOperationZoneTypes.Global,
                     Name = "Синхронный длительный процесс Marquee",
                     ProcessCode = operation.Stage1,
                     TotalStep = operation.Count
@@ -70,7 +70,7 @@ namespace Fentania.Northwind.DC.Controllers
             var operation = new Operation1(Application);
             var mo = new ManagedOperation(Application)
             {
-                ZoneType = ((SimpleAction)sender).Id == "SyncLocalProgress" ? ManagedOperationZoneTypes.Small : ManagedOperationZoneTypes.Big,
+                ZoneType = ((SimpleAction)sender).Id == "SyncLocalProgress" ? ManagedOperationZoneTypes.Local : ManagedOperationZoneTypes.Global,
                 Name = "Синхронный длительный процесс Progress",
                 ProcessCode = operation.Stage1,
                 TotalStep = operation.Count
@@ -87,7 +87,7 @@ namespace Fentania.Northwind.DC.Controllers
             var operation = new Operation1(Application);
             var mo = new ManagedOperation(Application)
             {
-                ZoneType = ((SimpleAction)sender).Id == "SyncLocalDefault" ? ManagedOperationZoneTypes.Small : ManagedOperationZoneTypes.Big,
+                ZoneType = ((SimpleAction)sender).Id == "SyncLocalDefault" ? ManagedOperationZoneTypes.Local : ManagedOperationZoneTypes.Global,
                 Name = "Синхронный длительный процесс",
                 ProcessCode = operation.Stage1,
                 TotalStep = operation.Count
@@ -98,7 +98,7 @@ namespace Fentania.Northwind.DC.Controllers
         }
 
         /// <summary>
-        /// Also handles SyncLocalEmpty; the Id check below gives that action the Small zone despite
+        /// Also handles SyncLocalEmpty; the Id check below gives that action the Local zone despite
         /// the "Global" method name.
         /// </summary>
         void SyncGlobalEmpty_Execute(object sender, SimpleActionExecuteEventArgs e)
@@ -107,7 +107,7 @@ namespace Fentania.Northwind.DC.Controllers
             // starts with.
             var mo = new ManagedOperation(Application)
                 {
-                    ZoneType = ((SimpleAction)sender).Id == "SyncLocalEmpty" ? ManagedOperationZoneTypes.Small : ManagedOperationZoneTypes.Big,
+                    ZoneType = ((SimpleAction)sender).Id == "SyncLocalEmpty" ? ManagedOperationZoneTypes.Local : ManagedOperationZoneTypes.Global,
                     Name = "Пустой процесс",
                     ProcessCode = item => new EmptyOperation(Application).Stage1(item)
                 };
@@ -117,13 +117,13 @@ namespace Fentania.Northwind.DC.Controllers
 
         void SyncLocalSubWithExceptions_Execute(object sender, SimpleActionExecuteEventArgs e)
         {
-            // Parallel tracing lets both failing sub-processes report their errors instead of the
+            // Own-level tracing lets both failing sub-processes report their errors instead of the
             // first failure hiding the second.
             var mo = new ManagedOperation(Application)
                 {
-                    ZoneType = ((SimpleAction) sender).Id == "SyncLocalSubWithExceptions" ? ManagedOperationZoneTypes.Small : ManagedOperationZoneTypes.Big,
+                    ZoneType = ((SimpleAction) sender).Id == "SyncLocalSubWithExceptions" ? ManagedOperationZoneTypes.Local : ManagedOperationZoneTypes.Global,
                     Name = "Синхронный длительный процесс с подпроцессами с исключениями",
-                    TracingStrategy = TracingStrategy.Parallel
+                    TracingStrategy = TracingStrategy.OwnLevel
                 };
 
             mo.CreateSubProcess("Подпроцесс 1", item => new OperationWithException().Stage1(item));

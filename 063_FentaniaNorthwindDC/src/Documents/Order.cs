@@ -10,6 +10,7 @@ namespace Fentania.Northwind.DC.Documents {
 	using DevExpress.ExpressApp.Model;
 	using DevExpress.Persistent.Base;
 	using DevExpress.Persistent.Base.General;
+	using DevExpress.Xpo;
 
 	using Fentania.Northwind.DC.Classifiers;
 
@@ -199,24 +200,24 @@ namespace Fentania.Northwind.DC.Documents {
 			///<summary>
 			///Зарегистрирован
 			///</summary>
-			[DevExpress.Xpo.DisplayName("Регистрируется")]
+			[DevExpress.ExpressApp.DC.XafDisplayName("Регистрируется")]
 			Registrating,
 			///<summary>
 			///Заказ в работе
 			///</summary>
-			[DevExpress.Xpo.DisplayName("В работе")]
+			[DevExpress.ExpressApp.DC.XafDisplayName("В работе")]
 			Working,
 			///<summary>
 			///Закрыт
 			///</summary>
-			[DevExpress.Xpo.DisplayName("Закрыт")]
+			[DevExpress.ExpressApp.DC.XafDisplayName("Закрыт")]
 			Closed,
 			/// <summary>
 			/// Hidden from choice lists; the value 100 leaves a gap after Closed, so the number is
 			/// not in sequence with the states above it.
 			/// </summary>
 			[Browsable(false)]
-			[DevExpress.Xpo.DisplayName("Невидимый")]
+			[DevExpress.ExpressApp.DC.XafDisplayName("Невидимый")]
 			InvisibledState = 100
 	}
 	#endregion

@@ -21,7 +21,7 @@ namespace Fentania.Northwind.DC.Operations
             Process = new ManagedOperation(app)
             {
                 Name = "Длительный процесс с подпроцессами",
-                TracingStrategy = TracingStrategy.WriteToManagedProcessLogWithFullNameProcess
+                TracingStrategy = TracingStrategy.CopyToParent
             };
             Process.CreateSubProcess("Подпроцесс 1", item => Stage1(item));
             Process.CreateSubProcess("Подпроцесс 2", item => Stage1(item));

@@ -29,7 +29,7 @@ namespace Fentania.Editors.Web.Expression {
         public static global::System.Resources.ResourceManager ResourceManager {
             get {
                 if (object.ReferenceEquals(resourceMan, null)) {
-                    global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("Lanlerex.UMS.Web.Editors.Expressions.ASPxExpressionPropertyEditorResources", typeof(ASPxExpressionPropertyEditorResources).Assembly);
+                    global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("Fentania.Editors.Web.Expression.ASPxExpressionPropertyEditorResources", typeof(ASPxExpressionPropertyEditorResources).Assembly);
                     resourceMan = temp;
                 }
                 return resourceMan;

@@ -18,6 +18,7 @@ namespace Fentania.Editors.Web.Expression {
     using DevExpress.ExpressApp.SystemModule;
     using DevExpress.ExpressApp.Utils;
     using DevExpress.ExpressApp.Web;
+    using DevExpress.ExpressApp.Web.Utils;
     using DevExpress.ExpressApp.Web.Editors;
     using DevExpress.ExpressApp.Web.Editors.ASPx;
     using DevExpress.ExpressApp.Web.Templates;

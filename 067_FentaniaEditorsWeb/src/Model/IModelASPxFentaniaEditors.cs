@@ -3,7 +3,6 @@ using System.ComponentModel;
 using DevExpress.ExpressApp.Model;
 using DevExpress.Persistent.Base;
 using DevExpress.ExpressApp.Editors;
-using DevExpress.ExpressApp.Attributes;
 using Fentania.Editors.Model;
 using System.Drawing.Design;
 

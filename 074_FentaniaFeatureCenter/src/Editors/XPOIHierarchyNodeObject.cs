@@ -155,25 +155,25 @@ namespace Fentania.FeatureCenter.Editors {
         [NonPersistent, MemberDesignTimeVisibility(false), RuleFromBoolProperty("IsValidParent1", DefaultContexts.Save, "Нельзя выбрать самого себя в вышестоящие")]
         public bool IsValidParent1
         {
-            get { return this.CheckCircularReference("Hierarchy1"); }
+            get { return HierarchyNodePersistentHelper.CheckCircularReference(this, "Hierarchy1"); }
         }
 
         [NonPersistent, MemberDesignTimeVisibility(false), RuleFromBoolProperty("IsValidParent2", DefaultContexts.Save, "Нельзя выбрать самого себя в вышестоящие")]
         public bool IsValidParent2
         {
-            get { return this.CheckCircularReference("Hierarchy2"); }
+            get { return HierarchyNodePersistentHelper.CheckCircularReference(this, "Hierarchy2"); }
         }
 
         [NonPersistent, MemberDesignTimeVisibility(false), RuleFromBoolProperty("IsValidParent3", DefaultContexts.Save, "Нельзя выбрать самого себя в вышестоящие")]
         public bool IsValidParent3
         {
-            get { return this.CheckCircularReference("Hierarchy3"); }
+            get { return HierarchyNodePersistentHelper.CheckCircularReference(this, "Hierarchy3"); }
         }
 
         [NonPersistent, MemberDesignTimeVisibility(false), RuleFromBoolProperty("IsValidParent0", DefaultContexts.Save, "Нельзя выбрать самого себя в вышестоящие")]
         public bool IsValidParent0
         {
-            get { return this.CheckCircularReference(null); }
+            get { return HierarchyNodePersistentHelper.CheckCircularReference(this, null); }
         }
         #endregion
 
@@ -183,7 +183,7 @@ namespace Fentania.FeatureCenter.Editors {
         /// </summary>
         protected override void OnDeleting() {
             base.OnDeleting();
-            this.DeletingObject();
+            HierarchyNodePersistentHelper.DeletingObject(this);
         }
 
         /// <summary>
@@ -206,7 +206,7 @@ namespace Fentania.FeatureCenter.Editors {
             }
             var hierarchies = typeInfo.Type.GetHierarchies();
             foreach(var hierarchy in hierarchies) {
-                this.UpdateFullName(hierarchy, separator);
+                HierarchyNodePersistentHelper.UpdateFullName(this, hierarchy, separator);
             }
         }
 
@@ -224,15 +224,15 @@ namespace Fentania.FeatureCenter.Editors {
         /// As in IsValidParent0, a null hierarchyName addresses the unnamed default hierarchy.
         /// </summary>
         public string GetHierarchyNodeName(string hierarchyName = null) {
-            return this.GetNodeName(hierarchyName);
+            return HierarchyNodePersistentHelper.GetNodeName(this, hierarchyName);
         }
 
         public string GetHierarchyNodeFullName(string hierarchyName = null) {
-            return this.GetNodeFullName(hierarchyName);
+            return HierarchyNodePersistentHelper.GetNodeFullName(this, hierarchyName);
         }
 
         public void SetHierarchyNodeFullName(string value, string hierarchyName = null) {
-            this.SetNodeFullName(value, hierarchyName);
+            HierarchyNodePersistentHelper.SetNodeFullName(this, value, hierarchyName);
         }
 
         /// <summary>
@@ -248,15 +248,15 @@ namespace Fentania.FeatureCenter.Editors {
         }
 
         public IHierarchyNode GetHierarchyParent(string hierarchyName = null) {
-            return this.GetParent(hierarchyName);
+            return HierarchyNodePersistentHelper.GetParent(this, hierarchyName);
         }
 
         public void SetHierarchyParent(IHierarchyNode parent, string hierarchyName = null) {
-            this.SetParent(parent, hierarchyName);
+            HierarchyNodePersistentHelper.SetParent(this, parent, hierarchyName);
         }
 
         public IList GetHierarchyChildren(string hierarchyName = null) {
-            return this.GetChildren(hierarchyName, null);
+            return HierarchyNodePersistentHelper.GetChildren(this, hierarchyName, null);
         }
         #endregion
     }

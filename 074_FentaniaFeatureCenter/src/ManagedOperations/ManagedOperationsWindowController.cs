@@ -43,7 +43,7 @@ namespace Fentania.FeatureCenter.ManagedOperations
 
         /// <summary>
         /// Shared by the local and global "simple" actions; the sender's action Id picks the zone,
-        /// and any other Id falls through to the default zone.
+        /// and any other Id falls through to the global zone.
         /// </summary>
         private void ASyncSimple_Execute(object sender, SimpleActionExecuteEventArgs e)
         {
@@ -52,7 +52,7 @@ namespace Fentania.FeatureCenter.ManagedOperations
             {
                 Name = "Простой процесс",
                 ProcessCode = operation.Stage1,
-                ZoneType = e.Action.Id == ASyncLocalSimple.Id ? ManagedOperationZoneTypes.LocalZone : ManagedOperationZoneTypes.Default,
+                ZoneType = e.Action.Id == ASyncLocalSimple.Id ? ManagedOperationZoneTypes.Local : ManagedOperationZoneTypes.Global,
                 TotalStep = operation.Count,
             };
             current.Start();
@@ -64,8 +64,8 @@ namespace Fentania.FeatureCenter.ManagedOperations
             var curretn = new ManagedOperation(Application)
             {
                 Name = "Процесс с подпроцессами",
-                TracingStrategy = TracingStrategy.TraceAll,
-                ZoneType = e.Action.Id == ASyncLocalSub.Id ? ManagedOperationZoneTypes.LocalZone : ManagedOperationZoneTypes.Default,
+                TracingStrategy = TracingStrategy.CopyToParent,
+                ZoneType = e.Action.Id == ASyncLocalSub.Id ? ManagedOperationZoneTypes.Local : ManagedOperationZoneTypes.Global,
 
             };
             // Five sub-processes are built from one Operation1 instance, so they all call Stage1
@@ -91,7 +91,7 @@ namespace Fentania.FeatureCenter.ManagedOperations
             var curretn = new ManagedOperation(Application, uniqKey)
             {
                 Name = "Уникальный процесс с подпроцессами",
-                ZoneType = e.Action.Id == ASyncLocalUnique.Id ? ManagedOperationZoneTypes.LocalZone : ManagedOperationZoneTypes.Default
+                ZoneType = e.Action.Id == ASyncLocalUnique.Id ? ManagedOperationZoneTypes.Local : ManagedOperationZoneTypes.Global
             };
             curretn.CreateSubProcess("Подпроцесс 1", operation.Stage1, operation.Count);
             curretn.CreateSubProcess("Подпроцесс 2", operation.Stage1, operation.Count);
@@ -111,7 +111,7 @@ namespace Fentania.FeatureCenter.ManagedOperations
             {
                 Name = "Процесс с ошибками",
                 ProcessCode = operation.Stage1,
-                ZoneType = e.Action.Id == ASyncLocalWithErrors.Id ? ManagedOperationZoneTypes.LocalZone : ManagedOperationZoneTypes.Default,
+                ZoneType = e.Action.Id == ASyncLocalWithErrors.Id ? ManagedOperationZoneTypes.Local : ManagedOperationZoneTypes.Global,
             };
             curretn.Start();
         }
@@ -126,7 +126,7 @@ namespace Fentania.FeatureCenter.ManagedOperations
             {
                 Name = "Процесс с исключениями",
                 ProcessCode = operation.Stage1,
-                ZoneType = e.Action.Id == ASyncLocalWithExceptions.Id ? ManagedOperationZoneTypes.LocalZone : ManagedOperationZoneTypes.Default,
+                ZoneType = e.Action.Id == ASyncLocalWithExceptions.Id ? ManagedOperationZoneTypes.Local : ManagedOperationZoneTypes.Global,
             };
             curretn.Start();
         }
@@ -140,8 +140,8 @@ namespace Fentania.FeatureCenter.ManagedOperations
             var curretn = new ManagedOperation(Application)
             {
                 Name = "Процесс с подпроцессами с исключениями",
-                TracingStrategy = TracingStrategy.TraceAll,
-                ZoneType = e.Action.Id == ASyncLocalSubWithExceptions.Id ? ManagedOperationZoneTypes.LocalZone : ManagedOperationZoneTypes.Default
+                TracingStrategy = TracingStrategy.CopyToParent,
+                ZoneType = e.Action.Id == ASyncLocalSubWithExceptions.Id ? ManagedOperationZoneTypes.Local : ManagedOperationZoneTypes.Global
 
             };
             curretn.CreateSubProcess("Подпроцесс 1", operation.Stage1, operation.Count);

@@ -127,7 +127,7 @@ namespace Fentania.FeatureCenter.ManagedOperations
         }
 
         /// <summary>
-        /// Also serves SyncGlobalSubWithExceptions; the ShowError tracing strategy applies in both
+        /// Also serves SyncGlobalSubWithExceptions; the OwnLevel tracing strategy applies in both
         /// scopes.
         /// </summary>
         private void SyncLocalSubWithExceptions_Execute(object sender, SimpleActionExecuteEventArgs e)
@@ -138,7 +138,7 @@ namespace Fentania.FeatureCenter.ManagedOperations
                     ? ManagedOperationZoneTypes.Local
                     : ManagedOperationZoneTypes.Global,
                 Name = "Синхронный длительный процесс с подпроцессами с исключениями",
-                TracingStrategy = TracingStrategy.ShowError
+                TracingStrategy = TracingStrategy.OwnLevel
             };
             item.CreateSubProcess("Подпроцесс 1", el => { new Operations.OperationWithException().Stage1(el); });
             item.CreateSubProcess("Подпроцесс 2", el => { new Operations.OperationWithException().Stage1(el); });

@@ -24,7 +24,7 @@ namespace Fentania.FeatureCenter.Operations {
         public void Stage1(IManagedOperation operation) {
             operation.TotalStep = Count;
             for (int i = 0; i < Count; i++){
-                operation.NextStep(string.Format("{0}-й этап", i), null, null, null, TraceMessageTypes.Trace);
+                operation.NextStep(string.Format("{0}-й этап", i), null, null, null, TraceMessageTypes.Info);
                 operation.CurrentStep += 1;
                 // Timeout is in seconds and Thread.Sleep blocks the thread that runs the stage.
                 Thread.Sleep(Timeout * 1000);
@@ -76,7 +76,7 @@ namespace Fentania.FeatureCenter.Operations {
         private void Stage1(IManagedOperation operation) {
             for (int i = 0; i < Count; i++) {
                 // Passes i to NextStep instead of incrementing CurrentStep.
-                operation.NextStep(string.Format("{0}-й этап", i), i, null, null, TraceMessageTypes.Trace);
+                operation.NextStep(string.Format("{0}-й этап", i), i, null, null, TraceMessageTypes.Info);
                 Thread.Sleep(Timeout * 1000);
             }
         }
@@ -108,7 +108,7 @@ namespace Fentania.FeatureCenter.Operations {
 
         #region Конструктор
         public Operation3(XafApplication app) {
-            Process = new ManagedOperation(app) { Name = "Длительный процесс с подпроцессами", TracingStrategy = TracingStrategy.Parent };
+            Process = new ManagedOperation(app) { Name = "Длительный процесс с подпроцессами", TracingStrategy = TracingStrategy.RootLevel };
             Process.CreateSubProcess("Подпроцесс 1", item => Stage1(item));
             Process.CreateSubProcess("Подпроцесс 2", item => Stage1(item));
             Process.CreateSubProcess("Подпроцесс 3", item => Stage1(item));
@@ -127,7 +127,7 @@ namespace Fentania.FeatureCenter.Operations {
         #region Stage1
         private void Stage1(IManagedOperation operation) {
             for (int i = 0; i < Count; i++) {
-                operation.NextStep(string.Format("{0}-й этап", i), null, null, null, TraceMessageTypes.Trace);
+                operation.NextStep(string.Format("{0}-й этап", i), null, null, null, TraceMessageTypes.Info);
                 Thread.Sleep(Timeout * 1000);
             }
         }

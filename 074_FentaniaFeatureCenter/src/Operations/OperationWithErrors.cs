@@ -25,7 +25,7 @@ namespace Fentania.FeatureCenter.Operations {
             operation.TraceWarning("Warning", null);
             for (int i = 0; i < Count; i++)
             {
-                operation.NextStep(string.Format("{0}-й этап", i), null, null, null, TraceMessageTypes.Trace);
+                operation.NextStep(string.Format("{0}-й этап", i), null, null, null, TraceMessageTypes.Info);
                 operation.CurrentStep += 1;
                 System.Threading.Thread.Sleep(Timeout * 1000);
             }

@@ -23,7 +23,7 @@ namespace Fentania.FeatureCenter.Operations {
         public void Stage1(IManagedOperation operation) {
 
             operation.TotalStep = Count;
-            operation.NextStep(string.Format("{0}-й этап", 0), null, null, null, TraceMessageTypes.Trace);
+            operation.NextStep(string.Format("{0}-й этап", 0), null, null, null, TraceMessageTypes.Info);
             operation.CurrentStep += 1;
             System.Threading.Thread.Sleep(Timeout * 1000);
             throw new ApplicationException();

@@ -60,7 +60,7 @@ namespace Fentania.FeatureCenter.Settings
         void Instance_SettingChanged(object sender, SettingValueChangedEventArgs e)
         {
             //здесь надо делать проверку и считать актуальное значение и уже в зависимости от этого обновлять пользовательский интрефейс
-            IModelBCSettingsItem modelKeyNode = e.SettingsValueSlice.ResultStorage.FindKeyNodeByPath(e.SettingsPath);
+            IModelBCSettingsItem modelKeyNode = ((IModelBCSettings)e.SettingsValueSlice.ResultStorage).FindKeyNodeByPath(e.SettingsPath);
 
             IModelKeyString iModelStringNode = SettingsAccessor.Instance.GetRootSettings().KeysFCSettings().FeatureCenterSettings.KeyString;
             IPesistentObject iPersistentObject = SettingsAccessor.Instance.GetRootSettings().KeysFCSettings().FeatureCenterSettings.Group1.PesistentObject;

@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using Fentania.BC;
-using Fentania.Persistent.BaseImpl;
 using Fentania.FeatureCenter.MultipleLookup;
 using DevExpress.Xpo;
 
@@ -80,13 +79,13 @@ namespace Fentania.FeatureCenter.Status
         #region IStatusSupport Members
 
         /// <summary>
-        /// XPO calls this only for newly created objects, so new records start as Created and
+        /// XPO calls this only for newly created objects, so new records start as Draft and
         /// loaded ones keep their stored status.
         /// </summary>
         public override void AfterConstruction()
         {
             base.AfterConstruction();
-            this.CurrentStatus = StatusTypes.Created;
+            this.CurrentStatus = StatusTypes.Draft;
         }
 
         /// <summary>

@@ -4,6 +4,7 @@ using DevExpress.ExpressApp.DC;
 using Fentania.Reports;
 using DevExpress.Xpo;
 using DevExpress.Persistent.Base;
+using DisplayNameAttribute = System.ComponentModel.DisplayNameAttribute;
 
 namespace Fentania.Northwind.DC.Reports.Orders
 {
@@ -38,7 +39,7 @@ namespace Fentania.Northwind.DC.Reports.Orders
         /// Made lazily on first read; being aggregated, the details belong to their order.
         /// </summary>
         [XafDisplayName("Детализация")]
-        [NonPersistentDc, Aggregated]
+        [NonPersistentDc, DevExpress.ExpressApp.DC.Aggregated]
         public IList<OrderSourceDetail> OrderDetails { get {return _orderDetails ?? (_orderDetails = new List<OrderSourceDetail>());} }
 
         private IList<OrderSourceDetail> _orderDetails;

@@ -21,6 +21,7 @@ using DevExpress.ExpressApp.Web.Templates;
 using DevExpress.ExpressApp.Web.Layout;
 using DevExpress.ExpressApp.Web.SystemModule;
 using Fentania.Web.Templates.ActionContainers;
+using View = DevExpress.ExpressApp.View;
 
 namespace Fentania.Web.Templates {
     /// <summary>
@@ -233,6 +234,12 @@ namespace Fentania.Web.Templates {
         }
         public object ViewSiteControl {
             get { return ViewSiteControl1; }
+        }
+
+        /// <summary>
+        /// The drop-down that shows the template closes on the client.
+        /// </summary>
+        public void Close() {
         }
 
         public void InstantiateIn(Control container) {

@@ -14,7 +14,7 @@ using DevExpress.ExpressApp.Utils;
 using DevExpress.ExpressApp.Web.Editors.ASPx;
 
 namespace Fentania.Web.Templates {
-    public class Wizard2TemplateContent : DevExpress.ExpressApp.Web.Templates.TemplateContent, IWizardTemplate, IFrameTemplate {
+    public partial class Wizard2TemplateContent : DevExpress.ExpressApp.Web.Templates.TemplateContent, IWizardTemplate, IFrameTemplate {
         private String _wizardCaption;
         protected XafUpdatePanel UPVH;
         protected ViewImageControl viewImageControl;

@@ -199,7 +199,13 @@ namespace Fentania.Model {
         Independent,
         Master,
         Details,
-        DetailsCurrentObject
+        DetailsCurrentObject,
+        MasterFromRelation,
+        DetailFromRelation,
+        CompareFromRelation,
+        DRd,
+        DRdPartner,
+        dRD
     }
 }
 

@@ -1,6 +1,7 @@
 // Stand-in for the DevExpress framework, which is not available here.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using DevExpress.Data.Filtering;
 
 namespace DevExpress.ExpressApp {
@@ -29,6 +30,18 @@ namespace DevExpress.ExpressApp {
         public new void Clear() {
             base.Clear();
             OnChanged();
+        }
+        // Entries by position (in the order the dictionary lists them).
+        public CriteriaOperator this[int index] {
+            get { return this.ElementAt(index).Value; }
+        }
+        public bool Remove(int index) {
+            return Remove(this.ElementAt(index).Key);
+        }
+        public static implicit operator DevExpress.ExpressApp.Utils.LightDictionary<string, CriteriaOperator>(CriteriaDictionary criteria) {
+            var result = new DevExpress.ExpressApp.Utils.LightDictionary<string, CriteriaOperator>();
+            foreach (KeyValuePair<string, CriteriaOperator> pair in criteria) result.Add(pair.Key, pair.Value);
+            return result;
         }
         public IList<CriteriaOperator> GetValues() {
             return new List<CriteriaOperator>(Values);

@@ -51,11 +51,14 @@ namespace DevExpress.ExpressApp {
 
             get { return (IModelDetailView)base.Model; }
         }
+        public event EventHandler ViewEditModeChanged;
         public ViewEditMode ViewEditMode {
             get { return viewEditMode; }
             set {
+                bool changed = viewEditMode != value;
                 viewEditMode = value;
                 AllowEdit["ViewEditMode"] = value == ViewEditMode.Edit;
+                if (changed && ViewEditModeChanged != null) ViewEditModeChanged(this, EventArgs.Empty);
             }
         }
         public override object CurrentObject {

@@ -19,7 +19,10 @@ namespace DevExpress.ExpressApp {
         }
         public event EventHandler<ViewChangingEventArgs> ViewChanging;
         public event EventHandler<ViewChangedEventArgs> ViewChanged;
+        public event EventHandler TemplateChanging;
         public event EventHandler TemplateChanged;
+        internal event EventHandler TemplateAssigned;
+        public event EventHandler<System.ComponentModel.CancelEventArgs> TemplateModelSaving;
         public event EventHandler Disposing;
         public event EventHandler Disposed;
 
@@ -66,6 +69,7 @@ namespace DevExpress.ExpressApp {
             if (View == view) return;
             ViewChangingEventArgs args = new ViewChangingEventArgs(view, sourceFrame);
             if (ViewChanging != null) ViewChanging(this, args);
+            if (view != null && Application != null) Application.RaiseViewShowing(this, view, sourceFrame);
             View oldView = View;
             View = view;
             if (updateControllers) {
@@ -82,12 +86,17 @@ namespace DevExpress.ExpressApp {
         public void CreateTemplate() {
             if (Template == null) SetTemplate(Application.CreateTemplate(Context));
         }
+        // Lets the template's parts write their settings (TemplateModelSaving), then the view's.
         public void SaveModel() {
+            if (TemplateModelSaving != null) TemplateModelSaving(this, new System.ComponentModel.CancelEventArgs());
             if (View != null) View.SaveModel();
         }
         public virtual void SetTemplate(IFrameTemplate template) {
+            if (TemplateChanging != null) TemplateChanging(this, EventArgs.Empty);
             Template = template;
             if (template != null && View != null) template.SetView(View);
+            // The template's action containers are filled before controllers react to TemplateChanged.
+            if (TemplateAssigned != null) TemplateAssigned(this, EventArgs.Empty);
             if (TemplateChanged != null) TemplateChanged(this, EventArgs.Empty);
 
         }

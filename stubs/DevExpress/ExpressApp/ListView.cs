@@ -20,6 +20,9 @@ namespace DevExpress.ExpressApp {
             if (editorType == null || !typeof(ListEditor).IsAssignableFrom(editorType)) editorType = typeof(PlainListEditor);
             Editor = (ListEditor)editorType.GetConstructor(new[] { typeof(IModelListView) }).Invoke(new object[] { model });
             Editor.Setup(collectionSource, application);
+            // An editor whose IComplexListEditor.Setup is a method of its own (not the virtual one) gets it called too.
+            IComplexListEditor complex = Editor as IComplexListEditor;
+            if (complex != null && Editor.GetType().GetInterfaceMap(typeof(IComplexListEditor)).TargetMethods[0].GetBaseDefinition().DeclaringType != typeof(ListEditor)) complex.Setup(collectionSource, application);
             if (model != null && model.TopReturnedObjects > 0) collectionSource.TopReturnedObjects = model.TopReturnedObjects;
             Editor.SelectionChanged += delegate { SetSelectedObjects(Editor.GetSelectedObjects()); };
             Editor.FocusedObjectChanged += delegate { CurrentObject = Editor.FocusedObject; };

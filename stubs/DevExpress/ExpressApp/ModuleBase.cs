@@ -23,6 +23,8 @@ namespace DevExpress.ExpressApp {
         public List<Type> ResourcesExportedToModel { get; private set; }
 
         public ModuleTypeList RequiredModuleTypes { get; private set; }
+        // The name of the embedded resource with the module's model differences (none is loaded here).
+        public string ModelDifferenceResourceName { get; set; }
         public List<Type> AdditionalExportedTypes { get; private set; }
         public List<Type> AdditionalControllerTypes { get; private set; }
         public XafApplication Application { get; protected set; }

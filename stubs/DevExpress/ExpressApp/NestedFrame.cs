@@ -10,5 +10,8 @@ namespace DevExpress.ExpressApp {
             if (controllers != null) RegisterControllers(controllers);
         }
         public ViewItem ViewItem { get; private set; }
+        public void SetControllersActive(string reason, bool active) {
+            foreach (Controller controller in Controllers.Values) controller.Active[reason] = active;
+        }
     }
 }

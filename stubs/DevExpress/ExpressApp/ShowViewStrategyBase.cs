@@ -43,8 +43,11 @@ namespace DevExpress.ExpressApp {
         // The platform's strategy puts the window on screen here.
         protected virtual void ShowWindow(Window window, bool modal) {
         }
-        public void CloseAllWindows() {
-            foreach (Window window in windows.ToList()) window.Close();
+        // False when a window refused to close.
+        public bool CloseAllWindows() {
+            bool closed = true;
+            foreach (Window window in windows.ToList()) closed &= window.Close();
+            return closed;
         }
     }
 }

@@ -53,7 +53,7 @@ namespace DevExpress.ExpressApp {
         }
         public IModelView Model { get; private set; }
         public IObjectSpace ObjectSpace { get; private set; }
-        public bool IsRoot { get; private set; }
+        public bool IsRoot { get; set; }
         public bool IsDisposed { get; private set; }
         public BoolList AllowEdit { get; private set; }
         public BoolList AllowNew { get; private set; }
@@ -87,7 +87,7 @@ namespace DevExpress.ExpressApp {
         protected virtual object CreateControlsCore() {
             return new object();
         }
-        public event EventHandler ControlsDestroying;
+        internal event EventHandler ControlsDestroying; // non-public: parts reach it through reflection
         // The controls are dropped (ControlsDestroying first); the next CreateControls makes new ones.
         public virtual void BreakLinksToControls() {
             if (control != null && ControlsDestroying != null) ControlsDestroying(this, EventArgs.Empty);

@@ -10,6 +10,8 @@ namespace DevExpress.ExpressApp {
         public const string ObjectClassNameParamName = "ObjectClassName";
         public const string ScrollPositionParamName = "ScrollPosition";
 
+        // The shortcut of a request that names no view (compared by reference).
+        public static readonly ViewShortcut Empty = new ViewShortcut();
         public ViewShortcut() {
         }
         public ViewShortcut(string viewId, string objectKey) : this(null, objectKey, viewId) {

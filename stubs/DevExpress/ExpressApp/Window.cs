@@ -15,6 +15,19 @@ namespace DevExpress.ExpressApp {
         public event EventHandler Closed;
 
         public bool IsMain { get; private set; }
+        // A window closes with its view (e.g. Save and Close).
+        public override void SetView(View view, bool updateControllers, Frame sourceFrame) {
+            if (View != null) View.Closed -= View_Closed;
+            base.SetView(view, updateControllers, sourceFrame);
+            if (View != null) View.Closed += View_Closed;
+        }
+        private bool viewClosed;
+        private void View_Closed(object sender, EventArgs e) {
+            if (sender != View) return;
+            viewClosed = true;
+            Close();
+        }
+
         public new IWindowTemplate Template {
             get { return base.Template as IWindowTemplate; }
         }
@@ -26,6 +39,12 @@ namespace DevExpress.ExpressApp {
             CancelEventArgs args = new CancelEventArgs();
             if (Closing != null) Closing(this, args);
             if (args.Cancel) return false;
+            // The view closes with its window (its Closing and Closed are raised once).
+            if (View != null && !viewClosed) {
+                viewClosed = true;
+                View.Closed -= View_Closed;
+                View.Close();
+            }
             if (Template != null) Template.Close();
             Dispose();
             if (Closed != null) Closed(this, EventArgs.Empty);

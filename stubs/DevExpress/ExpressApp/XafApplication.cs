@@ -41,7 +41,12 @@ namespace DevExpress.ExpressApp {
         public event EventHandler<DetailViewCreatingEventArgs> DetailViewCreating;
         public event EventHandler<LogonEventArgs> LoggingOn;
         public event EventHandler<LogonEventArgs> LoggedOn;
+        public event EventHandler<CreateCustomLogonWindowControllersEventArgs> CreateCustomLogonWindowControllers;
         public event EventHandler LoggedOff;
+        public event EventHandler<ViewShowingEventArgs> ViewShowing;
+        internal void RaiseViewShowing(Frame targetFrame, View view, Frame sourceFrame) {
+            if (ViewShowing != null) ViewShowing(this, new ViewShowingEventArgs(targetFrame, view, sourceFrame));
+        }
         // Raised when the application's model is (re)built.
         public event EventHandler ModelChanged;
         // Raised in Setup with a copy of the current culture; the thread then formats with the handlers' culture.
@@ -138,17 +143,21 @@ namespace DevExpress.ExpressApp {
             modelManager.EditorDescriptors = modulesManager.EditorDescriptors;
             List<ModelApplicationBase> layers = new List<ModelApplicationBase>();
             ModelDifferenceStore userStore = CreateUserModelDifferenceStore();
-            if (userStore != null) {
-                ModelApplicationBase userLayer = modelManager.CreateLayer(userStore.Name);
-                userStore.Load(userLayer);
-                layers.Add(userLayer);
-            }
+            // The user's layer is always the last one (empty without a store).
+            ModelApplicationBase userLayer = modelManager.CreateLayer(userStore != null ? userStore.Name : "UserDiff");
+            if (userStore != null) userStore.Load(userLayer);
+            layers.Add(userLayer);
             return (IModelApplication)modelManager.CreateModelApplication(layers);
         }
         protected ModelDifferenceStore CreateModelDifferenceStore() {
             CreateCustomModelDifferenceStoreEventArgs args = new CreateCustomModelDifferenceStoreEventArgs();
             if (CreateCustomModelDifferenceStore != null) CreateCustomModelDifferenceStore(this, args);
             return args.Store;
+        }
+        // Writes the model's last layer (the user's differences) to the user's store.
+        public void SaveModelChanges() {
+            ModelDifferenceStore store = CreateUserModelDifferenceStore();
+            if (store != null && Model != null) store.SaveDifference(((DevExpress.ExpressApp.Model.Core.ModelApplicationBase)Model).LastLayer);
         }
         protected ModelDifferenceStore CreateUserModelDifferenceStore() {
             CreateCustomModelDifferenceStoreEventArgs args = new CreateCustomModelDifferenceStoreEventArgs();
@@ -227,6 +236,11 @@ namespace DevExpress.ExpressApp {
         protected virtual void OnLoggedOff() {
             if (LoggedOff != null) LoggedOff(this, EventArgs.Empty);
         }
+        private DevExpress.ExpressApp.Utils.SettingsStorage logonParameterStore;
+        // Where logon options are kept (per user option names): for the application's life.
+        protected virtual DevExpress.ExpressApp.Utils.SettingsStorage CreateLogonParameterStore() {
+            return logonParameterStore ?? (logonParameterStore = new DevExpress.ExpressApp.Utils.SettingsStorageOnString());
+        }
 
         public IObjectSpace CreateObjectSpace() {
             return ObjectSpaceProvider.CreateObjectSpace();
@@ -240,6 +254,12 @@ namespace DevExpress.ExpressApp {
             controller.OnAfterConstruction();
             return controller;
         }
+        // The logon window's controllers: those the CreateCustomLogonWindowControllers handlers add.
+        public IList<Controller> CreateLogonWindowControllers() {
+            CreateCustomLogonWindowControllersEventArgs args = new CreateCustomLogonWindowControllersEventArgs();
+            if (CreateCustomLogonWindowControllers != null) CreateCustomLogonWindowControllers(this, args);
+            return args.Controllers;
+        }
         // One new instance of every controller the modules declare; dialog controllers are added to a
         // window by whoever shows it.
         public IList<Controller> CreateControllers() {
@@ -252,6 +272,16 @@ namespace DevExpress.ExpressApp {
                 controllers.Add(controller);
             }
             return controllers;
+        }
+        // A template's settings: the model's Templates node named after the template's class, added on first use.
+        public virtual IModelTemplate GetTemplateCustomizationModel(Templates.IFrameTemplate template) {
+            return GetTemplateCustomizationModel<IModelTemplate>(template);
+        }
+        protected T GetTemplateCustomizationModel<T>(Templates.IFrameTemplate template) where T : IModelTemplate {
+            if (template == null) return default(T);
+            string id = template.GetType().Name;
+            IModelTemplate node = Model.Templates[id];
+            return node is T ? (T)node : Model.Templates.AddNode<T>(id);
         }
         // Templates come from the handlers of CreateCustomTemplate; none answering gives null.
         public Templates.IFrameTemplate CreateTemplate(TemplateContext context) {
@@ -331,7 +361,9 @@ namespace DevExpress.ExpressApp {
         private string FindViewId(Type type, string suffix) {
             if (type == null) return null;
             type = XafTypesInfo.Instance.FindTypeInfo(type).Type;
-            string id = type.Name + suffix;
+            IModelClass modelClass = Model != null ? Model.BOModel.GetClass(type) : null;
+            // Named as the views generator names them: by full name when two classes share a name.
+            string id = modelClass != null ? DevExpress.ExpressApp.Model.NodeGenerators.ModelViewsNodesGenerator.GetViewId(modelClass, suffix) : type.Name + suffix;
             return Model == null || Model.Views[id] != null ? id : null;
         }
         public CollectionSourceBase CreateCollectionSource(IObjectSpace objectSpace, Type objectType, string listViewId) {

@@ -4,19 +4,29 @@ using System.Windows.Forms;
 namespace DevExpress.XtraBars {
     // A tool strip of item links; the main menu is a menu strip.
     public class Bar {
+        // A tool bar made by a designer: added to a manager through its Bars.
+        public Bar() {
+            ToolStrip = new ToolStrip { Dock = System.Windows.Forms.DockStyle.Top };
+            ItemLinks = new BarItemLinkCollection();
+            ItemLinks.Changed += delegate { Rebuild(); };
+        }
         public Bar(BarManager manager, string barName) : this(manager, barName, false) {
         }
         public Bar(BarManager manager, string barName, bool isMainMenu) {
             BarName = barName;
             ToolStrip = isMainMenu ? new MenuStrip() : new ToolStrip();
             ToolStrip.Name = barName;
-            ToolStrip.Dock = DockStyle.Top;
+            ToolStrip.Dock = System.Windows.Forms.DockStyle.Top;
             ItemLinks = new BarItemLinkCollection();
             ItemLinks.Changed += delegate { Rebuild(); };
             if (isMainMenu) manager.MainMenu = this;
             manager.Bars.Add(this);
         }
-        public string BarName { get; private set; }
+        public string BarName { get; set; }
+        public int DockCol { get; set; }
+        public int DockRow { get; set; }
+        public BarDockStyle DockStyle { get; set; }
+        public string Text { get; set; }
         public BarManager Manager { get; internal set; }
         public BarItemLinkCollection ItemLinks { get; private set; }
         public ToolStrip ToolStrip { get; private set; }

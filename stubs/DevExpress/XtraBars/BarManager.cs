@@ -8,8 +8,16 @@ namespace DevExpress.XtraBars {
     // Bars docked on a form (tool strips, one of them may be the main menu) and the items their
     // links show.
     [ToolboxItem(false)]
-    public class BarManager : Component {
+    public class BarManager : Component, ISupportInitialize {
         private Control form;
+        public Collection<BarDockControl> DockControls { get; } = new Collection<BarDockControl>();
+        public int MaxItemId { get; set; }
+        void ISupportInitialize.BeginInit() {
+            BeginUpdate();
+        }
+        void ISupportInitialize.EndInit() {
+            EndUpdate();
+        }
 
         public BarManager() {
             Bars = new Bars(this);
@@ -47,6 +55,9 @@ namespace DevExpress.XtraBars {
                 foreach (Bar bar in Bars) bar.Rebuild();
             }
         }
+        // The bars are made as items are added (or at EndUpdate): nothing waits to be forced.
+        public void ForceInitialize() {
+        }
     }
 
     public class Bars : Collection<Bar> {
@@ -54,6 +65,9 @@ namespace DevExpress.XtraBars {
 
         internal Bars(BarManager manager) {
             this.manager = manager;
+        }
+        public void AddRange(Bar[] bars) {
+            foreach (Bar bar in bars) Add(bar);
         }
         protected override void InsertItem(int index, Bar item) {
             base.InsertItem(index, item);

@@ -21,5 +21,11 @@ namespace DevExpress.XtraGrid {
 
         }
         public GridView MainView { get; set; }
+        public GridView FocusedView { get; set; }
+        public System.Collections.Generic.List<GridView> ViewCollection { get; } = new System.Collections.Generic.List<GridView>();
+        // Reads the main view's rows again.
+        public void RefreshDataSource() {
+            if (MainView != null) MainView.RefreshData();
+        }
     }
 }

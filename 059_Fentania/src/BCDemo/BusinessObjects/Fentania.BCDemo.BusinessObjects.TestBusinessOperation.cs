@@ -10,15 +10,7 @@ using Fentania.BC.DC;
 using Fentania.BC.Entities;
 using Fentania.DC;
 using DevExpress.Persistent.Base;
-using Fentania.BC.ActionParameters;
-using Fentania.BC.Groups;
 using Fentania.BC.ToDoList.DC;
-using Fentania.BC.ToDoList.DC.Attributes;
-using Fentania.BC.ToDoList.Impl;
-using Fentania.BC.ToDoList.Impl.Attirbutes;
-using Fentania.BC.Model.DC.Attributes;
-using Fentania.BC.ToDoList.Impl.Forms;
-using Fentania.Docflow.DC.Attributes;
 
 
 namespace Fentania.BCDemo.BusinessObjects

@@ -27,8 +27,9 @@ namespace Fentania.BCDemo.DatabaseUpdate
         /// </summary>
         public override void UpdateDatabaseAfterUpdateSchema()
         {
-            // Only the base update runs; the seed methods below are never called from here.
             base.UpdateDatabaseAfterUpdateSchema();
+            AddDemoMatterGrade();
+            AddCurrency();
         }
         #endregion
 
@@ -50,9 +51,9 @@ namespace Fentania.BCDemo.DatabaseUpdate
         {
             var matterGrades = new[]
                 {
-                     new {Name = "Демо марка 1",ShortName = "Demo1",Code = "d1",ParentCode = (string)null,ParentCode2 = "Demo3"}            
-                    ,new {Name = "Демо марка 2",ShortName = "Demo2",Code = "d11",ParentCode = "Demo1",ParentCode2 = (string)null}
-                    ,new {Name = "Демо марка 3",ShortName = "Demo3",Code = "d12",ParentCode = "Demo1",ParentCode2 = "Demo2"}
+                     new {Name = "Демо марка 1",ShortName = "Demo1",Code = "d1",ParentCode = (string)null,ParentCode2 = "d12"}            
+                    ,new {Name = "Демо марка 2",ShortName = "Demo2",Code = "d11",ParentCode = "d1",ParentCode2 = (string)null}
+                    ,new {Name = "Демо марка 3",ShortName = "Demo3",Code = "d12",ParentCode = "d1",ParentCode2 = "d11"}
                 };
 
             foreach( var matterGradeValues in matterGrades )

@@ -7,7 +7,6 @@ using DevExpress.ExpressApp.Web.Templates.ActionContainers.Menu;
 using Fentania.Web.Actions;
 using DevExpress.ExpressApp.Actions;
 using Fentania.Actions;
-using Fentania.Web.SystemModule;
 
 namespace Fentania.Web.Templates.ActionContainers
 {

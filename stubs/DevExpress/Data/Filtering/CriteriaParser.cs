@@ -34,7 +34,7 @@ namespace DevExpress.Data.Filtering {
         }
 
         CriteriaParserException Error(string message) {
-            return new CriteriaParserException(string.Format("{0} at position {1} in criteria '{2}'.", message, pos, text), pos);
+            return new CriteriaParserException(string.Format("{0} at position {1} in criteria '{2}'.", message, pos, text), pos, text);
         }
         void SkipSpaces() {
             while (pos < text.Length && char.IsWhiteSpace(text[pos])) pos++;

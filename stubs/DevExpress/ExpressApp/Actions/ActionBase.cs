@@ -4,6 +4,7 @@ using System.ComponentModel;
 using DevExpress.ExpressApp.Model;
 using DevExpress.ExpressApp.Templates;
 using DevExpress.ExpressApp.Utils;
+using DevExpress.Persistent.Base;
 
 namespace DevExpress.ExpressApp.Actions {
     [ToolboxItem(false)]
@@ -35,6 +36,7 @@ namespace DevExpress.ExpressApp.Actions {
         }
         public event EventHandler<ActionChangedEventArgs> Changed;
         public event CancelEventHandler Executing;
+        public event EventHandler<ActionBaseEventArgs> ExecuteCanceled;
         public event EventHandler<ActionBaseEventArgs> Executed;
         // Raised last, once the view the action made is shown.
         public event EventHandler<ActionBaseEventArgs> ExecuteCompleted;
@@ -84,8 +86,11 @@ namespace DevExpress.ExpressApp.Actions {
         public BoolList Enabled { get; private set; }
         public Controller Controller { get; private set; }
         public bool IsDisposed { get; private set; }
+        private XafApplication application;
+        // The controller's application; an action without a controller may be given one.
         public XafApplication Application {
-            get { return Controller != null ? Controller.Application : null; }
+            get { return Controller != null ? Controller.Application : application; }
+            set { application = value; }
         }
         public Frame Frame {
             get { return Controller != null ? Controller.Frame : null; }
@@ -167,7 +172,10 @@ namespace DevExpress.ExpressApp.Actions {
         protected void ExecuteCore(Action<ActionBaseEventArgs> raiseExecute, ActionBaseEventArgs args) {
             CancelEventArgs cancelArgs = new CancelEventArgs();
             if (Executing != null) Executing(this, cancelArgs);
-            if (cancelArgs.Cancel) return;
+            if (cancelArgs.Cancel) {
+                if (ExecuteCanceled != null) ExecuteCanceled(this, args);
+                return;
+            }
             raiseExecute(args);
             if (Executed != null) Executed(this, args);
             if (args.ShowViewParameters.CreatedView != null && Application != null) {

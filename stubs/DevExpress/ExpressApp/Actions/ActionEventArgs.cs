@@ -33,8 +33,11 @@ namespace DevExpress.ExpressApp.Actions {
         public PopupWindowShowActionExecuteEventArgs(ActionBase action, ISelectionContext selectionContext, Window popupWindow)
             : base(action, selectionContext) {
             PopupWindow = popupWindow;
+            CanCloseWindow = true;
         }
         public Window PopupWindow { get; private set; }
+        // False keeps the popup open after Execute.
+        public bool CanCloseWindow { get; set; }
         public View PopupWindowView {
             get { return PopupWindow != null ? PopupWindow.View : null; }
         }
@@ -58,15 +61,6 @@ namespace DevExpress.ExpressApp.Actions {
         public DevExpress.ExpressApp.SystemModule.DialogController DialogController { get; set; }
         public TemplateContext Context { get; set; }
         public bool IsSizeable { get; set; }
-    }
-
-    public class CustomizeTemplateEventArgs : EventArgs {
-        public CustomizeTemplateEventArgs(DevExpress.ExpressApp.Templates.IFrameTemplate template, TemplateContext context) {
-            Template = template;
-            Context = context;
-        }
-        public DevExpress.ExpressApp.Templates.IFrameTemplate Template { get; private set; }
-        public TemplateContext Context { get; private set; }
     }
 
     public class ActionChangedEventArgs : EventArgs {

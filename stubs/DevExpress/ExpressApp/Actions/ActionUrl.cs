@@ -1,5 +1,6 @@
 // Stand-in for the DevExpress framework, which is not available here.
 using System.ComponentModel;
+using DevExpress.Persistent.Base;
 
 namespace DevExpress.ExpressApp.Actions {
     [ToolboxItem(true)]

@@ -30,6 +30,7 @@ namespace DevExpress.ExpressApp.Actions {
             // An item is held once: adding one that is already here changes nothing.
             if (Contains(item)) return;
             base.InsertItem(index, item);
+            if (owner != null) item.ParentItem = owner;
             item.Changed += Item_Changed;
             OnChanged(new ItemsChangedEventArgs(item, ChoiceActionItemChangesType.Add));
         }

@@ -9,5 +9,4 @@ namespace DevExpress.ExpressApp.Actions {
     public enum ActionChangedType { Caption, ToolTip, ImageName, Category, Shortcut, ActiveState, EnabledState, Items, ConfirmationMessage }
     [Flags]
     public enum ChoiceActionItemChangesType { None = 0, Caption = 1, ImageName = 2, Active = 4, Enabled = 8, Data = 16, Items = 32, ToolTip = 64, Add = 128, Remove = 256, Any = 511 }
-    public enum PredefinedCategory { Unspecified, Edit, RecordEdit, View, Reports, Tools, Export, Search, Filters, FullTextSearch, ObjectsCreation, Save, UndoRedo, OpenObject, Options, Diagnostic, Appearance, Print, PopupActions, Menu, RecordsNavigation, Link }
 }

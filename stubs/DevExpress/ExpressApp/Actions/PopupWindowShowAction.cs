@@ -2,6 +2,7 @@
 using System;
 using System.ComponentModel;
 using DevExpress.ExpressApp.SystemModule;
+using DevExpress.Persistent.Base;
 
 namespace DevExpress.ExpressApp.Actions {
     [ToolboxItem(true)]
@@ -37,7 +38,7 @@ namespace DevExpress.ExpressApp.Actions {
             if (!string.IsNullOrEmpty(AcceptButtonCaption)) controller.AcceptAction.Caption = AcceptButtonCaption;
             if (!string.IsNullOrEmpty(CancelButtonCaption)) controller.CancelAction.Caption = CancelButtonCaption;
             TemplateContext context = args.Context;
-            controller.Accepting += delegate { DoExecute(controller.Window); };
+            controller.Accepting += (sender, e) => { if (!DoExecuteCore(controller.Window).CanCloseWindow) e.Cancel = true; };
             controller.Cancelling += delegate {
                 if (Cancel != null) Cancel(this, EventArgs.Empty);
             };
@@ -63,9 +64,14 @@ namespace DevExpress.ExpressApp.Actions {
             Application.ShowViewStrategy.ShowView(parameters, new ShowViewSource(Frame, this));
         }
         public void DoExecute(Window popupWindow) {
+            DoExecuteCore(popupWindow);
+        }
+        private PopupWindowShowActionExecuteEventArgs DoExecuteCore(Window popupWindow) {
+            PopupWindowShowActionExecuteEventArgs executeArgs = new PopupWindowShowActionExecuteEventArgs(this, SelectionContext, popupWindow);
             ExecuteCore(args => {
                 if (Execute != null) Execute(this, (PopupWindowShowActionExecuteEventArgs)args);
-            }, new PopupWindowShowActionExecuteEventArgs(this, SelectionContext, popupWindow));
+            }, executeArgs);
+            return executeArgs;
         }
     }
 }

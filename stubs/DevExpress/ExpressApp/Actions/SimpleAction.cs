@@ -1,5 +1,6 @@
 // Stand-in for the DevExpress framework, which is not available here.
 using System.ComponentModel;
+using DevExpress.Persistent.Base;
 
 namespace DevExpress.ExpressApp.Actions {
     [ToolboxItem(true)]
@@ -11,6 +12,9 @@ namespace DevExpress.ExpressApp.Actions {
         public SimpleAction(Controller owner, string id, string category) : base(owner, id, category) {
         }
         public SimpleAction(Controller owner, string id, PredefinedCategory category) : base(owner, id, category) {
+        }
+        public SimpleAction(Controller owner, string id, string category, SimpleActionExecuteEventHandler execute) : base(owner, id, category) {
+            Execute += execute;
         }
         public event SimpleActionExecuteEventHandler Execute;
 

@@ -1,6 +1,7 @@
 // Stand-in for the DevExpress framework, which is not available here.
 using System;
 using System.ComponentModel;
+using DevExpress.Persistent.Base;
 
 namespace DevExpress.ExpressApp.Actions {
     [ToolboxItem(true)]

@@ -14,6 +14,9 @@ namespace DevExpress.ExpressApp.DC {
         bool IsVisible { get; }
         bool IsReadOnly { get; }
         bool IsPersistent { get; }
+        bool IsProperty { get; }
+        // A member the ORM keeps for itself (deletion mark, lock field, class type, session).
+        bool IsService { get; }
         bool IsKey { get; }
         bool IsList { get; }
         Type ListElementType { get; }

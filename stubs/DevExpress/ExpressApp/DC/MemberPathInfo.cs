@@ -44,6 +44,12 @@ namespace DevExpress.ExpressApp.DC {
         public ITypeInfo MemberTypeInfo {
             get { return LastMember.MemberTypeInfo; }
         }
+        public bool IsProperty {
+            get { return LastMember.IsProperty; }
+        }
+        public bool IsService {
+            get { return LastMember.IsService; }
+        }
         public bool IsPublic {
             get { return path.All(m => m.IsPublic); }
         }

@@ -33,8 +33,9 @@ namespace DevExpress.ExpressApp.DC {
         public bool IsInterface {
             get { return Type.IsInterface; }
         }
+        // A registered entity interface stands for the class made for it, whose objects are created.
         public bool IsAbstract {
-            get { return Type.IsAbstract; }
+            get { return Type.IsAbstract && !(Type.IsInterface && owner.IsRegisteredEntity(Type)); }
         }
         public bool IsValueType {
             get { return Type.IsValueType; }

@@ -88,8 +88,9 @@ namespace DevExpress.ExpressApp.DC {
             if (!interfaceType.IsInterface) throw new ArgumentException(string.Format("'{0}' is not an interface.", interfaceType.FullName));
             lock (locker) {
                 EntityRegistration registration;
-                // A class already made stays (another application set up in the process registers it again).
-                if (entities.TryGetValue(interfaceType, out registration) && registration.EntityClass != null) {
+                // The first registration stays: another application set up in the process, or the entity
+                // factory after a module's prefixed registration, registers the component again.
+                if (entities.TryGetValue(interfaceType, out registration)) {
                     return;
                 }
                 entities[interfaceType] = new EntityRegistration { Name = name, Interface = interfaceType, BaseClass = baseClass ?? typeof(DCBaseObject) };
@@ -151,6 +152,9 @@ namespace DevExpress.ExpressApp.DC {
         }
         internal IList<Type> EntityInterfaces {
             get { lock (locker) return entities.Keys.ToList(); }
+        }
+        internal IList<Type> SharedPartInterfaces {
+            get { lock (locker) return sharedParts.ToList(); }
         }
         internal bool IsRegisteredEntity(Type type) {
             lock (locker) return entities.ContainsKey(type);

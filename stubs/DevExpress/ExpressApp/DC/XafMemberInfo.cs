@@ -60,6 +60,12 @@ namespace DevExpress.ExpressApp.DC {
         public ITypeInfo MemberTypeInfo {
             get { return XafTypesInfo.Instance.FindTypeInfo(MemberType); }
         }
+        public bool IsProperty {
+            get { return property != null || descriptor != null; }
+        }
+        public bool IsService {
+            get { return Name == "GCRecord" || Name == "OptimisticLockField" || Name == "ObjectType" || Name == "Session" || Name == "ClassInfo" || Name == "This"; }
+        }
         public bool IsPublic {
             get { return property == null || property.GetGetMethod() != null; }
         }

@@ -11,6 +11,11 @@ namespace DevExpress.ExpressApp.Editors {
         public static bool CanCreate(Type objectType, CollectionSourceBase collectionSource, IObjectSpace objectSpace) {
             return SecuritySystem.IsGranted(new ServerPermissionRequest(objectType, null, null, SecurityOperations.Create));
         }
+        public static bool CanCreate(View view, Type objectType, CollectionSourceBase collectionSource, out string diagnosticInfo) {
+            bool result = CanCreate(objectType, collectionSource, collectionSource != null ? collectionSource.ObjectSpace : null);
+            diagnosticInfo = result ? string.Empty : "Creating " + objectType.Name + " is not allowed.";
+            return result;
+        }
         public static bool CanDelete(Type objectType, object targetObject, CollectionSourceBase collectionSource, IObjectSpace objectSpace) {
             return SecuritySystem.IsGranted(new ServerPermissionRequest(objectType, targetObject, null, SecurityOperations.Delete));
         }

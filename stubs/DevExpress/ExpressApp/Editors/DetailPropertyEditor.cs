@@ -4,14 +4,30 @@ using DevExpress.ExpressApp.Model;
 
 namespace DevExpress.ExpressApp.Editors {
     // Shows the member's object in a detail view of its own, inside a nested frame.
-    public class DetailPropertyEditor : PropertyEditor, IComplexViewItem {
+    public class DetailPropertyEditor : PropertyEditor, IComplexViewItem, IFrameContainer, ISupportViewEditMode {
         private XafApplication application;
+        private NestedFrame frame;
         private IObjectSpace objectSpace;
         private ViewEditMode viewEditMode;
 
         public DetailPropertyEditor(Type objectType, IModelMemberViewItem model) : base(objectType, model) {
         }
-        public NestedFrame Frame { get; private set; }
+        public NestedFrame Frame {
+            get { return frame; }
+            private set { frame = value; }
+        }
+        Frame IFrameContainer.Frame {
+            get { return Frame; }
+        }
+        void IFrameContainer.InitializeFrame() {
+            InitializeFrame();
+        }
+        // Makes the nested frame (unless code set one already) and its template.
+        private void InitializeFrame() {
+            if (application == null) return;
+            if (Frame == null) Frame = application.CreateNestedFrame(this, TemplateContext.NestedFrame);
+            if (Frame.Template == null) Frame.CreateTemplate();
+        }
         public DetailView DetailView { get; private set; }
         public ViewEditMode ViewEditMode {
             get { return viewEditMode; }
@@ -27,8 +43,7 @@ namespace DevExpress.ExpressApp.Editors {
         // The detail view is the one the model names, else the default one of the member's type.
         protected override object CreateControlCore() {
             if (application == null) return base.CreateControlCore();
-            Frame = application.CreateNestedFrame(this, TemplateContext.NestedFrame);
-            Frame.CreateTemplate();
+            InitializeFrame();
             if (DetailView == null) {
                 string viewId = Model.View != null ? Model.View.Id : MemberInfo != null ? application.FindDetailViewId(MemberInfo.MemberType) : null;
                 if (viewId != null) SetDetailView(application.CreateDetailView(objectSpace, viewId, false));

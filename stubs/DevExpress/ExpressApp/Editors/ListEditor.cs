@@ -11,7 +11,11 @@ namespace DevExpress.ExpressApp.Editors {
             Model = model;
         }
         public IModelListView Model { get; private set; }
-        public bool AllowEdit { get; set; }
+        public virtual bool AllowEdit { get; set; }
+        // How the editor lets the user select objects.
+        public virtual SelectionType SelectionType {
+            get { return SelectionType.Full; }
+        }
         // The row context menu; null for an editor that has none.
         public virtual DevExpress.ExpressApp.Templates.IContextMenuTemplate ContextMenuTemplate {
             get { return null; }
@@ -36,6 +40,25 @@ namespace DevExpress.ExpressApp.Editors {
             }
         }
         public virtual object FocusedObject { get; set; }
+        public IObjectSpace ObjectSpace {
+            get { return CollectionSource != null ? CollectionSource.ObjectSpace : null; }
+        }
+        public DevExpress.ExpressApp.DC.ITypeInfo ObjectTypeInfo {
+            get { return CollectionSource != null ? CollectionSource.ObjectTypeInfo : null; }
+        }
+        public Type ObjectType {
+            get { return ObjectTypeInfo != null ? ObjectTypeInfo.Type : null; }
+        }
+        // The editor's model synchronizers apply the model to it and write its state back (SaveModel).
+        protected virtual System.Collections.Generic.List<IModelSynchronizable> CreateModelSynchronizers() {
+            return new System.Collections.Generic.List<IModelSynchronizable>();
+        }
+        public void ApplyModel() {
+            foreach (IModelSynchronizable synchronizer in CreateModelSynchronizers()) synchronizer.ApplyModel();
+        }
+        public void SaveModel() {
+            foreach (IModelSynchronizable synchronizer in CreateModelSynchronizers()) synchronizer.SynchronizeModel();
+        }
         public virtual void Setup(CollectionSourceBase collectionSource, XafApplication application) {
             CollectionSource = collectionSource;
             Application = application;
@@ -44,12 +67,15 @@ namespace DevExpress.ExpressApp.Editors {
             if (Control == null) {
                 Control = CreateControlsCore();
                 AssignDataSourceToControl(dataSource);
+                OnControlsCreated();
             }
             return Control;
         }
         // The next CreateControls makes a new control.
         public virtual void BreakLinksToControls() {
             Control = null;
+        }
+        protected virtual void OnControlsCreated() {
         }
         protected virtual object CreateControlsCore() {
             return null;

@@ -4,13 +4,32 @@ using DevExpress.ExpressApp.Model;
 
 namespace DevExpress.ExpressApp.Editors {
     // Shows the member's collection in a nested list view, inside a nested frame.
-    public class ListPropertyEditor : PropertyEditor, IComplexViewItem {
+    public class ListPropertyEditor : PropertyEditor, IComplexViewItem, IFrameContainer {
         private XafApplication application;
+        private NestedFrame frame;
         private IObjectSpace objectSpace;
 
         public ListPropertyEditor(Type objectType, IModelMemberViewItem model) : base(objectType, model) {
         }
-        public NestedFrame Frame { get; private set; }
+        public NestedFrame Frame {
+            get { return frame; }
+            private set { frame = value; }
+        }
+        Frame IFrameContainer.Frame {
+            get { return Frame; }
+        }
+        void IFrameContainer.InitializeFrame() {
+            InitializeFrame();
+        }
+        // Makes the nested frame (unless code set one already) and its template.
+        private void InitializeFrame() {
+            if (application == null) return;
+            if (Frame == null) Frame = application.CreateNestedFrame(this, TemplateContext.NestedFrame);
+            if (Frame.Template == null) Frame.CreateTemplate();
+        }
+        // The link/unlink actions of the nested list are the frame's controllers' (nothing more to set up here).
+        private void SetupLinkUnlinkController() {
+        }
         public ListView ListView { get; private set; }
         public void Setup(IObjectSpace objectSpace, XafApplication application) {
             this.objectSpace = objectSpace;
@@ -18,8 +37,7 @@ namespace DevExpress.ExpressApp.Editors {
         }
         protected override object CreateControlCore() {
             if (application == null || MemberInfo == null) return base.CreateControlCore();
-            Frame = application.CreateNestedFrame(this, TemplateContext.NestedFrame);
-            Frame.CreateTemplate();
+            InitializeFrame();
             string listViewId = Model.View != null ? Model.View.Id : application.FindListViewId(MemberInfo.ListElementType);
             CollectionSourceBase collectionSource = application.CreatePropertyCollectionSource(objectSpace, ObjectType, CurrentObject, MemberInfo, listViewId, false, CollectionSourceMode.Normal);
             ListView = application.CreateListView(listViewId, collectionSource, false);

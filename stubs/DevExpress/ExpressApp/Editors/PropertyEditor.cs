@@ -17,7 +17,14 @@ namespace DevExpress.ExpressApp.Editors {
         public IModelMemberViewItem Model { get; private set; }
         public string PropertyName { get; private set; }
         public IMemberInfo MemberInfo { get; private set; }
+        public ITypeInfo ObjectTypeInfo {
+            get { return XafTypesInfo.Instance.FindTypeInfo(ObjectType); }
+        }
         public BoolList AllowEdit { get; private set; }
+        // False: the layout shows the control without a caption, across the row.
+        public virtual bool IsCaptionVisible {
+            get { return true; }
+        }
         public override string Caption {
             get { return base.Caption ?? Model.Caption; }
             set { base.Caption = value; }

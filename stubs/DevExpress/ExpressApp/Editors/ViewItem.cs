@@ -10,7 +10,7 @@ namespace DevExpress.ExpressApp.Editors {
             ObjectType = objectType;
             Id = id;
         }
-        public event EventHandler ControlCreated;
+        public event EventHandler<EventArgs> ControlCreated;
 
         public string Id { get; private set; }
         public virtual string Caption { get; set; }

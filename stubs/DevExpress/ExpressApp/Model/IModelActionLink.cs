@@ -3,6 +3,6 @@ namespace DevExpress.ExpressApp.Model {
     [KeyProperty("ActionId")]
     public interface IModelActionLink : IModelNode {
         string ActionId { get; set; }
-        IModelAction Action { get; }
+        IModelAction Action { get; set; }
     }
 }

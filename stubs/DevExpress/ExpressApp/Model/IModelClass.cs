@@ -1,4 +1,5 @@
 // Stand-in for the DevExpress framework, which is not available here.
+using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using DevExpress.ExpressApp.DC;
@@ -26,5 +27,8 @@ namespace DevExpress.ExpressApp.Model {
         [Browsable(false)]
         IModelList<IModelMember> AllMembers { get; }
         IModelMember FindMember(string name);
+        // The list editor of the class's list views.
+        Type EditorType { get; set; }
+        IModelInterfaceLinks InterfaceLinks { get; }
     }
 }

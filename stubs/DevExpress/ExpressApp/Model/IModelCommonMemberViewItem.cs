@@ -10,5 +10,20 @@ namespace DevExpress.ExpressApp.Model {
         LookupEditorMode LookupEditorMode { get; set; }
         string Caption { get; set; }
         bool AllowEdit { get; set; }
+        // Criteria of the objects a lookup offers (some editors read their own settings from it).
+        string DataSourceCriteria { get; set; }
+        string DataSourceCriteriaProperty { get; set; }
+        string DataSourceProperty { get; set; }
+        DevExpress.Persistent.Base.DataSourcePropertyIsNullMode DataSourcePropertyIsNullMode { get; set; }
+        string DataSourcePropertyIsNullCriteria { get; set; }
+        string LookupProperty { get; set; }
+        bool IsPassword { get; set; }
+        string PredefinedValues { get; set; }
+        string CaptionForTrue { get; set; }
+        string CaptionForFalse { get; set; }
+        string ImageForTrue { get; set; }
+        string ImageForFalse { get; set; }
+        int MaxLength { get; set; }
+        DevExpress.Persistent.Base.ImageSizeMode ImageSizeMode { get; set; }
     }
 }

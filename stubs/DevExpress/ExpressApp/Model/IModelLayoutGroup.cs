@@ -6,5 +6,6 @@ namespace DevExpress.ExpressApp.Model {
         [Localizable(true)]
         string Caption { get; set; }
         bool ShowCaption { get; set; }
+        DevExpress.ExpressApp.Layout.FlowDirection Direction { get; set; }
     }
 }

@@ -25,5 +25,6 @@ namespace DevExpress.ExpressApp.Model {
         int RowCount { get; set; }
         int Size { get; set; }
         string ToolTip { get; set; }
+        bool? IsVisibleInDetailView { get; set; }
     }
 }

@@ -1,6 +1,7 @@
 // Stand-in for the DevExpress framework, which is not available here.
 using System.Linq;
 using DevExpress.ExpressApp.Actions;
+using DevExpress.Persistent.Base;
 
 namespace DevExpress.ExpressApp.Security {
     // The Grant and Deny actions of a permission matrix list: each applies the chosen operation (or

@@ -33,6 +33,8 @@ namespace DevExpress.ExpressApp.Security {
             if (processors == null) {
                 processors = new Dictionary<Type, IPermissionRequestProcessor>();
                 processors[typeof(ServerPermissionRequest)] = new ServerPermissionRequestProcessor(PermissionDictionary);
+                processors[typeof(ModelOperationPermissionRequest)] = new ModelOperationPermissionRequestProcessor(PermissionDictionary);
+                processors[typeof(ClientServer.ClientPermissionRequest)] = new ClientServer.ClientPermissionRequestProcessor(processors[typeof(ServerPermissionRequest)]);
                 if (CustomizeRequestProcessors != null) CustomizeRequestProcessors(this, new CustomizeRequestProcessorsEventArgs(processors, PermissionDictionary));
             }
             for (Type type = permissionRequest.GetType(); type != null; type = type.BaseType) {

@@ -2,6 +2,7 @@
 using System;
 using System.Collections;
 using DevExpress.ExpressApp.Actions;
+using DevExpress.Persistent.Base;
 
 namespace DevExpress.ExpressApp.SystemModule {
     // Deletes the selected objects; Deleting handlers may change the list first. A root view commits

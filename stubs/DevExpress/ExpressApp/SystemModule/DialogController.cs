@@ -2,6 +2,7 @@
 using System;
 using System.ComponentModel;
 using DevExpress.ExpressApp.Actions;
+using DevExpress.Persistent.Base;
 
 namespace DevExpress.ExpressApp.SystemModule {
     public class DialogController : WindowController {

@@ -1,5 +1,6 @@
 // Stand-in for the DevExpress framework, which is not available here.
 using DevExpress.ExpressApp.Actions;
+using DevExpress.Persistent.Base;
 
 namespace DevExpress.ExpressApp.SystemModule {
     // In a nested list: Link adds objects picked from a list of all objects of the list's class to

@@ -1,6 +1,7 @@
 // Stand-in for the DevExpress framework, which is not available here.
 using System;
 using DevExpress.ExpressApp.Actions;
+using DevExpress.Persistent.Base;
 
 namespace DevExpress.ExpressApp.SystemModule {
     // Opens the list's current object: a CustomProcessSelectedItem handler may do it its own way,

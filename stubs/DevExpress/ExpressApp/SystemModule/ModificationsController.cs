@@ -1,5 +1,6 @@
 // Stand-in for the DevExpress framework, which is not available here.
 using DevExpress.ExpressApp.Actions;
+using DevExpress.Persistent.Base;
 
 namespace DevExpress.ExpressApp.SystemModule {
     public class ModificationsController : ViewController {

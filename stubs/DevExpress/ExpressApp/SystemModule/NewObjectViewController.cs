@@ -5,6 +5,7 @@ using System.ComponentModel;
 using System.Linq;
 using DevExpress.ExpressApp.Actions;
 using DevExpress.ExpressApp.DC;
+using DevExpress.Persistent.Base;
 
 namespace DevExpress.ExpressApp.SystemModule {
     public class NewObjectViewController : ViewController {
@@ -72,7 +73,7 @@ namespace DevExpress.ExpressApp.SystemModule {
             ShowDetailView = true;
         }
         public Type ObjectType { get; private set; }
-        public IObjectSpace ObjectSpace { get; private set; }
+        public IObjectSpace ObjectSpace { get; set; }
         public object NewObject { get; set; }
         public bool ShowDetailView { get; set; }
     }

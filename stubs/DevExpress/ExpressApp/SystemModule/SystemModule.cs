@@ -17,7 +17,8 @@ namespace DevExpress.ExpressApp.SystemModule {
         protected override IEnumerable<Type> GetDeclaredControllerTypes() {
             return new[] { typeof(DialogController), typeof(ModificationsController), typeof(NewObjectViewController), typeof(RefreshController),
                 typeof(ListViewProcessCurrentObjectController), typeof(DeleteObjectsViewController), typeof(ShowNavigationItemController),
-                typeof(ViewNavigationController), typeof(DiagnosticInfoController), typeof(RecordsNavigationController) };
+                typeof(ViewNavigationController), typeof(DiagnosticInfoController), typeof(RecordsNavigationController),
+                typeof(WindowTemplateController) };
 
         }
     }

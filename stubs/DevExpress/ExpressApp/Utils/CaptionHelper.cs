@@ -16,6 +16,9 @@ namespace DevExpress.ExpressApp.Utils {
             ApplicationModel = applicationModel;
         }
 
+        public static string NullValueText {
+            get { return GetLocalizedText("Texts", "NullValueText", "N/A"); }
+        }
         public static string GetLocalizedText(string groupPath, string itemName) {
             return GetLocalizedText(groupPath, itemName, ConvertCompoundName(itemName));
         }

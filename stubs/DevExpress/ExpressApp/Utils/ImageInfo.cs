@@ -21,6 +21,9 @@ namespace DevExpress.ExpressApp.Utils {
         public int Height {
             get { return Image != null ? Image.Height : 0; }
         }
+        public bool IsUrlEmpty {
+            get { return string.IsNullOrEmpty(ImageUrl); }
+        }
         public bool IsEmpty {
             get { return Image == null; }
         }

@@ -8,7 +8,9 @@ namespace DevExpress.ExpressApp.Web {
     public interface IHttpRequestManager {
         TemplateContext GetTemplateContext();
         ViewShortcut GetViewShortcut();
+        ViewShortcut GetViewShortcut(string queryString);
         string GetQueryString(ViewShortcut shortcut);
+        string GetPopupWindowShowActionId();
     }
 
     public class DefaultHttpRequestManager : IHttpRequestManager {
@@ -21,6 +23,13 @@ namespace DevExpress.ExpressApp.Web {
             HttpContext context = HttpContext.Current;
             if (context == null) return shortcut;
             foreach (string key in context.Request.QueryString.AllKeys.Where(k => k != null)) shortcut[key] = context.Request.QueryString[key];
+            return shortcut;
+        }
+        // The shortcut a query string ("ViewID=...&ObjectKey=...") names.
+        public virtual ViewShortcut GetViewShortcut(string queryString) {
+            ViewShortcut shortcut = new ViewShortcut();
+            System.Collections.Specialized.NameValueCollection values = HttpUtility.ParseQueryString(queryString ?? string.Empty);
+            foreach (string key in values.AllKeys.Where(k => k != null)) shortcut[key] = values[key];
             return shortcut;
         }
         // The id of the popup action whose window the request shows; null when it shows none.

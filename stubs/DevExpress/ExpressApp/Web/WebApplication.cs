@@ -19,6 +19,7 @@ namespace DevExpress.ExpressApp.Web {
         private const string InstanceKey = "DevExpress.ExpressApp.Web.WebApplication";
         private static WebApplication instanceWithoutSession;
         private IHttpRequestManager requestManager;
+        private Window logonWindow;
 
         public WebApplication() {
             Settings = new WebApplicationSettings();
@@ -43,6 +44,10 @@ namespace DevExpress.ExpressApp.Web {
             WebApplication application = GetInstance(session);
             SetInstance(session, null);
             if (application != null) application.Dispose();
+        }
+        // Sends the browser of the current request to the url (nothing outside a request).
+        public static void Redirect(string url, bool endResponse) {
+            if (HttpContext.Current != null) HttpContext.Current.Response.Redirect(url, endResponse);
         }
         private static WebApplication GetInstance(HttpSessionState session) {
             return session != null ? session[InstanceKey] as WebApplication : instanceWithoutSession;
@@ -84,7 +89,16 @@ namespace DevExpress.ExpressApp.Web {
         }
         internal void LogonAndStart() {
             Logon(null);
+            if (logonWindow != null) logonWindow.Close();
             ShowStartupWindow();
+        }
+        // The logon page's window until logon: the logon parameters' detail view, with the logon window controllers.
+        internal Window GetLogonWindow() {
+            if (logonWindow == null || logonWindow.IsDisposed) {
+                logonWindow = new WebWindow(this, TemplateContext.LogonWindow, CreateLogonWindowControllers(), false);
+                logonWindow.SetView(CreateDetailView(CreateObjectSpace(), Security.LogonParameters));
+            }
+            return logonWindow;
         }
         public override void LogOff() {
             BindMainWindow();
@@ -134,6 +148,9 @@ namespace DevExpress.ExpressApp.Web {
                 if (requested != null) ShowViewInMainWindow(requested, null);
             }
             return (WebWindow)MainWindow;
+        }
+        public WebWindow GetRequestedWindow() {
+            return GetRequestWindow();
         }
         // Detail views open with their editors in edit mode.
         protected override void OnViewCreated(View view) {

@@ -21,11 +21,35 @@ namespace DevExpress.ExpressApp.Web {
         public static ASPxRoundPanel CreateASPxRoundPanel() {
             return new ASPxRoundPanel();
         }
-        public static Table CreateTable() {
-            return new Table { CellPadding = 0, CellSpacing = 0 };
+        public static TableEx CreateTable() {
+            return new TableEx { CellPadding = 0, CellSpacing = 0 };
         }
         public static ASPxLabel CreateASPxLabel() {
             return new ASPxLabel();
+        }
+        public static ASPxButton CreateASPxButton() {
+            return new ASPxButton();
+        }
+        public static ASPxHyperLink CreateASPxHyperLink() {
+            return new ASPxHyperLink();
+        }
+        public static void SetFontStyle(System.Web.UI.WebControls.WebControl control, System.Drawing.FontStyle style) {
+            control.Font.Bold = (style & System.Drawing.FontStyle.Bold) != 0;
+            control.Font.Italic = (style & System.Drawing.FontStyle.Italic) != 0;
+            control.Font.Underline = (style & System.Drawing.FontStyle.Underline) != 0;
+            control.Font.Strikeout = (style & System.Drawing.FontStyle.Strikeout) != 0;
+        }
+        public static void ResetFontStyle(System.Web.UI.WebControls.WebControl control) {
+            SetFontStyle(control, System.Drawing.FontStyle.Regular);
+        }
+        public static ASPxImage CreateASPxImage() {
+            return new ASPxImage();
+        }
+        public static DevExpress.Web.ASPxMenu.ASPxMenu CreateASPxMenu() {
+            return new DevExpress.Web.ASPxMenu.ASPxMenu();
+        }
+        public static ASPxComboBox CreateASPxComboBox() {
+            return new ASPxComboBox();
         }
     }
 

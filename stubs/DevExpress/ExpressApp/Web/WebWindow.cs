@@ -19,18 +19,31 @@ namespace DevExpress.ExpressApp.Web {
             : base(application, context, controllers, isMain, true) {
         }
         public event EventHandler PagePreRender;
+        // Raised (sender: the page) when a request's page has bound the window and its template.
+        public event EventHandler ControlsCreating;
+        internal void RaiseControlsCreating(Page page) {
+            if (ControlsCreating != null) ControlsCreating(page, EventArgs.Empty);
+        }
+        // The view the request's query names; ViewShortcut.Empty when it names none.
+        public static ViewShortcut GetCurrentRequestShortcut() {
+            ViewShortcut shortcut = WebApplication.Instance != null && HttpContext.Current != null ? WebApplication.Instance.RequestManager.GetViewShortcut() : null;
+            return shortcut == null || string.IsNullOrEmpty(shortcut.ViewId) ? ViewShortcut.Empty : shortcut;
+        }
 
         // The window of the request being served; outside a page, the session's main window.
         public static WebWindow CurrentRequestWindow {
             get {
                 WebWindow window = HttpContext.Current != null ? HttpContext.Current.Items[RequestWindowKey] as WebWindow : requestWindowWithoutContext;
-                if (window != null) return window;
                 WebApplication application = WebApplication.Instance;
+                if (window != null && !window.IsDisposed && (HttpContext.Current != null || window.Application == application)) return window;
                 return application != null ? application.MainWindow as WebWindow : null;
             }
         }
         public static Page CurrentRequestPage {
-            get { return HttpContext.Current != null ? HttpContext.Current.Handler as Page : requestPageWithoutContext; }
+            get {
+                if (HttpContext.Current != null) return HttpContext.Current.Handler as Page;
+                return requestWindowWithoutContext != null && requestWindowWithoutContext.Application == WebApplication.Instance ? requestPageWithoutContext : null;
+            }
         }
         // Called by the page that serves a request with this window.
         internal void BeginRequest(Page page) {
@@ -75,5 +88,7 @@ namespace DevExpress.ExpressApp.Web {
         public string Id { get; private set; }
         // The popup action that opened it, if any.
         public string SourceActionId { get; internal set; }
+        // Script for the opener page when the popup closes.
+        public string ClosureScript { get; set; }
     }
 }

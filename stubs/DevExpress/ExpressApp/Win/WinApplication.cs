@@ -1,5 +1,6 @@
 // Stand-in for the DevExpress framework, which is not available here.
 using System;
+using System.Linq;
 using System.Windows.Forms;
 using DevExpress.ExpressApp.Layout;
 using DevExpress.ExpressApp.SystemModule;
@@ -26,17 +27,70 @@ namespace DevExpress.ExpressApp.Win {
 
         // Start ran: windows are shown in forms.
         internal bool Started { get; private set; }
+        private bool exiting;
+        // Closes the windows; a main window that Start has not run yet is not run.
+        public override void Exit() {
+            exiting = true;
+            base.Exit();
+        }
         public void Start() {
+            exiting = false;
             if (!IsSetup) Setup();
             Started = true;
 
             if (Title == null) Title = Model != null && !string.IsNullOrEmpty(Model.Title) ? Model.Title : ApplicationName;
             if (!LogonUser()) return;
-            Window mainWindow = CreateWindow(TemplateContext.ApplicationWindow, null, true);
-            ShowViewStrategy.ShowMainWindow(mainWindow);
-            Form form = WinShowViewStrategy.GetForm(mainWindow);
+            ShowStartupActions();
+            ShowViewStrategy.ShowStartupWindow();
+            if (exiting || MainWindow.IsDisposed) return;
+            context = new ApplicationContext();
+            RunMainWindow();
+            System.Windows.Forms.Application.Run(context);
+            context = null;
+        }
+        private ApplicationContext context;
+        // Shows the main window's form. Once it closed and no modal form is open any more, a new
+        // main window (after a workplace switch) is shown in its place; else the loop ends.
+        private void RunMainWindow() {
+            Window shown = MainWindow;
+            Form form = WinShowViewStrategy.GetForm(shown);
             form.Text = Title;
-            System.Windows.Forms.Application.Run(form);
+            form.FormClosed += delegate {
+                Timer next = new Timer { Interval = 10 };
+                next.Tick += delegate {
+                    if (!exiting && System.Windows.Forms.Application.OpenForms.Cast<Form>().Any(f => f.Modal)) return;
+                    next.Dispose();
+                    if (!exiting && MainWindow != shown && !MainWindow.IsDisposed) RunMainWindow();
+                    else context.ExitThread();
+                };
+                next.Start();
+            };
+            form.Show();
+        }
+        // The modules' startup actions, each a modal popup, before the main window.
+        private void ShowStartupActions() {
+            foreach (ModuleBase module in Modules) {
+                foreach (DevExpress.ExpressApp.Actions.PopupWindowShowAction action in module.GetStartupActions()) {
+                    if (action.Controller == null) CreateController<Controller>().RegisterAction(action);
+                    action.ShowPopupWindow();
+                }
+            }
+        }
+        public new WinShowViewStrategy ShowViewStrategy {
+            get { return (WinShowViewStrategy)base.ShowViewStrategy; }
+            set { base.ShowViewStrategy = value; }
+        }
+        // A splash screen shown while starting (the shell shows none).
+        public ISplashScreen SplashScreen { get; set; }
+        // The plain strategy reads no window settings from the model, so a changed model needs no
+        // new strategy.
+        private void RefreshShowViewStrategy() {
+        }
+        // True: the user's model differences are not saved.
+        public bool IgnoreUserModelDiffs { get; set; }
+        // The file beside the user's model differences that keeps the logon options.
+        public static string GetLogonParametersFileName(string userModelDifferenceFilePath) {
+            return System.IO.Path.Combine(userModelDifferenceFilePath, "LogonParameters");
         }
         // Without a security strategy, or with one that asks for no logon parameters, the store is
         // only checked; else a logon window edits the logon parameters until a logon succeeds or
@@ -85,10 +139,15 @@ namespace DevExpress.ExpressApp.Win {
         protected override LayoutManager CreateLayoutManagerCore(bool simple) {
             return new WinLayoutManager();
         }
+        public override DevExpress.ExpressApp.Model.IModelTemplate GetTemplateCustomizationModel(IFrameTemplate template) {
+            return GetTemplateCustomizationModel<DevExpress.ExpressApp.Win.SystemModule.IModelTemplateWin>(template);
+        }
         protected override IFrameTemplate CreateDefaultTemplate(TemplateContext context) {
             if (context == TemplateContext.ApplicationWindow) return new MainForm();
             if (context == TemplateContext.NestedFrame) return new NestedFrameTemplate();
             if (context == TemplateContext.LookupWindow) return new LookupForm();
+            if (context == TemplateContext.LogonWindow) return new LogonForm();
+            if (context == TemplateContext.PopupWindow) return new PopupForm();
             return new DetailViewForm();
         }
         // Subscribed last, after the modules and the application's own handlers: a store that

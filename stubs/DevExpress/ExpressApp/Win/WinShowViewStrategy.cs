@@ -24,6 +24,8 @@ namespace DevExpress.ExpressApp.Win {
             form.FormClosed += delegate {
                 if (!window.IsDisposed && !closing.Contains(window)) window.Close();
             };
+            IObjectSpace objectSpace = window.View != null ? window.View.ObjectSpace : null;
+            if (objectSpace != null) objectSpace.Committed += delegate { RefreshLists(objectSpace); };
             if (window.IsMain) return;
             Form owner = MainWindow != null ? GetForm(MainWindow) : null;
             // Code that drives the application without Start() never gets here (see Started); the
@@ -32,7 +34,20 @@ namespace DevExpress.ExpressApp.Win {
 
             else form.Show();
         }
+        // What one window saved shows in the root lists of the others (those with unsaved changes
+        // of their own are left as they are).
+        private void RefreshLists(IObjectSpace committed) {
+            foreach (Window other in Windows) {
+                ListView listView = other.View as ListView;
+                if (listView != null && listView.IsRoot && listView.ObjectSpace != committed && !listView.ObjectSpace.IsDisposed && !listView.ObjectSpace.IsModified) listView.ObjectSpace.Refresh();
+            }
+        }
+        // A new main window (at start, or after all windows closed), shown in its form.
+        public void ShowStartupWindow() {
+            ShowMainWindow(Application.CreateWindow(TemplateContext.ApplicationWindow, null, true));
+        }
         // The form a window's template is or is hosted in.
+
         public static Form GetForm(Window window) {
             object template = ((Frame)window).Template;
             Form form = template as Form;

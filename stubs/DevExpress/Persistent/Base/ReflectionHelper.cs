@@ -9,6 +9,13 @@ using DevExpress.ExpressApp.DC;
 
 namespace DevExpress.Persistent.Base {
     public static class ReflectionHelper {
+        // The member that shows a member's value: for a reference to an object with a default
+        // member, that member's path ("Member.DefaultMember"); else the member itself.
+        public static IMemberInfo FindDisplayableMemberDescriptor(ITypeInfo typeInfo, string memberName) {
+            IMemberInfo member = typeInfo == null ? null : typeInfo.FindMember(memberName);
+            if (member == null || member.MemberTypeInfo == null || member.MemberTypeInfo.DefaultMember == null) return member;
+            return typeInfo.FindMember(memberName + "." + member.MemberTypeInfo.DefaultMember.Name) ?? member;
+        }
         public static Type FindType(string typeName) {
             if (string.IsNullOrEmpty(typeName)) return null;
             Type type = Type.GetType(typeName, false);

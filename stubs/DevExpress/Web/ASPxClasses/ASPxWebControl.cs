@@ -10,6 +10,11 @@ namespace DevExpress.Web.ASPxClasses {
         // Raised when a callback of any ASPx control fails; web programs send it to their error handler.
         public static event EventHandler CallbackError;
         public string ClientInstanceName { get; set; }
+        // Focus asked before the control is on a page is set when the page loads it.
+        public new void Focus() {
+            if (Page != null) base.Focus();
+            else Load += delegate { base.Focus(); };
+        }
         protected static void RaiseCallbackError(object sender) {
             if (CallbackError != null) CallbackError(sender, EventArgs.Empty);
         }

@@ -5,6 +5,13 @@ using System.Web.UI.WebControls;
 
 namespace DevExpress.Web.ASPxEditors {
     public class ASPxLabel : Label {
+        public string ClientInstanceName { get; set; }
+        // True writes the text encoded (here the text is markup unless it is set).
+        public bool EncodeHtml { get; set; }
+        protected override void RenderContents(HtmlTextWriter writer) {
+            if (EncodeHtml && !HasControls()) writer.WriteEncodedText(Text);
+            else base.RenderContents(writer);
+        }
     }
 
     public class ASPxImage : System.Web.UI.WebControls.Image {
@@ -21,6 +28,7 @@ namespace DevExpress.Web.ASPxEditors {
 
         public ASPxDropDownEdit() : base(HtmlTextWriterTag.Div) {
             AllowUserInput = true;
+            textBox.TextChanged += delegate { if (ValueChanged != null) ValueChanged(this, EventArgs.Empty); };
         }
         public object Value { get; set; }
         public string Text {
@@ -28,7 +36,18 @@ namespace DevExpress.Web.ASPxEditors {
             set { textBox.Text = value; }
         }
         public bool AllowUserInput { get; set; }
+        public string ClientInstanceName { get; set; }
+        public bool EnableClientSideAPI { get; set; }
+        public string NullText { get; set; }
+        public Unit DropDownWindowWidth { get; set; }
+        // Raised when the posted text differs from the text rendered.
+        public event EventHandler ValueChanged;
         public ITemplate DropDownWindowTemplate { get; set; }
+        public DevExpress.Web.ASPxClasses.ClientSideEvents ClientSideEvents { get; } = new DevExpress.Web.ASPxClasses.ClientSideEvents();
+        protected override void AddAttributesToRender(HtmlTextWriter writer) {
+            ClientSideEvents.AddTo(writer);
+            base.AddAttributesToRender(writer);
+        }
         protected override void CreateChildControls() {
             Controls.Clear();
             textBox.ReadOnly = !AllowUserInput;

@@ -10,18 +10,26 @@ using DevExpress.Web.ASPxClasses;
 namespace DevExpress.Web.ASPxMenu {
     // A list of items: an item with a NavigateUrl is a link, one with a Template shows the template's
     // controls, any other is a submit button whose postback raises ItemClick. Sub-items are nested lists.
-    public class ASPxMenu : ASPxWebControl, INamingContainer {
+    public class ASPxMenu : ASPxMenuBase, INamingContainer {
         private readonly List<KeyValuePair<MenuItem, WebControl>> rendered = new List<KeyValuePair<MenuItem, WebControl>>();
 
         public ASPxMenu() {
             Items = new MenuItemCollection(this, null);
+            RootItem = new MenuItem { Items = Items };
             ItemAutoWidth = true;
         }
-        public event EventHandler<MenuItemEventArgs> ItemClick;
         public MenuItemCollection Items { get; private set; }
+        // The item whose Items are the menu's.
+        public MenuItem RootItem { get; private set; }
         public bool ItemAutoWidth { get; set; }
         public HorizontalAlign HorizontalAlign { get; set; }
         public Orientation Orientation { get; set; }
+        public AutoSeparatorMode AutoSeparators { get; set; }
+        public ClientSideEvents ClientSideEvents { get; } = new ClientSideEvents();
+        protected override void AddAttributesToRender(HtmlTextWriter writer) {
+            ClientSideEvents.AddTo(writer);
+            base.AddAttributesToRender(writer);
+        }
 
         internal void ItemsChanged() {
             ChildControlsCreated = false;
@@ -59,7 +67,7 @@ namespace DevExpress.Web.ASPxMenu {
             parent.Controls.Add(new LiteralControl("</ul>"));
         }
         protected virtual void OnItemClick(MenuItem item) {
-            if (ItemClick != null) ItemClick(this, new MenuItemEventArgs(item));
+            RaiseItemClick(item);
         }
         // The items' current text and state go to their controls just before they are written.
         protected override void Render(HtmlTextWriter writer) {
@@ -84,6 +92,8 @@ namespace DevExpress.Web.ASPxMenu {
         }
     }
 
+    public enum AutoSeparatorMode { None, All, RootOnly }
+
     public class MenuItem {
         public MenuItem() : this(null, null) {
         }
@@ -104,7 +114,10 @@ namespace DevExpress.Web.ASPxMenu {
         public bool Enabled { get; set; }
         public bool Visible { get; set; }
         public ITemplate Template { get; set; }
-        public MenuItemCollection Items { get; private set; }
+        public object DataItem { get; set; }
+        public bool BeginGroup { get; set; }
+        public ImageProperties Image { get; } = new ImageProperties();
+        public MenuItemCollection Items { get; internal set; }
         public MenuItem Parent { get; internal set; }
         internal MenuItemCollection Collection { get; set; }
         // The item's place, e.g. "1_0": the second top item's first sub-item.

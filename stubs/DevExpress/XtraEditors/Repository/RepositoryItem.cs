@@ -1,5 +1,6 @@
 // Stand-in for the DevExpress framework, which is not available here.
 using System.ComponentModel;
+using DevExpress.XtraEditors;
 
 namespace DevExpress.XtraEditors.Repository {
     // The settings of an editor, shared by the editors made from it.
@@ -8,6 +9,22 @@ namespace DevExpress.XtraEditors.Repository {
         private int lockCount;
 
         public bool AutoHeight { get; set; }
+        public bool ReadOnly { get; set; }
+        public DevExpress.Utils.FormatInfo DisplayFormat { get; } = new DevExpress.Utils.FormatInfo();
+        public BaseEdit OwnerEdit { get; internal set; }
+        protected void SetOwnerEdit(BaseEdit edit) {
+            OwnerEdit = edit;
+        }
+        public virtual string EditorTypeName {
+            get { return string.Empty; }
+        }
+        // Makes the edit control registered for EditorTypeName, with this item as its settings.
+        public virtual BaseEdit CreateEditor() {
+            Registrator.EditorClassInfo info = Registrator.EditorRegistrationInfo.Default.Editors[EditorTypeName];
+            BaseEdit edit = info != null ? (BaseEdit)System.Activator.CreateInstance(info.EditorType) : new BaseEdit();
+            edit.SetProperties(this);
+            return edit;
+        }
         public bool IsLockUpdate {
             get { return lockCount > 0; }
         }

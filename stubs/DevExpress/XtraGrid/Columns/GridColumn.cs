@@ -33,6 +33,18 @@ namespace DevExpress.XtraGrid.Columns {
             set { if (value > 0) GridColumnCore.Width = value; }
         }
         public DataGridViewColumn GridColumnCore { get; private set; }
+        public string Name { get; set; }
+        public DevExpress.XtraEditors.Repository.RepositoryItem ColumnEdit { get; set; }
+        public OptionsColumn OptionsColumn { get; } = new OptionsColumn();
+        // Bound reads the field; other kinds ask the view's CustomUnboundColumnData.
+        public UnboundColumnType UnboundType { get; set; }
+        public int VisibleIndex {
+            get { return GridColumnCore.DisplayIndex; }
+            set { if (GridColumnCore.DataGridView != null && value >= 0) GridColumnCore.DisplayIndex = Math.Min(value, GridColumnCore.DataGridView.Columns.Count - 1); }
+        }
+    }
+    public class OptionsColumn {
+        public bool AllowEdit { get; set; } = true;
     }
 
     public class GridColumnCollection : Collection<GridColumn> {

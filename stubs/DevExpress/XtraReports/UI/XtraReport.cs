@@ -183,7 +183,7 @@ namespace DevExpress.XtraReports.UI {
         public void ExportToXls(string path) { ToFile(path, ExportToXls); }
         public void ExportToXlsx(string path) { ToFile(path, ExportToXlsx); }
 
-        private List<string[]> Rows() {
+        internal List<string[]> Rows() {
             CreateDocument();
             return rows;
         }

@@ -29,7 +29,7 @@ namespace Fentania.Security.Win
             base.OnFrameAssigned();
             // When navigation access is off, target stays null and nothing is subscribed;
             // OnDeactivated checks for that.
-            if (!NavigationItemAccessHelper.IsNavigationItemAccess())
+            if (!Strategy.NavigationItemAccessHelper.IsNavigationItemAccess())
                 return;
 
             target = Frame.GetController<ShowNavigationItemController>();
@@ -58,7 +58,7 @@ namespace Fentania.Security.Win
         {
             // The list is refilled on every rebuild so that changed access settings take effect.
             navigationItemList.Clear();
-            navigationItemList.AddRange(NavigationItemAccessHelper.NavigationItemList(true));
+            navigationItemList.AddRange(Strategy.NavigationItemAccessHelper.NavigationItemList(true));
             // An empty list means nothing is hidden, so the items are left as they are.
             if (navigationItemList.Count == 0)
                 return;
@@ -66,7 +66,7 @@ namespace Fentania.Security.Win
             ChoiceActionItemCollection items = target.ShowNavigationItemAction.Items;
             foreach (ChoiceActionItem item in items)
             {
-                NavigationItemAccessHelper.SetVisibleNavigationItem(item, navigationItemList);
+                Strategy.NavigationItemAccessHelper.SetVisibleNavigationItem(item, navigationItemList);
             }
         }
 

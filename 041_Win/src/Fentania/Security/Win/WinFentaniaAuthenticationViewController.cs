@@ -15,9 +15,9 @@ namespace Fentania.Security.Win {
     public class WinFentaniaAuthenticationViewController : ViewController {
 
         private System.ComponentModel.IContainer components;
-        PropertyEditor _userNameItem;
-        PropertyEditor _passwordItem;
-        PropertyEditor _rememberPasswordItem;
+        WinPropertyEditor _userNameItem;
+        WinPropertyEditor _passwordItem;
+        WinPropertyEditor _rememberPasswordItem;
 
 
 
@@ -79,9 +79,9 @@ namespace Fentania.Security.Win {
 
             // Each lookup yields null if the item is missing or not a PropertyEditor; the handlers
             // then return early and change nothing.
-            _userNameItem = view.FindItem("UserName") as PropertyEditor;
-            _passwordItem = view.FindItem("Password") as PropertyEditor;
-            _rememberPasswordItem = view.FindItem("RememberPassword") as PropertyEditor;
+            _userNameItem = view.FindItem("UserName") as WinPropertyEditor;
+            _passwordItem = view.FindItem("Password") as WinPropertyEditor;
+            _rememberPasswordItem = view.FindItem("RememberPassword") as WinPropertyEditor;
             ViewItem item = view.FindItem("AuthenticationType");
             
             if (item != null && item.Control is EnumEdit)

@@ -12,7 +12,7 @@ namespace Fentania.BCDemo.BusinessObjects.CD
     [DevExpress.Xpo.DeferredDeletion(false)]
     [BOCategory("Countries", typeof(Fentania.BC.CD.Country), "LegalAddress.Country.Oid = '{0:Oid}'")]
     [ImageName("BO_Classifier")]
-    public interface Company : ClassifierItem
+    public interface Company : ClassifierItem, Fentania.BC.Entities.IEntity, Fentania.XF.IXFEntity
     {
         /// <summary>
         /// Aggregated: the address is owned by the company.

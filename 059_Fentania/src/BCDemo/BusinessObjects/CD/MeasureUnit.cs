@@ -4,7 +4,6 @@ using DevExpress.Persistent.Base;
 using DevExpress.Xpo;
 using Fentania.BC;
 using Fentania.BC.DC;
-using Fentania.BC.IBOSettings;
 using Fentania.BCDemo.BusinessObjects.CD;
 
 namespace Fentania.BCDemo.BusinessObjects.CD

@@ -6,7 +6,6 @@ using System.Security.Principal;
 using DevExpress.ExpressApp;
 using DevExpress.ExpressApp.Actions;
 using DevExpress.ExpressApp.Model.Core;
-using DevExpress.ExpressApp.Model.Info;
 using DevExpress.ExpressApp.Editors;
 using DevExpress.ExpressApp.DC;
 using DevExpress.ExpressApp.Web.Editors.ASPx;

@@ -2,6 +2,7 @@
 using System;
 using System.ComponentModel;
 using DevExpress.ExpressApp.Actions;
+using DevExpress.Persistent.Base;
 
 namespace DevExpress.ExpressApp.Core.Design {
     // Offers the predefined action categories for a category property.

@@ -187,10 +187,16 @@ namespace DevExpress.ExpressApp.DC.ClassGeneration {
             }
         }
         // A [ManyToManyAlias] list of a stored object: its links are kept under the relation's name,
-        // the two ends told apart by their end names (ordinal order).
+        // the two ends told apart by their end names (ordinal order). A read-only list of domain
+        // components with no back reference is one-way many-to-many: its links go under
+        // "<Interface>.<Property>", the owner on the left.
         private static object CreateManyToManyList(object instance, PropertyInfo property) {
             ManyToManyAliasAttribute alias = property == null ? null : (ManyToManyAliasAttribute)Attribute.GetCustomAttribute(property, typeof(ManyToManyAliasAttribute));
             DevExpress.Xpo.ISessionProvider provider = instance as DevExpress.Xpo.ISessionProvider;
+            if (alias == null && property != null && !property.CanWrite && property.PropertyType.IsGenericType && property.PropertyType.GetGenericArguments()[0].IsInterface
+                && !Attribute.IsDefined(property, typeof(NonPersistentDcAttribute))) {
+                alias = new ManyToManyAliasAttribute(property.DeclaringType.FullName + "." + property.Name, property.Name);
+            }
             if (alias == null || provider == null || !property.PropertyType.IsGenericType) return null;
             Type itemType = property.PropertyType.GetGenericArguments()[0];
             ManyToManyAliasAttribute otherEnd = new[] { itemType }.Concat(itemType.GetInterfaces()).SelectMany(i => i.GetProperties())

@@ -40,7 +40,8 @@ namespace DevExpress.ExpressApp.Model.Core {
             IEnumerable<Type> entities = Enumerable.Empty<Type>();
             if (generatingTypesInfo != null) {
                 generatingTypesInfo.GenerateEntities();
-                entities = generatingTypesInfo.EntityInterfaces;
+                // Shared parts are in the model too, so a list view can show the entities that share one.
+                entities = generatingTypesInfo.EntityInterfaces.Concat(generatingTypesInfo.SharedPartInterfaces);
             }
             this.boModelTypes = (boModelTypes ?? Enumerable.Empty<Type>()).Concat(entities).Distinct().ToList();
             foreach (Type type in this.boModelTypes) {
@@ -50,6 +51,7 @@ namespace DevExpress.ExpressApp.Model.Core {
             foreach (ModuleBase module in this.modules) {
                 module.ExtendModelInterfaces(extenders);
             }
+            DevExpress.ExpressApp.Updating.ConvertXmlParameters.Converters = this.modules.OfType<DevExpress.ExpressApp.Updating.IModelXmlConverter>().ToList();
             foreach (IModelExtender extender in this.controllers.OfType<IModelExtender>()) {
                 extender.ExtendModelInterfaces(extenders);
             }
@@ -74,11 +76,10 @@ namespace DevExpress.ExpressApp.Model.Core {
             sources.Controllers = controllers;
             sources.BOModelTypes = boModelTypes;
             sources.EditorDescriptors = EditorDescriptors ?? new Editors.EditorDescriptors(Enumerable.Empty<Editors.EditorDescriptor>());
-            if (modelDifferenceStore != null) {
-                ModelApplicationBase layer = CreateLayer(modelDifferenceStore.Name);
-                modelDifferenceStore.Load(layer);
-                model.AddLayer(layer);
-            }
+            // The application's layer is always there (empty without a store), under any other.
+            ModelApplicationBase applicationLayer = CreateLayer(modelDifferenceStore != null ? modelDifferenceStore.Name : "Model");
+            if (modelDifferenceStore != null) modelDifferenceStore.Load(applicationLayer);
+            model.AddLayer(applicationLayer);
             foreach (ModelApplicationBase layer in layers) {
                 model.AddLayer(layer);
             }

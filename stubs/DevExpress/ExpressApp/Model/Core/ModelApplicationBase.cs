@@ -30,7 +30,7 @@ namespace DevExpress.ExpressApp.Model.Core {
         internal IList<ModelApplicationBase> Layers {
             get { return layers.ToList(); }
         }
-        public ICurrentAspectProvider CurrentAspectProvider { get; set; }
+        public ICurrentAspectProvider CurrentAspectProvider { get; set; } = new CurrentAspectProvider(string.Empty);
         public string CurrentAspect {
             get { return CurrentAspectProvider != null ? CurrentAspectProvider.CurrentAspect ?? string.Empty : string.Empty; }
         }

@@ -94,8 +94,11 @@ namespace DevExpress.ExpressApp.Model.Core {
         public ModelNode this[string id] {
             get { return GetNode(id); }
         }
+        // A child that a node property stands for is found before the property was read.
         public ModelNode GetNode(string id) {
             ModelNode node = FindChild(id);
+            ModelNodeKind.PropertyPlan plan = node == null && id != null && !kind.IsKey(id) && kind.FindProperty(id) != null ? kind.GetPlan(id) : null;
+            if (plan != null && plan.IsNodeProperty) node = GetPropertyNode(id, plan.PropertyType);
             return node == null ? null : node.proxy;
         }
         IModelNode IModelNode.GetNode(string id) {
@@ -245,6 +248,11 @@ namespace DevExpress.ExpressApp.Model.Core {
                 return realProxy == null ? null : realProxy.Node;
             }
             return node as ModelNode;
+        }
+        // The child nodes in the order they were added (not by Index).
+        public IEnumerable<IModelNode> GetUnsortedChildren() {
+            EnsureGenerated();
+            return nodes.Select(n => (IModelNode)(object)n.proxy).ToList();
         }
         internal List<ModelNode> OrderedNodes() {
             EnsureGenerated();

@@ -37,6 +37,7 @@ namespace DevExpress.ExpressApp.Model.NodeUpdaters {
             return node == null ? null : Write(node, "Application", false);
         }
         internal static void Read(ModelNode target, XElement element) {
+            DevExpress.ExpressApp.Updating.ConvertXmlParameters.Convert(target.Kind.NodeType, element);
             foreach (XAttribute attribute in element.Attributes()) {
                 if (attribute.Name.LocalName == "Id" || attribute.Name.LocalName == "Removed") continue;
                 if (attribute.Name.LocalName == "Index") {

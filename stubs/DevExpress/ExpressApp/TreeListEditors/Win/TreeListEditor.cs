@@ -1,63 +1,131 @@
 // Stand-in for the DevExpress framework, which is not available here.
+using System;
 using System.Collections;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.ExpressApp.Editors;
 using DevExpress.ExpressApp.Model;
-using DevExpress.Persistent.Base.General;
+using DevExpress.XtraTreeList;
+using DevExpress.XtraTreeList.Nodes;
 
 namespace DevExpress.ExpressApp.TreeListEditors.Win {
-    // A list view's objects as a tree: tree nodes (ITreeNode) under their parents, other objects
-    // at the top. The selected node is the view's current object; a double click opens it.
+    // A list view's objects as a tree (ObjectTreeList) read through an adapter (CreateAdapter;
+    // ITreeNode objects by default): the children of the adapter's RootValue, else the listed objects
+    // with no listed parent; a node's children are read when it is expanded. The selected node is the
+    // view's current object; a double click opens it. The adapter's Changed reads the tree again.
     public class TreeListEditor : ListEditor {
         public TreeListEditor(IModelListView model) : base(model) {
         }
-        public TreeView TreeList { get; private set; }
+        public ObjectTreeList TreeList { get; private set; }
+        public TreeNodeInterfaceAdapter Adapter { get; private set; }
+        public bool HoldRootValue { get; set; }
+        protected virtual TreeNodeInterfaceAdapter CreateAdapter() {
+            return new TreeNodeAdapter();
+        }
         protected override object CreateControlsCore() {
-            TreeList = new TreeView { HideSelection = false };
+            Adapter = CreateAdapter();
+            Adapter.ObjectSpace = ObjectSpace;
+            Adapter.Changed += adapter_Changed;
+            TreeList = new ObjectTreeList { HideSelection = false };
+            TreeList.Columns.Add().FieldName = Adapter.DisplayPropertyName;
             TreeList.AfterSelect += delegate {
                 OnSelectionChanged();
                 OnFocusedObjectChanged();
             };
+            TreeList.BeforeExpand += (sender, e) => {
+                ObjectTreeListNode node = e.Node as ObjectTreeListNode;
+                if (node != null && node.Nodes.Count == 0) AddNodes(node, Adapter.GetChildren(node.Object));
+            };
             TreeList.NodeMouseDoubleClick += delegate { OnProcessSelectedItem(); };
             return TreeList;
+        }
+        private void adapter_Changed(object sender, EventArgs e) {
+            AssignDataSourceToControl(DataSource);
         }
         protected override void AssignDataSourceToControl(object dataSource) {
             if (TreeList == null) return;
             IList objects = dataSource as IList ?? new object[0];
             TreeList.BeginUpdate();
-            TreeList.Nodes.Clear();
-            foreach (object obj in objects) {
-                ITreeNode node = obj as ITreeNode;
-                if (node == null || node.Parent == null || !objects.Contains(node.Parent)) AddNode(TreeList.Nodes, obj);
-            }
+            TreeList.ClearNodes();
+            if (Adapter.RootValue != null) AddNodes(null, Adapter.GetChildren(Adapter.RootValue));
+            else AddNodes(null, objects.Cast<object>().Where(obj => {
+                object parent = Adapter.GetParent(obj);
+                return parent == null || !objects.Contains(parent);
+            }));
             TreeList.EndUpdate();
+            TreeList.RaiseNodesReloaded();
         }
-        private static void AddNode(TreeNodeCollection nodes, object obj) {
-            ITreeNode treeNode = obj as ITreeNode;
-            TreeNode node = nodes.Add(treeNode != null ? treeNode.Name : obj.ToString());
-            node.Tag = obj;
-            if (treeNode != null && treeNode.Children != null) {
-                foreach (object child in treeNode.Children.Cast<object>()) AddNode(node.Nodes, child);
+        private void AddNodes(ObjectTreeListNode parent, IEnumerable objects) {
+            if (objects == null) return;
+            foreach (object obj in objects) {
+                ObjectTreeListNode node = new ObjectTreeListNode(TreeList, obj, Adapter.GetDisplayPropertyValue(obj));
+                if (parent == null) TreeList.Nodes.Add(node);
+                else parent.AddChild(node);
+                node.HasChildren = Adapter.HasChildren(obj);
             }
         }
         public override object FocusedObject {
-            get { return TreeList != null && TreeList.SelectedNode != null ? TreeList.SelectedNode.Tag : null; }
+            get {
+                ObjectTreeListNode node = TreeList != null ? TreeList.FocusedNode as ObjectTreeListNode : null;
+                return node != null ? node.Object : null;
+            }
             set {
-                if (TreeList != null) TreeList.SelectedNode = Find(TreeList.Nodes, value);
+                if (TreeList != null) TreeList.FocusedNode = TreeList.FindNode(value);
             }
-        }
-        private static TreeNode Find(TreeNodeCollection nodes, object obj) {
-            foreach (TreeNode node in nodes) {
-                if (node.Tag == obj) return node;
-                TreeNode found = Find(node.Nodes, obj);
-                if (found != null) return found;
-            }
-            return null;
         }
         public override void Dispose() {
             if (TreeList != null) TreeList.Dispose();
             base.Dispose();
         }
+    }
+
+    // The tree list of a TreeListEditor: nodes that hold objects; with OptionsBehavior.DragNodes a node
+    // may be dragged (a DataObject holding the node) and dropped on the tree (DragDrop).
+    public class ObjectTreeList : TreeList {
+        public ObjectTreeList() {
+            AllowDrop = true;
+        }
+        public TreeListDragNodesMode DragNodesMode { get; set; }
+        public event EventHandler NodesReloaded;
+        internal void RaiseNodesReloaded() {
+            if (NodesReloaded != null) NodesReloaded(this, EventArgs.Empty);
+        }
+        internal ObjectTreeListNode FindNode(object obj) {
+            return Find(((TreeView)this).Nodes, obj);
+        }
+        private static ObjectTreeListNode Find(TreeNodeCollection nodes, object obj) {
+            foreach (TreeNode node in nodes) {
+                ObjectTreeListNode objectNode = node as ObjectTreeListNode;
+                if (objectNode != null && objectNode.Object == obj) return objectNode;
+                ObjectTreeListNode found = Find(node.Nodes, obj);
+                if (found != null) return found;
+            }
+            return null;
+        }
+        protected override void OnItemDrag(ItemDragEventArgs e) {
+            base.OnItemDrag(e);
+            if (OptionsBehavior.DragNodes && e.Item is ObjectTreeListNode) DoDragDrop(new DataObject(e.Item), DragDropEffects.Move);
+        }
+        protected override void OnDragOver(DragEventArgs e) {
+            base.OnDragOver(e);
+            if (OptionsBehavior.DragNodes && e.Data.GetDataPresent(typeof(ObjectTreeListNode))) e.Effect = DragDropEffects.Move;
+        }
+    }
+    public class ObjectTreeListNode : TreeListNode {
+        public ObjectTreeListNode(ObjectTreeList treeList, object obj, string text) : base(treeList, new object[] { text }) {
+            Object = obj;
+            Text = text;
+        }
+        public object Object { get; private set; }
+        internal void AddChild(ObjectTreeListNode node) {
+            ChildNodes.Add(node);
+        }
+    }
+}
+
+namespace DevExpress.XtraTreeList {
+    public enum TreeListDragNodesMode { Standart, Advanced }
+    public partial class TreeListOptionsBehavior {
+        public bool DragNodes { get; set; }
     }
 }

@@ -33,6 +33,7 @@ namespace DevExpress.ExpressApp.Web.Editors {
             TableRow row = new TableRow();
             TableCell cell = new TableCell();
             Editor = ViewEditMode == ViewEditMode.Edit ? CreateEditModeControlCore() : CreateViewModeControlCore();
+            if (Editor != null && ViewEditMode == ViewEditMode.Edit) SetupControl(Editor);
             if (Editor != null) {
                 if (string.IsNullOrEmpty(Editor.ID)) Editor.ID = "Editor";
                 cell.Controls.Add(Editor);
@@ -42,10 +43,26 @@ namespace DevExpress.ExpressApp.Web.Editors {
             return table;
         }
         protected override void OnControlCreated() {
+            ApplyReadOnly();
             ReadValue();
             base.OnControlCreated();
         }
         protected abstract WebControl CreateEditModeControlCore();
+        // Sets the edit control up after it is made.
+        protected virtual void SetupControl(WebControl control) {
+        }
+        // The text shown for no value.
+        public static string EmptyValue = string.Empty;
+        public string DisplayFormat {
+            get { return Model.DisplayFormat; }
+        }
+        // Makes the edit control follow AllowEdit.
+        protected virtual void ApplyReadOnly() {
+        }
+        protected virtual void SetImmediatePostDataScript(string script) {
+        }
+        protected virtual void SetImmediatePostDataCompanionScript(string script) {
+        }
         protected virtual WebControl CreateViewModeControlCore() {
             return new Label();
         }

@@ -16,6 +16,7 @@ namespace DevExpress.ExpressApp.Web.SystemModule {
             extenders.Add<IModelOptions, IModelOptionsStateStore>();
             extenders.Add<IModelViewLayoutElement, IModelToolTip>();
             extenders.Add<IModelViewLayoutElement, IModelToolTipOptions>();
+            extenders.Add<IModelListView, IModelListViewWeb>();
         }
         protected override void RegisterEditorDescriptors(List<EditorDescriptor> editorDescriptors) {
             base.RegisterEditorDescriptors(editorDescriptors);
@@ -29,7 +30,7 @@ namespace DevExpress.ExpressApp.Web.SystemModule {
             editorDescriptors.Add(new PropertyEditorDescriptor(new EditorTypeRegistration("CriteriaPropertyEditor", typeof(string), typeof(ASPxCriteriaPropertyEditor), true)));
         }
         protected override IEnumerable<Type> GetDeclaredControllerTypes() {
-            return new[] { typeof(ActionControlsSiteController), typeof(FocusAcceptButtonController), typeof(RegisterThemeAssemblyController) };
+            return new[] { typeof(ActionControlsSiteController), typeof(FocusAcceptButtonController), typeof(RegisterThemeAssemblyController), typeof(ListViewController), typeof(WebViewNavigationController) };
         }
     }
 }

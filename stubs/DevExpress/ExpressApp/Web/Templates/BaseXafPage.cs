@@ -66,6 +66,7 @@ namespace DevExpress.ExpressApp.Web.Templates {
             if (window != null) {
                 window.BeginRequest(this);
                 window.SetTemplate(this);
+                window.RaiseControlsCreating(this);
             }
             else EnsureContent();
             _ = CallbackManager;

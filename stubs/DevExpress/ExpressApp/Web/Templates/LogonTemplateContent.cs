@@ -9,10 +9,10 @@ using System.Web.UI.WebControls;
 using DevExpress.ExpressApp.Web.Templates.Controls;
 
 namespace DevExpress.ExpressApp.Web.Templates {
-    // The logon page's content: a field per public text or yes/no property of the security's logon
-    // parameters and a button that logs on with them (a failure is shown above the fields).
+    // The logon page's content: the logon window's detail view of the security's logon parameters
+    // and a button that logs on with them (a failure is shown above the fields).
     public class LogonTemplateContent : TemplateContent {
-        private readonly Dictionary<PropertyDescriptor, WebControl> editors = new Dictionary<PropertyDescriptor, WebControl>();
+        private readonly PlaceHolder viewSite = new PlaceHolder { ID = "LogonView" };
         private ErrorInfoControl errorInfo;
 
         protected override void FrameworkInitialize() {
@@ -22,34 +22,18 @@ namespace DevExpress.ExpressApp.Web.Templates {
             errorInfo = new ErrorInfoControl { ID = "ErrorInfo" };
             Controls.Add(new LiteralControl("<div class=\"Logon\">"));
             Controls.Add(errorInfo);
-            Controls.Add(new LiteralControl("<table>"));
-            if (parameters != null) {
-                foreach (PropertyDescriptor property in TypeDescriptor.GetProperties(parameters).Cast<PropertyDescriptor>()
-                    .Where(p => !p.IsReadOnly && p.IsBrowsable && (p.PropertyType == typeof(string) || p.PropertyType == typeof(bool)))) {
-                    WebControl editor = property.PropertyType == typeof(bool)
-                        ? (WebControl)new CheckBox { ID = property.Name, Checked = (bool)property.GetValue(parameters) }
-                        : new TextBox { ID = property.Name, Text = (string)property.GetValue(parameters), TextMode = property.Name.IndexOf("Password", StringComparison.OrdinalIgnoreCase) >= 0 ? TextBoxMode.Password : TextBoxMode.SingleLine };
-                    editors.Add(property, editor);
-                    Controls.Add(new LiteralControl("<tr><td>" + HttpUtility.HtmlEncode(property.DisplayName) + "</td><td>"));
-                    Controls.Add(editor);
-                    Controls.Add(new LiteralControl("</td></tr>"));
-                }
-            }
-            Controls.Add(new LiteralControl("</table>"));
+            Controls.Add(viewSite);
+            if (parameters != null) PlaceView(this, application.GetLogonWindow().View);
             Button logon = new Button { ID = "Logon", Text = "Log On" };
             logon.Click += Logon_Click;
             Controls.Add(logon);
             Controls.Add(new LiteralControl("</div>"));
         }
         public override object ViewSiteControl {
-            get { return null; }
+            get { return viewSite; }
         }
         private void Logon_Click(object sender, EventArgs e) {
             WebApplication application = WebApplication.Instance;
-            object parameters = application.Security.LogonParameters;
-            foreach (KeyValuePair<PropertyDescriptor, WebControl> pair in editors) {
-                pair.Key.SetValue(parameters, pair.Value is CheckBox ? (object)((CheckBox)pair.Value).Checked : ((TextBox)pair.Value).Text);
-            }
             try {
                 application.LogonAndStart();
             }

@@ -38,7 +38,11 @@ namespace DevExpress.ExpressApp.Web.Templates {
         }
         // parameters is a script expression (e.g. "'Refresh'").
         public string GetScript(string handlerId, string parameters) {
-            ScriptCreatingEventArgs args = new ScriptCreatingEventArgs("'" + handlerId + "'", parameters, "''");
+            return GetScript(handlerId, parameters, "''", true);
+        }
+        // confirmation is a script expression ('' for none); every call here posts back.
+        public string GetScript(string handlerId, string parameters, string confirmation, bool usePostBack) {
+            ScriptCreatingEventArgs args = new ScriptCreatingEventArgs("'" + handlerId + "'", parameters, confirmation);
             if (ScriptCreating != null) ScriptCreating(this, args);
             return string.Format("if({0}=='' || confirm({0})) __doPostBack('{1}', {2} + ':' + {3});", args.Confirmation, UniqueID, args.HandlerId, args.Parameters);
         }

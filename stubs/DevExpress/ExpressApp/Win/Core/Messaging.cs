@@ -14,8 +14,19 @@ namespace DevExpress.ExpressApp.Win.Core {
         public void Show(string caption, Exception exception) {
             Show(exception.Message, caption, MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
+        // Raised after each question (a confirmation) was answered.
+        public static event EventHandler<ConfirmationDialogClosedEventArgs> ConfirmationDialogClosed;
         public DialogResult GetUserChoice(string message, string caption, MessageBoxButtons buttons) {
-            return Show(message, caption, buttons, MessageBoxIcon.Question);
+            DialogResult result = Show(message, caption, buttons, MessageBoxIcon.Question);
+            if (ConfirmationDialogClosed != null) ConfirmationDialogClosed(this, new ConfirmationDialogClosedEventArgs(result));
+            return result;
         }
+    }
+
+    public class ConfirmationDialogClosedEventArgs : EventArgs {
+        public ConfirmationDialogClosedEventArgs(DialogResult dialogResult) {
+            DialogResult = dialogResult;
+        }
+        public DialogResult DialogResult { get; private set; }
     }
 }

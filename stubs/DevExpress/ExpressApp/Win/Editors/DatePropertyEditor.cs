@@ -6,13 +6,14 @@ using DevExpress.ExpressApp.Model;
 namespace DevExpress.ExpressApp.Win.Editors {
     // A date picker whose check box is cleared for no date (null, or DateTime.MinValue for a
     // property that cannot be null).
-    public class DatePropertyEditor : WinPropertyEditor {
+    public class DatePropertyEditor : DXPropertyEditor {
         public DatePropertyEditor(Type objectType, IModelMemberViewItem model) : base(objectType, model) {
         }
         public new DateTimePicker Control {
-            get { return (DateTimePicker)base.Control; }
+            get { return (DateTimePicker)((WinPropertyEditor)this).Control; }
         }
         protected override object CreateControlCore() {
+            SetupRepositoryItem(new DevExpress.XtraEditors.Repository.RepositoryItemDateEdit());
             DateTimePicker picker = new DateTimePicker { ShowCheckBox = true, Format = DateTimePickerFormat.Short };
             picker.ValueChanged += delegate { OnUserChange(); };
             return picker;

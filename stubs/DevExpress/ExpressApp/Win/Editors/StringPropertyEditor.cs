@@ -7,11 +7,11 @@ using DevExpress.ExpressApp.Model;
 namespace DevExpress.ExpressApp.Win.Editors {
     // A text box: text, or a value its type converts from text (numbers, Guids, ...); a value its
     // type cannot read from text is shown read-only. A password property hides its characters.
-    public class StringPropertyEditor : WinPropertyEditor {
+    public class StringPropertyEditor : DXPropertyEditor {
         public StringPropertyEditor(Type objectType, IModelMemberViewItem model) : base(objectType, model) {
         }
         public new TextBox Control {
-            get { return (TextBox)base.Control; }
+            get { return ((WinPropertyEditor)this).Control as TextBox; }
         }
         private TypeConverter Converter {
             get { return TypeDescriptor.GetConverter(ValueType); }
@@ -22,15 +22,20 @@ namespace DevExpress.ExpressApp.Win.Editors {
             textBox.TextChanged += delegate { OnUserChange(); };
             return textBox;
         }
+        // A control a subclass made instead of the text box writes its text as the user changes it.
+        protected override void OnControlCreated() {
+            if (!(base.Control is TextBox)) ((WinPropertyEditor)this).Control.TextChanged += delegate { OnUserChange(); };
+            base.OnControlCreated();
+        }
         protected override bool IsEditable {
             get { return base.IsEditable && (ValueType == typeof(string) || Converter.CanConvertFrom(typeof(string))); }
         }
         protected override void SetControlValue(object value) {
-            Control.Text = value == null ? string.Empty : value is string ? (string)value
+            ((WinPropertyEditor)this).Control.Text = value == null ? string.Empty : value is string ? (string)value
                 : Converter.CanConvertTo(typeof(string)) ? Converter.ConvertToString(value) : value.ToString();
         }
         protected override object GetControlValueCore() {
-            string text = Control.Text;
+            string text = ((WinPropertyEditor)this).Control.Text;
             if (ValueType == typeof(string)) return text;
             if (text.Trim().Length == 0 && AllowsNull) return null;
             return Converter.ConvertFromString(text);

@@ -11,6 +11,15 @@ namespace DevExpress.ExpressApp.Win.Editors {
     // control and is not written). The control is enabled while the property may be edited.
     public class WinPropertyEditor : PropertyEditor {
         private bool reading;
+        // True while the property's value is being shown in the control.
+        protected bool inReadValue {
+            get { return reading; }
+        }
+        // The control's property that shows the value, for editors that set no value themselves.
+        public string ControlBindingProperty { get; set; }
+        private System.ComponentModel.PropertyDescriptor BindingDescriptor {
+            get { return ControlBindingProperty != null && Control != null ? System.ComponentModel.TypeDescriptor.GetProperties(Control)[ControlBindingProperty] : null; }
+        }
 
         public WinPropertyEditor(Type objectType, IModelMemberViewItem model) : base(objectType, model) {
         }
@@ -18,6 +27,7 @@ namespace DevExpress.ExpressApp.Win.Editors {
             get { return base.Control as Control; }
         }
         protected override void OnControlCreated() {
+            if (BindingDescriptor != null) BindingDescriptor.AddValueChanged(Control, delegate { OnUserChange(); });
             base.OnControlCreated();
             ReadValue();
             UpdateControlEnabled();
@@ -34,6 +44,15 @@ namespace DevExpress.ExpressApp.Win.Editors {
             }
         }
         protected virtual void SetControlValue(object value) {
+            System.ComponentModel.PropertyDescriptor descriptor = BindingDescriptor;
+            if (descriptor == null) return;
+            if (value == null && descriptor.PropertyType == typeof(string)) value = string.Empty;
+            if (value != null && !descriptor.PropertyType.IsInstanceOfType(value)) value = descriptor.Converter.ConvertFrom(null, System.Globalization.CultureInfo.CurrentCulture, value is string ? value : System.Convert.ToString(value, System.Globalization.CultureInfo.CurrentCulture));
+            if (value != null || !descriptor.PropertyType.IsValueType) descriptor.SetValue(Control, value);
+        }
+        protected override object GetControlValueCore() {
+            System.ComponentModel.PropertyDescriptor descriptor = BindingDescriptor;
+            return descriptor != null ? descriptor.GetValue(Control) : base.GetControlValueCore();
         }
         // The control calls this when the user changed it.
         protected void OnUserChange() {

@@ -19,6 +19,12 @@ namespace DevExpress.ExpressApp.Win.Layout {
                 if (control == null) continue;
                 int row = table.RowCount++;
                 table.RowStyles.Add(new RowStyle(SizeType.AutoSize));
+                if (item is PropertyEditor && !((PropertyEditor)item).IsCaptionVisible) {
+                    control.Dock = DockStyle.Fill;
+                    table.Controls.Add(control, 0, row);
+                    table.SetColumnSpan(control, 2);
+                    continue;
+                }
                 if (control is DevExpress.ExpressApp.Templates.IFrameTemplate) {
                     GroupBox group = new GroupBox { Text = item.Caption, Dock = DockStyle.Fill, Height = 240 };
                     control.Dock = DockStyle.Fill;

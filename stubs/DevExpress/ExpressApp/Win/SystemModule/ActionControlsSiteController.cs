@@ -9,12 +9,13 @@ using DevExpress.XtraBars;
 
 
 namespace DevExpress.ExpressApp.Win.SystemModule {
-    // Puts the frame's actions into its template's containers once the frame has a template: an
-    // action goes to every container whose id is its category, else to the default container.
+    // Puts the frame's actions into its template's containers once the frame has a template (before
+    // controllers see TemplateChanged): an action goes to every container whose id is its category,
+    // else to the default container.
     public class ActionControlsSiteController : Controller {
         protected override void OnFrameAssigned() {
             base.OnFrameAssigned();
-            Frame.TemplateChanged += Frame_TemplateChanged;
+            Frame.TemplateAssigned += Frame_TemplateChanged;
             if (Frame.Template != null) RegisterActions(Frame.Template);
         }
         private void Frame_TemplateChanged(object sender, EventArgs e) {
@@ -36,7 +37,7 @@ namespace DevExpress.ExpressApp.Win.SystemModule {
             }
         }
         protected override void Dispose(bool disposing) {
-            if (disposing && Frame != null) Frame.TemplateChanged -= Frame_TemplateChanged;
+            if (disposing && Frame != null) Frame.TemplateAssigned -= Frame_TemplateChanged;
             base.Dispose(disposing);
         }
     }

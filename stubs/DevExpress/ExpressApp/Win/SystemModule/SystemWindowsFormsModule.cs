@@ -15,6 +15,7 @@ namespace DevExpress.ExpressApp.Win.SystemModule {
         public override void ExtendModelInterfaces(ModelInterfaceExtenders extenders) {
             base.ExtendModelInterfaces(extenders);
             extenders.Add<IModelListView, IModelListViewShowAutoFilterRow>();
+            extenders.Add<IModelApplication, IModelApplicationModelEditor>();
         }
         protected override IEnumerable<Type> GetDeclaredControllerTypes() {
             return new[] { typeof(ActionControlsSiteController) };

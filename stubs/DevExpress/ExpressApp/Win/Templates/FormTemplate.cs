@@ -97,13 +97,6 @@ namespace DevExpress.ExpressApp.Win.Templates {
         public void SetVisible(bool isVisible) {
             ToolBar.Visible = isVisible;
         }
-        // Coming back to a window shows what other windows saved meanwhile: a root list view whose
-        // object space has no unsaved changes is read again.
-        protected override void OnActivated(EventArgs e) {
-            base.OnActivated(e);
-            ListView listView = View as ListView;
-            if (listView != null && listView.IsRoot && listView.ObjectSpace != null && !listView.ObjectSpace.IsDisposed && !listView.ObjectSpace.IsModified) listView.ObjectSpace.Refresh();
-        }
 
         protected override void Dispose(bool disposing) {
             if (disposing) {
@@ -116,8 +109,9 @@ namespace DevExpress.ExpressApp.Win.Templates {
         }
     }
 
-    // The main window: the navigation on the left of the view site.
-    public class MainForm : FormTemplate {
+    // The main window: the navigation on the left of the view site; dock panels dock around both.
+    public class MainForm : FormTemplate, DevExpress.ExpressApp.Win.SystemModule.IDockManagerHolder {
+        public DevExpress.XtraBars.Docking.DockManager DockManager { get; private set; }
         public MainForm() {
             SplitContainer split = new SplitContainer { Size = ClientSize, FixedPanel = FixedPanel.Panel1 };
             split.SplitterDistance = 240;
@@ -130,6 +124,7 @@ namespace DevExpress.ExpressApp.Win.Templates {
             Controls.Add(split);
             split.BringToFront();
             AddContainer(NavigationContainer);
+            DockManager = new DevExpress.XtraBars.Docking.DockManager { Form = this };
         }
         public NavigationActionContainer NavigationContainer { get; private set; }
     }

@@ -27,14 +27,22 @@ namespace DevExpress.XtraGrid.Views.Grid {
             Columns.ColumnAdded += column => gridControl.Columns.Add(column.GridColumnCore);
             gridControl.CellValueNeeded += (sender, e) => {
                 GridColumn column = Columns.FirstOrDefault(c => c.GridColumnCore.Index == e.ColumnIndex);
-                if (column != null && e.RowIndex < rows.Count) e.Value = FormatValue(GetCellValue(rows[e.RowIndex], column), column);
+                if (column != null && e.RowIndex < rows.Count) e.Value = FormatValue(column.UnboundType != UnboundColumnType.Bound ? GetUnboundValue(e.RowIndex, column) : GetCellValue(rows[e.RowIndex], column), column);
             };
             gridControl.MouseClick += GridControl_MouseClick;
             gridControl.SelectionChanged += (sender, e) => {
-                if (SelectionChanged != null) SelectionChanged(this, EventArgs.Empty);
+                if (SelectionChanged != null) SelectionChanged(this, new SelectionChangedEventArgs());
             };
             gridControl.CurrentCellChanged += (sender, e) => {
-                if (FocusedRowChanged != null) FocusedRowChanged(this, EventArgs.Empty);
+                int previous = focusedRowHandle;
+                focusedRowHandle = FocusedRowHandle;
+                if (FocusedRowChanged != null) FocusedRowChanged(this, new FocusedRowChangedEventArgs(previous, focusedRowHandle));
+                if (FocusedRowObjectChanged != null) FocusedRowObjectChanged(this, new FocusedRowObjectChangedEventArgs(focusedRowHandle, GetRow(focusedRowHandle)));
+            };
+            gridControl.CellMouseClick += (sender, e) => {
+                if (e.RowIndex < 0 || RowClick == null) return;
+                MouseEventArgs mouse = new MouseEventArgs(e.Button, e.Clicks, e.X, e.Y, e.Delta);
+                RowClick(this, new RowClickEventArgs(mouse, e.RowIndex, new GridHitInfo(e.ColumnIndex >= 0 ? Columns.FirstOrDefault(c => c.GridColumnCore.Index == e.ColumnIndex) : null, false, e.RowIndex)));
             };
             gridControl.CellDoubleClick += (sender, e) => {
                 if (e.RowIndex >= 0 && DoubleClick != null) DoubleClick(this, EventArgs.Empty);
@@ -42,11 +50,24 @@ namespace DevExpress.XtraGrid.Views.Grid {
         }
         public event EventHandler Click;
         public event EventHandler DoubleClick;
-        public event EventHandler SelectionChanged;
-        public event EventHandler FocusedRowChanged;
+        private int focusedRowHandle = -1;
+        public event SelectionChangedEventHandler SelectionChanged;
+        public event FocusedRowChangedEventHandler FocusedRowChanged;
+        public event FocusedRowObjectChangedEventHandler FocusedRowObjectChanged;
+        public event RowClickEventHandler RowClick;
         // Raised for a cell that is about to be edited; this grid's rows are read-only and it has no
         // automatic filter row, so it is not raised.
         public event CustomRowCellEditEventHandler CustomRowCellEdit;
+        // Gives the values of unbound columns.
+        public event CustomColumnDataEventHandler CustomUnboundColumnData;
+        private object GetUnboundValue(int rowIndex, GridColumn column) {
+            CustomColumnDataEventArgs args = new CustomColumnDataEventArgs(column, rowIndex, rows[rowIndex], true);
+            if (CustomUnboundColumnData != null) CustomUnboundColumnData(this, args);
+            return args.Value;
+        }
+        public GridHitInfo CalcHitInfo(int x, int y) {
+            return CalcHitInfo(new Point(x, y));
+        }
 
         public GridControl GridControl { get; private set; }
         public GridColumnCollection Columns { get; private set; }
@@ -99,6 +120,10 @@ namespace DevExpress.XtraGrid.Views.Grid {
         }
         public void EndSort() {
             if (sortLockCount > 0 && --sortLockCount == 0) RefreshData();
+        }
+        // Shows the rows again (cells are not edited in place here).
+        public void RefreshEditor(bool updateEditorValue) {
+            RefreshData();
         }
         // Reads the data source again, in the order of the sorted column.
         public void RefreshData() {

@@ -27,9 +27,9 @@ namespace Fentania.Reports.Win.Controllers {
 
         void View_CurrentObjectChanged(object sender, EventArgs eventArgs) {
             // The current object is cast directly, so the list must contain only report templates.
-            // A null current object reaches the lookup below.
+            // No current object offers neither command.
             FentaniaReportTemplateBase reportTemplate = (FentaniaReportTemplateBase)((DevExpress.ExpressApp.ListView)sender).CurrentObject;
-            FentaniaReportTemplateInfo reportTemplateInfo = FentaniaReportsManager.Instance.FindReportTemplateInfo(reportTemplate);
+            FentaniaReportTemplateInfo reportTemplateInfo = reportTemplate != null ? FentaniaReportsManager.Instance.FindReportTemplateInfo(reportTemplate) : null;
             if(reportTemplateInfo == null) {
                 PreviewReportAction.Active["FeatureIsAvailable"] = false;
                 SaveReportAction.Active["FeatureIsAvailable"] = false;

@@ -35,6 +35,12 @@ namespace Fentania.Reports.Web.Controllers
             return FentaniaObjectSpace ?? base.CreateObjectSpace(type);
         }
 
+        protected override void OnReportViewerDetailItemCreated(ReportViewerDetailItem item)
+        {
+            base.OnReportViewerDetailItemCreated(item);
+            item.ControlCreated += ReportViewerControlCreated;
+        }
+
         /// <summary>
         /// Gives a typed report the same object space as the service, so its data loads from the
         /// caller's session.

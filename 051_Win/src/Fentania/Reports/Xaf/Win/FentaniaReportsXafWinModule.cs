@@ -27,6 +27,8 @@ namespace Fentania.Reports.Xaf.Win {
         private void InitializeComponent() {
             RequiredModuleTypes.Add(typeof(FentaniaReportsWinModule));
             RequiredModuleTypes.Add(typeof(FentaniaReportsXafModule));
+            // The report designer and wizard that the controllers open.
+            RequiredModuleTypes.Add(typeof(DevExpress.ExpressApp.Reports.Win.ReportsWindowsFormsModule));
         }
 
         public FentaniaReportsXafWinModule() {

@@ -13,7 +13,7 @@ using DevExpress.ExpressApp.Model;
 namespace DevExpress.ExpressApp.Web.Editors.ASPx {
     // A list view's objects as a table: a column per visible model column, a check box per row that
     // selects it and an Open button that opens it (ProcessSelectedItem).
-    public class ASPxGridListEditor : ListEditor {
+    public class ASPxGridListEditor : ComplexWebListEditor {
         private readonly List<object> selected = new List<object>();
         private object focused;
         private Table table;
@@ -31,6 +31,9 @@ namespace DevExpress.ExpressApp.Web.Editors.ASPx {
         public override IList GetSelectedObjects() {
             return selected.Count > 0 ? selected.ToArray() : base.GetSelectedObjects();
         }
+        public void UnselectAll() {
+            selected.Clear();
+        }
         protected IList<IModelColumn> VisibleColumns {
             get {
                 return Model == null ? new List<IModelColumn>() : Model.Columns.Cast<IModelColumn>()
@@ -38,8 +41,15 @@ namespace DevExpress.ExpressApp.Web.Editors.ASPx {
             }
         }
         protected override object CreateControlsCore() {
-            table = new Table { CssClass = "Grid" };
+            table = CreateGridControl();
             return table;
+        }
+        // The table is an ASPxGridView; code may add columns of its own (see ASPxGridView).
+        protected virtual DevExpress.Web.ASPxGridView.ASPxGridView CreateGridControl() {
+            return new DevExpress.Web.ASPxGridView.ASPxGridView { CssClass = "Grid" };
+        }
+        public DevExpress.Web.ASPxGridView.ASPxGridView Grid {
+            get { return table as DevExpress.Web.ASPxGridView.ASPxGridView; }
         }
         protected override void AssignDataSourceToControl(object dataSource) {
             if (table == null) return;
@@ -51,6 +61,7 @@ namespace DevExpress.ExpressApp.Web.Editors.ASPx {
             header.Cells.Add(new TableHeaderCell());
             table.Rows.Add(header);
             IEnumerable objects = dataSource as IEnumerable;
+            if (Grid != null) Grid.VisibleRows.Clear();
             if (objects == null) return;
             ITypeInfo typeInfo = CollectionSource != null ? CollectionSource.ObjectTypeInfo : null;
             int index = 0;
@@ -70,6 +81,10 @@ namespace DevExpress.ExpressApp.Web.Editors.ASPx {
                     IMemberInfo member = typeInfo != null ? typeInfo.FindMember(column.PropertyName) : null;
                     object value = member != null ? member.GetValue(obj) : null;
                     row.Cells.Add(new TableCell { Text = HttpUtility.HtmlEncode(value == null ? string.Empty : Format(value, column.DisplayFormat)) });
+                }
+                if (Grid != null) {
+                    Grid.VisibleRows.Add(obj);
+                    foreach (DevExpress.Web.ASPxGridView.GridViewDataColumn extra in Grid.Columns.OfType<DevExpress.Web.ASPxGridView.GridViewDataColumn>()) row.Cells.Add(Grid.CreateDataCell(extra, index));
                 }
                 Button open = new Button { ID = "o" + index, Text = "Open", CausesValidation = false };
                 open.Click += delegate {

@@ -12,6 +12,10 @@ namespace DevExpress.ExpressApp.Web.Editors.ASPx {
     public class ASPxPropertyEditor : WebPropertyEditor {
         public ASPxPropertyEditor(Type objectType, IModelMemberViewItem model) : base(objectType, model) {
         }
+        // The member's type without Nullable.
+        protected Type GetUnderlyingType() {
+            return ValueType;
+        }
         protected Type ValueType {
             get { return MemberInfo != null ? Nullable.GetUnderlyingType(MemberInfo.MemberType) ?? MemberInfo.MemberType : typeof(string); }
         }
@@ -19,20 +23,28 @@ namespace DevExpress.ExpressApp.Web.Editors.ASPx {
             get { return ValueType == typeof(string) || TypeDescriptor.GetConverter(ValueType).CanConvertFrom(typeof(string)); }
         }
         protected override WebControl CreateEditModeControlCore() {
-            TextBox textBox = new TextBox();
+            TextBox textBox = new ASPxPropertyTextBox();
             textBox.TextChanged += EditValueChangedHandler;
             return textBox;
         }
+        protected void ExtendedEditValueChangedHandler(object sender, EventArgs e) {
+            EditValueChangedHandler(sender, e);
+        }
+        // A text box, or a value editor (ASPxEditBase, e.g. an ASPxComboBox) that takes the value itself.
         protected override void ReadEditModeValueCore() {
+            DevExpress.Web.ASPxEditors.ASPxEditBase edit = Editor as DevExpress.Web.ASPxEditors.ASPxEditBase;
+            if (edit != null) edit.Value = PropertyValue;
             TextBox textBox = Editor as TextBox;
             if (textBox == null) return;
             object value = PropertyValue;
             textBox.Text = value == null ? string.Empty : value is IFormattable ? ((IFormattable)value).ToString(null, CultureInfo.CurrentCulture) : Convert.ToString(value);
         }
         protected override object GetControlValueCore() {
+            DevExpress.Web.ASPxEditors.ASPxEditBase edit = Editor as DevExpress.Web.ASPxEditors.ASPxEditBase;
+            if (edit != null && (edit.Value == null || ValueType.IsInstanceOfType(edit.Value))) return edit.Value;
             TextBox textBox = Editor as TextBox;
-            if (textBox == null) return PropertyValue;
-            string text = textBox.Text;
+            if (textBox == null && edit == null) return PropertyValue;
+            string text = textBox != null ? textBox.Text : edit.Text;
             if (ValueType == typeof(string)) return text;
             if (string.IsNullOrEmpty(text)) return null;
             return TypeDescriptor.GetConverter(ValueType).ConvertFromString(null, CultureInfo.CurrentCulture, text);
@@ -42,8 +54,12 @@ namespace DevExpress.ExpressApp.Web.Editors.ASPx {
     public class ASPxStringPropertyEditor : ASPxPropertyEditor {
         public ASPxStringPropertyEditor(Type objectType, IModelMemberViewItem model) : base(objectType, model) {
         }
+        public new ASPxPropertyTextBox Editor {
+            get { return base.Editor as ASPxPropertyTextBox; }
+        }
         protected override WebControl CreateEditModeControlCore() {
             TextBox textBox = (TextBox)base.CreateEditModeControlCore();
+            if (PropertyName != null && PropertyName.IndexOf("Password", StringComparison.OrdinalIgnoreCase) >= 0) textBox.TextMode = TextBoxMode.Password;
             if (Model.RowCount > 1) {
                 textBox.TextMode = TextBoxMode.MultiLine;
                 textBox.Rows = Model.RowCount;
@@ -90,10 +106,14 @@ namespace DevExpress.ExpressApp.Web.Editors.ASPx {
     public class ASPxEnumPropertyEditor : ASPxPropertyEditor {
         public ASPxEnumPropertyEditor(Type objectType, IModelMemberViewItem model) : base(objectType, model) {
         }
+        public new ASPxPropertyComboBox Editor {
+            get { return base.Editor as ASPxPropertyComboBox; }
+        }
         protected override WebControl CreateEditModeControlCore() {
-            DropDownList list = new DropDownList();
+            DropDownList list = new ASPxPropertyComboBox();
             if (ValueType != ValueTypeOrNullable) list.Items.Add(new ListItem(string.Empty, string.Empty));
-            foreach (string name in Enum.GetNames(ValueType)) list.Items.Add(new ListItem(name, name));
+            // One item a value (names that share a value, aliases, show once).
+            foreach (string name in Enum.GetValues(ValueType).Cast<object>().Distinct().Select(v => v.ToString())) list.Items.Add(new ListItem(name, name));
             list.SelectedIndexChanged += EditValueChangedHandler;
             return list;
         }

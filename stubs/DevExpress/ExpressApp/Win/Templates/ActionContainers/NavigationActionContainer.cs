@@ -9,7 +9,7 @@ using DevExpress.ExpressApp.Win.Templates.ActionContainers.Items;
 
 namespace DevExpress.ExpressApp.Win.Templates.ActionContainers {
     // The items of single choice actions (the navigation) as a tree: selecting a leaf runs its
-    // action with that item. The tree is made again when the items change.
+    // action with that item (so does a click on the selected leaf). The tree is made again when the items change.
     public class NavigationActionContainer : TreeView, IActionContainer {
         private readonly List<ActionBase> actions = new List<ActionBase>();
         private bool filling;
@@ -18,6 +18,12 @@ namespace DevExpress.ExpressApp.Win.Templates.ActionContainers {
             ContainerId = containerId;
             HideSelection = false;
             AfterSelect += NavigationActionContainer_AfterSelect;
+            // A click on the selected leaf shows its view again.
+            bool clickOnSelected = false;
+            MouseDown += (sender, e) => clickOnSelected = SelectedNode != null && GetNodeAt(e.Location) == SelectedNode;
+            NodeMouseClick += (sender, e) => {
+                if (clickOnSelected && e.Button == MouseButtons.Left && e.Node == SelectedNode) NavigationActionContainer_AfterSelect(this, new TreeViewEventArgs(e.Node));
+            };
         }
         public string ContainerId { get; private set; }
         public ReadOnlyCollection<ActionBase> Actions {

@@ -20,7 +20,7 @@ namespace DevExpress.ExpressApp.Web.Templates.ActionContainers.Menu {
     }
 
     // The menu item of an action: its text and state follow the action's.
-    public abstract class MenuActionItemBase : IXafActionProcessor, IDisposable {
+    public abstract class MenuActionItemBase : ActionBaseItem, IXafActionProcessor, IDisposable {
         private XafMenuItem menuItem;
 
         protected MenuActionItemBase(ActionBase action) {
@@ -54,7 +54,7 @@ namespace DevExpress.ExpressApp.Web.Templates.ActionContainers.Menu {
         // Items that run on the server need no client handler.
         public virtual void SetClientClickHandler(DevExpress.ExpressApp.Web.Templates.XafCallbackManager callbackManager, string controlID) {
         }
-        public virtual void Dispose() {
+        public override void Dispose() {
             if (Action != null) Action.Changed -= Action_Changed;
         }
     }

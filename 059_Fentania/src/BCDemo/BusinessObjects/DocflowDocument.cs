@@ -1,0 +1,18 @@
+using System.Collections.Generic;
+using DevExpress.ExpressApp.DC;
+using DevExpress.Xpo;
+using Fentania.BC.ToDoList.DC;
+using Fentania.Docflow;
+
+namespace Fentania.BCDemo.BusinessObjects
+{
+    /// <summary>
+    /// The demo's document: the docflow document, its participants and notes given by DocflowDocumentLogic.
+    /// </summary>
+    [DomainComponent]
+    [DeferredDeletion(false)]
+    public interface DocflowDocument : IDocflowSupport
+    {
+        IList<DCWorkflowParticipant> Participants { get; }
+    }
+}

@@ -1,0 +1,37 @@
+// Stand-in for the DevExpress framework, which is not available here.
+using System.Web.UI;
+using System.Web.UI.WebControls;
+using DevExpress.Web.ASPxClasses;
+
+namespace DevExpress.ExpressApp.Web.Editors.ASPx {
+    // The text box of the text editors (their Editor): ClientEnabled false renders it disabled, and its
+    // client handlers are written as data-client-* attributes.
+    public class ASPxPropertyTextBox : TextBox {
+        private readonly ClientSideEvents clientSideEvents = new ClientSideEvents();
+        public ASPxPropertyTextBox() {
+            ClientEnabled = true;
+        }
+        public bool ClientEnabled { get; set; }
+        public ClientSideEvents ClientSideEvents { get { return clientSideEvents; } }
+        protected override void AddAttributesToRender(HtmlTextWriter writer) {
+            clientSideEvents.AddTo(writer);
+            if (!ClientEnabled) writer.AddAttribute(HtmlTextWriterAttribute.Disabled, "disabled");
+            base.AddAttributesToRender(writer);
+        }
+    }
+
+    // The list of the enumeration editor (its Editor), the same way.
+    public class ASPxPropertyComboBox : DropDownList {
+        private readonly ClientSideEvents clientSideEvents = new ClientSideEvents();
+        public ASPxPropertyComboBox() {
+            ClientEnabled = true;
+        }
+        public bool ClientEnabled { get; set; }
+        public ClientSideEvents ClientSideEvents { get { return clientSideEvents; } }
+        protected override void AddAttributesToRender(HtmlTextWriter writer) {
+            clientSideEvents.AddTo(writer);
+            if (!ClientEnabled) writer.AddAttribute(HtmlTextWriterAttribute.Disabled, "disabled");
+            base.AddAttributesToRender(writer);
+        }
+    }
+}

@@ -1,0 +1,61 @@
+// Stand-in for the DevExpress framework, which is not available here.
+using System;
+using System.Web.UI;
+using System.Web.UI.WebControls;
+using DevExpress.ExpressApp.DC;
+using DevExpress.ExpressApp.Editors;
+using DevExpress.ExpressApp.Model;
+
+namespace DevExpress.ExpressApp.Web.Editors.ASPx {
+    // What a web lookup editor needs: the lookup class, its list view model, texts and keys.
+    public class WebLookupEditorHelper : LookupEditorHelper {
+        public WebLookupEditorHelper(XafApplication application, IObjectSpace objectSpace, ITypeInfo lookupObjectTypeInfo, IModelMemberViewItem model)
+            : base(application, objectSpace, lookupObjectTypeInfo, model) {
+        }
+        public IModelListView LookupListViewModel {
+            get { return LookupView; }
+        }
+        public Type LookupObjectType {
+            get { return LookupObjectTypeInfo.Type; }
+        }
+        // The lookup list view of the lookup class's objects (the editing object is not used here).
+        public ListView CreateListView(object editingObject) {
+            return Application.CreateListView(LookupListViewModel, CreateCollectionSource(), false);
+        }
+        public string GetObjectKey(object obj) {
+            return obj == null ? null : ObjectSpace.GetKeyValueAsString(obj);
+        }
+        public string GetDisplayText(object obj, string nullText, string format) {
+            if (obj == null) return nullText;
+            return string.IsNullOrEmpty(format) ? Convert.ToString(obj) : string.Format(format.Contains("{") ? format : "{0:" + format + "}", obj);
+        }
+    }
+
+    // A read-only text box with a hidden field (the chosen object's handle) and a find button.
+    public class ASPxLookupFindEdit : Table, INamingContainer {
+        private readonly TextBox textBox = new TextBox { ID = "T", ReadOnly = true };
+        private readonly HiddenField hidden = new HiddenField { ID = "H" };
+        private readonly DevExpress.Web.ASPxEditors.ASPxButton findButton = new DevExpress.Web.ASPxEditors.ASPxButton { ID = "F", Text = "...", UseSubmitBehavior = false };
+        public ASPxLookupFindEdit() {
+            TableRow row = new TableRow();
+            TableCell textCell = new TableCell();
+            textCell.Controls.Add(textBox);
+            textCell.Controls.Add(hidden);
+            TableCell buttonCell = new TableCell();
+            buttonCell.Controls.Add(findButton);
+            row.Cells.Add(textCell);
+            row.Cells.Add(buttonCell);
+            Rows.Add(row);
+        }
+        public TextBox TextBox { get { return textBox; } }
+        public HiddenField Hidden { get { return hidden; } }
+        public DevExpress.Web.ASPxEditors.ASPxButton FindButton { get { return findButton; } }
+        public string Value {
+            get { return hidden.Value; }
+            set { hidden.Value = value; }
+        }
+        public void SetFindButtonClientScript(string script) {
+            findButton.OnClientClick = script;
+        }
+    }
+}

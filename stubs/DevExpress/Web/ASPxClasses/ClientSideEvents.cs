@@ -1,0 +1,50 @@
+// Stand-in for the DevExpress framework, which is not available here.
+using System;
+using System.Collections.Generic;
+using System.Web.UI;
+
+namespace DevExpress.Web.ASPxClasses {
+    // The client handlers (script text) of an ASPx control, by event name; written as data-* attributes.
+    public class ClientSideEvents {
+        private readonly Dictionary<string, string> handlers = new Dictionary<string, string>();
+        public string this[string name] {
+            get { string s; return handlers.TryGetValue(name, out s) ? s : null; }
+            set { handlers[name] = value; }
+        }
+        public string Click { get { return this["Click"]; } set { this["Click"] = value; } }
+        public string Init { get { return this["Init"]; } set { this["Init"] = value; } }
+        public string KeyDown { get { return this["KeyDown"]; } set { this["KeyDown"] = value; } }
+        public string SelectedIndexChanged { get { return this["SelectedIndexChanged"]; } set { this["SelectedIndexChanged"] = value; } }
+        public string ItemDoubleClick { get { return this["ItemDoubleClick"]; } set { this["ItemDoubleClick"] = value; } }
+        public string CheckedChanged { get { return this["CheckedChanged"]; } set { this["CheckedChanged"] = value; } }
+        public string EndCallback { get { return this["EndCallback"]; } set { this["EndCallback"] = value; } }
+        public string FocusedNodeChanged { get { return this["FocusedNodeChanged"]; } set { this["FocusedNodeChanged"] = value; } }
+        public string NodeDblClick { get { return this["NodeDblClick"]; } set { this["NodeDblClick"] = value; } }
+        public string LostFocus { get { return this["LostFocus"]; } set { this["LostFocus"] = value; } }
+        public string ItemClick { get { return this["ItemClick"]; } set { this["ItemClick"] = value; } }
+        public string GotFocus { get { return this["GotFocus"]; } set { this["GotFocus"] = value; } }
+        public string ValueChanged { get { return this["ValueChanged"]; } set { this["ValueChanged"] = value; } }
+        public string CloseUp { get { return this["CloseUp"]; } set { this["CloseUp"] = value; } }
+        public string EndDragNode { get { return this["EndDragNode"]; } set { this["EndDragNode"] = value; } }
+        public string TabClick { get { return this["TabClick"]; } set { this["TabClick"] = value; } }
+        public void AddTo(HtmlTextWriter writer) {
+            foreach (KeyValuePair<string, string> pair in handlers) {
+                if (!string.IsNullOrEmpty(pair.Value)) writer.AddAttribute("data-client-" + pair.Key.ToLowerInvariant(), pair.Value);
+            }
+        }
+    }
+
+    public class CallbackEventArgsBase : EventArgs {
+        public CallbackEventArgsBase(string parameter) {
+            Parameter = parameter;
+        }
+        public string Parameter { get; private set; }
+    }
+
+    public class CustomJSPropertiesEventArgs : EventArgs {
+        private readonly Dictionary<string, object> properties = new Dictionary<string, object>();
+        public Dictionary<string, object> Properties { get { return properties; } }
+    }
+    public delegate void CustomJSPropertiesEventHandler(object sender, CustomJSPropertiesEventArgs e);
+
+}

@@ -1,0 +1,243 @@
+// Stand-in for the DevExpress framework, which is not available here.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.Linq;
+using System.Web;
+using System.Web.UI;
+using System.Web.UI.WebControls;
+using DevExpress.Web.ASPxClasses;
+
+namespace DevExpress.Web.ASPxTreeList {
+    // A tree of nodes rendered as nested lists (a node's text: the first data column's value, else its key).
+    // Nodes are appended by code (AppendNode) or, in virtual mode, made from the objects that
+    // VirtualModeCreateChildren hands out (VirtualModeNodeCreating gives the key, VirtualModeNodeCreated
+    // fills the node). A postback "focus:<key>" focuses a node, "expand:<key>"/"collapse:<key>" toggle it.
+    public class ASPxTreeList : ASPxWebControl, INamingContainer, IPostBackEventHandler {
+        private readonly TreeListNode root;
+        private readonly Collection<TreeListColumn> columns = new Collection<TreeListColumn>();
+        private readonly ClientSideEvents clientSideEvents = new ClientSideEvents();
+        private readonly TreeListSettings settings = new TreeListSettings();
+        private readonly TreeListSettingsBehavior settingsBehavior = new TreeListSettingsBehavior();
+        private readonly TreeListSettingsEditing settingsEditing = new TreeListSettingsEditing();
+        private readonly TreeListSettingsSelection settingsSelection = new TreeListSettingsSelection();
+        private readonly TreeListSettingsLoadingPanel settingsLoadingPanel = new TreeListSettingsLoadingPanel();
+        private readonly TreeListTemplates templates = new TreeListTemplates();
+        private bool virtualLoaded;
+
+        public ASPxTreeList() {
+            root = new TreeListNode(this, null, null);
+        }
+        public TreeListNode RootNode { get { return root; } }
+        public TreeListNodeCollection Nodes { get { EnsureVirtualNodes(); return root.ChildNodes; } }
+        public Collection<TreeListColumn> Columns { get { return columns; } }
+        public ClientSideEvents ClientSideEvents { get { return clientSideEvents; } }
+        public TreeListSettings Settings { get { return settings; } }
+        public TreeListSettingsCustomizationWindow SettingsCustomizationWindow { get; } = new TreeListSettingsCustomizationWindow();
+        // The nodes keep the order they are made in; the column sorted by is only recorded.
+        public void SortBy(TreeListDataColumn column, int sortIndex) {
+            SortedColumn = column;
+        }
+        public TreeListDataColumn SortedColumn { get; private set; }
+        public TreeListSettingsBehavior SettingsBehavior { get { return settingsBehavior; } }
+        public TreeListSettingsEditing SettingsEditing { get { return settingsEditing; } }
+        public TreeListSettingsSelection SettingsSelection { get { return settingsSelection; } }
+        public TreeListSettingsLoadingPanel SettingsLoadingPanel { get { return settingsLoadingPanel; } }
+        public TreeListTemplates Templates { get { return templates; } }
+        public bool KeyboardSupport { get; set; }
+        public object DataSource { get; set; }
+        public string KeyFieldName { get; set; }
+        public TreeListNode FocusedNode { get; set; }
+
+        public event TreeListVirtualModeCreateChildrenEventHandler VirtualModeCreateChildren;
+        public event TreeListVirtualModeNodeCreatingEventHandler VirtualModeNodeCreating;
+        public event TreeListVirtualNodeEventHandler VirtualModeNodeCreated;
+        public event TreeListHtmlDataCellEventHandler HtmlDataCellPrepared;
+        public event TreeListNodeCancelEventHandler NodeExpanding;
+        public event TreeListNodeCancelEventHandler NodeCollapsing;
+        public event TreeListNodeEventHandler NodeExpanded;
+        public event TreeListNodeEventHandler NodeCollapsed;
+        public event TreeListNodeDragEventHandler ProcessDragNode;
+        public event EventHandler SelectionChanged;
+
+        public TreeListNode AppendNode(object key, TreeListNode parent) {
+            TreeListNode node = new TreeListNode(this, Convert.ToString(key), parent ?? root);
+            (parent ?? root).ChildNodes.Add(node);
+            return node;
+        }
+        public void ClearNodes() {
+            root.ChildNodes.Clear();
+            FocusedNode = null;
+            virtualLoaded = false;
+        }
+        public TreeListNode FindNodeByKeyValue(string key) {
+            return All(Nodes).FirstOrDefault(n => n.Key == key);
+        }
+        public List<TreeListNode> GetVisibleNodes() {
+            return Visible(Nodes).ToList();
+        }
+        public void ExpandAll() {
+            foreach (TreeListNode node in All(Nodes)) node.Expanded = true;
+        }
+        public void CollapseAll() {
+            foreach (TreeListNode node in All(Nodes)) node.Expanded = false;
+        }
+        public void UnselectAll() {
+            foreach (TreeListNode node in All(root.ChildNodes)) node.Selected = false;
+        }
+        public void RefreshVirtualTree() {
+            ClearNodes();
+        }
+        public Control FindDataCellTemplateControl(string nodeKey, TreeListDataColumn column, string id) {
+            TreeListNode node = FindNodeByKeyValue(nodeKey);
+            return node != null && node.Cells.ContainsKey(column) ? node.Cells[column].FindControl(id) : null;
+        }
+        private static IEnumerable<TreeListNode> All(IEnumerable<TreeListNode> nodes) {
+            foreach (TreeListNode node in nodes) {
+                yield return node;
+                foreach (TreeListNode child in All(node.ChildNodes)) yield return child;
+            }
+        }
+        private static IEnumerable<TreeListNode> Visible(IEnumerable<TreeListNode> nodes) {
+            foreach (TreeListNode node in nodes) {
+                yield return node;
+                if (node.Expanded) foreach (TreeListNode child in Visible(node.ChildNodes)) yield return child;
+            }
+        }
+        private bool IsVirtual { get { return VirtualModeCreateChildren != null; } }
+        internal bool VirtualModeCreateChildrenAssigned { get { return IsVirtual; } }
+        private void EnsureVirtualNodes() {
+            if (!IsVirtual || virtualLoaded) return;
+            virtualLoaded = true;
+            CreateVirtualChildren(root);
+        }
+        // Asks for a node's children (the root's: NodeObject null) and makes their nodes.
+        internal void CreateVirtualChildren(TreeListNode parent) {
+            parent.ChildrenLoaded = true;
+            TreeListVirtualModeCreateChildrenEventArgs args = new TreeListVirtualModeCreateChildrenEventArgs(parent.DataItem);
+            VirtualModeCreateChildren(this, args);
+            if (args.Children == null) return;
+            foreach (object obj in args.Children) {
+                TreeListVirtualModeNodeCreatingEventArgs creating = new TreeListVirtualModeNodeCreatingEventArgs(obj);
+                if (VirtualModeNodeCreating != null) VirtualModeNodeCreating(this, creating);
+                TreeListNode node = new TreeListNode(this, Convert.ToString(creating.NodeKeyValue ?? obj), parent) { DataItem = obj, IsLeaf = creating.IsLeaf };
+                foreach (KeyValuePair<string, object> pair in creating.Values) node[pair.Key] = pair.Value;
+                parent.ChildNodes.Add(node);
+                if (VirtualModeNodeCreated != null) VirtualModeNodeCreated(this, new TreeListVirtualNodeEventArgs(node, obj));
+            }
+        }
+        internal void OnExpanding(TreeListNode node, bool expand) {
+            TreeListNodeCancelEventArgs args = new TreeListNodeCancelEventArgs(node);
+            TreeListNodeCancelEventHandler handler = expand ? NodeExpanding : NodeCollapsing;
+            if (handler != null) handler(this, args);
+            if (args.Cancel) return;
+            node.Expanded = expand;
+            TreeListNodeEventHandler done = expand ? NodeExpanded : NodeCollapsed;
+            if (done != null) done(this, new TreeListNodeEventArgs(node));
+        }
+        public void RaisePostBackEvent(string eventArgument) {
+            if (string.IsNullOrEmpty(eventArgument)) return;
+            int colon = eventArgument.IndexOf(':');
+            if (colon < 0) return;
+            string command = eventArgument.Substring(0, colon);
+            TreeListNode node = FindNodeByKeyValue(eventArgument.Substring(colon + 1));
+            if (node == null) return;
+            if (command == "focus") {
+                FocusedNode = node;
+                if (node.AllowSelect) {
+                    UnselectAll();
+                    node.Selected = true;
+                    if (SelectionChanged != null) SelectionChanged(this, EventArgs.Empty);
+                }
+            }
+            else if (command == "expand" || command == "collapse") OnExpanding(node, command == "expand");
+            else if (command == "drop" && ProcessDragNode != null) {
+                TreeListNodeDragEventArgs args = new TreeListNodeDragEventArgs(FocusedNode, node);
+                ProcessDragNode(this, args);
+            }
+        }
+        protected override void AddAttributesToRender(HtmlTextWriter writer) {
+            clientSideEvents.AddTo(writer);
+            base.AddAttributesToRender(writer);
+        }
+        protected override void Render(HtmlTextWriter writer) {
+            EnsureVirtualNodes();
+            base.Render(writer);
+        }
+        protected override void RenderContents(HtmlTextWriter writer) {
+            RenderNodes(writer, Nodes);
+        }
+        private void RenderNodes(HtmlTextWriter writer, IEnumerable<TreeListNode> nodes) {
+            writer.RenderBeginTag(HtmlTextWriterTag.Ul);
+            foreach (TreeListNode node in nodes) {
+                if (node == FocusedNode) writer.AddAttribute(HtmlTextWriterAttribute.Class, "Focused");
+                writer.RenderBeginTag(HtmlTextWriterTag.Li);
+                TreeListDataColumn column = columns.OfType<TreeListDataColumn>().FirstOrDefault();
+                if (column != null) {
+                    TableCell cell = new TableCell();
+                    if (templates.DataCell != null) {
+                        TreeListDataCellTemplateContainer container = new TreeListDataCellTemplateContainer(this, node, column);
+                        templates.DataCell.InstantiateIn(container);
+                        cell.Controls.Add(container);
+                    }
+                    else cell.Text = HttpUtility.HtmlEncode(Convert.ToString(node[column.FieldName] ?? node.Key));
+                    node.Cells[column] = cell;
+                    if (HtmlDataCellPrepared != null) HtmlDataCellPrepared(this, new TreeListHtmlDataCellEventArgs(node, column, cell));
+                    foreach (Control control in cell.Controls) control.RenderControl(writer);
+                    if (cell.Controls.Count == 0) writer.Write(cell.Text);
+                }
+                else writer.WriteEncodedText(node.Key ?? string.Empty);
+                if (node.Expanded && node.ChildNodes.Count > 0) RenderNodes(writer, node.ChildNodes);
+                writer.RenderEndTag();
+            }
+            writer.RenderEndTag();
+        }
+    }
+
+    public class TreeListNode {
+        private readonly Dictionary<string, object> values = new Dictionary<string, object>();
+        private readonly TreeListNodeCollection childNodes = new TreeListNodeCollection();
+        private readonly ASPxTreeList treeList;
+        private bool expanded;
+        internal TreeListNode(ASPxTreeList treeList, string key, TreeListNode parent) {
+            this.treeList = treeList;
+            Key = key;
+            ParentNode = parent;
+            AllowSelect = true;
+        }
+        internal Dictionary<TreeListColumn, TableCell> Cells = new Dictionary<TreeListColumn, TableCell>();
+        internal bool ChildrenLoaded { get; set; }
+        internal bool IsLeaf { get; set; }
+        public string Key { get; private set; }
+        public TreeListNode ParentNode { get; private set; }
+        public object DataItem { get; set; }
+        public bool AllowSelect { get; set; }
+        public bool Selected { get; set; }
+        public bool Expanded {
+            get { return expanded; }
+            set {
+                expanded = value;
+                if (value && !ChildrenLoaded && !IsLeaf && DataItem != null && treeList.VirtualModeCreateChildrenAssigned) treeList.CreateVirtualChildren(this);
+            }
+        }
+        public TreeListNodeCollection ChildNodes { get { return childNodes; } }
+        public bool HasChildren { get { return childNodes.Count > 0; } }
+        public object this[string fieldName] {
+            get { object value; return values.TryGetValue(fieldName, out value) ? value : null; }
+            set { values[fieldName] = value; }
+        }
+        public object GetValue(string fieldName) {
+            return this[fieldName];
+        }
+        public void Focus() {
+            treeList.FocusedNode = this;
+        }
+        public void SetValue(string fieldName, object value) {
+            this[fieldName] = value;
+        }
+    }
+
+    public class TreeListNodeCollection : Collection<TreeListNode> {
+    }
+}

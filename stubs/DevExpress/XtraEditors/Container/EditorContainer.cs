@@ -1,0 +1,8 @@
+// Stand-in for the DevExpress framework, which is not available here.
+using System.Windows.Forms;
+
+namespace DevExpress.XtraEditors.Container {
+    // A control that edits its cells with repository items (the grids).
+    public class EditorContainer : UserControl {
+    }
+}

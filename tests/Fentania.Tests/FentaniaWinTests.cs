@@ -1,0 +1,281 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.ExceptionServices;
+using System.Security.Principal;
+using System.Windows.Forms;
+using System.Xml.Linq;
+using DevExpress.ExpressApp;
+using DevExpress.ExpressApp.Editors;
+using DevExpress.ExpressApp.Security;
+using DevExpress.ExpressApp.Win;
+using DevExpress.ExpressApp.Win.Core;
+using DevExpress.ExpressApp.Win.Editors;
+using DevExpress.ExpressApp.Win.Templates;
+using DevExpress.ExpressApp.Win.Templates.ActionContainers;
+using DevExpress.ExpressApp.Win.Templates.ActionContainers.Items;
+using DevExpress.Persistent.Base;
+using DevExpress.XtraBars;
+using Fentania.CustomAppearances;
+using Fentania.Security;
+using Fentania.Templates;
+using Fentania.Win;
+using Fentania.Win.Templates;
+using Xunit;
+using ListView = DevExpress.ExpressApp.ListView;
+
+namespace Fentania.Tests {
+    /// <summary>
+    /// 061's program: its application set up as Main does, started, logged on and driven through
+    /// the windows the WinForms shell shows. A user model file in the program's model folder adds a navigation
+    /// item for appearance rules (none of the configured modules puts a stored class in the navigation).
+    /// </summary>
+    public class FentaniaWinTests : IDisposable {
+        readonly string folder = Path.Combine(Path.GetTempPath(), "fentania-win-" + Guid.NewGuid().ToString("N"));
+        readonly List<string> messages = new List<string>();
+
+        public FentaniaWinTests() {
+            Directory.CreateDirectory(folder);
+            WinApplication.Messaging = new RecordingMessaging(messages);
+        }
+        public void Dispose() {
+            WinApplication.Messaging = null;
+            Directory.Delete(folder, true);
+        }
+
+        // Message boxes are recorded instead of shown.
+        class RecordingMessaging : Messaging {
+            readonly List<string> messages;
+            public RecordingMessaging(List<string> messages) { this.messages = messages; }
+            public override DialogResult Show(string message, string caption, MessageBoxButtons buttons, MessageBoxIcon icon) {
+                messages.Add(message);
+                return DialogResult.OK;
+            }
+        }
+
+        static string[] ConfiguredModules() {
+            var config = XDocument.Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "Fentania.Win", "Fentania.Win.exe.config"));
+            return config.Descendants("add").First(e => (string)e.Attribute("key") == "Modules").Attribute("value").Value.Split(';');
+        }
+
+        /// <summary>As Program.Main sets it up, with the given user model; the store is updated as the user agrees to on the first start.</summary>
+        NorthwindWindowsFormsApplication SetUp(string views = "") {
+            File.WriteAllText(Path.Combine(folder, "Model.User.xafml"),
+                "<Application><NavigationItems><Items><NavigationItem Id=\"Default\"><Items>" +
+                "<NavigationItem Id=\"Rules\" View=\"CustomAppearanceRule_ListView\" Caption=\"Appearance rules\" />" +
+                "<NavigationItem Id=\"Sets\" View=\"XPObjectSetItem_ListView\" Caption=\"Object sets\" />" +
+                "</Items></NavigationItem></Items></NavigationItems><Views>" + views + "</Views></Application>");
+            var modules = ConfiguredModules();
+            var application = new NorthwindWindowsFormsApplication();
+            application.BeginInit();
+            foreach (var type in modules.SelectMany(s => ApplicationModulesManager.GetModuleTypes(s, string.Empty))) {
+                application.Modules.Add((ModuleBase)ReflectionHelper.CreateObject(type));
+            }
+            application.EndInit();
+            FentaniaSecuritySystem.SinchronizeWithModel = true;
+            application.UserModelDifferenceFilePath = folder;
+            application.DatabaseVersionMismatch += (sender, e) => { e.Updater.Update(); e.Handled = true; };
+            application.Setup("Fentania.Northwind", "Data Source=" + Path.Combine(folder, "Data.xml"), modules);
+            return application;
+        }
+
+        static void AddRules(XafApplication application, int count) {
+            using (var objectSpace = application.CreateObjectSpace()) {
+                for (int i = 0; i < count; i++) objectSpace.CreateObject<CustomAppearanceRule>().Priority = i;
+                objectSpace.CommitChanges();
+            }
+        }
+
+        /// <summary>
+        /// Runs Start: once the logon window is idle, the user name is entered and Log On clicked (by
+        /// default the store's first user, the account running the tests, whom the update makes);
+        /// the workplace selector shown next (the store has several roles) is answered with OK;
+        /// once the main window is idle, drive runs on its message loop; then the windows close.
+        /// A refused logon is cancelled, so Start returns with no main window.
+        /// </summary>
+        static void Run(WinApplication application, Action<Window> drive, string userName = null) {
+            Exception failure = null;
+            bool driven = false;
+            EventHandler idle = null;
+            idle = delegate {
+                System.Windows.Forms.Application.Idle -= idle;
+                try {
+                    if (application.MainWindow == null) {
+                        var logon = application.ShowViewStrategy.Windows.Last();
+                        var buttons = ((DetailViewForm)WinShowViewStrategy.GetForm(logon)).ButtonsContainer.Controls;
+                        if (WinShowViewStrategy.GetForm(logon) is PopupForm) {
+                            ((Button)buttons["DialogOK"]).PerformClick();
+                            System.Windows.Forms.Application.Idle += idle;
+                            return;
+                        }
+                        Editor<StringPropertyEditor>((DetailView)logon.View, "UserName").Control.Text = userName ?? WindowsIdentity.GetCurrent().Name;
+                        ((Button)buttons["DialogOK"]).PerformClick();
+                        if (SecuritySystem.CurrentUser == null) ((Button)buttons["DialogCancel"]).PerformClick();
+                        else System.Windows.Forms.Application.Idle += idle;
+                        return;
+                    }
+                    driven = true;
+                    drive(application.MainWindow);
+                }
+                catch (Exception e) {
+                    failure = e;
+                }
+                application.Exit();
+            };
+            System.Windows.Forms.Application.Idle += idle;
+            application.Start();
+            if (failure != null) ExceptionDispatchInfo.Capture(failure).Throw();
+            Assert.Equal(userName == null, driven);
+        }
+
+        static FormTemplate Form(Window window) {
+            return (FormTemplate)WinShowViewStrategy.GetForm(window);
+        }
+
+        // Selects the navigation tree's node of the given item, as a click does.
+        static ListView Navigate(Window window, string itemId) {
+            var navigation = Form(window).GetContainers().OfType<NavigationActionContainer>().Single();
+            navigation.SelectedNode = navigation.Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>()).Single(n => n.Name == itemId);
+            return (ListView)window.View;
+        }
+
+        // Clicks the tool bar button of an action, or the item of a drop-down action's menu.
+        static void Click(Window window, string actionId, string itemCaption = null) {
+            var item = Form(window).GetContainers().OfType<BarActionContainer>().SelectMany(c => c.Items).First(i => i.Action.Id == actionId);
+            if (itemCaption == null) item.Control.PerformClick();
+            else ((BarCustomContainerItem)item.Control).ItemLinks.Single(l => l.Item.Caption == itemCaption).Item.PerformClick();
+        }
+
+        static T Editor<T>(DetailView view, string propertyName) where T : PropertyEditor {
+            return (T)view.GetItems<PropertyEditor>().Single(e => e.PropertyName == propertyName);
+        }
+
+        [Fact]
+        public void AfterLogonNavigationShowsTheListInAGridAndItsObjectInADetailViewWhoseEditorsSave() {
+            var application = SetUp();
+            AddRules(application, 2);
+            Run(application, window => {
+                Assert.Equal(WindowsIdentity.GetCurrent().Name, SecuritySystem.CurrentUserName);
+                var listView = Navigate(window, "Rules");
+                Assert.Equal("CustomAppearanceRule_ListView", listView.Id);
+                var grid = ((GridListEditor)listView.Editor).GridView;
+                Assert.Equal(2, grid.RowCount);
+                Assert.Same(listView.Control, grid.GridControl);
+                Assert.Contains("Priority", grid.Columns.Select(c => c.FieldName));
+
+                var rule = (CustomAppearanceRule)grid.GetRow(1);
+                listView.Editor.FocusedObject = rule;
+                Click(window, "ListViewShowObject");
+                var detailWindow = application.ShowViewStrategy.Windows.Last();
+                var detailView = (DetailView)detailWindow.View;
+                Assert.IsType<DetailViewForm>(WinShowViewStrategy.GetForm(detailWindow));
+                var priority = Editor<StringPropertyEditor>(detailView, "Priority").Control;
+                Assert.Equal(rule.Priority.ToString(), priority.Text);
+                Assert.True(((Control)detailView.Control).Controls[0].Controls.Contains(priority));
+                priority.Text = "not a number";
+                Assert.Equal(rule.Priority, ((CustomAppearanceRule)detailView.CurrentObject).Priority);
+                priority.Text = "7";
+                ((ComboBox)Editor<EnumPropertyEditor>(detailView, "AppearanceContext").Control).SelectedIndex = 2;
+                Click(detailWindow, "Save");
+                using (var objectSpace = application.CreateObjectSpace()) {
+                    var saved = objectSpace.GetObjectByKey<CustomAppearanceRule>(rule.ID);
+                    Assert.Equal(7, saved.Priority);
+                    Assert.Equal(DevExpress.ExpressApp.ConditionalAppearance.AppearanceContext.DetailView, saved.AppearanceContext);
+                }
+                Assert.Empty(messages);
+            });
+        }
+
+        [Fact]
+        public void PartialLoadChoiceSetsHowManyRecordsTheListLoads() {
+            var application = SetUp("<ListView Id=\"CustomAppearanceRule_ListView\" TopReturnedObjects=\"100\" TopReturnedObjectsChangingEnabled=\"True\" />");
+            AddRules(application, 300);
+            Run(application, window => {
+                var listView = Navigate(window, "Rules");
+                var grid = ((GridListEditor)listView.Editor).GridView;
+                Assert.Equal(100, grid.RowCount);
+                var action = window.Controllers.SelectMany(c => c.Actions).Single(a => a.Id == "partLoadAction");
+                Assert.Equal("Top 100 ", action.Caption);
+
+                Click(window, "partLoadAction", "250");
+                Assert.Equal(250, listView.CollectionSource.List.Count);
+                Assert.Equal(250, grid.RowCount);
+                Assert.Equal("Top 250 ", action.Caption);
+                // A click on a column header orders the part on the store: twice gives the highest priorities.
+                var header = grid.GridControl.GetCellDisplayRectangle(grid.Columns.ColumnByFieldName("Priority").GridColumnCore.Index, -1, false);
+                var click = typeof(Control).GetMethod("OnMouseClick", BindingFlags.NonPublic | BindingFlags.Instance);
+                for (int i = 0; i < 2; i++) click.Invoke(grid.GridControl, new object[] { new MouseEventArgs(MouseButtons.Left, 1, header.X + 5, header.Y + 5, 0) });
+                Assert.Equal(250, grid.RowCount);
+                Assert.Equal(299, ((CustomAppearanceRule)grid.GetRow(0)).Priority);
+                Assert.Equal(50, ((CustomAppearanceRule)grid.GetRow(249)).Priority);
+
+                Click(window, "partLoadAction", "All");
+                Assert.Equal(300, grid.RowCount);
+                Assert.Equal("All records", action.Caption);
+                Assert.Empty(messages);
+            });
+        }
+
+        [Fact]
+        public void AppearanceRulesActionShowsTheRulesOfTheViewsTypeWhereNewRulesGetThatType() {
+            var application = SetUp();
+            AddRules(application, 1);
+            using (var objectSpace = application.CreateObjectSpace()) {
+                objectSpace.CreateObject<CustomAppearanceRule>().CriteriaObjectType = typeof(XPObjectSetItem);
+                objectSpace.CommitChanges();
+            }
+            Run(application, window => {
+                Navigate(window, "Sets");
+                int shownRules = 0;
+                EventHandler idle = null;
+                idle = delegate {
+                    System.Windows.Forms.Application.Idle -= idle;
+                    var rulesWindow = application.ShowViewStrategy.Windows.Last();
+                    shownRules = ((ListView)rulesWindow.View).CollectionSource.List.Count;
+                    Click(rulesWindow, "New", "CustomAppearanceRule");
+                    var detailWindow = application.ShowViewStrategy.Windows.Last();
+                    Editor<StringPropertyEditor>((DetailView)detailWindow.View, "Priority").Control.Text = "5";
+                    Click(detailWindow, "SaveAndClose");
+                    rulesWindow.Close();
+                };
+                System.Windows.Forms.Application.Idle += idle;
+                Click(window, "ActionsAggregatedAction", "Apperance Rules");
+                Assert.Equal(1, shownRules);
+                Assert.Empty(messages);
+                using (var objectSpace = application.CreateObjectSpace()) {
+                    var added = objectSpace.GetObjects<CustomAppearanceRule>().Single(r => r.Priority == 5);
+                    Assert.Equal(typeof(XPObjectSetItem), added.CriteriaObjectType);
+                }
+            });
+        }
+
+        [Fact]
+        public void TheModuleAnswersItsTemplateContextsAndShowsTheErrorUnderAFailedActionOnce() {
+            var application = SetUp("<ListView Id=\"FentaniaReportInfo_ListView\" TopReturnedObjectsChangingEnabled=\"True\" />");
+            Assert.IsType<PopupContainerTemplate>(application.CreateTemplate(FentaniaTemplateContext.PopupContainer));
+            Assert.IsType<WizardForm>(application.CreateTemplate(FentaniaTemplateContext.Wizard));
+            Assert.IsType<Wizard2Form>(application.CreateTemplate(FentaniaTemplateContext.Wizard2));
+            Assert.IsType<Wizard3Form>(application.CreateTemplate(FentaniaTemplateContext.Wizard3));
+            Assert.IsType<LookupPopupTemplateControl>(application.CreateTemplate(FentaniaTemplateContext.LookupPopupFrame.Name));
+            Run(application, window => {
+                // Partial loading needs a list loaded from the store; the report list is not.
+                var navigation = Form(window).GetContainers().OfType<NavigationActionContainer>().Single();
+                navigation.SelectedNode = navigation.Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>()).Single(n => n.Name == "FentaniaReportInfo_ListView");
+                Assert.StartsWith("Object reference not set to an instance of an object", Assert.Single(messages));
+                // The rules list leaves partial loading off, so the action is hidden.
+                Navigate(window, "Rules");
+                Assert.False(window.Controllers.SelectMany(c => c.Actions).Single(a => a.Id == "partLoadAction").Active);
+            });
+        }
+
+        [Fact]
+        public void ARefusedLogonIsShownAndCancellingItEndsTheProgram() {
+            var application = SetUp();
+            Run(application, window => { }, "nobody");
+            Assert.Null(application.MainWindow);
+            Assert.Equal("Login failed for 'nobody'. Make sure your user name and password are correct.", Assert.Single(messages));
+        }
+    }
+}
