@@ -13,8 +13,6 @@ using DevExpress.Persistent.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid;
 using DevExpress.ExpressApp.Win.Layout;
-using DevExpress.XtraBars.Docking2010.Views.WindowsUI;
-using DevExpress.ExpressApp.Win.TreeListEditors;
 using DevExpress.XtraTreeList;
 using DevExpress.ExpressApp.SystemModule;
 using Fentania.DockPanels.Win;

@@ -14,6 +14,7 @@ namespace Fentania.Filters
             // before the view is shown.
             this.Period = new PeriodStruct();
         }
+        [DevExpress.Persistent.Base.EditorAlias("ComplexPeriodStructPropertyEditor")]
         public PeriodStruct Period { get; set; }
     }
 }

@@ -8,7 +8,6 @@ using DevExpress.ExpressApp.Security;
 using DevExpress.ExpressApp.Actions;
 using DevExpress.ExpressApp.SystemModule;
 using DevExpress.XtraBars;
-using DevExpress.XtraBars.Docking2010;
 using Fentania.ManagedOperations.Win;
 using Fentania.BC.Win;
 using Fentania.Workplace.Win;

@@ -63,7 +63,7 @@ namespace Fentania.Editors.Win
         // using the localized word.
         if (i > 1)
         {
-          shortText += String.Format(" ... {0} {1}", EditorsLocalizer.Active.GetLocalizedString(ItemsStringId.All), collection.Count);
+          shortText += String.Format(" ... {0} {1}", EditorsLocalizer.Active.GetLocalizedString(ItemsStringId.MultipleLookupPropertyEditorTooltipTotalSelected), collection.Count);
           Control.Text = shortText;
           return;
         }
@@ -107,10 +107,10 @@ namespace Fentania.Editors.Win
     public void UpdateTextAndTooltip(IList collection)
     {
       if (collection == null) return;
-      Control.ToolTipTitle = String.Format("{0} {1}", EditorsLocalizer.Active.GetLocalizedString(ItemsStringId.Selected), collection.Count);
+      Control.ToolTipTitle = String.Format("{0} {1}", EditorsLocalizer.Active.GetLocalizedString(ItemsStringId.MultipleLookupPropertyEditorTooltipSelectedObjects), collection.Count);
       if (collection.Count == 0)
       {
-        Control.ToolTip = EditorsLocalizer.Active.GetLocalizedString(ItemsStringId.Nothing);
+        Control.ToolTip = EditorsLocalizer.Active.GetLocalizedString(ItemsStringId.MultipleLookupPropertyEditorTooltipCaptionNothingSelected);
         Control.Text = null;
         return;
       }
@@ -139,7 +139,7 @@ namespace Fentania.Editors.Win
         // Same two-item-plus-count rule as ControlOnTextChanged; both must be kept in step.
         if (i > 1)
         {
-          shortText += String.Format(" ... {0} {1}", EditorsLocalizer.Active.GetLocalizedString(ItemsStringId.All), collection.Count);
+          shortText += String.Format(" ... {0} {1}", EditorsLocalizer.Active.GetLocalizedString(ItemsStringId.MultipleLookupPropertyEditorTooltipTotalSelected), collection.Count);
           Control.Text = shortText;
           break;
         }

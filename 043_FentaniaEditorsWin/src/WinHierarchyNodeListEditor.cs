@@ -59,7 +59,7 @@ namespace Fentania.Editors.Win {
             var model = ModelCriteriaApplyChildren.CriteriaApplyChildren(Model);
             // Children criteria are passed to the adapter only when the model enables
             // CriteriaApplyChildren.
-            if (model != null && model.CriteriaApplyChildren) criteriaOperator = _collectionSource.Criteria.GetChildrenCriteriaOperator();
+            if (model != null && model.CriteriaApplyChildren) criteriaOperator = HierarchyNodeInterfaceHelper.GetChildrenCriteriaOperator(_collectionSource.Criteria);
             return new HierarchyNodeInterfaceAdapter(this, criteriaOperator);
         }
 

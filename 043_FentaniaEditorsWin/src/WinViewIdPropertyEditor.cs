@@ -40,15 +40,15 @@ namespace Fentania.Editors.Win {
             // _application.
             _dataSource = ViewIdPropertyEditorHelper.GetDataSource(_application, _viewType);
             lookUp.Properties.DataSource = _dataSource;
-            lookUp.Properties.Columns.Add(new LookUpColumnInfo("Id", EditorsLocalizer.Active.GetLocalizedString(ItemsStringId.Identifier)));
-            lookUp.Properties.Columns.Add(new LookUpColumnInfo("Caption", EditorsLocalizer.Active.GetLocalizedString(ItemsStringId.Caption)));
-            lookUp.Properties.Columns.Add(new LookUpColumnInfo("ViewType", EditorsLocalizer.Active.GetLocalizedString(ItemsStringId.ViewType)));
+            lookUp.Properties.Columns.Add(new LookUpColumnInfo("Id", EditorsLocalizer.Active.GetLocalizedString(ItemsStringId.ViewIdPropertyEditorId)));
+            lookUp.Properties.Columns.Add(new LookUpColumnInfo("Caption", EditorsLocalizer.Active.GetLocalizedString(ItemsStringId.ViewIdPropertyEditorCaption)));
+            lookUp.Properties.Columns.Add(new LookUpColumnInfo("ViewType", EditorsLocalizer.Active.GetLocalizedString(ItemsStringId.ViewIdPropertyEditorViewType)));
             lookUp.Properties.DisplayMember = "Id";
             // Id is both shown and stored, so the property holds the plain view Id string.
             lookUp.Properties.ValueMember = "Id";
             lookUp.Properties.BestFitMode = BestFitMode.BestFit;
             lookUp.Properties.NullValuePromptShowForEmptyValue = true;
-            lookUp.Properties.NullValuePrompt = EditorsLocalizer.Active.GetLocalizedString(ItemsStringId.NullValuePrompt);
+            lookUp.Properties.NullValuePrompt = EditorsLocalizer.Active.GetLocalizedString(ItemsStringId.ViewIdPropertyEditorViewNotFound);
             return lookUp;
         }
         protected override void ReadValueCore() {

@@ -131,7 +131,7 @@ namespace Fentania.Northwind.DC.Web.App
 			this.securityModule1 = new DevExpress.ExpressApp.Security.SecurityModule();
 			this.sqlConnection1 = new System.Data.SqlClient.SqlConnection();
 			this.northwindDCModule1 = new Fentania.Northwind.DC.NorthwindDCModule();
-			this.northwindDCWebModule1 = new Fentania.Northwind.DC.Web.App.NorthwindDCWebModule();
+			this.northwindDCWebModule1 = new Fentania.Northwind.DC.Web.NorthwindDCWebModule();
 			this.conditionalAppearanceModule1 = new DevExpress.ExpressApp.ConditionalAppearance.ConditionalAppearanceModule();
 			this.numeratorsModule1 = new Fentania.BC.Numerators.FentaniaBCNumeratorsModule();
 			this.lanvafenFrameworkSecurityModule1 = new Fentania.Security.FentaniaSecurityModule();
@@ -181,8 +181,7 @@ namespace Fentania.Northwind.DC.Web.App
 			// 
 			// sqlConnection1
 			// 
-			this.sqlConnection1.ConnectionString = "Data Source=(local);Initial Catalog=Fentania.Northwind.DC;Integrated Security=SSPI;" +
-				"Pooling=false";
+			this.sqlConnection1.ConnectionString = System.Configuration.ConfigurationManager.ConnectionStrings["ConnectionString"].ConnectionString;
 			this.sqlConnection1.FireInfoMessageEventOnUserErrors = false;
 			// 
 			// lanvafenAuthentication1
@@ -207,7 +206,7 @@ namespace Fentania.Northwind.DC.Web.App
 			// DCAspNetApplication
 			// 
 			this.ApplicationName = "Fentania.Northwind.DC";
-			this.Connection = this.sqlConnection1;
+			this.ConnectionString = this.sqlConnection1.ConnectionString;
             this.Modules.Add(this.module1);
 			this.Modules.Add(this.module5);
             this.Modules.Add(this.module6);

@@ -3,7 +3,6 @@ namespace Fentania.BC.Settings.Win {
     using System.Linq;
     using DevExpress.Utils;
     using DevExpress.Utils.Menu;
-    using DevExpress.XtraLayout.Customization.Controls;
     using DevExpress.XtraTreeList;
     using DevExpress.XtraVerticalGrid;
     using DevExpress.XtraVerticalGrid.Events;

@@ -4,7 +4,6 @@ using DevExpress.ExpressApp;
 using DevExpress.ExpressApp.Actions;
 using DevExpress.ExpressApp.Editors;
 using Fentania.Security.Strategy.DC;
-using DevExpress.ExpressApp.Data;
 using DevExpress.Persistent.BaseImpl;
 using DevExpress.ExpressApp.SystemModule;
 using DevExpress.ExpressApp.Xpo;
@@ -15,7 +14,6 @@ using DevExpress.ExpressApp.Web.SystemModule;
 using DevExpress.ExpressApp.Workflow.Xpo;
 using DevExpress.Workflow.Xpo;
 using DevExpress.ExpressApp.Workflow.Versioning;
-using DevExpress.ExpressApp.Services;
 using Fentania.Workflow.DC;
 using Fentania.BCDemo.Security;
 using System.Web;
@@ -151,7 +149,7 @@ namespace Fentania.BCDemo.Web {
 			// 
 			// sqlConnection1
 			// 
-			this.sqlConnection1.ConnectionString = "Integrated Security=SSPI;Pooling=false;Data Source=.\\SQLEXPRESS;Initial Catalog=Fentania.BCDemo";
+			this.sqlConnection1.ConnectionString = System.Configuration.ConfigurationManager.ConnectionStrings["ConnectionString"].ConnectionString;
 			this.sqlConnection1.FireInfoMessageEventOnUserErrors = false;
 			// 
 			// validationModule1
@@ -189,7 +187,7 @@ namespace Fentania.BCDemo.Web {
 			// BCDemoAspNetApplication
 			// 
 			this.ApplicationName = "Fentania.BCDemo";
-			this.Connection = this.sqlConnection1;
+			this.ConnectionString = this.sqlConnection1.ConnectionString;
 			this.Modules.Add(this.module1);
 			this.Modules.Add(this.module2);
 			this.Modules.Add(this.conditionalAppearanceModule1);

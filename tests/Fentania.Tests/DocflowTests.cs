@@ -37,7 +37,7 @@ namespace Fentania.Tests {
 
         static WinApplication SetUp(string name) {
             GC.KeepAlive(registered);
-            var file = Path.Combine(Path.GetTempPath(), name + ".xml");
+            var file = Path.Combine(Path.GetTempPath(), name + "-" + Guid.NewGuid().ToString("N") + ".xml");
             File.Delete(file);
             var application = new WinApplication();
             application.Modules.Add(new FentaniaDocflowModule());

@@ -33,8 +33,14 @@ namespace Fentania.Tests {
     }
 
     public class EditorsWebTests : IDisposable {
+        readonly string folder = Path.Combine(Path.GetTempPath(), "editors-web-" + Guid.NewGuid().ToString("N"));
+
+        public EditorsWebTests() {
+            Directory.CreateDirectory(folder);
+        }
+
         /// <summary>A web application with the web editors module, set up as the web programs set theirs up.</summary>
-        static WebApplication Start(string name) {
+        WebApplication Start(string name) {
             var editors = new FentaniaEditorsWebModule();
             editors.AdditionalExportedTypes.Add(typeof(EditorsWebGadget));
             editors.AdditionalExportedTypes.Add(typeof(EditorsWebPart));
@@ -47,23 +53,14 @@ namespace Fentania.Tests {
                 e.Handled = true;
             };
             WebApplication.SetInstance(null, application);
-            var file = Path.Combine(Path.GetTempPath(), name + ".xml");
-            File.Delete(file);
-            application.Setup(name, "Data Source=" + file);
+            application.Setup(name, "Data Source=" + Path.Combine(folder, name + ".xml"));
             application.Start();
             return application;
         }
 
         public void Dispose() {
-            HttpContext.Current = null;
-            WebApplication.SetInstance(null, null);
-            DevExpress.Persistent.Base.ValueManager.ValueManagerType = typeof(DevExpress.Persistent.Base.StaticValueManager<>);
-            Fentania.FentaniaModule.CreateWizardDialogController = application => application.CreateController<Fentania.WizardDialogController>();
-            Fentania.ModelDifferenceStoreManager.Instance.UserModelDifferenceStoreFactory = null;
-            // The web module's session helper listens to every thread registration of the process.
-            foreach (var name in new[] { "ThreadRegistering", "ThreadUnregistering" }) {
-                typeof(Fentania.Utils.ValueManagerHelper).GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, null);
-            }
+            WebTestStatics.Reset();
+            Directory.Delete(folder, true);
         }
 
         static string Render(Control control) {

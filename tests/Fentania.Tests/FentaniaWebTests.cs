@@ -29,9 +29,17 @@ using Xunit;
 
 namespace Fentania.Tests {
     public class FentaniaWebTests : IDisposable {
+        readonly string folder = Path.Combine(Path.GetTempPath(), "fentania-web-" + Guid.NewGuid().ToString("N"));
+
+        // Reset first too: a workplace manager or workplace module handlers left by another class rename the user's store.
+        public FentaniaWebTests() {
+            WebTestStatics.Reset();
+            Directory.CreateDirectory(folder);
+        }
+
         /// <summary>A web application set up as the web programs set theirs up (their modules, the Fentania show-view
         /// strategy their application classes create, the database updated on a version mismatch, Setup, Start).</summary>
-        static WebApplication Start(string name, params ModuleBase[] modules) {
+        WebApplication Start(string name, params ModuleBase[] modules) {
             var application = new WebApplication();
             application.ShowViewStrategy = new FentaniaShowViewStrategy(application);
             application.Modules.Add(new DevExpress.ExpressApp.SystemModule.SystemModule());
@@ -44,23 +52,14 @@ namespace Fentania.Tests {
                 e.Handled = true;
             };
             WebApplication.SetInstance(null, application);
-            var file = Path.Combine(Path.GetTempPath(), name + ".xml");
-            File.Delete(file);
-            application.Setup(name, "Data Source=" + file);
+            application.Setup(name, "Data Source=" + Path.Combine(folder, name + ".xml"));
             application.Start();
             return application;
         }
 
         public void Dispose() {
-            HttpContext.Current = null;
-            WebApplication.SetInstance(null, null);
-            ValueManager.ValueManagerType = typeof(StaticValueManager<>);
-            FentaniaModule.CreateWizardDialogController = application => application.CreateController<WizardDialogController>();
-            ModelDifferenceStoreManager.Instance.UserModelDifferenceStoreFactory = null;
-            // The web module's session helper listens to every thread registration of the process.
-            foreach (var name in new[] { "ThreadRegistering", "ThreadUnregistering" }) {
-                typeof(ValueManagerHelper).GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, null);
-            }
+            WebTestStatics.Reset();
+            Directory.Delete(folder, true);
         }
 
         static HttpContext Request(string query, HttpSessionStateContainer session = null) {
@@ -315,10 +314,8 @@ namespace Fentania.Tests {
             Assert.IsType<ASPxCriteriaPropertyEditor>(detail.FindItem("Criteria"));
             detail.Refresh();
             Assert.Equal("[GlobalContext] = 'x' Or [Oid] = '@ObjectType:Fentania.XPObjectSet@ObjectID:7'", rule.Criteria);
-            rule.Criteria = "[Oid] = ##first set#Fentania.XPObjectSet(7)";
-            Assert.Throws<IndexOutOfRangeException>(() => detail.Refresh());
-            rule.Criteria = "[Oid] = ##first set#No.Such.Class(7)#";
-            Assert.Throws<InvalidOperationException>(() => detail.Refresh());
+            Assert.Throws<IndexOutOfRangeException>(() => { rule.Criteria = "[Oid] = ##first set#Fentania.XPObjectSet(7)"; detail.Refresh(); });
+            Assert.Throws<InvalidOperationException>(() => { rule.Criteria = "[Oid] = ##first set#No.Such.Class(7)#"; detail.Refresh(); });
         }
 
         /// <summary>The Fentania holder shows a check action as a toggle, a URL action and a script action as links, and a popup
@@ -382,7 +379,7 @@ namespace Fentania.Tests {
 
         /// <summary>User model differences are saved into the session and read back from it by the session's next store;
         /// session content that is no model is ignored.</summary>
-        [Fact(Skip = "fails after other test classes in one process (a static left by another web class); passes alone; to be found")]
+        [Fact]
         public void UserModelDifferencesAreKeptInTheSession() {
             var application = Start("web-model");
             var view = application.Model.Views["XPObjectSet_ListView"];
@@ -403,10 +400,9 @@ namespace Fentania.Tests {
 
         /// <summary>Runs the named static method of this class in an ASP.NET application domain for a folder of its own (the
         /// build's assemblies in its bin, a web.config naming the application URL) and fails with its failure.</summary>
-        static void RunInAspNet(string method, string applicationUrl, Action<string> prepare = null) {
+        void RunInAspNet(string method, string applicationUrl, Action<string> prepare = null) {
             var bin = Path.GetDirectoryName(new Uri(typeof(FentaniaWebTests).Assembly.CodeBase).LocalPath);
-            var site = Path.Combine(Path.GetTempPath(), "fentania-web-" + method);
-            if (Directory.Exists(site)) Directory.Delete(site, true);
+            var site = Path.Combine(folder, method);
             Directory.CreateDirectory(Path.Combine(site, "bin"));
             foreach (var file in Directory.GetFiles(bin).Where(f => f.EndsWith(".dll") || f.EndsWith(".exe"))) File.Copy(file, Path.Combine(site, "bin", Path.GetFileName(file)));
             File.WriteAllText(Path.Combine(site, "web.config"), "<?xml version=\"1.0\"?><configuration><appSettings><add key=\"ApplicationUrl\" value=\""
@@ -484,8 +480,7 @@ namespace Fentania.Tests {
             application.Modules.Add(new FentaniaWebModule());
             application.ShowViewStrategy = new FentaniaShowViewStrategy(application);
             application.DatabaseVersionMismatch += (sender, e) => { e.Updater.Update(); e.Handled = true; };
-            application.ConnectionString = "Data Source=" + Path.Combine(Path.GetTempPath(), "web-served.xml");
-            File.Delete(Path.Combine(Path.GetTempPath(), "web-served.xml"));
+            application.ConnectionString = "Data Source=" + Path.Combine(HttpRuntime.AppDomainAppPath, "Data.xml");
             application.Setup();
             application.Start();
             var objectSpace = application.CreateObjectSpace();
@@ -523,7 +518,7 @@ namespace Fentania.Tests {
         [Fact]
         public void ImageModuleMakesSpritesOfTheResourceImages() {
             RunInAspNet(nameof(MakeSprites), "http://127.0.0.1/app/", site => {
-                var png = Path.Combine(Path.GetTempPath(), "Fentania.WebImages.Images.Save.png");
+                var png = Path.Combine(site, "Fentania.WebImages.Images.Save.png");
                 using (var image = new System.Drawing.Bitmap(16, 12)) image.Save(png, System.Drawing.Imaging.ImageFormat.Png);
                 var parameters = new System.CodeDom.Compiler.CompilerParameters { OutputAssembly = Path.Combine(site, "bin", "Fentania.WebImages.dll") };
                 parameters.EmbeddedResources.Add(png);

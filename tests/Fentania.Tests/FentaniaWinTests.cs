@@ -37,11 +37,12 @@ namespace Fentania.Tests {
         readonly List<string> messages = new List<string>();
 
         public FentaniaWinTests() {
+            WinTestStatics.Reset();
             Directory.CreateDirectory(folder);
             WinApplication.Messaging = new RecordingMessaging(messages);
         }
         public void Dispose() {
-            WinApplication.Messaging = null;
+            WinTestStatics.Reset();
             Directory.Delete(folder, true);
         }
 

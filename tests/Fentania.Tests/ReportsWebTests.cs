@@ -47,16 +47,8 @@ namespace Fentania.Tests {
             Directory.CreateDirectory(folder);
         }
         public void Dispose() {
-            HttpContext.Current = null;
-            WebApplication.SetInstance(null, null);
+            WebTestStatics.Reset();
             Directory.Delete(folder, true);
-            DevExpress.Persistent.Base.ValueManager.ValueManagerType = typeof(DevExpress.Persistent.Base.StaticValueManager<>);
-            Fentania.FentaniaModule.CreateWizardDialogController = application => application.CreateController<Fentania.WizardDialogController>();
-            Fentania.ModelDifferenceStoreManager.Instance.UserModelDifferenceStoreFactory = null;
-            // The web module's session helper listens to every thread registration of the process.
-            foreach (var name in new[] { "ThreadRegistering", "ThreadUnregistering" }) {
-                typeof(Fentania.Utils.ValueManagerHelper).GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, null);
-            }
         }
 
         WebApplication Start() {

@@ -43,11 +43,12 @@ namespace Fentania.Tests {
             XafTypesInfo.Instance.FindTypeInfo(typeof(ShipmentReport));
         }
         public ReportsWinTests() {
+            WinTestStatics.Reset();
             Directory.CreateDirectory(folder);
             WinApplication.Messaging = new RecordingMessaging(messages);
         }
         public void Dispose() {
-            WinApplication.Messaging = null;
+            WinTestStatics.Reset();
             Directory.Delete(folder, true);
         }
 
@@ -170,6 +171,39 @@ namespace Fentania.Tests {
                 Assert.Equal("Stock by warehouse", template.TypedReportData.ReportName);
                 Assert.Equal(typeof(StockData).FullName, template.TypedReportData.DataTypeName);
                 window.Close();
+            });
+        }
+
+        // Generate report in the templates dialog runs the chosen template's default action (a typed report's preview,
+        // a window of its own) and keeps the dialog open.
+        [Fact]
+        public void GenerateReportPreviewsTheChosenTemplateAndKeepsTheDialogOpen() {
+            var application = SetUp();
+            Run(application, main => {
+                var objectSpace = application.CreateObjectSpace();
+                var template = objectSpace.CreateObject<XafFentaniaReportTemplate>();
+                template.TypedReportData = objectSpace.CreateObject<TypedReportData>();
+                template.Name = "Stock list";
+                template.ReportId = TypeFentaniaReport.GetId(typeof(StockReport));
+                var parameters = objectSpace.CreateObject<IStockParameters>();
+                parameters.Name = "North stock";
+                parameters.Warehouse = "North";
+                parameters.ReportId = template.ReportId;
+                objectSpace.CommitChanges();
+                Fentania.Reports.Xaf.DeployTypedReportsHelper.DeployReports(new RepxAssembly("Fentania.Tests.Reports.Stock list_typed.repx", typeof(TypedReportData)), objectSpace);
+                ShowTemplates(application, main, parameters, dialog => {
+                    var list = (DevExpress.ExpressApp.ListView)dialog.View;
+                    list.Editor.FocusedObject = list.CollectionSource.List.Cast<object>().Single();
+                    dialog.GetController<DialogController>().AcceptAction.DoExecute();
+                    var preview = System.Windows.Forms.Application.OpenForms["ReportPreview"];
+                    var row = ((DataGridView)preview.Controls[0]).Rows[0].Cells.Cast<DataGridViewCell>().Select(c => c.Value).ToList();
+                    Assert.Contains("North", row);
+                    Assert.Contains("42", row);
+                    Assert.False(dialog.IsDisposed);
+                    preview.Close();
+                    dialog.Close();
+                });
+                Assert.Empty(messages);
             });
         }
 

@@ -23,11 +23,11 @@ namespace Fentania.Tests {
             File.Delete(file);
         }
 
-        /// <summary>As a program of 046 would: the module, role security over the DC user and role it uses,
+        /// <summary>As a program of 046 would: 046's Win module (which requires the module), role security over the DC user and role it uses,
         /// the database updated on a version mismatch; with xf, the entity factory's generated module too.</summary>
         WinApplication Start(bool xf = false) {
             var application = new WinApplication();
-            application.Modules.Add(new TesteSegurancaFentaniaModule());
+            application.Modules.Add(new TesteSegurancaFentania.Module.Win.TesteSegurancaFentaniaWindowsFormsModule());
             if (xf) application.Modules.Add(EntityFactory.Instance.CreateEntitiesModule(application));
             application.Security = new SecurityStrategyComplex(typeof(IDCSecuritySystemUser), typeof(IDCSecuritySystemRole), new FentaniaAuthentication());
             application.DatabaseVersionMismatch += (sender, e) => { e.Updater.Update(); e.Handled = true; };

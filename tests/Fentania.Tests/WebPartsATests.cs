@@ -29,8 +29,14 @@ using Xunit;
 
 namespace Fentania.Tests {
     public class WebPartsATests : IDisposable {
+        readonly string folder = Path.Combine(Path.GetTempPath(), "web-parts-a-" + Guid.NewGuid().ToString("N"));
+
+        public WebPartsATests() {
+            Directory.CreateDirectory(folder);
+        }
+
         /// <summary>A web application set up as the web programs set theirs up (see FentaniaWebTests).</summary>
-        static WebApplication Start(string name, params ModuleBase[] modules) {
+        WebApplication Start(string name, params ModuleBase[] modules) {
             var application = new WebApplication();
             application.ShowViewStrategy = new FentaniaShowViewStrategy(application);
             application.Modules.Add(new DevExpress.ExpressApp.SystemModule.SystemModule());
@@ -43,20 +49,14 @@ namespace Fentania.Tests {
                 e.Handled = true;
             };
             WebApplication.SetInstance(null, application);
-            var file = Path.Combine(Path.GetTempPath(), name + ".xml");
-            File.Delete(file);
-            application.Setup(name, "Data Source=" + file);
+            application.Setup(name, "Data Source=" + Path.Combine(folder, name + ".xml"));
             application.Start();
             return application;
         }
 
         public void Dispose() {
-            HttpContext.Current = null;
-            WebApplication.SetInstance(null, null);
-            // The web module's session helper listens to every thread registration of the process.
-            foreach (var name in new[] { "ThreadRegistering", "ThreadUnregistering" }) {
-                typeof(Fentania.Utils.ValueManagerHelper).GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, null);
-            }
+            WebTestStatics.Reset();
+            Directory.Delete(folder, true);
         }
 
         static string Render(Control control) {
@@ -75,7 +75,7 @@ namespace Fentania.Tests {
             }
         }
 
-        static WebApplication StartDocking(string name) {
+        WebApplication StartDocking(string name) {
             var application = Start(name, new FentaniaDockPanelsWebModule());
             application.CreateCustomTemplate += (sender, e) => {
                 if (e.Context == TemplateContext.ApplicationWindow) e.Template = new DockingTemplateContent();

@@ -30,9 +30,15 @@ using Xunit;
 
 namespace Fentania.Tests {
     public class WebPartsBTests : IDisposable {
+        readonly string folder = Path.Combine(Path.GetTempPath(), "web-parts-b-" + Guid.NewGuid().ToString("N"));
+
+        public WebPartsBTests() {
+            Directory.CreateDirectory(folder);
+        }
+
         /// <summary>A web application set up as the web programs set theirs up (their modules, the Fentania show-view
         /// strategy, the database updated on a version mismatch, Setup, Start).</summary>
-        static WebApplication Start(string name, SecurityStrategyComplex security, params ModuleBase[] modules) {
+        WebApplication Start(string name, SecurityStrategyComplex security, params ModuleBase[] modules) {
             var application = new WebApplication();
             application.ShowViewStrategy = new FentaniaShowViewStrategy(application);
             application.Modules.Add(new DevExpress.ExpressApp.SystemModule.SystemModule());
@@ -46,23 +52,14 @@ namespace Fentania.Tests {
                 e.Handled = true;
             };
             WebApplication.SetInstance(null, application);
-            var file = Path.Combine(Path.GetTempPath(), name + ".xml");
-            File.Delete(file);
-            application.Setup(name, "Data Source=" + file);
+            application.Setup(name, "Data Source=" + Path.Combine(folder, name + ".xml"));
             application.Start();
             return application;
         }
 
         public void Dispose() {
-            HttpContext.Current = null;
-            WebApplication.SetInstance(null, null);
-            ValueManager.ValueManagerType = typeof(StaticValueManager<>);
-            FentaniaModule.CreateWizardDialogController = application => application.CreateController<WizardDialogController>();
-            ModelDifferenceStoreManager.Instance.UserModelDifferenceStoreFactory = null;
-            // The web module's session helper listens to every thread registration of the process.
-            foreach (var name in new[] { "ThreadRegistering", "ThreadUnregistering" }) {
-                typeof(Fentania.Utils.ValueManagerHelper).GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, null);
-            }
+            WebTestStatics.Reset();
+            Directory.Delete(folder, true);
         }
 
         static IEnumerable<Control> All(Control root) {
@@ -89,7 +86,7 @@ namespace Fentania.Tests {
             return All(root).OfType<System.Web.UI.WebControls.Button>().Single(b => b.Text == caption && b.Visible).UniqueID;
         }
 
-        static WebApplication StartFilters(string name) {
+        WebApplication StartFilters(string name) {
             var filters = new FentaniaFiltersModule();
             filters.AdditionalExportedTypes.Add(typeof(Shipment));
             var application = Start(name, null, filters, new FentaniaFiltersWebModule());

@@ -25,16 +25,20 @@ using Xunit;
 
 namespace Fentania.Tests {
     public class WebPartsCTests : IDisposable {
-        readonly string file = Path.Combine(Path.GetTempPath(), "web-parts-c-" + Guid.NewGuid().ToString("N") + ".xml");
+        readonly string folder = Path.Combine(Path.GetTempPath(), "web-parts-c-" + Guid.NewGuid().ToString("N"));
+        readonly string workingFolder = Environment.CurrentDirectory;
+
+        // Outside a request the web workplace manager reads the workplace files from the working folder: the test's own.
+        public WebPartsCTests() {
+            WebTestStatics.Reset();
+            Directory.CreateDirectory(folder);
+            Environment.CurrentDirectory = folder;
+        }
 
         public void Dispose() {
-            WorkplaceManager.SetInstance(null);
-            WebApplication.SetInstance(null, null);
-            ModelDifferenceStoreManager.Instance.UserModelDifferenceStoreFactory = null;
-            foreach (var name in new[] { "ThreadRegistering", "ThreadUnregistering" }) {
-                typeof(ValueManagerHelper).GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, null);
-            }
-            File.Delete(file);
+            WebTestStatics.Reset();
+            Environment.CurrentDirectory = workingFolder;
+            Directory.Delete(folder, true);
         }
 
         /// <summary>A web application set up as the web programs set theirs up (their modules, the Fentania show-view
@@ -50,7 +54,7 @@ namespace Fentania.Tests {
             application.Security = security;
             application.DatabaseVersionMismatch += (sender, e) => { e.Updater.Update(); e.Handled = true; };
             WebApplication.SetInstance(null, application);
-            application.Setup("WebPartsC", "Data Source=" + file);
+            application.Setup("WebPartsC", "Data Source=" + Path.Combine(folder, "Data.xml"));
             return application;
         }
 
@@ -88,53 +92,47 @@ namespace Fentania.Tests {
         /// (roles with a workplace file); choosing one puts its model layer under the user's, rebuilds the navigation,
         /// marks the item chosen and turns "remember choice" off. The selectable workplace editor, picked in the model,
         /// offers the workplace names as a list and writes the one posted back.</summary>
-        [Fact(Skip = "fails after other classes that write workplace files into the working folder; passes alone; to be found")]
+        [Fact]
         public void WorkplaceActionSwitchesToTheChosenWorkplace() {
-            string first = "wp-a-" + Guid.NewGuid().ToString("N"), second = "wp-b-" + Guid.NewGuid().ToString("N");
-            File.WriteAllText(WorkplaceManager.GetWorkplaceNameTemplate(new WorkplaceDescriptor(first)) + ".xafml", "<Application Title=\"First desk\" />");
-            File.WriteAllText(WorkplaceManager.GetWorkplaceNameTemplate(new WorkplaceDescriptor(second)) + ".xafml", "<Application Title=\"Second desk\" />");
-            try {
-                var application = StartWithWorkplaces(first, second);
-                var manager = Assert.IsType<WebWorkplaceManager>(WorkplaceManager.Instance);
-                Assert.NotNull(manager.SelectorWindow);
-                var action = (SingleChoiceAction)application.MainWindow.Controllers.SelectMany(c => c.Actions).Single(a => a.Id == "SwitchWorkplaceAction");
-                Assert.True(action.Active);
-                Assert.Equal(new[] { first, second }, action.Items.Select(i => i.Caption).OrderBy(c => c));
+            string first = "wp-a", second = "wp-b";
+            File.WriteAllText(Path.Combine(folder, WorkplaceManager.GetWorkplaceNameTemplate(new WorkplaceDescriptor(first)) + ".xafml"), "<Application Title=\"First desk\" />");
+            File.WriteAllText(Path.Combine(folder, WorkplaceManager.GetWorkplaceNameTemplate(new WorkplaceDescriptor(second)) + ".xafml"), "<Application Title=\"Second desk\" />");
+            var application = StartWithWorkplaces(first, second);
+            var manager = Assert.IsType<WebWorkplaceManager>(WorkplaceManager.Instance);
+            Assert.NotNull(manager.SelectorWindow);
+            var action = (SingleChoiceAction)application.MainWindow.Controllers.SelectMany(c => c.Actions).Single(a => a.Id == "SwitchWorkplaceAction");
+            Assert.True(action.Active);
+            Assert.Equal(new[] { first, second }, action.Items.Select(i => i.Caption).OrderBy(c => c));
 
-                manager.SetAutoLoadLastUsedWorkplaceOption(true);
-                action.DoExecute(action.Items.Single(i => i.Caption == second));
-                Assert.Equal(second, manager.CurrentWorkplace.RoleName);
-                Assert.Equal("Second desk", application.Model.Title);
-                Assert.Same(action.Items.Single(i => i.Caption == second), action.SelectedItem);
-                Assert.False(manager.IsAutoLoadLastUsedWorkplace);
-                Assert.Null(application.MainWindow.View);
+            manager.SetAutoLoadLastUsedWorkplaceOption(true);
+            action.DoExecute(action.Items.Single(i => i.Caption == second));
+            Assert.Equal(second, manager.CurrentWorkplace.RoleName);
+            Assert.Equal("Second desk", application.Model.Title);
+            Assert.Same(action.Items.Single(i => i.Caption == second), action.SelectedItem);
+            Assert.False(manager.IsAutoLoadLastUsedWorkplace);
+            Assert.Null(application.MainWindow.View);
 
-                action.DoExecute(action.Items.Single(i => i.Caption == first));
-                Assert.Equal("First desk", application.Model.Title);
+            action.DoExecute(action.Items.Single(i => i.Caption == first));
+            Assert.Equal("First desk", application.Model.Title);
 
-                var viewModel = (IModelDetailView)application.Model.Views[application.FindDetailViewId(typeof(SelectableWorkplace))];
-                ((IModelPropertyEditor)viewModel.Items["WorkPlaceName"]).PropertyEditorType = typeof(WebSelectableWorkplaceEditor);
-                var selectable = new SelectableWorkplace { WorkPlaceName = first };
-                var view = application.CreateDetailView(ObjectSpaceInMemory.CreateNew(), selectable);
-                view.ViewEditMode = ViewEditMode.Edit;
-                view.CreateControls();
-                var editor = view.GetItems<WebSelectableWorkplaceEditor>().Single();
-                var html = Render((Control)editor.Control);
-                Assert.Contains("<option value=\"" + first + "\" selected=\"selected\">", html);
-                Assert.Contains("<option value=\"" + second + "\">", html);
-                var combo = (ASPxComboBox)editor.Editor;
-                Assert.True(((IPostBackDataHandler)combo).LoadPostData(combo.UniqueID, new NameValueCollection { { combo.UniqueID, second } }));
-                ((IPostBackDataHandler)combo).RaisePostDataChangedEvent();
-                Assert.Equal(second, selectable.WorkPlaceName);
-            }
-            finally {
-                File.Delete(WorkplaceManager.GetWorkplaceNameTemplate(new WorkplaceDescriptor(first)) + ".xafml");
-                File.Delete(WorkplaceManager.GetWorkplaceNameTemplate(new WorkplaceDescriptor(second)) + ".xafml");
-            }
+            var viewModel = (IModelDetailView)application.Model.Views[application.FindDetailViewId(typeof(SelectableWorkplace))];
+            ((IModelPropertyEditor)viewModel.Items["WorkPlaceName"]).PropertyEditorType = typeof(WebSelectableWorkplaceEditor);
+            var selectable = new SelectableWorkplace { WorkPlaceName = first };
+            var view = application.CreateDetailView(ObjectSpaceInMemory.CreateNew(), selectable);
+            view.ViewEditMode = ViewEditMode.Edit;
+            view.CreateControls();
+            var editor = view.GetItems<WebSelectableWorkplaceEditor>().Single();
+            var html = Render((Control)editor.Control);
+            Assert.Contains("<option value=\"" + first + "\" selected=\"selected\">", html);
+            Assert.Contains("<option value=\"" + second + "\">", html);
+            var combo = (ASPxComboBox)editor.Editor;
+            Assert.True(((IPostBackDataHandler)combo).LoadPostData(combo.UniqueID, new NameValueCollection { { combo.UniqueID, second } }));
+            ((IPostBackDataHandler)combo).RaisePostDataChangedEvent();
+            Assert.Equal(second, selectable.WorkPlaceName);
         }
 
         /// <summary>Without a workplace file the Workplace action is hidden; cancelling the choice logs off.</summary>
-        [Fact(Skip = "fails after other classes that write workplace files into the working folder; passes alone; to be found")]
+        [Fact]
         public void WithoutWorkplacesTheActionHidesAndCancellingLogsOff() {
             var application = StartWithWorkplaces("wp-none-1", "wp-none-2");
             var manager = WorkplaceManager.Instance;
@@ -145,8 +143,5 @@ namespace Fentania.Tests {
             manager.CancelWorkplaceSelect();
             Assert.False(application.IsLoggedOn);
         }
-
-
-
     }
 }

@@ -23,8 +23,14 @@ using Xunit;
 
 namespace Fentania.Tests {
     public class WebPartsDTests : IDisposable {
+        readonly string folder = Path.Combine(Path.GetTempPath(), "web-parts-d-" + Guid.NewGuid().ToString("N"));
+
+        public WebPartsDTests() {
+            Directory.CreateDirectory(folder);
+        }
+
         /// <summary>A web application set up as the web programs set theirs up, serving a request of a session.</summary>
-        static WebApplication Start(string name, params ModuleBase[] modules) {
+        WebApplication Start(string name, params ModuleBase[] modules) {
             var application = new WebApplication();
             application.ShowViewStrategy = new FentaniaShowViewStrategy(application);
             application.Modules.Add(new DevExpress.ExpressApp.SystemModule.SystemModule());
@@ -42,22 +48,14 @@ namespace Fentania.Tests {
             SessionStateUtility.AddHttpSessionStateToContext(HttpContext.Current, session);
             WebApplication.SetInstance(HttpContext.Current.Session, application);
             WebApplication.SetInstance(null, application);
-            var file = Path.Combine(Path.GetTempPath(), name + ".xml");
-            File.Delete(file);
-            application.Setup(name, "Data Source=" + file);
+            application.Setup(name, "Data Source=" + Path.Combine(folder, name + ".xml"));
             application.Start();
             return application;
         }
 
         public void Dispose() {
-            HttpContext.Current = null;
-            WebApplication.SetInstance(null, null);
-            ValueManager.ValueManagerType = typeof(StaticValueManager<>);
-            FentaniaModule.CreateWizardDialogController = application => application.CreateController<WizardDialogController>();
-            ModelDifferenceStoreManager.Instance.UserModelDifferenceStoreFactory = null;
-            foreach (var name in new[] { "ThreadRegistering", "ThreadUnregistering" }) {
-                typeof(ValueManagerHelper).GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, null);
-            }
+            WebTestStatics.Reset();
+            Directory.Delete(folder, true);
         }
 
         static IEnumerable<Control> All(Control root) {

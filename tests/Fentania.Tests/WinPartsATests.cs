@@ -30,15 +30,18 @@ namespace Fentania.Tests {
     public class WinPartsATests : IDisposable {
         readonly string folder = Path.Combine(Path.GetTempPath(), "fentania-winA-" + Guid.NewGuid().ToString("N"));
         readonly List<string> messages = new List<string>();
+        // 061's App.config names no WorkplaceFilesPath: the workplace files lie in the program's folder.
+        static readonly string ClerksFile = Path.Combine(PathHelper.GetApplicationFolder(), "Model.Workplace.Clerks.xafml");
 
         public WinPartsATests() {
+            WinTestStatics.Reset();
             Directory.CreateDirectory(folder);
             WinApplication.Messaging = new RecordingMessaging(messages);
         }
         public void Dispose() {
-            WinApplication.Messaging = null;
+            WinTestStatics.Reset();
             Directory.Delete(folder, true);
-            foreach (var file in Directory.GetFiles(PathHelper.GetApplicationFolder(), WorkplaceManager.WorkplaceDiffNamePrefix + "*")) File.Delete(file);
+            File.Delete(ClerksFile);
         }
 
         class RecordingMessaging : Messaging {
@@ -115,7 +118,7 @@ namespace Fentania.Tests {
                 objectSpace.CreateObject<FentaniaSecuritySystemRole>().Name = "Clerks";
                 objectSpace.CommitChanges();
             }
-            File.WriteAllText(Path.Combine(PathHelper.GetApplicationFolder(), "Model.Workplace.Clerks.xafml"), "<Application Title=\"Clerks desk\" />");
+            File.WriteAllText(ClerksFile, "<Application Title=\"Clerks desk\" />");
             return application;
         }
 
@@ -124,7 +127,7 @@ namespace Fentania.Tests {
             Ok(selector);
         }
 
-        [Fact(Skip = "fails after other test classes in one process (the chosen workplace stays Administrator); passes alone; shared state to be found")]
+        [Fact]
         public void WorkplaceSwitchClosesTheWindowsAndOpensTheMainWindowOverTheChosenWorkplace() {
             var application = SetUpWorkplaces();
             Run(application, window => {
@@ -158,7 +161,7 @@ namespace Fentania.Tests {
                 Item(window, "EditWorkplaceModelAction").PerformClick();
 
                 Assert.Equal("The Clerks workplace should be closed before editing the Model. Click OK to continue.", Assert.Single(messages));
-                Assert.Contains("Edited desk", File.ReadAllText(Path.Combine(PathHelper.GetApplicationFolder(), "Model.Workplace.Clerks.xafml")));
+                Assert.Contains("Edited desk", File.ReadAllText(ClerksFile));
                 Assert.Equal("Edited desk", application.Model.Title);
                 Assert.False(application.MainWindow.IsDisposed);
             }, selector => Choose(selector, "Clerks"));

@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using DevExpress.ExpressApp.Win;
 using Fentania.Model;
@@ -7,14 +8,21 @@ using Fentania.Workplace;
 using Xunit;
 
 namespace Fentania.Tests {
-    public class WorkplaceTests {
+    public class WorkplaceTests : IDisposable {
+        readonly string file = Path.Combine(Path.GetTempPath(), "fentania-workplace-" + Guid.NewGuid().ToString("N") + ".xml");
+
+        public void Dispose() {
+            WinTestStatics.Reset();
+            File.Delete(file);
+        }
+
         /// <summary>As the programs do: the module with the security module, then Setup.</summary>
         [Fact]
         public void SetupJoinsTheSelectorAndWorkplacesAreNamedAfterTheModelRoles() {
             var application = new WinApplication();
             application.Modules.Add(new FentaniaSecurityModule());
             application.Modules.Add(new FentaniaWorkplaceModule());
-            application.Setup("Workplace", "Data Source=" + Path.Combine(Path.GetTempPath(), "workplace.xml"));
+            application.Setup("Workplace", "Data Source=" + file);
 
             Assert.Contains(typeof(SelectableWorkplace), FentaniaModule.XafViewLayoutStrategyType);
             var selector = application.Model.BOModel.GetClass(typeof(SelectableWorkplace));

@@ -106,7 +106,10 @@ namespace Fentania.Editors.Model
     {
         Standard,
         CheckedComboBox,
-        CheckedListBox
+        CheckedListBox,
+        EnumEdit = Standard,
+        DxChecked = CheckedComboBox,
+        CheckedList = CheckedListBox
     }
 }
 #endregion

@@ -12,6 +12,7 @@ using System.Web;
 using DevExpress.Web.ASPxClasses;
 using System.Drawing;
 using DevExpress.ExpressApp.Web.Templates;
+using DevExpress.ExpressApp.Web.Utils;
 
 
 namespace Fentania.Olap.Web.Editors {

@@ -101,6 +101,22 @@ namespace Fentania.Olap.Web.Editors {
             return "OlapConnectionString";
         }
 
+        protected virtual string GetCubeName(object currentObject) {
+            var model = (Fentania.Olap.Model.IModelPropertyEditorOlap)Model;
+            if (model.OlapCubeMember == null) { return null; }
+            object val = model.OlapCubeMember.MemberInfo.GetValue(currentObject);
+            if (val != null) {
+                if (val is string) {
+                    return val as string;
+                } else if (val is CubeDefInfo) {
+                    return (val as CubeDefInfo).Name;
+                } else if (val is OlapInfoId) {
+                    return (val as OlapInfoId).CubeName;
+                }
+            }
+            return null;
+        }
+
         protected virtual string GetDimensionName(object currentObject) {
             // Model must implement IModelPropertyEditorOlap, or this cast throws.
             var model = (Fentania.Olap.Model.IModelPropertyEditorOlap)Model;

@@ -12,8 +12,6 @@ using DevExpress.ExpressApp.Web;
 using DevExpress.ExpressApp.Web.Editors.ASPx;
 using DevExpress.ExpressApp.Web.Layout;
 using DevExpress.ExpressApp.Web.SystemModule;
-using DevExpress.ExpressApp.Web.TreeListEditors;
-using DevExpress.ExpressApp.Web.TreeListEditors.ASPx;
 using DevExpress.Web;
 using DevExpress.Web.ASPxCallbackPanel;
 using DevExpress.Web.ASPxClasses;

@@ -54,5 +54,16 @@ namespace Fentania.Docflow.Win.Controllers
             e.ShowViewParameters.CreatedView.Closed += CreatedViewClosed;
         }
 
+        /// <summary>
+        /// Once the created view closes, the object space the wizard was started from is read
+        /// again, so its list shows the new document.
+        /// </summary>
+        private void CreatedViewClosed(object sender, System.EventArgs e)
+        {
+            ((View)sender).Closed -= CreatedViewClosed;
+            if (_mainObjectSpace != null)
+                _mainObjectSpace.Refresh();
+        }
+
     }
 }

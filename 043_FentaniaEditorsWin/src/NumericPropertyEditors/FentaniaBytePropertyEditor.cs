@@ -24,7 +24,7 @@ namespace Fentania.Editors.Win.NumericPropertyEditors {
             base.SetupRepositoryItem(item);
             var control = item as RepositoryItemSpinEdit;
             if (control == null) return;
-            _spinUse = WinSpinHelper.ControlSetup(control, _model, NumericEditorsEnum.ByteEditor);
+            _spinUse = WinSpinHelper.ControlSetup(control, _model, NumericEditorsEnum.BytePropertyEditor);
             control.Spin += spin_Spin;
         }
 

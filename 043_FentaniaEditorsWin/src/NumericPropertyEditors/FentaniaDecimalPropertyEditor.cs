@@ -26,7 +26,7 @@ namespace Fentania.Editors.Win.NumericPropertyEditors {
 
             if (control == null) return;
             
-            _spinUse = WinSpinHelper.ControlSetup(control, _model, NumericEditorsEnum.DecimalEditor);
+            _spinUse = WinSpinHelper.ControlSetup(control, _model, NumericEditorsEnum.DecimalPropertyEditor);
             control.Spin += spin_Spin;
         }
 

@@ -27,7 +27,7 @@ namespace Fentania.Editors.Win.NumericPropertyEditors {
 
             if (control == null) return;            
             
-            _spinUse = WinSpinHelper.ControlSetup(control, _model, NumericEditorsEnum.FloatEditor);
+            _spinUse = WinSpinHelper.ControlSetup(control, _model, NumericEditorsEnum.FloatPropertyEditor);
             control.Spin += spin_Spin;
         }
         private void spin_Spin(object sender, SpinEventArgs e) {

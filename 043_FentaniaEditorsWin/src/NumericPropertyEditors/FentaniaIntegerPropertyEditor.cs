@@ -28,7 +28,7 @@ namespace Fentania.Editors.Win.NumericPropertyEditors{
 
             if (control == null) return;
                         
-            _spinUse = WinSpinHelper.ControlSetup(control, _model, NumericEditorsEnum.IntegerEditor);
+            _spinUse = WinSpinHelper.ControlSetup(control, _model, NumericEditorsEnum.IntegerPropertyEditor);
 
             control.Spin += spin_Spin;
         }

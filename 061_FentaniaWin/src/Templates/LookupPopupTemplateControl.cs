@@ -31,6 +31,10 @@ namespace Fentania.Win.Templates {
                 _search.Visible = value;
             }
         }
+        public void SetStartSearchString(string searchString) {
+            IsSearchEnabled = true;
+            _search.Text = searchString;
+        }
         private void Search_TextChanged(object sender, System.EventArgs e) {
             ListView listView = View as ListView;
             IMemberInfo member = listView != null && listView.ObjectTypeInfo != null ? listView.ObjectTypeInfo.DefaultMember : null;

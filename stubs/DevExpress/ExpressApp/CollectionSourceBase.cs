@@ -59,6 +59,10 @@ namespace DevExpress.ExpressApp {
         public object Collection {
             get { return collection ?? (collection = CreateCollection()); }
         }
+        // The number of objects the collection holds.
+        public int GetCount() {
+            return List.Count;
+        }
         public IList List {
             get { return Collection as IList ?? (Collection is IEnumerable ? ((IEnumerable)Collection).Cast<object>().ToList() : null); }
         }

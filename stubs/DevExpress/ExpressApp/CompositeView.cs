@@ -19,6 +19,10 @@ namespace DevExpress.ExpressApp {
             items.Add(item);
             item.SetView(this);
         }
+        public void InsertItem(int index, ViewItem item) {
+            items.Insert(index, item);
+            item.SetView(this);
+        }
         public ViewItem FindItem(string id) {
             return items.FirstOrDefault(item => item.Id == id);
         }

@@ -16,15 +16,25 @@ namespace DevExpress.ExpressApp {
             if (application != null) LayoutManager = application.CreateLayoutManager(false);
             if (model == null || ObjectTypeInfo == null) return;
 
-            // A property editor per model item; a collection gets a nested list.
+            // A property editor per model item; a collection gets a nested list unless the item names another editor.
             foreach (IModelPropertyEditor item in model.Items.OfType<IModelPropertyEditor>()) {
                 IMemberInfo member = ObjectTypeInfo.FindMember(item.PropertyName);
-                bool isList = member != null && member.IsList;
+                bool isList = member != null && member.IsList && (item.PropertyEditorType == null || item.PropertyEditorType.IsAbstract || typeof(ListPropertyEditor).IsAssignableFrom(item.PropertyEditorType));
                 PropertyEditor editor = isList ? new ListPropertyEditor(ObjectTypeInfo.Type, item) : CreatePropertyEditor(application, item, member);
 
                 if (isList) ((ListPropertyEditor)editor).Setup(objectSpace, application);
                 AddItem(editor);
             }
+            if (objectSpace != null) objectSpace.ObjectChanged += ObjectSpace_ObjectChanged;
+        }
+        // A member of the current object changed by code (not by its editor): its editors show the new value.
+        private void ObjectSpace_ObjectChanged(object sender, ObjectChangedEventArgs e) {
+            if (e.Object != currentObject || e.PropertyName == null || !IsControlCreated) return;
+            foreach (PropertyEditor editor in GetItems<PropertyEditor>().Where(p => p.PropertyName == e.PropertyName && !p.IsWritingValue).ToList()) editor.Refresh();
+        }
+        protected override void Dispose(bool disposing) {
+            if (ObjectSpace != null) ObjectSpace.ObjectChanged -= ObjectSpace_ObjectChanged;
+            base.Dispose(disposing);
         }
         // The item's own editor type, else the default one the modules registered for the member's
         // type (a business object reference takes the lookup editor), else a plain PropertyEditor.

@@ -16,6 +16,10 @@ namespace DevExpress.ExpressApp {
         event EventHandler<ObjectsManipulatingEventArgs> ObjectDeleted;
         event EventHandler<ObjectChangedEventArgs> ObjectChanged;
         event EventHandler Reloaded;
+        // Raised when IsModified changes.
+        event EventHandler ModifiedChanged;
+        // Raised before Refresh; a handler may cancel it.
+        event EventHandler<System.ComponentModel.CancelEventArgs> Refreshing;
         event EventHandler Disposed;
         bool IsDisposed { get; }
         DevExpress.ExpressApp.DC.ITypesInfo TypesInfo { get; }

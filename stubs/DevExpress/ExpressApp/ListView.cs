@@ -26,8 +26,11 @@ namespace DevExpress.ExpressApp {
             if (model != null && model.TopReturnedObjects > 0) collectionSource.TopReturnedObjects = model.TopReturnedObjects;
             Editor.SelectionChanged += delegate { SetSelectedObjects(Editor.GetSelectedObjects()); };
             Editor.FocusedObjectChanged += delegate { CurrentObject = Editor.FocusedObject; };
+            Editor.ProcessSelectedItem += delegate { if (ProcessSelectedItem != null) ProcessSelectedItem(this, EventArgs.Empty); };
             collectionSource.CollectionChanged += CollectionSource_CollectionChanged;
         }
+        // Raised when the editor asks to open its selected item.
+        public event EventHandler ProcessSelectedItem;
         // The editor's control shows the collection source's objects, again whenever they change.
         protected override object CreateControlsCore() {
             Editor.DataSource = CollectionSource.Collection;
@@ -37,6 +40,10 @@ namespace DevExpress.ExpressApp {
             if (IsControlCreated && !CollectionSource.IsDisposed) Editor.DataSource = CollectionSource.Collection;
         }
 
+        // The editor writes its settings (e.g. its layout) into the model.
+        protected override void SaveModelCore() {
+            if (IsControlCreated) Editor.SaveModel();
+        }
         public override void BreakLinksToControls() {
             Editor.BreakLinksToControls();
             base.BreakLinksToControls();

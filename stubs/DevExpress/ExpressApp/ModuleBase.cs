@@ -59,6 +59,11 @@ namespace DevExpress.ExpressApp {
         protected virtual void RegisterEditorDescriptors(List<EditorDescriptor> editorDescriptors) {
         }
         internal void CollectEditorDescriptors(List<EditorDescriptor> editorDescriptors) {
+            // The list editors of the module's assembly marked [ListEditor].
+            foreach (Type type in GetAssemblyTypes().Where(t => t.IsDefined(typeof(ListEditorAttribute), false))) {
+                ListEditorAttribute attribute = (ListEditorAttribute)type.GetCustomAttributes(typeof(ListEditorAttribute), false)[0];
+                editorDescriptors.Add(new ListEditorDescriptor(new EditorTypeRegistration(type.Name, attribute.ListElementType, type, attribute.IsDefault)));
+            }
             RegisterEditorDescriptors(editorDescriptors);
         }
         // Localizers (IXafResourceLocalizer) the application sets up and activates after the model is built.

@@ -37,13 +37,23 @@ namespace DevExpress.ExpressApp {
         public event EventHandler<ObjectsManipulatingEventArgs> ObjectDeleted;
         public event EventHandler<ObjectChangedEventArgs> ObjectChanged;
         public event EventHandler Reloaded;
+        public event EventHandler<System.ComponentModel.CancelEventArgs> Refreshing;
         public event EventHandler Disposed;
 
         public bool IsDisposed { get; private set; }
         public ITypesInfo TypesInfo {
             get { return XafTypesInfo.Instance; }
         }
-        public bool IsModified { get; private set; }
+        private bool modified;
+        public bool IsModified {
+            get { return modified; }
+            private set {
+                if (modified == value) return;
+                modified = value;
+                if (ModifiedChanged != null) ModifiedChanged(this, EventArgs.Empty);
+            }
+        }
+        public event EventHandler ModifiedChanged;
 
         public object CreateObject(Type type) {
             object obj = Activator.CreateInstance(type);
@@ -174,6 +184,9 @@ namespace DevExpress.ExpressApp {
             IsModified = false;
         }
         public void Refresh() {
+            System.ComponentModel.CancelEventArgs refreshing = new System.ComponentModel.CancelEventArgs();
+            if (Refreshing != null) Refreshing(this, refreshing);
+            if (refreshing.Cancel) return;
             if (ObjectReloaded != null) {
                 foreach (object obj in objects.ToList()) ObjectReloaded(this, new ObjectManipulatingEventArgs(obj));
             }

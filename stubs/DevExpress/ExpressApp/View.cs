@@ -110,9 +110,13 @@ namespace DevExpress.ExpressApp {
             if (SelectionChanged != null) SelectionChanged(this, EventArgs.Empty);
         }
         public void Close() {
+            Close(true);
+        }
+        // Closes the view (its window closes with it); it is disposed when isDisposing.
+        public void Close(bool isDisposing) {
             if (Closing != null) Closing(this, EventArgs.Empty);
             if (Closed != null) Closed(this, EventArgs.Empty);
-            Dispose();
+            if (isDisposing) Dispose();
         }
         public void Dispose() {
             if (IsDisposed) return;

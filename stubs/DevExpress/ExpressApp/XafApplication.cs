@@ -34,6 +34,7 @@ namespace DevExpress.ExpressApp {
         public event EventHandler<CreateCustomObjectSpaceProviderEventArgs> CreateCustomObjectSpaceProvider;
         public event EventHandler<CreateCustomCollectionSourceEventArgs> CreateCustomCollectionSource;
         public event EventHandler<CreateCustomTemplateEventArgs> CreateCustomTemplate;
+        public event EventHandler<CustomizeTemplateEventArgs> CustomizeTemplate;
         public event EventHandler<CustomizeLanguagesListEventArgs> CustomizeLanguagesList;
         public event EventHandler<DatabaseVersionMismatchEventArgs> DatabaseVersionMismatch;
         public event EventHandler<StatusUpdatingEventArgs> StatusUpdating;
@@ -112,6 +113,7 @@ namespace DevExpress.ExpressApp {
             foreach (Type type in modulesManager.ExportedTypes) XafTypesInfo.Instance.FindTypeInfo(type);
             foreach (ModuleBase module in Modules) module.CustomizeTypesInfo(XafTypesInfo.Instance);
             Model = CreateModel();
+            Utils.CaptionHelper.Setup(Model);
             if (ModelChanged != null) ModelChanged(this, EventArgs.Empty);
             if (CustomizeFormattingCulture != null) {
                 CustomizeFormattingCultureEventArgs cultureArgs = new CustomizeFormattingCultureEventArgs((System.Globalization.CultureInfo)System.Globalization.CultureInfo.CurrentCulture.Clone());
@@ -287,7 +289,9 @@ namespace DevExpress.ExpressApp {
         public Templates.IFrameTemplate CreateTemplate(TemplateContext context) {
             CreateCustomTemplateEventArgs args = new CreateCustomTemplateEventArgs(this, context);
             if (CreateCustomTemplate != null) CreateCustomTemplate(this, args);
-            return args.Template ?? CreateDefaultTemplate(context);
+            Templates.IFrameTemplate template = args.Template ?? CreateDefaultTemplate(context);
+            if (template != null && CustomizeTemplate != null) CustomizeTemplate(this, new CustomizeTemplateEventArgs(template, context));
+            return template;
         }
         // The platform's own template for a context no handler answered.
         protected virtual Templates.IFrameTemplate CreateDefaultTemplate(TemplateContext context) {
@@ -303,7 +307,11 @@ namespace DevExpress.ExpressApp {
             return CreateWindow(context, controllers, isMain, true);
         }
         public Window CreateWindow(TemplateContext context, ICollection<Controller> controllers, bool isMain, bool activateControllersImmediately) {
-            return new Window(this, context, MergeControllers(controllers), isMain, activateControllersImmediately);
+            return CreateWindowCore(context, MergeControllers(controllers), isMain, activateControllersImmediately);
+        }
+        // The platform's kind of window.
+        protected virtual Window CreateWindowCore(TemplateContext context, ICollection<Controller> controllers, bool isMain, bool activateControllersImmediately) {
+            return new Window(this, context, controllers, isMain, activateControllersImmediately);
         }
         public Frame CreateFrame(TemplateContext context) {
             return new Frame(this, context, CreateControllers());

@@ -11,6 +11,13 @@ namespace DevExpress.Utils {
         public Color ForeColor { get; set; }
         public Color BackColor { get; set; }
         public Font Font { get; set; }
+        public void AssignInternal(AppearanceObject appearance) {
+            ForeColor = appearance.ForeColor;
+            BackColor = appearance.BackColor;
+            Font = appearance.Font;
+            Options.UseTextOptions = appearance.Options.UseTextOptions;
+            TextOptions.HAlignment = appearance.TextOptions.HAlignment;
+        }
     }
     public class AppearanceOptions {
         public bool UseTextOptions { get; set; }

@@ -12,6 +12,11 @@ namespace DevExpress.Utils {
         public bool IsEmpty {
             get { return FormatType == FormatType.None && string.IsNullOrEmpty(FormatString); }
         }
+        public void Assign(FormatInfo info) {
+            FormatType = info.FormatType;
+            FormatString = info.FormatString;
+            Format = info.Format;
+        }
     }
     // A key combination that runs a command.
     public class KeyShortcut {

@@ -13,6 +13,12 @@ namespace DevExpress.Utils {
         }
         // The images of a strip (a picture of images of one size side by side) embedded in the
         // assembly; an empty list when the assembly has no such resource.
+        // The same, transparentColor made transparent.
+        public static ImageList CreateImageListFromResources(string name, Assembly assembly, Size size, Color transparentColor) {
+            ImageList list = CreateImageListFromResources(name, assembly, size);
+            list.TransparentColor = transparentColor;
+            return list;
+        }
         public static ImageList CreateImageListFromResources(string name, Assembly assembly, Size size) {
             ImageList list = new ImageList { ImageSize = size };
             using (System.IO.Stream stream = assembly.GetManifestResourceStream(name)) {

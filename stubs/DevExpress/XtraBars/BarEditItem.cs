@@ -1,6 +1,8 @@
 // Stand-in for the DevExpress framework, which is not available here.
+using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 
 namespace DevExpress.XtraBars {
@@ -20,13 +22,30 @@ namespace DevExpress.XtraBars {
         protected internal override ToolStripItem CreateToolStripItem(BarItemLink link, bool inMenu) {
             RepositoryItemPopupContainerEdit popupEdit = Edit as RepositoryItemPopupContainerEdit;
             if (popupEdit == null) return new ToolStripLabel();
-            ToolStripButton button = new ToolStripButton();
             PopupContainerEdit editor = new PopupContainerEdit(popupEdit);
-            button.Click += delegate {
-                editor.ShowPopup(button);
+            EditorButton[] extra = popupEdit.Buttons.Where(b => b.Kind != ButtonPredefines.Combo).ToArray();
+            if (extra.Length == 0) {
+                ToolStripButton button = new ToolStripButton();
+                button.Click += delegate {
+                    editor.ShowPopup(button);
+                    OnClick(link);
+                };
+                return button;
+            }
+            // The editor's other buttons are the items of a split button's drop-down.
+            ToolStripSplitButton split = new ToolStripSplitButton();
+            split.ButtonClick += delegate {
+                editor.ShowPopup(split);
                 OnClick(link);
             };
-            return button;
+            foreach (EditorButton editorButton in extra) {
+                EditorButton b = editorButton;
+                ToolStripMenuItem item = new ToolStripMenuItem(b.Caption ?? b.Kind.ToString()) { Visible = b.Visible, Enabled = b.Enabled };
+                item.Click += delegate { editor.PerformClick(b); };
+                b.Changed += delegate { item.Visible = b.Visible; item.Enabled = b.Enabled; };
+                split.DropDownItems.Add(item);
+            }
+            return split;
         }
         protected internal override void UpdateToolStripItem(ToolStripItem stripItem) {
             base.UpdateToolStripItem(stripItem);

@@ -31,8 +31,12 @@ namespace DevExpress.XtraEditors {
         }
         // Sets fProperties to the settings of the editor's EditorTypeName.
         protected virtual void CreateRepositoryItem() {
+            fProperties = CreateRegisteredRepositoryItem() ?? new RepositoryItem();
+        }
+        // The settings registered for the editor's EditorTypeName; null when none is.
+        protected RepositoryItem CreateRegisteredRepositoryItem() {
             EditorClassInfo info = EditorRegistrationInfo.Default.Editors[EditorTypeName];
-            fProperties = info != null ? (RepositoryItem)Activator.CreateInstance(info.PropertiesType) : new RepositoryItem();
+            return info != null ? (RepositoryItem)Activator.CreateInstance(info.PropertiesType) : null;
         }
         internal void SetProperties(RepositoryItem item) {
             fProperties = item;
@@ -42,12 +46,19 @@ namespace DevExpress.XtraEditors {
         protected virtual void OnPropertiesChanged() {
         }
         public event EventHandler EditValueChanged;
+        // Raised before EditValue changes; a handler may cancel the change or change the new value.
+        public event ChangingEventHandler EditValueChanging;
+        // The control whose look the editor takes (kept; the plain editors look alike).
+        public IStyleController StyleController { get; set; }
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
         public virtual object EditValue {
             get { return editValue; }
             set {
                 if (Equals(editValue, value)) return;
-                editValue = value;
+                ChangingEventArgs changing = new ChangingEventArgs(editValue, value);
+                if (EditValueChanging != null) EditValueChanging(this, changing);
+                if (changing.Cancel || Equals(editValue, changing.NewValue)) return;
+                editValue = changing.NewValue;
                 OnEditValueChanged();
             }
         }
@@ -59,6 +70,32 @@ namespace DevExpress.XtraEditors {
         public virtual bool DoValidate() {
             return true;
         }
+        // The tooltip (title and text) shown over the editor while ShowToolTips.
+        private ToolTip toolTipControl;
+        private string toolTip;
+        private string toolTipTitle;
+        private bool showToolTips = true;
+        public bool ShowToolTips {
+            get { return showToolTips; }
+            set { showToolTips = value; UpdateToolTip(); }
+        }
+        public string ToolTip {
+            get { return toolTip; }
+            set { toolTip = value; UpdateToolTip(); }
+        }
+        public string ToolTipTitle {
+            get { return toolTipTitle; }
+            set { toolTipTitle = value; UpdateToolTip(); }
+        }
+        public DevExpress.Utils.ToolTipIconType ToolTipIconType { get; set; }
+        private void UpdateToolTip() {
+            if (toolTipControl == null) toolTipControl = new ToolTip();
+            toolTipControl.ToolTipTitle = toolTipTitle ?? string.Empty;
+            toolTipControl.ToolTipIcon = ToolTipIconType == DevExpress.Utils.ToolTipIconType.Information ? ToolTipIcon.Info : ToolTipIcon.None;
+            string text = showToolTips ? toolTip : null;
+            toolTipControl.SetToolTip(this, text);
+            foreach (Control control in Controls) toolTipControl.SetToolTip(control, text);
+        }
     }
 
     // A text box; a typed value is read from the text by ParseText.
@@ -68,6 +105,7 @@ namespace DevExpress.XtraEditors {
             TextBox = new TextBox { Dock = DockStyle.Fill };
             Controls.Add(TextBox);
             Height = TextBox.PreferredHeight;
+            TextBox.MouseClick += (sender, e) => Properties.RaiseClick(this, e);
             TextBox.TextChanged += delegate {
                 if (updating) return;
                 updating = true;
@@ -96,7 +134,10 @@ namespace DevExpress.XtraEditors {
         protected virtual object ParseText(string text) {
             return text;
         }
+        // A value shows by the item's display format string (a .NET format of the value) when it has one.
         protected virtual string FormatValue(object value) {
+            string format = Properties.DisplayFormat.FormatString;
+            if (!string.IsNullOrEmpty(format) && value is IFormattable) return ((IFormattable)value).ToString(format, CultureInfo.CurrentCulture);
             return value == null ? string.Empty : Convert.ToString(value, CultureInfo.CurrentCulture);
         }
         protected override void OnEditValueChanged() {
@@ -154,7 +195,9 @@ namespace DevExpress.XtraEditors {
 
     // A number with spin steps (Up/Down keys); Spin may cancel a step.
     public class SpinEdit : ButtonEdit {
+        // A spin edit starts at 0.
         public SpinEdit() {
+            EditValue = 0m;
             TextBox.KeyDown += (s, e) => {
                 if (e.KeyCode == Keys.Up || e.KeyCode == Keys.Down) { DoSpin(e.KeyCode == Keys.Up); e.Handled = true; }
             };
@@ -207,6 +250,7 @@ namespace DevExpress.XtraEditors {
         public override string EditorTypeName {
             get { return "MemoEdit"; }
         }
+        public bool AutoSizeInLayoutControl { get; set; }
         public int SelectionStart {
             get { return TextBox.SelectionStart; }
             set { TextBox.SelectionStart = System.Math.Max(0, value); }

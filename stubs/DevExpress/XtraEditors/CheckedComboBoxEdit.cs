@@ -26,8 +26,9 @@ namespace DevExpress.XtraEditors {
         public new RepositoryItemCheckedComboBoxEdit Properties {
             get { return (RepositoryItemCheckedComboBoxEdit)base.Properties; }
         }
+        // The settings registered for EditorTypeName (a derived editor's own), else plain ones.
         protected override void CreateRepositoryItem() {
-            fProperties = new RepositoryItemCheckedComboBoxEdit();
+            fProperties = CreateRegisteredRepositoryItem() as RepositoryItemCheckedComboBoxEdit ?? new RepositoryItemCheckedComboBoxEdit();
         }
         protected override void OnPropertiesChanged() {
             if (!Properties.Buttons.Any(b => b.Kind == ButtonPredefines.Combo)) Properties.Buttons.Add(new EditorButton(ButtonPredefines.Combo));

@@ -17,6 +17,20 @@ namespace DevExpress.XtraEditors {
         public new LabelAutoSizeMode AutoSizeMode { get; set; }
         public new BorderStyles BorderStyle { get; set; }
         public bool AllowHtmlString { get; set; }
+        // The tooltip shown over the label while ShowToolTips (the controller's settings are kept).
+        private readonly ToolTip toolTipControl = new ToolTip();
+        private string toolTip;
+        private bool showToolTips = true;
+        public bool ShowToolTips {
+            get { return showToolTips; }
+            set { showToolTips = value; toolTipControl.SetToolTip(this, value ? toolTip : null); }
+        }
+        public string ToolTip {
+            get { return toolTip; }
+            set { toolTip = value; toolTipControl.SetToolTip(this, showToolTips ? value : null); }
+        }
+        public DefaultBoolean AllowHtmlTextInToolTip { get; set; }
+        public ToolTipController ToolTipController { get; set; }
     }
     public enum LabelAutoSizeMode { Default, None, Horizontal, Vertical }
 
@@ -32,12 +46,17 @@ namespace DevExpress.XtraEditors {
         public new RepositoryItemProgressBar Properties {
             get { return (RepositoryItemProgressBar)base.Properties; }
         }
+        // The settings registered for EditorTypeName (a derived bar's own), else plain progress bar settings.
         protected override void CreateRepositoryItem() {
-            fProperties = new RepositoryItemProgressBar();
+            fProperties = CreateRegisteredRepositoryItem() as RepositoryItemProgressBar ?? new RepositoryItemProgressBar();
         }
         public int Position {
             get { return EditValue == null ? 0 : Convert.ToInt32(EditValue); }
             set { EditValue = value; }
+        }
+        // Moves the position on by Properties.Step, up to the maximum.
+        public void PerformStep() {
+            Position = Math.Min(Properties.Maximum, Position + Properties.Step);
         }
         protected override void OnEditValueChanged() {
             bar.Minimum = Properties.Minimum;
@@ -57,6 +76,8 @@ namespace DevExpress.XtraEditors {
 
     // A list of items; the item's value is the item itself or its Value.
     public class ListBoxControl : ListBox {
+        // Typing selects the item starting with the typed text (the list box does that by itself).
+        public bool IncrementalSearch { get; set; }
         public object GetItemValue(int index) {
             object item = Items[index];
             return item is ListBoxItem ? ((ListBoxItem)item).Value : item;
@@ -245,6 +266,7 @@ namespace DevExpress.XtraEditors.Repository {
         }
         public int Minimum { get; set; }
         public int Maximum { get; set; } = 100;
+        public int Step { get; set; } = 10;
         public bool ShowTitle { get; set; }
         public bool PercentView { get; set; }
     }

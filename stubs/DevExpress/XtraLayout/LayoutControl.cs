@@ -7,8 +7,20 @@ using System.Xml.Linq;
 namespace DevExpress.XtraLayout {
     // A panel that lays out its controls; its layout (each named control's bounds) is saved to and
     // restored from a stream as XML.
-    public class LayoutControl : Panel {
+    public partial class LayoutControl : Panel, DevExpress.XtraEditors.IStyleController {
         private int updateCount;
+        private LayoutControlGroup root;
+        public LayoutControlGroup Root {
+            get {
+                if (root == null) Root = new LayoutControlGroup();
+                return root;
+            }
+            set {
+                root = value;
+                root.SetOwner(this);
+                PerformLayout();
+            }
+        }
         public void BeginUpdate() {
             if (updateCount++ == 0) SuspendLayout();
         }

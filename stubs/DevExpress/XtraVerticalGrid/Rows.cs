@@ -13,6 +13,15 @@ namespace DevExpress.XtraVerticalGrid.Rows {
         public bool Visible { get; set; }
         public VGridRows ChildRows { get; private set; }
         public RowProperties Properties { get; } = new RowProperties();
+        private string name;
+        // Without a name of its own a row is named after its field.
+        public string Name {
+            get { return name ?? "row" + Properties.FieldName; }
+            set { name = value; }
+        }
+        // The grid that shows the row (set when the grid lays its rows out).
+        public VGridControl Grid { get; internal set; }
+        public AppearanceObject Appearance { get; } = new AppearanceObject { Font = System.Windows.Forms.Control.DefaultFont };
     }
     public class RowProperties {
         public string FieldName { get; set; }

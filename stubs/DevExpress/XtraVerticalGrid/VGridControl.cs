@@ -19,7 +19,7 @@ namespace DevExpress.XtraVerticalGrid {
     // A grid that shows the first record of its data source one field a row (a caption column and a
     // value column), category rows as bold headers. A value typed into an editable row is converted to
     // the field's type and written to the record. The layout (row visibility by field name) is saved as XML.
-    public class VGridControl : DevExpress.XtraEditors.Container.EditorContainer, ISupportInitialize {
+    public partial class VGridControl : DevExpress.XtraEditors.Container.EditorContainer, ISupportInitialize {
         private readonly DataGridView view = new DataGridView();
         private readonly List<EditorRow> shownRows = new List<EditorRow>();
         private object dataSource;
@@ -36,6 +36,8 @@ namespace DevExpress.XtraVerticalGrid {
             view.Columns.Add("Value", "Value");
             view.Columns[0].ReadOnly = true;
             view.CellValidating += OnCellValidating;
+            view.CellMouseClick += OnCellMouseClick;
+            view.CellMouseEnter += OnCellMouseEnter;
             Controls.Add(view);
         }
         public VGridRows Rows { get; } = new VGridRows();
@@ -84,6 +86,7 @@ namespace DevExpress.XtraVerticalGrid {
             if (descriptor == null || owner == null) return;
             if (value is string && descriptor.PropertyType != typeof(string)) value = ((string)value).Length == 0 ? null : descriptor.Converter.ConvertFromString((string)value);
             descriptor.SetValue(owner, value);
+            if (CellValueChanged != null) CellValueChanged(this, new Events.CellValueChangedEventArgs(row, 0, value));
         }
         public void RefreshDataSource() {
             RefreshRows();
@@ -100,7 +103,12 @@ namespace DevExpress.XtraVerticalGrid {
         }
         private void AddRows(IEnumerable<BaseRow> rows) {
             foreach (BaseRow row in rows) {
+                row.Grid = this;
                 if (!row.Visible) continue;
+                if (row is CategoryRow && !OptionsView.ShowRootCategories && rows == Rows) {
+                    AddRows(row.ChildRows);
+                    continue;
+                }
                 if (row is CategoryRow) {
                     int index = view.Rows.Add(row.Properties.Caption, null);
                     view.Rows[index].ReadOnly = true;
@@ -112,6 +120,7 @@ namespace DevExpress.XtraVerticalGrid {
                 int i = view.Rows.Add(row.Properties.Caption, FormatValue(row));
                 view.Rows[i].ReadOnly = !IsRowEditable(row);
                 shownRows.Add((EditorRow)row);
+                ApplyStyles(row, view.Rows[i]);
             }
         }
         private string FormatValue(BaseRow row) {

@@ -124,6 +124,11 @@ namespace DevExpress.Data.ExpressionEditor {
 
     // Drives an expression editor: the input types, their items, the memo text.
     public class ExpressionEditorLogic {
+        // The items of the functions categories list (made here, so callers naming either type find them).
+        public class FunctionTypeItem : DevExpress.Data.ExpressionEditor.FunctionTypeItem {
+            public FunctionTypeItem(FunctionEditorCategory category, string text) : base(category, text) {
+            }
+        }
         protected readonly IExpressionEditor editor;
         protected readonly object contextInstance;
 

@@ -215,6 +215,13 @@ namespace DevExpress.Data.Filtering {
                 if (end < 0) throw Error("']' expected");
                 string name = text.Substring(pos, end - pos).Trim();
                 pos = end + 1;
+                // [A].[B] names the path A.B.
+                while (pos + 1 < text.Length && text[pos] == '.' && text[pos + 1] == '[') {
+                    int next = text.IndexOf(']', pos + 2);
+                    if (next < 0) throw Error("']' expected");
+                    name += "." + text.Substring(pos + 2, next - pos - 2).Trim();
+                    pos = next + 1;
+                }
                 if (name.StartsWith("<") && name.EndsWith(">")) return ParseJoin(name.Substring(1, name.Length - 2).Trim());
                 return ParsePropertyTail(name);
             }

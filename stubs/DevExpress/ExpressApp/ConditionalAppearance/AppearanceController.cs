@@ -23,6 +23,7 @@ namespace DevExpress.ExpressApp.ConditionalAppearance {
             base.OnActivated();
             View.CurrentObjectChanged += View_CurrentObjectChanged;
             if (ObjectSpace != null) ObjectSpace.Committed += ObjectSpace_Committed;
+            if (View is ListView) ((ListView)View).Editor.CustomizeAppearance += Editor_CustomizeAppearance;
             Refresh();
         }
         protected override void OnViewControlsCreated() {
@@ -32,6 +33,7 @@ namespace DevExpress.ExpressApp.ConditionalAppearance {
         protected override void OnDeactivated() {
             View.CurrentObjectChanged -= View_CurrentObjectChanged;
             if (ObjectSpace != null) ObjectSpace.Committed -= ObjectSpace_Committed;
+            if (View is ListView) ((ListView)View).Editor.CustomizeAppearance -= Editor_CustomizeAppearance;
             Reset();
             base.OnDeactivated();
         }
@@ -40,6 +42,19 @@ namespace DevExpress.ExpressApp.ConditionalAppearance {
         }
         private void ObjectSpace_Committed(object sender, EventArgs e) {
             Refresh();
+        }
+        // A list cell takes the colours and font style of the view item rules that fit its row's
+        // object and name its member.
+        private void Editor_CustomizeAppearance(object sender, CustomizeAppearanceEventArgs e) {
+            IAppearanceFormat format = e.Item as IAppearanceFormat;
+            if (format == null) return;
+            foreach (IAppearanceRuleProperties rule in GetAppearanceRules().OrderBy(r => r.Priority)) {
+                bool viewItem = string.IsNullOrEmpty(rule.AppearanceItemType) || rule.AppearanceItemType == AppearanceItemType.ViewItem.ToString();
+                if (!viewItem || !FitsView(rule) || !IsTarget(rule, e.Name) || !Fits(rule, e.ContextObject)) continue;
+                if (rule.BackColor.HasValue) format.BackColor = rule.BackColor.Value;
+                if (rule.FontColor.HasValue) format.FontColor = rule.FontColor.Value;
+                if (rule.FontStyle.HasValue) format.FontStyle = rule.FontStyle.Value;
+            }
         }
 
         // Rules are collected anew on every Refresh, so there is no cache to drop.

@@ -8,6 +8,9 @@ namespace DevExpress.ExpressApp.Editors {
         public static bool CanEdit(Type objectType, string memberName, object targetObject, CollectionSourceBase collectionSource, IObjectSpace objectSpace) {
             return SecuritySystem.IsGranted(new ServerPermissionRequest(objectType, targetObject, memberName, SecurityOperations.Write));
         }
+        public static bool CanRead(Type objectType, string memberName, object targetObject, CollectionSourceBase collectionSource, IObjectSpace objectSpace) {
+            return SecuritySystem.IsGranted(new ServerPermissionRequest(objectType, targetObject, memberName, SecurityOperations.Read));
+        }
         public static bool CanCreate(Type objectType, CollectionSourceBase collectionSource, IObjectSpace objectSpace) {
             return SecuritySystem.IsGranted(new ServerPermissionRequest(objectType, null, null, SecurityOperations.Create));
         }

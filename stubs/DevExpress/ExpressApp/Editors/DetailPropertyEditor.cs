@@ -8,6 +8,7 @@ namespace DevExpress.ExpressApp.Editors {
         private XafApplication application;
         private NestedFrame frame;
         private IObjectSpace objectSpace;
+        private bool templateGiven;
         private ViewEditMode viewEditMode;
 
         public DetailPropertyEditor(Type objectType, IModelMemberViewItem model) : base(objectType, model) {
@@ -51,6 +52,7 @@ namespace DevExpress.ExpressApp.Editors {
             else {
                 Frame.SetView(DetailView);
             }
+            templateGiven = true;
             return Frame.Template;
         }
         private void SetDetailView(DetailView detailView) {
@@ -67,8 +69,10 @@ namespace DevExpress.ExpressApp.Editors {
         protected override void SaveModelCore() {
             if (DetailView != null) DetailView.SaveModel();
         }
+        // Controls made anew get a new template too (the old one stays with the page it was on).
         public override void BreakLinksToControl(bool unwireEventsOnly) {
             if (DetailView != null) DetailView.BreakLinksToControls();
+            if (!unwireEventsOnly && templateGiven && Frame != null) Frame.SetTemplate(application.CreateTemplate(Frame.Context));
             base.BreakLinksToControl(unwireEventsOnly);
         }
         protected override void Dispose(bool disposing) {

@@ -56,10 +56,15 @@ namespace DevExpress.ExpressApp.Editors {
         }
         // The default property editor registered for a member type: a reference to a business object
         // takes the "LookupProperty" editor, any other type the one registered for the nearest type.
-        // Editors of an alias declared not to be its type's default (AliasRegistration) are left out.
+        // Editors of an alias declared not to be the default for their type (AliasRegistration) are left out.
+        // A business class with a default editor registered for it or a base class of its own (not object)
+        // takes that editor.
         public Type FindPropertyEditorType(Type memberType, bool isLookup) {
-            List<string> nonDefaultAliases = PropertyEditorRegistrations.Where(r => r is AliasRegistration && !r.IsDefaultEditor).Select(r => r.Alias).ToList();
-            return FindDefaultEditorType(PropertyEditorRegistrations.Where(r => (r.Alias == "LookupProperty") == isLookup && !nonDefaultAliases.Contains(r.Alias)), Nullable.GetUnderlyingType(memberType) ?? memberType);
+            List<IEditorTypeRegistration> nonDefault = PropertyEditorRegistrations.Where(r => r is AliasRegistration && !r.IsDefaultEditor).ToList();
+            List<IEditorTypeRegistration> registrations = PropertyEditorRegistrations.Where(r => !nonDefault.Any(n => n.Alias == r.Alias && (n.ElementType == r.ElementType || n.ElementType == typeof(object)))).ToList();
+            Type type = Nullable.GetUnderlyingType(memberType) ?? memberType;
+            Type own = isLookup ? FindDefaultEditorType(registrations.Where(r => r.Alias != "LookupProperty" && r.ElementType != typeof(object) && !r.ElementType.IsInterface), type) : null;
+            return own ?? FindDefaultEditorType(registrations.Where(r => (r.Alias == "LookupProperty") == isLookup), type);
         }
         // The editor registered under a member's alias ([EditorAlias]), a default one first; null when none.
         public Type FindPropertyEditorType(string alias, Type memberType) {
@@ -67,8 +72,9 @@ namespace DevExpress.ExpressApp.Editors {
             List<IEditorTypeRegistration> registrations = PropertyEditorRegistrations.Where(r => r.Alias == alias).ToList();
             return FindDefaultEditorType(registrations, type) ?? registrations.Where(r => r.EditorType != null && r.ElementType.IsAssignableFrom(type)).Select(r => r.EditorType).LastOrDefault();
         }
+        // An editor registered for the objects' class or one of its interfaces goes before the one registered for any object.
         public Type FindListEditorType(Type objectType) {
-            return FindDefaultEditorType(ListEditorRegistrations, objectType);
+            return FindDefaultEditorType(ListEditorRegistrations.Where(r => r.ElementType != typeof(object)), objectType) ?? FindDefaultEditorType(ListEditorRegistrations, objectType);
         }
         // Of equally near registrations the later one (of a later module) wins.
         private static Type FindDefaultEditorType(IEnumerable<IEditorTypeRegistration> registrations, Type type) {
@@ -85,6 +91,8 @@ namespace DevExpress.ExpressApp.Editors {
         }
         private static int Distance(Type baseType, Type type) {
             if (baseType.IsInterface) return 1000;
+            // An interface type (a domain component) is farther from object than from its own interfaces.
+            if (type.IsInterface) return 2000;
             int distance = 0;
             for (Type t = type; t != null && t != baseType; t = t.BaseType) distance++;
             return distance;

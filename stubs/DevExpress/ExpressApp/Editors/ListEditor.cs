@@ -20,6 +20,10 @@ namespace DevExpress.ExpressApp.Editors {
         public virtual DevExpress.ExpressApp.Templates.IContextMenuTemplate ContextMenuTemplate {
             get { return null; }
         }
+        // The members the editor reads from its objects.
+        public virtual string[] RequiredProperties {
+            get { return new string[0]; }
+        }
         // The platform's editor redraws its control here.
         public virtual void Refresh() {
         }
@@ -28,6 +32,11 @@ namespace DevExpress.ExpressApp.Editors {
         public event EventHandler SelectionChanged;
         public event EventHandler FocusedObjectChanged;
         public event EventHandler ProcessSelectedItem;
+        // Asks how an item of the control (a cell of a row's object) looks.
+        public event EventHandler<CustomizeAppearanceEventArgs> CustomizeAppearance;
+        protected void OnCustomizeAppearance(CustomizeAppearanceEventArgs e) {
+            if (CustomizeAppearance != null) CustomizeAppearance(this, e);
+        }
         public CollectionSourceBase CollectionSource { get; private set; }
         public XafApplication Application { get; private set; }
         public object Control { get; private set; }
@@ -75,7 +84,9 @@ namespace DevExpress.ExpressApp.Editors {
         public virtual void BreakLinksToControls() {
             Control = null;
         }
+        public event EventHandler ControlsCreated;
         protected virtual void OnControlsCreated() {
+            if (ControlsCreated != null) ControlsCreated(this, EventArgs.Empty);
         }
         protected virtual object CreateControlsCore() {
             return null;

@@ -8,6 +8,7 @@ namespace DevExpress.ExpressApp.Editors {
         private XafApplication application;
         private NestedFrame frame;
         private IObjectSpace objectSpace;
+        private bool templateGiven;
 
         public ListPropertyEditor(Type objectType, IModelMemberViewItem model) : base(objectType, model) {
         }
@@ -27,6 +28,11 @@ namespace DevExpress.ExpressApp.Editors {
             if (Frame == null) Frame = application.CreateNestedFrame(this, TemplateContext.NestedFrame);
             if (Frame.Template == null) Frame.CreateTemplate();
         }
+        // Controls made anew get a new template too (the old one stays with the page it was on).
+        public override void BreakLinksToControl(bool unwireEventsOnly) {
+            if (!unwireEventsOnly && templateGiven && Frame != null) Frame.SetTemplate(application.CreateTemplate(Frame.Context));
+            base.BreakLinksToControl(unwireEventsOnly);
+        }
         // The link/unlink actions of the nested list are the frame's controllers' (nothing more to set up here).
         private void SetupLinkUnlinkController() {
         }
@@ -42,6 +48,7 @@ namespace DevExpress.ExpressApp.Editors {
             CollectionSourceBase collectionSource = application.CreatePropertyCollectionSource(objectSpace, ObjectType, CurrentObject, MemberInfo, listViewId, false, CollectionSourceMode.Normal);
             ListView = application.CreateListView(listViewId, collectionSource, false);
             Frame.SetView(ListView);
+            templateGiven = true;
             return Frame.Template;
         }
         protected override void Dispose(bool disposing) {

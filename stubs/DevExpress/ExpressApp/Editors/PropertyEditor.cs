@@ -10,7 +10,10 @@ namespace DevExpress.ExpressApp.Editors {
             Model = model;
             PropertyName = model.PropertyName;
             AllowEdit = new BoolList();
-            AllowEdit.ResultValueChanged += delegate { OnAllowEditChanged(); };
+            AllowEdit.ResultValueChanged += delegate {
+                OnAllowEditChanged();
+                if (AllowEditChanged != null) AllowEditChanged(this, EventArgs.Empty);
+            };
             ITypeInfo typeInfo = XafTypesInfo.Instance.FindTypeInfo(objectType);
             MemberInfo = typeInfo != null ? typeInfo.FindMember(PropertyName) : null;
         }
@@ -21,6 +24,7 @@ namespace DevExpress.ExpressApp.Editors {
             get { return XafTypesInfo.Instance.FindTypeInfo(ObjectType); }
         }
         public BoolList AllowEdit { get; private set; }
+        public event EventHandler AllowEditChanged;
         // False: the layout shows the control without a caption, across the row.
         public virtual bool IsCaptionVisible {
             get { return true; }
@@ -41,8 +45,16 @@ namespace DevExpress.ExpressApp.Editors {
         }
         // Writes what the control shows into the property.
         public void WriteValue() {
-            WriteValueCore();
+            IsWritingValue = true;
+            try {
+                WriteValueCore();
+            }
+            finally {
+                IsWritingValue = false;
+            }
         }
+        // True while the editor writes what its control shows (the view does not read it back then).
+        internal bool IsWritingValue { get; private set; }
         protected virtual void WriteValueCore() {
             PropertyValue = GetControlValueCore();
         }
@@ -57,6 +69,15 @@ namespace DevExpress.ExpressApp.Editors {
             if (ControlValueChanged != null) ControlValueChanged(this, EventArgs.Empty);
         }
 
+        // Raised around an editor's own writing of a value into the property.
+        public event EventHandler ValueStoring;
+        public event EventHandler ValueStored;
+        protected void OnValueStoring(object newValue) {
+            if (ValueStoring != null) ValueStoring(this, EventArgs.Empty);
+        }
+        protected void OnValueStored() {
+            if (ValueStored != null) ValueStored(this, EventArgs.Empty);
+        }
         protected virtual void OnAllowEditChanged() {
         }
         protected virtual bool IsMemberSetterRequired() {

@@ -17,11 +17,13 @@ namespace DevExpress.ExpressApp.Localization {
         }
     }
 
-    public enum ExceptionId { WrongOperatorType, NewObjectCannotBeShownInAnotherObjectSpace = 1057 }
+    public enum ExceptionId { WrongOperatorType, PropertyNameNotRegistered, PropertyNameAlreadyRegistered, NewObjectCannotBeShownInAnotherObjectSpace = 1057 }
 
     public class SystemExceptionResourceLocalizer : IExceptionTextProvider<ExceptionId> {
         private static readonly Dictionary<ExceptionId, string> texts = new Dictionary<ExceptionId, string> {
             { ExceptionId.WrongOperatorType, "The operator type '{0}' is not supported." },
+            { ExceptionId.PropertyNameNotRegistered, "The '{0}' property is not registered." },
+            { ExceptionId.PropertyNameAlreadyRegistered, "The '{0}' property is already registered." },
             { ExceptionId.NewObjectCannotBeShownInAnotherObjectSpace, "The object is new and not saved yet, so it cannot be opened in another object space. Save it first." }
         };
         public string GetText(ExceptionId id) {

@@ -8,5 +8,6 @@ namespace DevExpress.ExpressApp.Model {
         int SortIndex { get; set; }
         [DefaultValue(-1)]
         int GroupIndex { get; set; }
+        DevExpress.Data.ColumnSortOrder SortOrder { get; set; }
     }
 }

@@ -24,6 +24,8 @@ namespace DevExpress.ExpressApp.Model {
         string ImageForTrue { get; set; }
         string ImageForFalse { get; set; }
         int MaxLength { get; set; }
+        // The rows of text a multi-line editor shows.
+        int RowCount { get; set; }
         DevExpress.Persistent.Base.ImageSizeMode ImageSizeMode { get; set; }
     }
 }

@@ -5,5 +5,7 @@ namespace DevExpress.ExpressApp.Model {
     // Holds localization items and nested groups, found by Id.
     [ModelNodesGenerator(typeof(ModelLocalizationGroupGenerator))]
     public interface IModelLocalizationGroup : IModelNode {
+        [System.ComponentModel.Localizable(true)]
+        string Value { get; set; }
     }
 }

@@ -2,7 +2,9 @@
 using System.ComponentModel;
 
 namespace DevExpress.ExpressApp.Model {
+    [KeyProperty("Name")]
     public interface IModelLocalizationItem : IModelNode {
+        string Name { get; set; }
         [Localizable(true)]
         string Value { get; set; }
     }

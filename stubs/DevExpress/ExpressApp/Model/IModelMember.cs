@@ -26,5 +26,6 @@ namespace DevExpress.ExpressApp.Model {
         int Size { get; set; }
         string ToolTip { get; set; }
         bool? IsVisibleInDetailView { get; set; }
+        bool? IsVisibleInListView { get; set; }
     }
 }

@@ -10,6 +10,8 @@ namespace DevExpress.ExpressApp.Reports {
             ReportDataType = typeof(ReportData);
         }
         public Type ReportDataType { get; set; }
+        // Whether in-place reports (run on the current list or object) are offered; the setting is kept.
+        public bool EnableInplaceReports { get; set; }
         protected override IEnumerable<Type> GetDeclaredExportedTypes() {
             return new[] { ReportDataType };
         }

@@ -20,6 +20,8 @@ namespace DevExpress.ExpressApp.SystemModule {
         public event EventHandler WindowTemplateChanged;
         // Raised, with the dialog's view as sender, when the dialog window closes.
         public event EventHandler ViewClosed;
+        // Asked, with the dialog's view as sender, before the dialog window closes; Cancel keeps it open.
+        public event EventHandler<CancelEventArgs> ViewQueryCanClose;
 
         public SimpleAction AcceptAction { get; private set; }
         public SimpleAction CancelAction { get; private set; }
@@ -32,6 +34,9 @@ namespace DevExpress.ExpressApp.SystemModule {
                 if (WindowTemplateChanged != null) WindowTemplateChanged(this, EventArgs.Empty);
             };
             Window window = Frame as Window;
+            if (window != null) window.Closing += (sender, e) => {
+                if (ViewQueryCanClose != null) ViewQueryCanClose(window.View, e);
+            };
             if (window != null) window.Closed += delegate {
                 if (ViewClosed != null) ViewClosed(window.View, EventArgs.Empty);
             };

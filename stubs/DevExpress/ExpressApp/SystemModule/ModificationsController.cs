@@ -6,24 +6,29 @@ namespace DevExpress.ExpressApp.SystemModule {
     public class ModificationsController : ViewController {
         public ModificationsController() {
             SaveAction = new SimpleAction(this, "Save", PredefinedCategory.Save);
-            SaveAction.Execute += delegate { ObjectSpace.CommitChanges(); };
+            SaveAction.Execute += (sender, e) => Save(e);
             SaveAndCloseAction = new SimpleAction(this, "SaveAndClose", PredefinedCategory.Save);
-            SaveAndCloseAction.Execute += delegate {
-                ObjectSpace.CommitChanges();
-                View.Close();
-            };
+            SaveAndCloseAction.Execute += (sender, e) => SaveAndClose(e);
             // Saves, then shows a new object of the view's type.
             SaveAndNewAction = new SingleChoiceAction(this, "SaveAndNew", PredefinedCategory.Save);
-            SaveAndNewAction.Execute += (sender, e) => {
-                ObjectSpace.CommitChanges();
-                e.ShowViewParameters.CreatedView = Application.CreateDetailView(ObjectSpace, ObjectSpace.CreateObject(View.ObjectTypeInfo.Type), true);
-            };
+            SaveAndNewAction.Execute += (sender, e) => SaveAndNew(e);
             CancelAction = new SimpleAction(this, "Cancel", PredefinedCategory.UndoRedo);
             CancelAction.Execute += delegate {
                 ObjectSpace.Rollback();
                 View.Refresh();
             };
         }
+        protected virtual void Save(SimpleActionExecuteEventArgs args) { ObjectSpace.CommitChanges(); }
+        protected virtual void SaveAndClose(SimpleActionExecuteEventArgs args) {
+            ObjectSpace.CommitChanges();
+            View.Close();
+        }
+        protected virtual void SaveAndNew(SingleChoiceActionExecuteEventArgs args) {
+            ObjectSpace.CommitChanges();
+            args.ShowViewParameters.CreatedView = Application.CreateDetailView(ObjectSpace, ObjectSpace.CreateObject(View.ObjectTypeInfo.Type), true);
+        }
+        // The actions keep no state of their own (always enabled), so there is nothing to recompute.
+        protected virtual void UpdateActionState() { }
         public SimpleAction SaveAction { get; private set; }
         public SimpleAction SaveAndCloseAction { get; private set; }
         public SingleChoiceAction SaveAndNewAction { get; private set; }

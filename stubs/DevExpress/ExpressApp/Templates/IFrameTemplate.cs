@@ -13,8 +13,4 @@ namespace DevExpress.ExpressApp.Templates {
         void SetCaption(string caption);
         void Close();
     }
-
-    public interface ILookupPopupFrameTemplate : IFrameTemplate {
-        bool IsSearchEnabled { get; set; }
-    }
 }

@@ -12,8 +12,9 @@ namespace DevExpress.ExpressApp.Utils {
         }
         public Type EnumType { get; private set; }
         public Array Values { get; private set; }
-        // A value that several names share takes the first declared one.
+        // A value that several names share takes the first declared one; null has the null value text.
         public string GetCaption(object value) {
+            if (value == null) return CaptionHelper.NullValueText;
             FieldInfo field = Array.Find(EnumType.GetFields(BindingFlags.Public | BindingFlags.Static), f => Equals(f.GetValue(null), value)) ?? EnumType.GetField(value.ToString());
             DisplayNameAttribute displayName = field != null ? field.GetCustomAttribute<DisplayNameAttribute>() : null;
             return displayName != null ? displayName.DisplayName : CaptionHelper.ConvertCompoundName(field != null ? field.Name : value.ToString());

@@ -73,7 +73,16 @@ namespace DevExpress.ExpressApp.Utils {
                     }
                 }
             }
-            return ImageInfo.Empty;
+            return imageName == "BO_Folder" ? new ImageInfo(imageName, DrawFolder()) : ImageInfo.Empty;
+        }
+        // The framework's own folder image (not available here) that list editors draw for folders, drawn plainly.
+        private static Image DrawFolder() {
+            Bitmap bitmap = new Bitmap(16, 16);
+            using (Graphics graphics = Graphics.FromImage(bitmap)) {
+                graphics.FillRectangle(Brushes.Goldenrod, 1, 2, 6, 3);
+                graphics.FillRectangle(Brushes.Goldenrod, 1, 4, 14, 10);
+            }
+            return bitmap;
         }
     }
 }

@@ -17,6 +17,10 @@ namespace DevExpress.ExpressApp.Utils {
             ReadByNonExistentKeyMode = readByNonExistentKeyMode;
         }
         public ReadByNonExistentKeyMode ReadByNonExistentKeyMode { get; private set; }
+        // A key added twice.
+        public class DuplicatedKeyException : System.Exception {
+            public DuplicatedKeyException(string message) : base(message) { }
+        }
         public TValue this[TKey key] {
             get {
                 TValue value;
@@ -41,6 +45,10 @@ namespace DevExpress.ExpressApp.Utils {
         public void Add(TKey key, TValue value) {
             items.Add(key, value);
             keys.Add(key);
+        }
+        // The first key holding the value; the default key when none does.
+        public TKey FindKeyByValue(TValue value) {
+            return keys.FirstOrDefault(k => Equals(items[k], value));
         }
         public bool ContainsKey(TKey key) {
             return items.ContainsKey(key);

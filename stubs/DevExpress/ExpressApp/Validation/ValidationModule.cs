@@ -7,6 +7,9 @@ namespace DevExpress.ExpressApp.Validation {
     // The validation module: the rules live on the business classes (DevExpress.Persistent.Validation).
     public sealed class ValidationModule : ModuleBase {
         public event EventHandler<CustomizeRulesEventArgs> CustomizeApplicationModelRules;
+        // Settings of the validation results' display, which the programs' designers set.
+        public bool AllowValidationDetailsAccess { get; set; }
+        public bool IgnoreWarningAndInformationRules { get; set; }
 
         // Once every module is set up, the rules that handlers add become the rule set's model rules.
         public override void Setup(XafApplication application) {

@@ -67,9 +67,11 @@ namespace DevExpress.ExpressApp.Web {
         protected override LayoutManager CreateLayoutManagerCore(bool simple) {
             return new WebLayoutManager();
         }
-        // Contexts no CreateCustomTemplate handler answered get the plain templates.
+        // Contexts no CreateCustomTemplate handler answered get the plain templates (the settings' paths
+        // are a page's window contents, not a nested frame's).
         protected override IFrameTemplate CreateDefaultTemplate(TemplateContext context) {
-            return (IFrameTemplate)new TemplateContentFactory().CreateTemplateContent(WebWindow.CurrentRequestPage, Settings,
+            bool window = context == TemplateContext.LogonWindow || context == TemplateContext.ApplicationWindow;
+            return (IFrameTemplate)new TemplateContentFactory().CreateTemplateContent(WebWindow.CurrentRequestPage, window ? Settings : null,
                 context == TemplateContext.LogonWindow ? TemplateType.Login : TemplateType.Xaf);
         }
 
@@ -122,6 +124,10 @@ namespace DevExpress.ExpressApp.Web {
                 if (found != null) return found;
             }
             return null;
+        }
+        // The web application's windows are web windows.
+        protected override Window CreateWindowCore(TemplateContext context, System.Collections.Generic.ICollection<Controller> controllers, bool isMain, bool activateControllersImmediately) {
+            return new WebWindow(this, context, controllers, isMain);
         }
         // A window for a popup; it has the module controllers besides the given ones.
         public Window CreatePopupWindow(TemplateContext context, string id, bool createAllControllers, params Controller[] controllers) {

@@ -48,6 +48,9 @@ namespace DevExpress.ExpressApp.Web {
         public static DevExpress.Web.ASPxMenu.ASPxMenu CreateASPxMenu() {
             return new DevExpress.Web.ASPxMenu.ASPxMenu();
         }
+        public static ASPxTextBox CreateASPxTextBox() {
+            return new ASPxTextBox();
+        }
         public static ASPxComboBox CreateASPxComboBox() {
             return new ASPxComboBox();
         }
@@ -63,6 +66,9 @@ namespace DevExpress.ExpressApp.Web {
 
     // Serves ImageInfo.ImageUrl ("ImageResource.axd?name=<image>") from the images ImageLoader finds.
     public class ImageResourceHttpHandler : IHttpHandler {
+        public static string GetWebResourceUrl(string imageName) {
+            return "ImageResource.axd?name=" + HttpUtility.UrlEncode(imageName);
+        }
         public bool IsReusable {
             get { return true; }
         }

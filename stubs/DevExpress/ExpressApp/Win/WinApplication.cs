@@ -24,6 +24,8 @@ namespace DevExpress.ExpressApp.Win {
         }
         // The folder of the user's model differences.
         public string UserModelDifferenceFilePath { get; set; } = PathHelper.GetApplicationFolder();
+        // Kept for the programs that set it; the shell makes a detail view's items when the view is shown.
+        public bool DelayedViewItemsInitialization { get; set; }
 
         // Start ran: windows are shown in forms.
         internal bool Started { get; private set; }
@@ -146,6 +148,7 @@ namespace DevExpress.ExpressApp.Win {
             if (context == TemplateContext.ApplicationWindow) return new MainForm();
             if (context == TemplateContext.NestedFrame) return new NestedFrameTemplate();
             if (context == TemplateContext.LookupWindow) return new LookupForm();
+            if (context == TemplateContext.LookupControl) return new LookupControlTemplate();
             if (context == TemplateContext.LogonWindow) return new LogonForm();
             if (context == TemplateContext.PopupWindow) return new PopupForm();
             return new DetailViewForm();

@@ -18,7 +18,16 @@ namespace DevExpress.ExpressApp.Xpo {
         static readonly ConditionalWeakTable<Session, XPObjectSpace> spaces = new ConditionalWeakTable<Session, XPObjectSpace>();
         readonly UnitOfWork session;
         readonly ISelectDataSecurity selectDataSecurity;
-        bool isModified;
+        bool modified;
+        bool isModified {
+            get { return modified; }
+            set {
+                if (modified == value) return;
+                modified = value;
+                if (ModifiedChanged != null) ModifiedChanged(this, EventArgs.Empty);
+            }
+        }
+        public event EventHandler ModifiedChanged;
 
         // With a select data security, reads show only the objects it lets the user read.
         public XPObjectSpace(UnitOfWork unitOfWork, ISelectDataSecurity selectDataSecurity) : this(unitOfWork) {
@@ -39,7 +48,7 @@ namespace DevExpress.ExpressApp.Xpo {
         public event EventHandler<ObjectManipulatingEventArgs> ObjectSaved;
         public event EventHandler Committed;
         public event EventHandler RolledBack;
-        public event EventHandler Refreshing;
+        public event EventHandler<System.ComponentModel.CancelEventArgs> Refreshing;
         public event EventHandler<ObjectManipulatingEventArgs> ObjectReloaded;
         public event EventHandler<ObjectManipulatingEventArgs> ObjectSaving;
         public event EventHandler<ObjectsManipulatingEventArgs> ObjectDeleted;
@@ -223,7 +232,9 @@ namespace DevExpress.ExpressApp.Xpo {
         }
         // Drops unsaved changes and reads every loaded object again from the store.
         public void Refresh() {
-            if (Refreshing != null) Refreshing(this, EventArgs.Empty);
+            System.ComponentModel.CancelEventArgs refreshing = new System.ComponentModel.CancelEventArgs();
+            if (Refreshing != null) Refreshing(this, refreshing);
+            if (refreshing.Cancel) return;
             session.RollbackTransaction();
             isModified = false;
             foreach (object obj in session.LoadedObjects) {

@@ -23,10 +23,15 @@ namespace DevExpress.Web.ASPxClasses {
         public string LostFocus { get { return this["LostFocus"]; } set { this["LostFocus"] = value; } }
         public string ItemClick { get { return this["ItemClick"]; } set { this["ItemClick"] = value; } }
         public string GotFocus { get { return this["GotFocus"]; } set { this["GotFocus"] = value; } }
+        public string TextChanged { get { return this["TextChanged"]; } set { this["TextChanged"] = value; } }
         public string ValueChanged { get { return this["ValueChanged"]; } set { this["ValueChanged"] = value; } }
         public string CloseUp { get { return this["CloseUp"]; } set { this["CloseUp"] = value; } }
         public string EndDragNode { get { return this["EndDragNode"]; } set { this["EndDragNode"] = value; } }
         public string TabClick { get { return this["TabClick"]; } set { this["TabClick"] = value; } }
+        public string FocusedRowChanged { get { return this["FocusedRowChanged"]; } set { this["FocusedRowChanged"] = value; } }
+        public string PaneResized { get { return this["PaneResized"]; } set { this["PaneResized"] = value; } }
+        public string PaneExpanded { get { return this["PaneExpanded"]; } set { this["PaneExpanded"] = value; } }
+        public string PaneCollapsed { get { return this["PaneCollapsed"]; } set { this["PaneCollapsed"] = value; } }
         public void AddTo(HtmlTextWriter writer) {
             foreach (KeyValuePair<string, string> pair in handlers) {
                 if (!string.IsNullOrEmpty(pair.Value)) writer.AddAttribute("data-client-" + pair.Key.ToLowerInvariant(), pair.Value);
@@ -42,8 +47,15 @@ namespace DevExpress.Web.ASPxClasses {
     }
 
     public class CustomJSPropertiesEventArgs : EventArgs {
-        private readonly Dictionary<string, object> properties = new Dictionary<string, object>();
-        public Dictionary<string, object> Properties { get { return properties; } }
+        private readonly JSProperties properties = new JSProperties();
+        public JSProperties Properties { get { return properties; } }
+    }
+    // Client properties by name; a property not set reads as null.
+    public class JSProperties : Dictionary<string, object> {
+        public new object this[string name] {
+            get { object value; return TryGetValue(name, out value) ? value : null; }
+            set { base[name] = value; }
+        }
     }
     public delegate void CustomJSPropertiesEventHandler(object sender, CustomJSPropertiesEventArgs e);
 

@@ -39,6 +39,10 @@ namespace DevExpress.Web.ASPxEditors {
     public class ASPxCheckBox : CheckBox {
         private readonly ClientSideEvents clientSideEvents = new ClientSideEvents();
         public ClientSideEvents ClientSideEvents { get { return clientSideEvents; } }
+        // Images of the checked, unchecked and grayed states (kept; the box renders as a plain check box).
+        public ImageProperties CheckedImage { get; } = new ImageProperties();
+        public ImageProperties UncheckedImage { get; } = new ImageProperties();
+        public ImageProperties GrayedImage { get; } = new ImageProperties();
         public string ClientInstanceName { get; set; }
     }
 
@@ -311,7 +315,7 @@ namespace DevExpress.Web.ASPxEditors {
         }
     }
 
-    public class ASPxComboBox : ASPxListEdit {
+    public class ASPxComboBox : ASPxDropDownEditBase {
         public DropDownStyle DropDownStyle { get; set; }
         public IncrementalFilteringMode IncrementalFilteringMode { get; set; }
         public int CallbackPageSize { get; set; }
@@ -375,6 +379,7 @@ namespace DevExpress.Web.ASPxEditors {
 
     public class ASPxProgressBar : ASPxWebControl {
         public bool ShowPosition { get; set; }
+        public DevExpress.Web.ASPxProgressBar.ProgressBarDisplayMode DisplayMode { get; set; }
         public decimal Position { get; set; }
         public decimal Minimum { get; set; }
         public decimal Maximum { get; set; }

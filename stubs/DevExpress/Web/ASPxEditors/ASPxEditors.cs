@@ -6,6 +6,19 @@ using System.Web.UI.WebControls;
 namespace DevExpress.Web.ASPxEditors {
     public class ASPxLabel : Label {
         public string ClientInstanceName { get; set; }
+        // The value shown as the label's text.
+        public object Value {
+            get { return Text; }
+            set { Text = Convert.ToString(value); }
+        }
+        public bool EnableClientSideAPI { get; set; }
+        public DevExpress.Web.ASPxClasses.ClientSideEvents ClientSideEvents { get; } = new DevExpress.Web.ASPxClasses.ClientSideEvents();
+        public void RegisterClientScripts() {
+        }
+        protected override void AddAttributesToRender(HtmlTextWriter writer) {
+            ClientSideEvents.AddTo(writer);
+            base.AddAttributesToRender(writer);
+        }
         // True writes the text encoded (here the text is markup unless it is set).
         public bool EncodeHtml { get; set; }
         protected override void RenderContents(HtmlTextWriter writer) {

@@ -24,6 +24,26 @@ namespace DevExpress.Web.ASPxGridView {
         public string ClientInstanceName { get; set; }
         public List<object> VisibleRows { get; private set; }
         public event ASPxGridViewTableDataCellEventHandler HtmlDataCellPrepared;
+        public ASPxGridViewBehaviorSettings SettingsBehavior { get; } = new ASPxGridViewBehaviorSettings();
+        public ASPxGridViewSettings Settings { get; } = new ASPxGridViewSettings();
+        public ASPxGridViewEditingSettings SettingsEditing { get; } = new ASPxGridViewEditingSettings();
+        public GridViewSelection Selection { get; } = new GridViewSelection();
+        public DevExpress.Web.ASPxClasses.ClientSideEvents ClientSideEvents { get; } = new DevExpress.Web.ASPxClasses.ClientSideEvents();
+        public DevExpress.Web.ASPxClasses.Border Border { get; } = new DevExpress.Web.ASPxClasses.Border();
+        public bool KeyboardSupport { get; set; }
+        // The member shown in a preview row under each row (written by the list editor).
+        public string PreviewFieldName { get; set; }
+        // Client properties and handlers, written as data-* attributes.
+        public event ASPxGridViewClientJSPropertiesEventHandler CustomJSProperties;
+        protected override void AddAttributesToRender(HtmlTextWriter writer) {
+            if (CustomJSProperties != null) {
+                ASPxGridViewClientJSPropertiesEventArgs args = new ASPxGridViewClientJSPropertiesEventArgs();
+                CustomJSProperties(this, args);
+                foreach (KeyValuePair<string, object> property in args.Properties) writer.AddAttribute("data-" + property.Key.ToLowerInvariant(), Convert.ToString(property.Value, System.Globalization.CultureInfo.InvariantCulture));
+            }
+            ClientSideEvents.AddTo(writer);
+            base.AddAttributesToRender(writer);
+        }
         public object GetRow(int visibleIndex) {
             return visibleIndex >= 0 && visibleIndex < VisibleRows.Count ? VisibleRows[visibleIndex] : null;
         }

@@ -15,6 +15,11 @@ namespace DevExpress.Web.ASPxSplitter {
         public Orientation Orientation { get; set; }
         public bool SaveStateToCookies { get; set; }
         public string SaveStateToCookiesID { get; set; }
+        public ClientSideEvents ClientSideEvents { get; } = new ClientSideEvents();
+        protected override void AddAttributesToRender(HtmlTextWriter writer) {
+            ClientSideEvents.AddTo(writer);
+            base.AddAttributesToRender(writer);
+        }
         protected override void RenderContents(HtmlTextWriter writer) {
             writer.RenderBeginTag(HtmlTextWriterTag.Table);
             writer.RenderBeginTag(HtmlTextWriterTag.Tr);
@@ -62,6 +67,8 @@ namespace DevExpress.Web.ASPxSplitter {
         public string Name { get; set; }
         public bool Visible { get; set; }
         public bool AutoHeight { get; set; }
+        public bool AutoWidth { get; set; }
+        public ControlCollection Controls { get { return content.Controls; } }
         public Unit MinSize { get; set; }
         public Unit Size { get; set; }
         public ScrollBars ScrollBars { get; set; }

@@ -46,6 +46,8 @@ namespace DevExpress.Web.ASPxTreeList {
         public TreeListSettingsLoadingPanel SettingsLoadingPanel { get { return settingsLoadingPanel; } }
         public TreeListTemplates Templates { get { return templates; } }
         public bool KeyboardSupport { get; set; }
+        // The member shown under each node's text when Settings.ShowPreview is on.
+        public string PreviewFieldName { get; set; }
         public object DataSource { get; set; }
         public string KeyFieldName { get; set; }
         public TreeListNode FocusedNode { get; set; }
@@ -188,6 +190,12 @@ namespace DevExpress.Web.ASPxTreeList {
                     if (cell.Controls.Count == 0) writer.Write(cell.Text);
                 }
                 else writer.WriteEncodedText(node.Key ?? string.Empty);
+                if (settings.ShowPreview && !string.IsNullOrEmpty(PreviewFieldName) && node.DataItem != null) {
+                    writer.AddAttribute(HtmlTextWriterAttribute.Class, "Preview");
+                    writer.RenderBeginTag(HtmlTextWriterTag.Div);
+                    writer.WriteEncodedText(Convert.ToString(DataBinder.Eval(node.DataItem, PreviewFieldName)));
+                    writer.RenderEndTag();
+                }
                 if (node.Expanded && node.ChildNodes.Count > 0) RenderNodes(writer, node.ChildNodes);
                 writer.RenderEndTag();
             }

@@ -37,6 +37,7 @@ namespace DevExpress.Web.ASPxTreeList {
         public bool ShowColumnHeaders { get; set; }
         public bool ShowRoot { get; set; }
         public bool ShowTreeLines { get; set; }
+        public bool ShowPreview { get; set; }
         public int ColumnMinWidth { get; set; }
         public int ScrollableHeight { get; set; }
         public ScrollBarMode HorizontalScrollBarMode { get; set; }

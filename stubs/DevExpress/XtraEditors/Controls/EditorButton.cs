@@ -40,6 +40,14 @@ namespace DevExpress.XtraEditors.Controls {
     }
     public class EditorButtonCollection : Collection<EditorButton> {
         public event EventHandler Changed;
+        // Adds the button; its index.
+        public new int Add(EditorButton button) {
+            base.Add(button);
+            return Count - 1;
+        }
+        public void AddRange(EditorButton[] buttons) {
+            foreach (EditorButton button in buttons) Add(button);
+        }
         protected override void InsertItem(int index, EditorButton item) {
             base.InsertItem(index, item);
             if (Changed != null) Changed(this, EventArgs.Empty);

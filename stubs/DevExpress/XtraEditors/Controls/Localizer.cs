@@ -1,6 +1,6 @@
 // Stand-in for the DevExpress framework, which is not available here.
 namespace DevExpress.XtraEditors.Controls {
-    public enum StringId { FilterCriteriaInvalidExpression, FilterCriteriaInvalidExpressionEx }
+    public enum StringId { FilterCriteriaInvalidExpression, FilterCriteriaInvalidExpressionEx, FilterCriteriaInvalidExpressionMessage, FilterCriteriaInvalidExpressionExMessage }
 
     // The editors' messages (English).
     public class Localizer {
@@ -11,7 +11,8 @@ namespace DevExpress.XtraEditors.Controls {
         }
         public virtual string GetLocalizedString(StringId id) {
             switch (id) {
-                case StringId.FilterCriteriaInvalidExpression: return "Syntax error at line {0}, column {1}";
+                case StringId.FilterCriteriaInvalidExpression:
+                case StringId.FilterCriteriaInvalidExpressionMessage: return "Syntax error at line {0}, column {1}";
                 default: return "The specified expression is invalid.";
             }
         }

@@ -11,6 +11,11 @@ namespace DevExpress.XtraEditors.Repository {
         }
         public MaskProperties Mask { get; } = new MaskProperties();
         public string NullValuePrompt { get; set; }
+        public System.Windows.Forms.CharacterCasing CharacterCasing { get; set; }
+        public int MaxLength {
+            get { return OwnerEdit is TextEdit ? ((TextEdit)OwnerEdit).TextBox.MaxLength : 0; }
+            set { if (OwnerEdit is TextEdit) ((TextEdit)OwnerEdit).TextBox.MaxLength = value; }
+        }
         public bool NullValuePromptShowForEmptyValue { get; set; }
         public DevExpress.Utils.FormatInfo EditFormat { get; } = new DevExpress.Utils.FormatInfo();
     }
@@ -19,6 +24,15 @@ namespace DevExpress.XtraEditors.Repository {
             get { return "ButtonEdit"; }
         }
         public EditorButtonCollection Buttons { get; } = new EditorButtonCollection();
+        private TextEditStyles textEditStyle;
+        // Standard: text may be typed; otherwise the text only shows the value.
+        public TextEditStyles TextEditStyle {
+            get { return textEditStyle; }
+            set {
+                textEditStyle = value;
+                if (OwnerEdit is TextEdit && value != TextEditStyles.Standard) ((TextEdit)OwnerEdit).TextBox.ReadOnly = true;
+            }
+        }
         public event ButtonPressedEventHandler ButtonClick;
         protected internal void RaiseButtonClick(ButtonPressedEventArgs e) {
             if (ButtonClick != null) ButtonClick(OwnerEdit, e);
@@ -52,5 +66,6 @@ namespace DevExpress.XtraEditors.Repository {
     // An image cell (the text shown for no image is NullText).
     public class RepositoryItemPictureEdit : RepositoryItem {
         public string NullText { get; set; }
+        public int CustomHeight { get; set; }
     }
 }

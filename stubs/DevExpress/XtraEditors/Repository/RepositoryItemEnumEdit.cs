@@ -20,6 +20,8 @@ namespace DevExpress.XtraEditors.Repository {
         }
     }
     public class RepositoryItemDateEdit : RepositoryItemButtonEdit {
+        // The settings of the time part (kept; the plain date edit picks dates only).
+        public RepositoryItemButtonEdit VistaTimeProperties { get; } = new RepositoryItemButtonEdit();
     }
 }
 namespace DevExpress.XtraEditors.Controls {

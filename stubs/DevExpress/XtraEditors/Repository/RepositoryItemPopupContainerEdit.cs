@@ -6,7 +6,10 @@ using DevExpress.XtraEditors.Controls;
 namespace DevExpress.XtraEditors.Repository {
     // A drop-down editor whose popup shows PopupControl. QueryPopUp may cancel opening,
     // QueryCloseUp closing; Closed follows every close.
-    public class RepositoryItemPopupContainerEdit : RepositoryItem {
+    public class RepositoryItemPopupContainerEdit : RepositoryItemButtonEdit {
+        public override string EditorTypeName {
+            get { return "PopupContainerEdit"; }
+        }
         public event CancelEventHandler QueryPopUp;
         public event CancelEventHandler QueryCloseUp;
         public event ClosedEventHandler Closed;

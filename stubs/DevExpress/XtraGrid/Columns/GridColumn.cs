@@ -6,7 +6,7 @@ using DevExpress.Data;
 
 namespace DevExpress.XtraGrid.Columns {
     // A column showing one field (a property path) of the row objects.
-    public class GridColumn {
+    public partial class GridColumn {
         private string caption;
 
         public GridColumn() {
@@ -22,7 +22,7 @@ namespace DevExpress.XtraGrid.Columns {
             }
         }
         public Type ColumnType { get; set; }
-        public string DisplayFormat { get; set; }
+        public DevExpress.Utils.FormatInfo DisplayFormat { get; } = new DevExpress.Utils.FormatInfo();
         public ColumnSortOrder SortOrder { get; set; }
         public bool Visible {
             get { return GridColumnCore.Visible; }
@@ -39,12 +39,17 @@ namespace DevExpress.XtraGrid.Columns {
         // Bound reads the field; other kinds ask the view's CustomUnboundColumnData.
         public UnboundColumnType UnboundType { get; set; }
         public int VisibleIndex {
-            get { return GridColumnCore.DisplayIndex; }
+            get { return GridColumnCore.DataGridView != null && GridColumnCore.Visible ? GridColumnCore.DisplayIndex : -1; }
             set { if (GridColumnCore.DataGridView != null && value >= 0) GridColumnCore.DisplayIndex = Math.Min(value, GridColumnCore.DataGridView.Columns.Count - 1); }
         }
     }
     public class OptionsColumn {
         public bool AllowEdit { get; set; } = true;
+        // Kept: the plain grid shows every header's caption.
+        public bool ShowCaption { get; set; } = true;
+        public void Assign(OptionsColumn options) {
+            AllowEdit = options.AllowEdit;
+        }
     }
 
     public class GridColumnCollection : Collection<GridColumn> {
@@ -52,6 +57,12 @@ namespace DevExpress.XtraGrid.Columns {
         protected override void InsertItem(int index, GridColumn item) {
             base.InsertItem(index, item);
             if (ColumnAdded != null) ColumnAdded(item);
+        }
+        // Adds a column that shows the field.
+        public GridColumn AddField(string fieldName) {
+            GridColumn column = new GridColumn { FieldName = fieldName };
+            Add(column);
+            return column;
         }
         public GridColumn ColumnByFieldName(string fieldName) {
             foreach (GridColumn column in this) if (column.FieldName == fieldName) return column;

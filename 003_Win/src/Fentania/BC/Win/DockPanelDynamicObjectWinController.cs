@@ -9,6 +9,7 @@ using DevExpress.ExpressApp.Utils;
 using Fentania.BC.DynamicProperties;
 using Fentania.DockPanels;
 using Fentania.DockPanels.Win;
+using Fentania.DockPanels.Model;
 using Fentania.Win;
 using ListView = DevExpress.ExpressApp.ListView;
 using Fentania.BC.Model;

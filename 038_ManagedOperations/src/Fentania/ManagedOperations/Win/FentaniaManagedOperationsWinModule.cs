@@ -27,6 +27,23 @@ namespace Fentania.ManagedOperations.Win
 			// from core code get the Windows dialog controller.
 			SyncManagedOperationHelper.HelperType = typeof(WinSyncManagedOperationHelper);
 			application.LoggingOff += ApplicationOnLoggingOff;
+			// The main window asks before it closes whether unfinished operations may be left.
+			application.ViewShowing += ApplicationOnViewShowing;
+		}
+
+		private void ApplicationOnViewShowing(object sender, ViewShowingEventArgs e)
+		{
+			var window = e.TargetFrame as Window;
+			if (window == null || !window.IsMain) return;
+			window.Closing -= MainWindowOnClosing;
+			window.Closing += MainWindowOnClosing;
+		}
+
+		private void MainWindowOnClosing(object sender, CancelEventArgs e)
+		{
+			var args = new CanCloseEventArgs();
+			FentaniaManagedOperationsWindowsModule_CanCloseWinWindow(sender, args);
+			e.Cancel = !args.CanClose;
 		}
 
 		private void ApplicationOnLoggingOff(object sender, LoggingOffEventArgs loggingOffEventArgs)
@@ -73,7 +90,7 @@ namespace Fentania.ManagedOperations.Win
 			{
 				// Only unfinished operations prompt. Cancel stops asking about the rest and allows
 				// closing; No leaves this one running; Yes cancels it and keeps the window open.
-				if (operation.Status == ManagedOperationStatus.Init || operation.Status == ManagedOperationStatus.Paused || operation.Status == ManagedOperationStatus.Running)
+				if (operation.Status == ManagedOperationStatus.Created || operation.Status == ManagedOperationStatus.Suspended || operation.Status == ManagedOperationStatus.Running)
 				{
 					var message = String.Format("Обнаружена незаконченная операция '{0}'.\nПрервать операцию?", operation.Name);
 					var result = Messaging.GetMessaging(Application).Show(message, "Предупреждение", System.Windows.Forms.MessageBoxButtons.YesNoCancel, System.Windows.Forms.MessageBoxIcon.Question);

@@ -52,14 +52,14 @@ namespace Fentania.ManagedOperations.Win
 		{
 			// The view may close only while the operation is stopping or once the manager is
 			// finalized; otherwise closing is blocked.
-			e.Cancel = (Operation == null || Operation.InternalStatus != InternalManagedOperationStatus.Stopping) && !OperationManager.IsFinalized();
+			e.Cancel = (Operation == null || Operation.InternalStatus != InternalManagedOperationStatus.Cancelling) && !OperationManager.IsFinalized();
 		}
 
 		protected override void ManagedOperationFinalizedCore()
 		{
 			if (Operation == null) return;
 			// Only operations with the Error flag are handled here.
-			if ((Operation.Status & ManagedOperationStatus.Error) != ManagedOperationStatus.Error) return; // обработка сообщения о окончании не ошибочных операций должно быть в другом месте
+			if ((Operation.Status & ManagedOperationStatus.Errors) != ManagedOperationStatus.Errors) return; // обработка сообщения о окончании не ошибочных операций должно быть в другом месте
 
 			var container = Frame.Template as Control;
 			if (container == null) return;
@@ -172,8 +172,8 @@ namespace Fentania.ManagedOperations.Win
 			// A final status that already matches the manager needs no further reload.
 			if (OperationManager.OperationStatus == storageObject.Status) {
 				//Состояние для Окончен нас не устраивает, надо допроверить
-				if ((storageObject.Status == ManagedOperationStatus.Stopped) ||
-					((storageObject.Status & ManagedOperationStatus.Error) == ManagedOperationStatus.Error) ||
+				if ((storageObject.Status == ManagedOperationStatus.Cancelled) ||
+					((storageObject.Status & ManagedOperationStatus.Errors) == ManagedOperationStatus.Errors) ||
 					(storageObject.Status == ManagedOperationStatus.Completed))
 					return;
 			}

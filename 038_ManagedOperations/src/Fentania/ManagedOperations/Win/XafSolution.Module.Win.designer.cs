@@ -1,3 +1,5 @@
+using Fentania.Win;
+
 namespace Fentania.ManagedOperations.Win {
     partial class FentaniaManagedOperationsWinModule {
         /// <summary> 

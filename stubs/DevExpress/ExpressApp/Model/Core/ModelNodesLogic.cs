@@ -87,8 +87,13 @@ namespace DevExpress.ExpressApp.Model.Core {
         public static string Get_Caption(IModelMember member) {
             return member.MemberInfo == null ? member.Name : member.MemberInfo.DisplayName;
         }
+        // A collection's contents are edited even though it has no setter.
         public static bool Get_AllowEdit(IModelMember member) {
-            return member.MemberInfo != null && !member.MemberInfo.IsReadOnly;
+            return member.MemberInfo != null && (!member.MemberInfo.IsReadOnly || member.MemberInfo.IsList);
+        }
+        public static string Get_DataSourceCriteria(IModelMember member) {
+            DevExpress.Persistent.Base.DataSourceCriteriaAttribute attribute = member.MemberInfo == null ? null : member.MemberInfo.FindAttribute<DevExpress.Persistent.Base.DataSourceCriteriaAttribute>();
+            return attribute == null ? null : attribute.DataSourceCriteria;
         }
     }
 
@@ -123,6 +128,9 @@ namespace DevExpress.ExpressApp.Model.Core {
         }
         public static string Get_Caption(IModelMemberViewItem item) {
             return item.ModelMember != null ? item.ModelMember.Caption : item.PropertyName;
+        }
+        public static string Get_DataSourceCriteria(IModelMemberViewItem item) {
+            return item.ModelMember != null ? item.ModelMember.DataSourceCriteria : null;
         }
         // A collection shows in its class's nested list view, <Class>_<Collection>_ListView.
         public static IModelView Get_View(IModelMemberViewItem item) {

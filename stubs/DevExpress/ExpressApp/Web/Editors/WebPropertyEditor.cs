@@ -8,12 +8,32 @@ namespace DevExpress.ExpressApp.Web.Editors {
     // A property editor of a page: its control is a one-cell table holding the edit-mode control (in
     // a detail view in Edit mode, when the member may be edited) or the view-mode control (a label).
     // An edit control's change (postback data) writes the value into the property.
-    public abstract class WebPropertyEditor : PropertyEditor {
+    public abstract class WebPropertyEditor : PropertyEditor, IAppearanceFormat {
         private bool reading;
+        // The editor's colors and font style, set on its control.
+        System.Drawing.Color IAppearanceFormat.BackColor {
+            get { return Editor != null ? Editor.BackColor : System.Drawing.Color.Empty; }
+            set { if (Editor != null) Editor.BackColor = value; }
+        }
+        System.Drawing.Color IAppearanceFormat.FontColor {
+            get { return Editor != null ? Editor.ForeColor : System.Drawing.Color.Empty; }
+            set { if (Editor != null) Editor.ForeColor = value; }
+        }
+        System.Drawing.FontStyle IAppearanceFormat.FontStyle {
+            get { return Editor != null && Editor.Font.Bold ? System.Drawing.FontStyle.Bold : System.Drawing.FontStyle.Regular; }
+            set { if (Editor != null) Editor.Font.Bold = (value & System.Drawing.FontStyle.Bold) != 0; }
+        }
+        void IAppearanceFormat.ResetBackColor() { ((IAppearanceFormat)this).BackColor = System.Drawing.Color.Empty; }
+        void IAppearanceFormat.ResetFontColor() { ((IAppearanceFormat)this).FontColor = System.Drawing.Color.Empty; }
+        void IAppearanceFormat.ResetFontStyle() { ((IAppearanceFormat)this).FontStyle = System.Drawing.FontStyle.Regular; }
 
         protected WebPropertyEditor(Type objectType, IModelMemberViewItem model) : base(objectType, model) {
         }
         public WebControl Editor { get; private set; }
+        // The view-mode control (a label), when the editor shows the value only.
+        public WebControl InplaceViewModeEditor { get; private set; }
+        // Set by editors that write the edit-mode value into their control themselves.
+        protected bool skipEditModeDataBind;
         public ViewEditMode ViewEditMode {
             get {
                 DetailView view = View as DetailView;
@@ -34,6 +54,7 @@ namespace DevExpress.ExpressApp.Web.Editors {
             TableCell cell = new TableCell();
             Editor = ViewEditMode == ViewEditMode.Edit ? CreateEditModeControlCore() : CreateViewModeControlCore();
             if (Editor != null && ViewEditMode == ViewEditMode.Edit) SetupControl(Editor);
+            InplaceViewModeEditor = ViewEditMode == ViewEditMode.Edit ? null : Editor;
             if (Editor != null) {
                 if (string.IsNullOrEmpty(Editor.ID)) Editor.ID = "Editor";
                 cell.Controls.Add(Editor);
@@ -96,8 +117,15 @@ namespace DevExpress.ExpressApp.Web.Editors {
             WriteValue();
             OnControlValueChanged();
         }
+        // The control that takes the focus.
+        protected virtual WebControl GetActiveControl() {
+            return Editor;
+        }
+        protected virtual string GetInplaceViewModeEditorClientId() {
+            return InplaceViewModeEditor != null ? InplaceViewModeEditor.ClientID : null;
+        }
         public override void BreakLinksToControl(bool unwireEventsOnly) {
-            if (!unwireEventsOnly) Editor = null;
+            if (!unwireEventsOnly) Editor = InplaceViewModeEditor = null;
             base.BreakLinksToControl(unwireEventsOnly);
         }
     }

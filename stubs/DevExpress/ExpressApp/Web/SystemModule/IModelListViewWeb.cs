@@ -8,5 +8,6 @@ namespace DevExpress.ExpressApp.Web.SystemModule {
         int PageIndex { get; set; }
         [DefaultValue(20)]
         int PageSize { get; set; }
+        InlineEditMode InlineEditMode { get; set; }
     }
 }

@@ -17,6 +17,7 @@ namespace DevExpress.ExpressApp.Web.SystemModule {
             extenders.Add<IModelViewLayoutElement, IModelToolTip>();
             extenders.Add<IModelViewLayoutElement, IModelToolTipOptions>();
             extenders.Add<IModelListView, IModelListViewWeb>();
+            extenders.Add<IModelListView, IModelListViewPreviewColumn>();
         }
         protected override void RegisterEditorDescriptors(List<EditorDescriptor> editorDescriptors) {
             base.RegisterEditorDescriptors(editorDescriptors);

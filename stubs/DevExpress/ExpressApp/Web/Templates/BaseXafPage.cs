@@ -22,6 +22,10 @@ namespace DevExpress.ExpressApp.Web.Templates {
         public BaseXafPage() {
             EnableEventValidation = false;
         }
+        // The name of the theme the pages use (one plain theme here).
+        public static string CurrentTheme {
+            get { return "Default"; }
+        }
         public TemplateContent TemplateContent {
             get { return templateContent; }
         }

@@ -71,6 +71,9 @@ namespace DevExpress.ExpressApp.Web.Templates {
         public TemplateContent CreateTemplateContent(Page page, WebApplicationSettings settings, TemplateType templateType) {
             string path = settings == null ? null : templateType == TemplateType.Login ? settings.LogonTemplateContentPath
                 : templateType == TemplateType.Vertical ? settings.DefaultVerticalTemplateContentPath : settings.DefaultTemplateContentPath;
+            // An application window whose type names no content takes the one the settings name for another type.
+            if (string.IsNullOrEmpty(path) && settings != null && templateType != TemplateType.Login)
+                path = !string.IsNullOrEmpty(settings.DefaultTemplateContentPath) ? settings.DefaultTemplateContentPath : settings.DefaultVerticalTemplateContentPath;
             TemplateContent content = !string.IsNullOrEmpty(path) && page != null && System.Web.HttpContext.Current != null ? page.LoadControl(path) as TemplateContent : null;
             if (content == null) {
                 content = templateType == TemplateType.Login ? (TemplateContent)new LogonTemplateContent() : new DefaultTemplateContent();

@@ -27,14 +27,21 @@ namespace DevExpress.ExpressApp.Web.Templates {
     }
 
     // A page's postback target: the script of GetScript posts "handlerId:parameter" back to it and
-    // the registered handler with that id processes the parameter.
+    // the registered handler with that id (else the page's handler control of that UniqueID) processes the parameter.
     public class XafCallbackManager : Control, IPostBackEventHandler {
-        private readonly Dictionary<string, IXafCallbackHandler> handlers = new Dictionary<string, IXafCallbackHandler>();
+        // Several handlers may share an id (each takes the parameters it knows); each is registered once.
+        private readonly Dictionary<string, List<IXafCallbackHandler>> handlers = new Dictionary<string, List<IXafCallbackHandler>>();
 
         public event EventHandler<ScriptCreatingEventArgs> ScriptCreating;
 
         public void RegisterHandler(string handlerId, IXafCallbackHandler handler) {
-            handlers[handlerId] = handler;
+            List<IXafCallbackHandler> list;
+            if (!handlers.TryGetValue(handlerId, out list)) handlers[handlerId] = list = new List<IXafCallbackHandler>();
+            if (!list.Contains(handler)) list.Add(handler);
+        }
+        // A plain postback of the page (no handler runs).
+        public string GetScript() {
+            return string.Format("__doPostBack('{0}', '');", UniqueID);
         }
         // parameters is a script expression (e.g. "'Refresh'").
         public string GetScript(string handlerId, string parameters) {
@@ -49,8 +56,11 @@ namespace DevExpress.ExpressApp.Web.Templates {
         public void RaisePostBackEvent(string eventArgument) {
             int separator = (eventArgument ?? string.Empty).IndexOf(':');
             if (separator < 0) return;
-            IXafCallbackHandler handler;
-            if (handlers.TryGetValue(eventArgument.Substring(0, separator), out handler)) handler.ProcessAction(eventArgument.Substring(separator + 1));
+            List<IXafCallbackHandler> list;
+            string handlerId = eventArgument.Substring(0, separator);
+            // A handler not registered is the page's control of that UniqueID, when it is one.
+            if (!handlers.TryGetValue(handlerId, out list)) list = new List<IXafCallbackHandler> { Page != null ? Page.FindControl(handlerId) as IXafCallbackHandler : null };
+            foreach (IXafCallbackHandler handler in list.ToArray()) if (handler != null) handler.ProcessAction(eventArgument.Substring(separator + 1));
         }
     }
 }

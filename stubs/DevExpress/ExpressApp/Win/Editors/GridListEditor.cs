@@ -14,7 +14,7 @@ using DevExpress.XtraGrid.Columns;
 namespace DevExpress.ExpressApp.Win.Editors {
     // A list view's grid: a column per model column (in Index order, sorted by SortIndex), a row
     // per object. The focused row is the view's current object; a double click or Enter opens it.
-    public class GridListEditor : ListEditor {
+    public partial class GridListEditor : ListEditor {
         public GridListEditor(IModelListView model) : base(model) {
         }
         public GridControl Grid { get; private set; }
@@ -52,14 +52,14 @@ namespace DevExpress.ExpressApp.Win.Editors {
         }
         protected override void AssignDataSourceToControl(object dataSource) {
             if (GridView == null) return;
-            IBindingList oldList = GridView.DataSource as IBindingList;
+            IBindingList oldList = Grid.MainView.DataSource as IBindingList;
             if (oldList != null) oldList.ListChanged -= DataSource_ListChanged;
-            GridView.DataSource = dataSource as IList;
+            Grid.MainView.DataSource = dataSource as IList;
             IBindingList newList = dataSource as IBindingList;
             if (newList != null) newList.ListChanged += DataSource_ListChanged;
         }
         private void DataSource_ListChanged(object sender, ListChangedEventArgs e) {
-            if (GridView != null && !Grid.IsDisposed) GridView.RefreshData();
+            if (GridView != null && !Grid.IsDisposed) Grid.MainView.RefreshData();
         }
         public override object FocusedObject {
             get { return GridView != null ? GridView.GetRow(GridView.FocusedRowHandle) : null; }
@@ -73,7 +73,7 @@ namespace DevExpress.ExpressApp.Win.Editors {
             return selected.Length > 0 || FocusedObject == null ? selected : new[] { FocusedObject };
         }
         public override void Refresh() {
-            if (GridView != null) GridView.RefreshData();
+            if (GridView != null) Grid.MainView.RefreshData();
         }
         public override void Dispose() {
             AssignDataSourceToControl(null);

@@ -41,7 +41,7 @@ namespace DevExpress.ExpressApp.Win.Editors {
         }
     }
 
-    public class RepositoryItemLookupEdit : RepositoryItemButtonEdit {
+    public class RepositoryItemLookupEdit : RepositoryItemButtonEdit, ILookupEditRepositoryItem {
         public override string EditorTypeName {
             get { return "LookupEdit"; }
         }

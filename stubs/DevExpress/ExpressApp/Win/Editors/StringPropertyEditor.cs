@@ -10,8 +10,8 @@ namespace DevExpress.ExpressApp.Win.Editors {
     public class StringPropertyEditor : DXPropertyEditor {
         public StringPropertyEditor(Type objectType, IModelMemberViewItem model) : base(objectType, model) {
         }
-        public new TextBox Control {
-            get { return ((WinPropertyEditor)this).Control as TextBox; }
+        public new System.Windows.Forms.Control Control {
+            get { return ((WinPropertyEditor)this).Control; }
         }
         private TypeConverter Converter {
             get { return TypeDescriptor.GetConverter(ValueType); }

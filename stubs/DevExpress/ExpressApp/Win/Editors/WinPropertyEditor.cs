@@ -71,13 +71,18 @@ namespace DevExpress.ExpressApp.Win.Editors {
             UpdateControlEnabled();
         }
         protected virtual bool IsEditable {
-            get { return AllowEdit && Model.AllowEdit && (View == null || View.AllowEdit) && MemberInfo != null && !MemberInfo.IsReadOnly; }
+            // An editor that sets AllowEdit's "MemberIsNotReadOnly" edits a read-only member (e.g. a collection it fills).
+            get { return AllowEdit && Model.AllowEdit && (View == null || View.AllowEdit) && MemberInfo != null && (!MemberInfo.IsReadOnly || AllowEdit.Contains("MemberIsNotReadOnly")); }
         }
         protected void UpdateControlEnabled() {
             if (Control != null) Control.Enabled = IsEditable;
         }
         protected Type ValueType {
             get { return MemberInfo != null ? Nullable.GetUnderlyingType(MemberInfo.MemberType) ?? MemberInfo.MemberType : typeof(object); }
+        }
+        // The member's type (the type inside a Nullable).
+        protected Type GetUnderlyingType() {
+            return ValueType;
         }
         protected bool AllowsNull {
             get { return MemberInfo == null || !MemberInfo.MemberType.IsValueType || Nullable.GetUnderlyingType(MemberInfo.MemberType) != null; }

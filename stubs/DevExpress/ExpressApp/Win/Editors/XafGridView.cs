@@ -31,7 +31,7 @@ namespace DevExpress.ExpressApp.Win.Editors {
             Model = model;
             FieldName = model.PropertyName;
             Caption = model.Caption;
-            DisplayFormat = model.DisplayFormat;
+            DisplayFormat.FormatString = model.DisplayFormat;
             if (model.Width > 0) Width = model.Width;
         }
         public IModelColumn Model { get; private set; }

@@ -12,8 +12,12 @@ namespace DevExpress.ExpressApp.Win.Templates {
         }
         public BarManager Manager { get; private set; }
         public BarActionBaseItem CreateBarActionItem(ActionBase action) {
-            return CreateActionItem(action);
+            BarActionBaseItem item = CreateActionItem(action);
+            if (item != null && CustomizeActionControl != null) CustomizeActionControl(this, new CustomizeActionControlEventArgs(action, item));
+            return item;
         }
+        // Raised for every action item made, its bar item made.
+        public static event System.EventHandler<CustomizeActionControlEventArgs> CustomizeActionControl;
         // Null for a kind of action this factory cannot show (parametrized actions).
         protected virtual BarActionBaseItem CreateActionItem(ActionBase action) {
             if (action is SimpleAction) return new BarSimpleActionItem((SimpleAction)action, Manager);
@@ -38,5 +42,14 @@ namespace DevExpress.ExpressApp.Win.Templates {
             get { return instance ?? (instance = new DefaultProvider()); }
             set { instance = value; }
         }
+    }
+
+    public class CustomizeActionControlEventArgs : System.EventArgs {
+        public CustomizeActionControlEventArgs(ActionBase action, BarActionBaseItem actionControl) {
+            Action = action;
+            ActionControl = actionControl;
+        }
+        public ActionBase Action { get; private set; }
+        public BarActionBaseItem ActionControl { get; private set; }
     }
 }

@@ -15,23 +15,37 @@ using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 namespace DevExpress.XtraGrid.Views.Grid {
     // Rows of its data source's objects and a column per field, on its grid control. A click on a
     // column header sorts by that column unless a Click handler marked the click handled.
-    public class GridView {
+    public partial class GridView {
         private readonly List<object> rows = new List<object>();
         private IList dataSource;
         private int sortLockCount;
 
-        public GridView(GridControl gridControl) {
+        public GridView(GridControl gridControl) : this() {
+            Attach(gridControl);
+        }
+        // A view made without its control joins the control that takes it as MainView.
+        public GridView() {
+            Columns = CreateColumnCollection();
+        }
+        protected virtual GridColumnCollection CreateColumnCollection() {
+            return new GridColumnCollection();
+        }
+        internal void Attach(GridControl gridControl) {
             GridControl = gridControl;
             gridControl.MainView = this;
-            Columns = new GridColumnCollection();
+            foreach (GridColumn column in Columns) gridControl.Columns.Add(column.GridColumnCore);
             Columns.ColumnAdded += column => gridControl.Columns.Add(column.GridColumnCore);
             gridControl.CellValueNeeded += (sender, e) => {
                 GridColumn column = Columns.FirstOrDefault(c => c.GridColumnCore.Index == e.ColumnIndex);
                 if (column != null && e.RowIndex < rows.Count) e.Value = FormatValue(column.UnboundType != UnboundColumnType.Bound ? GetUnboundValue(e.RowIndex, column) : GetCellValue(rows[e.RowIndex], column), column);
             };
             gridControl.MouseClick += GridControl_MouseClick;
+            gridControl.CellFormatting += GridControl_CellFormatting;
+            gridControl.KeyDown += (sender, e) => {
+                if (KeyDown != null) KeyDown(this, e);
+            };
             gridControl.SelectionChanged += (sender, e) => {
-                if (SelectionChanged != null) SelectionChanged(this, new SelectionChangedEventArgs());
+                if (SelectionChanged != null && selectionLockCount == 0 && !gridControl.IsBeingDisposed) SelectionChanged(this, new SelectionChangedEventArgs());
             };
             gridControl.CurrentCellChanged += (sender, e) => {
                 int previous = focusedRowHandle;
@@ -108,7 +122,8 @@ namespace DevExpress.XtraGrid.Views.Grid {
         }
         public object GetRowCellValue(int rowHandle, GridColumn column) {
             object row = GetRow(rowHandle);
-            return row != null ? GetCellValue(row, column) : null;
+            if (row == null) return null;
+            return column.UnboundType != UnboundColumnType.Bound ? GetUnboundValue(rowHandle, column) : GetCellValue(row, column);
         }
         public GridHitInfo CalcHitInfo(Point point) {
             DataGridView.HitTestInfo hit = GridControl.HitTest(point.X, point.Y);
@@ -161,7 +176,7 @@ namespace DevExpress.XtraGrid.Views.Grid {
         }
         protected virtual string FormatValue(object value, GridColumn column) {
             if (value == null) return string.Empty;
-            return string.IsNullOrEmpty(column.DisplayFormat) ? value.ToString() : string.Format(column.DisplayFormat, value);
+            return string.IsNullOrEmpty(column.DisplayFormat.FormatString) ? value.ToString() : string.Format(column.DisplayFormat.FormatString, value);
         }
         private void GridControl_MouseClick(object sender, MouseEventArgs e) {
             DXMouseEventArgs args = DXMouseEventArgs.GetMouseArgs(e);

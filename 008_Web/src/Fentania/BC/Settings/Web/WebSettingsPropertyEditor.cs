@@ -19,7 +19,6 @@ namespace Fentania.BC.Settings.Web {
     using DevExpress.ExpressApp.Editors;
     using Fentania.Base;
     using DevExpress.Persistent.Base.General;
-    using Fentania.Base.Web;
     using DevExpress.ExpressApp;
     using Fentania.Utils;
     using DevExpress.Persistent.Base;
@@ -27,7 +26,6 @@ namespace Fentania.BC.Settings.Web {
     using DevExpress.Web.ASPxSplitter;
     using DevExpress.Web.ASPxCallbackPanel;
     using Fentania.BC.DynamicProperties;
-    using Fentania.Web.Layout;
     using Fentania.BC.Web.Editors;
 
     #endregion
@@ -84,7 +82,7 @@ namespace Fentania.BC.Settings.Web {
         /// </summary>
         private void LoadModelSettings() {
             if (!String.IsNullOrEmpty(((IModelSettingsLayout)Model).SettingsCurrentSlicePath)) {
-                SettingsValueSlice storedSlice = SettingsAccessor.Instance.RootSlice.RecursiveFind(a => a.ChildrenSlices, a => String.CompareOrdinal(a.SlicePath, ((IModelSettingsLayout)Model).SettingsCurrentSlicePath) == 0) ?? SettingsAccessor.Instance.RootSlice;
+                SettingsValueSlice storedSlice = new[] { SettingsAccessor.Instance.RootSlice }.RecursiveFind(a => a.ChildrenSlices, a => String.CompareOrdinal(a.SlicePath, ((IModelSettingsLayout)Model).SettingsCurrentSlicePath) == 0) ?? SettingsAccessor.Instance.RootSlice;
                 ((SettingsObject)CurrentObject).CurrentSlice = storedSlice;
             }
             if (!String.IsNullOrEmpty(((IModelSettingsLayout)Model).SettingsCurrentGroupPath)) {
@@ -612,7 +610,7 @@ endCallback:
         /// present.
         /// </summary>
         protected override void Dispose(bool disposing) {
-            if (disposing) {
+            if (disposing && _groupsTreeList != null) {
                 _groupsTreeList.Dispose();
                 if (_slicesTreeList != null)
                 {

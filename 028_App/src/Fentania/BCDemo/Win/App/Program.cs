@@ -6,6 +6,10 @@ using System.Diagnostics;
 using System.Configuration;
 using Fentania.Workflow.Server;
 using Fentania.BC.Entities;
+using DevExpress.Data.Filtering;
+using DevExpress.ExpressApp.Workflow;
+using Fentania.BCDemo.Security;
+using Fentania.Security.Strategy.DC;
 namespace Fentania.BCDemo.Win.App
 {
     static class Program
@@ -39,6 +43,7 @@ namespace Fentania.BCDemo.Win.App
                     {
                         MessageBox.Show(args1.Message);
                     });
+                    starter.Start(new WorkflowServerSetup(SecuritySystem.CurrentUserName).Init);
                 }
             });
             try
@@ -53,6 +58,32 @@ namespace Fentania.BCDemo.Win.App
             // Runs whether Start returned or failed; starter stays null when nobody logged on, so
             // there is nothing to stop.
             if (starter != null) starter.Stop();
+        }
+        /// <summary>
+        /// Sets up the workflow server's application in the server's own domain (so it crosses
+        /// there serialized): the program's module and store, logged on as the user who logged on
+        /// to the program.
+        /// </summary>
+        [Serializable]
+        class WorkflowServerSetup
+        {
+            readonly string userName;
+            public WorkflowServerSetup(string userName)
+            {
+                this.userName = userName;
+            }
+            public void Init(XafApplication application)
+            {
+                application.Modules.Add(new WorkflowModule());
+                application.Modules.Add(new BCDemoModule());
+                application.ApplicationName = "Fentania.BCDemo";
+                if (ConfigurationManager.ConnectionStrings["ConnectionString"] != null)
+                {
+                    application.ConnectionString = ConfigurationManager.ConnectionStrings["ConnectionString"].ConnectionString;
+                }
+                application.Security = new SecurityStrategyComplex(typeof(IDCSecurityUser), typeof(IDCSecuritySystemRole),
+                    new ServerAuthentication(CriteriaOperator.Parse("UserName = ?", userName)));
+            }
         }
     }
 }

@@ -17,8 +17,8 @@ namespace Fentania.Northwind.Web.App {
         protected global::DevExpress.ExpressApp.Web.Templates.XafUpdatePanel UPTB;
         protected global::Fentania.Web.Templates.ActionContainers.FentaniaActionContainerHolder TB;
         protected global::DevExpress.ExpressApp.Web.Templates.XafUpdatePanel UPVH;
-        protected global::DevExpress.ExpressApp.Web.Controls.ViewImageControl VIC;
-        protected global::DevExpress.ExpressApp.Web.Controls.ViewCaptionControl VCC;
+        protected global::DevExpress.ExpressApp.Web.Templates.Controls.ViewImageControl VIC;
+        protected global::DevExpress.ExpressApp.Web.Templates.Controls.ViewCaptionControl VCC;
         protected global::DevExpress.ExpressApp.Web.Templates.ActionContainers.NavigationHistoryActionContainer VHC;
         protected global::Fentania.Web.Templates.ActionContainers.FentaniaActionContainerHolder RNC;
         protected global::DevExpress.ExpressApp.Web.Templates.XafUpdatePanel UPEMA;

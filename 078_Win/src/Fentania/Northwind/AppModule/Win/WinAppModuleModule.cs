@@ -28,7 +28,6 @@ using Fentania.Reports.Win;
 using Fentania.Filters.Win;
 using Fentania.Workplace.Win;
 using Fentania.Northwind.Win;
-using Fentania.Northwind.Win.Templates;
 using Fentania.Northwind.Model;
 
 

@@ -42,6 +42,7 @@ namespace DevExpress.ExpressApp.Web.Editors.ASPx {
         }
         protected override object CreateControlsCore() {
             table = CreateGridControl();
+            if (Grid != null) Grid.Selection.Rows = selected;
             return table;
         }
         // The table is an ASPxGridView; code may add columns of its own (see ASPxGridView).
@@ -95,6 +96,13 @@ namespace DevExpress.ExpressApp.Web.Editors.ASPx {
                 openCell.Controls.Add(open);
                 row.Cells.Add(openCell);
                 table.Rows.Add(row);
+                // The grid's preview member in a row of its own under the object's row.
+                IMemberInfo preview = Grid != null && !string.IsNullOrEmpty(Grid.PreviewFieldName) && typeInfo != null ? typeInfo.FindMember(Grid.PreviewFieldName) : null;
+                if (preview != null) {
+                    TableRow previewRow = new TableRow { CssClass = "Preview" };
+                    previewRow.Cells.Add(new TableCell { ColumnSpan = row.Cells.Count, Text = HttpUtility.HtmlEncode(Convert.ToString(preview.GetValue(obj))) });
+                    table.Rows.Add(previewRow);
+                }
                 index++;
             }
         }

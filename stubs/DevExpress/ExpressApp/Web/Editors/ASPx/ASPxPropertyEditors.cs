@@ -52,12 +52,21 @@ namespace DevExpress.ExpressApp.Web.Editors.ASPx {
     }
 
     public class ASPxStringPropertyEditor : ASPxPropertyEditor {
+        // The values a combo box offers ("A;B"), from the model's PredefinedValues.
+        private string predefinedValues;
         public ASPxStringPropertyEditor(Type objectType, IModelMemberViewItem model) : base(objectType, model) {
+            predefinedValues = model != null ? model.PredefinedValues : null;
         }
         public new ASPxPropertyTextBox Editor {
             get { return base.Editor as ASPxPropertyTextBox; }
         }
         protected override WebControl CreateEditModeControlCore() {
+            if (!string.IsNullOrEmpty(predefinedValues)) {
+                DevExpress.Web.ASPxEditors.ASPxComboBox combo = new DevExpress.Web.ASPxEditors.ASPxComboBox { AllowUserInput = true };
+                combo.Items.AddRange(predefinedValues.Split(';'));
+                combo.ValueChanged += EditValueChangedHandler;
+                return combo;
+            }
             TextBox textBox = (TextBox)base.CreateEditModeControlCore();
             if (PropertyName != null && PropertyName.IndexOf("Password", StringComparison.OrdinalIgnoreCase) >= 0) textBox.TextMode = TextBoxMode.Password;
             if (Model.RowCount > 1) {

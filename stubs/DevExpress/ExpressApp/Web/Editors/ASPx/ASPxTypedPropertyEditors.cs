@@ -142,21 +142,25 @@ namespace DevExpress.ExpressApp.Web.Editors.ASPx {
         }
     }
     // A reference shown by its text (the object's ToString), not edited here.
-    public class ASPxObjectPropertyEditorBase : ASPxPropertyEditor {
+    public class ASPxObjectPropertyEditorBase : ASPxPropertyEditor, DevExpress.ExpressApp.Editors.IComplexViewItem {
         public ASPxObjectPropertyEditorBase(Type objectType, IModelMemberViewItem model) : base(objectType, model) {
         }
-        // Nothing to prepare here: subclasses keep the object space and application they need.
-        protected void Setup(IObjectSpace objectSpace, XafApplication application) {
+        protected IObjectSpace objectSpace;
+        protected WebApplication application;
+        // Keeps the object space and application for subclasses.
+        public virtual void Setup(IObjectSpace objectSpace, XafApplication application) {
+            this.objectSpace = objectSpace;
+            this.application = application as WebApplication;
         }
         protected void DisposeAction(DevExpress.ExpressApp.Actions.ActionBase action) {
             if (action != null) action.Dispose();
         }
-        protected override bool CanEditValueType {
-            get { return false; }
-        }
     }
     public class ASPxObjectPropertyEditor : ASPxObjectPropertyEditorBase {
         public ASPxObjectPropertyEditor(Type objectType, IModelMemberViewItem model) : base(objectType, model) {
+        }
+        protected override bool CanEditValueType {
+            get { return false; }
         }
     }
 }

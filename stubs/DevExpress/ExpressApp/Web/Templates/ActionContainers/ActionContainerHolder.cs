@@ -44,6 +44,13 @@ namespace DevExpress.ExpressApp.Web.Templates.ActionContainers {
         public ReadOnlyCollection<ActionBase> Actions {
             get { return actions.AsReadOnly(); }
         }
+        // The container of the category (this holder, when it lists it).
+        public IActionContainer FindActionContainerById(string id) {
+            return (Categories ?? string.Empty).Split(';').Contains(id) ? this : null;
+        }
+        public bool HasActiveActions() {
+            return actions.Any(a => a.Active);
+        }
         public MenuActionItemBase FindActionItem(ActionBase action) {
             MenuActionItemBase item;
             return items.TryGetValue(action, out item) ? item : null;

@@ -15,5 +15,11 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo {
         public bool InRow {
             get { return RowHandle >= 0; }
         }
+        public bool InRowCell {
+            get { return InRow && Column != null; }
+        }
+        public GridHitTest HitTest {
+            get { return InColumn ? GridHitTest.Column : InRow ? GridHitTest.Row : GridHitTest.None; }
+        }
     }
 }

@@ -5,7 +5,6 @@ using DevExpress.ExpressApp.Web.Editors.ASPx;
 using DevExpress.ExpressApp.Web.Templates.ActionContainers;
 using DevExpress.ExpressApp.Web;
 using DevExpress.ExpressApp.Web.Templates;
-using DevExpress.ExpressApp.Web.Templates.Interfaces;
 using DevExpress.ExpressApp.Utils;
 using DevExpress.Web.ASPxEditors;
 #endregion

@@ -17,7 +17,6 @@ using DevExpress.ExpressApp.Editors;
 using DevExpress.ExpressApp.SystemModule;
 using System.Web.UI;
 
-using Fentania.Workplace.Web.Editors;
 using Fentania.Olap;
 
 using DevExpress.ExpressApp.Model;

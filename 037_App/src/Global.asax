@@ -1,0 +1,1 @@
+<%@ Application Language="C#" Inherits="Fentania.Northwind.Web.App.Global" %>

@@ -1,0 +1,1 @@
+<%@ WebService Language="C#" Class="Fentania.Northwind.Web.App.OlapWebService" %>

@@ -1,0 +1,1 @@
+<%@ Page Language="C#" Inherits="Fentania.Web.Templates.BaseFentaniaPage" %>

@@ -1,0 +1,34 @@
+using DevExpress.ExpressApp;
+using DevExpress.ExpressApp.Model;
+using DevExpress.ExpressApp.Model.Core;
+using DevExpress.ExpressApp.Model.NodeGenerators;
+using DevExpress.ExpressApp.Web.SystemModule;
+using Fentania.Editors.Web;
+using Fentania.Editors.Web.Model;
+
+namespace Fentania.FeatureCenter.Web.App {
+    /// <summary>
+    /// The Feature Center's web module: the demo module with the web editors, and the film cards of
+    /// CardListEditorObject shown by the card list editor through this application's card template.
+    /// </summary>
+    public sealed class FeatureCenterWebModule : ModuleBase {
+        public FeatureCenterWebModule() {
+            RequiredModuleTypes.Add(typeof(FeatureCenterModule));
+            RequiredModuleTypes.Add(typeof(SystemAspNetModule));
+            RequiredModuleTypes.Add(typeof(FentaniaEditorsWebModule));
+        }
+        public override void AddGeneratorUpdaters(ModelNodesGeneratorUpdaters updaters) {
+            base.AddGeneratorUpdaters(updaters);
+            updaters.Add(new CardListViewsUpdater());
+        }
+
+        private class CardListViewsUpdater : ModelNodesGeneratorUpdater<ModelViewsNodesGenerator> {
+            public override void UpdateNode(ModelNode node) {
+                IModelListView view = ((IModelViews)node)["CardListEditorObject_ListView"] as IModelListView;
+                if (view == null) return;
+                view.EditorType = typeof(ASPxCardListEditor);
+                ((IModelCardListEditor)view).CardTemplatePath = "~/Templates/CardListEditorObject_ListView/Default.ascx";
+            }
+        }
+    }
+}

@@ -1,0 +1,6 @@
+// Stand-in for the DevExpress framework, which is not available here.
+namespace DevExpress.ExpressApp.ViewVariantsModule.Activators {
+    // The parts import this namespace but use none of its types yet.
+    internal static class NamespaceMarker {
+    }
+}

@@ -1,0 +1,143 @@
+using System;
+using System.IO;
+using System.Net;
+using System.Text;
+using System.Text.RegularExpressions;
+using Xunit;
+using Browser = Fentania.Tests.WebProgramsTests.Browser;
+using Servers = Fentania.Tests.WebProgramsTests.Servers;
+
+namespace Fentania.Tests {
+    /// <summary>The Northwind web programs (037 on XPO, 066 on domain components) as README starts them: `bash serve.sh &lt;app
+    /// folder&gt; &lt;port&gt;`, each on a copy of its built folder on free ports, used through HTTP as a browser does.</summary>
+    public class WebPrograms2Tests : IClassFixture<Servers>, IDisposable {
+        const string Northwind = "Fentania.Northwind.Web.App", NorthwindDC = "Fentania.Northwind.DC.Web.App";
+        readonly Servers servers;
+
+        public WebPrograms2Tests(Servers servers) {
+            this.servers = servers;
+        }
+
+        public void Dispose() {
+            WebTestStatics.Reset();
+        }
+
+        Browser LoggedOn(string app) {
+            var browser = new Browser(servers.Get(app).Port);
+            browser.LogOn("root", "");
+            Assert.DoesNotContain("Login$Logon", browser.Page);
+            return browser;
+        }
+
+        /// <summary>Northwind's start page is its logon page.</summary>
+        [Fact]
+        public void NorthwindServesItsLogonPage() {
+            var page = new Browser(servers.Get(Northwind).Port).Get("");
+            Assert.Matches("<title>\\s*Northwind\\s*</title>", page);
+            Assert.Contains("name=\"Login$UserName$Editor\"", page);
+            Assert.Contains("name=\"Login$Logon\"", page);
+        }
+
+        /// <summary>A category made in the program's template is listed; opened, changed and saved, the list shows the change
+        /// (its detail view holds a nested list, made anew on each page).</summary>
+        [Fact]
+        public void NorthwindListsOpensAndSavesACategory() {
+            var browser = LoggedOn(Northwind);
+            browser.Click("Category");
+            Assert.Contains("<th>Short Name</th>", browser.Page);
+            browser.Post(Regex.Match(browser.Page, "name=\"(Xaf\\$TB\\$Menu\\$b\\d+_\\d+)\" value=\"Category\"").Groups[1].Value, "Category");
+            browser.Post("Xaf$Name$Editor", "Beverages", browser.Button("Save"), "Save");
+            browser.Click("Category");
+            Assert.Contains("<td>Beverages</td>", browser.Page);
+            browser.Post("Xaf$o0", "Open");
+            browser.Post("Xaf$Name$Editor", "Drinks", browser.Button("Save"), "Save");
+            Assert.Contains("value=\"Drinks\" name=\"Xaf$Name$Editor\"", browser.Page);
+            browser.Click("Category");
+            Assert.Contains("<td>Drinks</td>", browser.Page);
+        }
+
+        /// <summary>The Northwind web module's Syns Operation shows the managed operations' storage list.</summary>
+        [Fact]
+        public void NorthwindRunsTheSynsOperationAction() {
+            var browser = LoggedOn(Northwind);
+            browser.Click("Syns Operation");
+            Assert.Contains("<span id=\"Xaf_Text\">Managed Operation Storage</span>", browser.Page);
+        }
+
+        /// <summary>OlapWebService.asmx answers the dimensions of a cube from the session's OLAP connection (Web.config's metadata file).</summary>
+        [Fact]
+        public void NorthwindOlapServiceAnswersACubesDimensions() {
+            var request = (HttpWebRequest)WebRequest.Create("http://127.0.0.1:" + servers.Get(Northwind).Port + "/OlapWebService.asmx/PerformOlapServiceAction");
+            request.Proxy = null;
+            request.Method = "POST";
+            request.ContentType = "application/x-www-form-urlencoded";
+            var body = Encoding.ASCII.GetBytes("schemaType=Dimension&schema=Sales");
+            using (var stream = request.GetRequestStream()) stream.Write(body, 0, body.Length);
+            using (var response = request.GetResponse())
+            using (var reader = new StreamReader(response.GetResponseStream())) {
+                var text = reader.ReadToEnd();
+                Assert.Contains("&lt;UniqueName&gt;[Product]&lt;/UniqueName&gt;", text);
+                Assert.DoesNotContain("CubeDefInfo", text);
+            }
+        }
+
+        /// <summary>A wrong password keeps the logon page with the refusal.</summary>
+        [Fact]
+        public void NorthwindRefusesAWrongPassword() {
+            var browser = new Browser(servers.Get(Northwind).Port);
+            browser.LogOn("root", "wrong");
+            Assert.Contains("Login failed for &#39;root&#39;", browser.Page);
+            Assert.Contains("name=\"Login$Logon\"", browser.Page);
+        }
+
+        /// <summary>The DC program's start page is its logon page.</summary>
+        [Fact]
+        public void NorthwindDCServesItsLogonPage() {
+            var page = new Browser(servers.Get(NorthwindDC).Port).Get("");
+            Assert.Contains("name=\"Login$UserName$Editor\"", page);
+            Assert.Contains("name=\"Login$Logon\"", page);
+        }
+
+        // Makes and saves an order with the ship name, and lists the orders.
+        static void SaveOrder(Browser browser, string shipName) {
+            browser.Click("Order");
+            browser.Post(Regex.Match(browser.Page, "name=\"(Xaf\\$Actions\\$Menu\\$b\\d+_\\d+)\" value=\"Order\"").Groups[1].Value, "Order");
+            browser.Post("Xaf$ShipName$Editor", shipName, browser.Button("Save"), "Save");
+            browser.Click("Order");
+        }
+
+        /// <summary>An order (a domain component) made and saved is listed; opened, changed and saved, the list shows the change.</summary>
+        [Fact]
+        public void NorthwindDCListsOpensAndSavesAnOrder() {
+            var browser = LoggedOn(NorthwindDC);
+            SaveOrder(browser, "Alfreds");
+            Assert.Contains("<td>Alfreds</td>", browser.Page);
+            browser.Post(Regex.Match(browser.Page, "<td>Alfreds</td>.*?name=\"(Xaf\\$o\\d+)\"", RegexOptions.Singleline).Groups[1].Value, "Open");
+            browser.Post("Xaf$ShipName$Editor", "Ana Trujillo", browser.Button("Save"), "Save");
+            browser.Click("Order");
+            Assert.Contains("<td>Ana Trujillo</td>", browser.Page);
+        }
+
+        /// <summary>The order's business operation "Стоимость заказа (одиночная)" runs and shows its result in a popup window.</summary>
+        [Fact]
+        public void NorthwindDCRunsAnOrderBusinessOperation() {
+            var browser = LoggedOn(NorthwindDC);
+            SaveOrder(browser, "Bottom-Dollar");
+            var open = Regex.Match(browser.Page, "<td>Bottom-Dollar</td>.*?name=\"(Xaf\\$o\\d+)\"", RegexOptions.Singleline).Groups[1].Value;
+            browser.Post(open, "Open");
+            browser.Click("Стоимость заказа (одиночная)");
+            var popup = Regex.Match(browser.Page, "\\?(PopupWindowId=[0-9a-f]+&ActionID=BOExecuteAction)").Groups[1].Value;
+            Assert.NotEmpty(popup);
+            browser.Get("Default.aspx?" + popup);
+            Assert.Contains("<span id=\"Xaf_Text\">Результат</span>", browser.Page);
+        }
+
+        /// <summary>A wrong password is refused.</summary>
+        [Fact]
+        public void NorthwindDCRefusesAWrongPassword() {
+            var browser = new Browser(servers.Get(NorthwindDC).Port);
+            browser.LogOn("root", "wrong");
+            Assert.Contains("Login failed for &#39;root&#39;", browser.Page);
+        }
+    }
+}

@@ -1,0 +1,266 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Text.RegularExpressions;
+using System.Threading;
+using System.Web;
+using Xunit;
+
+namespace Fentania.Tests {
+    /// <summary>The web programs as README starts them: `bash serve.sh &lt;app folder&gt; &lt;port&gt;` (fastcgi-mono-server4
+    /// behind nginx on 127.0.0.1), each on a copy of its built folder in a temp folder, used through HTTP as a browser does.</summary>
+    public class WebProgramsTests : IClassFixture<WebProgramsTests.Servers>, IDisposable {
+        const string FeatureCenter = "Fentania.FeatureCenter.Web.App", BCDemo = "Fentania.BCDemo.Web";
+        readonly Servers servers;
+
+        public WebProgramsTests(Servers servers) {
+            this.servers = servers;
+        }
+
+        public void Dispose() {
+            WebTestStatics.Reset();
+        }
+
+        /// <summary>Starts each program once for the class and stops them all (the script's process group) at its end.</summary>
+        public class Servers : IDisposable {
+            readonly Dictionary<string, Server> started = new Dictionary<string, Server>();
+            public Server Get(string app) {
+                Server server;
+                if (!started.TryGetValue(app, out server)) started[app] = server = new Server(app);
+                return server;
+            }
+            public void Dispose() {
+                foreach (var server in started.Values) server.Dispose();
+            }
+        }
+
+        public class Server : IDisposable {
+            readonly string folder = Path.Combine(Path.GetTempPath(), "fentania-web-" + Guid.NewGuid().ToString("N"));
+            readonly Process process;
+            readonly TcpListener covers;
+            public readonly int Port;
+
+            public Server(string app) {
+                CopyFolder(Path.Combine(Programs.Root, "out", app), Path.Combine(folder, app));
+                if (app == FeatureCenter) {
+                    // The Feature Center's first update downloads film covers from the web: a local host answers for them.
+                    covers = ServeCovers();
+                    var config = Path.Combine(folder, app, "Web.config");
+                    File.WriteAllText(config, File.ReadAllText(config).Replace("</configuration>", "<system.net><defaultProxy><proxy proxyaddress=\"http://127.0.0.1:"
+                        + ((IPEndPoint)covers.LocalEndpoint).Port + "\" bypassonlocal=\"False\" usesystemdefault=\"False\" /></defaultProxy></system.net></configuration>"));
+                }
+                Port = FreePortPair();
+                process = Process.Start(new ProcessStartInfo("setsid", "bash \"" + Path.Combine(Programs.Root, "serve.sh") + "\" \"" + Path.Combine(folder, app) + "\" " + Port) {
+                    UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true
+                });
+                process.BeginOutputReadLine();
+                process.BeginErrorReadLine();
+                var deadline = DateTime.Now.AddSeconds(120);
+                while (true) {
+                    try {
+                        if (new Browser(Port).Get("Default.aspx").Contains("Login$Logon")) break;
+                    }
+                    catch (WebException) {
+                        if (DateTime.Now > deadline || process.HasExited) throw;
+                        Thread.Sleep(500);
+                    }
+                }
+            }
+
+            static void CopyFolder(string source, string target) {
+                foreach (var dir in Directory.GetDirectories(source, "*", SearchOption.AllDirectories)) Directory.CreateDirectory(dir.Replace(source, target));
+                Directory.CreateDirectory(target);
+                foreach (var file in Directory.GetFiles(source, "*", SearchOption.AllDirectories)) File.Copy(file, file.Replace(source, target));
+            }
+
+            // A port whose next one is free too (the script serves the page on the first, the FastCGI server on the second).
+            static int FreePortPair() {
+                for (int i = 0; ; i++) {
+                    var first = new TcpListener(IPAddress.Loopback, 0);
+                    first.Start();
+                    int port = ((IPEndPoint)first.LocalEndpoint).Port;
+                    try {
+                        var second = new TcpListener(IPAddress.Loopback, port + 1);
+                        second.Start();
+                        second.Stop();
+                        return port;
+                    }
+                    catch (SocketException) {
+                        if (i > 20) throw;
+                    }
+                    finally {
+                        first.Stop();
+                    }
+                }
+            }
+
+            // Answers every request (as a proxy for the cover hosts) with one small PNG.
+            static TcpListener ServeCovers() {
+                var png = Convert.FromBase64String("iVBORw0KGgoAAAANSUhEUgAAAAEAAAABCAIAAACQd1PeAAAADElEQVR4nGP4z8AAAAMBAQDJ/pLvAAAAAElFTkSuQmCC");
+                var listener = new TcpListener(IPAddress.Loopback, 0);
+                listener.Start();
+                new Thread(() => {
+                    try {
+                        while (true) {
+                            using (var client = listener.AcceptTcpClient()) {
+                                var stream = client.GetStream();
+                                var reader = new StreamReader(stream, Encoding.ASCII);
+                                while (!string.IsNullOrEmpty(reader.ReadLine())) { }
+                                var head = Encoding.ASCII.GetBytes("HTTP/1.0 200 OK\r\nContent-Type: image/png\r\nContent-Length: " + png.Length + "\r\nConnection: close\r\n\r\n");
+                                stream.Write(head, 0, head.Length);
+                                stream.Write(png, 0, png.Length);
+                            }
+                        }
+                    }
+                    catch (SocketException) { }
+                    catch (ObjectDisposedException) { }
+                }) { IsBackground = true }.Start();
+                return listener;
+            }
+
+            public void Dispose() {
+                Process.Start("kill", "-TERM -- -" + process.Id).WaitForExit();
+                if (!process.WaitForExit(20000)) Process.Start("kill", "-KILL -- -" + process.Id).WaitForExit();
+                if (covers != null) covers.Stop();
+                Directory.Delete(folder, true);
+            }
+        }
+
+        /// <summary>A browser's session: cookies kept, each postback sending the page's state fields with the given values.</summary>
+        public class Browser {
+            readonly CookieContainer cookies = new CookieContainer();
+            readonly int port;
+            public string Page;
+            public Browser(int port) {
+                this.port = port;
+            }
+            public string Get(string url) {
+                return Page = Send(url, null);
+            }
+            public string Post(params string[] namesAndValues) {
+                var values = new List<string>();
+                foreach (var name in new[] { "__VIEWSTATE", "__EVENTVALIDATION" }) {
+                    var field = Regex.Match(Page, "name=\"" + name + "\" id=\"" + name + "\" value=\"([^\"]*)\"");
+                    if (field.Success) values.AddRange(new[] { name, HttpUtility.HtmlDecode(field.Groups[1].Value) });
+                }
+                values.AddRange(namesAndValues);
+                return Page = Send("Default.aspx", string.Join("&", Enumerable.Range(0, values.Count / 2).Select(i => HttpUtility.UrlEncode(values[2 * i]) + "=" + HttpUtility.UrlEncode(values[2 * i + 1]))));
+            }
+            string Send(string url, string form) {
+                var request = (HttpWebRequest)WebRequest.Create("http://127.0.0.1:" + port + "/" + url);
+                request.Proxy = null;
+                request.CookieContainer = cookies;
+                request.Timeout = 120000;
+                if (form != null) {
+                    request.Method = "POST";
+                    request.ContentType = "application/x-www-form-urlencoded";
+                    var body = Encoding.UTF8.GetBytes(form);
+                    using (var stream = request.GetRequestStream()) stream.Write(body, 0, body.Length);
+                }
+                using (var response = request.GetResponse())
+                using (var reader = new StreamReader(response.GetResponseStream())) return reader.ReadToEnd();
+            }
+            // The name of the submit button showing the text (an action's item, a navigation item, Open).
+            public string Button(string text) {
+                return HttpUtility.HtmlDecode(Regex.Match(Page, "<input type=\"submit\" name=\"([^\"]+)\" value=\"" + Regex.Escape(HttpUtility.HtmlEncode(text)) + "\"").Groups[1].Value);
+            }
+            public string Click(string text) {
+                return Post(Button(text), text);
+            }
+            public string LogOn(string user, string password) {
+                Get("Default.aspx");
+                return Post("Login$AuthenticationType$Editor", "None", "Login$UserName$Editor", user, "Login$Password$Editor", password, "Login$Logon", "Log On");
+            }
+        }
+
+        Browser LoggedOn(string app) {
+            var browser = new Browser(servers.Get(app).Port);
+            browser.LogOn("root", "");
+            Assert.DoesNotContain("Login$Logon", browser.Page);
+            return browser;
+        }
+
+        /// <summary>The Feature Center's start page is its logon page (the logon parameters' editors and Log On).</summary>
+        [Fact]
+        public void FeatureCenterServesItsLogonPage() {
+            var page = new Browser(servers.Get(FeatureCenter).Port).Get("");
+            Assert.Matches("<title>\\s*Feature Center\\s*</title>", page);
+            Assert.Contains("name=\"Login$UserName$Editor\"", page);
+            Assert.Contains("name=\"Login$Logon\"", page);
+        }
+
+        /// <summary>After logon the Feature Center's vertical template shows the navigation; its film cards are drawn by the
+        /// program's card template (cover, title, director), and clicking a card opens the film.</summary>
+        [Fact]
+        public void FeatureCenterShowsTheFilmCardsAndOpensOne() {
+            var browser = LoggedOn(FeatureCenter);
+            Assert.Contains("id=\"Xaf_NC\"", browser.Page);
+            browser.Click("Card List Editor Object");
+            Assert.Contains("Крёстный отец", browser.Page);
+            Assert.Contains("<img src=\"data:image/png;base64,", browser.Page);
+            var key = Regex.Match(browser.Page, "Xaf\\$CardListEditor_control&#39; \\+ &#39;:&#39; \\+ &#39;([0-9a-f-]+)").Groups[1].Value;
+            browser.Post("__EVENTTARGET", "CallbackManager", "__EVENTARGUMENT", "Xaf$CardListEditor_control:" + key);
+            Assert.Matches("name=\"Xaf\\$Title\\$Editor\"", browser.Page);
+        }
+
+        /// <summary>The settings action of the Feature Center's tool bar shows the user's settings with the key its updater set.</summary>
+        [Fact]
+        public void FeatureCenterRunsTheUserSettingsAction() {
+            var browser = LoggedOn(FeatureCenter);
+            browser.Click("User Settings");
+            Assert.Contains("Settings Object", browser.Page);
+            Assert.Contains("new value with updater", browser.Page);
+        }
+
+        /// <summary>A wrong password keeps the logon page with the refusal.</summary>
+        [Fact]
+        public void FeatureCenterRefusesAWrongPassword() {
+            var browser = new Browser(servers.Get(FeatureCenter).Port);
+            browser.LogOn("root", "wrong");
+            Assert.Contains("Login failed for &#39;root&#39;", browser.Page);
+            Assert.Contains("name=\"Login$Logon\"", browser.Page);
+        }
+
+        /// <summary>The BC demo's start page is its logon page.</summary>
+        [Fact]
+        public void BCDemoServesItsLogonPage() {
+            var page = new Browser(servers.Get(BCDemo).Port).Get("");
+            Assert.Contains("name=\"Login$UserName$Editor\"", page);
+            Assert.Contains("name=\"Login$Logon\"", page);
+        }
+
+        /// <summary>The currencies its updater seeds are listed; one opened, changed and saved keeps the change in the data file.</summary>
+        [Fact]
+        public void BCDemoListsOpensAndSavesACurrency() {
+            var browser = LoggedOn(BCDemo);
+            browser.Click("Currency");
+            Assert.Contains("<td>Доллар США</td>", browser.Page);
+            browser.Post("Xaf$o0", "Open");
+            browser.Post("Xaf$ISOName$Editor", "840", browser.Button("Save"), "Save");
+            Assert.Contains("value=\"840\" name=\"Xaf$ISOName$Editor\"", browser.Page);
+            browser.Click("Currency");
+            Assert.Contains("<td>840</td>", browser.Page);
+        }
+
+        /// <summary>The settings action shows the user's settings in the main window.</summary>
+        [Fact]
+        public void BCDemoRunsTheUserSettingsAction() {
+            var browser = LoggedOn(BCDemo);
+            browser.Click("User Settings");
+            Assert.Contains("<span id=\"Xaf_Text\">Settings Object</span>", browser.Page);
+        }
+
+        /// <summary>A user the store does not know is refused.</summary>
+        [Fact]
+        public void BCDemoRefusesAnUnknownUser() {
+            var browser = new Browser(servers.Get(BCDemo).Port);
+            browser.LogOn("nobody", "");
+            Assert.Contains("Login failed for &#39;nobody&#39;", browser.Page);
+        }
+    }
+}

@@ -1,0 +1,425 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Runtime.ExceptionServices;
+using System.Security.Principal;
+using System.Threading;
+using System.Windows.Forms;
+using System.Xml.Linq;
+using DevExpress.ExpressApp;
+using DevExpress.ExpressApp.Actions;
+using DevExpress.ExpressApp.DC;
+using DevExpress.ExpressApp.Editors;
+using DevExpress.ExpressApp.Model;
+using DevExpress.ExpressApp.Win;
+using DevExpress.ExpressApp.Win.Core;
+using DevExpress.ExpressApp.Win.Editors;
+using DevExpress.ExpressApp.Win.Templates;
+using DevExpress.Persistent.Base;
+using DevExpress.XtraEditors;
+using DevExpress.XtraVerticalGrid;
+using DevExpress.XtraVerticalGrid.Rows;
+using Fentania.BC.Settings;
+using Fentania.BC.Settings.Win;
+using Fentania.ManagedOperations;
+using Fentania.ManagedOperations.Win;
+using Fentania.Security;
+using Fentania.Win;
+using Fentania.BC.Model;
+using Fentania.Model;
+using Fentania.Docflow.DC;
+using Fentania.Docflow.Model;
+using Xunit;
+
+namespace Fentania.Tests {
+    /// <summary>
+    /// The Win parts 003 (BC Win), 038 (managed operations), 056 (business operations), 075 (settings editor)
+    /// and 031 (docflow): 061's application set up as its Main does with the modules added to the configured
+    /// ones, driven through the views and windows it makes.
+    /// </summary>
+    public class WinChainTests : IDisposable {
+        const string ManagedOperationsWin = "Fentania.ManagedOperations.Win";
+        const string SettingsWin = "Fentania.BC.Settings.Win";
+        readonly string folder = Path.Combine(Path.GetTempPath(), "fentania-winchain-" + Guid.NewGuid().ToString("N"));
+        readonly List<string> messages = new List<string>();
+        readonly Queue<DialogResult> answers = new Queue<DialogResult>();
+        readonly Type helperType = SyncManagedOperationHelper.HelperType;
+
+        public WinChainTests() {
+            WinTestStatics.Reset();
+            Directory.CreateDirectory(folder);
+            WinApplication.Messaging = new AnsweringMessaging(messages, answers);
+        }
+        public void Dispose() {
+            WinTestStatics.Reset();
+            SyncManagedOperationHelper.HelperType = helperType;
+            if (SettingsAccessor.Instance != null) SettingsAccessor.Instance.Dispose();
+            SettingsAccessor.Instance = null;
+            Directory.Delete(folder, true);
+        }
+
+        // Message boxes are recorded and answered from the queue (OK when it is empty).
+        class AnsweringMessaging : Messaging {
+            readonly List<string> messages;
+            readonly Queue<DialogResult> answers;
+            public AnsweringMessaging(List<string> messages, Queue<DialogResult> answers) {
+                this.messages = messages;
+                this.answers = answers;
+            }
+            public override DialogResult Show(string message, string caption, MessageBoxButtons buttons, MessageBoxIcon icon) {
+                messages.Add(message);
+                return answers.Count > 0 ? answers.Dequeue() : DialogResult.OK;
+            }
+        }
+
+        /// <summary>As Program.Main sets it up, with the given module assemblies added to the configured ones.</summary>
+        NorthwindWindowsFormsApplication SetUp(params string[] added) {
+            var config = XDocument.Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "Fentania.Win", "Fentania.Win.exe.config"));
+            var modules = config.Descendants("add").First(e => (string)e.Attribute("key") == "Modules").Attribute("value").Value.Split(';').Concat(added).Distinct().ToArray();
+            var application = new NorthwindWindowsFormsApplication();
+            application.BeginInit();
+            foreach (var type in modules.SelectMany(s => ApplicationModulesManager.GetModuleTypes(s, string.Empty))) {
+                application.Modules.Add((ModuleBase)ReflectionHelper.CreateObject(type));
+            }
+            application.EndInit();
+            FentaniaSecuritySystem.SinchronizeWithModel = true;
+            application.UserModelDifferenceFilePath = folder;
+            application.DatabaseVersionMismatch += (sender, e) => { e.Updater.Update(); e.Handled = true; };
+            application.Setup("Fentania.Northwind", "Data Source=" + Path.Combine(folder, "Data.xml"), modules);
+            return application;
+        }
+
+        /// <summary>Runs Start: the logon window logs on as the store's first user, then drive runs on the main window, then the windows close.</summary>
+        static void Run(WinApplication application, Action<Window> drive) {
+            Exception failure = null;
+            bool driven = false;
+            EventHandler idle = null;
+            idle = delegate {
+                System.Windows.Forms.Application.Idle -= idle;
+                try {
+                    if (application.MainWindow == null) {
+                        var popup = application.ShowViewStrategy.Windows.Last();
+                        var view = (DetailView)popup.View;
+                        if (popup.Context == TemplateContext.LogonWindow)
+                            ((Control)view.GetItems<PropertyEditor>().Single(e => e.PropertyName == "UserName").Control).Text = WindowsIdentity.GetCurrent().Name;
+                        ((Button)((DetailViewForm)WinShowViewStrategy.GetForm(popup)).ButtonsContainer.Controls["DialogOK"]).PerformClick();
+                        System.Windows.Forms.Application.Idle += idle;
+                        return;
+                    }
+                    driven = true;
+                    drive(application.MainWindow);
+                }
+                catch (Exception e) {
+                    failure = e;
+                }
+                application.Exit();
+            };
+            System.Windows.Forms.Application.Idle += idle;
+            application.Start();
+            if (failure != null) ExceptionDispatchInfo.Capture(failure).Throw();
+            Assert.True(driven);
+        }
+
+        /// <summary>Reports a step every few milliseconds until cancelled (at most 20 seconds).</summary>
+        static void Ticks(IManagedOperation operation) {
+            for (var end = DateTime.Now.AddSeconds(20); DateTime.Now < end; Thread.Sleep(5)) operation.NextStep("tick", operation.CurrentStep + 1);
+        }
+
+        static ManagedOperation Running(XafApplication application, string name) {
+            var operation = new ManagedOperation(application) { Name = name, CheckInterval = 0 };
+            operation.Start(Ticks);
+            Assert.True(SpinWait.SpinUntil(() => operation.Status == ManagedOperationStatus.Running && operation.CurrentStep > 0, 5000));
+            return operation;
+        }
+
+        static bool Finishes(ManagedOperation operation) {
+            return SpinWait.SpinUntil(() => operation.IsFinalized, 10000);
+        }
+
+        static void Execute(Frame frame, string actionId) {
+            ((SimpleAction)frame.Controllers.SelectMany(c => c.Actions).Single(a => a.Id == actionId)).DoExecute();
+        }
+
+        /// <summary>A view's Status item may name the status editor: a marquee that moves only while the operation runs.</summary>
+        [Fact]
+        public void StatusEditorShowsAMarqueeThatMovesOnlyWhileTheOperationRuns() {
+            var application = SetUp(ManagedOperationsWin);
+            var model = (IModelDetailView)application.Model.Views["ManagedOperationStorage_DetailView_Marquee"];
+            ((IModelPropertyEditor)model.Items["Status"]).PropertyEditorType = typeof(ManagedOperationStatusEditor);
+            var objectSpace = application.CreateObjectSpace();
+            var storage = objectSpace.CreateObject<ManagedOperationStorage>();
+            storage.Status = ManagedOperationStatus.Running;
+            var view = application.CreateDetailView(objectSpace, model.Id, true, storage);
+            view.CreateControls();
+            var bar = (MarqueeProgressBarControl)view.GetItems<ManagedOperationStatusEditor>().Single().Control;
+            view.Refresh();
+            Assert.True(bar.IsAnimating);
+            storage.Status = ManagedOperationStatus.Completed;
+            view.Refresh();
+            Assert.False(bar.IsAnimating);
+        }
+
+        /// <summary>Closing the main window while an operation runs asks whether to stop it: Yes stops it and keeps the window open;
+        /// with nothing left running the window closes without asking.</summary>
+        [Fact]
+        public void ClosingTheMainWindowAsksToStopARunningOperationAndYesStopsItAndKeepsTheWindow() {
+            var application = SetUp(ManagedOperationsWin);
+            var operation = Running(application, "Loop");
+            var window = application.CreateWindow(TemplateContext.ApplicationWindow, null, true);
+            window.SetView(application.CreateListView(application.CreateObjectSpace(), typeof(ManagedOperationStorage), true));
+            answers.Enqueue(DialogResult.Yes);
+            Assert.False(window.Close());
+            Assert.Equal("Обнаружена незаконченная операция 'Loop'.\nПрервать операцию?", Assert.Single(messages));
+            Assert.True(Finishes(operation));
+            Assert.Equal(ManagedOperationStatus.Cancelled, operation.Status);
+            Assert.True(window.Close());
+            Assert.Single(messages);
+        }
+
+        /// <summary>No leaves the operation running and lets the window close; a window that is not the main one does not ask.</summary>
+        [Fact]
+        public void NoLeavesTheOperationRunningAndOtherWindowsDoNotAsk() {
+            var application = SetUp(ManagedOperationsWin);
+            var operation = Running(application, "Loop");
+            var other = application.CreateWindow(TemplateContext.View, null, false);
+            other.SetView(application.CreateListView(application.CreateObjectSpace(), typeof(ManagedOperationStorage), true));
+            Assert.True(other.Close());
+            Assert.Empty(messages);
+            var window = application.CreateWindow(TemplateContext.ApplicationWindow, null, true);
+            window.SetView(application.CreateListView(application.CreateObjectSpace(), typeof(ManagedOperationStorage), true));
+            answers.Enqueue(DialogResult.No);
+            Assert.True(window.Close());
+            Assert.Single(messages);
+            Assert.Equal(ManagedOperationStatus.Running, operation.Status);
+            operation.Cancel();
+            Assert.True(Finishes(operation));
+        }
+
+        /// <summary>The progress window of a running operation (the Win one, which the module makes the helpers' type) refuses to close;
+        /// its Cancel stops the operation and closes it.</summary>
+        [Fact]
+        public void ProgressWindowOfARunningOperationStaysOpenUntilItsCancelStopsTheOperation() {
+            var application = SetUp(ManagedOperationsWin);
+            Assert.Equal(typeof(WinSyncManagedOperationHelper), SyncManagedOperationHelper.HelperType);
+            var operation = Running(application, "Loop");
+            var parameters = new ShowViewParameters();
+            SyncManagedOperationHelper.CreateHelper(operation).InitShowViewParametersProgress(parameters, false);
+            application.ShowViewStrategy.ShowView(parameters, new ShowViewSource(null, null));
+            var dialog = application.ShowViewStrategy.Windows.Last();
+            var controller = dialog.GetController<WinSyncManagedOperationDialogController>();
+            Assert.False(dialog.Close());
+            Assert.False(dialog.IsDisposed);
+            controller.CancelAction.DoExecute();
+            Assert.True(dialog.IsDisposed);
+            Assert.True(Finishes(operation));
+            Assert.Equal(ManagedOperationStatus.Cancelled, operation.Status);
+        }
+
+        /// <summary>Managed delete shows its progress in the Win dialog, which may close once the objects are gone.</summary>
+        [Fact]
+        public void ManagedDeleteShowsItsProgressInTheWinDialog() {
+            var application = SetUp(ManagedOperationsWin);
+            ((Fentania.ManagedOperations.Model.IModelManagedDeleteOptionsNode)application.Model.Options).ManagedDelete.UseManagedDeleteInApp = true;
+            var objectSpace = application.CreateObjectSpace();
+            objectSpace.CreateObject<ManagedOperationStorage>();
+            objectSpace.CommitChanges();
+            var window = application.CreateWindow(TemplateContext.View, null, true);
+            var listView = application.CreateListView(application.CreateObjectSpace(), typeof(ManagedOperationStorage), true);
+            window.SetView(listView);
+            listView.SetSelectedObjects(listView.CollectionSource.List);
+            Execute(window, "Delete");
+            var dialog = application.ShowViewStrategy.Windows.Last();
+            var controller = dialog.GetController<WinSyncManagedOperationDialogController>();
+            Assert.True(SpinWait.SpinUntil(() => controller.IsOperationFinalized, 10000));
+            Assert.Empty(application.CreateObjectSpace().GetObjects<ManagedOperationStorage>().Where(s => s.NameProcess == null));
+            Assert.True(dialog.Close());
+        }
+
+        /// <summary>Logging off cancels the operations still running.</summary>
+        [Fact]
+        public void LoggingOffCancelsTheRunningOperations() {
+            var application = SetUp(ManagedOperationsWin);
+            ManagedOperation operation = null;
+            Run(application, window => {
+                operation = Running(application, "Loop");
+                application.LogOff();
+            });
+            Assert.Equal(InternalManagedOperationStatus.Cancelling, operation.InternalStatus);
+            Assert.True(operation.IsDisposed);
+        }
+
+        /// <summary>The settings editor shows the groups and slices in trees and the chosen group's settings in the grid;
+        /// a changed setting is shown in bold and the row's menu resets it.</summary>
+        [Fact]
+        public void SettingsEditorShowsTheChosenGroupsSettingsMarksChangedOnesAndResetsThem() {
+            var application = SetUp(SettingsWin);
+            Run(application, window => {
+                Execute(window, "OpenAdministratorSettings");
+                var view = (DetailView)application.ShowViewStrategy.Windows.Last().View;
+                var editor = view.GetItems<WinSettingsPropertyEditor>().Single();
+                Assert.Equal("Settings", editor._groupTreeList.Nodes[0].Text);
+                var group = editor._groupTreeList.Nodes[0].Nodes.Cast<TreeNode>().Single();
+                editor._groupTreeList.FocusedNode = (DevExpress.XtraTreeList.Nodes.TreeListNode)group;
+                var rows = editor._vGridControl.Rows.Single().ChildRows;
+                Assert.Equal(new[] { "DefaultAddressFormat", "NationalCurrency", "UseUniqueDateConversion" }, rows.Select(r => r.Properties.FieldName));
+                var grid = editor._vGridControl;
+                var cells = grid.Controls.OfType<DataGridView>().Single();
+                var row = rows[2];
+                Assert.False(cells.Rows[2].Cells[1].Style.Font.Bold);
+                grid.SetCellValue(row, 0, false);
+                Assert.Equal(false, grid.GetCellValue(row, 0));
+                Assert.True(cells.Rows[2].Cells[1].Style.Font.Bold);
+
+                DevExpress.Utils.Menu.DXPopupMenu menu = null;
+                grid.PopupMenuShowing += (sender, e) => menu = e.Menu;
+                typeof(DataGridView).GetMethod("OnCellMouseClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .Invoke(cells, new object[] { new DataGridViewCellMouseEventArgs(1, 2, 5, 5, new MouseEventArgs(MouseButtons.Right, 1, 5, 5, 0)) });
+                Assert.Equal(new[] { "Reset", "Get This Value" }, menu.Items.Select(i => i.Caption));
+                menu.Items[0].PerformClick();
+                Assert.Equal(true, grid.GetCellValue(row, 0));
+                Assert.False(cells.Rows[2].Cells[1].Style.Font.Bold);
+            });
+        }
+
+        /// <summary>The settings editor keeps the chosen group and its layout in its model node; the next editor opens on that group.</summary>
+        [Fact]
+        public void SettingsEditorKeepsTheChosenGroupForTheNextEditor() {
+            var application = SetUp(SettingsWin);
+            Run(application, window => {
+                Execute(window, "OpenAdministratorSettings");
+                var settings = application.ShowViewStrategy.Windows.Last();
+                var editor = ((DetailView)settings.View).GetItems<WinSettingsPropertyEditor>().Single();
+                var group = (DevExpress.XtraTreeList.Nodes.TreeListNode)editor._groupTreeList.Nodes[0].Nodes[0];
+                editor._groupTreeList.FocusedNode = group;
+                settings.SaveModel();
+                var model = (Fentania.BC.Settings.Win.Model.IModelSettingsLayoutVerticalGridPropertyEditor)editor.Model;
+                Assert.Equal(group.Tag, model.SettingsCurrentGroupPath);
+                Assert.False(string.IsNullOrEmpty(model.SettingsLayout));
+
+                Execute(window, "OpenAdministratorSettings");
+                var next = ((DetailView)application.ShowViewStrategy.Windows.Last().View).GetItems<WinSettingsPropertyEditor>().Single();
+                Assert.NotSame(editor, next);
+                Assert.Equal(group.Tag, next._groupTreeList.FocusedNode.Tag);
+                Assert.Equal(3, next._vGridControl.Rows.Single().ChildRows.Count);
+            });
+        }
+
+        /// <summary>A saved layout that cannot be read is passed over: the editor opens with its own layout.</summary>
+        [Fact]
+        public void SettingsEditorOpensDespiteAnUnreadableSavedLayout() {
+            var application = SetUp(SettingsWin);
+            var model = (Fentania.BC.Settings.Win.Model.IModelSettingsLayoutVerticalGridPropertyEditor)((IModelDetailView)application.Model.Views["SettingsObject_DetailView_Administrator"]).Items["Keys"];
+            model.SettingsLayout = "not a layout";
+            Run(application, window => {
+                Execute(window, "OpenAdministratorSettings");
+                var editor = ((DetailView)application.ShowViewStrategy.Windows.Last().View).GetItems<WinSettingsPropertyEditor>().Single();
+                Assert.IsType<Fentania.BC.Settings.Win.Controls.SettingControl>(editor.Control);
+                Assert.Equal("Settings", editor._groupTreeList.Nodes[0].Text);
+            });
+        }
+
+        static readonly object docflowRegistered = RegisterDocflow();
+
+        /// <summary>As 059's module registers them: the to-do list, the docflow objects, then the program's document.</summary>
+        static object RegisterDocflow() {
+            Fentania.BC.ToDoList.ToDoListModule.RegisterDC();
+            Fentania.Docflow.FentaniaDocflowModule.RegisterDocflowObjects();
+            Fentania.BC.ITypesInfoExtensions.RegisterEntity<IDocflowTestContract>(XafTypesInfo.Instance, "App", false, null);
+            return null;
+        }
+
+        /// <summary>The docflow model a program's xafml gives: a contract whose schema has an amount, typed by a term that allows no editing.</summary>
+        static IModelDocflowDocument DescribeContract(XafApplication application) {
+            var term = application.Model.GetBCNode().Terms.AddNode<IModelBCTerm>("Amount");
+            term.Type = typeof(int);
+            term.AllowEdit = false;
+            var document = application.Model.Fentania().Docflow().Documents.AddNode<IModelDocflowDocument>();
+            document.ModelClassId = typeof(IDocflowTestContract).FullName;
+            var schema = document.Schemas.AddNode<IModelDocflowSchema>("Simple");
+            document.DefaultSchema = schema;
+            schema.Properties.AddNode<IModelDocflowProperty>("Amount").Type = typeof(int);
+            return document;
+        }
+
+        /// <summary>The store updated (its first user is the account running the tests), then that user logged on.</summary>
+        static void LogOn(XafApplication application) {
+            application.CreateDatabaseUpdater(application.ObjectSpaceProvider).Update();
+            ((Fentania.Security.FentaniaAuthenticationLogonParameters)DevExpress.ExpressApp.SecuritySystem.LogonParameters).UserName = WindowsIdentity.GetCurrent().Name;
+            application.Logon(null);
+        }
+
+        /// <summary>A docflow application with a contract made through New Document; its amount property's detail view with controls.</summary>
+        DetailView AmountView() {
+            GC.KeepAlive(docflowRegistered);
+            var application = SetUp("Fentania.Docflow.Win");
+            DescribeContract(application);
+            LogOn(application);
+            var window = application.CreateWindow(TemplateContext.ApplicationWindow, null, true);
+            window.SetView(application.CreateListView(application.CreateObjectSpace(), typeof(IDocflowTestContract), true));
+            Execute(window, "NewDocument");
+            var created = application.ShowViewStrategy.Windows.Last();
+            created.View.ObjectSpace.CommitChanges();
+            created.View.Close();
+            var objectSpace = application.CreateObjectSpace();
+            var view = application.CreateDetailView(objectSpace, objectSpace.GetObjects<IDocflowTestContract>().Single().Properties.Single(), true);
+            application.CreateWindow(TemplateContext.View, null, false).SetView(view);
+            view.CreateControls();
+            return view;
+        }
+
+        static BaseRow Row(VGridControl grid, string fieldName) {
+            return grid.Rows.SelectMany(r => new[] { r }.Concat(r.ChildRows)).Single(r => r.Properties.FieldName == fieldName);
+        }
+
+        /// <summary>A dynamic object shows in a vertical grid, a row per property; an edited row turns bold until another object is shown.</summary>
+        [Fact]
+        public void DynamicPropertiesShowInAGridWhoseEditedRowsTurnBold() {
+            var view = AmountView();
+            var editor = view.GetItems<Fentania.BC.Win.Editors.DynamicPropertiesEditor>().Single();
+            var grid = (VGridControl)editor.Control;
+            var cells = grid.Controls.OfType<DataGridView>().Single();
+            var name = Row(grid, "Name");
+            Assert.Equal("Amount", grid.GetCellValue(name, 0));
+            Assert.False(name.Appearance.Font.Bold);
+            grid.SetCellValue(name, 0, "Sum");
+            Assert.Equal("Sum", ((IDocflowProperty)view.CurrentObject).Name);
+            Assert.True(name.Appearance.Font.Bold);
+        }
+
+
+        /// <summary>When the document New Document opened closes, the list it was started from is read again.</summary>
+        [Fact]
+        public void NewDocumentsWindowClosingRereadsTheListItWasStartedFrom() {
+            GC.KeepAlive(docflowRegistered);
+            var application = SetUp("Fentania.Docflow.Win");
+            DescribeContract(application);
+            var window = application.CreateWindow(TemplateContext.ApplicationWindow, null, true);
+            window.SetView(application.CreateListView(application.CreateObjectSpace(), typeof(IDocflowTestContract), true));
+            int reread = 0;
+            window.View.ObjectSpace.Reloaded += delegate { reread++; };
+            Execute(window, "NewDocument");
+            var created = application.ShowViewStrategy.Windows.Last();
+            created.View.ObjectSpace.CommitChanges();
+            Assert.Equal(0, reread);
+            created.View.Close();
+            Assert.Equal(1, reread);
+        }
+
+        /// <summary>Where the model names it (the schema choice of the New Document wizard), the data source string editor offers the schemas.</summary>
+        [Fact]
+        public void DataSourceStringEditorOffersTheNamedValues() {
+            GC.KeepAlive(docflowRegistered);
+            var application = SetUp("Fentania.Docflow.Win");
+            var document = DescribeContract(application);
+            document.Schemas.AddNode<IModelDocflowSchema>("Urgent");
+            var model = (IModelDetailView)application.Model.Views[application.FindDetailViewId(typeof(Fentania.Docflow.Controllers.DocflowPropertiesHelper))];
+            ((IModelPropertyEditor)model.Items["CurrentSchema"]).PropertyEditorType = typeof(Fentania.Docflow.Win.Editors.DataSourceStringPropertyEditor);
+            var view = application.CreateDetailView(application.CreateObjectSpace(), new Fentania.Docflow.Controllers.DocflowPropertiesHelper(document));
+            view.CreateControls();
+            var combo = Assert.IsType<PredefinedValuesStringEdit>(view.GetItems<Fentania.Docflow.Win.Editors.DataSourceStringPropertyEditor>().Single().Control);
+            Assert.Equal(new[] { "Simple", "Urgent" }, combo.Items.Cast<string>());
+        }
+
+    }
+}

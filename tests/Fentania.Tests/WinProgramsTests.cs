@@ -1,0 +1,369 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Runtime.ExceptionServices;
+using System.Security.Principal;
+using System.Windows.Forms;
+using DevExpress.ExpressApp;
+using DevExpress.ExpressApp.Editors;
+using DevExpress.ExpressApp.Win;
+using DevExpress.ExpressApp.Win.Core;
+using DevExpress.ExpressApp.Win.Core.ModelEditor;
+using DevExpress.ExpressApp.Win.Editors;
+using DevExpress.ExpressApp.Win.Templates;
+using DevExpress.ExpressApp.Win.Templates.ActionContainers;
+using Fentania.Arms.Win;
+using Fentania.Arms.Win.Templates;
+using Fentania.BC.Settings;
+using Fentania.BCDemo.Win.App;
+using Fentania.FeatureCenter.Win.App;
+using Fentania.Security;
+using Xunit;
+using ListView = DevExpress.ExpressApp.ListView;
+
+namespace Fentania.Tests {
+    /// <summary>
+    /// The WinForms programs 071 (the project model editor), 058 (the Feature Center) and 028 (the
+    /// BC demo), each started as its Main starts it.
+    /// </summary>
+    public class WinProgramsTests : IDisposable {
+        readonly string folder = Path.Combine(Path.GetTempPath(), "fentania-winprograms-" + Guid.NewGuid().ToString("N"));
+        readonly List<string> messages = new List<string>();
+        readonly IWebProxy proxy = WebRequest.DefaultWebProxy;
+        TcpListener covers;
+#pragma warning disable 618
+        readonly bool entityFactoryEnabled = EntityFactory.Enabled;
+
+        public WinProgramsTests() {
+            Directory.CreateDirectory(folder);
+            WinApplication.Messaging = new RecordingMessaging(messages);
+            FentaniaBCModelTests.NewProjectLoader();
+        }
+        public void Dispose() {
+            WebRequest.DefaultWebProxy = proxy;
+            if (covers != null) covers.Stop();
+            WinApplication.Messaging = null;
+            FentaniaSecuritySystem.SinchronizeWithModel = false;
+            EntityFactory.Enabled = entityFactoryEnabled;
+#pragma warning restore 618
+            EntityFactory.Instance.Reset();
+            if (SettingsAccessor.Instance != null) SettingsAccessor.Instance.Dispose();
+            SettingsAccessor.Instance = null;
+            FentaniaBCModelTests.NewProjectLoader();
+            Directory.Delete(folder, true);
+        }
+
+        class RecordingMessaging : Messaging {
+            readonly List<string> messages;
+            public RecordingMessaging(List<string> messages) { this.messages = messages; }
+            public override DialogResult Show(string message, string caption, MessageBoxButtons buttons, MessageBoxIcon icon) {
+                messages.Add(message);
+                return DialogResult.OK;
+            }
+        }
+
+        /// <summary>
+        /// Runs Start: once the logon window is idle, the user name (by default the account running
+        /// the tests, whom the store's first update makes its first user) and password are entered
+        /// and Log On clicked; a refused logon is cancelled, so Start returns with no main window.
+        /// Once the main window is idle, drive runs on its message loop; then the windows close.
+        /// </summary>
+        static void Run(WinApplication application, Action<Window> drive, string userName = null, string password = null) {
+            Exception failure = null;
+            EventHandler idle = null;
+            idle = delegate {
+                System.Windows.Forms.Application.Idle -= idle;
+                try {
+                    if (application.MainWindow == null) {
+                        var logon = application.ShowViewStrategy.Windows.Last();
+                        var view = (DetailView)logon.View;
+                        Editor(view, "UserName").Text = userName ?? WindowsIdentity.GetCurrent().Name;
+                        Editor(view, "Password").Text = password ?? "";
+                        var buttons = ((DetailViewForm)WinShowViewStrategy.GetForm(logon)).ButtonsContainer.Controls;
+                        ((Button)buttons["DialogOK"]).PerformClick();
+                        if (SecuritySystem.CurrentUser == null) ((Button)buttons["DialogCancel"]).PerformClick();
+                        else System.Windows.Forms.Application.Idle += idle;
+                        return;
+                    }
+                    drive(application.MainWindow);
+                }
+                catch (Exception e) {
+                    failure = e;
+                }
+                application.Exit();
+            };
+            System.Windows.Forms.Application.Idle += idle;
+            application.Start();
+            if (failure != null) ExceptionDispatchInfo.Capture(failure).Throw();
+        }
+
+        static Control Editor(DetailView view, string propertyName) {
+            return (Control)view.GetItems<PropertyEditor>().Single(e => e.PropertyName == propertyName).Control;
+        }
+
+        /// <summary>
+        /// 058 as its Main sets it up (views in windows of their own), the store in the test folder.
+        /// The Feature Center's first update downloads the demo cards' cover images: every web
+        /// request goes to a server on this machine's loopback that answers with a small picture,
+        /// as the program's config sends them to its loopback proxy.
+        /// </summary>
+        FeatureCenterWindowsFormsApplication FeatureCenter() {
+            covers = new TcpListener(IPAddress.Loopback, 0);
+            covers.Start();
+            new System.Threading.Thread(() => {
+                var png = Convert.FromBase64String("iVBORw0KGgoAAAANSUhEUgAAAAEAAAABCAYAAAAfFcSJAAAADUlEQVR42mNk+M9QDwADhgGAWjR9awAAAABJRU5ErkJggg==");
+                try {
+                    while (true) {
+                        using (var client = covers.AcceptTcpClient()) {
+                            var stream = client.GetStream();
+                            var reader = new StreamReader(stream, System.Text.Encoding.ASCII);
+                            while (!string.IsNullOrEmpty(reader.ReadLine())) { }
+                            var header = System.Text.Encoding.ASCII.GetBytes("HTTP/1.1 200 OK\r\nContent-Type: image/png\r\nContent-Length: " + png.Length + "\r\nConnection: close\r\n\r\n");
+                            stream.Write(header, 0, header.Length);
+                            stream.Write(png, 0, png.Length);
+                        }
+                    }
+                }
+                catch (SocketException) { }
+                catch (ObjectDisposedException) { }
+            }) { IsBackground = true }.Start();
+            WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:" + ((IPEndPoint)covers.LocalEndpoint).Port);
+            FentaniaSecuritySystem.SinchronizeWithModel = true;
+            var application = new FeatureCenterWindowsFormsApplication();
+            application.ConnectionString = "Data Source=" + Path.Combine(folder, "Data.xml");
+            application.UserModelDifferenceFilePath = folder;
+            application.ShowViewStrategy = new ShowInMultipleWindowsStrategy(application);
+            application.Setup();
+            return application;
+        }
+
+        /// <summary>058: after logon the navigation shows the demo cards the first update made; the
+        /// chosen card opens in a window of its own.</summary>
+        [Fact]
+        public void FeatureCenterLogsOnAndOpensACardInAWindowOfItsOwn() {
+            var application = FeatureCenter();
+            Run(application, window => {
+                var navigation = ((MainForm)WinShowViewStrategy.GetForm(window)).GetContainers().OfType<NavigationActionContainer>().Single();
+                navigation.SelectedNode = navigation.Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>()).Single(n => n.Name == "CardListEditorObject_ListView");
+                var listView = (ListView)window.View;
+                var grid = ((GridListEditor)listView.Editor).GridView;
+                Assert.Equal(40, grid.RowCount);
+                var card = Enumerable.Range(0, grid.RowCount).Select(i => (Fentania.FeatureCenter.Editors.CardListEditorObject)grid.GetRow(i)).Single(c => c.Title == "Побег из Шоушенка");
+                listView.Editor.FocusedObject = card;
+                ((DevExpress.ExpressApp.Actions.SimpleAction)window.Controllers.SelectMany(c => c.Actions).Single(a => a.Id == "ListViewShowObject")).DoExecute();
+                var detailWindow = application.ShowViewStrategy.Windows.Last();
+                Assert.NotSame(window, detailWindow);
+                Assert.Equal("Фрэнк Дарабонт", Editor((DetailView)detailWindow.View, "Director").Text);
+                Assert.IsType<DetailViewForm>(WinShowViewStrategy.GetForm(detailWindow));
+                Assert.Empty(messages);
+            });
+        }
+
+        /// <summary>058: a wrong password is refused and the logon window stays until cancelled.</summary>
+        [Fact]
+        public void FeatureCenterRefusesAWrongPassword() {
+            var application = FeatureCenter();
+            Run(application, window => { throw new InvalidOperationException("logged on"); }, WindowsIdentity.GetCurrent().Name, "wrong");
+            Assert.Null(application.MainWindow);
+            Assert.Equal("Login failed for '" + WindowsIdentity.GetCurrent().Name + "'. Make sure your user name and password are correct.", Assert.Single(messages));
+        }
+
+        /// <summary>
+        /// 028 as its Main sets it up: the entity factory on and its generated module added, the
+        /// store in the test folder; the user model file (the program folder's, here the test
+        /// folder) adds an arm with the currencies list, which the demo's updater fills.
+        /// </summary>
+        BCDemoWindowsFormsApplication BCDemo(string dataFile = null) {
+            File.WriteAllText(Path.Combine(folder, "Model.User.xafml"),
+                "<Application><Fentania><ArmDesign ArmsStyle=\"FixedList\" StartupArmItem=\"Demo\"><Arm Id=\"Demo\">" +
+                "<ArmViewItem Id=\"Currencies\" View=\"Currency_ListView\" /></Arm></ArmDesign></Fentania></Application>");
+            EntityFactory.Enabled = true;
+            EntityFactory.Instance.Reset();
+            var application = new BCDemoWindowsFormsApplication();
+            application.Modules.Add(EntityFactory.Instance.CreateEntitiesModule(application));
+            application.ConnectionString = "Data Source=" + (dataFile ?? Path.Combine(folder, "Data.xml"));
+            application.UserModelDifferenceFilePath = folder;
+            application.Setup();
+            return application;
+        }
+
+        /// <summary>028: after logon the main window is the arms form; the arm's item opens the
+        /// currencies the demo's updater made, in a grid.</summary>
+        [Fact]
+        public void BCDemoLogsOnAndItsArmOpensTheCurrencies() {
+            var application = BCDemo();
+            Run(application, window => {
+                var form = Assert.IsType<ArmsMainForm>(WinShowViewStrategy.GetForm(window));
+                var arms = form.ArmsContainer.Controls.OfType<TreeListArmsControl>().Single();
+                arms.Execute(arms.TreeList.Nodes.Single().Nodes.Single());
+                var listView = Assert.IsType<ListView>(window.View);
+                Assert.Equal("Currency_ListView", listView.Id);
+                var grid = ((GridListEditor)listView.Editor).GridView;
+                Assert.Equal(new[] { "BRB", "RUR", "USD" }, Enumerable.Range(0, grid.RowCount).Select(i => ((Fentania.BC.CD.Currency)grid.GetRow(i)).Code).OrderBy(c => c));
+                Assert.Empty(messages);
+            });
+        }
+
+        /// <summary>028: a wrong password is refused and the logon window stays until cancelled.</summary>
+        [Fact]
+        public void BCDemoRefusesAWrongPassword() {
+            var application = BCDemo();
+            Run(application, window => { throw new InvalidOperationException("logged on"); }, WindowsIdentity.GetCurrent().Name, "wrong");
+            Assert.Null(application.MainWindow);
+            Assert.Equal("Login failed for '" + WindowsIdentity.GetCurrent().Name + "'. Make sure your user name and password are correct.", Assert.Single(messages));
+        }
+
+        /// <summary>What a program run showed: the model editor's text and the messages.</summary>
+        [Serializable]
+        public class Outcome {
+            public string EditorText;
+            public readonly List<string> Messages = new List<string>();
+        }
+
+        /// <summary>
+        /// Runs a program's Main in a domain of its own, with its folder and config as when it is
+        /// started; each window it shows is answered on its message loop: the model editor's text
+        /// is read and, given new text, replaced and confirmed with OK; the logon window logs on as
+        /// the account running the tests; the main window is closed; any other window (a message
+        /// box) is recorded by its text and closed.
+        /// </summary>
+        public class ProgramRun : MarshalByRefObject {
+            public Outcome Run(string program, string[] args, string newText) {
+                var outcome = new Outcome();
+                bool loggingOn = false;
+                EventHandler idle = delegate {
+                    foreach (Form form in Application.OpenForms.Cast<Form>().ToList()) {
+                        var editor = form as ModelEditorForm;
+                        var logon = form as LogonForm;
+                        if (editor != null && outcome.EditorText == null) {
+                            outcome.EditorText = editor.Editor.Text;
+                            editor.Editor.Text = newText;
+                            ((Button)editor.Controls["OK"]).PerformClick();
+                        }
+                        else if (logon != null && !loggingOn) {
+                            loggingOn = true;
+                            Editor((DetailView)logon.View, "UserName").Text = WindowsIdentity.GetCurrent().Name;
+                            ((Button)logon.ButtonsContainer.Controls["DialogOK"]).PerformClick();
+                        }
+                        else if (form is MainForm) form.Close();
+                        else if (editor == null && !(form is FormTemplate)) {
+                            var text = form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                            outcome.Messages.Add(text != null ? (string)text.GetValue(form) : form.Text);
+                            form.Close();
+                        }
+                    }
+                };
+                Application.Idle += idle;
+                AppDomain.CurrentDomain.ExecuteAssembly(program, args);
+                Application.Idle -= idle;
+                return outcome;
+            }
+        }
+
+        static Outcome RunProgram(string programFolder, string program, string newText, params string[] args) {
+            var domain = AppDomain.CreateDomain(program, null, new AppDomainSetup {
+                ApplicationBase = programFolder, ConfigurationFile = Path.Combine(programFolder, program + ".exe.config")
+            });
+            try {
+                var run = (ProgramRun)domain.CreateInstanceFromAndUnwrap(typeof(ProgramRun).Assembly.Location, typeof(ProgramRun).FullName);
+                return run.Run(Path.Combine(programFolder, program + ".exe"), args, newText);
+            }
+            finally {
+                AppDomain.Unload(domain);
+            }
+        }
+
+        static string ProgramFolder(string program) {
+            return Path.Combine(Programs.Root, "out", program);
+        }
+
+        /// <summary>071 on a project file: the editor shows the project's layer (its title and the
+        /// business-model node the project adds); OK writes the edited layer back to the file.</summary>
+        [Fact]
+        public void ProjectXafmlEditorEditsTheLayerOfTheProjectFileItIsGiven() {
+            var file = Path.Combine(folder, "MainProject.xafml");
+            File.WriteAllText(file, "<Application Title=\"My project\" />");
+            var run = RunProgram(ProgramFolder("Fentania.ProjectXafmlEditor"), "Fentania.ProjectXafmlEditor", "<Application Title=\"Edited project\" />", file);
+            Assert.Empty(run.Messages);
+            Assert.Contains("Title=\"My project\"", run.EditorText);
+            Assert.Contains("<ProjectLayers />", run.EditorText);
+            Assert.Contains("Title=\"Edited project\"", File.ReadAllText(file));
+        }
+
+        /// <summary>071 on a file that is not there: the usage is shown and no editor opens.</summary>
+        [Fact]
+        public void ProjectXafmlEditorShowsItsUsageForAMissingFile() {
+            var file = Path.Combine(folder, "Missing.xafml");
+            var run = RunProgram(ProgramFolder("Fentania.ProjectXafmlEditor"), "Fentania.ProjectXafmlEditor", null, file);
+            Assert.Null(run.EditorText);
+            Assert.StartsWith("File '" + file + "' is not exist.", Assert.Single(run.Messages));
+            Assert.Contains("<Project.xafml file path>", run.Messages[0]);
+            Assert.False(File.Exists(file));
+        }
+
+        /// <summary>028's Main starts the workflow server when the user has logged on, at the
+        /// WorkflowServerUri setting's address on this machine's loopback. Mono has no Windows
+        /// Workflow, so there hosting the active definition fails and the program shows why.</summary>
+        [Fact]
+        public void BCDemoStartsTheWorkflowServerAtLogonAtTheSettingsAddress() {
+            var program = Environment.GetEnvironmentVariable("FENTANIA_PROGRAM_FOLDER");
+            if (program == null) {
+                RunAgainInTheProgramsFolder(nameof(BCDemoStartsTheWorkflowServerAtLogonAtTheSettingsAddress), "Fentania.BCDemo.Win.App");
+                return;
+            }
+            string id = null;
+            var application = BCDemo(Path.Combine(program, "Fentania.BCDemo.Win.Data.xml"));
+            Run(application, window => {
+                using (var objectSpace = application.CreateObjectSpace()) {
+                    var definition = objectSpace.CreateObject<Fentania.Workflow.DC.DCProcessDefinition>();
+                    definition.Name = "Alpha";
+                    definition.IsActive = true;
+                    objectSpace.CommitChanges();
+                    id = definition.GetUniqueId();
+                }
+            });
+
+            var run = RunProgram(program, "Fentania.BCDemo.Win.App", null);
+            if (Type.GetType("System.Activities.Activity, System.Activities, Version=4.0.0.0, Culture=neutral, PublicKeyToken=31bf3856ad364e35") != null) {
+                Assert.Empty(run.Messages);
+                return;
+            }
+            var message = Assert.Single(run.Messages);
+            // Mono reads a settings class in another domain as its defaults: there the address is http://localhost:46232/.
+            Assert.Matches("The workflow 'Alpha' cannot be hosted at http://(127\\.0\\.0\\.1|localhost):46232/" + id + ":", message);
+            Assert.Contains("System.Activities", message);
+        }
+
+        /// <summary>
+        /// The workflow server's domain takes the folder and config of the process's first domain
+        /// (in a program, its own). So the test runs again in a runner process started from a copy
+        /// of the program's folder, the runner's config being the program's.
+        /// </summary>
+        void RunAgainInTheProgramsFolder(string test, string program) {
+            var copy = Path.Combine(folder, "program");
+            Directory.CreateDirectory(copy);
+            var runner = Path.GetFullPath(Environment.GetCommandLineArgs()[0]);
+            foreach (var file in Directory.GetFiles(ProgramFolder(program)).Concat(Directory.GetFiles(Path.GetDirectoryName(runner)))
+                .Where(f => new[] { ".dll", ".exe" }.Contains(Path.GetExtension(f)) && !File.Exists(Path.Combine(copy, Path.GetFileName(f)))))
+                File.Copy(file, Path.Combine(copy, Path.GetFileName(file)));
+            File.Copy(Path.Combine(ProgramFolder(program), program + ".exe.config"), Path.Combine(copy, program + ".exe.config"));
+            File.Copy(Path.Combine(ProgramFolder(program), program + ".exe.config"), Path.Combine(copy, Path.GetFileName(runner) + ".config"));
+            var start = new ProcessStartInfo("mono", string.Format("\"{0}\" \"{1}\" -method Fentania.Tests.WinProgramsTests.{2}",
+                Path.Combine(copy, Path.GetFileName(runner)), Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Fentania.Tests.dll"), test)) {
+                UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true
+            };
+            start.EnvironmentVariables["FENTANIA_PROGRAM_FOLDER"] = copy;
+            using (var process = Process.Start(start)) {
+                var error = process.StandardError.ReadToEndAsync();
+                var output = process.StandardOutput.ReadToEnd();
+                process.WaitForExit();
+                Assert.True(process.ExitCode == 0 && output.Contains("Total: 1, Errors: 0, Failed: 0"), output + error.Result);
+            }
+        }
+    }
+}
