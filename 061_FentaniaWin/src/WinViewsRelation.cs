@@ -26,7 +26,9 @@ namespace Fentania.Win
         }
 
         private void InitDelayedActionHelper() {
-            _delayedActionHelper = new DelayedActionHelper(base.ViewRefresh, (Control)DetailsView.Control) { NullControlInvoke = true };
+            // A lambda: Mono's Control.Invoke calls a delegate of a base method virtually (this
+            // override), which would only start the delay again.
+            _delayedActionHelper = new DelayedActionHelper(() => base.ViewRefresh(), (Control)DetailsView.Control) { NullControlInvoke = true };
         }
 
         private void DetailsView_ControlsCreated(object sender, EventArgs e) {

@@ -23,6 +23,10 @@ namespace Fentania.Tests {
         readonly DateTime day = new DateTime(2024, 3, 1);
 
         public void Dispose() {
+#pragma warning disable 618
+            EntityFactory.Enabled = false;
+#pragma warning restore 618
+            EntityFactory.Instance.Reset();
             if (SettingsAccessor.Instance != null) SettingsAccessor.Instance.Dispose();
             SettingsAccessor.Instance = null;
             File.Delete(file);
@@ -34,6 +38,8 @@ namespace Fentania.Tests {
 #pragma warning disable 618
             EntityFactory.Enabled = true;
 #pragma warning restore 618
+            // The factory is process-wide: entities other applications registered would be generated here too.
+            EntityFactory.Instance.Reset();
             var application = new WinApplication();
             application.Modules.Add(new FentaniaSecurityModule());
             application.Modules.Add(new FentaniaBCCDModule());

@@ -3,6 +3,7 @@ using System.IO;
 using System.Linq;
 using System.Collections.Specialized;
 using System.Web.UI;
+using DevExpress.ExpressApp.Web.Editors;
 using DevExpress.ExpressApp.Web.Editors.ASPx;
 using DevExpress.ExpressApp;
 using DevExpress.ExpressApp.Actions;
@@ -14,6 +15,7 @@ using DevExpress.ExpressApp.Web;
 using DevExpress.ExpressApp.Web.SystemModule;
 using DevExpress.Web.ASPxCallbackPanel;
 using Fentania.BC;
+using Fentania.BC.Model;
 using Fentania.BC.ToDoList;
 using Fentania.Docflow;
 using Fentania.Docflow.DC;
@@ -265,6 +267,22 @@ namespace Fentania.Tests {
             Assert.Empty(tasks.Editor.GetSelectedObjects());
         }
 
+        /// <summary>The data source string editor, where the model names it (the schema choice of the New Document
+        /// wizard), offers the values of the member its [DataSourceProperty] names in a list that takes no typing.</summary>
+        [Fact]
+        public void DataSourceStringEditorOffersTheNamedValues() {
+            var application = Start();
+            var document = DescribeContract(application);
+            document.Schemas.AddNode<IModelDocflowSchema>("Urgent");
+            var model = (IModelDetailView)application.Model.Views[application.FindDetailViewId(typeof(DocflowPropertiesHelper))];
+            ((IModelPropertyEditor)model.Items["CurrentSchema"]).PropertyEditorType = typeof(ASPxDataSourceStringPropertyEditor);
+            var view = application.CreateDetailView(application.CreateObjectSpace(), new DocflowPropertiesHelper(document));
+            view.CreateControls();
+            var combo = Assert.IsType<ASPxComboBox>(((WebPropertyEditor)view.GetItems<ASPxDataSourceStringPropertyEditor>().Single()).Editor);
+            Assert.False(combo.AllowUserInput);
+            Assert.Equal(new[] { "Simple", "Urgent" }, combo.Items.Select(i => i.Text));
+            Assert.Equal("Simple", combo.Value);
+        }
 
         /// <summary>The main window template of the docking web programs: the plain template with a dock manager.</summary>
         class DockingTemplateContent : DefaultTemplateContent, IDockManagerHolder {
@@ -275,5 +293,47 @@ namespace Fentania.Tests {
             }
         }
 
+        /// <summary>The web version of the schema panel controller switches itself off ("Disabled"): a document list
+        /// in a window with a dock manager offers no Schema panel.</summary>
+        [Fact]
+        public void DocumentViewsOfferNoSchemaPanelOnTheWeb() {
+            var application = Start();
+            application.CreateCustomTemplate += (sender, e) => {
+                if (e.Context == TemplateContext.ApplicationWindow) e.Template = new DockingTemplateContent();
+            };
+            var window = application.MainWindow;
+            window.CreateTemplate();
+            window.SetView(application.CreateListView(application.CreateObjectSpace(), typeof(IDocflowTestContract), true));
+            var controller = window.GetController<DocumentSchemaDockPanelWebViewController>();
+            Assert.True(controller.Active["TargetObjectType"]);
+            Assert.False(controller.Active["Disabled"]);
+            Assert.True(window.GetController<FentaniaDockingWebWindowController>().Active);
+            Assert.DoesNotContain(((SingleChoiceAction)window.GetController<FentaniaDockingWebWindowController>().Actions["DockManager"]).Items,
+                i => i.Data is DockPanelItemWeb && ((DockPanelItemWeb)i.Data).Model.Guid == Guid.Parse(DocumentSchemaDockPanelViewController.DockPanelGuid));
+        }
+
+        /// <summary>A docflow property's detail view shows its values through the dynamic property editor, whose value
+        /// row takes the settings of the property's term (here: no editing).</summary>
+        [Fact]
+        public void PropertyValueTakesTheSettingsOfItsTerm() {
+            var application = Start();
+            var document = DescribeContract(application);
+            var term = application.Model.GetBCNode().Terms.AddNode<Fentania.BC.Model.IModelBCTerm>("Amount");
+            term.Type = typeof(int);
+            term.AllowEdit = false;
+            document.DefaultSchema.Properties.AddNode<IModelDocflowProperty>("Amount").Type = typeof(int);
+            NewDocument(application).ObjectSpace.CommitChanges();
+            var objectSpace = application.CreateObjectSpace();
+            var view = application.CreateDetailView(objectSpace, objectSpace.GetObjects<IDocflowTestContract>().Single().Properties.Single(), true);
+            application.MainWindow.SetView(view);
+            Assert.True(application.MainWindow.GetController<WebUsePropertiesTermsViewController>().Active);
+            view.CreateControls();
+            var editor = view.GetItems<Fentania.BC.Web.Editors.WebDynamicPropertyEditor>().Single();
+            // The page reads the values again on the request that shows the controls.
+            editor.ReadValue();
+            var values = editor.DetailView;
+            Assert.False(((IModelPropertyEditor)values.Model.Items["Value"]).AllowEdit);
+            Assert.True(((IModelPropertyEditor)values.Model.Items["Name"]).AllowEdit);
+        }
     }
 }

@@ -35,7 +35,12 @@ namespace Fentania.Tests {
     public interface IXFTestDraft : IXFEntity {
     }
 
-    public class FentaniaXFTests {
+    public class FentaniaXFTests : IDisposable {
+        public void Dispose() {
+            EntityFactory.Enabled = false;
+            EntityFactory.Instance.Reset();
+        }
+
         /// <summary>As the command runner does: the generated module is added before Setup.</summary>
         static WinApplication SetUp(string name) {
             EntityFactory.Enabled = true;

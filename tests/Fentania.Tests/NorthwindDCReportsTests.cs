@@ -32,7 +32,11 @@ using Fentania.Security;
 using Xunit;
 
 namespace Fentania.Tests {
-    public class NorthwindDCReportsTests {
+    public class NorthwindDCReportsTests : IDisposable {
+        public void Dispose() {
+            XafTypesInfo.HardReset();
+        }
+
         static readonly string Folder = Path.GetTempPath();
 
         /// <summary>As 048 and 066 set up their applications (the modules in the build, no Win modules): role security

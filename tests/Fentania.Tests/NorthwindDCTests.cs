@@ -29,7 +29,13 @@ using Fentania.Security;
 using Xunit;
 
 namespace Fentania.Tests {
-    public class NorthwindDCTests {
+    public class NorthwindDCTests : IDisposable {
+        /// <summary>The domain components these tests register (063's Currency among them) would stay in the
+        /// process-wide types info and clash with another application's entities of the same name.</summary>
+        public void Dispose() {
+            XafTypesInfo.HardReset();
+        }
+
         /// <summary>As 048 sets up DCNorthwindWindowsFormsApplication: its modules (those in the build), role security over
         /// the Northwind DC user and role with directory logon creating the user, a secured object space provider, and
         /// an update of an out-of-date store; then the running account logs on.</summary>

@@ -26,6 +26,11 @@ namespace Fentania.Tests {
     public class NorthwindTests : IDisposable {
         readonly string file = Path.Combine(Path.GetTempPath(), "fentania-northwind-" + Guid.NewGuid().ToString("N") + ".xml");
 
+        // 025 makes its accessor only when none is set: one left by another application's logon is cleared first.
+        public NorthwindTests() {
+            if (SettingsAccessor.Instance != null) SettingsAccessor.Instance.Dispose();
+            SettingsAccessor.Instance = null;
+        }
         public void Dispose() {
             if (SettingsAccessor.Instance != null) SettingsAccessor.Instance.Dispose();
             SettingsAccessor.Instance = null;

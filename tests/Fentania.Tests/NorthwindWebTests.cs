@@ -190,37 +190,41 @@ namespace Fentania.Tests {
             return view;
         }
 
-        /// <summary>006: the Find button of an OLAP editor opens the OLAP chooser, whose page renders the Silverlight host of
-        /// 093 (not in the build) with its parameters and the callback script the plug-in calls; the item picked there and OK
-        /// hand its id to the opener.</summary>
+        /// <summary>006: the Find button of an OLAP editor opens the OLAP chooser (on the cube the member's OlapCubeMember
+        /// holds), whose page renders the Silverlight host of 093 (not in the build) with its parameters and the callback
+        /// script the plug-in calls; the item picked there and OK hand its id to the opener.</summary>
         [Fact]
         public void OlapChooserPageRendersTheHostElementAndCallbackScript() {
-            RunInAspNet(nameof(ChooseCube));
+            RunInAspNet(nameof(ChooseDimension));
         }
 
-        static void ChooseCube(string folder) {
+        static void ChooseDimension(string folder) {
             var session = Session("olap");
             var application = Start(folder, session, new NorthwindWebModule());
+            // The model as TestOlapControls' [Custom] values ask (the stand-in's model does not read them).
+            var modelClass = application.Model.BOModel.GetClass(typeof(TestOlapControls));
+            ((Fentania.Olap.Model.IModelMemberOlap)modelClass.FindMember("Dimension")).OlapCubeMember = modelClass.FindMember("Cube");
             var objectSpace = application.CreateObjectSpace();
             var test = objectSpace.CreateObject<TestOlapControls>();
+            test.Cube = new CubeDefInfo { Name = "Sales", UniqueName = "Sales", Caption = "Sales cube" };
             objectSpace.CommitChanges();
             var query = "ViewID=TestOlapControls_DetailView&ObjectKey=" + test.Oid;
-            var popup = Find(application, session, query, Serve(session, query, null), "Cube");
-            Assert.Equal("CubeDefInfo_LookupListView", popup.View.Id);
+            var popup = Find(application, session, query, Serve(session, query, null), "Dimension");
+            Assert.Equal("DimensionInfo_LookupListView", popup.View.Id);
 
             var html = Serve(session, "PopupWindowId=" + popup.Id, null);
             Assert.Contains("<div id=\"silverlightControlHost\">", html);
             Assert.Contains("<object data=\"data:application/x-silverlight-2,\" type=\"application/x-silverlight-2\"", html);
             Assert.Contains("ClientBin/OlapControls.xap", html);
-            Assert.Contains("connection=OlapConnectionString", html);
-            Assert.Contains("controlId=Xaf$ctl00,infoType=Cube", html);
+            Assert.Contains("connection=OlapConnectionString,cubeName=Sales,dimensionName=,", html);
+            Assert.Contains("controlId=Xaf$ctl00,infoType=Dimension", html);
             Assert.Contains("function Xaf$ctl00_OlapItemSelected(value, enabled)", html);
             Assert.Contains("document.getElementById('Xaf_SelectedItem').value=value;", html);
             Assert.Contains("setEnabledDialogOK(false);", html);
 
-            var closure = Choose(session, popup, html, new CubeDefInfo { Name = "Sales", UniqueName = "Sales", Caption = "Sales cube" });
+            var closure = Choose(session, popup, html, new DimensionInfo { Name = "Product", UniqueName = "[Product]", ParentCubeId = "Sales" });
             Assert.Contains("findLookupResult = '<OlapInfoId", closure);
-            Assert.Contains("<InfoType>Cube</InfoType><CubeName>Sales</CubeName>", closure);
+            Assert.Contains("<InfoType>Dimension</InfoType><CubeName>Sales</CubeName><DimensionName>[Product]</DimensionName>", closure);
         }
 
         /// <summary>006: the OLAP info editor writes the posted id as the cube the connection's metadata holds (a metadata

@@ -86,5 +86,22 @@ namespace Fentania.Tests {
             Assert.Equal("OK (99)", dialog.AcceptAction.Caption);
         }
 
+        [Fact]
+        public void SaveCommitsTheObject() {
+            SetUp();
+            var objectSpace = application.CreateObjectSpace();
+            var department = objectSpace.CreateObject<Fentania.Northwind.Classifiers.Department>();
+            department.Code = "D1";
+            application.ShowViewStrategy.ShowMainWindow(application.CreateWindow(TemplateContext.ApplicationWindow, null, true, true));
+            var window = application.CreateWindow(TemplateContext.View, null, true);
+            var view = application.CreateDetailView(objectSpace, department, true);
+            window.SetView(view);
+            view.CreateControls();
+            var save = window.GetController<SaveWindowController>();
+            save.SaveAction.DoExecute();
+            Assert.False(objectSpace.IsModified);
+            using (var other = application.CreateObjectSpace())
+                Assert.NotNull(other.FindObject<Fentania.Northwind.Classifiers.Department>(DevExpress.Data.Filtering.CriteriaOperator.Parse("Code = 'D1'")));
+        }
     }
 }

@@ -16,20 +16,24 @@ using DevExpress.ExpressApp.Win;
 using DevExpress.ExpressApp.Win.Core;
 using DevExpress.ExpressApp.Win.Editors;
 using DevExpress.ExpressApp.Win.Templates;
+using DevExpress.ExpressApp.Win.Templates.ActionContainers;
 using DevExpress.Persistent.Base;
+using DevExpress.XtraBars.Docking;
 using DevExpress.XtraEditors;
 using DevExpress.XtraVerticalGrid;
 using DevExpress.XtraVerticalGrid.Rows;
+using Fentania.BC.Model;
 using Fentania.BC.Settings;
 using Fentania.BC.Settings.Win;
-using Fentania.ManagedOperations;
-using Fentania.ManagedOperations.Win;
-using Fentania.Security;
-using Fentania.Win;
-using Fentania.BC.Model;
-using Fentania.Model;
+using Fentania.CustomAppearances;
 using Fentania.Docflow.DC;
 using Fentania.Docflow.Model;
+using Fentania.DockPanels.Win.Templates;
+using Fentania.ManagedOperations;
+using Fentania.ManagedOperations.Win;
+using Fentania.Model;
+using Fentania.Security;
+using Fentania.Win;
 using Xunit;
 
 namespace Fentania.Tests {
@@ -75,6 +79,11 @@ namespace Fentania.Tests {
 
         /// <summary>As Program.Main sets it up, with the given module assemblies added to the configured ones.</summary>
         NorthwindWindowsFormsApplication SetUp(params string[] added) {
+            return SetUp(null, added);
+        }
+
+        /// <summary>The same, with a program's own module added as well.</summary>
+        NorthwindWindowsFormsApplication SetUp(ModuleBase programModule, params string[] added) {
             var config = XDocument.Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "Fentania.Win", "Fentania.Win.exe.config"));
             var modules = config.Descendants("add").First(e => (string)e.Attribute("key") == "Modules").Attribute("value").Value.Split(';').Concat(added).Distinct().ToArray();
             var application = new NorthwindWindowsFormsApplication();
@@ -82,6 +91,7 @@ namespace Fentania.Tests {
             foreach (var type in modules.SelectMany(s => ApplicationModulesManager.GetModuleTypes(s, string.Empty))) {
                 application.Modules.Add((ModuleBase)ReflectionHelper.CreateObject(type));
             }
+            if (programModule != null) application.Modules.Add(programModule);
             application.EndInit();
             FentaniaSecuritySystem.SinchronizeWithModel = true;
             application.UserModelDifferenceFilePath = folder;
@@ -177,23 +187,33 @@ namespace Fentania.Tests {
             Assert.Single(messages);
         }
 
-        /// <summary>No leaves the operation running and lets the window close; a window that is not the main one does not ask.</summary>
+        /// <summary>No leaves an operation running and asks about the next; Cancel asks no more; either way the window closes.
+        /// A window that is not the main one does not ask.</summary>
         [Fact]
-        public void NoLeavesTheOperationRunningAndOtherWindowsDoNotAsk() {
+        public void NoAndCancelLeaveTheOperationsRunningAndOtherWindowsDoNotAsk() {
             var application = SetUp(ManagedOperationsWin);
-            var operation = Running(application, "Loop");
+            var operations = new[] { Running(application, "One"), Running(application, "Two") };
             var other = application.CreateWindow(TemplateContext.View, null, false);
             other.SetView(application.CreateListView(application.CreateObjectSpace(), typeof(ManagedOperationStorage), true));
             Assert.True(other.Close());
             Assert.Empty(messages);
-            var window = application.CreateWindow(TemplateContext.ApplicationWindow, null, true);
-            window.SetView(application.CreateListView(application.CreateObjectSpace(), typeof(ManagedOperationStorage), true));
+            Func<Window> main = () => {
+                var window = application.CreateWindow(TemplateContext.ApplicationWindow, null, true);
+                window.SetView(application.CreateListView(application.CreateObjectSpace(), typeof(ManagedOperationStorage), true));
+                return window;
+            };
             answers.Enqueue(DialogResult.No);
-            Assert.True(window.Close());
-            Assert.Single(messages);
-            Assert.Equal(ManagedOperationStatus.Running, operation.Status);
-            operation.Cancel();
-            Assert.True(Finishes(operation));
+            answers.Enqueue(DialogResult.No);
+            Assert.True(main().Close());
+            Assert.Equal(2, messages.Count);
+            answers.Enqueue(DialogResult.Cancel);
+            Assert.True(main().Close());
+            Assert.Equal(3, messages.Count);
+            foreach (var operation in operations) {
+                Assert.Equal(ManagedOperationStatus.Running, operation.Status);
+                operation.Cancel();
+                Assert.True(Finishes(operation));
+            }
         }
 
         /// <summary>The progress window of a running operation (the Win one, which the module makes the helpers' type) refuses to close;
@@ -329,16 +349,19 @@ namespace Fentania.Tests {
             return null;
         }
 
-        /// <summary>The docflow model a program's xafml gives: a contract whose schema has an amount, typed by a term that allows no editing.</summary>
+        /// <summary>The docflow model a program's xafml gives: a contract whose schema has a count and an amount, typed by terms,
+        /// the amount's allowing no editing.</summary>
         static IModelDocflowDocument DescribeContract(XafApplication application) {
-            var term = application.Model.GetBCNode().Terms.AddNode<IModelBCTerm>("Amount");
-            term.Type = typeof(int);
-            term.AllowEdit = false;
             var document = application.Model.Fentania().Docflow().Documents.AddNode<IModelDocflowDocument>();
             document.ModelClassId = typeof(IDocflowTestContract).FullName;
             var schema = document.Schemas.AddNode<IModelDocflowSchema>("Simple");
             document.DefaultSchema = schema;
-            schema.Properties.AddNode<IModelDocflowProperty>("Amount").Type = typeof(int);
+            foreach (var name in new[] { "Count", "Amount" }) {
+                var term = application.Model.GetBCNode().Terms.AddNode<IModelBCTerm>(name);
+                term.Type = typeof(int);
+                term.AllowEdit = name == "Count";
+                schema.Properties.AddNode<IModelDocflowProperty>(name).Term = term;
+            }
             return document;
         }
 
@@ -349,8 +372,8 @@ namespace Fentania.Tests {
             application.Logon(null);
         }
 
-        /// <summary>A docflow application with a contract made through New Document; its amount property's detail view with controls.</summary>
-        DetailView AmountView() {
+        /// <summary>A docflow application with a contract made through New Document; the grids of its properties' detail views.</summary>
+        VGridControl[] PropertyGrids(params string[] properties) {
             GC.KeepAlive(docflowRegistered);
             var application = SetUp("Fentania.Docflow.Win");
             DescribeContract(application);
@@ -362,31 +385,42 @@ namespace Fentania.Tests {
             created.View.ObjectSpace.CommitChanges();
             created.View.Close();
             var objectSpace = application.CreateObjectSpace();
-            var view = application.CreateDetailView(objectSpace, objectSpace.GetObjects<IDocflowTestContract>().Single().Properties.Single(), true);
-            application.CreateWindow(TemplateContext.View, null, false).SetView(view);
-            view.CreateControls();
-            return view;
+            var contract = objectSpace.GetObjects<IDocflowTestContract>().Single();
+            return properties.Select(property => {
+                var view = application.CreateDetailView(objectSpace, contract.Properties.Single(p => p.Name == property), true);
+                application.CreateWindow(TemplateContext.View, null, false).SetView(view);
+                view.CreateControls();
+                return (VGridControl)view.GetItems<Fentania.BC.Win.Editors.DynamicPropertiesEditor>().Single().Control;
+            }).ToArray();
         }
 
         static BaseRow Row(VGridControl grid, string fieldName) {
             return grid.Rows.SelectMany(r => new[] { r }.Concat(r.ChildRows)).Single(r => r.Properties.FieldName == fieldName);
         }
 
-        /// <summary>A dynamic object shows in a vertical grid, a row per property; an edited row turns bold until another object is shown.</summary>
+        /// <summary>A dynamic object shows in a vertical grid, a row per property; an edited row turns bold.</summary>
         [Fact]
         public void DynamicPropertiesShowInAGridWhoseEditedRowsTurnBold() {
-            var view = AmountView();
-            var editor = view.GetItems<Fentania.BC.Win.Editors.DynamicPropertiesEditor>().Single();
-            var grid = (VGridControl)editor.Control;
-            var cells = grid.Controls.OfType<DataGridView>().Single();
-            var name = Row(grid, "Name");
-            Assert.Equal("Amount", grid.GetCellValue(name, 0));
-            Assert.False(name.Appearance.Font.Bold);
-            grid.SetCellValue(name, 0, "Sum");
-            Assert.Equal("Sum", ((IDocflowProperty)view.CurrentObject).Name);
-            Assert.True(name.Appearance.Font.Bold);
+            var grid = PropertyGrids("Count").Single();
+            Assert.Equal("Count", grid.GetCellValue(Row(grid, "Name"), 0));
+            var value = Row(grid, "Value");
+            Assert.False(value.Appearance.Font.Bold);
+            grid.SetCellValue(value, 0, 5);
+            Assert.Equal(5, grid.GetCellValue(value, 0));
+            Assert.True(value.Appearance.Font.Bold);
+            Assert.False(Row(grid, "Name").Appearance.Font.Bold);
         }
 
+        /// <summary>A docflow property's value row takes the settings of the property's term: the count's may be edited, the amount's not.</summary>
+        [Fact]
+        public void DocflowPropertyValueRowFollowsItsTerm() {
+            var grids = PropertyGrids("Count", "Amount");
+            var count = Row(grids[0], "Value");
+            Assert.False(count.Properties.ReadOnly);
+            var amount = Row(grids[1], "Value");
+            Assert.True(amount.Properties.ReadOnly);
+            Assert.True(amount.Properties.RowEdit.ReadOnly);
+        }
 
         /// <summary>When the document New Document opened closes, the list it was started from is read again.</summary>
         [Fact]
@@ -421,5 +455,111 @@ namespace Fentania.Tests {
             Assert.Equal(new[] { "Simple", "Urgent" }, combo.Items.Cast<string>());
         }
 
+        /// <summary>The appearance rules' list, with bulk editing on and a category (rules of the chosen rule's priority) in the model.</summary>
+        NorthwindWindowsFormsApplication SetUpRules(params string[] added) {
+            File.WriteAllText(Path.Combine(folder, "Model.User.xafml"),
+                "<Application><NavigationItems><Items><NavigationItem Id=\"Default\"><Items>" +
+                "<NavigationItem Id=\"Rules\" View=\"CustomAppearanceRule_ListView\" Caption=\"Appearance rules\" />" +
+                "</Items></NavigationItem></Items></NavigationItems><Views><ListView Id=\"CustomAppearanceRule_ListView\" AllowBulkEdit=\"True\" /></Views></Application>");
+            var application = SetUp(added);
+            var rules = (IModelClassCategories)application.Model.BOModel.GetClass(typeof(CustomAppearanceRule));
+            var category = rules.Categories.AddNode<IModelCategory>("Same priority");
+            category.ModelClass = rules;
+            category.RelationCriteria = "Priority = {0:Priority}";
+            category.Delay = 0;
+            using (var objectSpace = application.CreateObjectSpace()) {
+                for (int i = 0; i < 3; i++) objectSpace.CreateObject<CustomAppearanceRule>().Priority = i / 2;
+                objectSpace.CommitChanges();
+            }
+            return application;
+        }
+
+        static DevExpress.ExpressApp.ListView NavigateToRules(Window window) {
+            var navigation = ((FormTemplate)WinShowViewStrategy.GetForm(window)).GetContainers().OfType<NavigationActionContainer>().Single();
+            navigation.SelectedNode = navigation.Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>()).Single(n => n.Name == "Rules");
+            return (DevExpress.ExpressApp.ListView)window.View;
+        }
+
+        static DockPanel Panel(Window window, Guid id) {
+            return ((MainForm)WinShowViewStrategy.GetForm(window)).DockManager.Panels.Single(p => p.ID == id);
+        }
+
+        /// <summary>Lets the delayed work of the views' relations run.</summary>
+        static void Pump() {
+            for (int i = 0; i < 10; i++) {
+                System.Windows.Forms.Application.DoEvents();
+                Thread.Sleep(50);
+            }
+        }
+
+        /// <summary>A list view whose model allows bulk editing gets the Mass Edit panel, whose object is made again from the selected objects.</summary>
+        [Fact]
+        public void MassEditPanelFollowsTheSelectedObjects() {
+            var application = SetUpRules("Fentania.BC.Win");
+            Run(application, window => {
+                var listView = NavigateToRules(window);
+                var panel = Panel(window, Fentania.BC.BulkEditDockPanelViewController.DockPanelGuid);
+                Assert.Equal("Mass Edit", panel.Text);
+                Assert.Equal(DockVisibility.Visible, panel.Visibility);
+                var controller = window.GetController<Fentania.BC.Win.DockPanelDynamicObjectWinController>();
+                Func<int> selected = () => ((CustomAppearanceRule)Assert.Single(controller.DynamicObjectBySelected.SelectedObjects)).ID;
+                var grid = ((GridListEditor)listView.Editor).GridView;
+                Assert.Equal(((CustomAppearanceRule)listView.CurrentObject).ID, selected());
+                var other = (CustomAppearanceRule)grid.GetRow(1);
+                Assert.NotSame(other, listView.CurrentObject);
+                grid.FocusedRowHandle = 1;
+                Pump();
+                Assert.Equal(other.ID, selected());
+            });
+        }
+
+        /// <summary>A class with categories in the model gets the categories panel; the object chosen there filters the list.</summary>
+        [Fact]
+        public void CategoriesPanelFiltersTheListByTheChosenObject() {
+            var application = SetUpRules("Fentania.BC.Win");
+            Run(application, window => {
+                var listView = NavigateToRules(window);
+                var panel = Panel(window, Fentania.BC.Win.CategoriesDockPanelViewController.DockPanelGuid);
+                Assert.Equal(DockingStyle.Left, panel.Dock);
+                var categories = (DevExpress.ExpressApp.ListView)panel.ControlContainer.Controls.OfType<DockPanelTemplateControl>().Single().View;
+                Assert.Equal("CustomAppearanceRule_LookupListView", categories.Id);
+                categories.CurrentObject = categories.CollectionSource.List.Cast<CustomAppearanceRule>().Single(r => r.Priority == 1);
+                Pump();
+                Assert.Equal(1, Assert.Single(listView.CollectionSource.List.Cast<CustomAppearanceRule>()).Priority);
+                categories.CurrentObject = categories.CollectionSource.List.Cast<CustomAppearanceRule>().First(r => r.Priority == 0);
+                Pump();
+                Assert.Equal(2, listView.CollectionSource.List.Count);
+            });
+        }
+
+        /// <summary>Views of documents get the Schema panel, docked hidden on the right until something shows it.</summary>
+        [Fact]
+        public void DocumentViewsGetAHiddenSchemaPanel() {
+            GC.KeepAlive(docflowRegistered);
+            var application = SetUp("Fentania.Docflow.Win");
+            DescribeContract(application);
+            Run(application, window => {
+                window.SetView(application.CreateListView(application.CreateObjectSpace(), typeof(IDocflowTestContract), true));
+                var panel = Panel(window, new Guid(Fentania.Docflow.Controllers.DocumentSchemaDockPanelViewController.DockPanelGuid));
+                Assert.Equal(DockVisibility.Hidden, panel.Visibility);
+                Assert.Equal(DockingStyle.Right, panel.Dock);
+                Assert.Equal("Schema", panel.Text);
+            });
+        }
+
+        /// <summary>The business operations list is a tree of categories and operations (the module brings the tree list editors).</summary>
+        [Fact]
+        public void BusinessOperationsListIsATree() {
+            var application = SetUp(new OrderOperationsModule(), "Fentania.BC.BusinessOperations.Win");
+            // The BC project is one per process; as in BusinessOperationsTests, this application loads its own.
+            Fentania.BC.Model.SafeThreadProjectLoader.Instance.LoadProject(Path.Combine(folder, "MainProject.xafml"), application);
+            var listView = application.CreateListView(application.CreateObjectSpace(), typeof(Fentania.BC.BusinessOperations.TreeList.TreeListBusinessOperations), true);
+            listView.CreateControls();
+            Assert.IsType<DevExpress.ExpressApp.TreeListEditors.Win.TreeListEditor>(listView.Editor);
+            var tree = (TreeView)listView.Control;
+            Assert.Equal(new[] { "Orders", "Stock" }, tree.Nodes.Cast<TreeNode>().Select(n => n.Text));
+            tree.Nodes[1].Expand();
+            Assert.Equal(new[] { "Count stock", "Close year" }, tree.Nodes[1].Nodes.Cast<TreeNode>().Select(n => n.Text));
+        }
     }
 }

@@ -58,7 +58,7 @@ namespace Fentania.Tests {
             Directory.Delete(folder, true);
         }
 
-        class RecordingMessaging : Messaging {
+        internal class RecordingMessaging : Messaging {
             readonly List<string> messages;
             public RecordingMessaging(List<string> messages) { this.messages = messages; }
             public override DialogResult Show(string message, string caption, MessageBoxButtons buttons, MessageBoxIcon icon) {
@@ -71,25 +71,30 @@ namespace Fentania.Tests {
         /// Runs Start: once the logon window is idle, the user name (by default the account running
         /// the tests, whom the store's first update makes its first user) and password are entered
         /// and Log On clicked; a refused logon is cancelled, so Start returns with no main window.
-        /// Once the main window is idle, drive runs on its message loop; then the windows close.
+        /// Other popups before the main window (the workplace chooser) are answered with OK. Once the
+        /// main window is idle, drive runs on its message loop; then the windows close. Tells whether it ran.
         /// </summary>
-        static void Run(WinApplication application, Action<Window> drive, string userName = null, string password = null) {
+        internal static bool Run(WinApplication application, Action<Window> drive, string userName = null, string password = null) {
             Exception failure = null;
+            bool driven = false;
             EventHandler idle = null;
             idle = delegate {
                 System.Windows.Forms.Application.Idle -= idle;
                 try {
-                    if (application.MainWindow == null) {
-                        var logon = application.ShowViewStrategy.Windows.Last();
-                        var view = (DetailView)logon.View;
-                        Editor(view, "UserName").Text = userName ?? WindowsIdentity.GetCurrent().Name;
-                        Editor(view, "Password").Text = password ?? "";
-                        var buttons = ((DetailViewForm)WinShowViewStrategy.GetForm(logon)).ButtonsContainer.Controls;
+                    if (application.MainWindow == null || !WinShowViewStrategy.GetForm(application.MainWindow).Visible) {
+                        var popup = application.ShowViewStrategy.Windows.Last();
+                        var buttons = ((DetailViewForm)WinShowViewStrategy.GetForm(popup)).ButtonsContainer.Controls;
+                        if (!application.IsLoggedOn) {
+                            var view = (DetailView)popup.View;
+                            Editor(view, "UserName").Text = userName ?? WindowsIdentity.GetCurrent().Name;
+                            Editor(view, "Password").Text = password ?? "";
+                        }
                         ((Button)buttons["DialogOK"]).PerformClick();
-                        if (SecuritySystem.CurrentUser == null) ((Button)buttons["DialogCancel"]).PerformClick();
+                        if (!application.IsLoggedOn) ((Button)buttons["DialogCancel"]).PerformClick();
                         else System.Windows.Forms.Application.Idle += idle;
                         return;
                     }
+                    driven = true;
                     drive(application.MainWindow);
                 }
                 catch (Exception e) {
@@ -100,6 +105,7 @@ namespace Fentania.Tests {
             System.Windows.Forms.Application.Idle += idle;
             application.Start();
             if (failure != null) ExceptionDispatchInfo.Capture(failure).Throw();
+            return driven;
         }
 
         static Control Editor(DetailView view, string propertyName) {

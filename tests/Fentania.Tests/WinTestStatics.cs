@@ -9,6 +9,9 @@ namespace Fentania.Tests {
         public static void Reset() {
             WinApplication.Messaging = null;
             FentaniaSecuritySystem.SinchronizeWithModel = false;
+            // A logon through 061's modules leaves 068's settings accessor; 025 makes its own only when none is set.
+            if (Fentania.BC.Settings.SettingsAccessor.Instance != null) Fentania.BC.Settings.SettingsAccessor.Instance.Dispose();
+            Fentania.BC.Settings.SettingsAccessor.Instance = null;
             ResetModelStores();
         }
 

@@ -102,19 +102,9 @@ namespace Fentania.Olap.Web.Editors {
         }
 
         protected virtual string GetCubeName(object currentObject) {
-            var model = (Fentania.Olap.Model.IModelPropertyEditorOlap)Model;
-            if (model.OlapCubeMember == null) { return null; }
-            object val = model.OlapCubeMember.MemberInfo.GetValue(currentObject);
-            if (val != null) {
-                if (val is string) {
-                    return val as string;
-                } else if (val is CubeDefInfo) {
-                    return (val as CubeDefInfo).Name;
-                } else if (val is OlapInfoId) {
-                    return (val as OlapInfoId).CubeName;
-                }
-            }
-            return null;
+            var member = ((Fentania.Olap.Model.IModelPropertyEditorOlap)Model).OlapCubeMember;
+            object val = member == null ? null : member.MemberInfo.GetValue(currentObject);
+            return val is CubeDefInfo ? ((CubeDefInfo)val).Name : val is OlapInfoId ? ((OlapInfoId)val).CubeName : val as string;
         }
 
         protected virtual string GetDimensionName(object currentObject) {

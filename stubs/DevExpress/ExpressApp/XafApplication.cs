@@ -290,8 +290,19 @@ namespace DevExpress.ExpressApp {
             CreateCustomTemplateEventArgs args = new CreateCustomTemplateEventArgs(this, context);
             if (CreateCustomTemplate != null) CreateCustomTemplate(this, args);
             Templates.IFrameTemplate template = args.Template ?? CreateDefaultTemplate(context);
-            if (template != null && CustomizeTemplate != null) CustomizeTemplate(this, new CustomizeTemplateEventArgs(template, context));
+            if (template != null) OnCustomizeTemplate(template, context.Name);
             return template;
+        }
+        // The model's current language (aspect); empty or null is the default language.
+        public void SetLanguage(string language) {
+            Model.Core.ModelApplicationBase model = Model as Model.Core.ModelApplicationBase;
+            CurrentAspectProvider provider = model != null ? model.CurrentAspectProvider as CurrentAspectProvider : null;
+            if (provider != null) provider.CurrentAspect = language ?? string.Empty;
+            else if (model != null) model.CurrentAspectProvider = new CurrentAspectProvider(language ?? string.Empty);
+        }
+        // Raises CustomizeTemplate for a template given.
+        protected virtual void OnCustomizeTemplate(Templates.IFrameTemplate frameTemplate, string templateContextName) {
+            if (CustomizeTemplate != null) CustomizeTemplate(this, new CustomizeTemplateEventArgs(frameTemplate, templateContextName));
         }
         // The platform's own template for a context no handler answered.
         protected virtual Templates.IFrameTemplate CreateDefaultTemplate(TemplateContext context) {

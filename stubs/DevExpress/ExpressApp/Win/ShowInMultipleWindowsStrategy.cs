@@ -9,5 +9,6 @@ namespace DevExpress.ExpressApp.Win {
     public interface ISplashScreen {
         bool IsStarted { get; }
         void Stop();
+        void SetDisplayText(string displayText);
     }
 }

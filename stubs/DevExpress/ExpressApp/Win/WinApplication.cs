@@ -50,6 +50,11 @@ namespace DevExpress.ExpressApp.Win {
             System.Windows.Forms.Application.Run(context);
             context = null;
         }
+        // The UI culture follows the model's current language (its aspect), when one is chosen.
+        protected void InitializeLanguage() {
+            DevExpress.ExpressApp.Model.Core.ModelApplicationBase model = Model as DevExpress.ExpressApp.Model.Core.ModelApplicationBase;
+            if (model != null && !string.IsNullOrEmpty(model.CurrentAspect)) System.Threading.Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo(model.CurrentAspect);
+        }
         private ApplicationContext context;
         // Shows the main window's form. Once it closed and no modal form is open any more, a new
         // main window (after a workplace switch) is shown in its place; else the loop ends.
@@ -82,8 +87,8 @@ namespace DevExpress.ExpressApp.Win {
             get { return (WinShowViewStrategy)base.ShowViewStrategy; }
             set { base.ShowViewStrategy = value; }
         }
-        // A splash screen shown while starting (the shell shows none).
-        public ISplashScreen SplashScreen { get; set; }
+        // A splash screen shown while starting (the shell shows none: the default one keeps its text only).
+        public ISplashScreen SplashScreen { get; set; } = new PlainSplashScreen();
         // The plain strategy reads no window settings from the model, so a changed model needs no
         // new strategy.
         private void RefreshShowViewStrategy() {

@@ -15,14 +15,23 @@ namespace DevExpress.ExpressApp.DC.ClassGeneration {
         private static int assemblyCount;
 
         public static IDictionary<Type, Type> Generate(IList<KeyValuePair<string, Type>> entities, IList<Type> baseClasses) {
-            string name = "DevExpress.DCEntities" + Interlocked.Increment(ref assemblyCount);
-            AssemblyBuilder assembly = AppDomain.CurrentDomain.DefineDynamicAssembly(new AssemblyName(name), AssemblyBuilderAccess.Run);
-            ModuleBuilder module = assembly.DefineDynamicModule(name);
+            ModuleBuilder module = DefineModule();
+            HashSet<string> names = new HashSet<string>();
             Dictionary<Type, Type> result = new Dictionary<Type, Type>();
             for (int i = 0; i < entities.Count; i++) {
+                // Another application set up in the process may have left a component of the same name: it gets a module of its own.
+                if (!names.Add(entities[i].Key)) {
+                    module = DefineModule();
+                    names = new HashSet<string> { entities[i].Key };
+                }
                 result[entities[i].Value] = Generate(module, entities[i].Key, entities[i].Value, baseClasses[i]);
             }
             return result;
+        }
+        private static ModuleBuilder DefineModule() {
+            string name = "DevExpress.DCEntities" + Interlocked.Increment(ref assemblyCount);
+            AssemblyBuilder assembly = AppDomain.CurrentDomain.DefineDynamicAssembly(new AssemblyName(name), AssemblyBuilderAccess.Run);
+            return assembly.DefineDynamicModule(name);
         }
         private static Type Generate(ModuleBuilder module, string name, Type entityInterface, Type baseClass) {
             TypeBuilder type = module.DefineType(name, TypeAttributes.Public | TypeAttributes.Class, baseClass, new[] { entityInterface });

@@ -58,7 +58,10 @@ namespace DevExpress.ExpressApp.Model.NodeUpdaters {
                 else {
                     child = target.FindChild(idAttribute.Value);
                     if (child == null) {
-                        Type nodeType = FindNodeType(childElement.Name.LocalName);
+                        // A list's own item type first: another assembly's node may have the same element name.
+                        Type nodeType = target.Kind.NodeType.GetInterfaces().Concat(new[] { target.Kind.NodeType })
+                            .Where(i => i.IsGenericType && i.GetGenericTypeDefinition() == typeof(IModelList<>)).Select(i => i.GetGenericArguments()[0])
+                            .FirstOrDefault(t => ElementName(t) == childElement.Name.LocalName) ?? FindNodeType(childElement.Name.LocalName);
                         if (nodeType == null) continue;
                         child = ModelNode.GetReal(target.AddNode(idAttribute.Value, nodeType));
                     }

@@ -28,6 +28,8 @@ namespace DevExpress.ExpressApp.Win.Editors {
                 ITypeInfo memberTypeInfo = XafTypesInfo.Instance.FindTypeInfo(member.MemberType);
                 editorType = application.EditorDescriptors.FindPropertyEditorType(member.MemberType, memberTypeInfo != null && (memberTypeInfo.IsPersistent || memberTypeInfo.IsDomainComponent));
             }
+            // The shell's text editor makes no repository item of its own: its members are edited as text.
+            if (editorType == typeof(StringPropertyEditor)) return new RepositoryItemTextEdit();
             if (editorType == null || editorType.IsAbstract || !typeof(DXPropertyEditor).IsAssignableFrom(editorType)) return null;
             ConstructorInfo constructor = editorType.GetConstructors().FirstOrDefault(c => c.GetParameters().Length == 2
                 && c.GetParameters()[0].ParameterType == typeof(Type) && c.GetParameters()[1].ParameterType.IsInstanceOfType(model));

@@ -14,6 +14,7 @@ namespace Fentania.Northwind.Win.App
         public NorthwindWindowsFormsApplication()
         {
             InitializeComponent();
+            Security = new SecurityStrategyComplex(typeof(InheritedUser), typeof(InheritedRole), new FentaniaAuthentication());
         }
 
 		protected override void OnLoggedOn(LogonEventArgs args) {

@@ -1,0 +1,159 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Runtime.ExceptionServices;
+using System.Security.Principal;
+using System.Windows.Forms;
+using System.Xml.Linq;
+using DevExpress.ExpressApp;
+using DevExpress.ExpressApp.Actions;
+using DevExpress.ExpressApp.Editors;
+using DevExpress.ExpressApp.Win;
+using DevExpress.ExpressApp.Win.Core;
+using DevExpress.ExpressApp.Win.SystemModule;
+using DevExpress.ExpressApp.Win.Templates;
+using DevExpress.ExpressApp.Win.Templates.ActionContainers;
+using DevExpress.XtraBars.Docking;
+using Fentania.Arms.Win;
+using Fentania.Arms.Win.Templates;
+using Fentania.DockPanels.Model;
+using Fentania.Model;
+using Fentania.Northwind.DC.Classifiers;
+using Fentania.Northwind.DC.Security;
+using Fentania.Northwind.DC.Win.App;
+using Fentania.Security;
+using Xunit;
+
+namespace Fentania.Tests {
+    /// <summary>
+    /// 048, the Northwind DC WinForms program: DCNorthwindWindowsFormsApplication set up as its Main does (the
+    /// Modules setting of its config, the role synchronisation on), the store in a temp folder.
+    /// </summary>
+    public class NorthwindDCWinAppTests : IDisposable {
+        readonly string folder = Path.Combine(Path.GetTempPath(), "fentania-dcwinapp-" + Guid.NewGuid().ToString("N"));
+        readonly List<string> messages = new List<string>();
+
+        public NorthwindDCWinAppTests() {
+            WinTestStatics.Reset();
+            Directory.CreateDirectory(folder);
+            WinApplication.Messaging = new WinProgramsTests.RecordingMessaging(messages);
+            FentaniaBCModelTests.NewProjectLoader();
+        }
+        public void Dispose() {
+            foreach (Form open in Application.OpenForms.Cast<Form>().ToArray()) open.Dispose();
+            WinTestStatics.Reset();
+            FentaniaBCModelTests.NewProjectLoader();
+            Directory.Delete(folder, true);
+        }
+
+        DCNorthwindWindowsFormsApplication SetUp() {
+            var config = XDocument.Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "Fentania.Northwind.DC.Win.App", "Fentania.Northwind.DC.Win.App.exe.config"));
+            var modules = config.Descendants("add").First(e => (string)e.Attribute("key") == "Modules").Attribute("value").Value;
+            var application = new DCNorthwindWindowsFormsApplication();
+            FentaniaSecuritySystem.SinchronizeWithModel = true;
+            application.UserModelDifferenceFilePath = folder;
+            application.ConnectionString = "Data Source=" + Path.Combine(folder, "Data.xml");
+            application.Setup("", application.ConnectionString, modules.Split(';'));
+            return application;
+        }
+
+        static Control Editor(DetailView view, string propertyName) {
+            return (Control)view.GetItems<PropertyEditor>().Single(e => e.PropertyName == propertyName).Control;
+        }
+
+        /// <summary>What a user puts in the program folder's Model.User.xafml (here the test folder's): an arm with the
+        /// customers, a role of the business model, the operations dock panel that 017's toggle shows.</summary>
+        void UserModel(string armDesign = "ArmsStyle=\"FixedList\" StartupArmItem=\"Northwind\"") {
+            File.WriteAllText(Path.Combine(folder, "Model.User.xafml"),
+                "<Application><Fentania><ArmDesign " + armDesign + "><Arm Id=\"Northwind\"><ArmViewItem Id=\"Customers\" View=\"Customer_ListView\" /></Arm></ArmDesign>" +
+                "<Roles><Role Id=\"Managers\" /></Roles>" +
+                "<DockPanels><MainWindowDockPanel Id=\"Operations\" View=\"Customer_ListView\" /></DockPanels></Fentania></Application>");
+        }
+
+        static T Action<T>(Frame frame, string id) where T : ActionBase {
+            return (T)frame.Controllers.SelectMany(c => c.Actions).Single(a => a.Id == id);
+        }
+
+        /// <summary>The first logon creates the store without asking: the security updater makes the running account the
+        /// first user (empty password) in the Administrator role, and the role synchronisation adds the model's roles;
+        /// after the workplace is chosen the main window is the arms form.</summary>
+        [Fact]
+        public void TheFirstLogonMakesTheRunningAccountAnAdministratorAndAddsTheModelsRoles() {
+            UserModel();
+            var application = SetUp();
+            WinProgramsTests.Run(application, window => {
+                Assert.IsType<ArmsMainForm>(WinShowViewStrategy.GetForm(window));
+                Assert.Equal(WindowsIdentity.GetCurrent().Name, SecuritySystem.CurrentUserName);
+                using (var objectSpace = application.CreateObjectSpace()) {
+                    Assert.Equal(new[] { "Administrator", "Managers", "Users" }, objectSpace.GetObjects<IDCInheritedRole>().Select(r => r.Name).OrderBy(n => n));
+                    var user = objectSpace.GetObjects<IDCInheritedUser>().Single();
+                    Assert.True(user.DCRoles.Cast<IDCInheritedRole>().Single().IsAdministrative);
+                    Assert.Equal("Департамент по умолчанию", user.Department.Name);
+                }
+            });
+            Assert.Empty(messages);
+        }
+
+        /// <summary>The arm's item opens the customers; New shows a customer, Save stores it.</summary>
+        [Fact]
+        public void TheArmOpensTheCustomersWhereANewCustomerIsSaved() {
+            UserModel();
+            var application = SetUp();
+            WinProgramsTests.Run(application, window => {
+                var arms = ((ArmsMainForm)WinShowViewStrategy.GetForm(window)).ArmsContainer.Controls.OfType<TreeListArmsControl>().Single();
+                arms.Execute(arms.TreeList.Nodes.Single().Nodes.Single());
+                Assert.Equal("Customer_ListView", window.View.Id);
+                Action<SingleChoiceAction>(window, "New").DoExecute(Action<SingleChoiceAction>(window, "New").Items.First());
+                var detail = application.ShowViewStrategy.Windows.Last();
+                var view = Assert.IsType<DetailView>(detail.View);
+                Editor(view, "Code").Text = "ALFKI";
+                Editor(view, "Name").Text = "Alfreds Futterkiste";
+                Action<SimpleAction>(detail, "Save").DoExecute();
+            });
+            using (var objectSpace = application.CreateObjectSpace())
+                Assert.Equal("Alfreds Futterkiste", objectSpace.GetObjects<Customer>().Single(c => c.Code == "ALFKI").Name);
+            Assert.Empty(messages);
+        }
+
+        /// <summary>017's Show Operations Panel shows the model's Operations panel in the main window and hides it again.</summary>
+        [Fact]
+        public void ShowOperationsPanelShowsAndHidesTheOperationsPanel() {
+            UserModel();
+            var application = SetUp();
+            WinProgramsTests.Run(application, window => {
+                var guid = application.Model.Fentania().Docking().DockPanels["Operations"].Guid;
+                var panel = ((IDockManagerHolder)WinShowViewStrategy.GetForm(window)).DockManager.Panels.Single(p => p.ID == guid);
+                var toggle = Action<Fentania.Actions.CheckAction>(window, "ShowOperationsPanel");
+                toggle.Checked = true;
+                Assert.Equal(DockVisibility.Visible, panel.Visibility);
+                toggle.Checked = false;
+                Assert.Equal(DockVisibility.Hidden, panel.Visibility);
+            });
+            Assert.Empty(messages);
+        }
+
+        /// <summary>With the arms off in the model the main window is the standard one, its navigation the model's.</summary>
+        [Fact]
+        public void WithTheArmsOffTheMainWindowShowsTheNavigation() {
+            UserModel("EnableARMs=\"False\"");
+            var application = SetUp();
+            WinProgramsTests.Run(application, window => {
+                var form = WinShowViewStrategy.GetForm(window);
+                Assert.IsNotType<ArmsMainForm>(form);
+                var navigation = ((MainForm)form).GetContainers().OfType<NavigationActionContainer>().Single();
+                Assert.Contains("Customer_ListView", navigation.Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>()).Select(n => n.Name));
+            });
+            Assert.Empty(messages);
+        }
+
+        /// <summary>A wrong password is refused and the logon window stays until cancelled.</summary>
+        [Fact]
+        public void AWrongPasswordIsRefused() {
+            var application = SetUp();
+            WinProgramsTests.Run(application, window => { throw new InvalidOperationException("logged on"); }, WindowsIdentity.GetCurrent().Name, "wrong");
+            Assert.Null(application.MainWindow);
+            Assert.Equal("Login failed for '" + WindowsIdentity.GetCurrent().Name + "'. Make sure your user name and password are correct.", Assert.Single(messages));
+        }
+    }
+}

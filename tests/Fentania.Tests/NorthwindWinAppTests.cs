@@ -1,0 +1,145 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Runtime.ExceptionServices;
+using System.Security.Principal;
+using System.Windows.Forms;
+using System.Xml.Linq;
+using DevExpress.Data.Filtering;
+using DevExpress.ExpressApp;
+using DevExpress.ExpressApp.Actions;
+using DevExpress.ExpressApp.Editors;
+using DevExpress.ExpressApp.Win;
+using DevExpress.ExpressApp.Win.Core;
+using DevExpress.ExpressApp.Win.Templates;
+using Fentania.Arms.Win;
+using Fentania.Arms.Model;
+using Fentania.Arms.Win.Templates;
+using Fentania.BC.Settings;
+using Fentania.Model;
+using Fentania.Northwind;
+using Fentania.Northwind.Classifiers;
+using Fentania.Northwind.Security;
+using Xunit;
+using ListView = DevExpress.ExpressApp.ListView;
+using NorthwindApplication = Fentania.Northwind.Win.App.NorthwindWindowsFormsApplication;
+
+namespace Fentania.Tests {
+    /// <summary>
+    /// 054, the Northwind WinForms program, set up as its Main sets it up (the modules of its config's Modules setting,
+    /// model synchronization on), the store in a test folder.
+    /// </summary>
+    public class NorthwindWinAppTests : IDisposable {
+        readonly string folder = Path.Combine(Path.GetTempPath(), "fentania-nwapp-" + Guid.NewGuid().ToString("N"));
+        readonly List<string> messages = new List<string>();
+
+        public NorthwindWinAppTests() {
+            WinTestStatics.Reset();
+            Directory.CreateDirectory(folder);
+            WinApplication.Messaging = new WinProgramsTests.RecordingMessaging(messages);
+        }
+        public void Dispose() {
+            foreach (Form open in Application.OpenForms.Cast<Form>().ToArray()) open.Dispose();
+            WinTestStatics.Reset();
+            Directory.Delete(folder, true);
+        }
+
+
+        NorthwindApplication SetUp() {
+            var config = XDocument.Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "Fentania.Northwind.Win.App", "Fentania.Northwind.Win.App.exe.config"));
+            var modules = config.Descendants("add").First(e => (string)e.Attribute("key") == "Modules").Attribute("value").Value;
+            var application = new NorthwindApplication();
+            Fentania.Security.FentaniaSecuritySystem.SinchronizeWithModel = true;
+            application.UserModelDifferenceFilePath = folder;
+            application.Setup("", "Data Source=" + Path.Combine(folder, "Data.xml"), modules.Split(';'));
+            return application;
+        }
+
+        static Control Editor(DetailView view, string propertyName) {
+            return (Control)view.GetItems<PropertyEditor>().Single(e => e.PropertyName == propertyName).Control;
+        }
+
+        /// <summary>Shows the program's arms form with the arm that the user model file in the program folder (here the
+        /// test folder) defines, and opens its item.</summary>
+        static ListView OpenArmItem(Window window, int index) {
+            var form = Assert.IsType<ArmsMainForm>(WinShowViewStrategy.GetForm(window));
+            var arms = form.ArmsContainer.Controls.OfType<TreeListArmsControl>().Single();
+            arms.Execute(arms.TreeList.Nodes.Single().Nodes[index]);
+            return Assert.IsType<ListView>(window.View);
+        }
+
+        /// <summary>The program set up with an arm whose item shows the departments' list view (in the program
+        /// Department_ListView; here its id depends on the classes the test process knows).</summary>
+        NorthwindApplication SetUpWithArm() {
+            File.WriteAllText(Path.Combine(folder, "Model.User.xafml"),
+                "<Application><Fentania><ArmDesign ArmsStyle=\"FixedList\"><Arm Id=\"Northwind\">" +
+                "<ArmViewItem Id=\"Departments\" /></Arm></ArmDesign></Fentania></Application>");
+            var application = SetUp();
+            ((IModelArmViewItem)application.Model.Fentania().Arms().ArmDesign["Northwind"]["Departments"]).View = application.Model.Views[application.FindListViewId(typeof(Department))];
+            return application;
+        }
+
+        /// <summary>The first logon makes the store; its first user, the account running the program, is the program's
+        /// user type with the default department. The main window is the arms form; the arm opens the departments.</summary>
+        [Fact]
+        public void TheFirstUserLogsOnWithTheDefaultDepartmentAndTheArmOpensTheDepartments() {
+            var application = SetUpWithArm();
+            Assert.True(WinProgramsTests.Run(application, window => {
+                var user = Assert.IsType<InheritedUser>(SecuritySystem.CurrentUser);
+                Assert.Equal(WindowsIdentity.GetCurrent().Name, user.UserName);
+                var list = OpenArmItem(window, 0);
+                Assert.Equal(typeof(Department), list.ObjectTypeInfo.Type);
+                Assert.Equal("00", Assert.Single(list.CollectionSource.List.Cast<Department>()).Code);
+                Assert.Equal(user.Department.Oid, ((Department)list.CollectionSource.List[0]).Oid);
+                Assert.Empty(messages);
+            }));
+        }
+
+        /// <summary>New on the departments opens the new department in a window of its own; what is typed into its editors
+        /// is saved by Save and the list shows it.</summary>
+        [Fact]
+        public void ANewDepartmentTypedInItsWindowIsSaved() {
+            var application = SetUpWithArm();
+            Assert.True(WinProgramsTests.Run(application, window => {
+                var list = OpenArmItem(window, 0);
+                var newAction = (SingleChoiceAction)window.Controllers.SelectMany(c => c.Actions).Single(a => a.Id == "New" && a.Active);
+                newAction.DoExecute(newAction.Items.Single());
+                var detailWindow = application.ShowViewStrategy.Windows.Last();
+                Assert.IsType<DetailViewForm>(WinShowViewStrategy.GetForm(detailWindow));
+                var view = (DetailView)detailWindow.View;
+                Editor(view, "Code").Text = "01";
+                Editor(view, "Name").Text = "Sales";
+                ((SimpleAction)detailWindow.Controllers.SelectMany(c => c.Actions).Single(a => a.Id == "Save" && a.Active)).DoExecute();
+                using (var objectSpace = application.CreateObjectSpace())
+                    Assert.Equal("Sales", objectSpace.FindObject<Department>(CriteriaOperator.Parse("Code = '01'")).Name);
+                Assert.Contains("Sales", list.CollectionSource.List.Cast<Department>().Select(d => d.Name));
+                Assert.Empty(messages);
+            }));
+        }
+
+        /// <summary>User Settings opens the settings editor in the main window on the logged-on user's slice, under his
+        /// department's.</summary>
+        [Fact]
+        public void UserSettingsOpenTheLoggedOnUsersSettingsUnderHisDepartments() {
+            var application = SetUp();
+            Assert.True(WinProgramsTests.Run(application, window => {
+                ((SimpleAction)window.Controllers.SelectMany(c => c.Actions).Single(a => a.Id == "OpenUserSettings")).DoExecute();
+                var view = Assert.IsType<DetailView>(window.View);
+                Assert.Equal("SettingsObject_DetailView_User", view.Id);
+                var slice = Assert.IsType<NorthwindSettingsInheritedUser>(((SettingsObject)view.CurrentObject).CurrentSlice);
+                Assert.Equal(SecuritySystem.CurrentUserId, slice.SliceObject.Oid);
+                Assert.Equal("00", Assert.IsType<NorthwindSettingsDepartment>(slice.ParentSlice).SliceObject.Code);
+            }));
+        }
+
+        /// <summary>A wrong password is refused with the logon's message; the logon window stays until cancelled.</summary>
+        [Fact]
+        public void AWrongPasswordIsRefused() {
+            var application = SetUp();
+            Assert.False(WinProgramsTests.Run(application, window => { }, null, "wrong"));
+            Assert.False(application.IsLoggedOn);
+            Assert.Equal("Login failed for '" + WindowsIdentity.GetCurrent().Name + "'. Make sure your user name and password are correct.", Assert.Single(messages));
+        }
+    }
+}
