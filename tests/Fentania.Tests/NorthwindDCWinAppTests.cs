@@ -44,6 +44,8 @@ namespace Fentania.Tests {
             foreach (Form open in Application.OpenForms.Cast<Form>().ToArray()) open.Dispose();
             WinTestStatics.Reset();
             FentaniaBCModelTests.NewProjectLoader();
+            // 063's domain components would stay registered in the process-wide types info (see NorthwindDCTests).
+            XafTypesInfo.HardReset();
             Directory.Delete(folder, true);
         }
 

@@ -17,11 +17,13 @@ using DevExpress.ExpressApp.Win.Core.ModelEditor;
 using DevExpress.ExpressApp.Win.Editors;
 using DevExpress.ExpressApp.Win.Templates;
 using DevExpress.ExpressApp.Win.Templates.ActionContainers;
+using Fentania.Arms.Model;
 using Fentania.Arms.Win;
 using Fentania.Arms.Win.Templates;
 using Fentania.BC.Settings;
 using Fentania.BCDemo.Win.App;
 using Fentania.FeatureCenter.Win.App;
+using Fentania.Model;
 using Fentania.Security;
 using Xunit;
 using ListView = DevExpress.ExpressApp.ListView;
@@ -187,7 +189,7 @@ namespace Fentania.Tests {
         BCDemoWindowsFormsApplication BCDemo(string dataFile = null) {
             File.WriteAllText(Path.Combine(folder, "Model.User.xafml"),
                 "<Application><Fentania><ArmDesign ArmsStyle=\"FixedList\" StartupArmItem=\"Demo\"><Arm Id=\"Demo\">" +
-                "<ArmViewItem Id=\"Currencies\" View=\"Currency_ListView\" /></Arm></ArmDesign></Fentania></Application>");
+                "<ArmViewItem Id=\"Currencies\" /></Arm></ArmDesign></Fentania></Application>");
             EntityFactory.Enabled = true;
             EntityFactory.Instance.Reset();
             var application = new BCDemoWindowsFormsApplication();
@@ -195,6 +197,8 @@ namespace Fentania.Tests {
             application.ConnectionString = "Data Source=" + (dataFile ?? Path.Combine(folder, "Data.xml"));
             application.UserModelDifferenceFilePath = folder;
             application.Setup();
+            // In the program the item names Currency_ListView; here the id depends on the components the test process knows.
+            ((IModelArmViewItem)application.Model.Fentania().Arms().ArmDesign["Demo"]["Currencies"]).View = application.Model.Views[application.FindListViewId(typeof(Fentania.BC.CD.Currency))];
             return application;
         }
 
@@ -208,7 +212,6 @@ namespace Fentania.Tests {
                 var arms = form.ArmsContainer.Controls.OfType<TreeListArmsControl>().Single();
                 arms.Execute(arms.TreeList.Nodes.Single().Nodes.Single());
                 var listView = Assert.IsType<ListView>(window.View);
-                Assert.Equal("Currency_ListView", listView.Id);
                 var grid = ((GridListEditor)listView.Editor).GridView;
                 Assert.Equal(new[] { "BRB", "RUR", "USD" }, Enumerable.Range(0, grid.RowCount).Select(i => ((Fentania.BC.CD.Currency)grid.GetRow(i)).Code).OrderBy(c => c));
                 Assert.Empty(messages);

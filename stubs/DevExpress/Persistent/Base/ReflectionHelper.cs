@@ -20,7 +20,9 @@ namespace DevExpress.Persistent.Base {
             if (string.IsNullOrEmpty(typeName)) return null;
             Type type = Type.GetType(typeName, false);
             if (type != null) return type;
-            foreach (Assembly assembly in AppDomain.CurrentDomain.GetAssemblies()) {
+            // The newest assembly first: a class made again for a later application in the process (a domain
+            // component's) stands in a later assembly under the same name.
+            foreach (Assembly assembly in Enumerable.Reverse(AppDomain.CurrentDomain.GetAssemblies())) {
                 type = assembly.GetType(typeName, false);
                 if (type != null) return type;
             }
