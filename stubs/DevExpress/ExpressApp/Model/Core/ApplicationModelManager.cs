@@ -1,7 +1,10 @@
 // Stand-in for the DevExpress framework, which is not available here.
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Xml.Linq;
 using DevExpress.ExpressApp.DC;
 
 namespace DevExpress.ExpressApp.Model.Core {
@@ -76,6 +79,17 @@ namespace DevExpress.ExpressApp.Model.Core {
             sources.Controllers = controllers;
             sources.BOModelTypes = boModelTypes;
             sources.EditorDescriptors = EditorDescriptors ?? new Editors.EditorDescriptors(Enumerable.Empty<Editors.EditorDescriptor>());
+            // A module's assembly may embed its model differences (<namespace>.Model.DesignedDiffs.xafml): they are
+            // part of the model itself, under every layer.
+            foreach (Assembly assembly in modules.Select(m => m.GetType().Assembly).Where(a => !a.IsDynamic).Distinct()) {
+                string name = assembly.GetManifestResourceNames().FirstOrDefault(n => n.EndsWith("Model.DesignedDiffs.xafml"));
+                if (name == null) continue;
+                ModelApplicationBase differences = CreateLayer(name);
+                using (Stream stream = assembly.GetManifestResourceStream(name)) {
+                    NodeUpdaters.ModelXmlUpdater.Read(differences, XDocument.Load(stream).Root);
+                }
+                model.ApplyBaseDifferences(differences);
+            }
             // The application's layer is always there (empty without a store), under any other.
             ModelApplicationBase applicationLayer = CreateLayer(modelDifferenceStore != null ? modelDifferenceStore.Name : "Model");
             if (modelDifferenceStore != null) modelDifferenceStore.Load(applicationLayer);

@@ -62,6 +62,16 @@ namespace DevExpress.ExpressApp.Model.Core {
             layers.Add(real);
             real.MasterApplication = this;
         }
+        // Applies differences that belong to the model itself (a module's own), not kept as a layer.
+        internal void ApplyBaseDifferences(ModelApplicationBase differences) {
+            SuspendRecording();
+            try {
+                Apply(GetReal(differences), this);
+            }
+            finally {
+                ResumeRecording();
+            }
+        }
         // Takes the last layer off the stack; the values it gave stay in the model.
         internal void RemoveLastLayer() {
             if (layers.Count == 0) return;
