@@ -9,14 +9,20 @@ namespace DevExpress.ExpressApp.SystemModule {
             SaveAction.Execute += (sender, e) => Save(e);
             SaveAndCloseAction = new SimpleAction(this, "SaveAndClose", PredefinedCategory.Save);
             SaveAndCloseAction.Execute += (sender, e) => SaveAndClose(e);
-            // Saves, then shows a new object of the view's type.
+            // Saves, then shows a new object of the view's type (its one item, in a detail view).
             SaveAndNewAction = new SingleChoiceAction(this, "SaveAndNew", PredefinedCategory.Save);
+            SaveAndNewAction.ItemType = SingleChoiceActionItemType.ItemIsOperation;
             SaveAndNewAction.Execute += (sender, e) => SaveAndNew(e);
             CancelAction = new SimpleAction(this, "Cancel", PredefinedCategory.UndoRedo);
             CancelAction.Execute += delegate {
                 ObjectSpace.Rollback();
                 View.Refresh();
             };
+        }
+        protected override void OnActivated() {
+            base.OnActivated();
+            SaveAndNewAction.Items.Clear();
+            if (View is DetailView) SaveAndNewAction.Items.Add(new ChoiceActionItem(View.ObjectTypeInfo.Type.Name, View.ObjectTypeInfo.Type));
         }
         protected virtual void Save(SimpleActionExecuteEventArgs args) { ObjectSpace.CommitChanges(); }
         protected virtual void SaveAndClose(SimpleActionExecuteEventArgs args) {
