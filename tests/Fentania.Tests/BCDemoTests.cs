@@ -157,8 +157,8 @@ namespace Fentania.Tests {
             }
         }
 
-        /// <summary>The module keeps the numerators' values in the program's store: a demo document whose name is linked
-        /// to a numerator in the model is numbered when saved from its detail view.</summary>
+        /// <summary>The module keeps the numerators' values in the program's store: a demo document whose name (required) is
+        /// linked to a numerator in the model, numbered on creation, is numbered in its detail view and saved.</summary>
         [Fact]
         public void DemoDocumentIsNumberedThroughTheModulesDCNumerators() {
             var application = Start();
@@ -168,6 +168,7 @@ namespace Fentania.Tests {
             var link = ((IModelClassNumeratorsNode)application.Model.BOModel.GetClass(typeof(DocflowDocument))).Numerators.AddNode<IModelNumeratorLink>("Name");
             link.Property = link.StringWritableMembers.Single(m => m.Name == "Name");
             link.Numerator = numerator;
+            link.ApplyOnCreate = true;
             SafeThreadProjectLoader.Instance.LoadProject();
             var objectSpace = application.CreateObjectSpace();
             var document = objectSpace.CreateObject<DocflowDocument>();

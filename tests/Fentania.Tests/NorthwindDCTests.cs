@@ -104,6 +104,7 @@ namespace Fentania.Tests {
         static Order AddOrder(IObjectSpace objectSpace, Customer customer, decimal freight, params object[][] lines) {
             var order = objectSpace.CreateObject<Order>();
             order.Customer = customer;
+            order.Name = "Order";
             order.Freight = freight;
             order.RequiredDate = new DateTime(1997, 5, 1);
             foreach (var line in lines) {
@@ -347,7 +348,8 @@ namespace Fentania.Tests {
             var application = SetUp("northwind-dc-rules");
             var objectSpace = application.CreateObjectSpace();
             var order = AddOrder(objectSpace, null, 1m);
-            Assert.Contains("Не заполнено поле Заказчик", Assert.Throws<ValidationException>(() => Validator.RuleSet.Validate(objectSpace, order, "Save")).Message);
+            // The rule of the interface, which the class made for it copies, is checked once.
+            Assert.Single(Assert.Throws<ValidationException>(() => Validator.RuleSet.Validate(objectSpace, order, "Save")).Message.Split('\n'), l => l.Trim() == "Не заполнено поле Заказчик");
 
             // A department may not become a subdepartment of itself.
             var head = objectSpace.CreateObject<Department>();

@@ -75,11 +75,12 @@ namespace Fentania.Tests {
             return application;
         }
 
-        // Opens a new object in its detail view (where the numerators run) and saves it.
-        static T Save<T>(XafApplication application) {
+        // Opens a new object in its detail view (where the numerators run), fills what its rules require, and saves it.
+        static T Save<T>(XafApplication application, Action<IObjectSpace, T> fill = null) {
             var objectSpace = application.CreateObjectSpace();
             var obj = objectSpace.CreateObject<T>();
             application.CreateFrame(TemplateContext.View).SetView(application.CreateDetailView(objectSpace, obj));
+            if (fill != null) fill(objectSpace, obj);
             objectSpace.CommitChanges();
             return obj;
         }
@@ -134,14 +135,18 @@ namespace Fentania.Tests {
             var numerator = new OrderNumerator { UseDeletedNumbers = true };
             NumeratorManager.Instance.AddNumerator(numerator);
             NumeratorManager.Instance.AddLink(new NumeratorLink(numerator, typeof(Order), "Number"));
-            var first = Save<Order>(application);
+            IObjectSpace objectSpace = application.CreateObjectSpace();
+            var alfreds = objectSpace.CreateObject<Customer>();
+            alfreds.Code = "ALFKI";
+            objectSpace.CommitChanges();
+            Action<IObjectSpace, Order> ofAlfreds = (space, order) => order.Customer = space.GetObject(alfreds);
+            var first = Save(application, ofAlfreds);
             Assert.Equal("000001", first.Number);
-            Assert.Equal("000002", Save<Order>(application).Number);
-            IObjectSpace objectSpace;
+            Assert.Equal("000002", Save(application, ofAlfreds).Number);
             var deleted = Open(application, first, out objectSpace);
             objectSpace.Delete(deleted);
             objectSpace.CommitChanges();
-            Assert.Equal("000001", Save<Order>(application).Number);
+            Assert.Equal("000001", Save(application, ofAlfreds).Number);
 
             objectSpace = application.CreateObjectSpace();
             var chai = objectSpace.CreateObject<Product>();
@@ -222,7 +227,7 @@ namespace Fentania.Tests {
         }
 
         /// <summary>Error paths the classifiers rest on: a department may not sit under itself, an employee's chain of
-        /// superiors may not loop, and a category whose code was numbered can be deleted, or numbered again.</summary>
+        /// superiors may not loop, and a category whose code was numbered can be deleted, while a cleared code is refused.</summary>
         [Fact]
         public void ParentChainsMayNotLoopAndANumberedCategoryCanBeDeleted() {
             var application = Start();
@@ -241,7 +246,8 @@ namespace Fentania.Tests {
 
             var numerator = new CustomNumerator("Categories");
             NumeratorManager.Instance.AddNumerator(numerator);
-            NumeratorManager.Instance.AddLink(new NumeratorLink(numerator, typeof(Category), "Code"));
+            // The code is required, so it is numbered when the new category's view opens.
+            NumeratorManager.Instance.AddLink(new NumeratorLink(numerator, typeof(Category), "Code", null, true));
             var category = Save<Category>(application);
             Assert.Equal("1", category.Code);
             IObjectSpace space;
@@ -250,10 +256,9 @@ namespace Fentania.Tests {
             space.CommitChanges();
             var second = Save<Category>(application);
             Assert.Equal("2", second.Code);
-            // A cleared code is numbered anew on saving.
+            // A cleared code breaks the required rule, which is checked before the numerators run on saving.
             Open(application, second, out space).Code = null;
-            space.CommitChanges();
-            Assert.Equal("3", space.GetObjects<Category>().Single().Code);
+            Assert.Contains("\"Code\" must not be empty.", Assert.Throws<ValidationException>(() => space.CommitChanges()).Message);
         }
     }
 }

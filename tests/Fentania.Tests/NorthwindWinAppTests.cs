@@ -10,9 +10,12 @@ using DevExpress.Data.Filtering;
 using DevExpress.ExpressApp;
 using DevExpress.ExpressApp.Actions;
 using DevExpress.ExpressApp.Editors;
+using DevExpress.ExpressApp.Templates;
 using DevExpress.ExpressApp.Win;
 using DevExpress.ExpressApp.Win.Core;
 using DevExpress.ExpressApp.Win.Templates;
+using DevExpress.ExpressApp.Win.Templates.ActionContainers;
+using DevExpress.XtraBars;
 using Fentania.Arms.Win;
 using Fentania.Arms.Model;
 using Fentania.Arms.Win.Templates;
@@ -114,6 +117,52 @@ namespace Fentania.Tests {
                 using (var objectSpace = application.CreateObjectSpace())
                     Assert.Equal("Sales", objectSpace.FindObject<Department>(CriteriaOperator.Parse("Code = '01'")).Name);
                 Assert.Contains("Sales", list.CollectionSource.List.Cast<Department>().Select(d => d.Name));
+                Assert.Empty(messages);
+            }));
+        }
+
+        /// <summary>Clicks the window's tool bar button of an action, or the item of a drop-down action's menu.</summary>
+        static void Click(Window window, string actionId, string itemCaption = null) {
+            var item = ((IFrameTemplate)window.Template).GetContainers().OfType<BarActionContainer>().SelectMany(c => c.Items).First(i => i.Action.Id == actionId);
+            if (itemCaption == null) item.Control.PerformClick();
+            else ((BarCustomContainerItem)item.Control).ItemLinks.Single(l => l.Item.Caption == itemCaption).Item.PerformClick();
+        }
+
+        /// <summary>The departments opened from the arm, New clicked: the new department's window, the code typed in.</summary>
+        static Window NewDepartment(NorthwindApplication application, Window window, string code) {
+            OpenArmItem(window, 0);
+            Click(window, "New", "Department");
+            var detailWindow = application.ShowViewStrategy.Windows.Last();
+            Editor((DetailView)detailWindow.View, "Code").Text = code;
+            return detailWindow;
+        }
+
+        /// <summary>A new department with the code of the default one breaks 025's unique-Code rule: Save shows the rule's
+        /// message, nothing is stored, and the window stays open with what was typed.</summary>
+        [Fact]
+        public void SavingADepartmentWithAnotherDepartmentsCodeShowsTheRulesMessage() {
+            var application = SetUpWithArm();
+            Assert.True(WinProgramsTests.Run(application, window => {
+                var detailWindow = NewDepartment(application, window, "00");
+                Click(detailWindow, "Save");
+                Assert.Contains("Property 'Code' value must be unique.", Assert.Single(messages));
+                Assert.True(WinShowViewStrategy.GetForm(detailWindow).Visible);
+                using (var objectSpace = application.CreateObjectSpace())
+                    Assert.Single(objectSpace.GetObjects<Department>());
+            }));
+        }
+
+        /// <summary>File > Save and New stores the department and opens a new one in a window of its own.</summary>
+        [Fact]
+        public void SaveAndNewStoresTheDepartmentAndOpensANewOne() {
+            var application = SetUpWithArm();
+            Assert.True(WinProgramsTests.Run(application, window => {
+                var detailWindow = NewDepartment(application, window, "01");
+                Click(detailWindow, "SaveAndNew", "Department");
+                using (var objectSpace = application.CreateObjectSpace())
+                    Assert.NotNull(objectSpace.FindObject<Department>(CriteriaOperator.Parse("Code = '01'")));
+                var next = (DetailView)application.ShowViewStrategy.Windows.Last().View;
+                Assert.True(next.ObjectSpace.IsNewObject(Assert.IsType<Department>(next.CurrentObject)));
                 Assert.Empty(messages);
             }));
         }

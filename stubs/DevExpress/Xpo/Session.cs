@@ -299,6 +299,9 @@ namespace DevExpress.Xpo {
         internal IList<object> ObjectsToSave {
             get { return objectsToSave.ToList(); }
         }
+        internal IList<object> ObjectsToDelete {
+            get { return objectsToDelete.ToList(); }
+        }
         public bool IsObjectMarkedDeleted(object theObject) {
             XPBaseObject baseObject = theObject as XPBaseObject;
             return baseObject != null ? baseObject.IsDeleted : objectsToDelete.Contains(theObject);

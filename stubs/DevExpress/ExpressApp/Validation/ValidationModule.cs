@@ -30,7 +30,7 @@ namespace DevExpress.ExpressApp.Validation {
             return Type.EmptyTypes;
         }
         protected override IEnumerable<Type> GetDeclaredControllerTypes() {
-            return Type.EmptyTypes;
+            return new[] { typeof(PersistenceValidationController) };
         }
     }
 }

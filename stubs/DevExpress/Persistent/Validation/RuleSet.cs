@@ -28,10 +28,12 @@ namespace DevExpress.Persistent.Validation {
             if (errors.Count > 0) throw new ValidationException(string.Join(Environment.NewLine, errors));
         }
 
+        // A rule attribute that a class made for a domain component copied from its interface counts once.
         private static IEnumerable<RuleBase> GetRules(Type type) {
+            HashSet<Tuple<string, object>> seen = new HashSet<Tuple<string, object>>();
             foreach (Type declaring in ClassAndBases(type).Concat(type.GetInterfaces())) {
                 foreach (PropertyInfo property in declaring.GetProperties(BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly)) {
-                    foreach (object attribute in property.GetCustomAttributes(false)) {
+                    foreach (object attribute in property.GetCustomAttributes(false).Where(a => seen.Add(Tuple.Create(property.Name, a)))) {
                         MethodInfo create = attribute.GetType().GetMethod("CreateRule", new[] { typeof(Type), typeof(string) });
                         RuleBase rule = create != null ? create.Invoke(attribute, new object[] { declaring, property.Name }) as RuleBase : null;
                         if (rule != null) yield return rule;

@@ -7,7 +7,9 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using DevExpress.ExpressApp.Actions;
 using DevExpress.ExpressApp.Templates;
+using DevExpress.ExpressApp.Web.Templates.Controls;
 using DevExpress.ExpressApp.Web.Templates.ActionContainers.Menu;
+using DevExpress.Persistent.Validation;
 using DevExpress.Web.ASPxMenu;
 
 namespace DevExpress.ExpressApp.Web.Templates.ActionContainers {
@@ -91,7 +93,16 @@ namespace DevExpress.ExpressApp.Web.Templates.ActionContainers {
         }
         private void Menu_ItemClick(object sender, MenuItemEventArgs e) {
             XafMenuItem item = e.Item as XafMenuItem;
-            if (item != null && item.ActionProcessor != null) item.ActionProcessor.ProcessAction();
+            if (item == null || item.ActionProcessor == null) return;
+            // A broken rule is told on the page, which keeps the view as it was.
+            try {
+                item.ActionProcessor.ProcessAction();
+            }
+            catch (ValidationException exception) {
+                ErrorInfoControl errorInfo = ErrorInfoControl.Find(this);
+                if (errorInfo == null) throw;
+                errorInfo.Text = exception.Message;
+            }
         }
         public override void Dispose() {
             foreach (MenuActionItemBase item in items.Values) item.Dispose();
