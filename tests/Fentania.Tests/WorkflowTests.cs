@@ -228,10 +228,19 @@ namespace Fentania.Tests {
             return false;
         }
 
+        /// <summary>The starter's own server set-up, the definitions refreshed every 50 ms instead of every 30 s.</summary>
+        sealed class QuickRefresh : ServerStarter {
+            public static void Init(DevExpress.ExpressApp.Workflow.Server.WorkflowServer server, IObjectSpaceProvider objectSpaceProvider) {
+                DefaultServerInit(server, objectSpaceProvider);
+                ((DevExpress.ExpressApp.Workflow.CommonServices.BaseTimerService)server.RefreshWorkflowDefinitionsService).DelayPeriod = TimeSpan.FromMilliseconds(50);
+            }
+        }
+
         /// <summary>ServerStarter starts the server in its own domain at the WorkflowServerUri setting's address
         /// (http://localhost:46232/); each active definition is hosted at that address + its id. Mono has no
         /// System.Activities, so there hosting stops at loading the definition's activity, reported through
-        /// OnCustomHandleException; the server still runs and stops.</summary>
+        /// OnCustomHandleException once (the unchanged definition is not tried again at each refresh); the server
+        /// still runs and stops.</summary>
         [Fact]
         public void ServerStarterHostsDefinitionsAtTheSettingsAddress() {
             if (!InServerProcess(nameof(ServerStarterHostsDefinitionsAtTheSettingsAddress))) return;
@@ -240,7 +249,8 @@ namespace Fentania.Tests {
             var messages = new List<string>();
             var starter = new ServerStarter();
             starter.OnCustomHandleException += (sender, e) => messages.Add(e.Message);
-            starter.Start(new WorkflowServerSetup(Path.Combine(Path.GetTempPath(), "workflow-server.xml")).Apply);
+            starter.Start(new WorkflowServerSetup(Path.Combine(Path.GetTempPath(), "workflow-server.xml")).Apply, QuickRefresh.Init);
+            System.Threading.Thread.Sleep(500);
             starter.Stop();
 
             if (HasWindowsWorkflow) {

@@ -15,6 +15,8 @@ namespace DevExpress.ExpressApp.Workflow.Server {
     public class WorkflowServer {
         private readonly object locker = new object();
         private readonly Dictionary<string, WorkflowHost> hosts = new Dictionary<string, WorkflowHost>();
+        // The definitions that could not be hosted, with their XAML: tried again when it changes.
+        private readonly Dictionary<string, string> failed = new Dictionary<string, string>();
         private readonly Uri baseUri;
         private readonly IObjectSpaceProvider servicesObjectSpaceProvider;
         private readonly IObjectSpaceProvider activitiesObjectSpaceProvider;
@@ -44,7 +46,10 @@ namespace DevExpress.ExpressApp.Workflow.Server {
             RefreshWorkflowDefinitionsService.Stop();
             StartWorkflowByRequestService.Stop();
             StartWorkflowListenerService.Stop();
-            lock (locker) hosts.Clear();
+            lock (locker) {
+                hosts.Clear();
+                failed.Clear();
+            }
         }
         internal void RunService(object service, Action work, bool throwUnhandled) {
             try {
@@ -67,7 +72,7 @@ namespace DevExpress.ExpressApp.Workflow.Server {
                 foreach (string id in hosts.Keys.Where(id => !definitions.Any(d => d.GetUniqueId() == id && d.Xaml == hosts[id].Xaml)).ToList()) {
                     hosts.Remove(id);
                 }
-                foreach (IWorkflowDefinition definition in definitions.Where(d => !hosts.ContainsKey(d.GetUniqueId()))) {
+                foreach (IWorkflowDefinition definition in definitions.Where(d => !hosts.ContainsKey(d.GetUniqueId()) && !(failed.ContainsKey(d.GetUniqueId()) && failed[d.GetUniqueId()] == d.Xaml))) {
                     Uri address = new Uri(baseUri, definition.GetUniqueId());
                     try {
                         WorkflowInstanceStoreBehavior behavior = new WorkflowInstanceStoreBehavior();
@@ -77,6 +82,7 @@ namespace DevExpress.ExpressApp.Workflow.Server {
                     }
                     // One definition that cannot be hosted does not keep the others from it.
                     catch (Exception e) {
+                        failed[definition.GetUniqueId()] = definition.Xaml;
                         Handle(service, new InvalidOperationException(string.Format("The workflow '{0}' cannot be hosted at {1}: {2}", definition.Name, address, e.Message), e));
                     }
                 }
