@@ -86,9 +86,10 @@ namespace Fentania.Security {
                 securityStrategyComplex.CustomizeRequestProcessors += new EventHandler<CustomizeRequestProcessorsEventArgs>(security_CustomizeRequestProcessors);
             }
             // Synchronization runs only against a compatible database, so an outdated schema is
-            // never touched here.
+            // never touched here. Nobody is logged on yet, so the roles are read through an object
+            // space that is not secured, as the updater's.
             if(DatabaseHelper.IsDatabaseCompatible(application)) {
-                FentaniaSecuritySystem.SynchronizeWithModelIfNecessary(application.CreateObjectSpace(), (IModelApplicationFentania)application.Model);
+                FentaniaSecuritySystem.SynchronizeWithModelIfNecessary(application.ObjectSpaceProvider.CreateUpdatingObjectSpace(false), (IModelApplicationFentania)application.Model);
             }
         }
         public override IEnumerable<DevExpress.ExpressApp.Updating.ModuleUpdater> GetModuleUpdaters(IObjectSpace objectSpace, Version versionFromDB) {

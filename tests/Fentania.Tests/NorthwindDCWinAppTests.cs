@@ -97,6 +97,23 @@ namespace Fentania.Tests {
             Assert.Empty(messages);
         }
 
+        /// <summary>Each start synchronises the model's roles with the store before logon: a role is stored once.</summary>
+        [Fact]
+        public void TheModelsRolesAreStoredOnceOverStarts() {
+            UserModel();
+            for (int start = 0; start < 2; start++) {
+                var application = SetUp();
+                WinProgramsTests.Run(application, window => {
+                    using (var objectSpace = application.CreateObjectSpace())
+                        Assert.Equal(new[] { "Administrator", "Managers", "Users" }, objectSpace.GetObjects<IDCInheritedRole>().Select(r => r.Name).OrderBy(n => n));
+                });
+                WinTestStatics.Reset();
+                WinApplication.Messaging = new WinProgramsTests.RecordingMessaging(messages);
+                FentaniaBCModelTests.NewProjectLoader();
+            }
+            Assert.Empty(messages);
+        }
+
         /// <summary>The arm's item opens the customers; New shows a customer, Save stores it.</summary>
         [Fact]
         public void TheArmOpensTheCustomersWhereANewCustomerIsSaved() {
