@@ -15,10 +15,15 @@ using DevExpress.ExpressApp.Win.SystemModule;
 using DevExpress.ExpressApp.Win.Templates;
 using DevExpress.ExpressApp.Win.Templates.ActionContainers;
 using DevExpress.XtraBars.Docking;
+using Fentania.Arms.Model;
 using Fentania.Arms.Win;
 using Fentania.Arms.Win.Templates;
+using Fentania.BC.BusinessOperations;
+using Fentania.BC.BusinessOperations.Arm.Model;
 using Fentania.DockPanels.Model;
 using Fentania.Model;
+using Fentania.Reports.Arm.Model;
+using Fentania.Northwind.DC.BusinessOperations;
 using Fentania.Northwind.DC.Classifiers;
 using Fentania.Northwind.DC.Security;
 using Fentania.Northwind.DC.Win.App;
@@ -111,6 +116,30 @@ namespace Fentania.Tests {
                 WinApplication.Messaging = new WinProgramsTests.RecordingMessaging(messages);
                 FentaniaBCModelTests.NewProjectLoader();
             }
+            Assert.Empty(messages);
+        }
+
+        /// <summary>The startup arm's startup item is the focused item at start, opened from there. Model values that name other nodes are resolved: the
+        /// startup arm and item, a business operation's implementation, an arm item's business operation or report.</summary>
+        [Fact]
+        public void TheStartupArmItemOpensAndTheModelsReferencesAreResolved() {
+            var report = typeof(Fentania.Northwind.DC.Reports.Orders.OrderReport).FullName;
+            File.WriteAllText(Path.Combine(folder, "Model.User.xafml"),
+                "<Application><Fentania><ArmDesign ArmsStyle=\"FixedList\" StartupArmItem=\"Northwind\">" +
+                "<Arm Id=\"Northwind\" StartupItem=\"Customers\"><ArmViewItem Id=\"Customers\" View=\"Customer_ListView\" />" +
+                "<BusinessOperation Id=\"Tax\" BusinessOperation=\"" + typeof(ReversibleOperation).FullName + "\" /><FentaniaReport Id=\"Orders\" Report=\"" + report + "\" /></Arm></ArmDesign>" +
+                "<BusinessOperations><BusinessOperation Id=\"" + typeof(CalcOrderTotal).FullName + "\" DefaultImplementation=\"" + typeof(CalcWithDiscount).FullName + "\" /></BusinessOperations>" +
+                "</Fentania></Application>");
+            var application = SetUp();
+            WinProgramsTests.Run(application, window => {
+                var arms = ((ArmsMainForm)WinShowViewStrategy.GetForm(window)).ArmsContainer.Controls.OfType<TreeListArmsControl>().Single();
+                arms.Execute(arms.TreeList.FocusedNode);
+                Assert.Equal("Customer_ListView", window.View.Id);
+                var arm = application.Model.Fentania().Arms().ArmDesign["Northwind"];
+                Assert.Equal(typeof(ReversibleOperation), ((IModelArmItemBusinessOperation)arm["Tax"]).BusinessOperation.Type);
+                Assert.Equal(report, ((IModelArmItemReport)arm["Orders"]).Report.Id);
+                Assert.Equal(typeof(CalcWithDiscount), BusinessOperationManager.Instance.Model[typeof(CalcOrderTotal).FullName].DefaultImplementation.Type);
+            });
             Assert.Empty(messages);
         }
 

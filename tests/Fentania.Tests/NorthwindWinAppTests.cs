@@ -19,6 +19,7 @@ using DevExpress.XtraBars;
 using Fentania.Arms.Win;
 using Fentania.Arms.Model;
 using Fentania.Arms.Win.Templates;
+using Fentania.Base;
 using Fentania.BC.Settings;
 using Fentania.Model;
 using Fentania.Northwind;
@@ -164,6 +165,28 @@ namespace Fentania.Tests {
                 var next = (DetailView)application.ShowViewStrategy.Windows.Last().View;
                 Assert.True(next.ObjectSpace.IsNewObject(Assert.IsType<Department>(next.CurrentObject)));
                 Assert.Empty(messages);
+            }));
+        }
+
+        /// <summary>The orders' list has the period filter that 025's model default names (Required Date): an order is
+        /// listed only when its Required Date falls in the period chosen.</summary>
+        [Fact]
+        public void TheOrdersListIsFilteredByThePeriodOnTheRequiredDate() {
+            var application = SetUp();
+            Assert.True(WinProgramsTests.Run(application, window => {
+                using (var objectSpace = application.CreateObjectSpace()) {
+                    foreach (var year in new[] { 2023, 2024 }) objectSpace.CreateObject<Fentania.Northwind.Documents.Order>().RequiredDate = new DateTime(year, 6, 1);
+                    objectSpace.CommitChanges();
+                }
+                var list = OpenArmItem(window, 1);
+                Application.DoEvents();
+                // The categories panel (customers) filters the list by its customer until it is hidden.
+                ((Fentania.Actions.CheckAction)window.Controllers.SelectMany(c => c.Actions).Single(a => a.Id == "ShowCategories")).Checked = false;
+                var filter = (Fentania.Actions.PopupContainerShowAction)window.Controllers.SelectMany(c => c.Actions).Single(a => a.Id == "PeriodFilterAction");
+                Assert.True(filter.Active);
+                Assert.Equal(2, list.CollectionSource.List.Count);
+                filter.Value = new PeriodStruct(new DateTime(2023, 1, 1), new DateTime(2023, 12, 31));
+                Assert.Equal(2023, ((Fentania.Northwind.Documents.Order)Assert.Single(list.CollectionSource.List)).RequiredDate.Year);
             }));
         }
 

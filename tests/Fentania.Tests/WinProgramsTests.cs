@@ -10,6 +10,7 @@ using System.Runtime.ExceptionServices;
 using System.Security.Principal;
 using System.Windows.Forms;
 using DevExpress.ExpressApp;
+using DevExpress.ExpressApp.Actions;
 using DevExpress.ExpressApp.Editors;
 using DevExpress.ExpressApp.Win;
 using DevExpress.ExpressApp.Win.Core;
@@ -186,10 +187,10 @@ namespace Fentania.Tests {
         /// store in the test folder; the user model file (the program folder's, here the test
         /// folder) adds an arm with the currencies list, which the demo's updater fills.
         /// </summary>
-        BCDemoWindowsFormsApplication BCDemo(string dataFile = null) {
+        BCDemoWindowsFormsApplication BCDemo(string dataFile = null, string model = "") {
             File.WriteAllText(Path.Combine(folder, "Model.User.xafml"),
                 "<Application><Fentania><ArmDesign ArmsStyle=\"FixedList\" StartupArmItem=\"Demo\"><Arm Id=\"Demo\">" +
-                "<ArmViewItem Id=\"Currencies\" /></Arm></ArmDesign></Fentania></Application>");
+                "<ArmViewItem Id=\"Currencies\" /></Arm></ArmDesign></Fentania>" + model + "</Application>");
             EntityFactory.Enabled = true;
             EntityFactory.Instance.Reset();
             var application = new BCDemoWindowsFormsApplication();
@@ -214,6 +215,27 @@ namespace Fentania.Tests {
                 var listView = Assert.IsType<ListView>(window.View);
                 var grid = ((GridListEditor)listView.Editor).GridView;
                 Assert.Equal(new[] { "BRB", "RUR", "USD" }, Enumerable.Range(0, grid.RowCount).Select(i => ((Fentania.BC.CD.Currency)grid.GetRow(i)).Code).OrderBy(c => c));
+                Assert.Empty(messages);
+            });
+        }
+
+        /// <summary>028: the numerator link that README shows (Goods.Code from a numerator, numbered when created) numbers
+        /// each new Goods as its window opens, and the number is saved.</summary>
+        [Fact]
+        public void BCDemoNumbersNewGoodsByTheModelsNumeratorLink() {
+            var application = BCDemo(null, "<Fentania><Numerators><Numerator Id=\"Goods\" Template=\"G-{0:&lt;INDEX&gt;,000}\" /></Numerators></Fentania>" +
+                "<BOModel><Class Id=\"" + typeof(Fentania.BCDemo.BusinessObjects.CD.Goods).FullName + "\"><Numerators>" +
+                "<NumeratorLink Id=\"Code\" PropertyName=\"Code\" NumeratorID=\"Goods\" ApplyOnCreate=\"True\" /></Numerators></Class></BOModel>");
+            Run(application, window => {
+                window.SetView(application.CreateListView(application.CreateObjectSpace(), typeof(Fentania.BCDemo.BusinessObjects.CD.Goods), true));
+                foreach (var expected in new[] { "G-001", "G-002" }) {
+                    var newAction = (SingleChoiceAction)window.Controllers.SelectMany(c => c.Actions).Single(a => a.Id == "New" && a.Active);
+                    newAction.DoExecute(newAction.Items.First());
+                    var detail = application.ShowViewStrategy.Windows.Last();
+                    Assert.Equal(expected, ((Fentania.BCDemo.BusinessObjects.CD.Goods)detail.View.CurrentObject).Code);
+                    ((SimpleAction)detail.Controllers.SelectMany(c => c.Actions).Single(a => a.Id == "Save" && a.Active)).DoExecute();
+                }
+                Assert.Equal(new[] { "G-001", "G-002" }, application.CreateObjectSpace().GetObjects<Fentania.BCDemo.BusinessObjects.CD.Goods>().Select(g => g.Code).OrderBy(c => c));
                 Assert.Empty(messages);
             });
         }

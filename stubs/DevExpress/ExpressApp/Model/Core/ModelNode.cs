@@ -161,10 +161,10 @@ namespace DevExpress.ExpressApp.Model.Core {
             // Text read from a difference file comes back as the property's type.
             object value = GetPropertyValue(name);
             ModelNodeKind.PropertyPlan plan = value is string ? kind.GetPlan(name) : null;
-            return plan != null && !plan.IsNodeProperty && plan.PropertyType != typeof(string) ? ModelValueConverter.Convert(value, plan.PropertyType, this) : value;
+            return plan != null && !plan.IsNodeProperty && plan.PropertyType != typeof(string) ? ModelValueConverter.Convert(value, plan.PropertyType, this, name) : value;
         }
         public T GetValue<T>(string name) {
-            return (T)ModelValueConverter.Convert(GetPropertyValue(name), typeof(T), this);
+            return (T)ModelValueConverter.Convert(GetPropertyValue(name), typeof(T), this, name);
         }
         public void SetValue(string name, object value) {
             SetPropertyValue(name, value);

@@ -47,7 +47,8 @@ namespace DevExpress.ExpressApp.Model.Core {
                 return method.Invoke(ModelNodeList.Create(Node, elementType), args);
             }
             if (method.IsSpecialName && args.Length == 0 && method.Name.StartsWith("get_")) {
-                return ModelValueConverter.Convert(Node.GetPropertyValue(method.Name.Substring(4)), method.ReturnType, Node);
+                string name = method.Name.Substring(4);
+                return ModelValueConverter.Convert(Node.GetPropertyValue(name), method.ReturnType, Node, name);
             }
             if (method.IsSpecialName && args.Length == 1 && method.Name.StartsWith("set_")) {
                 Node.SetPropertyFromAccessor(method.Name.Substring(4), args[0]);

@@ -10,7 +10,7 @@ namespace DevExpress.ExpressApp.Model.NodeUpdaters {
     // a node property, else after the node interface without "IModel", with an Id attribute), the
     // node's values as attributes, Removed="True" for a node taken out.
     public static class ModelXmlUpdater {
-        private static readonly Dictionary<string, Type> nodeTypes = new Dictionary<string, Type>();
+        private static readonly Dictionary<string, List<Type>> nodeTypes = new Dictionary<string, List<Type>>();
 
         public static void Read(ModelApplicationBase model, XElement root) {
             ModelNode target = ModelNode.GetReal(model);
@@ -58,10 +58,13 @@ namespace DevExpress.ExpressApp.Model.NodeUpdaters {
                 else {
                     child = target.FindChild(idAttribute.Value);
                     if (child == null) {
-                        // A list's own item type first: another assembly's node may have the same element name.
-                        Type nodeType = target.Kind.NodeType.GetInterfaces().Concat(new[] { target.Kind.NodeType })
-                            .Where(i => i.IsGenericType && i.GetGenericTypeDefinition() == typeof(IModelList<>)).Select(i => i.GetGenericArguments()[0])
-                            .FirstOrDefault(t => ElementName(t) == childElement.Name.LocalName) ?? FindNodeType(childElement.Name.LocalName);
+                        // A list's own item type first, then a node type of that element name that the list
+                        // takes: another assembly's node may have the same element name.
+                        List<Type> itemTypes = target.Kind.NodeType.GetInterfaces().Concat(new[] { target.Kind.NodeType })
+                            .Where(i => i.IsGenericType && i.GetGenericTypeDefinition() == typeof(IModelList<>)).Select(i => i.GetGenericArguments()[0]).ToList();
+                        List<Type> named = FindNodeTypes(childElement.Name.LocalName);
+                        Type nodeType = itemTypes.FirstOrDefault(t => ElementName(t) == childElement.Name.LocalName)
+                            ?? named.FirstOrDefault(t => itemTypes.Any(i => i.IsAssignableFrom(t))) ?? named.FirstOrDefault();
                         if (nodeType == null) continue;
                         child = ModelNode.GetReal(target.AddNode(idAttribute.Value, nodeType));
                     }
@@ -100,15 +103,16 @@ namespace DevExpress.ExpressApp.Model.NodeUpdaters {
             if (persistentName != null) return persistentName.Name;
             return type.Name.StartsWith("IModel") ? type.Name.Substring(6) : type.Name;
         }
-        private static Type FindNodeType(string name) {
+        // The node interfaces of an element name: by [ModelPersistentName] or name first, then by "IModel" + name.
+        private static List<Type> FindNodeTypes(string name) {
             lock (nodeTypes) {
-                Type result;
+                List<Type> result;
                 if (!nodeTypes.TryGetValue(name, out result)) {
                     string typeName = "IModel" + name;
                     List<Type> nodeInterfaces = AppDomain.CurrentDomain.GetAssemblies().Where(a => !a.IsDynamic).SelectMany(a => {
                         try { return a.GetExportedTypes(); } catch (Exception) { return new Type[0]; }
                     }).Where(t => t.IsInterface && typeof(IModelNode).IsAssignableFrom(t)).ToList();
-                    result = nodeInterfaces.FirstOrDefault(t => ElementName(t) == name) ?? nodeInterfaces.FirstOrDefault(t => t.Name == typeName);
+                    result = nodeInterfaces.Where(t => ElementName(t) == name).Concat(nodeInterfaces.Where(t => t.Name == typeName)).Distinct().ToList();
                     nodeTypes[name] = result;
                 }
                 return result;
