@@ -16,7 +16,7 @@ namespace DevExpress.ExpressApp.SystemModule {
         }
         protected override IEnumerable<Type> GetDeclaredControllerTypes() {
             return new[] { typeof(DialogController), typeof(ModificationsController), typeof(NewObjectViewController), typeof(RefreshController),
-                typeof(ListViewProcessCurrentObjectController), typeof(DeleteObjectsViewController), typeof(ShowNavigationItemController),
+                typeof(ListViewProcessCurrentObjectController), typeof(DeleteObjectsViewController), typeof(LinkUnlinkController), typeof(ShowNavigationItemController),
                 typeof(ViewNavigationController), typeof(DiagnosticInfoController), typeof(RecordsNavigationController),
                 typeof(WindowTemplateController) };
 

@@ -47,8 +47,15 @@ namespace DevExpress.ExpressApp.Model.Core {
                 entities = generatingTypesInfo.EntityInterfaces.Concat(generatingTypesInfo.SharedPartInterfaces);
             }
             this.boModelTypes = (boModelTypes ?? Enumerable.Empty<Type>()).Concat(entities).Distinct().ToList();
-            foreach (Type type in this.boModelTypes) {
-                this.typesInfo.FindTypeInfo(type);
+            // The business classes that the model's collections hold are in the model too, so each
+            // collection has its nested list view.
+            for (int i = 0; i < this.boModelTypes.Count; i++) {
+                ITypeInfo typeInfo = this.typesInfo.FindTypeInfo(this.boModelTypes[i]);
+                if (typeInfo == null) continue;
+                foreach (Type element in typeInfo.Members.Where(m => m.IsList).Select(m => m.ListElementType)) {
+                    if (element.IsClass && !this.boModelTypes.Contains(element) && (typeof(DevExpress.Xpo.IXPSimpleObject).IsAssignableFrom(element)
+                        || element.IsDefined(typeof(DomainComponentAttribute), false) || element.IsDefined(typeof(DevExpress.Xpo.NonPersistentAttribute), false))) this.boModelTypes.Add(element);
+                }
             }
             extenders.Add<IModelApplication, IModelSources>();
             foreach (ModuleBase module in this.modules) {
