@@ -85,8 +85,12 @@ namespace DevExpress.ExpressApp.Editors {
         }
         public object PropertyValue {
             get { return MemberInfo != null && CurrentObject != null ? MemberInfo.GetValue(CurrentObject) : null; }
+            // A changed value marks the object modified in the view's object space (a plain property tells no one).
             set {
-                if (MemberInfo != null && CurrentObject != null) MemberInfo.SetValue(CurrentObject, value);
+                if (MemberInfo == null || CurrentObject == null) return;
+                bool changed = !Equals(MemberInfo.GetValue(CurrentObject), value);
+                MemberInfo.SetValue(CurrentObject, value);
+                if (changed && View != null && View.ObjectSpace != null) View.ObjectSpace.SetModified(CurrentObject);
             }
         }
     }

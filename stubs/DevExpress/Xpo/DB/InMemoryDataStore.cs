@@ -114,8 +114,9 @@ namespace DevExpress.Xpo.DB {
             string directory = Path.GetDirectoryName(FileName);
             if (!string.IsNullOrEmpty(directory)) Directory.CreateDirectory(directory);
             string temporary = FileName + ".tmp";
-            // Written element by element (the same text an XDocument would save), so large stores save quickly.
-            using (XmlWriter writer = XmlWriter.Create(temporary, new XmlWriterSettings { Indent = true })) {
+            // Written element by element (the same text an XDocument would save), so large stores save quickly;
+            // line breaks in values are kept as written (a carriage return as a character reference).
+            using (XmlWriter writer = XmlWriter.Create(temporary, new XmlWriterSettings { Indent = true, NewLineHandling = NewLineHandling.Entitize })) {
                 writer.WriteStartDocument();
                 writer.WriteStartElement("Objects");
                 foreach (DataRecord record in records) {
