@@ -207,6 +207,11 @@ namespace DevExpress.ExpressApp.DC {
                             result.Add(new XafMemberInfo(this, property));
                         }
                     }
+                    // A class's public fields are members too, but for those that hold a service (typed as an
+                    // interface, such as an object space).
+                    if (Type.IsClass) {
+                        result.AddRange(Type.GetFields(BindingFlags.Public | BindingFlags.Instance).Where(f => !f.IsSpecialName && !f.FieldType.IsInterface && names.Add(f.Name)).Select(f => new XafMemberInfo(this, f)));
+                    }
                     // Properties a TypeDescriptionProvider adds to a class are members too.
                     if (!Type.IsInterface) {
                         result.AddRange(TypeDescriptor.GetProperties(Type).Cast<PropertyDescriptor>().Where(d => names.Add(d.Name)).Select(d => new XafMemberInfo(this, d)));

@@ -9,12 +9,13 @@ using System.Runtime.CompilerServices;
 using System.Text.RegularExpressions;
 
 namespace DevExpress.ExpressApp.DC {
-    // A member of a TypeInfo: a property found by reflection or added by a TypeDescriptionProvider, or a member made at run time
+    // A member of a TypeInfo: a property or public field found by reflection or added by a TypeDescriptionProvider, or a member made at run time
     // (CreateMember, its values kept beside each object).
     public class XafMemberInfo : BaseInfo, IMemberInfo {
         private readonly ConditionalWeakTable<object, Dictionary<string, object>> customValues;
         private readonly List<Attribute> addedAttributes = new List<Attribute>();
         private readonly PropertyInfo property;
+        private readonly FieldInfo fieldInfo;
         private readonly PropertyDescriptor descriptor;
         private bool? isManyToMany;
         private IMemberInfo associatedMemberInfo;
@@ -25,6 +26,12 @@ namespace DevExpress.ExpressApp.DC {
             this.property = property;
             Name = property.Name;
             MemberType = property.PropertyType;
+        }
+        internal XafMemberInfo(TypeInfo owner, FieldInfo field) {
+            Owner = owner;
+            this.fieldInfo = field;
+            Name = fieldInfo.Name;
+            MemberType = fieldInfo.FieldType;
         }
         internal XafMemberInfo(TypeInfo owner, PropertyDescriptor descriptor) {
             Owner = owner;
@@ -39,7 +46,7 @@ namespace DevExpress.ExpressApp.DC {
             customValues = new ConditionalWeakTable<object, Dictionary<string, object>>();
         }
         internal Type DeclaringType {
-            get { return property != null ? property.DeclaringType : null; }
+            get { return property != null ? property.DeclaringType : fieldInfo != null ? fieldInfo.DeclaringType : null; }
         }
         public string Name { get; private set; }
         public string Expression { get; set; }
@@ -78,6 +85,7 @@ namespace DevExpress.ExpressApp.DC {
         public bool IsReadOnly {
             get {
                 if (descriptor != null) return descriptor.IsReadOnly;
+                if (fieldInfo != null) return fieldInfo.IsInitOnly;
                 return property != null && (property.GetSetMethod() == null || (FindAttribute<ReadOnlyAttribute>() != null && FindAttribute<ReadOnlyAttribute>().IsReadOnly));
             }
         }
@@ -163,6 +171,7 @@ namespace DevExpress.ExpressApp.DC {
                 return customValues.GetOrCreateValue(obj).TryGetValue(Name, out value) ? value : null;
             }
             if (descriptor != null) return descriptor.GetValue(obj);
+            if (fieldInfo != null) return fieldInfo.GetValue(obj);
             return property.GetValue(obj, null);
         }
         public void SetValue(object obj, object value) {
@@ -172,6 +181,10 @@ namespace DevExpress.ExpressApp.DC {
             }
             if (descriptor != null) {
                 descriptor.SetValue(obj, value);
+                return;
+            }
+            if (fieldInfo != null) {
+                fieldInfo.SetValue(obj, value);
                 return;
             }
             property.SetValue(obj, value, null);
@@ -186,6 +199,9 @@ namespace DevExpress.ExpressApp.DC {
             IEnumerable<T> result = addedAttributes.OfType<T>();
             if (property != null) {
                 result = result.Concat(Attribute.GetCustomAttributes(property, typeof(T), true).Cast<T>());
+            }
+            if (fieldInfo != null) {
+                result = result.Concat(Attribute.GetCustomAttributes(fieldInfo, typeof(T), true).Cast<T>());
             }
             if (descriptor != null) {
                 result = result.Concat(descriptor.Attributes.OfType<T>());
