@@ -22,7 +22,10 @@ namespace DevExpress.ExpressApp {
             Criteria = new CriteriaDictionary();
             Criteria.Changed += Criteria_Changed;
             Sorting = new List<SortProperty>();
-            if (objectSpace != null) objectSpace.Reloaded += ObjectSpace_Reloaded;
+            if (objectSpace != null) {
+                objectSpace.Reloaded += ObjectSpace_Reloaded;
+                objectSpace.ObjectDeleted += ObjectSpace_ObjectDeleted;
+            }
         }
         public event EventHandler CollectionChanged;
         // At most this many objects are loaded (0: all), in the order of Sorting.
@@ -38,6 +41,15 @@ namespace DevExpress.ExpressApp {
         // A reloaded object space is read again.
         private void ObjectSpace_Reloaded(object sender, EventArgs e) {
             if (collection != null && !IsDisposed) Reload();
+        }
+        // Objects deleted in the object space leave the list at once.
+        private void ObjectSpace_ObjectDeleted(object sender, ObjectsManipulatingEventArgs e) {
+            if (collection == null || IsDisposed) return;
+            IList list = Collection as IList;
+            foreach (object obj in e.Objects) {
+                if (list != null && list.Contains(obj)) list.Remove(obj);
+            }
+            OnCollectionChanged();
         }
 
         public IObjectSpace ObjectSpace { get; private set; }
@@ -115,7 +127,10 @@ namespace DevExpress.ExpressApp {
         public virtual void Dispose() {
             IsDisposed = true;
             collection = null;
-            if (ObjectSpace != null) ObjectSpace.Reloaded -= ObjectSpace_Reloaded;
+            if (ObjectSpace != null) {
+                ObjectSpace.Reloaded -= ObjectSpace_Reloaded;
+                ObjectSpace.ObjectDeleted -= ObjectSpace_ObjectDeleted;
+            }
 
         }
     }

@@ -31,8 +31,20 @@ namespace DevExpress.ExpressApp.SystemModule {
                 args.Types.Add(View.ObjectTypeInfo.Type);
                 foreach (ITypeInfo descendant in View.ObjectTypeInfo.Descendants.Where(d => d.IsInterface ? d.IsDomainComponent : !d.IsAbstract)) args.Types.Add(descendant.Type);
                 if (CollectDescendantTypes != null) CollectDescendantTypes(this, args);
-                foreach (Type type in args.Types) NewObjectAction.Items.Add(new ChoiceActionItem(type.Name, type));
+                foreach (Type type in args.Types.Where(CanCreate)) NewObjectAction.Items.Add(new ChoiceActionItem(type.Name, type));
             }
+            // New is offered only where a type can be created.
+            NewObjectAction.Active["CanCreate"] = NewObjectAction.Items.Count > 0;
+        }
+        // A registered domain component, or a class that is not abstract with the constructor its
+        // object space calls (a persistent class's one taking a Session, else one with no arguments).
+        private static bool CanCreate(Type type) {
+            if (type.IsInterface) {
+                DC.TypesInfo typesInfo = XafTypesInfo.Instance as DC.TypesInfo;
+                return typesInfo != null && typesInfo.FindEntityClass(type) != null;
+            }
+            if (type.IsAbstract) return false;
+            return type.GetConstructor(typeof(DevExpress.Xpo.IXPSimpleObject).IsAssignableFrom(type) ? new[] { typeof(DevExpress.Xpo.Session) } : Type.EmptyTypes) != null;
         }
         private void NewObjectAction_Execute(object sender, SingleChoiceActionExecuteEventArgs e) {
             Type objectType = e.SelectedChoiceActionItem != null ? e.SelectedChoiceActionItem.Data as Type : null;

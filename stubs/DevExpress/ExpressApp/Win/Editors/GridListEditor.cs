@@ -14,6 +14,7 @@ using DevExpress.XtraGrid.Columns;
 namespace DevExpress.ExpressApp.Win.Editors {
     // A list view's grid: a column per model column (in Index order, sorted by SortIndex), a row
     // per object. The focused row is the view's current object; a double click or Enter opens it.
+    // Cells take the colours and font that CustomizeAppearance handlers (appearance rules) give them.
     public partial class GridListEditor : ListEditor {
         public GridListEditor(IModelListView model) : base(model) {
         }
@@ -37,6 +38,8 @@ namespace DevExpress.ExpressApp.Win.Editors {
             GridView.SelectionChanged += delegate { OnSelectionChanged(); };
             GridView.FocusedRowChanged += delegate { OnFocusedObjectChanged(); };
             GridView.DoubleClick += delegate { OnProcessSelectedItem(); };
+            // Each cell shown takes the appearance that the CustomizeAppearance handlers give it.
+            GridView.RowCellStyle += (sender, e) => OnCustomizeAppearance(e.Column is XafGridColumn ? ((XafGridColumn)e.Column).PropertyName : e.Column.FieldName, new AppearanceObjectAdapter(e.Appearance), e.RowHandle);
             Grid.KeyDown += (sender, e) => {
                 if (e.KeyCode == Keys.Enter && FocusedObject != null) {
                     e.Handled = true;
