@@ -71,6 +71,8 @@ namespace DevExpress.ExpressApp {
             if (ViewChanging != null) ViewChanging(this, args);
             if (view != null && Application != null) Application.RaiseViewShowing(this, view, sourceFrame);
             View oldView = View;
+            // The view being replaced keeps its settings in the model first.
+            if (oldView != null && !oldView.IsDisposed) oldView.SaveModel();
             View = view;
             if (updateControllers) {
                 List<ViewController> viewControllers = controllers.OfType<ViewController>().ToList();

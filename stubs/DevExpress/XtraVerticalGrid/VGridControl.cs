@@ -18,7 +18,8 @@ namespace DevExpress.XtraVerticalGrid {
     }
     // A grid that shows the first record of its data source one field a row (a caption column and a
     // value column), category rows as bold headers. A value typed into an editable row is converted to
-    // the field's type and written to the record. The layout (row visibility by field name) is saved as XML.
+    // the field's type and written to the record; a row whose editor looks objects up offers them in a
+    // drop-down. The layout (row visibility by field name) is saved as XML.
     public partial class VGridControl : DevExpress.XtraEditors.Container.EditorContainer, ISupportInitialize {
         private readonly DataGridView view = new DataGridView();
         private readonly List<EditorRow> shownRows = new List<EditorRow>();
@@ -84,6 +85,8 @@ namespace DevExpress.XtraVerticalGrid {
             PropertyDescriptor descriptor;
             object owner = FindOwner(Record, row.Properties.FieldName, out descriptor);
             if (descriptor == null || owner == null) return;
+            DevExpress.ExpressApp.Win.Editors.LookupEditorHelper lookup = Lookup(row);
+            if (lookup != null && value is string) value = lookup.GetObjects().Cast<object>().FirstOrDefault(o => lookup.GetDisplayText(o) == (string)value);
             if (value is string && descriptor.PropertyType != typeof(string)) value = ((string)value).Length == 0 ? null : descriptor.Converter.ConvertFromString((string)value);
             descriptor.SetValue(owner, value);
             if (CellValueChanged != null) CellValueChanged(this, new Events.CellValueChangedEventArgs(row, 0, value));
@@ -118,15 +121,29 @@ namespace DevExpress.XtraVerticalGrid {
                     continue;
                 }
                 int i = view.Rows.Add(row.Properties.Caption, FormatValue(row));
+                DevExpress.ExpressApp.Win.Editors.LookupEditorHelper lookup = Lookup(row);
+                if (lookup != null) {
+                    DataGridViewComboBoxCell picker = new DataGridViewComboBoxCell();
+                    picker.Items.Add(string.Empty);
+                    foreach (object obj in lookup.GetObjects()) picker.Items.Add(lookup.GetDisplayText(obj));
+                    picker.Value = FormatValue(row);
+                    view.Rows[i].Cells[1] = picker;
+                }
                 view.Rows[i].ReadOnly = !IsRowEditable(row);
                 shownRows.Add((EditorRow)row);
                 ApplyStyles(row, view.Rows[i]);
             }
         }
+        // The lookup of a row whose editor picks objects (none for other rows).
+        private static DevExpress.ExpressApp.Win.Editors.LookupEditorHelper Lookup(BaseRow row) {
+            DevExpress.ExpressApp.Win.Editors.RepositoryItemLookupEdit item = row.Properties.RowEdit as DevExpress.ExpressApp.Win.Editors.RepositoryItemLookupEdit;
+            return item != null ? item.Helper : null;
+        }
         private string FormatValue(BaseRow row) {
             if (row.Properties.RowEdit is DevExpress.ExpressApp.Win.Editors.RepositoryItemProtectedContentTextEdit)
                 return ((DevExpress.ExpressApp.Win.Editors.RepositoryItemProtectedContentTextEdit)row.Properties.RowEdit).ProtectedContentText;
             object value = GetCellValue(row, 0);
+            if (Lookup(row) != null) return Lookup(row).GetDisplayText(value);
             IFormattable formattable = value as IFormattable;
             if (formattable != null && !string.IsNullOrEmpty(row.Properties.Format.FormatString)) return formattable.ToString(row.Properties.Format.FormatString, null);
             return value == null ? string.Empty : Convert.ToString(value);
