@@ -10,6 +10,8 @@ using System.Xml.Linq;
 using DevExpress.ExpressApp;
 using DevExpress.ExpressApp.Editors;
 using DevExpress.ExpressApp.Security;
+using DevExpress.ExpressApp.Security.Strategy;
+using DevExpress.ExpressApp.SystemModule;
 using DevExpress.ExpressApp.Win;
 using DevExpress.ExpressApp.Win.Core;
 using DevExpress.ExpressApp.Win.Editors;
@@ -18,8 +20,12 @@ using DevExpress.ExpressApp.Win.Templates.ActionContainers;
 using DevExpress.ExpressApp.Win.Templates.ActionContainers.Items;
 using DevExpress.Persistent.Base;
 using DevExpress.XtraBars;
+using DevExpress.XtraTreeList;
+using DevExpress.XtraTreeList.Nodes;
 using Fentania.CustomAppearances;
 using Fentania.Security;
+using Fentania.Security.Strategy;
+using Fentania.Security.Strategy.PermissionMatrix;
 using Fentania.Templates;
 using Fentania.Win;
 using Fentania.Win.Templates;
@@ -94,9 +100,9 @@ namespace Fentania.Tests {
         /// default the store's first user, the account running the tests, whom the update makes);
         /// the workplace selector shown next (the store has several roles) is answered with OK;
         /// once the main window is idle, drive runs on its message loop; then the windows close.
-        /// A refused logon is cancelled, so Start returns with no main window.
+        /// A refused logon is cancelled, so Start returns with no main window (refused tells which is expected).
         /// </summary>
-        static void Run(WinApplication application, Action<Window> drive, string userName = null) {
+        static void Run(WinApplication application, Action<Window> drive, string userName = null, bool refused = false) {
             Exception failure = null;
             bool driven = false;
             EventHandler idle = null;
@@ -128,7 +134,7 @@ namespace Fentania.Tests {
             System.Windows.Forms.Application.Idle += idle;
             application.Start();
             if (failure != null) ExceptionDispatchInfo.Capture(failure).Throw();
-            Assert.Equal(userName == null, driven);
+            Assert.Equal(!refused, driven);
         }
 
         static FormTemplate Form(Window window) {
@@ -271,10 +277,156 @@ namespace Fentania.Tests {
             });
         }
 
+        // Runs work once the modal window that the next step opens is idle.
+        static void WhenIdle(Action work) {
+            EventHandler idle = null;
+            idle = delegate {
+                System.Windows.Forms.Application.Idle -= idle;
+                work();
+            };
+            System.Windows.Forms.Application.Idle += idle;
+        }
+
+        // Opens the row of the navigation item's list that fits, as a double click does; gives its window.
+        static Window Open(XafApplication application, Window window, string itemId, Func<object, bool> row) {
+            var list = Navigate(window, itemId);
+            list.Editor.FocusedObject = list.CollectionSource.List.Cast<object>().Single(row);
+            Click(window, "ListViewShowObject");
+            return application.ShowViewStrategy.Windows.Last();
+        }
+
+        [Fact]
+        public void RolesAndUsersOpenFromTheNavigationAndAUserMadeWithARoleIsRefusedWhatTheRoleDenies() {
+            var application = SetUp();
+            Run(application, window => {
+                var role = Open(application, window, "Roles", r => ((FentaniaSecuritySystemRole)r).Name == "Users");
+                var matrix = ((DetailView)role.View).GetItems<ListPropertyEditor>().Single(e => e.PropertyName == "ActionPermissionMatrix");
+                matrix.ListView.Editor.FocusedObject = matrix.ListView.CollectionSource.List.Cast<ActionPermissionMatrixItem>().Single(i => i.Action == "Delete");
+                matrix.Frame.GetController<ActionPermissionMatrixGrantDenyController>().ActionDeny.DoExecute();
+                Click(role, "SaveAndClose");
+
+                Navigate(window, "Users");
+                Click(window, "New", "SecuritySystemUser");
+                var user = application.ShowViewStrategy.Windows.Last();
+                Editor<StringPropertyEditor>((DetailView)user.View, "UserName").Control.Text = "ann";
+                var roles = ((DetailView)user.View).GetItems<ListPropertyEditor>().Single(e => e.PropertyName == "Roles");
+                WhenIdle(() => {
+                    var picker = application.ShowViewStrategy.Windows.Last();
+                    var all = (ListView)picker.View;
+                    all.SetSelectedObjects(all.CollectionSource.List.Cast<SecuritySystemRole>().Where(r => r.Name == "Users").ToList());
+                    ((Button)((DetailViewForm)WinShowViewStrategy.GetForm(picker)).ButtonsContainer.Controls["DialogOK"]).PerformClick();
+                });
+                roles.Frame.GetController<LinkUnlinkController>().LinkAction.ShowPopupWindow();
+                Assert.Equal("Users", ((SecuritySystemRole)Assert.Single(roles.ListView.CollectionSource.List)).Name);
+                Click(user, "SaveAndClose");
+                Assert.True(window.GetController<DeleteObjectsViewController>().DeleteAction.Active);
+                Assert.Empty(messages);
+            });
+            Run(SetUp(), window => {
+                Navigate(window, "Rules");
+                Assert.Equal("ann", SecuritySystem.CurrentUserName);
+                Assert.False(window.GetController<DeleteObjectsViewController>().DeleteAction.Active);
+            }, "ann");
+        }
+
+        [Fact]
+        public void TickedNavigationItemsOfARoleAreSavedAndHiddenFromItsUsers() {
+            var application = SetUp();
+            Run(application, window => {
+                var role = Open(application, window, "Roles", r => ((FentaniaSecuritySystemRole)r).Name == "Users");
+                var tree = (TreeList)((DetailView)role.View).GetItems<PropertyEditor>().Single(e => e.PropertyName == "Navigation").Control;
+                Func<IEnumerable<TreeListNode>, IEnumerable<TreeListNode>> all = null;
+                all = nodes => nodes.SelectMany(n => new[] { n }.Concat(all(n.Nodes.Cast<TreeListNode>())));
+                foreach (var path in new[] { "Default/Sets", "Security/Roles" }) all(tree.Nodes.Cast<TreeListNode>()).Single(n => (string)n.GetValue("id") == path).Checked = true;
+                Click(role, "SaveAndClose");
+                using (var objectSpace = application.CreateObjectSpace()) {
+                    var user = objectSpace.CreateObject<SecuritySystemUser>();
+                    user.UserName = "ann";
+                    user.Roles.Add(objectSpace.GetObjects<FentaniaSecuritySystemRole>().Single(r => r.Name == "Users"));
+                    objectSpace.CommitChanges();
+                }
+            });
+            Run(SetUp(), window => {
+                var navigation = Form(window).GetContainers().OfType<NavigationActionContainer>().Single();
+                var shown = navigation.Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>()).Select(n => n.Name).ToList();
+                Assert.Contains("Rules", shown);
+                Assert.Contains("Users", shown);
+                Assert.DoesNotContain("Sets", shown);
+                Assert.DoesNotContain("Roles", shown);
+            }, "ann");
+        }
+
+        [Fact]
+        public void AppearanceRulesColourTheRowsOfTheDefaultGrid() {
+            var application = SetUp();
+            using (var objectSpace = application.CreateObjectSpace()) {
+                var rule = objectSpace.CreateObject<CustomAppearanceRule>();
+                rule.CriteriaObjectType = typeof(XPObjectSetItem);
+                rule.Criteria = "[StringKey] = 'red'";
+                rule.BackColor = System.Drawing.Color.Red;
+                rule.FontStyle = System.Drawing.FontStyle.Bold;
+                foreach (var key in new[] { "red", "blue" }) objectSpace.CreateObject<XPObjectSetItem>().StringKey = key;
+                objectSpace.CommitChanges();
+            }
+            Run(application, window => {
+                var grid = ((GridListEditor)Navigate(window, "Sets").Editor).GridView;
+                var cells = grid.GridControl;
+                System.Drawing.Color shown = System.Drawing.Color.Empty;
+                bool bold = false;
+                cells.CellFormatting += (sender, e) => { shown = e.CellStyle.BackColor; bold = e.CellStyle.Font != null && e.CellStyle.Font.Bold; };
+                Func<string, bool> red = key => {
+                    int row = Enumerable.Range(0, grid.RowCount).Single(i => ((XPObjectSetItem)grid.GetRow(i)).StringKey == key);
+                    var unused = cells.Rows[row].Cells[grid.Columns.ColumnByFieldName("StringKey").GridColumnCore.Index].FormattedValue;
+                    return shown.ToArgb() == System.Drawing.Color.Red.ToArgb() && bold;
+                };
+                Assert.True(red("red"));
+                Assert.False(red("blue"));
+            });
+        }
+
+        [Fact]
+        public void DeletedRowsLeaveTheList() {
+            var application = SetUp();
+            AddRules(application, 3);
+            Run(application, window => {
+                var listView = Navigate(window, "Rules");
+                var grid = ((GridListEditor)listView.Editor).GridView;
+                var deleted = (CustomAppearanceRule)grid.GetRow(1);
+                listView.Editor.FocusedObject = deleted;
+                Click(window, "Delete");
+                Assert.Equal(2, grid.RowCount);
+                Assert.DoesNotContain(deleted, Enumerable.Range(0, grid.RowCount).Select(grid.GetRow));
+            });
+        }
+
+        [Fact]
+        public void NewIsOfferedOnlyWhereTheTypeCanBeCreated() {
+            Run(SetUp(), window => {
+                Func<bool> offered = () => window.GetController<NewObjectViewController>().NewObjectAction.Active;
+                Navigate(window, "Sets");
+                Assert.True(offered());
+                Navigate(window, "TreeListBusinessOperations_ListView");
+                Assert.False(offered());
+            });
+        }
+
+        [Fact]
+        public void TheLogonWindowListsEachAuthenticationOnce() {
+            var application = SetUp();
+            string[] shown = null;
+            WhenIdle(() => {
+                var logon = application.ShowViewStrategy.Windows.Last();
+                shown = ((ComboBox)Editor<EnumPropertyEditor>((DetailView)logon.View, "AuthenticationType").Control).Items.Cast<object>().Select(i => i.ToString()).ToArray();
+                ((Button)((DetailViewForm)WinShowViewStrategy.GetForm(logon)).ButtonsContainer.Controls["DialogCancel"]).PerformClick();
+            });
+            application.Start();
+            Assert.Equal(new[] { "Standard", "Windows" }, shown);
+        }
+
         [Fact]
         public void ARefusedLogonIsShownAndCancellingItEndsTheProgram() {
             var application = SetUp();
-            Run(application, window => { }, "nobody");
+            Run(application, window => { }, "nobody", true);
             Assert.Null(application.MainWindow);
             Assert.Equal("Login failed for 'nobody'. Make sure your user name and password are correct.", Assert.Single(messages));
         }

@@ -312,12 +312,11 @@ namespace Fentania.Tests {
                 var editor = ((DetailView)settings.View).GetItems<WinSettingsPropertyEditor>().Single();
                 var group = (DevExpress.XtraTreeList.Nodes.TreeListNode)editor._groupTreeList.Nodes[0].Nodes[0];
                 editor._groupTreeList.FocusedNode = group;
-                settings.SaveModel();
+
+                Execute(window, "OpenAdministratorSettings");
                 var model = (Fentania.BC.Settings.Win.Model.IModelSettingsLayoutVerticalGridPropertyEditor)editor.Model;
                 Assert.Equal(group.Tag, model.SettingsCurrentGroupPath);
                 Assert.False(string.IsNullOrEmpty(model.SettingsLayout));
-
-                Execute(window, "OpenAdministratorSettings");
                 var next = ((DetailView)application.ShowViewStrategy.Windows.Last().View).GetItems<WinSettingsPropertyEditor>().Single();
                 Assert.NotSame(editor, next);
                 Assert.Equal(group.Tag, next._groupTreeList.FocusedNode.Tag);
@@ -510,6 +509,35 @@ namespace Fentania.Tests {
                 grid.FocusedRowHandle = 1;
                 Pump();
                 Assert.Equal(other.ID, selected());
+            });
+        }
+
+        /// <summary>With two rows selected, the Mass Edit panel shows, in Intersect and in Union mode, the members the rows have;
+        /// a value set there and saved is written to each row.</summary>
+        [Fact]
+        public void MassEditPanelShowsTheMembersOfTheSelectedRowsAndWritesAValueToEach() {
+            var application = SetUpRules("Fentania.BC.Win");
+            Run(application, window => {
+                var grid = ((GridListEditor)NavigateToRules(window).Editor).GridView;
+                Pump();
+                var selected = new[] { 0, 1 }.Select(i => ((CustomAppearanceRule)grid.GetRow(i)).ID).ToList();
+                grid.SelectRow(0);
+                grid.SelectRow(1);
+                Pump();
+                var mode = (SingleChoiceAction)window.Controllers.SelectMany(c => c.Actions).Single(a => a.Id == "8f369957-86d1-4b16-bcc1-6e26b229eb9a");
+                var template = Panel(window, Fentania.BC.BulkEditDockPanelViewController.DockPanelGuid).ControlContainer.Controls.OfType<DockPanelTemplateControl>().Single();
+                Func<VGridControl> shown = () => (VGridControl)((DetailView)template.View).GetItems<PropertyEditor>().Single(e => e.PropertyName == "DPObject").Control;
+                Func<EditorRow> priority = () => shown().Rows.SelectMany(r => new[] { r }.Concat(r.ChildRows)).OfType<EditorRow>().SingleOrDefault(r => r.Properties.FieldName == "Priority");
+                foreach (var item in new[] { "Union", "Intersect" }) {
+                    mode.DoExecute(mode.Items.Single(i => i.Data.ToString() == item));
+                    Assert.NotNull(priority());
+                }
+                shown().SetCellValue(priority(), 0, "7");
+                template.GetContainers().OfType<BarActionContainer>().SelectMany(c => c.Items).First(i => i.Action.Id == "Save").Control.PerformClick();
+                using (var objectSpace = application.CreateObjectSpace()) {
+                    Assert.All(selected, id => Assert.Equal(7, objectSpace.GetObjectByKey<CustomAppearanceRule>(id).Priority));
+                }
+                Assert.Empty(messages);
             });
         }
 

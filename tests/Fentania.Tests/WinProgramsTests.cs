@@ -164,7 +164,7 @@ namespace Fentania.Tests {
                 Assert.Equal(40, grid.RowCount);
                 var card = Enumerable.Range(0, grid.RowCount).Select(i => (Fentania.FeatureCenter.Editors.CardListEditorObject)grid.GetRow(i)).Single(c => c.Title == "Побег из Шоушенка");
                 listView.Editor.FocusedObject = card;
-                ((DevExpress.ExpressApp.Actions.SimpleAction)window.Controllers.SelectMany(c => c.Actions).Single(a => a.Id == "ListViewShowObject")).DoExecute();
+                ((SimpleAction)window.Controllers.SelectMany(c => c.Actions).Single(a => a.Id == "ListViewShowObject")).DoExecute();
                 var detailWindow = application.ShowViewStrategy.Windows.Last();
                 Assert.NotSame(window, detailWindow);
                 Assert.Equal("Фрэнк Дарабонт", Editor((DetailView)detailWindow.View, "Director").Text);
@@ -236,6 +236,28 @@ namespace Fentania.Tests {
                     ((SimpleAction)detail.Controllers.SelectMany(c => c.Actions).Single(a => a.Id == "Save" && a.Active)).DoExecute();
                 }
                 Assert.Equal(new[] { "G-001", "G-002" }, application.CreateObjectSpace().GetObjects<Fentania.BCDemo.BusinessObjects.CD.Goods>().Select(g => g.Code).OrderBy(c => c));
+                Assert.Empty(messages);
+            });
+        }
+
+        /// <summary>028: in the settings editor a setting that refers to an object (the national currency) offers the
+        /// currencies in a drop-down; the one chosen is stored.</summary>
+        [Fact]
+        public void BCDemoSettingsEditorOffersTheCurrenciesForTheNationalCurrencyAndStoresTheChoice() {
+            var application = BCDemo();
+            Run(application, window => {
+                ((SimpleAction)window.Controllers.SelectMany(c => c.Actions).Single(a => a.Id == "OpenAdministratorSettings")).DoExecute();
+                var editor = ((DetailView)application.ShowViewStrategy.Windows.Last().View).GetItems<Fentania.BC.Settings.Win.WinSettingsPropertyEditor>().Single();
+                editor._groupTreeList.FocusedNode = (DevExpress.XtraTreeList.Nodes.TreeListNode)editor._groupTreeList.Nodes[0].Nodes[0];
+                var cells = editor._vGridControl.Controls.OfType<DataGridView>().Single();
+                var picker = (DataGridViewComboBoxCell)cells.Rows[1].Cells[1];
+                Assert.Equal(new[] { "", "Белорусский рубль", "Доллар США", "Российский рубль" }, picker.Items.Cast<string>().OrderBy(c => c));
+                cells.CurrentCell = picker;
+                cells.BeginEdit(false);
+                ((ComboBox)cells.EditingControl).SelectedItem = "Российский рубль";
+                cells.EndEdit();
+                Assert.Equal("Российский рубль", picker.Value);
+                Assert.Equal("RUR", ((Fentania.BC.CD.FentaniaCommonDataSettingsExtender)SettingsAccessor.Instance.GetRootSettings()).FentaniaCommonData.NationalCurrency.Value.Code);
                 Assert.Empty(messages);
             });
         }
