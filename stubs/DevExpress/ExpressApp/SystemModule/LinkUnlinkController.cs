@@ -3,8 +3,9 @@ using DevExpress.ExpressApp.Actions;
 using DevExpress.Persistent.Base;
 
 namespace DevExpress.ExpressApp.SystemModule {
-    // In a nested list: Link adds objects picked from a list of all objects of the list's class to
-    // the master's collection, Unlink takes the selected ones out of it (they are not deleted).
+    // In a nested list of a collection that is not aggregated: Link adds objects picked from a list of
+    // all objects of the list's class to the master's collection, Unlink takes the selected ones out of
+    // it (they are not deleted).
     public class LinkUnlinkController : ViewController<ListView> {
         public LinkUnlinkController() {
             TargetViewNesting = Nesting.Nested;
@@ -18,6 +19,11 @@ namespace DevExpress.ExpressApp.SystemModule {
             UnlinkAction.Execute += (sender, e) => {
                 foreach (object obj in new System.Collections.ArrayList(e.SelectedObjects)) View.CollectionSource.Remove(obj);
             };
+        }
+        protected override void OnViewChanged() {
+            base.OnViewChanged();
+            PropertyCollectionSource source = View != null ? View.CollectionSource as PropertyCollectionSource : null;
+            Active["Aggregated"] = source == null || source.MemberInfo == null || !source.MemberInfo.IsAggregated;
         }
         public PopupWindowShowAction LinkAction { get; private set; }
         public SimpleAction UnlinkAction { get; private set; }
