@@ -190,6 +190,27 @@ namespace Fentania.Tests {
             }));
         }
 
+        /// <summary>Typing the first letters of a department's name in the departments' tree selects it (015 turns the
+        /// tree's incremental search on).</summary>
+        [Fact]
+        public void TypingInTheDepartmentsTreeSelectsTheDepartment() {
+            var application = SetUpWithArm();
+            Assert.True(WinProgramsTests.Run(application, window => {
+                using (var objectSpace = application.CreateObjectSpace()) {
+                    foreach (var name in new[] { "Personnel", "Purchasing" }) {
+                        var department = objectSpace.CreateObject<Department>();
+                        department.Code = name.Substring(0, 3);
+                        department.Name = name;
+                    }
+                    objectSpace.CommitChanges();
+                }
+                var list = OpenArmItem(window, 0);
+                var tree = ((DevExpress.ExpressApp.TreeListEditors.Win.TreeListEditor)list.Editor).TreeList;
+                foreach (char typed in "Pu") typeof(Control).GetMethod("OnKeyPress", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(tree, new object[] { new KeyPressEventArgs(typed) });
+                Assert.Equal("Purchasing", ((Department)list.Editor.FocusedObject).Name);
+            }));
+        }
+
         /// <summary>User Settings opens the settings editor in the main window on the logged-on user's slice, under his
         /// department's.</summary>
         [Fact]

@@ -14,6 +14,8 @@ namespace DevExpress.XtraTreeList {
     public partial class TreeList {
         private int nextNodeId;
         private bool expanding;
+        private string searchText = string.Empty;
+        private DateTime lastSearchKey;
 
         public event FocusedNodeChangedEventHandler FocusedNodeChanged;
         public event BeforeExpandEventHandler BeforeExpand;
@@ -106,6 +108,29 @@ namespace DevExpress.XtraTreeList {
             base.OnNodeMouseClick(e);
             TreeListNode node = e.Node as TreeListNode;
             if (node != null && StateImageClick != null && e.X < node.Bounds.Left) StateImageClick(this, new NodeClickEventArgs(node));
+        }
+        // With OptionsBehavior.AllowIncrementalSearch, characters typed less than a second apart select
+        // the first node, from the focused one on, whose text starts with them; collapsed nodes are
+        // searched (and expanded to) with ExpandNodesOnIncrementalSearch.
+        protected override void OnKeyPress(KeyPressEventArgs e) {
+            base.OnKeyPress(e);
+            if (!OptionsBehavior.AllowIncrementalSearch || e.Handled || char.IsControl(e.KeyChar)) return;
+            searchText = (DateTime.Now - lastSearchKey).TotalSeconds < 1 ? searchText + e.KeyChar : e.KeyChar.ToString();
+            lastSearchKey = DateTime.Now;
+            List<TreeListNode> nodes = AllNodes(Nodes).Where(n => OptionsBehavior.ExpandNodesOnIncrementalSearch || IsShown(n)).ToList();
+            int start = Math.Max(0, nodes.IndexOf(FocusedNode));
+            TreeListNode found = nodes.Skip(start).Concat(nodes.Take(start)).FirstOrDefault(n => n.Text.StartsWith(searchText, StringComparison.CurrentCultureIgnoreCase));
+            if (found != null) {
+                found.EnsureVisible();
+                FocusedNode = found;
+            }
+            e.Handled = true;
+        }
+        private static bool IsShown(TreeListNode node) {
+            for (TreeListNode parent = node.ParentNode; parent != null; parent = parent.ParentNode) {
+                if (!parent.IsExpanded) return false;
+            }
+            return true;
         }
         internal int GetNodeStateImage(TreeListNode node, int index) {
             if (GetStateImage == null) return index;
