@@ -208,6 +208,19 @@ namespace Fentania.Tests {
             Assert.Matches("name=\"Xaf\\$Title\\$Editor\"", browser.Page);
         }
 
+        /// <summary>The list of the 100,000 Data Showing Objects that the updater makes shows a page of the model's 20 rows;
+        /// the next page button shows the next 20.</summary>
+        [Fact]
+        public void FeatureCenterPagesTheHundredThousandDataShowingObjects() {
+            var browser = LoggedOn(FeatureCenter);
+            browser.Click("Data Showing Object");
+            Assert.Contains("Page 1 of 5000", browser.Page);
+            Assert.Equal(20, Regex.Matches(browser.Page, ">Object_\\d+<").Count);
+            browser.Post("Xaf$PageNext", ">");
+            Assert.Contains("Page 2 of 5000", browser.Page);
+            Assert.Contains(">Object_20<", browser.Page);
+        }
+
         /// <summary>The settings action of the Feature Center's tool bar shows the user's settings with the key its updater set.</summary>
         [Fact]
         public void FeatureCenterRunsTheUserSettingsAction() {

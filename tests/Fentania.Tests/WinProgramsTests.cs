@@ -157,9 +157,7 @@ namespace Fentania.Tests {
         public void FeatureCenterLogsOnAndOpensACardInAWindowOfItsOwn() {
             var application = FeatureCenter();
             Run(application, window => {
-                var navigation = ((MainForm)WinShowViewStrategy.GetForm(window)).GetContainers().OfType<NavigationActionContainer>().Single();
-                navigation.SelectedNode = navigation.Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>()).Single(n => n.Name == "CardListEditorObject_ListView");
-                var listView = (ListView)window.View;
+                var listView = Navigate(window, "CardListEditorObject_ListView");
                 var grid = ((GridListEditor)listView.Editor).GridView;
                 Assert.Equal(40, grid.RowCount);
                 var card = Enumerable.Range(0, grid.RowCount).Select(i => (Fentania.FeatureCenter.Editors.CardListEditorObject)grid.GetRow(i)).Single(c => c.Title == "Побег из Шоушенка");
@@ -170,6 +168,47 @@ namespace Fentania.Tests {
                 Assert.Equal("Фрэнк Дарабонт", Editor((DetailView)detailWindow.View, "Director").Text);
                 Assert.IsType<DetailViewForm>(WinShowViewStrategy.GetForm(detailWindow));
                 Assert.Empty(messages);
+            });
+        }
+
+        static ListView Navigate(Window window, string viewId) {
+            var navigation = ((MainForm)WinShowViewStrategy.GetForm(window)).GetContainers().OfType<NavigationActionContainer>().Single();
+            navigation.SelectedNode = navigation.Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>()).Single(n => n.Name == viewId);
+            return (ListView)window.View;
+        }
+
+        /// <summary>058: the cards' covers are pictures, in the list's grid and in a card's window.</summary>
+        [Fact]
+        public void FeatureCenterShowsTheCoversAsPictures() {
+            var application = FeatureCenter();
+            Run(application, window => {
+                var listView = Navigate(window, "CardListEditorObject_ListView");
+                var grid = ((GridListEditor)listView.Editor).GridView;
+                Assert.IsAssignableFrom<System.Drawing.Image>(grid.GridControl.Rows[0].Cells[grid.Columns.ColumnByFieldName("Cover").GridColumnCore.Index].Value);
+                listView.Editor.FocusedObject = grid.GetRow(0);
+                ((DevExpress.ExpressApp.Actions.SimpleAction)window.Controllers.SelectMany(c => c.Actions).Single(a => a.Id == "ListViewShowObject")).DoExecute();
+                var detailView = (DetailView)application.ShowViewStrategy.Windows.Last().View;
+                Assert.NotNull(Assert.IsType<PictureBox>(Editor(detailView, "Cover")).Image);
+            });
+        }
+
+        /// <summary>058: the list of the 100,000 Data Showing Objects that its updater makes opens having read only the
+        /// rows shown; the last row is read when it is reached, and the window goes on to another list.</summary>
+        [Fact]
+        public void FeatureCenterReadsTheHundredThousandDataShowingObjectsAsTheyAreShown() {
+            var application = FeatureCenter();
+            Run(application, window => {
+                var listView = Navigate(window, "DataShowingObject_ListView");
+                var grid = ((GridListEditor)listView.Editor).GridView;
+                var session = ((DevExpress.ExpressApp.Xpo.XPObjectSpace)listView.ObjectSpace).Session;
+                Func<int> read = () => ((IEnumerable<object>)typeof(DevExpress.Xpo.Session).GetProperty("LoadedObjects", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .GetValue(session)).OfType<Fentania.FeatureCenter.DataShowing.DataShowingObject>().Count();
+                Assert.Equal(100000, grid.RowCount);
+                Assert.InRange(read(), 1, 100);
+                grid.FocusedRowHandle = 99999;
+                Assert.Equal(100000, ((Fentania.FeatureCenter.DataShowing.DataShowingObject)listView.Editor.FocusedObject).Index);
+                Assert.InRange(read(), 2, 100);
+                Assert.Equal(40, ((GridListEditor)Navigate(window, "CardListEditorObject_ListView").Editor).GridView.RowCount);
             });
         }
 

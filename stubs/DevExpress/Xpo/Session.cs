@@ -176,12 +176,18 @@ namespace DevExpress.Xpo {
         }
 
         internal List<object> Select(XPClassInfo classInfo, CriteriaOperator criteria, PersistentCriteriaEvaluationBehavior behavior) {
+            return Select(classInfo, criteria, behavior, false);
+        }
+        // Lazily (with no criteria): a record whose object is not loaded yet stays in the list as the
+        // record, for Materialize when it is read (XPBaseCollection reads a long list as it is shown).
+        internal List<object> Select(XPClassInfo classInfo, CriteriaOperator criteria, PersistentCriteriaEvaluationBehavior behavior, bool lazily) {
             bool inTransaction = behavior == PersistentCriteriaEvaluationBehavior.InTransaction;
+            lazily = lazily && ReferenceEquals(criteria, null);
             List<object> result = new List<object>();
             foreach (DataRecord record in SelectRecords()) {
                 Type type = Dictionary.FindType(record.ClassName);
                 if (type == null || !classInfo.ClassType.IsAssignableFrom(type)) continue;
-                object theObject = Materialize(record);
+                object theObject = lazily && !loaded.ContainsKey(IdentityKey(Dictionary.GetClassInfo(type), record.Key)) ? record : Materialize(record);
                 if (!(inTransaction && IsObjectMarkedDeleted(theObject))) result.Add(theObject);
             }
             if (inTransaction) result.AddRange(newObjects.Where(o => classInfo.ClassType.IsInstanceOfType(o) && !result.Contains(o)));
@@ -341,8 +347,11 @@ namespace DevExpress.Xpo {
         public void Delete(ICollection objects) {
             Delete((object)objects);
         }
+        // Counts the deletions of every session, so lists know when to look for deleted objects.
+        internal static int Deletions;
         void DeleteCore(object theObject) {
             if (theObject == null || IsObjectMarkedDeleted(theObject)) return;
+            System.Threading.Interlocked.Increment(ref Deletions);
             XPBaseObject baseObject = theObject as XPBaseObject;
             if (baseObject != null) {
                 baseObject.RaiseDeleting();

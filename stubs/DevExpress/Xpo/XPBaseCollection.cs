@@ -24,6 +24,7 @@ namespace DevExpress.Xpo {
         Type manyToManyItemType;
         bool ownerIsLeft;
         bool loaded;
+        int sweptDeletions = -1;
         Session session;
 
         protected XPBaseCollection(Session session, XPClassInfo classInfo) {
@@ -70,7 +71,7 @@ namespace DevExpress.Xpo {
             }
         }
         public int Count {
-            get { return Items.Count; }
+            get { return LoadedItems.Count; }
         }
         public object Owner {
             get { return owner; }
@@ -78,16 +79,38 @@ namespace DevExpress.Xpo {
 
         protected List<object> Items {
             get {
+                List<object> all = LoadedItems;
+                if (!all.Any(o => o is DataRecord)) return all;
+                for (int i = 0; i < all.Count; i++) ItemAt(all, i);
+                return LoadedItems;
+            }
+        }
+        // The loaded list, where an object not read yet may still be its stored record (see Load).
+        List<object> LoadedItems {
+            get {
                 if (manyToManyAssociation != null) loaded = false;
                 if (!loaded) Load();
-                items.RemoveAll(o => !SelectDeleted && Session.IsObjectMarkedDeleted(o));
+                // Deleted objects leave the list when it is read after a deletion.
+                if (sweptDeletions == Session.Deletions) return items;
+                sweptDeletions = Session.Deletions;
+                items.RemoveAll(o => !SelectDeleted && !(o is DataRecord) && Session.IsObjectMarkedDeleted(o));
                 return items;
             }
+        }
+        // The object at index, made from its record when first read.
+        internal object GetItem(int index) {
+            return ItemAt(LoadedItems, index);
+        }
+        object ItemAt(List<object> list, int index) {
+            DataRecord record = list[index] as DataRecord;
+            if (record != null) list[index] = Session.Materialize(record);
+            return list[index];
         }
 
         public void Load() {
             if (loaded) return;
             loaded = true;
+            sweptDeletions = -1;
             if (manyToManyAssociation != null) {
                 items.Clear();
                 items.AddRange(Helpers.IntermediateObject.Find(Session, manyToManyAssociation, owner, ownerIsLeft)
@@ -98,7 +121,8 @@ namespace DevExpress.Xpo {
                 if (owner != null) loadCriteria = CriteriaOperator.And(new BinaryOperator(new OperandProperty(ownerReference.Name), new OperandValue(owner), BinaryOperatorType.Equal), criteria);
                 PersistentCriteriaEvaluationBehavior behavior = owner != null ? PersistentCriteriaEvaluationBehavior.InTransaction : CriteriaEvaluationBehavior;
                 items.Clear();
-                items.AddRange(Session.Select(ObjectClassInfo, loadCriteria, behavior));
+                // With nothing to filter or sort by, objects are made as they are read.
+                items.AddRange(Session.Select(ObjectClassInfo, loadCriteria, behavior, ReferenceEquals(filter, null) && (Sorting == null || Sorting.Count == 0)));
             }
             ApplyFilterAndSorting();
             if (TopReturnedObjects > 0 && manyToManyAssociation == null && LoadingEnabled && items.Count > TopReturnedObjects) items.RemoveRange(TopReturnedObjects, items.Count - TopReturnedObjects);
@@ -153,6 +177,9 @@ namespace DevExpress.Xpo {
             ApplyFilterAndSorting();
         }
         void ApplyFilterAndSorting() {
+            if (!ReferenceEquals(filter, null) || Sorting != null && Sorting.Count > 0) {
+                for (int i = 0; i < items.Count; i++) ItemAt(items, i);
+            }
             if (!ReferenceEquals(filter, null)) {
                 ExpressionEvaluator evaluator = new ExpressionEvaluator(new EvaluatorContextDescriptorDefault(ObjectClassInfo.ClassType), filter, CaseSensitive);
                 items.RemoveAll(o => !evaluator.Fit(o));
@@ -176,9 +203,10 @@ namespace DevExpress.Xpo {
             return ownerReference.Owner.ClassType.IsInstanceOfType(item) ? ownerReference : Session.GetClassInfo(item).FindMember(ownerReference.Name) ?? ownerReference;
         }
         public int BaseAdd(object newObject) {
-            int index = Items.IndexOf(newObject);
+            int index = BaseIndexOf(newObject);
             if (index >= 0) return index;
             items.Add(newObject);
+            sweptDeletions = -1;
             if (manyToManyAssociation != null) Helpers.IntermediateObject.Link(Session, manyToManyAssociation, owner, ownerIsLeft, newObject);
             else if (owner != null) OwnerReferenceOf(newObject).SetValue(newObject, owner);
             index = items.Count - 1;
@@ -186,7 +214,7 @@ namespace DevExpress.Xpo {
             return index;
         }
         public bool BaseRemove(object theObject) {
-            int index = Items.IndexOf(theObject);
+            int index = BaseIndexOf(theObject);
             if (index < 0) return false;
             items.RemoveAt(index);
             if (manyToManyAssociation != null) {
@@ -200,7 +228,8 @@ namespace DevExpress.Xpo {
             return true;
         }
         public int BaseIndexOf(object theObject) {
-            return Items.IndexOf(theObject);
+            int index = LoadedItems.IndexOf(theObject);
+            return index >= 0 || Session.IsNewObject(theObject) ? index : Items.IndexOf(theObject);
         }
         public void BaseInsert(int index, object newObject) {
             BaseAdd(newObject);
@@ -212,7 +241,7 @@ namespace DevExpress.Xpo {
 
         #region IBindingList
         object IList.this[int index] {
-            get { return Items[index]; }
+            get { return GetItem(index); }
             set { throw new NotSupportedException(); }
         }
         bool IList.IsReadOnly {

@@ -51,7 +51,7 @@ namespace DevExpress.Xpo {
         }
 
         public T this[int index] {
-            get { return (T)Items[index]; }
+            get { return (T)GetItem(index); }
             set { throw new NotSupportedException(); }
         }
         public void Add(T newObject) {

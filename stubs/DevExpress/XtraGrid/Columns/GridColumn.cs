@@ -21,7 +21,17 @@ namespace DevExpress.XtraGrid.Columns {
                 GridColumnCore.HeaderText = Caption;
             }
         }
-        public Type ColumnType { get; set; }
+        private Type columnType;
+        // A column of images (set before the column joins a grid) shows them as pictures.
+        public Type ColumnType {
+            get { return columnType; }
+            set {
+                columnType = value;
+                if (value == null || !typeof(System.Drawing.Image).IsAssignableFrom(value) || GridColumnCore.DataGridView != null) return;
+                GridColumnCore = new DataGridViewImageColumn { SortMode = GridColumnCore.SortMode, HeaderText = GridColumnCore.HeaderText, Visible = GridColumnCore.Visible, Width = GridColumnCore.Width };
+                GridColumnCore.DefaultCellStyle.NullValue = null;
+            }
+        }
         public DevExpress.Utils.FormatInfo DisplayFormat { get; } = new DevExpress.Utils.FormatInfo();
         public ColumnSortOrder SortOrder { get; set; }
         public bool Visible {

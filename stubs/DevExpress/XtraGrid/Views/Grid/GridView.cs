@@ -33,12 +33,15 @@ namespace DevExpress.XtraGrid.Views.Grid {
         internal void Attach(GridControl gridControl) {
             GridControl = gridControl;
             gridControl.MainView = this;
-            foreach (GridColumn column in Columns) gridControl.Columns.Add(column.GridColumnCore);
-            Columns.ColumnAdded += column => gridControl.Columns.Add(column.GridColumnCore);
+            foreach (GridColumn column in Columns) AddColumnCore(column);
+            Columns.ColumnAdded += AddColumnCore;
             gridControl.CellValueNeeded += (sender, e) => {
                 GridColumn column = Columns.FirstOrDefault(c => c.GridColumnCore.Index == e.ColumnIndex);
-                if (column != null && e.RowIndex < rows.Count) e.Value = FormatValue(column.UnboundType != UnboundColumnType.Bound ? GetUnboundValue(e.RowIndex, column) : GetCellValue(rows[e.RowIndex], column), column);
+                if (column == null || e.RowIndex >= rows.Count) return;
+                object value = column.UnboundType != UnboundColumnType.Bound ? GetUnboundValue(e.RowIndex, column) : GetCellValue(GetRow(e.RowIndex), column);
+                e.Value = column.GridColumnCore is DataGridViewImageColumn ? value as Image : FormatValue(value, column);
             };
+            gridControl.CellPainting += GridControl_CellPainting;
             gridControl.MouseClick += GridControl_MouseClick;
             gridControl.CellFormatting += GridControl_CellFormatting;
             gridControl.KeyDown += (sender, e) => {
@@ -62,6 +65,21 @@ namespace DevExpress.XtraGrid.Views.Grid {
                 if (e.RowIndex >= 0 && DoubleClick != null) DoubleClick(this, EventArgs.Empty);
             };
         }
+        // Rows are taller in a grid with a column of pictures.
+        private void AddColumnCore(GridColumn column) {
+            GridControl.Columns.Add(column.GridColumnCore);
+            if (column.GridColumnCore is DataGridViewImageColumn) GridControl.RowTemplate.Height = 96;
+        }
+        // Mono's grid draws every picture at its own width: a picture is zoomed to fit its cell here.
+        private void GridControl_CellPainting(object sender, DataGridViewCellPaintingEventArgs e) {
+            Image image = e.RowIndex >= 0 && e.ColumnIndex >= 0 && GridControl.Columns[e.ColumnIndex] is DataGridViewImageColumn ? e.Value as Image : null;
+            if (image == null) return;
+            e.Paint(e.ClipBounds, DataGridViewPaintParts.All & ~DataGridViewPaintParts.ContentForeground);
+            float scale = Math.Min((e.CellBounds.Width - 2f) / image.Width, (e.CellBounds.Height - 2f) / image.Height);
+            Size size = new Size((int)(image.Width * scale), (int)(image.Height * scale));
+            e.Graphics.DrawImage(image, new Rectangle(e.CellBounds.X + (e.CellBounds.Width - size.Width) / 2, e.CellBounds.Y + (e.CellBounds.Height - size.Height) / 2, size.Width, size.Height));
+            e.Handled = true;
+        }
         public event EventHandler Click;
         public event EventHandler DoubleClick;
         private int focusedRowHandle = -1;
@@ -75,7 +93,7 @@ namespace DevExpress.XtraGrid.Views.Grid {
         // Gives the values of unbound columns.
         public event CustomColumnDataEventHandler CustomUnboundColumnData;
         private object GetUnboundValue(int rowIndex, GridColumn column) {
-            CustomColumnDataEventArgs args = new CustomColumnDataEventArgs(column, rowIndex, rows[rowIndex], true);
+            CustomColumnDataEventArgs args = new CustomColumnDataEventArgs(column, rowIndex, GetRow(rowIndex), true);
             if (CustomUnboundColumnData != null) CustomUnboundColumnData(this, args);
             return args.Value;
         }
@@ -111,11 +129,17 @@ namespace DevExpress.XtraGrid.Views.Grid {
         public bool IsSizingState {
             get { return GridControl.Cursor == Cursors.SizeWE; }
         }
+        // A row not read yet (null in rows) is read from the data source when first asked for.
         public object GetRow(int rowHandle) {
-            return rowHandle >= 0 && rowHandle < rows.Count ? rows[rowHandle] : null;
+            if (rowHandle < 0 || rowHandle >= rows.Count) return null;
+            if (rows[rowHandle] == null && rowHandle < dataSource.Count) rows[rowHandle] = dataSource[rowHandle];
+            return rows[rowHandle];
         }
         public int GetRowHandle(object row) {
-            return rows.IndexOf(row);
+            int handle = rows.IndexOf(row);
+            if (handle >= 0 || row == null || !rows.Contains(null)) return handle;
+            handle = dataSource.IndexOf(row);
+            return handle < rows.Count ? handle : -1;
         }
         public int[] GetSelectedRows() {
             return GridControl.SelectedRows.Cast<DataGridViewRow>().Select(r => r.Index).OrderBy(i => i).ToArray();
@@ -140,12 +164,13 @@ namespace DevExpress.XtraGrid.Views.Grid {
         public void RefreshEditor(bool updateEditorValue) {
             RefreshData();
         }
-        // Reads the data source again, in the order of the sorted column.
+        // Reads the data source again, in the order of the sorted column; unsorted rows are read as
+        // they are shown.
         public void RefreshData() {
             object focused = GetRow(FocusedRowHandle);
             rows.Clear();
-            if (dataSource != null) rows.AddRange(dataSource.Cast<object>());
             GridColumn sorted = Columns.FirstOrDefault(c => c.SortOrder != ColumnSortOrder.None);
+            if (dataSource != null) rows.AddRange(sorted != null ? dataSource.Cast<object>() : new object[dataSource.Count]);
             if (sorted != null) {
                 List<object> ordered = rows.Select(r => new { Row = r, Value = GetCellValue(r, sorted) })
                     .OrderBy(x => x.Value as IComparable ?? (x.Value != null ? x.Value.ToString() : null)).Select(x => x.Row).ToList();
@@ -158,9 +183,12 @@ namespace DevExpress.XtraGrid.Views.Grid {
                 column.GridColumnCore.HeaderCell.SortGlyphDirection = column.SortOrder == ColumnSortOrder.Ascending ? SortOrder.Ascending
                     : column.SortOrder == ColumnSortOrder.Descending ? SortOrder.Descending : SortOrder.None;
             }
+            // Mono's grid takes surplus rows off one at a time, numbering the others again each time: when more than a
+            // fiftieth of a long list goes, its rows are made anew (quicker).
+            if (GridControl.RowCount - rows.Count > Math.Max(GridControl.RowCount / 50, 1)) GridControl.Rows.Clear();
             GridControl.RowCount = rows.Count;
             GridControl.Invalidate();
-            int index = focused != null ? rows.IndexOf(focused) : -1;
+            int index = focused != null ? GetRowHandle(focused) : -1;
             if (index >= 0) FocusedRowHandle = index;
         }
         // The value of the column's field (a property path) of a row object.

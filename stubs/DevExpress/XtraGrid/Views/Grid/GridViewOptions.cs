@@ -41,7 +41,7 @@ namespace DevExpress.XtraGrid.Views.Grid {
         // The row handle of the data source's object at listSourceIndex; int.MinValue when there is none.
         public int GetRowHandle(int listSourceIndex) {
             if (dataSource == null || listSourceIndex < 0 || listSourceIndex >= dataSource.Count) return int.MinValue;
-            int handle = rows.IndexOf(dataSource[listSourceIndex]);
+            int handle = GetRowHandle(dataSource[listSourceIndex]);
             return handle >= 0 ? handle : int.MinValue;
         }
         // The rows are not grouped, so there is nothing to expand.

@@ -9,10 +9,12 @@ using System.Web.UI.WebControls;
 using DevExpress.ExpressApp.DC;
 using DevExpress.ExpressApp.Editors;
 using DevExpress.ExpressApp.Model;
+using DevExpress.ExpressApp.Web.SystemModule;
 
 namespace DevExpress.ExpressApp.Web.Editors.ASPx {
     // A list view's objects as a table: a column per visible model column, a check box per row that
-    // selects it and an Open button that opens it (ProcessSelectedItem).
+    // selects it and an Open button that opens it (ProcessSelectedItem). It shows one page of the
+    // model's PageSize rows (IModelListViewWeb), with buttons to the previous and next pages.
     public class ASPxGridListEditor : ComplexWebListEditor {
         private readonly List<object> selected = new List<object>();
         private object focused;
@@ -61,12 +63,17 @@ namespace DevExpress.ExpressApp.Web.Editors.ASPx {
             foreach (IModelColumn column in columns) header.Cells.Add(new TableHeaderCell { Text = HttpUtility.HtmlEncode(column.Caption ?? column.PropertyName) });
             header.Cells.Add(new TableHeaderCell());
             table.Rows.Add(header);
-            IEnumerable objects = dataSource as IEnumerable;
+            IList objects = dataSource as IList ?? (dataSource as IEnumerable ?? new object[0]).Cast<object>().ToList();
             if (Grid != null) Grid.VisibleRows.Clear();
-            if (objects == null) return;
+            if (dataSource == null) return;
             ITypeInfo typeInfo = CollectionSource != null ? CollectionSource.ObjectTypeInfo : null;
+            IModelListViewWeb paging = Model as IModelListViewWeb;
+            int pageSize = paging != null && paging.PageSize > 0 ? paging.PageSize : Math.Max(objects.Count, 1);
+            int pageCount = Math.Max(1, (objects.Count + pageSize - 1) / pageSize);
+            int page = paging != null ? Math.Max(0, Math.Min(paging.PageIndex, pageCount - 1)) : 0;
             int index = 0;
-            foreach (object obj in objects) {
+            for (int i = page * pageSize; i < Math.Min(objects.Count, (page + 1) * pageSize); i++) {
+                object obj = objects[i];
                 TableRow row = new TableRow();
                 object rowObject = obj;
                 CheckBox check = new CheckBox { ID = "s" + index, Checked = selected.Contains(obj) };
@@ -105,6 +112,22 @@ namespace DevExpress.ExpressApp.Web.Editors.ASPx {
                 }
                 index++;
             }
+            if (pageCount > 1) table.Rows.Add(CreatePagerRow(paging, page, pageCount, header.Cells.Count));
+        }
+        private TableRow CreatePagerRow(IModelListViewWeb paging, int page, int pageCount, int columnCount) {
+            TableCell cell = new TableCell { ColumnSpan = columnCount };
+            foreach (int target in new[] { page - 1, page + 1 }) {
+                Button button = new Button { ID = target < page ? "PagePrevious" : "PageNext", Text = target < page ? "<" : ">", CausesValidation = false, Enabled = target >= 0 && target < pageCount };
+                button.Click += delegate {
+                    paging.PageIndex = target;
+                    Refresh();
+                };
+                cell.Controls.Add(button);
+                if (target < page) cell.Controls.Add(new Literal { Text = HttpUtility.HtmlEncode(" Page " + (page + 1) + " of " + pageCount + " ") });
+            }
+            TableRow row = new TableRow { CssClass = "Pager" };
+            row.Cells.Add(cell);
+            return row;
         }
         private static string Format(object value, string format) {
             return string.IsNullOrEmpty(format) ? Convert.ToString(value) : string.Format(format.Contains("{") ? format : "{0:" + format + "}", value);
