@@ -178,8 +178,11 @@ namespace DevExpress.ExpressApp.Xpo {
         public EvaluatorContextDescriptor GetEvaluatorContextDescriptor(Type type) {
             return new EvaluatorContextDescriptorDefault(type);
         }
+        // A domain component's key is its entity class's.
         public object GetObjectKey(Type type, string keyString) {
-            XPMemberInfo key = session.GetClassInfo(type).KeyProperty;
+            DC.TypesInfo typesInfo = XafTypesInfo.Instance as DC.TypesInfo;
+            Type entityClass = type.IsInterface && typesInfo != null ? typesInfo.FindEntityClass(type) : null;
+            XPMemberInfo key = session.GetClassInfo(entityClass ?? type).KeyProperty;
             return key == null ? null : ObjectKeyHelper.Instance.DeserializeObjectKey(keyString, key.MemberType);
         }
 

@@ -129,7 +129,10 @@ namespace DevExpress.ExpressApp.Web.Editors.ASPx {
             row.Cells.Add(cell);
             return row;
         }
+        // A business object shows its default member's value.
         private static string Format(object value, string format) {
+            ITypeInfo valueType = XafTypesInfo.Instance.FindTypeInfo(value.GetType());
+            if (string.IsNullOrEmpty(format) && valueType != null && (valueType.IsPersistent || valueType.IsDomainComponent)) return DevExpress.ExpressApp.Utils.CaptionHelper.GetDisplayText(value);
             return string.IsNullOrEmpty(format) ? Convert.ToString(value) : string.Format(format.Contains("{") ? format : "{0:" + format + "}", value);
         }
         public override void BreakLinksToControls() {

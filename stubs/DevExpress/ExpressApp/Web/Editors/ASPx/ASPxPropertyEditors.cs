@@ -140,7 +140,7 @@ namespace DevExpress.ExpressApp.Web.Editors.ASPx {
     }
 
     // A list of the objects of the member's class (by key) in the view's object space.
-    public class ASPxLookupPropertyEditor : ASPxPropertyEditor {
+    public class ASPxLookupPropertyEditor : ASPxObjectPropertyEditorBase {
         public ASPxLookupPropertyEditor(Type objectType, IModelMemberViewItem model) : base(objectType, model) {
         }
         private IObjectSpace ObjectSpace {
@@ -150,7 +150,7 @@ namespace DevExpress.ExpressApp.Web.Editors.ASPx {
             DropDownList list = new DropDownList();
             list.Items.Add(new ListItem(string.Empty, string.Empty));
             if (ObjectSpace != null) {
-                foreach (object obj in ObjectSpace.GetObjects(ValueType).Cast<object>()) list.Items.Add(new ListItem(Convert.ToString(obj), ObjectSpace.GetKeyValueAsString(obj)));
+                foreach (object obj in ObjectSpace.GetObjects(ValueType).Cast<object>()) list.Items.Add(new ListItem(DevExpress.ExpressApp.Utils.CaptionHelper.GetDisplayText(obj), ObjectSpace.GetKeyValueAsString(obj)));
             }
             list.SelectedIndexChanged += EditValueChangedHandler;
             return list;

@@ -141,9 +141,16 @@ namespace DevExpress.ExpressApp.Web.Editors.ASPx {
         public ASPxPopupCriteriaPropertyEditor(Type objectType, IModelMemberViewItem model) : base(objectType, model) {
         }
     }
-    // A reference shown by its text (the object's ToString), not edited here.
+    // The base of the reference editors: its subclasses make the edit control that chooses the object.
     public class ASPxObjectPropertyEditorBase : ASPxPropertyEditor, DevExpress.ExpressApp.Editors.IComplexViewItem {
         public ASPxObjectPropertyEditorBase(Type objectType, IModelMemberViewItem model) : base(objectType, model) {
+        }
+        protected override bool CanEditValueType {
+            get { return true; }
+        }
+        // The object's text: its default member's value.
+        protected override string GetPropertyDisplayValue() {
+            return string.IsNullOrEmpty(DisplayFormat) ? DevExpress.ExpressApp.Utils.CaptionHelper.GetDisplayText(PropertyValue) ?? string.Empty : base.GetPropertyDisplayValue();
         }
         protected IObjectSpace objectSpace;
         protected WebApplication application;
@@ -156,6 +163,7 @@ namespace DevExpress.ExpressApp.Web.Editors.ASPx {
             if (action != null) action.Dispose();
         }
     }
+    // A reference shown by its text (the object's ToString), not edited here.
     public class ASPxObjectPropertyEditor : ASPxObjectPropertyEditorBase {
         public ASPxObjectPropertyEditor(Type objectType, IModelMemberViewItem model) : base(objectType, model) {
         }

@@ -27,7 +27,7 @@ namespace DevExpress.ExpressApp.Web.Editors.ASPx {
         }
         public string GetDisplayText(object obj, string nullText, string format) {
             if (obj == null) return nullText;
-            return string.IsNullOrEmpty(format) ? Convert.ToString(obj) : string.Format(format.Contains("{") ? format : "{0:" + format + "}", obj);
+            return string.IsNullOrEmpty(format) ? DevExpress.ExpressApp.Utils.CaptionHelper.GetDisplayText(obj) : string.Format(format.Contains("{") ? format : "{0:" + format + "}", obj);
         }
     }
 
