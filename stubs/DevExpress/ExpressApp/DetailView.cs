@@ -1,5 +1,6 @@
 // Stand-in for the DevExpress framework, which is not available here.
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using DevExpress.ExpressApp.DC;
 using DevExpress.ExpressApp.Editors;
@@ -30,7 +31,23 @@ namespace DevExpress.ExpressApp {
         // A member of the current object changed by code (not by its editor): its editors show the new value.
         private void ObjectSpace_ObjectChanged(object sender, ObjectChangedEventArgs e) {
             if (e.Object != currentObject || e.PropertyName == null || !IsControlCreated) return;
-            foreach (PropertyEditor editor in GetItems<PropertyEditor>().Where(p => p.PropertyName == e.PropertyName && !p.IsWritingValue).ToList()) editor.Refresh();
+            foreach (PropertyEditor editor in GetItems<PropertyEditor>().Where(p => p.PropertyName == e.PropertyName && !p.IsWritingValue).ToList()) {
+                if (editorsToRefresh != null) editorsToRefresh.Add(editor);
+                else editor.Refresh();
+            }
+        }
+        // While a page applies the values a postback carries, editors are read again only once all are applied:
+        // an editor read before its own posted value is applied would lose what the user typed.
+        [ThreadStatic]
+        private static List<PropertyEditor> editorsToRefresh;
+        internal static void BeginApplyingPostedValues() {
+            editorsToRefresh = new List<PropertyEditor>();
+        }
+        internal static void EndApplyingPostedValues() {
+            List<PropertyEditor> editors = editorsToRefresh;
+            editorsToRefresh = null;
+            if (editors == null) return;
+            foreach (PropertyEditor editor in editors.Distinct().Where(p => p.View != null && !p.View.IsDisposed && p.View.IsControlCreated)) editor.Refresh();
         }
         protected override void Dispose(bool disposing) {
             if (ObjectSpace != null) ObjectSpace.ObjectChanged -= ObjectSpace_ObjectChanged;

@@ -92,6 +92,20 @@ namespace DevExpress.ExpressApp.Web.Templates {
             templateContent.ID = type.ToString();
             InnerContentPlaceHolder.Controls.Add(templateContent);
         }
+        // The values a postback carries are all applied before code's changes are shown in the editors (the
+        // changed controls raise their events after Load, the clicked action after them).
+        protected override void OnPreLoad(EventArgs e) {
+            if (IsPostBack) DetailView.BeginApplyingPostedValues();
+            base.OnPreLoad(e);
+        }
+        protected override void RaisePostBackEvent(IPostBackEventHandler sourceControl, string eventArgument) {
+            DetailView.EndApplyingPostedValues();
+            base.RaisePostBackEvent(sourceControl, eventArgument);
+        }
+        protected override void OnLoadComplete(EventArgs e) {
+            DetailView.EndApplyingPostedValues();
+            base.OnLoadComplete(e);
+        }
         // The window's scripts of this request go into the page; a closed popup's page goes back to the main one.
         protected override void OnPreRender(EventArgs e) {
             base.OnPreRender(e);

@@ -18,6 +18,17 @@ namespace DevExpress.ExpressApp.Web.Editors.ASPx {
             if (!ClientEnabled) writer.AddAttribute(HtmlTextWriterAttribute.Disabled, "disabled");
             base.AddAttributesToRender(writer);
         }
+        // A multi-line box writes its text without the page's indentation, which a browser would keep in the value.
+        protected override void Render(HtmlTextWriter writer) {
+            int indent = writer.Indent;
+            if (TextMode == TextBoxMode.MultiLine) writer.Indent = 0;
+            try {
+                base.Render(writer);
+            }
+            finally {
+                writer.Indent = indent;
+            }
+        }
     }
 
     // The list of the enumeration editor (its Editor), the same way.
