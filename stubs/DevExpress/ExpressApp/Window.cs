@@ -24,6 +24,10 @@ namespace DevExpress.ExpressApp {
         private bool viewClosed;
         private void View_Closed(object sender, EventArgs e) {
             if (sender != View) return;
+            OnViewClosed();
+        }
+        // What the window does when its view closes: it closes too.
+        protected virtual void OnViewClosed() {
             viewClosed = true;
             Close();
         }

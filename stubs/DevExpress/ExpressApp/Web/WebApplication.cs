@@ -113,6 +113,9 @@ namespace DevExpress.ExpressApp.Web {
             if (MainWindow != null && !MainWindow.IsDisposed) return;
             WebWindow window = new WebWindow(this, TemplateContext.ApplicationWindow, CreateControllers(), true);
             ShowViewStrategy.ShowMainWindow(window);
+            ShowStartupView(window);
+        }
+        internal void ShowStartupView(Window window) {
             ShowNavigationItemController navigation = window.GetController<ShowNavigationItemController>();
             if (navigation == null || !navigation.ShowNavigationItemAction.Active) return;
             ChoiceActionItem startup = FirstItemWithView(navigation.ShowNavigationItemAction.Items);

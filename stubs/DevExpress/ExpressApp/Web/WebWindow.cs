@@ -55,6 +55,18 @@ namespace DevExpress.ExpressApp.Web {
             clientScripts.Clear();
             startupScripts.Clear();
         }
+        // The main window stays when its view closes (e.g. Save and Close): it shows the view before it in the
+        // history (WebViewNavigationController), else the first navigation item's view.
+        protected override void OnViewClosed() {
+            if (!IsMain) {
+                base.OnViewClosed();
+                return;
+            }
+            SystemModule.WebViewNavigationController history = GetController<SystemModule.WebViewNavigationController>();
+            if (history != null && history.ShowPreviousView()) return;
+            SetView(null);
+            ((WebApplication)Application).ShowStartupView(this);
+        }
         internal void RaisePagePreRender() {
             if (PagePreRender != null) PagePreRender(this, EventArgs.Empty);
         }

@@ -28,6 +28,19 @@ namespace DevExpress.ExpressApp.Web.SystemModule {
             if (last == null || ((ViewShortcut)last.Data).ViewId != shortcut.ViewId || ((ViewShortcut)last.Data).ObjectKey != shortcut.ObjectKey)
                 NavigateToAction.Items.Add(new ChoiceActionItem(Frame.View.Caption, shortcut));
         }
+        // Shows the latest view of the history before the current one that can be shown again (an object not saved
+        // cannot); false when none.
+        internal bool ShowPreviousView() {
+            for (int index = NavigateToAction.Items.Count - 2; index >= 0; index--) {
+                View view = Application.ProcessShortcut((ViewShortcut)NavigateToAction.Items[index].Data);
+                if (view is DetailView && view.CurrentObject == null) view.Dispose();
+                if (view == null || view.IsDisposed) continue;
+                while (NavigateToAction.Items.Count > index + 1) NavigateToAction.Items.RemoveAt(NavigateToAction.Items.Count - 1);
+                Frame.SetView(view);
+                return true;
+            }
+            return false;
+        }
         private void NavigateToAction_Execute(object sender, SingleChoiceActionExecuteEventArgs e) {
             int index = NavigateToAction.Items.IndexOf(e.SelectedChoiceActionItem);
             while (NavigateToAction.Items.Count > index + 1) NavigateToAction.Items.RemoveAt(NavigateToAction.Items.Count - 1);
