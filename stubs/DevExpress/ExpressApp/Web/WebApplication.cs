@@ -102,11 +102,13 @@ namespace DevExpress.ExpressApp.Web {
             }
             return logonWindow;
         }
+        // The windows close; a request's browser goes back to the logon page.
         public override void LogOff() {
             BindMainWindow();
             base.LogOff();
             PopupWindowManager.CloseAll();
             if (MainWindow != null) MainWindow.Close();
+            Redirect(DefaultPage, false);
         }
         // The main window with the first navigation item's view.
         protected void ShowStartupWindow() {

@@ -67,12 +67,31 @@ namespace DevExpress.ExpressApp.Win {
                 next.Tick += delegate {
                     if (!exiting && System.Windows.Forms.Application.OpenForms.Cast<Form>().Any(f => f.Modal)) return;
                     next.Dispose();
+                    if (loggedOff && !exiting) LogonAgain();
                     if (!exiting && MainWindow != shown && !MainWindow.IsDisposed) RunMainWindow();
                     else context.ExitThread();
                 };
                 next.Start();
             };
             form.Show();
+        }
+        // Log Off closes the windows (unless one refuses) and logs off; once the main form closed, the logon
+        // window asks again: a logon shows a new main window, Cancel ends the program.
+        private bool loggedOff;
+        public override void LogOff() {
+            if (!Started || MainWindow == null || MainWindow.IsDisposed) {
+                base.LogOff();
+                return;
+            }
+            if (!ShowViewStrategy.CloseAllWindows()) return;
+            base.LogOff();
+            loggedOff = true;
+        }
+        private void LogonAgain() {
+            loggedOff = false;
+            if (!LogonUser()) return;
+            ShowStartupActions();
+            ShowViewStrategy.ShowStartupWindow();
         }
         // The modules' startup actions, each a modal popup, before the main window.
         private void ShowStartupActions() {
