@@ -57,6 +57,48 @@ namespace Fentania.Tests {
             Assert.Contains("<td>Drinks</td>", browser.Page);
         }
 
+        // Opens a new object of the type by the New action of its list.
+        static void New(Browser browser, string type) {
+            browser.Click(type);
+            browser.Post(Regex.Match(browser.Page, "name=\"(Xaf\\$TB\\$Menu\\$b\\d+_\\d+)\" value=\"" + type + "\"").Groups[1].Value, type);
+        }
+
+        // The value of the lookup's item showing the text.
+        static string Option(Browser browser, string text) {
+            return Regex.Match(browser.Page, "<option (?:selected=\"selected\" )?value=\"([^\"]+)\">" + text + "</option>").Groups[1].Value;
+        }
+
+        /// <summary>Northwind: an order saved with a customer chosen in its lookup; a line made from its lines list with a chosen
+        /// product, saved and closed, returns to the order, which lists it.</summary>
+        [Fact]
+        public void NorthwindSavesAnOrderWithAChosenCustomerAndProduct() {
+            var browser = LoggedOn(Northwind);
+            New(browser, "Customer");
+            browser.Post("Xaf$Code$Editor", "ANATR", "Xaf$Name$Editor", "Ana Trujillo", browser.Button("Save"), "Save");
+            New(browser, "Product");
+            browser.Post("Xaf$Code$Editor", "TOFU", "Xaf$Name$Editor", "Tofu", browser.Button("Save"), "Save");
+            New(browser, "Order");
+            browser.Post("Xaf$Customer$Editor", Option(browser, "Ana Trujillo"), browser.Button("Save"), "Save");
+            Assert.Contains("<option selected=\"selected\" value=\"" + Option(browser, "Ana Trujillo") + "\">Ana Trujillo</option>", browser.Page);
+            browser.Post(Regex.Match(browser.Page, "name=\"(Xaf\\$OrderDetails\\$ctl00\\$Actions\\$Menu\\$b\\d+_\\d+)\" value=\"OrderDetails\"").Groups[1].Value, "OrderDetails");
+            browser.Post("Xaf$Product$Editor", Option(browser, "Tofu"), "Xaf$Quantity$Editor", "12", browser.Button("SaveAndClose"), "SaveAndClose");
+            Assert.Contains("<span id=\"Xaf_Text\">Order</span>", browser.Page);
+            Assert.Contains("<td>Tofu</td><td>12</td>", browser.Page);
+            browser.Click("Order");
+            Assert.Contains("<td>Ana Trujillo</td>", browser.Page);
+        }
+
+        /// <summary>Log Off returns to the logon page; logging on again shows the program.</summary>
+        [Fact]
+        public void NorthwindLogsOffAndOnAgain() {
+            var browser = LoggedOn(Northwind);
+            browser.Click("Log Off");
+            Assert.Contains("name=\"Login$Logon\"", browser.Page);
+            browser.LogOn("root", "");
+            Assert.DoesNotContain("Login$Logon", browser.Page);
+            Assert.NotEmpty(browser.Button("Log Off"));
+        }
+
         /// <summary>The Northwind web module's Syns Operation shows the managed operations' storage list.</summary>
         [Fact]
         public void NorthwindRunsTheSynsOperationAction() {

@@ -260,6 +260,41 @@ namespace Fentania.Tests {
             Assert.Contains("<td>840</td>", browser.Page);
         }
 
+        // Opens a new city by the New action of the cities' list.
+        static void NewCity(Browser browser) {
+            browser.Click("City");
+            browser.Post(Regex.Match(browser.Page, "name=\"(Xaf\\$Actions\\$Menu\\$b\\d+_\\d+)\" value=\"City\"").Groups[1].Value, "City");
+        }
+
+        /// <summary>A new city keeps the name and short name typed beside its code (the code's change fills only empty names),
+        /// and its multi-line description is shown as posted (no indentation of the page added to it).</summary>
+        [Fact]
+        public void BCDemoKeepsTheTypedNamesOfANewCity() {
+            var browser = LoggedOn(BCDemo);
+            NewCity(browser);
+            browser.Post("Xaf$Code$Editor", "MSK", "Xaf$Name$Editor", "Minsk", "Xaf$ShortName$Editor", "Mn", "Xaf$Description$Editor", "Capital\nof Belarus",
+                browser.Button("Save"), "Save");
+            Assert.Contains("value=\"Minsk\" name=\"Xaf$Name$Editor\"", browser.Page);
+            Assert.Contains("value=\"Mn\" name=\"Xaf$ShortName$Editor\"", browser.Page);
+            Assert.Matches("id=\"Xaf_Description_Editor\">\r?\nCapital\nof Belarus</textarea>", browser.Page);
+            browser.Click("City");
+            Assert.Contains("<td>MSK</td><td>Capital\nof Belarus</td><td>Mn</td><td>Minsk</td>", browser.Page);
+        }
+
+        /// <summary>Save and Close of a new city returns to the cities' list, which lists it; Delete of its selected row takes
+        /// it off the list at once.</summary>
+        [Fact]
+        public void BCDemoSaveAndCloseReturnsToTheListAndDeleteTakesTheRowOff() {
+            var browser = LoggedOn(BCDemo);
+            NewCity(browser);
+            browser.Post("Xaf$Code$Editor", "BRS", "Xaf$Name$Editor", "Brest", browser.Button("SaveAndClose"), "SaveAndClose");
+            Assert.DoesNotContain("Xaf$Name$Editor", browser.Page);
+            Assert.Contains("<td>Brest</td>", browser.Page);
+            var row = Regex.Match(browser.Page, "name=\"(Xaf\\$s\\d+)\" />(?:(?!</tr>).)*<td>Brest</td>", RegexOptions.Singleline).Groups[1].Value;
+            browser.Post(row, "on", browser.Button("Delete"), "Delete");
+            Assert.DoesNotContain("<td>Brest</td>", browser.Page);
+        }
+
         /// <summary>The settings action shows the user's settings in the main window.</summary>
         [Fact]
         public void BCDemoRunsTheUserSettingsAction() {

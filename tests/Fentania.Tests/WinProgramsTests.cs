@@ -301,6 +301,34 @@ namespace Fentania.Tests {
             });
         }
 
+        /// <summary>028: Log Off in the main window's File menu closes it and logs off; the logon window asks again, and
+        /// logging on there opens a new main window.</summary>
+        [Fact]
+        public void BCDemoLogsOffAndOnAgain() {
+            var application = BCDemo();
+            Run(application, window => {
+                // The logon window's own loop runs inside this handler: a timer answers it.
+                var logon = new Timer { Interval = 100 };
+                logon.Tick += delegate {
+                    var popup = application.ShowViewStrategy.Windows.LastOrDefault();
+                    if (application.IsLoggedOn || popup == null || !(WinShowViewStrategy.GetForm(popup) is LogonForm)) return;
+                    logon.Dispose();
+                    Editor((DetailView)popup.View, "UserName").Text = WindowsIdentity.GetCurrent().Name;
+                    ((Button)((LogonForm)WinShowViewStrategy.GetForm(popup)).ButtonsContainer.Controls["DialogOK"]).PerformClick();
+                };
+                logon.Start();
+                var file = ((FormTemplate)WinShowViewStrategy.GetForm(window)).MainMenuStrip.Items.OfType<ToolStripMenuItem>().Single(i => i.Text == "File");
+                file.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "Log Off").PerformClick();
+                Assert.False(application.IsLoggedOn);
+                Assert.True(window.IsDisposed);
+                var deadline = DateTime.Now.AddSeconds(60);
+                while ((application.MainWindow == window || !WinShowViewStrategy.GetForm(application.MainWindow).Visible) && DateTime.Now < deadline) System.Windows.Forms.Application.DoEvents();
+                Assert.True(application.IsLoggedOn);
+                Assert.IsType<ArmsMainForm>(WinShowViewStrategy.GetForm(application.MainWindow));
+            });
+            Assert.Empty(messages);
+        }
+
         /// <summary>028: a wrong password is refused and the logon window stays until cancelled.</summary>
         [Fact]
         public void BCDemoRefusesAWrongPassword() {
