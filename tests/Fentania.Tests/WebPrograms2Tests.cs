@@ -146,11 +146,14 @@ namespace Fentania.Tests {
             return Regex.Match(browser.Page, "name=\"(" + Regex.Escape(browser.Button(action)) + "_\\d+)\" value=\"" + item + "\"").Groups[1].Value;
         }
 
-        // Makes and saves an order with the ship name, and lists the orders.
+        // Makes and saves a customer and its order, both named as the ship name, and lists the orders.
         static void SaveOrder(Browser browser, string shipName) {
+            browser.Click("Customer");
+            browser.Post(Item(browser, "New", "Customer"), "Customer");
+            browser.Post("Xaf$Code$Editor", shipName, "Xaf$Name$Editor", shipName, browser.Button("Save"), "Save");
             browser.Click("Order");
             browser.Post(Item(browser, "New", "Order"), "Order");
-            browser.Post("Xaf$ShipName$Editor", shipName, "Xaf$Name$Editor", shipName, browser.Button("Save"), "Save");
+            browser.Post("Xaf$Customer$Editor", Option(browser, shipName), "Xaf$ShipName$Editor", shipName, "Xaf$Name$Editor", shipName, browser.Button("Save"), "Save");
             browser.Click("Order");
         }
 
@@ -186,7 +189,7 @@ namespace Fentania.Tests {
         }
 
         /// <summary>The order's business operation "Стоимость заказа (одиночная)" runs and shows its result in a popup window.</summary>
-        [Fact(Skip = "An order is saved only with its customer (063's required-field rule), which the web's reference editor cannot choose yet (issue 19, item 1).")]
+        [Fact]
         public void NorthwindDCRunsAnOrderBusinessOperation() {
             var browser = LoggedOn(NorthwindDC);
             SaveOrder(browser, "Bottom-Dollar");
