@@ -36,7 +36,7 @@ function OnLoadCore(leftPanelId, separatorId, separatorImageId, leftPanelVisible
 </td>
 <td id="separatorCell"><span id="separatorImage">&#8942;</span></td>
 <td valign="top">
-<xaf:XafUpdatePanel ID="UPTB" runat="server"><fa:FentaniaActionContainerHolder ID="TB" runat="server" Categories="RootObjectsCreation;ObjectsCreation;Link;Edit;RecordEdit;OpenObject;View;Reports;Export;Filters;Search;FullTextSearch;Print;Options;Appearance;Unspecified" /></xaf:XafUpdatePanel>
+<xaf:XafUpdatePanel ID="UPTB" runat="server"><fa:FentaniaActionContainerHolder ID="TB" runat="server" Categories="RootObjectsCreation;ObjectsCreation;Link;Edit;RecordEdit;OpenObject;View;Reports;Export;Filters;Search;FullTextSearch;Print;Options;Appearance;Actions;Unspecified" /></xaf:XafUpdatePanel>
 <xaf:XafUpdatePanel ID="UPVH" runat="server">
 <xaf:ViewImageControl ID="VIC" runat="server" /><h2><xaf:ViewCaptionControl ID="VCC" runat="server" /></h2>
 <xaf:NavigationHistoryActionContainer ID="VHC" runat="server" />

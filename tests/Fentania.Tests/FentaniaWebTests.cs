@@ -320,7 +320,7 @@ namespace Fentania.Tests {
 
         /// <summary>The Fentania holder shows a check action as a toggle, a URL action and a script action as links, and a popup
         /// container action as a drop-down holding the popup's view in a popup container frame, where the accept-button focus
-        /// and theme controllers are off.</summary>
+        /// and theme controllers are off; while its controller is off (no period member here) the drop-down is not drawn.</summary>
         [Fact]
         public void FentaniaActionContainerHolderShowsTheFentaniaActionKinds() {
             var application = Start("web-holder", new Fentania.Filters.FentaniaFiltersModule());
@@ -342,7 +342,7 @@ namespace Fentania.Tests {
             var popup = period.FindWindow();
             Assert.Equal(FentaniaTemplateContext.PopupContainer.Name, popup.Context.Name);
             Assert.IsType<PopupContainerTemplate>(((Frame)popup).Template);
-            Assert.Contains("value=\"OK\"", html);
+            Assert.DoesNotContain("value=\"OK\"", html);
             Assert.False(popup.GetController<FocusAcceptButtonController>().Active);
             Assert.Null(popup.GetController<RegisterThemeAssemblyController>());
             period.Dispose();

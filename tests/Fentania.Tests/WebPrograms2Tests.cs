@@ -3,7 +3,9 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Text;
+using System.Linq;
 using System.Text.RegularExpressions;
+using ClosedXML.Excel;
 using Xunit;
 using Browser = Fentania.Tests.WebProgramsTests.Browser;
 using Servers = Fentania.Tests.WebProgramsTests.Servers;
@@ -133,6 +135,40 @@ namespace Fentania.Tests {
             Assert.Contains("name=\"Login$Logon\"", browser.Page);
         }
 
+        /// <summary>042's script action is on the page as a link whose address is its script.</summary>
+        [Fact]
+        public void NorthwindShowsTheHelloWorldScriptAction() {
+            var browser = LoggedOn(Northwind);
+            Assert.Contains("href=\"javascript:alert(&#39;Hello, World!&#39;);\r\nalert(&#39;Hello, World, yet!&#39;);\">Hello, World!</a>", browser.Page);
+        }
+
+        /// <summary>The period filter lists the orders whose Required Date falls in the period chosen, again at each OK.</summary>
+        [Fact]
+        public void NorthwindPeriodFilterListsTheOrdersOfThePeriodEachTime() {
+            var browser = LoggedOn(Northwind);
+            foreach (var date in new[] { "1994-01-15", "1994-03-15" }) {
+                browser.Click("Order");
+                browser.Post(Regex.Match(browser.Page, "name=\"(Xaf\\$TB\\$Menu\\$b\\d+_\\d+)\" value=\"Order\"").Groups[1].Value, "Order");
+                browser.Post("Xaf$RequiredDate$Editor", date, browser.Button("Save"), "Save");
+            }
+            browser.Click("Order");
+            const string Period = "Xaf$TB$Menu$ctl00$PeriodFilterAction_Template$";
+            foreach (var month in new[] { "03", "01" }) {
+                var dates = Regex.Matches(browser.Page, "name=\"(" + Regex.Escape(Period) + "Period\\$Editor\\$ctl00\\$ctl\\d+)\"").Cast<Match>().Select(m => m.Groups[1].Value).ToList();
+                var ok = Regex.Match(browser.Page, "name=\"(" + Regex.Escape(Period) + "actionContainerHolder\\$Menu\\$b\\d+)\" value=\"OK\"").Groups[1].Value;
+                browser.Post(dates[0], "1994-" + month + "-01", dates[1], "1994-" + month + "-28", ok, "OK");
+                Assert.Equal(new[] { month + "/15/1994" }, Regex.Matches(browser.Page, "<td>(\\d\\d/\\d\\d/\\d{4}) 00:00:00</td>\\s*<td>Draft").Cast<Match>().Select(m => m.Groups[1].Value));
+            }
+        }
+
+        /// <summary>A page that does not exist ends on the error page, which names the error.</summary>
+        [Fact]
+        public void NorthwindErrorPageNamesTheErrorOfAMissingPage() {
+            var browser = LoggedOn(Northwind);
+            browser.Get("Missing.aspx");
+            Assert.Contains("The file &#39;/Missing.aspx&#39; does not exist.", browser.Page);
+        }
+
         /// <summary>The DC program's start page is its logon page.</summary>
         [Fact]
         public void NorthwindDCServesItsLogonPage() {
@@ -200,6 +236,74 @@ namespace Fentania.Tests {
             Assert.NotEmpty(popup);
             browser.Get("Default.aspx?" + popup);
             Assert.Contains("<span id=\"Xaf_Text\">Результат</span>", browser.Page);
+        }
+
+        // Deploys the demo reports, saves an order per document date with the freight, and opens the report templates of
+        // the deployed parameters (the orders of the first quarter of 1995); returns the templates popup's address.
+        static string OrderReportTemplates(Browser browser, params string[] datesAndFreights) {
+            browser.Click("CreateReportsDemoData");
+            for (int i = 0; i < datesAndFreights.Length; i += 2) {
+                browser.Click("Order");
+                browser.Post(Regex.Match(browser.Page, "name=\"(Xaf\\$Actions\\$Menu\\$b\\d+_\\d+)\" value=\"Order\"").Groups[1].Value, "Order");
+                browser.Post("Xaf$DocDate$Editor", datesAndFreights[i], "Xaf$Freight$Editor", datesAndFreights[i + 1], browser.Button("Save"), "Save");
+            }
+            browser.Click("I Order Xaf Parameters");
+            browser.Post("Xaf$o0", "Open");
+            browser.Click("sa Create Report");
+            var templates = "Default.aspx?" + Regex.Match(browser.Page, "\\?(PopupWindowId=[0-9a-f]+&ActionID=saCreateReport)").Groups[1].Value;
+            browser.Get(templates);
+            return templates;
+        }
+
+        static string Row(Browser browser, string template) {
+            var names = Regex.Matches(browser.Page, "<td>([^<]*)</td>\\s*<td>\\d\\d/").Cast<Match>().Select(m => m.Groups[1].Value).ToList();
+            return "Xaf$s" + names.IndexOf(template);
+        }
+
+        /// <summary>A typed report of the period's orders: with no template chosen its actions are disabled; chosen, it
+        /// downloads as CSV and previews in a popup, both with the orders of the period only.</summary>
+        [Fact]
+        public void NorthwindDCPreviewsAndDownloadsTheOrdersReportOfThePeriod() {
+            var browser = LoggedOn(NorthwindDC);
+            var templates = OrderReportTemplates(browser, "1995-02-10", "17.25", "1995-06-10", "18.25");
+            Assert.Matches("value=\"Save report to file\" disabled=\"disabled\"", browser.Page);
+            browser.Post(Row(browser, "List (Persistent)"), "on", browser.Button("Save report to file"), "Save report to file");
+            Assert.Contains("filename=\"List of orders for the 1st quarter of 1995.csv\"", browser.Disposition);
+            Assert.Contains("\r\n17.25,", browser.Page);
+            Assert.DoesNotContain("\r\n18.25,", browser.Page);
+            browser.Get(templates);
+            browser.Post(Row(browser, "List (Persistent)"), "on", browser.Button("Preview Fentania Report"), "Preview Fentania Report");
+            browser.Get("Default.aspx?" + Regex.Matches(browser.Page, "\\?(PopupWindowId=[0-9a-f]+)").Cast<Match>().Last().Groups[1].Value);
+            var viewer = Regex.Match(browser.Page, "class=\"ReportViewer\">(.*?)</table>", RegexOptions.Singleline).Groups[1].Value;
+            Assert.Contains("<td>17.25</td>", viewer);
+            Assert.DoesNotContain("<td>18.25</td>", viewer);
+        }
+
+        /// <summary>The deployed Excel report downloads as a workbook whose rows hold the period's orders.</summary>
+        [Fact]
+        public void NorthwindDCDownloadsTheExcelReportOfThePeriod() {
+            var browser = LoggedOn(NorthwindDC);
+            OrderReportTemplates(browser, "1995-03-20", "19.5", "1995-07-20", "20.5");
+            browser.Post(Row(browser, "Excel report"), "on", browser.Button("Save report to file"), "Save report to file");
+            Assert.Contains(".xlsx\"", browser.Disposition);
+            using (var workbook = new XLWorkbook(new MemoryStream(browser.Body))) {
+                var freights = workbook.Worksheets.First().RowsUsed().Where(r => r.Cell(3).Value.IsNumber).ToList();
+                Assert.Equal(new DateTime(1995, 3, 20), freights.Single(r => r.Cell(3).GetDouble() == 19.5).Cell(2).GetDateTime());
+                Assert.DoesNotContain(freights, r => r.Cell(3).GetDouble() == 20.5);
+            }
+        }
+
+        /// <summary>With a workplace file for the Administrator role beside the program, the Workplace action lists it;
+        /// choosing it puts its model under the user's (here an arm of its own).</summary>
+        [Fact]
+        public void NorthwindDCWorkplaceActionSwitchesToTheAdministratorWorkplace() {
+            var server = servers.Get(NorthwindDC);
+            File.WriteAllText(Path.Combine(server.AppFolder, "Model.Workplace.Administrator.xafml"),
+                "<Application><Fentania><ArmDesign><Arm Id=\"Sales\"><ArmViewItem Id=\"Orders\" View=\"Order_ListView\" /></Arm></ArmDesign></Fentania></Application>");
+            var browser = LoggedOn(NorthwindDC);
+            Assert.DoesNotContain("value=\"Sales\"", browser.Page);
+            browser.Click("Administrator");
+            Assert.Contains("value=\"Sales\"", browser.Page);
         }
 
         /// <summary>A wrong password is refused.</summary>

@@ -44,9 +44,12 @@ namespace Fentania.Tests {
             readonly Process process;
             readonly TcpListener covers;
             public readonly int Port;
+            // The served copy of the program's folder.
+            public readonly string AppFolder;
 
             public Server(string app) {
-                CopyFolder(Path.Combine(Programs.Root, "out", app), Path.Combine(folder, app));
+                AppFolder = Path.Combine(folder, app);
+                CopyFolder(Path.Combine(Programs.Root, "out", app), AppFolder);
                 if (app == FeatureCenter) {
                     // The Feature Center's first update downloads film covers from the web: a local host answers for them.
                     covers = ServeCovers();
@@ -136,6 +139,9 @@ namespace Fentania.Tests {
             readonly CookieContainer cookies = new CookieContainer();
             readonly int port;
             public string Page;
+            // The last response's bytes and Content-Disposition (a download's file name).
+            public byte[] Body;
+            public string Disposition;
             public Browser(int port) {
                 this.port = port;
             }
@@ -149,7 +155,9 @@ namespace Fentania.Tests {
                     if (field.Success) values.AddRange(new[] { name, HttpUtility.HtmlDecode(field.Groups[1].Value) });
                 }
                 values.AddRange(namesAndValues);
-                return Page = Send("Default.aspx", string.Join("&", Enumerable.Range(0, values.Count / 2).Select(i => HttpUtility.UrlEncode(values[2 * i]) + "=" + HttpUtility.UrlEncode(values[2 * i + 1]))));
+                // To the page's form action, as a browser posts (a popup's page names its window).
+                var action = Regex.Match(Page, "<form [^>]*action=\"(?:\\./)?([^\"]*)\"");
+                return Page = Send(action.Success ? HttpUtility.HtmlDecode(action.Groups[1].Value) : "Default.aspx", string.Join("&", Enumerable.Range(0, values.Count / 2).Select(i => HttpUtility.UrlEncode(values[2 * i]) + "=" + HttpUtility.UrlEncode(values[2 * i + 1]))));
             }
             string Send(string url, string form) {
                 var request = (HttpWebRequest)WebRequest.Create("http://127.0.0.1:" + port + "/" + url);
@@ -163,7 +171,12 @@ namespace Fentania.Tests {
                     using (var stream = request.GetRequestStream()) stream.Write(body, 0, body.Length);
                 }
                 using (var response = request.GetResponse())
-                using (var reader = new StreamReader(response.GetResponseStream())) return reader.ReadToEnd();
+                using (var body = new MemoryStream()) {
+                    response.GetResponseStream().CopyTo(body);
+                    Body = body.ToArray();
+                    Disposition = response.Headers["Content-Disposition"];
+                    return Encoding.UTF8.GetString(Body);
+                }
             }
             // The name of the submit button showing the text (an action's item, a navigation item, Open).
             public string Button(string text) {
@@ -228,6 +241,73 @@ namespace Fentania.Tests {
             browser.Click("User Settings");
             Assert.Contains("Settings Object", browser.Page);
             Assert.Contains("new value with updater", browser.Page);
+        }
+
+        /// <summary>The film cards' pager shows the page whose number is clicked.</summary>
+        [Fact]
+        public void FeatureCenterPagesTheFilmCards() {
+            var browser = LoggedOn(FeatureCenter);
+            browser.Click("Card List Editor Object");
+            Assert.DoesNotContain("Бойцовский клуб", browser.Page);
+            browser.Post("Xaf$CardListEditor_control$ASPxPager", "2");
+            Assert.Contains("Бойцовский клуб", browser.Page);
+            Assert.Contains("name=\"Xaf$CardListEditor_control$ASPxPager\" value=\"2\" disabled=\"disabled\"", browser.Page);
+        }
+
+        /// <summary>A formatter object opens in its detail view (its list of values is shown as a plain value); saved and
+        /// opened again, the list formatter shows the value typed at the index chosen.</summary>
+        [Fact]
+        public void FeatureCenterOpensAFormatterObjectAndFormatsItsList() {
+            var browser = LoggedOn(FeatureCenter);
+            browser.Click("Fentania Formatter Date Object");
+            browser.Post("Xaf$o0", "Open");
+            browser.Post("Xaf$InputValueForList$Editor", "typed", "Xaf$IndexForListFormatter$Editor", "2", "Xaf$ListFormat$Editor", "", browser.Button("Save"), "Save");
+            browser.Click("Fentania Formatter Date Object");
+            browser.Post("Xaf$o0", "Open");
+            Assert.Contains("<span id=\"Xaf_IListFormatter_Editor\">typed</span>", browser.Page);
+        }
+
+        /// <summary>Administrator Settings opens again after a first time; a value saved is shown the next time, and each
+        /// setting has its Reset action, which clears it.</summary>
+        [Fact]
+        public void FeatureCenterSavesAndResetsAnAdministratorSetting() {
+            var browser = LoggedOn(FeatureCenter);
+            browser.Click("Administrator Settings");
+            browser.Post("Xaf$Keys$ctl00$KeyInt$Editor", "7", "Xaf$Keys$ctl00$Actions$Menu$b0", "Save");
+            browser.Click("Administrator Settings");
+            Assert.Contains("value=\"7\" name=\"Xaf$Keys$ctl00$KeyInt$Editor\"", browser.Page);
+            browser.Click("KeyInt_reset");
+            browser.Click("Administrator Settings");
+            Assert.Contains("value=\"\" name=\"Xaf$Keys$ctl00$KeyInt$Editor\"", browser.Page);
+        }
+
+        /// <summary>The popup container action is not drawn where its controller is off; on its demo object (named in the
+        /// address) it opens its list in a popup, and OK logs the objects chosen.</summary>
+        [Fact]
+        public void FeatureCenterRunsThePopupContainerShowActionOnlyOnItsDemo() {
+            var browser = LoggedOn(FeatureCenter);
+            browser.Click("Fentania Formatter Date Object");
+            Assert.DoesNotContain("PopupContainerShowAction_Template_ViewSiteControl1", browser.Page);
+            browser.Get("Default.aspx?ViewID=PopupContainerShowActionObjectsRoot_DetailView");
+            browser.Click("PopupContainerShowAction");
+            browser.Get("Default.aspx?" + Regex.Match(browser.Page, "\\?(PopupWindowId=[0-9a-f]+&ActionID=PopupContainerShowAction)").Groups[1].Value);
+            browser.Post("Xaf$s0", "on", browser.Button("OK"), "OK");
+            browser.Get("Default.aspx");
+            Assert.Contains("The &#39;PopupContainerShowAction&#39; is executed with 1 parameter(s).", browser.Page);
+        }
+
+        /// <summary>The global "Простой" operation runs in the background and is listed under Managed Operations.</summary>
+        [Fact]
+        public void FeatureCenterListsTheSimpleOperationItStarted() {
+            var browser = LoggedOn(FeatureCenter);
+            browser.Click("Managed Operations");
+            Assert.DoesNotContain("<li>Простой процесс</li>", browser.Page);
+            browser.Post(Regex.Matches(browser.Page, "name=\"([^\"]+)\" value=\"Простой\"").Cast<Match>().Last().Groups[1].Value, "Простой");
+            for (int i = 0; i < 60 && !browser.Page.Contains("<li>Простой процесс</li>"); i++) {
+                Thread.Sleep(500);
+                browser.Click("Managed Operations");
+            }
+            Assert.Contains("<li>Простой процесс</li>", browser.Page);
         }
 
         /// <summary>A wrong password keeps the logon page with the refusal.</summary>

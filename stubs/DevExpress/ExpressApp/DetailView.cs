@@ -17,14 +17,18 @@ namespace DevExpress.ExpressApp {
             if (application != null) LayoutManager = application.CreateLayoutManager(false);
             if (model == null || ObjectTypeInfo == null) return;
 
-            // A property editor per model item; a collection gets a nested list unless the item names another editor.
+            // A property editor per model item; a collection that has a list view gets a nested list unless the item
+            // names another editor (one of elements the model has no class for, e.g. bytes, is a plain value).
             foreach (IModelPropertyEditor item in model.Items.OfType<IModelPropertyEditor>()) {
                 IMemberInfo member = ObjectTypeInfo.FindMember(item.PropertyName);
-                bool isList = member != null && member.IsList && (item.PropertyEditorType == null || item.PropertyEditorType.IsAbstract || typeof(ListPropertyEditor).IsAssignableFrom(item.PropertyEditorType));
+                bool isList = member != null && member.IsList && item.View != null && (item.PropertyEditorType == null || item.PropertyEditorType.IsAbstract || typeof(ListPropertyEditor).IsAssignableFrom(item.PropertyEditorType));
                 PropertyEditor editor = isList ? new ListPropertyEditor(ObjectTypeInfo.Type, item) : CreatePropertyEditor(application, item, member);
 
                 if (isList) ((ListPropertyEditor)editor).Setup(objectSpace, application);
                 AddItem(editor);
+            }
+            foreach (IModelActionContainerViewItem item in model.Items.OfType<IModelActionContainerViewItem>()) {
+                AddItem(application != null ? application.CreateActionContainerViewItem(item, ObjectTypeInfo.Type) : new ActionContainerViewItem(item, ObjectTypeInfo.Type));
             }
             if (objectSpace != null) objectSpace.ObjectChanged += ObjectSpace_ObjectChanged;
         }
@@ -65,6 +69,8 @@ namespace DevExpress.ExpressApp {
                 bool isLookup = memberTypeInfo != null && (memberTypeInfo.IsPersistent || memberTypeInfo.IsDomainComponent);
                 editorType = application.EditorDescriptors.FindPropertyEditorType(member.MemberType, isLookup);
             }
+            // A list editor needs a list view; a collection without one (see above) is a plain value.
+            if (editorType != null && member != null && member.IsList && typeof(ListPropertyEditor).IsAssignableFrom(editorType)) editorType = null;
             if (editorType == null || editorType.IsAbstract || !typeof(PropertyEditor).IsAssignableFrom(editorType)) return new PropertyEditor(ObjectTypeInfo.Type, item);
             // By the (Type, model) constructor: Activator's binder does not match the model node's proxy.
             System.Reflection.ConstructorInfo constructor = editorType.GetConstructors().FirstOrDefault(c => c.GetParameters().Length == 2

@@ -33,6 +33,8 @@ namespace DevExpress.ExpressApp {
             Deactivate();
             if (this.view != null) this.view.ControlsCreated -= View_ControlsCreated;
             if (this.view != null) this.view.ControlsDestroying -= View_ControlsDestroying;
+            if (this.view != null) this.view.SelectionChanged -= View_SelectionChanged;
+            if (this.view != null) this.view.CurrentObjectChanged -= View_SelectionChanged;
             this.view = view;
             Active.BeginUpdate();
             try {
@@ -41,6 +43,9 @@ namespace DevExpress.ExpressApp {
                     SetTargetKeys(view);
                     foreach (ActionBase action in Actions.ToArray()) action.SetView(view);
                     foreach (ActionBase action in Actions.ToArray()) UpdateActionActivity(action);
+                    View_SelectionChanged(view, EventArgs.Empty);
+                    view.SelectionChanged += View_SelectionChanged;
+                    view.CurrentObjectChanged += View_SelectionChanged;
                     view.ControlsCreated += View_ControlsCreated;
                     view.ControlsDestroying += View_ControlsDestroying;
                     OnViewChanged();
@@ -76,6 +81,9 @@ namespace DevExpress.ExpressApp {
         }
         protected virtual void OnViewControlsCreated() {
             if (ViewControlsCreated != null) ViewControlsCreated(this, EventArgs.Empty);
+        }
+        private void View_SelectionChanged(object sender, EventArgs e) {
+            foreach (ActionBase action in Actions.ToArray()) action.UpdateSelectionState();
         }
         private void View_ControlsCreated(object sender, EventArgs e) {
             if (IsActivated) OnViewControlsCreated();

@@ -15,10 +15,14 @@ namespace DevExpress.ExpressApp {
         public event EventHandler Closed;
 
         public bool IsMain { get; private set; }
+        // The windows the application makes are disposed when they close; a window that code makes itself
+        // (new Window) stays for its maker, who may show another view in it (e.g. a popup container's window).
+        internal bool DisposeOnClose { get; set; }
         // A window closes with its view (e.g. Save and Close).
         public override void SetView(View view, bool updateControllers, Frame sourceFrame) {
             if (View != null) View.Closed -= View_Closed;
             base.SetView(view, updateControllers, sourceFrame);
+            viewClosed = false;
             if (View != null) View.Closed += View_Closed;
         }
         private bool viewClosed;
@@ -50,7 +54,7 @@ namespace DevExpress.ExpressApp {
                 View.Close();
             }
             if (Template != null) Template.Close();
-            Dispose();
+            if (DisposeOnClose) Dispose();
             if (Closed != null) Closed(this, EventArgs.Empty);
             return true;
         }

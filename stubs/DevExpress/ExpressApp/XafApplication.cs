@@ -189,6 +189,10 @@ namespace DevExpress.ExpressApp {
         public LayoutManager CreateLayoutManager(bool simple) {
             return CreateLayoutManagerCore(simple);
         }
+        // The platform's item for a detail view's action container item.
+        internal virtual ViewItem CreateActionContainerViewItem(IModelActionContainerViewItem model, Type objectType) {
+            return new ActionContainerViewItem(model, objectType);
+        }
 
         public DatabaseUpdater CreateDatabaseUpdater(IObjectSpaceProvider objectSpaceProvider) {
             DatabaseUpdater updater = new DatabaseUpdater(objectSpaceProvider, Modules);
@@ -318,7 +322,9 @@ namespace DevExpress.ExpressApp {
             return CreateWindow(context, controllers, isMain, true);
         }
         public Window CreateWindow(TemplateContext context, ICollection<Controller> controllers, bool isMain, bool activateControllersImmediately) {
-            return CreateWindowCore(context, MergeControllers(controllers), isMain, activateControllersImmediately);
+            Window window = CreateWindowCore(context, MergeControllers(controllers), isMain, activateControllersImmediately);
+            window.DisposeOnClose = true;
+            return window;
         }
         // The platform's kind of window.
         protected virtual Window CreateWindowCore(TemplateContext context, ICollection<Controller> controllers, bool isMain, bool activateControllersImmediately) {

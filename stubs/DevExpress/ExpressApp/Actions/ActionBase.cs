@@ -18,6 +18,8 @@ namespace DevExpress.ExpressApp.Actions {
         private ISelectionContext selectionContext;
 
         protected ActionBase() {
+            // Actions are disposed with their controllers, not by the finalizer (disposing one may reach its windows).
+            GC.SuppressFinalize(this);
             Active = new BoolList();
             Enabled = new BoolList();
             Active.ResultValueChanged += delegate { OnChanged(ActionChangedType.ActiveState); };
@@ -153,6 +155,15 @@ namespace DevExpress.ExpressApp.Actions {
             Active["TargetObjectType"] = FitsObjectType(view, TargetObjectType);
             Active["TypeOfView"] = TypeOfView == null || TypeOfView.IsInstanceOfType(view);
             Active.EndUpdate();
+        }
+        // An action that needs a selection is enabled while its selection context has one object
+        // (RequireSingleObject) or some (RequireMultipleObjects); with none selected, the current one counts.
+        internal void UpdateSelectionState() {
+            if (SelectionDependencyType == SelectionDependencyType.Independent) return;
+            ISelectionContext context = SelectionContext;
+            int count = context != null && context.SelectedObjects != null ? context.SelectedObjects.Count : 0;
+            if (count == 0 && context != null && context.CurrentObject != null) count = 1;
+            Enabled["SelectionDependency"] = SelectionDependencyType == SelectionDependencyType.RequireSingleObject ? count == 1 : count > 0;
         }
         internal static bool FitsViewType(View view, ViewType viewType) {
             return viewType == ViewType.Any || (viewType == ViewType.ListView && view is ListView)

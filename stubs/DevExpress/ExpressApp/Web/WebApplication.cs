@@ -67,6 +67,9 @@ namespace DevExpress.ExpressApp.Web {
         protected override LayoutManager CreateLayoutManagerCore(bool simple) {
             return new WebLayoutManager();
         }
+        internal override DevExpress.ExpressApp.Editors.ViewItem CreateActionContainerViewItem(DevExpress.ExpressApp.Model.IModelActionContainerViewItem model, Type objectType) {
+            return new Editors.WebActionContainerViewItem(model, objectType);
+        }
         // Contexts no CreateCustomTemplate handler answered get the plain templates (the settings' paths
         // are a page's window contents, not a nested frame's).
         protected override IFrameTemplate CreateDefaultTemplate(TemplateContext context) {
@@ -151,6 +154,12 @@ namespace DevExpress.ExpressApp.Web {
             WebWindow popup = popupId != null ? PopupWindowManager.FindWindow(popupId) : null;
             if (popup != null) return popup;
             ShowStartupWindow();
+            // The start page after an error shows the startup view again, not the view that failed.
+            if (HttpContext.Current != null && HttpContext.Current.Request.HttpMethod == "GET" && ErrorHandling.GetApplicationError() != null) {
+                ErrorHandling.ClearApplicationError();
+                MainWindow.SetView(null);
+                ShowStartupView(MainWindow);
+            }
             ViewShortcut shortcut = HttpContext.Current != null ? RequestManager.GetViewShortcut() : null;
             View view = MainWindow.View;
             if (shortcut != null && !string.IsNullOrEmpty(shortcut.ViewId) && (view == null || view.Id != shortcut.ViewId

@@ -17,6 +17,7 @@ namespace DevExpress.ExpressApp.Web {
 
         public WebWindow(XafApplication application, TemplateContext context, ICollection<Controller> controllers, bool isMain)
             : base(application, context, controllers, isMain, true) {
+            DisposeOnClose = true;
         }
         public event EventHandler PagePreRender;
         // Raised (sender: the page) when a request's page has bound the window and its template.

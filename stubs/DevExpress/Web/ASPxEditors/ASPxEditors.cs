@@ -43,7 +43,15 @@ namespace DevExpress.Web.ASPxEditors {
             AllowUserInput = true;
             textBox.TextChanged += delegate { if (ValueChanged != null) ValueChanged(this, EventArgs.Empty); };
         }
-        public object Value { get; set; }
+        private object value;
+        // The box shows the value's text.
+        public object Value {
+            get { return value; }
+            set {
+                this.value = value;
+                textBox.Text = value != null ? Convert.ToString(value) : string.Empty;
+            }
+        }
         public string Text {
             get { return textBox.Text; }
             set { textBox.Text = value; }
@@ -64,7 +72,6 @@ namespace DevExpress.Web.ASPxEditors {
         protected override void CreateChildControls() {
             Controls.Clear();
             textBox.ReadOnly = !AllowUserInput;
-            if (string.IsNullOrEmpty(textBox.Text) && Value != null) textBox.Text = Convert.ToString(Value);
             Controls.Add(textBox);
             dropDown.Controls.Clear();
             if (DropDownWindowTemplate != null) DropDownWindowTemplate.InstantiateIn(dropDown);

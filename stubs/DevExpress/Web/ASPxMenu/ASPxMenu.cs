@@ -12,6 +12,7 @@ namespace DevExpress.Web.ASPxMenu {
     // controls, any other is a submit button whose postback raises ItemClick. Sub-items are nested lists.
     public class ASPxMenu : ASPxMenuBase, INamingContainer {
         private readonly List<KeyValuePair<MenuItem, WebControl>> rendered = new List<KeyValuePair<MenuItem, WebControl>>();
+        private readonly List<KeyValuePair<MenuItem, Control>> templates = new List<KeyValuePair<MenuItem, Control>>();
 
         public ASPxMenu() {
             Items = new MenuItemCollection(this, null);
@@ -37,6 +38,7 @@ namespace DevExpress.Web.ASPxMenu {
         protected override void CreateChildControls() {
             Controls.Clear();
             rendered.Clear();
+            templates.Clear();
             AddItems(this, Items);
         }
         private void AddItems(Control parent, MenuItemCollection items) {
@@ -47,6 +49,7 @@ namespace DevExpress.Web.ASPxMenu {
                 if (item.Template != null) {
                     PlaceHolder holder = new PlaceHolder { ID = "t" + item.IndexPath };
                     item.Template.InstantiateIn(holder);
+                    templates.Add(new KeyValuePair<MenuItem, Control>(item, holder));
                     parent.Controls.Add(holder);
                 }
                 else {
@@ -83,6 +86,7 @@ namespace DevExpress.Web.ASPxMenu {
                 pair.Value.ToolTip = item.ToolTip;
                 pair.Value.Visible = item.Visible;
             }
+            foreach (KeyValuePair<MenuItem, Control> pair in templates) pair.Value.Visible = pair.Key.Visible;
             base.Render(writer);
         }
         // The control that shows an item (after the child controls are made).

@@ -1,12 +1,15 @@
 // Stand-in for the DevExpress framework, which is not available here.
 using System;
+using System.Collections.Specialized;
 using System.Globalization;
 using System.Web.UI;
 using DevExpress.Web.ASPxClasses;
 
 namespace DevExpress.Web.ASPxPager {
-    // Page numbers as buttons; a click ("page:<n>" postback) sets PageIndex and raises PageIndexChanged.
-    public class ASPxPager : ASPxWebControl, IPostBackEventHandler {
+    // Page numbers as buttons; a click (the button's number posted under the pager's name, or a "page:<index>"
+    // postback) sets PageIndex and raises PageIndexChanged.
+    public class ASPxPager : ASPxWebControl, IPostBackEventHandler, IPostBackDataHandler {
+        private int postedPageIndex;
         public ASPxPager() {
             ItemsPerPage = 10;
         }
@@ -27,6 +30,15 @@ namespace DevExpress.Web.ASPxPager {
                 writer.RenderBeginTag(HtmlTextWriterTag.Input);
                 writer.RenderEndTag();
             }
+        }
+        public bool LoadPostData(string postDataKey, NameValueCollection postCollection) {
+            int number;
+            if (!int.TryParse(postCollection[postDataKey], NumberStyles.Integer, CultureInfo.InvariantCulture, out number) || number - 1 == PageIndex) return false;
+            postedPageIndex = number - 1;
+            return true;
+        }
+        public void RaisePostDataChangedEvent() {
+            RaisePostBackEvent("page:" + postedPageIndex.ToString(CultureInfo.InvariantCulture));
         }
         public void RaisePostBackEvent(string eventArgument) {
             int page;

@@ -60,6 +60,8 @@ namespace DevExpress.XtraReports.UI {
         private IEnumerable GetItems() {
             object source = DataSource;
             foreach (string member in (DataMember ?? "").Split(new[] { '.' }, StringSplitOptions.RemoveEmptyEntries)) {
+                // A member that a list does not have is its current (first) item's, as data binding reads it.
+                if (source is IEnumerable && !(source is string) && source.GetType().GetProperty(member) == null) source = ((IEnumerable)source).Cast<object>().FirstOrDefault();
                 PropertyInfo property = source == null ? null : source.GetType().GetProperty(member);
                 source = property == null ? null : property.GetValue(source, null);
             }

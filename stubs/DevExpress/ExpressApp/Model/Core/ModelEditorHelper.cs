@@ -5,11 +5,11 @@ using System.Linq;
 namespace DevExpress.ExpressApp.Model.Core {
     public static class ModelEditorHelper {
         // The node's place in its model as the Ids from the application down, e.g.
-        // "Application\Views\Order_ListView".
+        // "Application\Views\Order_ListView" (a removed node: where it was).
         public static string GetModelNodePath(ModelNode node) {
             ModelNode real = ModelNode.GetReal(node);
             if (real == null) return null;
-            return string.Join("\\", new[] { real.RealRoot.Id }.Concat(real.GetPath().Select(step => step.Key)));
+            return real.GetFullPath();
         }
         // Follows the Ids of a path down from a node; a step that names no child is passed over, so a
         // path from any root (or relative to the node) finds the node; callers check the result.

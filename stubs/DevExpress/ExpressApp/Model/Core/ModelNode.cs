@@ -155,7 +155,15 @@ namespace DevExpress.ExpressApp.Model.Core {
                 r.values.Clear();
             });
             parent.nodes.Remove(this);
+            formerParent = parent;
             parent = null;
+        }
+        // Where a removed node was (code may still hold it and ask its path).
+        private ModelNode formerParent;
+        internal string GetFullPath() {
+            List<string> ids = new List<string>();
+            for (ModelNode node = this; node != null; node = node.parent ?? node.formerParent) ids.Insert(0, node.id);
+            return string.Join("\\", ids);
         }
         public object GetValue(string name) {
             // Text read from a difference file comes back as the property's type.

@@ -7,7 +7,8 @@ namespace DevExpress.ExpressApp.Web.Controls {
     // the template put here itself.
     public class ViewSiteControl : Panel {
         public ViewSiteControl() {
-            ViewHolder = new PlaceHolder { ID = "View" };
+            // The view's editors are in the same naming container, under their members' names (e.g. "View").
+            ViewHolder = new PlaceHolder { ID = "ViewHolder" };
             Controls.Add(ViewHolder);
         }
         internal PlaceHolder ViewHolder { get; private set; }

@@ -22,10 +22,21 @@ namespace DevExpress.ExpressApp.Web.SystemModule {
             System.Web.UI.UserControl userControl = Frame.Template as System.Web.UI.UserControl;
             if (userControl != null) userControl.InitializeAsUserControl(userControl.Page ?? WebWindow.CurrentRequestPage);
             RegisterActions(Frame.Template);
+            RegisterViewItemActions();
             TemplateContent.PlaceView(Frame.Template, Frame.View);
         }
         private void Frame_ViewChanged(object sender, ViewChangedEventArgs e) {
-            if (Frame != null && Frame.Template != null) TemplateContent.PlaceView(Frame.Template, Frame.View);
+            if (Frame == null) return;
+            RegisterViewItemActions();
+            if (Frame.Template != null) TemplateContent.PlaceView(Frame.Template, Frame.View);
+        }
+        // The view's action container items get the frame's actions of their category.
+        private void RegisterViewItemActions() {
+            CompositeView view = Frame.View as CompositeView;
+            if (view == null) return;
+            foreach (IActionContainer container in view.Items.OfType<IActionContainer>()) {
+                foreach (ActionBase action in Frame.Controllers.SelectMany(c => c.Actions).Where(a => a.Category == container.ContainerId).ToList()) container.Register(action);
+            }
         }
         private void RegisterActions(IFrameTemplate template) {
             // The template's containers and those among its controls.

@@ -4,7 +4,7 @@ using System.Web;
 
 namespace DevExpress.ExpressApp.Web.SystemModule {
     // Sends a file to the browser as the current request's response: the whole stream as an attachment
-    // under the given name; the response then ends.
+    // under the given name (an empty stream: an empty file); the response then ends.
     public static class ResponseWriter {
         public static void WriteFileToResponse(Stream stream, string fileName) {
             HttpResponse response = HttpContext.Current.Response;
@@ -19,7 +19,7 @@ namespace DevExpress.ExpressApp.Web.SystemModule {
             response.ClearContent();
             response.ContentType = "application/octet-stream";
             response.AddHeader("Content-Disposition", "attachment; filename=\"" + fileName.Replace("\"", "") + "\"");
-            response.BinaryWrite(content);
+            if (content.Length > 0) response.BinaryWrite(content);
             response.Flush();
             response.End();
         }

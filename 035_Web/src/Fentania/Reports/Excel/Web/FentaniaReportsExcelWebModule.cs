@@ -35,7 +35,7 @@ namespace Fentania.Reports.Excel.Web {
             this.RequiredModuleTypes.Add(typeof(FentaniaModule));
         }
 
-        public const string DefaultExcelTemplatesPath = @"~\App_Data\ExcelTemplates";
+        public const string DefaultExcelTemplatesPath = "~/App_Data/ExcelTemplates";
         
         public string ExcelReportsPath {
             // Falls back to the system temp folder the first time it is read while unset, and
