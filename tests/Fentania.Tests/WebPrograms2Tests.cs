@@ -146,10 +146,11 @@ namespace Fentania.Tests {
         [Fact]
         public void NorthwindPeriodFilterListsTheOrdersOfThePeriodEachTime() {
             var browser = LoggedOn(Northwind);
+            New(browser, "Customer");
+            browser.Post("Xaf$Code$Editor", "BLAUS", "Xaf$Name$Editor", "Blauer See", browser.Button("Save"), "Save");
             foreach (var date in new[] { "1994-01-15", "1994-03-15" }) {
-                browser.Click("Order");
-                browser.Post(Regex.Match(browser.Page, "name=\"(Xaf\\$TB\\$Menu\\$b\\d+_\\d+)\" value=\"Order\"").Groups[1].Value, "Order");
-                browser.Post("Xaf$RequiredDate$Editor", date, browser.Button("Save"), "Save");
+                New(browser, "Order");
+                browser.Post("Xaf$Customer$Editor", Option(browser, "Blauer See"), "Xaf$RequiredDate$Editor", date, browser.Button("Save"), "Save");
             }
             browser.Click("Order");
             const string Period = "Xaf$TB$Menu$ctl00$PeriodFilterAction_Template$";
@@ -238,14 +239,18 @@ namespace Fentania.Tests {
             Assert.Contains("<span id=\"Xaf_Text\">Результат</span>", browser.Page);
         }
 
-        // Deploys the demo reports, saves an order per document date with the freight, and opens the report templates of
+        // Deploys the demo reports, saves an order (and its customer) per document date with the freight, and opens the report templates of
         // the deployed parameters (the orders of the first quarter of 1995); returns the templates popup's address.
         static string OrderReportTemplates(Browser browser, params string[] datesAndFreights) {
             browser.Click("CreateReportsDemoData");
             for (int i = 0; i < datesAndFreights.Length; i += 2) {
+                string name = "Freight " + datesAndFreights[i + 1];
+                browser.Click("Customer");
+                browser.Post(Item(browser, "New", "Customer"), "Customer");
+                browser.Post("Xaf$Code$Editor", name, "Xaf$Name$Editor", name, browser.Button("Save"), "Save");
                 browser.Click("Order");
-                browser.Post(Regex.Match(browser.Page, "name=\"(Xaf\\$Actions\\$Menu\\$b\\d+_\\d+)\" value=\"Order\"").Groups[1].Value, "Order");
-                browser.Post("Xaf$DocDate$Editor", datesAndFreights[i], "Xaf$Freight$Editor", datesAndFreights[i + 1], browser.Button("Save"), "Save");
+                browser.Post(Item(browser, "New", "Order"), "Order");
+                browser.Post("Xaf$Customer$Editor", Option(browser, name), "Xaf$Name$Editor", name, "Xaf$DocDate$Editor", datesAndFreights[i], "Xaf$Freight$Editor", datesAndFreights[i + 1], browser.Button("Save"), "Save");
             }
             browser.Click("I Order Xaf Parameters");
             browser.Post("Xaf$o0", "Open");

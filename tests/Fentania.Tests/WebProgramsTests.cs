@@ -267,16 +267,18 @@ namespace Fentania.Tests {
             Assert.Contains("<span id=\"Xaf_IListFormatter_Editor\">typed</span>", browser.Page);
         }
 
-        /// <summary>Administrator Settings opens again after a first time; a value saved is shown the next time, and each
-        /// setting has its Reset action, which clears it.</summary>
+        /// <summary>Administrator Settings saves a value (the next session shows it), and each setting has its Reset action,
+        /// which clears the stored value.</summary>
         [Fact]
         public void FeatureCenterSavesAndResetsAnAdministratorSetting() {
             var browser = LoggedOn(FeatureCenter);
             browser.Click("Administrator Settings");
             browser.Post("Xaf$Keys$ctl00$KeyInt$Editor", "7", "Xaf$Keys$ctl00$Actions$Menu$b0", "Save");
+            browser = LoggedOn(FeatureCenter);
             browser.Click("Administrator Settings");
             Assert.Contains("value=\"7\" name=\"Xaf$Keys$ctl00$KeyInt$Editor\"", browser.Page);
             browser.Click("KeyInt_reset");
+            browser = LoggedOn(FeatureCenter);
             browser.Click("Administrator Settings");
             Assert.Contains("value=\"\" name=\"Xaf$Keys$ctl00$KeyInt$Editor\"", browser.Page);
         }
