@@ -20,6 +20,8 @@ using Fentania.Arms.Win;
 using Fentania.Arms.Win.Templates;
 using Fentania.BC.BusinessOperations;
 using Fentania.BC.BusinessOperations.Arm.Model;
+using Fentania.BC.BusinessOperations.Controllers;
+using Fentania.BC.BusinessOperations.TreeList;
 using Fentania.DockPanels.Model;
 using Fentania.Model;
 using Fentania.Reports.Arm.Model;
@@ -192,6 +194,59 @@ namespace Fentania.Tests {
                 var navigation = ((MainForm)form).GetContainers().OfType<NavigationActionContainer>().Single();
                 Assert.Contains("Customer_ListView", navigation.Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>()).Select(n => n.Name));
             });
+            Assert.Empty(messages);
+        }
+
+        /// <summary>The texts that the top window shows in its labels.</summary>
+        static List<string> ShownTexts() {
+            Func<Control, IEnumerable<string>> texts = null;
+            texts = c => c.Controls.Cast<Control>().SelectMany(child => (child is Label ? new[] { child.Text } : new string[0]).Concat(texts(child)));
+            return texts(Application.OpenForms.Cast<Form>().Last()).ToList();
+        }
+
+        static void ClickOK() {
+            ((Button)((DetailViewForm)Application.OpenForms.Cast<Form>().Last()).ButtonsContainer.Controls["DialogOK"]).PerformClick();
+        }
+
+        /// <summary>Business operations, Налоги, Добавить налог на недвижимость: Execute asks in a window that shows its question,
+        /// OK stores the realty tax and shows that the operation started; Rollback asks, then removes the tax.</summary>
+        [Fact]
+        public void TheRealtyTaxOperationShowsItsQuestionAndMessageAndIsRolledBack() {
+            UserModel("EnableARMs=\"False\"");
+            var application = SetUp();
+            var shown = new List<string>();
+            var taxes = new List<int>();
+            // The operations run in threads of their own, which end before the tax is counted (and before the next test).
+            var threads = new List<System.Threading.Thread>();
+            EventHandler registering = (sender, e) => { lock (threads) threads.Add((System.Threading.Thread)sender); };
+            Fentania.Utils.ValueManagerHelper.ThreadRegistering += registering;
+            try {
+                WinProgramsTests.Run(application, window => {
+                    var navigation = ((MainForm)WinShowViewStrategy.GetForm(window)).GetContainers().OfType<NavigationActionContainer>().Single();
+                    navigation.SelectedNode = navigation.Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>()).Single(n => n.Text == "Business operations");
+                    var list = (DevExpress.ExpressApp.ListView)window.View;
+                    var nodes = list.CollectionSource.List.Cast<TreeListBusinessOperations>().ToList();
+                    for (int i = 0; i < nodes.Count; i++) nodes.AddRange(nodes[i].Content);
+                    foreach (var method in new[] { BusinessOperationMethod.Execute, BusinessOperationMethod.Rollback }) {
+                        list.SetSelectedObjects(new[] { nodes.First(n => n.Data != null && n.Data.Model.Type == typeof(ReversibleOperation) && n.Data.Method == method) });
+                        WinProgramsTests.WhenModal(() => ((SimpleAction)window.GetController<BOExecViewController>().Actions["Execute"]).DoExecute(), () => {
+                            shown.AddRange(ShownTexts());
+                            WinProgramsTests.WhenModal(ClickOK, () => { shown.AddRange(ShownTexts()); ClickOK(); });
+                        });
+                        List<System.Threading.Thread> running;
+                        lock (threads) running = threads.Where(t => t.Name != null && t.Name.StartsWith("Main: ")).ToList();
+                        Assert.All(running, thread => Assert.True(thread.Join(10000)));
+                        taxes.Add(application.CreateObjectSpace().GetObjects<Tax>().Count(t => t.Code == ReversibleOperation.TaxCode));
+                    }
+                });
+            }
+            finally {
+                Fentania.Utils.ValueManagerHelper.ThreadRegistering -= registering;
+            }
+            Assert.Contains("Выполнить бизнес-операцию 'Добавить налог на недвижимость'?", shown);
+            Assert.Contains("Откатить бизнес-операцию 'Добавить налог на недвижимость'?", shown);
+            Assert.Contains("The business operation Добавить налог на недвижимость was started.", shown);
+            Assert.Equal(new[] { 1, 0 }, taxes);
             Assert.Empty(messages);
         }
 

@@ -105,19 +105,6 @@ namespace Fentania.Tests {
             if (failure != null) ExceptionDispatchInfo.Capture(failure).Throw();
         }
 
-        // Runs answer once the message loop of a modal window opened by open is idle (a failed answer closes the window).
-        static void WhenModal(Action open, Action answer) {
-            Exception failure = null;
-            EventHandler idle = null;
-            idle = delegate {
-                System.Windows.Forms.Application.Idle -= idle;
-                try { answer(); } catch (Exception e) { failure = e; System.Windows.Forms.Application.OpenForms.Cast<Form>().Last().Close(); }
-            };
-            System.Windows.Forms.Application.Idle += idle;
-            try { open(); } finally { System.Windows.Forms.Application.Idle -= idle; }
-            if (failure != null) ExceptionDispatchInfo.Capture(failure).Throw();
-        }
-
         // The open file dialog: the path typed into its name box, then its accept (or cancel) button.
         static void AnswerFileDialog(string path) {
             var form = System.Windows.Forms.Application.OpenForms.Cast<Form>().Last();
@@ -148,7 +135,7 @@ namespace Fentania.Tests {
         static void ShowTemplates(XafApplication application, Window main, FentaniaReportParametersBase parameters, Action<Window> answer) {
             var showViewParameters = new ShowViewParameters();
             FentaniaReportsManager.Instance.ReportCreator.CreateReport(parameters, showViewParameters);
-            WhenModal(() => application.ShowViewStrategy.ShowView(showViewParameters, new ShowViewSource(main, null)),
+            WinProgramsTests.WhenModal(() => application.ShowViewStrategy.ShowView(showViewParameters, new ShowViewSource(main, null)),
                 () => answer(application.ShowViewStrategy.Windows.Last()));
         }
 
@@ -225,9 +212,9 @@ namespace Fentania.Tests {
                     var list = (DevExpress.ExpressApp.ListView)dialog.View;
                     list.Editor.FocusedObject = list.CollectionSource.List.Cast<object>().Single();
                     Assert.False(dialog.Controllers.SelectMany(c => c.Actions).Single(a => a.Id == "PreviewFentaniaReport").Active);
-                    WhenModal(() => Action(dialog, "SaveFentaniaReport").DoExecute(), () => AnswerFileDialog(null));
+                    WinProgramsTests.WhenModal(() => Action(dialog, "SaveFentaniaReport").DoExecute(), () => AnswerFileDialog(null));
                     Assert.False(File.Exists(zip));
-                    WhenModal(() => Action(dialog, "SaveFentaniaReport").DoExecute(), () => AnswerFileDialog(zip));
+                    WinProgramsTests.WhenModal(() => Action(dialog, "SaveFentaniaReport").DoExecute(), () => AnswerFileDialog(zip));
                     dialog.Close();
                 });
                 using (var archive = ZipFile.OpenRead(zip)) {

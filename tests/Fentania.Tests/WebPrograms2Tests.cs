@@ -225,7 +225,7 @@ namespace Fentania.Tests {
             Assert.Single(Regex.Matches(browser.Page, Regex.Escape("<td>C001 (-)</td>")).Cast<Match>());
         }
 
-        /// <summary>The order's business operation "Стоимость заказа (одиночная)" runs and shows its result in a popup window.</summary>
+        /// <summary>The order's business operation "Стоимость заказа (одиночная)" runs and shows its result (the total) in a popup window.</summary>
         [Fact]
         public void NorthwindDCRunsAnOrderBusinessOperation() {
             var browser = LoggedOn(NorthwindDC);
@@ -237,6 +237,7 @@ namespace Fentania.Tests {
             Assert.NotEmpty(popup);
             browser.Get("Default.aspx?" + popup);
             Assert.Contains("<span id=\"Xaf_Text\">Результат</span>", browser.Page);
+            Assert.Contains("<br />Общая стоимость заказа: 0<br />", browser.Page);
         }
 
         // Deploys the demo reports, saves an order (and its customer) per document date with the freight, and opens the report templates of

@@ -111,6 +111,19 @@ namespace Fentania.Tests {
             return driven;
         }
 
+        // Runs answer once the message loop of a modal window opened by open is idle (a failed answer closes the window).
+        internal static void WhenModal(Action open, Action answer) {
+            Exception failure = null;
+            EventHandler idle = null;
+            idle = delegate {
+                System.Windows.Forms.Application.Idle -= idle;
+                try { answer(); } catch (Exception e) { failure = e; System.Windows.Forms.Application.OpenForms.Cast<Form>().Last().Close(); }
+            };
+            System.Windows.Forms.Application.Idle += idle;
+            try { open(); } finally { System.Windows.Forms.Application.Idle -= idle; }
+            if (failure != null) ExceptionDispatchInfo.Capture(failure).Throw();
+        }
+
         static Control Editor(DetailView view, string propertyName) {
             return (Control)view.GetItems<PropertyEditor>().Single(e => e.PropertyName == propertyName).Control;
         }

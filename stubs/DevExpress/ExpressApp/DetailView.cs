@@ -19,7 +19,11 @@ namespace DevExpress.ExpressApp {
 
             // A property editor per model item; a collection that has a list view gets a nested list unless the item
             // names another editor (one of elements the model has no class for, e.g. bytes, is a plain value).
-            foreach (IModelPropertyEditor item in model.Items.OfType<IModelPropertyEditor>()) {
+            // A static text item shows its model's text.
+            foreach (IModelViewItem viewItem in model.Items) {
+                if (viewItem is IModelStaticText) AddItem(new StaticText(ObjectTypeInfo.Type, (IModelStaticText)viewItem));
+                IModelPropertyEditor item = viewItem as IModelPropertyEditor;
+                if (item == null) continue;
                 IMemberInfo member = ObjectTypeInfo.FindMember(item.PropertyName);
                 bool isList = member != null && member.IsList && item.View != null && (item.PropertyEditorType == null || item.PropertyEditorType.IsAbstract || typeof(ListPropertyEditor).IsAssignableFrom(item.PropertyEditorType));
                 PropertyEditor editor = isList ? new ListPropertyEditor(ObjectTypeInfo.Type, item) : CreatePropertyEditor(application, item, member);

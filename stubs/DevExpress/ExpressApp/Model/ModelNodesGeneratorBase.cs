@@ -9,5 +9,9 @@ namespace DevExpress.ExpressApp.Model {
             GenerateNodesCore(node);
         }
         protected abstract void GenerateNodesCore(ModelNode node);
+        // False leaves the node as the differences made it, with no updater run (e.g. a view whose class the model lacks).
+        protected internal virtual bool CanGenerate(ModelNode node) {
+            return true;
+        }
     }
 }

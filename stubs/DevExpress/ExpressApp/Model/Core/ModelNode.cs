@@ -359,6 +359,7 @@ namespace DevExpress.ExpressApp.Model.Core {
             owner.SuspendRecording();
             try {
                 ModelNodesGeneratorBase generator = (ModelNodesGeneratorBase)Activator.CreateInstance(kind.GeneratorType);
+                if (!generator.CanGenerate(proxy)) return;
                 generator.GenerateNodes(proxy);
                 foreach (IModelNodesGeneratorUpdater updater in owner.Updaters.Where(u => u.GeneratorType == kind.GeneratorType)) {
                     updater.UpdateNode(proxy);

@@ -7,11 +7,12 @@ using DevExpress.Persistent.Base.ModelAdapter;
 namespace DevExpress.ExpressApp.Model.NodeGenerators {
     // A property editor per visible, non-key member of the detail view's class.
     public class ModelDetailViewItemsNodesGenerator : ModelNodesGeneratorBase {
+        protected internal override bool CanGenerate(ModelNode node) {
+            IModelObjectView view = node.Parent as IModelObjectView;
+            return view != null && view.ModelClass != null;
+        }
         protected override void GenerateNodesCore(ModelNode node) {
             IModelObjectView view = node.Parent as IModelObjectView;
-            if (view == null || view.ModelClass == null) {
-                return;
-            }
             int index = 0;
             foreach (IModelMember member in view.ModelClass.AllMembers.Where(m => IsShown<VisibleInDetailViewAttribute>(m))) {
                 IModelPropertyEditor editor = node.AddNode<IModelPropertyEditor>(member.Name);

@@ -30,7 +30,7 @@ namespace DevExpress.ExpressApp.Web.Layout {
         public Control TemplateContainer { get; private set; }
     }
 
-    // A detail view's items as rows of a table (caption, editor) in the order of the view's layout;
+    // A detail view's items as rows of a table (caption, editor or static text) in the order of the view's layout;
     // ItemCreated is raised for each item before its editor goes into its row.
     public class WebLayoutManager : LayoutManager {
         public event EventHandler<ItemCreatedEventArgs> ItemCreated;
@@ -48,6 +48,7 @@ namespace DevExpress.ExpressApp.Web.Layout {
                 if (ItemCreated != null) ItemCreated(this, new ItemCreatedEventArgs(pair.Key, pair.Value, container));
                 pair.Value.CreateControl();
                 if (pair.Value.Control is Control) container.Controls.Add((Control)pair.Value.Control);
+                else if (pair.Value is StaticText) container.Controls.Add(new Label { Text = System.Web.HttpUtility.HtmlEncode(((StaticText)pair.Value).Text ?? string.Empty).Replace("\n", "<br />") });
                 TableRow row = new TableRow();
                 row.Cells.Add(new TableCell { Text = System.Web.HttpUtility.HtmlEncode(pair.Value.Caption ?? string.Empty), CssClass = "Caption" });
                 TableCell cell = new TableCell();

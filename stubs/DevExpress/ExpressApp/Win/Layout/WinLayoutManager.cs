@@ -8,13 +8,20 @@ using DevExpress.ExpressApp.Model;
 
 namespace DevExpress.ExpressApp.Win.Layout {
     // Lays a detail view's items out in a table, in model order: a caption and the control of each
-    // property editor on one row; the control of a nested frame (a list) on a row of its own.
+    // property editor on one row; the control of a nested frame (a list) or a static text on a row of its own.
     public class WinLayoutManager : LayoutManager {
         public override object LayoutControls(IModelNode layoutInfo, IList<ViewItem> items) {
             TableLayoutPanel table = new TableLayoutPanel { ColumnCount = 2, Dock = DockStyle.Top, AutoSize = true, Padding = new Padding(8) };
             table.ColumnStyles.Add(new ColumnStyle(SizeType.AutoSize));
             table.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100));
             foreach (ViewItem item in items) {
+                if (item is StaticText) {
+                    Label text = new Label { Text = ((StaticText)item).Text, AutoSize = true, MaximumSize = new System.Drawing.Size(560, 0), Padding = new Padding(0, 6, 0, 6) };
+                    table.RowStyles.Add(new RowStyle(SizeType.AutoSize));
+                    table.Controls.Add(text, 0, table.RowCount++);
+                    table.SetColumnSpan(text, 2);
+                    continue;
+                }
                 Control control = item.Control as Control;
                 if (control == null) continue;
                 int row = table.RowCount++;
