@@ -236,6 +236,27 @@ namespace Fentania.Tests {
             Assert.Equal(ManagedOperationStatus.Cancelled, operation.Status);
         }
 
+        /// <summary>The progress window shown by a running operation follows it to the end (its record is read again) and then closes.</summary>
+        [Fact]
+        public void ProgressWindowShowsTheFinishedOperationAndThenCloses() {
+            var application = SetUp(ManagedOperationsWin);
+            Run(application, window => {
+                var operation = new ManagedOperation(application) { Name = "Two steps", CheckInterval = 0 };
+                operation.Start(o => { o.NextStep("first", 1, 2); Thread.Sleep(2500); o.NextStep("second", 2); Thread.Sleep(2500); });
+                var parameters = new ShowViewParameters();
+                SyncManagedOperationHelper.CreateHelper(operation).InitShowViewParametersProgress(parameters, false);
+                WinProgramsTests.WhenModal(() => application.ShowViewStrategy.ShowView(parameters, new ShowViewSource(window, null)), () => {
+                    var dialog = application.ShowViewStrategy.Windows.Last();
+                    for (var end = DateTime.Now.AddSeconds(10); !operation.IsFinalized && DateTime.Now < end; Thread.Sleep(10)) System.Windows.Forms.Application.DoEvents();
+                    Func<string, string> shown = name => ((Control)((DetailView)dialog.View).GetItems<PropertyEditor>().Single(e => e.PropertyName == name).Control).Text;
+                    Assert.Equal("2", shown("CurrentStep"));
+                    Assert.Equal("100", shown("Progress"));
+                    Assert.Equal("Completed", shown("Status"));
+                    Assert.True(dialog.Close());
+                });
+            });
+        }
+
         /// <summary>Managed delete shows its progress in the Win dialog, which may close once the objects are gone.</summary>
         [Fact]
         public void ManagedDeleteShowsItsProgressInTheWinDialog() {

@@ -35,6 +35,11 @@ namespace DevExpress.ExpressApp {
                 AddItem(application != null ? application.CreateActionContainerViewItem(item, ObjectTypeInfo.Type) : new ActionContainerViewItem(item, ObjectTypeInfo.Type));
             }
             if (objectSpace != null) objectSpace.ObjectChanged += ObjectSpace_ObjectChanged;
+            if (objectSpace != null) objectSpace.ObjectReloaded += ObjectSpace_ObjectReloaded;
+        }
+        // The current object was read again (Refresh, ReloadObject): the editors show the values read.
+        private void ObjectSpace_ObjectReloaded(object sender, ObjectManipulatingEventArgs e) {
+            if (e.Object == currentObject && IsControlCreated) Refresh();
         }
         // A member of the current object changed by code (not by its editor): its editors show the new value.
         private void ObjectSpace_ObjectChanged(object sender, ObjectChangedEventArgs e) {
@@ -59,6 +64,7 @@ namespace DevExpress.ExpressApp {
         }
         protected override void Dispose(bool disposing) {
             if (ObjectSpace != null) ObjectSpace.ObjectChanged -= ObjectSpace_ObjectChanged;
+            if (ObjectSpace != null) ObjectSpace.ObjectReloaded -= ObjectSpace_ObjectReloaded;
             base.Dispose(disposing);
         }
         // The item's own editor type, else the default one the modules registered for the member's
