@@ -226,6 +226,41 @@ namespace Fentania.Tests {
             }));
         }
 
+        /// <summary>Administrator Settings, Documents, Order: a date typed into the Shipped Date row is kept in the chosen slice
+        /// (the department's under the default one).</summary>
+        [Fact]
+        public void ADateSettingTakesAValuePerSlice() {
+            var application = SetUp();
+            Assert.True(WinProgramsTests.Run(application, window => {
+                ((SimpleAction)window.Controllers.SelectMany(c => c.Actions).Single(a => a.Id == "OpenAdministratorSettings")).DoExecute();
+                var editor = ((DetailView)window.View).GetItems<Fentania.BC.Settings.Win.WinSettingsPropertyEditor>().Single();
+                var documents = editor._groupTreeList.Nodes[0].Nodes.Cast<TreeNode>().Single(n => n.Text == "Documents");
+                documents.Expand();
+                editor._groupTreeList.FocusedNode = (DevExpress.XtraTreeList.Nodes.TreeListNode)documents.Nodes.Cast<TreeNode>().Single(n => n.Text == "Order");
+                var root = editor._sliceTreeList.Nodes[0];
+                root.Expand();
+                var grid = editor._vGridControl;
+                var cells = grid.Controls.OfType<DataGridView>().Single();
+                Action<TreeNode, DateTime> type = (slice, date) => {
+                    editor._sliceTreeList.FocusedNode = (DevExpress.XtraTreeList.Nodes.TreeListNode)slice;
+                    var row = cells.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells[0].Value == "Shipped Date");
+                    Assert.False(row.ReadOnly);
+                    cells.CurrentCell = row.Cells[1];
+                    cells.BeginEdit(true);
+                    cells.EditingControl.Text = date.ToShortDateString();
+                    cells.EndEdit();
+                };
+                Func<TreeNode, object> read = slice => {
+                    editor._sliceTreeList.FocusedNode = (DevExpress.XtraTreeList.Nodes.TreeListNode)slice;
+                    return grid.GetCellValue(grid.Rows.SelectMany(r => new[] { r }.Concat(r.ChildRows)).Single(r => r.Properties.Caption == "Shipped Date"), 0);
+                };
+                type(root, new DateTime(2024, 3, 15));
+                type(root.Nodes[0], new DateTime(2024, 4, 1));
+                Assert.Equal(new DateTime(2024, 3, 15), read(root));
+                Assert.Equal(new DateTime(2024, 4, 1), read(root.Nodes[0]));
+            }));
+        }
+
         /// <summary>A wrong password is refused with the logon's message; the logon window stays until cancelled.</summary>
         [Fact]
         public void AWrongPasswordIsRefused() {

@@ -290,8 +290,8 @@ namespace Fentania.Tests {
             Assert.True(operation.IsDisposed);
         }
 
-        /// <summary>The settings editor shows the groups and slices in trees and the chosen group's settings in the grid;
-        /// a changed setting is shown in bold and the row's menu resets it.</summary>
+        /// <summary>The settings editor shows the groups and slices in trees and the chosen group's settings in the grid (a yes/no
+        /// setting as a check box that may be changed); a changed setting is shown in bold and the row's menu resets it.</summary>
         [Fact]
         public void SettingsEditorShowsTheChosenGroupsSettingsMarksChangedOnesAndResetsThem() {
             var application = SetUp(SettingsWin);
@@ -307,6 +307,8 @@ namespace Fentania.Tests {
                 var grid = editor._vGridControl;
                 var cells = grid.Controls.OfType<DataGridView>().Single();
                 var row = rows[2];
+                Assert.IsType<DataGridViewCheckBoxCell>(cells.Rows[2].Cells[1]);
+                Assert.False(cells.Rows[2].ReadOnly);
                 Assert.False(cells.Rows[2].Cells[1].Style.Font.Bold);
                 grid.SetCellValue(row, 0, false);
                 Assert.Equal(false, grid.GetCellValue(row, 0));

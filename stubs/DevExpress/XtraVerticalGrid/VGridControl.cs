@@ -129,6 +129,7 @@ namespace DevExpress.XtraVerticalGrid {
                     picker.Value = FormatValue(row);
                     view.Rows[i].Cells[1] = picker;
                 }
+                if (row.Properties.RowEdit is RepositoryItemCheckEdit) view.Rows[i].Cells[1] = new DataGridViewCheckBoxCell { Value = true.Equals(GetCellValue(row, 0)) };
                 view.Rows[i].ReadOnly = !IsRowEditable(row);
                 shownRows.Add((EditorRow)row);
                 ApplyStyles(row, view.Rows[i]);

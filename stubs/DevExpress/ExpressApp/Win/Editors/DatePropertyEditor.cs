@@ -12,8 +12,11 @@ namespace DevExpress.ExpressApp.Win.Editors {
         public new DateTimePicker Control {
             get { return (DateTimePicker)((WinPropertyEditor)this).Control; }
         }
+        protected override DevExpress.XtraEditors.Repository.RepositoryItem CreateRepositoryItem() {
+            return new DevExpress.XtraEditors.Repository.RepositoryItemDateEdit { DisplayFormat = { FormatType = DevExpress.Utils.FormatType.DateTime, FormatString = "d" } };
+        }
         protected override object CreateControlCore() {
-            SetupRepositoryItem(new DevExpress.XtraEditors.Repository.RepositoryItemDateEdit());
+            SetupRepositoryItem(CreateRepositoryItem());
             DateTimePicker picker = new DateTimePicker { ShowCheckBox = true, Format = DateTimePickerFormat.Short };
             picker.ValueChanged += delegate { OnUserChange(); };
             return picker;
