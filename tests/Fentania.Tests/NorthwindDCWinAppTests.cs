@@ -166,6 +166,36 @@ namespace Fentania.Tests {
             Assert.Empty(messages);
         }
 
+        /// <summary>Delete on the customers: one that an order references is refused with 063's rule message and stays listed
+        /// and stored; a customer nothing references is deleted.</summary>
+        [Fact]
+        public void DeletingACustomerThatAnOrderReferencesIsRefused() {
+            UserModel();
+            var application = SetUp();
+            Assert.True(WinProgramsTests.Run(application, window => {
+                using (var objectSpace = application.CreateObjectSpace()) {
+                    var ordered = objectSpace.CreateObject<Customer>();
+                    ordered.Code = "C001";
+                    objectSpace.CreateObject<Customer>().Code = "C002";
+                    objectSpace.CreateObject<Fentania.Northwind.DC.Documents.Order>().Customer = ordered;
+                    objectSpace.CommitChanges();
+                }
+                var arms = ((ArmsMainForm)WinShowViewStrategy.GetForm(window)).ArmsContainer.Controls.OfType<TreeListArmsControl>().Single();
+                arms.Execute(arms.TreeList.Nodes.Single().Nodes.Single());
+                var list = (DevExpress.ExpressApp.ListView)window.View;
+                Func<string, Customer> listed = code => list.CollectionSource.List.Cast<Customer>().Single(c => c.Code == code);
+                list.SetSelectedObjects(new[] { listed("C001") });
+                NorthwindWinAppTests.Click(window, "Delete");
+                Assert.Contains("Есть ссылки из заказов.", Assert.Single(messages));
+                list.SetSelectedObjects(new[] { listed("C002") });
+                NorthwindWinAppTests.Click(window, "Delete");
+                Assert.Single(messages);
+                Assert.Equal("C001", Assert.Single(list.CollectionSource.List.Cast<Customer>()).Code);
+            }));
+            using (var objectSpace = application.CreateObjectSpace())
+                Assert.Equal("C001", Assert.Single(objectSpace.GetObjects<Customer>()).Code);
+        }
+
         /// <summary>017's Show Operations Panel shows the model's Operations panel in the main window and hides it again.</summary>
         [Fact]
         public void ShowOperationsPanelShowsAndHidesTheOperationsPanel() {

@@ -123,7 +123,7 @@ namespace Fentania.Tests {
         }
 
         /// <summary>Clicks the window's tool bar button of an action, or the item of a drop-down action's menu.</summary>
-        static void Click(Window window, string actionId, string itemCaption = null) {
+        internal static void Click(Window window, string actionId, string itemCaption = null) {
             var item = ((IFrameTemplate)window.Template).GetContainers().OfType<BarActionContainer>().SelectMany(c => c.Items).First(i => i.Action.Id == actionId);
             if (itemCaption == null) item.Control.PerformClick();
             else ((BarCustomContainerItem)item.Control).ItemLinks.Single(l => l.Item.Caption == itemCaption).Item.PerformClick();
@@ -150,6 +150,28 @@ namespace Fentania.Tests {
                 Assert.True(WinShowViewStrategy.GetForm(detailWindow).Visible);
                 using (var objectSpace = application.CreateObjectSpace())
                     Assert.Single(objectSpace.GetObjects<Department>());
+            }));
+        }
+
+        /// <summary>Delete on the departments: the default one, which the first user references, is refused with 025's
+        /// rule message and stays listed and stored; a department nothing references is deleted.</summary>
+        [Fact]
+        public void DeletingADepartmentThatAUserReferencesIsRefused() {
+            var application = SetUpWithArm();
+            Assert.True(WinProgramsTests.Run(application, window => {
+                Click(NewDepartment(application, window, "01"), "SaveAndClose");
+                var list = (ListView)window.View;
+                Func<string, Department> listed = code => list.CollectionSource.List.Cast<Department>().Single(d => d.Code == code);
+                list.SetSelectedObjects(new[] { listed("00") });
+                Click(window, "Delete");
+                Assert.Contains("Есть ссылки из сотрудников.", Assert.Single(messages));
+                list.SetSelectedObjects(new[] { listed("01") });
+                Click(window, "Delete");
+                Assert.Single(messages);
+                var tree = ((DevExpress.ExpressApp.TreeListEditors.Win.TreeListEditor)list.Editor).TreeList;
+                Assert.Equal("Департамент по умолчанию", Assert.Single(((TreeView)tree).Nodes.Cast<TreeNode>()).Text);
+                using (var objectSpace = application.CreateObjectSpace())
+                    Assert.Equal("00", Assert.Single(objectSpace.GetObjects<Department>()).Code);
             }));
         }
 

@@ -6,7 +6,7 @@ using DevExpress.Persistent.Base;
 
 namespace DevExpress.ExpressApp.SystemModule {
     // Deletes the selected objects; Deleting handlers may change the list first. A root view commits
-    // the deletion at once.
+    // the deletion at once; when the commit fails (e.g. a broken Delete rule), the view's objects are read again.
     public class DeleteObjectsViewController : ViewController {
         public DeleteObjectsViewController() {
             DeleteAction = new SimpleAction(this, "Delete", PredefinedCategory.Edit);
@@ -21,7 +21,14 @@ namespace DevExpress.ExpressApp.SystemModule {
             DeletingEventArgs deletingArgs = new DeletingEventArgs(new ArrayList(args.SelectedObjects));
             if (Deleting != null) Deleting(this, deletingArgs);
             foreach (object obj in deletingArgs.Objects) ObjectSpace.Delete(obj);
-            if (View.IsRoot) ObjectSpace.CommitChanges();
+            if (!View.IsRoot) return;
+            try {
+                ObjectSpace.CommitChanges();
+            }
+            catch {
+                ObjectSpace.Refresh();
+                throw;
+            }
         }
     }
 }

@@ -17,5 +17,13 @@ namespace DevExpress.Persistent.Validation {
         public string ReferencePropertyName { get; private set; }
         public bool InvertResult { get; set; }
         public string MessageTemplateMustBeReferenced { get; set; }
+
+        public RuleIsReferenced CreateRule(Type targetType) {
+            return new RuleIsReferenced(new RuleIsReferencedProperties {
+                Id = Id, TargetType = targetType, TargetContextIDs = TargetContextIDs, LooksFor = LooksFor,
+                ReferencePropertyName = ReferencePropertyName, InvertResult = InvertResult,
+                CustomMessageTemplate = MessageTemplateMustBeReferenced
+            });
+        }
     }
 }

@@ -7,7 +7,7 @@ using DevExpress.ExpressApp;
 
 namespace DevExpress.Persistent.Validation {
     // Rules come from the rule attributes (those with CreateRule(Type, string)) on the properties of
-    // the target's class, its base classes and interfaces.
+    // the target's class, its base classes and interfaces, and from those with CreateRule(Type) on these types.
     public class RuleSet {
         // Rules the application model adds (ValidationModule's CustomizeApplicationModelRules).
         internal readonly List<IRule> ModelRules = new List<IRule>();
@@ -32,6 +32,11 @@ namespace DevExpress.Persistent.Validation {
         private static IEnumerable<RuleBase> GetRules(Type type) {
             HashSet<Tuple<string, object>> seen = new HashSet<Tuple<string, object>>();
             foreach (Type declaring in ClassAndBases(type).Concat(type.GetInterfaces())) {
+                foreach (object attribute in declaring.GetCustomAttributes(false).Where(a => seen.Add(Tuple.Create((string)null, a)))) {
+                    MethodInfo create = attribute.GetType().GetMethod("CreateRule", new[] { typeof(Type) });
+                    RuleBase rule = create != null ? create.Invoke(attribute, new object[] { declaring }) as RuleBase : null;
+                    if (rule != null) yield return rule;
+                }
                 foreach (PropertyInfo property in declaring.GetProperties(BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly)) {
                     foreach (object attribute in property.GetCustomAttributes(false).Where(a => seen.Add(Tuple.Create(property.Name, a)))) {
                         MethodInfo create = attribute.GetType().GetMethod("CreateRule", new[] { typeof(Type), typeof(string) });
