@@ -63,11 +63,12 @@ namespace Fentania.DockPanels.Web {
         private void CreateRelation() {
             View masterView = null;
             View detailView = null;
-            // For master and compare relations the main window's view is the master and the
+            // For master, compare and custom relations the main window's view is the master and the
             // panel's view is the detail; for detail relations the roles are swapped.
             switch (((IModelViewsRelation)Model).RelationType) {
                 case ViewsRelationTypes.MasterFromRelation:
                 case ViewsRelationTypes.CompareFromRelation:
+                case ViewsRelationTypes.Custom:
                     masterView = Controller.Frame.View;
                     detailView = Frame.View;
                     break;

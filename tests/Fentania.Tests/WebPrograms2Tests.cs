@@ -101,6 +101,25 @@ namespace Fentania.Tests {
             Assert.NotEmpty(browser.Button("Log Off"));
         }
 
+        /// <summary>The products' list (bulk editing on in 042's model) has 065's Mass Edit panel: with two products selected, the
+        /// price typed there and the panel's Save are written to both.</summary>
+        [Fact]
+        public void NorthwindMassEditsTwoSelectedProducts() {
+            var browser = LoggedOn(Northwind);
+            foreach (var name in new[] { "Chai", "Chang" }) {
+                New(browser, "Product");
+                browser.Post("Xaf$Code$Editor", name, "Xaf$Name$Editor", name, browser.Button("SaveAndClose"), "SaveAndClose");
+            }
+            browser.Click("Product");
+            Assert.Matches("class=\"DockPanelHeader\">\\s*Mass Edit", browser.Page);
+            var ticks = new[] { "Chai", "Chang" }.SelectMany(name => new[] { Regex.Match(browser.Page, "name=\"(Xaf\\$s\\d+)\"[^<]*</td>(?:<td>[^<]*</td>)*?<td>" + name + "</td>").Groups[1].Value, "on" }).ToArray();
+            browser.Post(ticks);
+            var panel = Regex.Match(browser.Page, "name=\"(Xaf\\$dp_\\w+_Template)\\$Save\\$Menu\\$b0\" value=\"Save\"").Groups[1].Value;
+            browser.Post(ticks.Concat(new[] { panel + "$DPObject$ctl00$UnitPrice$Editor", "25", panel + "$Save$Menu$b0", "Save" }).ToArray());
+            foreach (var name in new[] { "Chai", "Chang" })
+                Assert.Matches("<td>25</td><td>0</td><td>0</td><td></td><td>" + name + "</td>", browser.Page);
+        }
+
         /// <summary>The Northwind web module's Syns Operation shows the managed operations' storage list.</summary>
         [Fact]
         public void NorthwindRunsTheSynsOperationAction() {

@@ -205,7 +205,8 @@ namespace Fentania.Model {
         CompareFromRelation,
         DRd,
         DRdPartner,
-        dRD
+        dRD,
+        Custom
     }
 }
 

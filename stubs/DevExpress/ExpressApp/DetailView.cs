@@ -101,6 +101,8 @@ namespace DevExpress.ExpressApp {
                 bool changed = viewEditMode != value;
                 viewEditMode = value;
                 AllowEdit["ViewEditMode"] = value == ViewEditMode.Edit;
+                // Items that show views of their own (nested detail views) take the mode too.
+                foreach (ISupportViewEditMode item in Items.OfType<ISupportViewEditMode>()) item.ViewEditMode = value;
                 if (changed && ViewEditModeChanged != null) ViewEditModeChanged(this, EventArgs.Empty);
             }
         }

@@ -22,6 +22,7 @@ namespace DevExpress.ExpressApp {
         public event EventHandler TemplateChanging;
         public event EventHandler TemplateChanged;
         internal event EventHandler TemplateAssigned;
+        internal event EventHandler TemplateReady;
         public event EventHandler<System.ComponentModel.CancelEventArgs> TemplateModelSaving;
         public event EventHandler Disposing;
         public event EventHandler Disposed;
@@ -100,6 +101,8 @@ namespace DevExpress.ExpressApp {
             // The template's action containers are filled before controllers react to TemplateChanged.
             if (TemplateAssigned != null) TemplateAssigned(this, EventArgs.Empty);
             if (TemplateChanged != null) TemplateChanged(this, EventArgs.Empty);
+            // The template shows the view once the controllers have reacted to TemplateChanged.
+            if (TemplateReady != null) TemplateReady(this, EventArgs.Empty);
 
         }
         public void Dispose() {

@@ -26,11 +26,11 @@ namespace DevExpress.ExpressApp.Templates {
 
     // The row context menu of a template's list views: one container per category it takes.
     public class ContextActionsMenu : IDisposable {
-        private readonly List<CategoryContainer> containers;
+        private readonly List<ContextActionsMenuContainer> containers;
 
         public ContextActionsMenu(object template, params string[] categories) {
             Template = template;
-            containers = (categories ?? new string[0]).Select(c => new CategoryContainer(c)).ToList();
+            containers = (categories ?? new string[0]).Select(c => new ContextActionsMenuContainer(c)).ToList();
         }
         public object Template { get; private set; }
         public View View { get; private set; }
@@ -47,20 +47,21 @@ namespace DevExpress.ExpressApp.Templates {
         public void Dispose() {
             View = null;
         }
+    }
 
-        private class CategoryContainer : IActionContainer {
-            private readonly List<ActionBase> actions = new List<ActionBase>();
+    // A container of one category's actions, shown by whoever holds it.
+    public class ContextActionsMenuContainer : IActionContainer {
+        private readonly List<ActionBase> actions = new List<ActionBase>();
 
-            public CategoryContainer(string category) {
-                ContainerId = category;
-            }
-            public string ContainerId { get; private set; }
-            public ReadOnlyCollection<ActionBase> Actions {
-                get { return actions.AsReadOnly(); }
-            }
-            public void Register(ActionBase action) {
-                if (!actions.Contains(action)) actions.Add(action);
-            }
+        public ContextActionsMenuContainer(string category) {
+            ContainerId = category;
+        }
+        public string ContainerId { get; set; }
+        public ReadOnlyCollection<ActionBase> Actions {
+            get { return actions.AsReadOnly(); }
+        }
+        public void Register(ActionBase action) {
+            if (!actions.Contains(action)) actions.Add(action);
         }
     }
 }

@@ -4,7 +4,7 @@ using DevExpress.ExpressApp.Actions;
 
 namespace DevExpress.ExpressApp.Templates {
     public interface IActionContainer {
-        string ContainerId { get; }
+        string ContainerId { get; set; }
         ReadOnlyCollection<ActionBase> Actions { get; }
         void Register(ActionBase action);
     }

@@ -7,13 +7,14 @@ using DevExpress.ExpressApp.Templates;
 using DevExpress.ExpressApp.Web.Templates;
 
 namespace DevExpress.ExpressApp.Web.SystemModule {
-    // Once a frame (window or nested) has a template, the template shows the frame's view and its
-    // containers get the frame's actions: each action goes to the first container listing its
-    // category, else to the first container that lists none (it takes every other action).
+    // Once a frame (window or nested) has a template, its containers get the frame's actions: each action
+    // goes to the first container listing its category, else to the first container that lists none (it
+    // takes every other action); once the controllers have seen the template, it shows the frame's view.
     public class ActionControlsSiteController : Controller {
         protected override void OnFrameAssigned() {
             base.OnFrameAssigned();
             Frame.TemplateChanged += Frame_TemplateChanged;
+            Frame.TemplateReady += Frame_TemplateReady;
             Frame.ViewChanged += Frame_ViewChanged;
         }
         private void Frame_TemplateChanged(object sender, EventArgs e) {
@@ -23,7 +24,9 @@ namespace DevExpress.ExpressApp.Web.SystemModule {
             if (userControl != null) userControl.InitializeAsUserControl(userControl.Page ?? WebWindow.CurrentRequestPage);
             RegisterActions(Frame.Template);
             RegisterViewItemActions();
-            TemplateContent.PlaceView(Frame.Template, Frame.View);
+        }
+        private void Frame_TemplateReady(object sender, EventArgs e) {
+            if (Frame != null && Frame.Template != null) TemplateContent.PlaceView(Frame.Template, Frame.View);
         }
         private void Frame_ViewChanged(object sender, ViewChangedEventArgs e) {
             if (Frame == null) return;
@@ -58,6 +61,7 @@ namespace DevExpress.ExpressApp.Web.SystemModule {
         protected override void Dispose(bool disposing) {
             if (disposing && Frame != null) {
                 Frame.TemplateChanged -= Frame_TemplateChanged;
+                Frame.TemplateReady -= Frame_TemplateReady;
                 Frame.ViewChanged -= Frame_ViewChanged;
             }
             base.Dispose(disposing);

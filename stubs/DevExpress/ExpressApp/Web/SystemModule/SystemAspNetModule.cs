@@ -31,7 +31,7 @@ namespace DevExpress.ExpressApp.Web.SystemModule {
             editorDescriptors.Add(new PropertyEditorDescriptor(new EditorTypeRegistration("CriteriaPropertyEditor", typeof(string), typeof(ASPxCriteriaPropertyEditor), true)));
         }
         protected override IEnumerable<Type> GetDeclaredControllerTypes() {
-            return new[] { typeof(ActionControlsSiteController), typeof(FocusAcceptButtonController), typeof(RegisterThemeAssemblyController), typeof(ListViewController), typeof(WebViewNavigationController) };
+            return new[] { typeof(ActionControlsSiteController), typeof(FocusAcceptButtonController), typeof(RegisterThemeAssemblyController), typeof(ListViewController), typeof(WebViewNavigationController), typeof(WebModificationsController) };
         }
     }
 }

@@ -42,6 +42,7 @@ namespace DevExpress.ExpressApp.Web.Templates.ActionContainers {
         public ActionItemPaintStyle PaintStyle { get; set; }
         public string ContainerId {
             get { return Categories; }
+            set { Categories = value; }
         }
         public ReadOnlyCollection<ActionBase> Actions {
             get { return actions.AsReadOnly(); }

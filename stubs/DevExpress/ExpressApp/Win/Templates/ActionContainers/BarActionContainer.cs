@@ -21,7 +21,7 @@ namespace DevExpress.ExpressApp.Win.Templates.ActionContainers {
             this.manager = manager;
             this.links = links;
         }
-        public string ContainerId { get; private set; }
+        public string ContainerId { get; set; }
         public ReadOnlyCollection<ActionBase> Actions {
             get { return actions.AsReadOnly(); }
         }

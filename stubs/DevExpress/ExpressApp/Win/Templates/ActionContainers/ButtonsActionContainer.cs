@@ -19,7 +19,7 @@ namespace DevExpress.ExpressApp.Win.Templates.ActionContainers {
             Dock = DockStyle.Bottom;
             Padding = new Padding(4);
         }
-        public string ContainerId { get; private set; }
+        public string ContainerId { get; set; }
         public ReadOnlyCollection<ActionBase> Actions {
             get { return actions.AsReadOnly(); }
         }

@@ -25,7 +25,7 @@ namespace DevExpress.ExpressApp.Win.Templates.ActionContainers {
                 if (clickOnSelected && e.Button == MouseButtons.Left && e.Node == SelectedNode) NavigationActionContainer_AfterSelect(this, new TreeViewEventArgs(e.Node));
             };
         }
-        public string ContainerId { get; private set; }
+        public string ContainerId { get; set; }
         public ReadOnlyCollection<ActionBase> Actions {
             get { return actions.AsReadOnly(); }
         }
