@@ -16,8 +16,10 @@ namespace DevExpress.ExpressApp.Editors {
             Model = model;
         }
         public IModelActionContainerViewItem Model { get; private set; }
+        private string containerId;
         public string ContainerId {
-            get { return Model.ActionContainer != null ? Model.ActionContainer.Id : null; }
+            get { return containerId ?? (Model.ActionContainer != null ? Model.ActionContainer.Id : null); }
+            set { containerId = value; }
         }
         public ReadOnlyCollection<ActionBase> Actions {
             get { return actions.AsReadOnly(); }
