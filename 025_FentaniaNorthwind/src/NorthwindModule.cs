@@ -24,8 +24,8 @@ namespace Fentania.Northwind
         public override void Setup(XafApplication application) {
             base.Setup(application);
 
-            // SetupComplete is subscribed here; the handler only casts the sender and does nothing
-            // else.
+            // The order numerator is joined in the SetupComplete handler, after the numerators
+            // module has made the model's numerators and links again.
             application.SetupComplete += Application_SetupComplete;
 
             application.LoggedOn += Application_LoggedOn;
@@ -79,6 +79,10 @@ namespace Fentania.Northwind
 
         private static void Application_SetupComplete(object sender, EventArgs e) {
             var app = sender as XafApplication;    
+            // Orders are numbered by OrderNumerator when they are saved.
+            var numerator = new OrderNumerator();
+            Fentania.BC.Numerators.NumeratorManager.Instance.AddNumerator(numerator);
+            Fentania.BC.Numerators.NumeratorManager.Instance.AddLink(new Fentania.BC.Numerators.NumeratorLink(numerator, typeof(Documents.Order), "Number"));
         }
 
         private static void validationModule_CustomizeApplicationModelRules(object sender, CustomizeRulesEventArgs e)

@@ -96,14 +96,19 @@ namespace Fentania.Northwind.DC {
 
 
         /// <summary>
-        /// When the database is compatible, sets the managed-operations expiry value to 10 and
-        /// commits. An incompatible database is left untouched.
+        /// Joins the order numerator; when the database is compatible, sets the managed-operations
+        /// expiry value to 10 and commits. An incompatible database is left untouched.
         /// </summary>
         private static void Application_SetupComplete(object sender, System.EventArgs e)
         {
             XafApplication application = sender as XafApplication;
             if (application == null)
                 return;
+            // Orders are numbered by OrderNumerator when they are saved; the numerators module
+            // has made the model's numerators and links again by now.
+            OrderNumerator numerator = new OrderNumerator(null);
+            Fentania.BC.Numerators.NumeratorManager.Instance.AddNumerator(numerator);
+            Fentania.BC.Numerators.NumeratorManager.Instance.AddLink(new Fentania.BC.Numerators.NumeratorLink(numerator, typeof(Documents.Order), "Number"));
             if (Fentania.Utils.DatabaseHelper.IsDatabaseCompatible(application))
             {
                 var os = application.CreateObjectSpace();
