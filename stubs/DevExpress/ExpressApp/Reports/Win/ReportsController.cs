@@ -3,7 +3,8 @@ using DevExpress.ExpressApp.Actions;
 using DevExpress.Persistent.BaseImpl;
 
 namespace DevExpress.ExpressApp.Reports.Win {
-    // Views of stored reports: "ShowReportDesigner" opens the current report in the designer.
+    // Views of stored reports: "ShowReportDesigner" opens the current report in the designer,
+    // "ExecuteReport" shows its preview.
     public class ReportsController : ViewController {
         public ReportsController() {
             TargetObjectType = typeof(ReportData);
@@ -12,6 +13,11 @@ namespace DevExpress.ExpressApp.Reports.Win {
                 SelectionDependencyType = SelectionDependencyType.RequireSingleObject
             };
             showDesigner.Execute += (sender, e) => ShowReportDesigner(e);
+            SimpleAction execute = new SimpleAction(this, "ExecuteReport", "RecordEdit") {
+                Caption = "Show Report",
+                SelectionDependencyType = SelectionDependencyType.RequireSingleObject
+            };
+            execute.Execute += (sender, e) => Frame.GetController<WinReportServiceController>().ShowPreview((ReportData)e.CurrentObject);
         }
         protected virtual void ShowReportDesigner(SimpleActionExecuteEventArgs args) {
             Frame.GetController<WinReportServiceController>().ShowDesigner((ReportData)args.CurrentObject);

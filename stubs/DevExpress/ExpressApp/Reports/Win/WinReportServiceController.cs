@@ -10,7 +10,8 @@ namespace DevExpress.ExpressApp.Reports.Win {
     // Opens stored reports in the designer, a window (not modal) where the report's name is edited;
     // closing it saves the report into its ReportData and commits. The wizard makes a new
     // ReportData of the given type from the wizard parameters (the NewXafReportWizardShowing
-    // handlers may replace them) and opens it in the designer.
+    // handlers may replace them) and opens it in the designer. The preview shows the report read
+    // through an object space of its own.
     public class WinReportServiceController : ViewController {
         public event EventHandler<CustomShowDesignFormEventArgs> CustomShowDesignForm;
         public event EventHandler<NewXafReportWizardShowingEventArgs> NewXafReportWizardShowing;
@@ -19,6 +20,11 @@ namespace DevExpress.ExpressApp.Reports.Win {
             IObjectSpace objectSpace = Application.CreateObjectSpace();
             reportData = objectSpace.GetObject(reportData);
             ShowDesigner(reportData, reportData.LoadReport(objectSpace), objectSpace);
+        }
+        public void ShowPreview(ReportData reportData) {
+            IObjectSpace objectSpace = Application.CreateObjectSpace();
+            XafReport report = objectSpace.GetObject(reportData).LoadReport(objectSpace);
+            XtraReports.UI.XtraReportExtensions.ShowPreview(report);
         }
         public void ShowWizard(Type reportDataType) {
             IObjectSpace objectSpace = Application.CreateObjectSpace();
