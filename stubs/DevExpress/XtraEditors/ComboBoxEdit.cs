@@ -1,4 +1,5 @@
 // Stand-in for the DevExpress framework, which is not available here.
+using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using DevExpress.XtraEditors.Controls;
@@ -11,6 +12,11 @@ namespace DevExpress.XtraEditors {
             Properties = new RepositoryItemComboBox();
         }
         public RepositoryItemComboBox Properties { get; private set; }
+        // A drop-down list's text follows its selection; Mono raises no TextChanged for it.
+        protected override void OnSelectedIndexChanged(EventArgs e) {
+            base.OnSelectedIndexChanged(e);
+            if (DropDownStyle == ComboBoxStyle.DropDownList) OnTextChanged(e);
+        }
         void IRepositoryItemEdit.Assign(RepositoryItem item) {
             RepositoryItemComboBox source = item as RepositoryItemComboBox;
             if (source == null) return;

@@ -17,7 +17,7 @@ namespace DevExpress.ExpressApp.Win.Templates {
     public class FormTemplate : XtraForm, IWindowTemplate, IViewSiteTemplate, IBarManagerHolder, ISupportActionsToolbarVisibility {
         // The main menu's menus and the action categories each holds, in tool bar order.
         internal static readonly string[][] MenuCategories = {
-            new[] { "File", "Save", "UndoRedo", "Export", "Print", "Security" },
+            new[] { "File", "Save", "UndoRedo", "Export", "Print", "Security", "Exit" },
             new[] { "Edit", "ObjectsCreation", "Edit", "RecordEdit", "Link" },
             new[] { "View", "View", "RecordsNavigation", "Filters", "Search", "FullTextSearch", "Appearance", "OpenObject" },
             new[] { "Tools", "Reports", "Tools", "Options", "Diagnostic", "Menu", "Unspecified" }
