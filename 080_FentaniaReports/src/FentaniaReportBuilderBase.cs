@@ -24,7 +24,8 @@ namespace Fentania.Reports
 
         /// <summary>
         /// Template and parameters are re-fetched into this builder's object space so all reads go
-        /// through one space. A null object space makes the ObjectSpace property create one here.
+        /// through one space; a new parameter set not saved yet is not there, and is used as given.
+        /// A null object space makes the ObjectSpace property create one here.
         /// </summary>
         protected FentaniaReportBuilderBase(FentaniaReportTemplateBase template, FentaniaReportParametersBase parameters, IObjectSpace objectSpace)
         {
@@ -33,7 +34,7 @@ namespace Fentania.Reports
 
             _objectSpace = objectSpace;
             _template = ObjectSpace.GetObject(template);
-            _parameters = ObjectSpace.GetObject(parameters);
+            _parameters = ObjectSpace.GetObject(parameters) ?? parameters;
         }
 
         protected FentaniaReportBuilderBase(FentaniaReportTemplateBase template, FentaniaReportParametersBase parameters)

@@ -5,8 +5,8 @@ using System.Diagnostics;
 namespace Fentania.Excel.Template.Win
 {
     /// <summary>
-    /// Opens an Excel template in the program the desktop opens its kind of file with, where the
-    /// user designs it. When that fails, Run returns false and ErrorText tells why.
+    /// Opens an Excel template (or a built workbook) in the program the desktop opens its kind of
+    /// file with, where the user designs it. When that fails, Run returns false and ErrorText tells why.
     /// </summary>
     public class XltDesigner
     {
@@ -24,7 +24,7 @@ namespace Fentania.Excel.Template.Win
             }
             catch (Exception ex) when (ex is Win32Exception || ex is InvalidOperationException)
             {
-                ErrorText = string.Format("The template '{0}' could not be opened: {1}", xltFullFileName, ex.Message);
+                ErrorText = string.Format("'{0}' could not be opened: {1}", xltFullFileName, ex.Message);
                 return false;
             }
         }

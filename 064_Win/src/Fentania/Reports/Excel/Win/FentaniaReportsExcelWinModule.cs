@@ -31,8 +31,8 @@ namespace Fentania.Reports.Excel.Win
 
         public string ExcelTemplatesPath
         {
-            // Null is normalised to empty so callers can pass it to Path.Combine.
-            get { return _excelTemplatesPath ?? (_excelTemplatesPath = string.Empty); }
+            // Not set, the templates are the ones beside the program, wherever it is started from.
+            get { return _excelTemplatesPath ?? (_excelTemplatesPath = AppDomain.CurrentDomain.BaseDirectory); }
             set { _excelTemplatesPath = value; }
         }
 

@@ -62,16 +62,13 @@ namespace Fentania.Reports.Excel.Win.UI
 
         protected override void PreviewCore(string filePath)
         {
-            // Starting the file path itself lets the shell open it in the default viewer for its
-            // extension.
-            Process myProcess = new Process
+            // The built workbook opens in the program the desktop opens its kind of file with; when
+            // none can, the message names the file.
+            var opener = new Fentania.Excel.Template.Win.XltDesigner();
+            if (!opener.Run(filePath))
             {
-                StartInfo =
-                {
-                    FileName = filePath
-                }
-            };
-            myProcess.Start();
+                throw new DevExpress.ExpressApp.UserFriendlyException(opener.ErrorText);
+            }
         }
 
         #region properties
