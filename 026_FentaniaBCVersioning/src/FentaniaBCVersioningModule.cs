@@ -38,6 +38,14 @@ namespace Fentania.BC.Versioning
             extenders.Add<IModelListView, IModelViewVersioning>();
             extenders.Add<IModelDetailView, IModelViewVersioning>();
         }
+        /// <summary>
+        /// The versioned components share IVersionSupport: their history is shown in its list view
+        /// (IVersionSupport_History_ListView), so it is a class of the model.
+        /// </summary>
+        public override void Setup(XafApplication application) {
+            base.Setup(application);
+            XafTypesInfo.Instance.RegisterSharedPart(typeof(IVersionSupport));
+        }
         protected override void Dispose(bool disposing)
         {
             if (disposing && (components != null))
