@@ -195,6 +195,27 @@ namespace Fentania.Tests {
             });
         }
 
+        /// <summary>061 hosts 096 with its Win module and 097, and not the docflow (no document component of its own):
+        /// 096's Produto and Categoria lists are in the navigation, and 097's Undo restores the record its updater left
+        /// deleted.</summary>
+        [Fact]
+        public void TheListedTesteSegurancaListsAndWizardTicketUndoRun() {
+            var application = SetUp();
+            Assert.DoesNotContain(application.Modules, m => m is Fentania.Docflow.FentaniaDocflowModule);
+            Run(application, window => {
+                Assert.Equal(typeof(TesteSegurancaFentania.Module.BusinessObjects.IProduto), Navigate(window, "Produto").ObjectTypeInfo.Type);
+                Assert.Equal(typeof(TesteSegurancaFentania.Module.BusinessObjects.ICategoria), Navigate(window, "Categoria").ObjectTypeInfo.Type);
+                var list = Navigate(window, "TestClass1_ListView");
+                list.Editor.FocusedObject = list.CollectionSource.List.Cast<Wizard_Ticket.Module.BusinessObjects.TestClass1>().Single(r => r.IsDeleted);
+                Click(window, "ListViewShowObject");
+                var detailWindow = application.ShowViewStrategy.Windows.Last();
+                ((DevExpress.ExpressApp.Actions.SimpleAction)detailWindow.Controllers.SelectMany(c => c.Actions).Single(a => a.Id == "saDeletedUndo" && a.Active)).DoExecute();
+                using (var objectSpace = application.CreateObjectSpace())
+                    Assert.False(objectSpace.GetObjects<Wizard_Ticket.Module.BusinessObjects.TestClass1>().Single().IsDeleted);
+                Assert.Empty(messages);
+            });
+        }
+
         [Fact]
         public void PartialLoadChoiceSetsHowManyRecordsTheListLoads() {
             var application = SetUp("<ListView Id=\"CustomAppearanceRule_ListView\" TopReturnedObjects=\"100\" TopReturnedObjectsChangingEnabled=\"True\" />");

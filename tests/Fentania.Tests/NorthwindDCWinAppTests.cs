@@ -30,6 +30,16 @@ using Fentania.Northwind.DC.Classifiers;
 using Fentania.Northwind.DC.Security;
 using Fentania.Northwind.DC.Win.App;
 using Fentania.Security;
+using Fentania.Arms.Model;
+using Fentania.BC.BusinessOperations.Arm.Model;
+using Fentania.Northwind.DC.Documents;
+using Fentania.Northwind.DC.Reports.OrderXaf;
+using Fentania.Reports;
+using Fentania.Reports.Arm.Model;
+using Fentania.Reports.Excel;
+using Fentania.Reports.Excel.Win;
+using Fentania.Workplace;
+using DevExpress.XtraTreeList.Nodes;
 using Xunit;
 
 namespace Fentania.Tests {
@@ -71,13 +81,21 @@ namespace Fentania.Tests {
             return (Control)view.GetItems<PropertyEditor>().Single(e => e.PropertyName == propertyName).Control;
         }
 
-        /// <summary>What a user puts in the program folder's Model.User.xafml (here the test folder's): an arm with the
-        /// customers, a role of the business model, the operations dock panel that 017's toggle shows.</summary>
-        void UserModel(string armDesign = "ArmsStyle=\"FixedList\" StartupArmItem=\"Northwind\"") {
+        /// <summary>What a user puts in the program folder's Model.User.xafml (here the test folder's): a role of the
+        /// business model, and what the arm design is given.</summary>
+        void UserModel(string armDesign = "") {
             File.WriteAllText(Path.Combine(folder, "Model.User.xafml"),
-                "<Application><Fentania><ArmDesign " + armDesign + "><Arm Id=\"Northwind\"><ArmViewItem Id=\"Customers\" View=\"Customer_ListView\" /></Arm></ArmDesign>" +
-                "<Roles><Role Id=\"Managers\" /></Roles>" +
-                "<DockPanels><MainWindowDockPanel Id=\"Operations\" View=\"Customer_ListView\" /></DockPanels></Fentania></Application>");
+                "<Application><Fentania><ArmDesign " + armDesign + " /><Roles><Role Id=\"Managers\" /></Roles></Fentania></Application>");
+        }
+
+        /// <summary>Opens the item of the program's arm (017's model) with the given path, e.g. "Northwind/Orders".</summary>
+        static void OpenArmItem(Window window, string path) {
+            var arms = ((ArmsMainForm)WinShowViewStrategy.GetForm(window)).ArmsContainer.Controls.OfType<TreeListArmsControl>().Single();
+            arms.Execute(ArmNodes(arms.TreeList.Nodes).Single(n => ((ChoiceActionItem)n.Tag).Id == path));
+        }
+
+        static IEnumerable<TreeListNode> ArmNodes(IEnumerable<TreeListNode> nodes) {
+            return nodes.SelectMany(n => new[] { n }.Concat(ArmNodes(n.Nodes)));
         }
 
         static T Action<T>(Frame frame, string id) where T : ActionBase {
@@ -148,18 +166,24 @@ namespace Fentania.Tests {
         /// <summary>The arm's item opens the customers; New shows a customer, Save stores it.</summary>
         [Fact]
         public void TheArmOpensTheCustomersWhereANewCustomerIsSaved() {
-            UserModel();
             var application = SetUp();
             WinProgramsTests.Run(application, window => {
+                // The program's arm: its lists, reports and business operations each name a node of the model.
+                var arm = application.Model.Fentania().Arms().ArmDesign["Northwind"];
+                Func<IEnumerable<IModelArmItem>, IEnumerable<IModelArmItem>> all = null;
+                all = items => items.SelectMany(i => new[] { i }.Concat(i is IModelArmFolder ? all((IModelArmFolder)i) : new IModelArmItem[0]));
+                Assert.All(all(arm).OfType<IModelArmViewItem>(), i => Assert.NotNull(i.View));
+                Assert.All(all(arm).OfType<IModelArmItemReport>(), i => Assert.NotNull(i.Report));
+                Assert.All(all(arm).OfType<IModelArmItemBusinessOperation>(), i => Assert.NotNull(i.BusinessOperation));
                 var arms = ((ArmsMainForm)WinShowViewStrategy.GetForm(window)).ArmsContainer.Controls.OfType<TreeListArmsControl>().Single();
-                arms.Execute(arms.TreeList.Nodes.Single().Nodes.Single());
+                Assert.Contains(ArmNodes(arms.TreeList.Nodes), n => ((ChoiceActionItem)n.Tag).Id == "Northwind/BusinessOperations/ChangeFreight");
+                Assert.Contains(ArmNodes(arms.TreeList.Nodes), n => ((ChoiceActionItem)n.Tag).Id == "Northwind/Reports/OrdersXaf");
+                OpenArmItem(window, "Northwind/Customers");
                 Assert.Equal("Customer_ListView", window.View.Id);
-                Action<SingleChoiceAction>(window, "New").DoExecute(Action<SingleChoiceAction>(window, "New").Items.First());
-                var detail = application.ShowViewStrategy.Windows.Last();
-                var view = Assert.IsType<DetailView>(detail.View);
-                Editor(view, "Code").Text = "ALFKI";
-                Editor(view, "Name").Text = "Alfreds Futterkiste";
-                Action<SimpleAction>(detail, "Save").DoExecute();
+                WinProgramsTests.SaveNew(application, window, view => {
+                    Editor(view, "Code").Text = "ALFKI";
+                    Editor(view, "Name").Text = "Alfreds Futterkiste";
+                });
             });
             using (var objectSpace = application.CreateObjectSpace())
                 Assert.Equal("Alfreds Futterkiste", objectSpace.GetObjects<Customer>().Single(c => c.Code == "ALFKI").Name);
@@ -199,16 +223,9 @@ namespace Fentania.Tests {
         /// <summary>017's Show Operations Panel shows the model's Operations panel in the main window and hides it again.</summary>
         [Fact]
         public void ShowOperationsPanelShowsAndHidesTheOperationsPanel() {
-            UserModel();
             var application = SetUp();
             WinProgramsTests.Run(application, window => {
-                var guid = application.Model.Fentania().Docking().DockPanels["Operations"].Guid;
-                var panel = ((IDockManagerHolder)WinShowViewStrategy.GetForm(window)).DockManager.Panels.Single(p => p.ID == guid);
-                var toggle = Action<Fentania.Actions.CheckAction>(window, "ShowOperationsPanel");
-                toggle.Checked = true;
-                Assert.Equal(DockVisibility.Visible, panel.Visibility);
-                toggle.Checked = false;
-                Assert.Equal(DockVisibility.Hidden, panel.Visibility);
+                WinProgramsTests.ToggleOperationsPanel(application, window);
             });
             Assert.Empty(messages);
         }
@@ -277,6 +294,119 @@ namespace Fentania.Tests {
             Assert.Contains("Откатить бизнес-операцию 'Добавить налог на недвижимость'?", shown);
             Assert.Contains("The business operation Добавить налог на недвижимость was started.", shown);
             Assert.Equal(new[] { 1, 0 }, taxes);
+            Assert.Empty(messages);
+        }
+
+        /// <summary>Two new orders saved one after the other get the numbers of 063's OrderNumerator.</summary>
+        [Fact]
+        public void TwoNewOrdersGetTheNextNumbers() {
+            var application = SetUp();
+            var numbers = new List<string>();
+            WinProgramsTests.Run(application, window => {
+                OpenArmItem(window, "Northwind/Orders");
+                for (int i = 0; i < 2; i++) {
+                    numbers.Add(((Order)WinProgramsTests.SaveNew(application, window, view => {
+                        ((Order)view.CurrentObject).Customer = view.ObjectSpace.CreateObject<Customer>();
+                        ((Order)view.CurrentObject).Customer.Code = "C" + i;
+                    }).View.CurrentObject).Number);
+                }
+            });
+            Assert.Equal(new[] { "000001", "000002" }, numbers);
+            Assert.Empty(messages);
+        }
+
+        /// <summary>The workplace chosen in the chooser's drop-down opens; File's Workplace action switches to the other.</summary>
+        [Fact]
+        public void TheChosenWorkplaceOpensAndTheWorkplaceActionSwitches() {
+            var application = SetUp();
+            WinProgramsTests.Run(application, window => {
+                Assert.Equal("Users", WorkplaceManager.Instance.CurrentWorkplace.RoleName);
+                WinProgramsTests.SwitchWorkplace(window, "Administrator");
+                Assert.Equal("Administrator", WorkplaceManager.Instance.CurrentWorkplace.RoleName);
+                Assert.NotSame(window, application.MainWindow);
+            }, choose: chooser => WinProgramsTests.ChooseWorkplace(chooser, "Users"));
+            Assert.Empty(messages);
+        }
+
+        /// <summary>The Excel report (084's template beside the program, wherever it is started from) built for a new, unsaved
+        /// parameter set holds the orders of its period in place of the template's row.</summary>
+        [Fact]
+        public void TheExcelReportOfANewParameterSetListsTheOrdersOfItsPeriod() {
+            var application = SetUp();
+            var started = Environment.CurrentDirectory;
+            WinProgramsTests.Run(application, window => {
+                Action<SimpleAction>(window, "DeployTestReports").DoExecute();
+                var store = application.CreateObjectSpace();
+                foreach (var date in new[] { new DateTime(1995, 2, 1), new DateTime(1995, 6, 1) }) {
+                    var order = store.CreateObject<Order>();
+                    order.Number = "N" + date.Month;
+                    order.DocDate = date;
+                    order.Freight = date.Month;
+                    order.Customer = store.CreateObject<Customer>();
+                    order.Customer.Code = "C" + date.Month;
+                }
+                store.CommitChanges();
+                var objectSpace = application.CreateObjectSpace();
+                var excel = objectSpace.GetObjects<ExcelFentaniaReportTemplate>().Single();
+                var parameters = objectSpace.CreateObject<IOrderXafParameters>();
+                parameters.Name = "February";
+                parameters.DateBegin = new DateTime(1995, 2, 1);
+                parameters.DateEnd = new DateTime(1995, 2, 28);
+                Environment.CurrentDirectory = folder;
+                var builder = (ExcelFentaniaReportBuilder)FentaniaReportsManager.Instance.CreateReportUIService(excel, parameters).FentaniaReportBuilder;
+                builder.TemplatesPath = application.Modules.FindModule<FentaniaReportsExcelWinModule>().ExcelTemplatesPath;
+                var xlsx = new MemoryStream();
+                builder.ExportToXlsx(xlsx);
+                using (var workbook = new ClosedXML.Excel.XLWorkbook(new MemoryStream(xlsx.ToArray()))) {
+                    var sheet = workbook.Worksheets.First();
+                    Assert.Equal(new[] { "N2", "2", "" }, new[] { "A6", "C6", "A7" }.Select(c => sheet.Cell(c).GetString()));
+                    Assert.Equal(new DateTime(1995, 2, 1), sheet.Cell("B6").GetDateTime());
+                }
+            });
+            Environment.CurrentDirectory = started;
+            Assert.Empty(messages);
+        }
+
+        /// <summary>Runs show, which opens a modal window; once that window is idle, answer gets it.</summary>
+        static void Answer(Action show, Action<Window> answer, WinApplication application) {
+            Exception failure = null;
+            EventHandler idle = null;
+            idle = delegate {
+                System.Windows.Forms.Application.Idle -= idle;
+                try { answer(application.ShowViewStrategy.Windows.Last()); }
+                catch (Exception e) { failure = e; }
+            };
+            System.Windows.Forms.Application.Idle += idle;
+            show();
+            if (failure != null) ExceptionDispatchInfo.Capture(failure).Throw();
+        }
+
+        static void Press(Window popup, string button) {
+            ((Button)((DetailViewForm)WinShowViewStrategy.GetForm(popup)).ButtonsContainer.Controls[button]).PerformClick();
+        }
+
+        /// <summary>Show History on a customer saved as a new version twice lists its three versions.</summary>
+        [Fact]
+        public void ShowHistoryListsTheVersionsOfACustomer() {
+            var application = SetUp();
+            var names = new List<string>();
+            WinProgramsTests.Run(application, window => {
+                OpenArmItem(window, "Northwind/Customers");
+                var detail = WinProgramsTests.SaveNew(application, window, view => {
+                    Editor(view, "Code").Text = "ALFKI";
+                    Editor(view, "Name").Text = "Alfreds";
+                });
+                foreach (var name in new[] { "Alfreds Futterkiste", "Alfreds F." }) {
+                    ((Customer)detail.View.CurrentObject).Name = name;
+                    Answer(() => Action<PopupWindowShowAction>(detail, "SaveAsNewVersion").ShowPopupWindow(), comment => Press(comment, "DialogOK"), application);
+                }
+                Answer(() => Action<SimpleAction>(detail, "ShowHistory").DoExecute(), history => {
+                    Assert.Equal("IVersionSupport_History_ListView", history.View.Id);
+                    names.AddRange(((DevExpress.ExpressApp.ListView)history.View).CollectionSource.List.Cast<Customer>().Select(c => c.Name));
+                    Press(history, "DialogCancel");
+                }, application);
+            });
+            Assert.Equal(new[] { "Alfreds", "Alfreds F.", "Alfreds Futterkiste" }, names.OrderBy(n => n));
             Assert.Empty(messages);
         }
 

@@ -25,6 +25,11 @@ using Fentania.Model;
 using Fentania.Northwind;
 using Fentania.Northwind.Classifiers;
 using Fentania.Northwind.Security;
+using Fentania.DockPanels.Model;
+using Fentania.Workplace;
+using DevExpress.ExpressApp.Win.SystemModule;
+using DevExpress.ExpressApp.Win.Templates.ActionContainers;
+using DevExpress.XtraBars.Docking;
 using Xunit;
 using ListView = DevExpress.ExpressApp.ListView;
 using NorthwindApplication = Fentania.Northwind.Win.App.NorthwindWindowsFormsApplication;
@@ -40,6 +45,9 @@ namespace Fentania.Tests {
 
         public NorthwindWinAppTests() {
             WinTestStatics.Reset();
+            // The shipped arm names its lists by their ids in the program, which another application's components left
+            // in the process-wide types info would change.
+            XafTypesInfo.HardReset();
             Directory.CreateDirectory(folder);
             WinApplication.Messaging = new WinProgramsTests.RecordingMessaging(messages);
         }
@@ -64,38 +72,38 @@ namespace Fentania.Tests {
             return (Control)view.GetItems<PropertyEditor>().Single(e => e.PropertyName == propertyName).Control;
         }
 
-        /// <summary>Shows the program's arms form with the arm that the user model file in the program folder (here the
-        /// test folder) defines, and opens its item.</summary>
-        static ListView OpenArmItem(Window window, int index) {
+        /// <summary>Opens the item of the program's arm (078's model) with the given path, e.g. "Northwind/Orders".</summary>
+        static ListView OpenArmItem(Window window, string path) {
             var form = Assert.IsType<ArmsMainForm>(WinShowViewStrategy.GetForm(window));
             var arms = form.ArmsContainer.Controls.OfType<TreeListArmsControl>().Single();
-            arms.Execute(arms.TreeList.Nodes.Single().Nodes[index]);
+            Func<IEnumerable<DevExpress.XtraTreeList.Nodes.TreeListNode>, IEnumerable<DevExpress.XtraTreeList.Nodes.TreeListNode>> all = null;
+            all = nodes => nodes.SelectMany(n => new[] { n }.Concat(all(n.Nodes)));
+            arms.Execute(all(arms.TreeList.Nodes).Single(n => ((ChoiceActionItem)n.Tag).Id == path));
             return Assert.IsType<ListView>(window.View);
         }
 
-        /// <summary>The program set up with an arm whose item shows the departments' list view (in the program
-        /// Department_ListView; here its id depends on the classes the test process knows).</summary>
-        NorthwindApplication SetUpWithArm() {
-            File.WriteAllText(Path.Combine(folder, "Model.User.xafml"),
-                "<Application><Fentania><ArmDesign ArmsStyle=\"FixedList\"><Arm Id=\"Northwind\">" +
-                "<ArmViewItem Id=\"Departments\" /></Arm></ArmDesign></Fentania></Application>");
-            var application = SetUp();
-            ((IModelArmViewItem)application.Model.Fentania().Arms().ArmDesign["Northwind"]["Departments"]).View = application.Model.Views[application.FindListViewId(typeof(Department))];
-            return application;
+        static T Action<T>(Frame frame, string id) where T : ActionBase {
+            return (T)frame.Controllers.SelectMany(c => c.Actions).Single(a => a.Id == id && a.Active);
         }
 
         /// <summary>The first logon makes the store; its first user, the account running the program, is the program's
-        /// user type with the default department. The main window is the arms form; the arm opens the departments.</summary>
+        /// user type with the default department. The main window is the arms form; the program's arm lists the
+        /// departments, orders, 025's classifiers and the reports, each item naming a view of the program.</summary>
         [Fact]
         public void TheFirstUserLogsOnWithTheDefaultDepartmentAndTheArmOpensTheDepartments() {
-            var application = SetUpWithArm();
+            var application = SetUp();
             Assert.True(WinProgramsTests.Run(application, window => {
                 var user = Assert.IsType<InheritedUser>(SecuritySystem.CurrentUser);
                 Assert.Equal(WindowsIdentity.GetCurrent().Name, user.UserName);
-                var list = OpenArmItem(window, 0);
+                var arm = application.Model.Fentania().Arms().ArmDesign["Northwind"];
+                Func<IEnumerable<IModelArmItem>, IEnumerable<IModelArmItem>> all = null;
+                all = items => items.SelectMany(i => new[] { i }.Concat(i is IModelArmFolder ? all((IModelArmFolder)i) : new IModelArmItem[0]));
+                Assert.All(all(arm).OfType<IModelArmViewItem>(), i => Assert.NotNull(i.View));
+                var list = OpenArmItem(window, "Northwind/Departments");
                 Assert.Equal(typeof(Department), list.ObjectTypeInfo.Type);
                 Assert.Equal("00", Assert.Single(list.CollectionSource.List.Cast<Department>()).Code);
                 Assert.Equal(user.Department.Oid, ((Department)list.CollectionSource.List[0]).Oid);
+                Assert.Equal(typeof(Customer), OpenArmItem(window, "Northwind/Classifiers/Customers").ObjectTypeInfo.Type);
                 Assert.Empty(messages);
             }));
         }
@@ -104,17 +112,14 @@ namespace Fentania.Tests {
         /// is saved by Save and the list shows it.</summary>
         [Fact]
         public void ANewDepartmentTypedInItsWindowIsSaved() {
-            var application = SetUpWithArm();
+            var application = SetUp();
             Assert.True(WinProgramsTests.Run(application, window => {
-                var list = OpenArmItem(window, 0);
-                var newAction = (SingleChoiceAction)window.Controllers.SelectMany(c => c.Actions).Single(a => a.Id == "New" && a.Active);
-                newAction.DoExecute(newAction.Items.Single());
-                var detailWindow = application.ShowViewStrategy.Windows.Last();
+                var list = OpenArmItem(window, "Northwind/Departments");
+                var detailWindow = WinProgramsTests.SaveNew(application, window, view => {
+                    Editor(view, "Code").Text = "01";
+                    Editor(view, "Name").Text = "Sales";
+                });
                 Assert.IsType<DetailViewForm>(WinShowViewStrategy.GetForm(detailWindow));
-                var view = (DetailView)detailWindow.View;
-                Editor(view, "Code").Text = "01";
-                Editor(view, "Name").Text = "Sales";
-                ((SimpleAction)detailWindow.Controllers.SelectMany(c => c.Actions).Single(a => a.Id == "Save" && a.Active)).DoExecute();
                 using (var objectSpace = application.CreateObjectSpace())
                     Assert.Equal("Sales", objectSpace.FindObject<Department>(CriteriaOperator.Parse("Code = '01'")).Name);
                 Assert.Contains("Sales", list.CollectionSource.List.Cast<Department>().Select(d => d.Name));
@@ -281,6 +286,69 @@ namespace Fentania.Tests {
                 Assert.Equal(new DateTime(2024, 3, 15), read(root));
                 Assert.Equal(new DateTime(2024, 4, 1), read(root.Nodes[0]));
             }));
+        }
+
+        /// <summary>Two new orders saved one after the other get the numbers of 025's OrderNumerator.</summary>
+        [Fact]
+        public void TwoNewOrdersGetTheNextNumbers() {
+            var application = SetUp();
+            Assert.True(WinProgramsTests.Run(application, window => {
+                OpenArmItem(window, "Northwind/Orders");
+                var numbers = Enumerable.Range(0, 2).Select(i => ((Fentania.Northwind.Documents.Order)WinProgramsTests.SaveNew(application, window, view => {
+                    ((Fentania.Northwind.Documents.Order)view.CurrentObject).Customer = view.ObjectSpace.CreateObject<Customer>();
+                    ((Fentania.Northwind.Documents.Order)view.CurrentObject).Customer.Code = "C" + i;
+                }).View.CurrentObject).Number).ToList();
+                Assert.Equal(new[] { "000001", "000002" }, numbers);
+                Assert.Empty(messages);
+            }));
+        }
+
+        /// <summary>015's Show Operations Panel shows the model's Operations panel, the managed operations, and hides it.</summary>
+        [Fact]
+        public void ShowOperationsPanelShowsAndHidesTheManagedOperations() {
+            var application = SetUp();
+            Assert.True(WinProgramsTests.Run(application, window => {
+                WinProgramsTests.ToggleOperationsPanel(application, window);
+                Assert.Empty(messages);
+            }));
+        }
+
+        /// <summary>073's order report is stored at the first update; Show Report on it lists the orders.</summary>
+        [Fact]
+        public void TheOrderReportPreviewListsTheOrders() {
+            var application = SetUp();
+            Assert.True(WinProgramsTests.Run(application, window => {
+                using (var objectSpace = application.CreateObjectSpace()) {
+                    var order = objectSpace.CreateObject<Fentania.Northwind.Documents.Order>();
+                    order.Number = "N1";
+                    order.Freight = 12.5m;
+                    objectSpace.CommitChanges();
+                }
+                var list = OpenArmItem(window, "Northwind/Reports/ReportData");
+                var report = Assert.Single(list.CollectionSource.List.Cast<DevExpress.Persistent.BaseImpl.ReportData>());
+                Assert.Equal("Orders", report.ReportName);
+                list.Editor.FocusedObject = report;
+                Action<SimpleAction>(window, "ExecuteReport").DoExecute();
+                var grid = Application.OpenForms.Cast<Form>().Single(f => f.Name == "ReportPreview").Controls.OfType<DataGridView>().Single();
+                var row = Assert.Single(grid.Rows.Cast<DataGridViewRow>());
+                Assert.Equal("N1", row.Cells["Number"].Value);
+                Assert.Equal(12.5m.ToString(), row.Cells["Freight"].Value);
+                Assert.Empty(messages);
+            }));
+        }
+
+        /// <summary>The workplace chooser offers the workplaces in a drop-down (094's editor, named in its model); the chosen
+        /// one opens, and the Workplace action of the File menu switches to the other.</summary>
+        [Fact]
+        public void TheChosenWorkplaceOpensAndTheWorkplaceActionSwitches() {
+            var application = SetUp();
+            Assert.True(WinProgramsTests.Run(application, window => {
+                Assert.Equal("Users", WorkplaceManager.Instance.CurrentWorkplace.RoleName);
+                WinProgramsTests.SwitchWorkplace(window, "Administrator");
+                Assert.Equal("Administrator", WorkplaceManager.Instance.CurrentWorkplace.RoleName);
+                Assert.NotSame(window, application.MainWindow);
+                Assert.Empty(messages);
+            }, choose: chooser => WinProgramsTests.ChooseWorkplace(chooser, "Users")));
         }
 
         /// <summary>A wrong password is refused with the logon's message; the logon window stays until cancelled.</summary>

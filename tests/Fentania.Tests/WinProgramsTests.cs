@@ -76,8 +76,9 @@ namespace Fentania.Tests {
         /// and Log On clicked; a refused logon is cancelled, so Start returns with no main window.
         /// Other popups before the main window (the workplace chooser) are answered with OK. Once the
         /// main window is idle, drive runs on its message loop; then the windows close. Tells whether it ran.
+        /// choose, when given, fills such a popup in before OK.
         /// </summary>
-        internal static bool Run(WinApplication application, Action<Window> drive, string userName = null, string password = null) {
+        internal static bool Run(WinApplication application, Action<Window> drive, string userName = null, string password = null, Action<Window> choose = null) {
             Exception failure = null;
             bool driven = false;
             EventHandler idle = null;
@@ -92,6 +93,7 @@ namespace Fentania.Tests {
                             Editor(view, "UserName").Text = userName ?? WindowsIdentity.GetCurrent().Name;
                             Editor(view, "Password").Text = password ?? "";
                         }
+                        else if (choose != null) choose(popup);
                         ((Button)buttons["DialogOK"]).PerformClick();
                         if (!application.IsLoggedOn) ((Button)buttons["DialogCancel"]).PerformClick();
                         else System.Windows.Forms.Application.Idle += idle;
@@ -122,6 +124,45 @@ namespace Fentania.Tests {
             System.Windows.Forms.Application.Idle += idle;
             try { open(); } finally { System.Windows.Forms.Application.Idle -= idle; }
             if (failure != null) ExceptionDispatchInfo.Capture(failure).Throw();
+        }
+
+        /// <summary>New in the window's list view opens the new object in a window of its own; fill sets it up, Save stores
+        /// it. Gives that window.</summary>
+        internal static Window SaveNew(WinApplication application, Window window, Action<DetailView> fill) {
+            var newAction = (DevExpress.ExpressApp.Actions.SingleChoiceAction)window.Controllers.SelectMany(c => c.Actions).Single(a => a.Id == "New" && a.Active);
+            newAction.DoExecute(newAction.Items.First());
+            var detail = application.ShowViewStrategy.Windows.Last();
+            fill((DetailView)detail.View);
+            ((DevExpress.ExpressApp.Actions.SimpleAction)detail.Controllers.SelectMany(c => c.Actions).Single(a => a.Id == "Save" && a.Active)).DoExecute();
+            return detail;
+        }
+
+        /// <summary>The workplace chooser's drop-down (094's editor) lists the roles' workplaces; the given one is chosen.</summary>
+        internal static void ChooseWorkplace(Window chooser, string workplace) {
+            var combo = (ComboBox)((DetailView)chooser.View).GetItems<Fentania.Workplace.Win.WinSelectableWorkplaceEditor>().Single().Control;
+            Assert.Equal(new[] { "Administrator", "Users" }, combo.Items.Cast<string>().OrderBy(n => n));
+            combo.SelectedItem = workplace;
+        }
+
+        /// <summary>Runs the Workplace action of the main window's File menu with the given workplace.</summary>
+        internal static void SwitchWorkplace(Window window, string workplace) {
+            var item = (DevExpress.XtraBars.BarCustomContainerItem)((FormTemplate)WinShowViewStrategy.GetForm(window)).GetContainers().OfType<BarActionContainer>()
+                .Where(c => c.ContainerId == "Exit").SelectMany(c => c.Items).First(i => i.Action.Id == "SwitchWorkplaceAction").Control;
+            item.ItemLinks.Single(l => l.Item.Caption == workplace).Item.PerformClick();
+        }
+
+        /// <summary>The View menu's Show Operations Panel shows the model's Operations panel, the managed operations, and
+        /// hides it again.</summary>
+        internal static void ToggleOperationsPanel(XafApplication application, Window window) {
+            var model = Fentania.DockPanels.Model.Extensions.Docking(application.Model.Fentania()).DockPanels["Operations"];
+            Assert.Equal("ManagedOperationStorage_ListView", model.View.Id);
+            var panel = ((DevExpress.ExpressApp.Win.SystemModule.IDockManagerHolder)WinShowViewStrategy.GetForm(window)).DockManager.Panels.Single(p => p.ID == model.Guid);
+            var toggle = (Fentania.Actions.CheckAction)window.Controllers.SelectMany(c => c.Actions).Single(a => a.Id == "ShowOperationsPanel");
+            toggle.Checked = true;
+            Assert.Equal(DevExpress.XtraBars.Docking.DockVisibility.Visible, panel.Visibility);
+            Assert.NotEmpty(panel.ControlContainer.Controls);
+            toggle.Checked = false;
+            Assert.Equal(DevExpress.XtraBars.Docking.DockVisibility.Hidden, panel.Visibility);
         }
 
         static Control Editor(DetailView view, string propertyName) {
@@ -236,13 +277,13 @@ namespace Fentania.Tests {
 
         /// <summary>
         /// 028 as its Main sets it up: the entity factory on and its generated module added, the
-        /// store in the test folder; the user model file (the program folder's, here the test
-        /// folder) adds an arm with the currencies list, which the demo's updater fills.
+        /// store in the test folder, and the user model given. Its arm (the program's model) names its lists by
+        /// their ids in the program, which components other applications left in the process-wide types info
+        /// would change.
         /// </summary>
         BCDemoWindowsFormsApplication BCDemo(string dataFile = null, string model = "") {
-            File.WriteAllText(Path.Combine(folder, "Model.User.xafml"),
-                "<Application><Fentania><ArmDesign ArmsStyle=\"FixedList\" StartupArmItem=\"Demo\"><Arm Id=\"Demo\">" +
-                "<ArmViewItem Id=\"Currencies\" /></Arm></ArmDesign></Fentania>" + model + "</Application>");
+            XafTypesInfo.HardReset();
+            File.WriteAllText(Path.Combine(folder, "Model.User.xafml"), "<Application>" + model + "</Application>");
             EntityFactory.Enabled = true;
             EntityFactory.Instance.Reset();
             var application = new BCDemoWindowsFormsApplication();
@@ -250,20 +291,22 @@ namespace Fentania.Tests {
             application.ConnectionString = "Data Source=" + (dataFile ?? Path.Combine(folder, "Data.xml"));
             application.UserModelDifferenceFilePath = folder;
             application.Setup();
-            // In the program the item names Currency_ListView; here the id depends on the components the test process knows.
-            ((IModelArmViewItem)application.Model.Fentania().Arms().ArmDesign["Demo"]["Currencies"]).View = application.Model.Views[application.FindListViewId(typeof(Fentania.BC.CD.Currency))];
             return application;
         }
 
-        /// <summary>028: after logon the main window is the arms form; the arm's item opens the
-        /// currencies the demo's updater made, in a grid.</summary>
+        /// <summary>028: after logon the main window is the arms form; the program's arm lists the demo's
+        /// objects, and its first item opens the currencies the demo's updater made, in a grid.</summary>
         [Fact]
         public void BCDemoLogsOnAndItsArmOpensTheCurrencies() {
             var application = BCDemo();
             Run(application, window => {
                 var form = Assert.IsType<ArmsMainForm>(WinShowViewStrategy.GetForm(window));
+                var arm = application.Model.Fentania().Arms().ArmDesign["Demo"];
+                Assert.Equal(new[] { "Currency_ListView", "Goods_ListView", "GoodsGroup_ListView", "Contractor_ListView", "Company_ListView", "MeasureUnit_ListView",
+                    "DocflowDocument_ListView", "DCWorkflowTask_ListView", "DCBusinessProcess_ListView", "TreeListBusinessOperations_ListView" },
+                    arm.Concat(arm.OfType<IModelArmFolder>().SelectMany(f => f)).OfType<IModelArmViewItem>().Select(i => i.View == null ? null : i.View.Id));
                 var arms = form.ArmsContainer.Controls.OfType<TreeListArmsControl>().Single();
-                arms.Execute(arms.TreeList.Nodes.Single().Nodes.Single());
+                arms.Execute(arms.TreeList.Nodes.Single().Nodes.First());
                 var listView = Assert.IsType<ListView>(window.View);
                 var grid = ((GridListEditor)listView.Editor).GridView;
                 Assert.Equal(new[] { "BRB", "RUR", "USD" }, Enumerable.Range(0, grid.RowCount).Select(i => ((Fentania.BC.CD.Currency)grid.GetRow(i)).Code).OrderBy(c => c));

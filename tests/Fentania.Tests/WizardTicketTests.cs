@@ -30,21 +30,6 @@ namespace Fentania.Tests {
             return application;
         }
 
-        /// <summary>The wizard the controller asks for, as the program's model would declare it: welcome, code, done.</summary>
-        static void AddUndoWizard(XafApplication application) {
-            var model = (IModelApplication)application.Model;
-            var wizard = application.Model.Fentania().Wizards.AddNode<IModelWizard>("waUndoDeleted");
-            wizard.ModelClass = model.BOModel.GetClass(typeof(DcDomainCodeEntity));
-            wizard.ShowDefaultWelcomeView = wizard.ShowDefaultGoodbyeView = false;
-            wizard.InitialStepsCount = 0;
-            var view = (IModelDetailView)model.Views["DcDomainCodeEntity_DetailView"];
-            foreach (var id in new[] { "Welcome", "Code", "Done" }) {
-                var step = wizard.AddNode<IModelWizardStep>(id);
-                step.View = view;
-                step.Index = wizard.Count - 1;
-            }
-        }
-
         static Window Show(XafApplication application, IObjectSpace objectSpace, object record) {
             var window = application.CreateWindow(TemplateContext.View, null, true);
             window.SetView(application.CreateDetailView(objectSpace, record, true));
@@ -97,12 +82,11 @@ namespace Fentania.Tests {
             Assert.Equal("CodeObject1", Stored(application, "Name1").Code);
         }
 
-        /// <summary>Undo of a code that a live record holds opens the wizard; a duplicate entered there sends it back
+        /// <summary>Undo of a code that a live record holds opens the wizard (welcome, code, done: 097's model); a duplicate entered there sends it back
         /// to the start, a unique one leads on, and OK restores the record with the new code.</summary>
         [Fact]
         public void UndoOfADuplicateCodeAsksForANewCodeInTheWizard() {
             var application = Start();
-            AddUndoWizard(application);
             var objectSpace = application.CreateObjectSpace();
             var live = objectSpace.CreateObject<TestClass1>();
             live.NamePerson = "live";
