@@ -139,15 +139,14 @@ namespace Fentania.Tests {
             Assert.Empty(messages);
         }
 
-        /// <summary>The startup arm's startup item is the focused item at start, opened from there. Model values that name other nodes are resolved: the
-        /// startup arm and item, a business operation's implementation, an arm item's business operation or report.</summary>
+        /// <summary>The startup arm's startup item (set in the user model over the program's arm) is the focused item at start, opened from there.
+        /// Model values that name other nodes are resolved: the startup arm and item, a business operation's implementation, an arm item's
+        /// business operation or report.</summary>
         [Fact]
         public void TheStartupArmItemOpensAndTheModelsReferencesAreResolved() {
             var report = typeof(Fentania.Northwind.DC.Reports.Orders.OrderReport).FullName;
             File.WriteAllText(Path.Combine(folder, "Model.User.xafml"),
-                "<Application><Fentania><ArmDesign ArmsStyle=\"FixedList\" StartupArmItem=\"Northwind\">" +
-                "<Arm Id=\"Northwind\" StartupItem=\"Customers\"><ArmViewItem Id=\"Customers\" View=\"Customer_ListView\" />" +
-                "<BusinessOperation Id=\"Tax\" BusinessOperation=\"" + typeof(ReversibleOperation).FullName + "\" /><FentaniaReport Id=\"Orders\" Report=\"" + report + "\" /></Arm></ArmDesign>" +
+                "<Application><Fentania><ArmDesign StartupArmItem=\"Northwind\"><Arm Id=\"Northwind\" StartupItem=\"Customers\" /></ArmDesign>" +
                 "<BusinessOperations><BusinessOperation Id=\"" + typeof(CalcOrderTotal).FullName + "\" DefaultImplementation=\"" + typeof(CalcWithDiscount).FullName + "\" /></BusinessOperations>" +
                 "</Fentania></Application>");
             var application = SetUp();
@@ -156,8 +155,8 @@ namespace Fentania.Tests {
                 arms.Execute(arms.TreeList.FocusedNode);
                 Assert.Equal("Customer_ListView", window.View.Id);
                 var arm = application.Model.Fentania().Arms().ArmDesign["Northwind"];
-                Assert.Equal(typeof(ReversibleOperation), ((IModelArmItemBusinessOperation)arm["Tax"]).BusinessOperation.Type);
-                Assert.Equal(report, ((IModelArmItemReport)arm["Orders"]).Report.Id);
+                Assert.Equal(typeof(ReversibleOperation), ((IModelArmItemBusinessOperation)((IModelArmFolder)arm["BusinessOperations"])["RealtyTax"]).BusinessOperation.Type);
+                Assert.Equal(report, ((IModelArmItemReport)((IModelArmFolder)arm["Reports"])["Orders"]).Report.Id);
                 Assert.Equal(typeof(CalcWithDiscount), BusinessOperationManager.Instance.Model[typeof(CalcOrderTotal).FullName].DefaultImplementation.Type);
             });
             Assert.Empty(messages);
@@ -308,6 +307,8 @@ namespace Fentania.Tests {
                     numbers.Add(((Order)WinProgramsTests.SaveNew(application, window, view => {
                         ((Order)view.CurrentObject).Customer = view.ObjectSpace.CreateObject<Customer>();
                         ((Order)view.CurrentObject).Customer.Code = "C" + i;
+                        ((Order)view.CurrentObject).Customer.Name = "Customer " + i;
+                        ((Order)view.CurrentObject).Name = "Order " + i;
                     }).View.CurrentObject).Number);
                 }
             });
@@ -372,12 +373,17 @@ namespace Fentania.Tests {
             Exception failure = null;
             EventHandler idle = null;
             idle = delegate {
+                if (!System.Windows.Forms.Application.OpenForms.Cast<Form>().Any(f => f.Modal)) return;
                 System.Windows.Forms.Application.Idle -= idle;
                 try { answer(application.ShowViewStrategy.Windows.Last()); }
-                catch (Exception e) { failure = e; }
+                catch (Exception e) {
+                    failure = e;
+                    foreach (Form form in System.Windows.Forms.Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList()) form.Close();
+                }
             };
             System.Windows.Forms.Application.Idle += idle;
             show();
+            System.Windows.Forms.Application.Idle -= idle;
             if (failure != null) ExceptionDispatchInfo.Capture(failure).Throw();
         }
 
@@ -385,7 +391,7 @@ namespace Fentania.Tests {
             ((Button)((DetailViewForm)WinShowViewStrategy.GetForm(popup)).ButtonsContainer.Controls[button]).PerformClick();
         }
 
-        /// <summary>Show History on a customer saved as a new version twice lists its three versions.</summary>
+        /// <summary>Show History on a customer edited and saved as a new version twice lists its three versions.</summary>
         [Fact]
         public void ShowHistoryListsTheVersionsOfACustomer() {
             var application = SetUp();
@@ -396,9 +402,11 @@ namespace Fentania.Tests {
                     Editor(view, "Code").Text = "ALFKI";
                     Editor(view, "Name").Text = "Alfreds";
                 });
+                // Each version keeps a Code of its own: 063's unique-Code rule counts the archived versions too.
                 foreach (var name in new[] { "Alfreds Futterkiste", "Alfreds F." }) {
                     ((Customer)detail.View.CurrentObject).Name = name;
-                    Answer(() => Action<PopupWindowShowAction>(detail, "SaveAsNewVersion").ShowPopupWindow(), comment => Press(comment, "DialogOK"), application);
+                    ((Customer)detail.View.CurrentObject).Code = "ALFKI" + name.Length;
+                    Answer(() => Action<PopupWindowShowAction>(detail, "SaveAsNewVersion").ShowPopupWindow(), comment => { Press(comment, "DialogOK"); Assert.Empty(messages); }, application);
                 }
                 Answer(() => Action<SimpleAction>(detail, "ShowHistory").DoExecute(), history => {
                     Assert.Equal("IVersionSupport_History_ListView", history.View.Id);

@@ -136,7 +136,7 @@ namespace Fentania.Tests {
 
         /// <summary>The departments opened from the arm, New clicked: the new department's window, the code typed in.</summary>
         static Window NewDepartment(NorthwindApplication application, Window window, string code) {
-            OpenArmItem(window, 0);
+            OpenArmItem(window, "Northwind/Departments");
             Click(window, "New", "Department");
             var detailWindow = application.ShowViewStrategy.Windows.Last();
             Editor((DetailView)detailWindow.View, "Code").Text = code;
@@ -147,7 +147,7 @@ namespace Fentania.Tests {
         /// message, nothing is stored, and the window stays open with what was typed.</summary>
         [Fact]
         public void SavingADepartmentWithAnotherDepartmentsCodeShowsTheRulesMessage() {
-            var application = SetUpWithArm();
+            var application = SetUp();
             Assert.True(WinProgramsTests.Run(application, window => {
                 var detailWindow = NewDepartment(application, window, "00");
                 Click(detailWindow, "Save");
@@ -183,7 +183,7 @@ namespace Fentania.Tests {
         /// <summary>File > Save and New stores the department and opens a new one in a window of its own.</summary>
         [Fact]
         public void SaveAndNewStoresTheDepartmentAndOpensANewOne() {
-            var application = SetUpWithArm();
+            var application = SetUp();
             Assert.True(WinProgramsTests.Run(application, window => {
                 var detailWindow = NewDepartment(application, window, "01");
                 Click(detailWindow, "SaveAndNew", "Department");
@@ -205,7 +205,7 @@ namespace Fentania.Tests {
                     foreach (var year in new[] { 2023, 2024 }) objectSpace.CreateObject<Fentania.Northwind.Documents.Order>().RequiredDate = new DateTime(year, 6, 1);
                     objectSpace.CommitChanges();
                 }
-                var list = OpenArmItem(window, 1);
+                var list = OpenArmItem(window, "Northwind/Orders");
                 Application.DoEvents();
                 // The categories panel (customers) filters the list by its customer until it is hidden.
                 ((Fentania.Actions.CheckAction)window.Controllers.SelectMany(c => c.Actions).Single(a => a.Id == "ShowCategories")).Checked = false;
