@@ -162,7 +162,7 @@ namespace Fentania.Tests {
         /// rule message and stays listed and stored; a department nothing references is deleted.</summary>
         [Fact]
         public void DeletingADepartmentThatAUserReferencesIsRefused() {
-            var application = SetUpWithArm();
+            var application = SetUp();
             Assert.True(WinProgramsTests.Run(application, window => {
                 Click(NewDepartment(application, window, "01"), "SaveAndClose");
                 var list = (ListView)window.View;
@@ -221,7 +221,7 @@ namespace Fentania.Tests {
         /// tree's incremental search on).</summary>
         [Fact]
         public void TypingInTheDepartmentsTreeSelectsTheDepartment() {
-            var application = SetUpWithArm();
+            var application = SetUp();
             Assert.True(WinProgramsTests.Run(application, window => {
                 using (var objectSpace = application.CreateObjectSpace()) {
                     foreach (var name in new[] { "Personnel", "Purchasing" }) {
@@ -231,7 +231,7 @@ namespace Fentania.Tests {
                     }
                     objectSpace.CommitChanges();
                 }
-                var list = OpenArmItem(window, 0);
+                var list = OpenArmItem(window, "Northwind/Departments");
                 var tree = ((DevExpress.ExpressApp.TreeListEditors.Win.TreeListEditor)list.Editor).TreeList;
                 foreach (char typed in "Pu") typeof(Control).GetMethod("OnKeyPress", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(tree, new object[] { new KeyPressEventArgs(typed) });
                 Assert.Equal("Purchasing", ((Department)list.Editor.FocusedObject).Name);
