@@ -13,8 +13,12 @@ namespace DevExpress.Web.ASPxTreeList {
     // A tree of nodes rendered as nested lists (a node's text: the first data column's value, else its key).
     // Nodes are appended by code (AppendNode) or, in virtual mode, made from the objects that
     // VirtualModeCreateChildren hands out (VirtualModeNodeCreating gives the key, VirtualModeNodeCreated
-    // fills the node). A postback "focus:<key>" focuses a node, "expand:<key>"/"collapse:<key>" toggle it.
-    public class ASPxTreeList : ASPxWebControl, INamingContainer, IPostBackEventHandler {
+    // fills the node). A postback "focus:<key>" focuses a node, "expand:<key>"/"collapse:<key>" toggle it:
+    // each node's text is a link that posts the first, a node with children has a [+]/[-] link for the others.
+    // The keys of the focused node and of the expanded ones go back with every postback (hidden fields), so
+    // the tree made for it has them focused and expanded; with AllowFocusedNode the first node is focused
+    // while no other is.
+    public class ASPxTreeList : ASPxWebControl, INamingContainer, IPostBackEventHandler, IPostBackDataHandler {
         private readonly TreeListNode root;
         private readonly Collection<TreeListColumn> columns = new Collection<TreeListColumn>();
         private readonly ClientSideEvents clientSideEvents = new ClientSideEvents();
@@ -50,7 +54,24 @@ namespace DevExpress.Web.ASPxTreeList {
         public string PreviewFieldName { get; set; }
         public object DataSource { get; set; }
         public string KeyFieldName { get; set; }
-        public TreeListNode FocusedNode { get; set; }
+        private TreeListNode focusedNode;
+        private string[] postedExpandedKeys = new string[0];
+        public TreeListNode FocusedNode {
+            get {
+                if (focusedNode == null && settingsBehavior.AllowFocusedNode && Nodes.Count > 0) focusedNode = Nodes[0];
+                return focusedNode;
+            }
+            set { focusedNode = value; }
+        }
+        bool IPostBackDataHandler.LoadPostData(string postDataKey, System.Collections.Specialized.NameValueCollection postCollection) {
+            postedExpandedKeys = (postCollection[postDataKey + "$Expanded"] ?? string.Empty).Split('\n');
+            foreach (TreeListNode node in All(Nodes).ToList()) if (postedExpandedKeys.Contains(node.Key)) node.Expanded = true;
+            TreeListNode posted = FindNodeByKeyValue(postCollection[postDataKey]);
+            if (posted != null) focusedNode = posted;
+            return false;
+        }
+        void IPostBackDataHandler.RaisePostDataChangedEvent() {
+        }
 
         public event TreeListVirtualModeCreateChildrenEventHandler VirtualModeCreateChildren;
         public event TreeListVirtualModeNodeCreatingEventHandler VirtualModeNodeCreating;
@@ -70,7 +91,7 @@ namespace DevExpress.Web.ASPxTreeList {
         }
         public void ClearNodes() {
             root.ChildNodes.Clear();
-            FocusedNode = null;
+            focusedNode = null;
             virtualLoaded = false;
         }
         public TreeListNode FindNodeByKeyValue(string key) {
@@ -127,6 +148,7 @@ namespace DevExpress.Web.ASPxTreeList {
                 foreach (KeyValuePair<string, object> pair in creating.Values) node[pair.Key] = pair.Value;
                 parent.ChildNodes.Add(node);
                 if (VirtualModeNodeCreated != null) VirtualModeNodeCreated(this, new TreeListVirtualNodeEventArgs(node, obj));
+                if (postedExpandedKeys.Contains(node.Key)) node.Expanded = true;
             }
         }
         internal void OnExpanding(TreeListNode node, bool expand) {
@@ -168,13 +190,38 @@ namespace DevExpress.Web.ASPxTreeList {
             base.Render(writer);
         }
         protected override void RenderContents(HtmlTextWriter writer) {
+            if (FocusedNode != null) {
+                writer.AddAttribute(HtmlTextWriterAttribute.Type, "hidden");
+                writer.AddAttribute(HtmlTextWriterAttribute.Name, UniqueID);
+                writer.AddAttribute(HtmlTextWriterAttribute.Value, FocusedNode.Key);
+                writer.RenderBeginTag(HtmlTextWriterTag.Input);
+                writer.RenderEndTag();
+            }
+            writer.AddAttribute(HtmlTextWriterAttribute.Type, "hidden");
+            writer.AddAttribute(HtmlTextWriterAttribute.Name, UniqueID + "$Expanded");
+            writer.AddAttribute(HtmlTextWriterAttribute.Value, string.Join("\n", All(Nodes).Where(n => n.Expanded).Select(n => n.Key)));
+            writer.RenderBeginTag(HtmlTextWriterTag.Input);
+            writer.RenderEndTag();
             RenderNodes(writer, Nodes);
+        }
+        // What a browser runs for a link of the tree: a postback to it with the argument.
+        private string PostBackLink(string argument) {
+            return "javascript:__doPostBack('" + UniqueID + "','" + HttpUtility.JavaScriptStringEncode(argument) + "')";
         }
         private void RenderNodes(HtmlTextWriter writer, IEnumerable<TreeListNode> nodes) {
             writer.RenderBeginTag(HtmlTextWriterTag.Ul);
             foreach (TreeListNode node in nodes) {
-                if (node == FocusedNode) writer.AddAttribute(HtmlTextWriterAttribute.Class, "Focused");
+                if (node == focusedNode) writer.AddAttribute(HtmlTextWriterAttribute.Class, "Focused");
                 writer.RenderBeginTag(HtmlTextWriterTag.Li);
+                if (!node.IsLeaf && (node.HasChildren || !node.ChildrenLoaded && IsVirtual && node.DataItem != null)) {
+                    writer.AddAttribute(HtmlTextWriterAttribute.Href, PostBackLink((node.Expanded ? "collapse:" : "expand:") + node.Key));
+                    writer.RenderBeginTag(HtmlTextWriterTag.A);
+                    writer.Write(node.Expanded ? "[-]" : "[+]");
+                    writer.RenderEndTag();
+                    writer.Write(" ");
+                }
+                writer.AddAttribute(HtmlTextWriterAttribute.Href, PostBackLink("focus:" + node.Key));
+                writer.RenderBeginTag(HtmlTextWriterTag.A);
                 TreeListDataColumn column = columns.OfType<TreeListDataColumn>().FirstOrDefault();
                 if (column != null) {
                     TableCell cell = new TableCell();
@@ -190,6 +237,7 @@ namespace DevExpress.Web.ASPxTreeList {
                     if (cell.Controls.Count == 0) writer.Write(cell.Text);
                 }
                 else writer.WriteEncodedText(node.Key ?? string.Empty);
+                writer.RenderEndTag();
                 if (settings.ShowPreview && !string.IsNullOrEmpty(PreviewFieldName) && node.DataItem != null) {
                     writer.AddAttribute(HtmlTextWriterAttribute.Class, "Preview");
                     writer.RenderBeginTag(HtmlTextWriterTag.Div);
