@@ -46,6 +46,9 @@ namespace Fentania.Arms {
         /// </summary>
         protected override void OnFrameAssigned() {
             base.OnFrameAssigned();
+            // With no arm in the model the window keeps its plain navigation (086 turns that off
+            // while this controller is active).
+            Active["HasArms"] = ModelArmDesign != null && ModelArmDesign.Count > 0;
             Frame.TemplateChanged += Frame_TemplateChanged;
         }
 

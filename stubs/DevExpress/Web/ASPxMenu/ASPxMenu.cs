@@ -84,10 +84,14 @@ namespace DevExpress.Web.ASPxMenu {
                 if (link != null) link.Text = text;
                 pair.Value.Enabled = item.Enabled;
                 pair.Value.ToolTip = item.ToolTip;
-                pair.Value.Visible = item.Visible;
+                pair.Value.Visible = Shown(item);
             }
             foreach (KeyValuePair<MenuItem, Control> pair in templates) pair.Value.Visible = pair.Key.Visible;
             base.Render(writer);
+        }
+        // An item shows while it and the items above it are visible (an inactive action's items stay hidden).
+        private static bool Shown(MenuItem item) {
+            return item.Visible && (item.Parent == null || Shown(item.Parent));
         }
         // The control that shows an item (after the child controls are made).
         public Control FindItemControl(MenuItem item) {
