@@ -4,7 +4,8 @@ using System.Web.UI.WebControls;
 
 namespace DevExpress.ExpressApp.Web.Controls {
     // Where a template shows its frame's view: the view's control goes first, before any controls
-    // the template put here itself.
+    // the template put here itself. A view control without an ID gets one, so that the names of its
+    // fields are the same on the page and on its postback (where it is the only view made).
     public class ViewSiteControl : Panel {
         public ViewSiteControl() {
             // The view's editors are in the same naming container, under their members' names (e.g. "View").
@@ -18,6 +19,7 @@ namespace DevExpress.ExpressApp.Web.Controls {
         public void SetViewControl(Control control) {
             if (ViewControl == control) return;
             ViewHolder.Controls.Clear();
+            if (control != null && control.ID == null) control.ID = "ViewControl";
             if (control != null) ViewHolder.Controls.Add(control);
         }
     }

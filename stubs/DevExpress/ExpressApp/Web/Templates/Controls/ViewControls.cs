@@ -32,11 +32,18 @@ namespace DevExpress.ExpressApp.Web.Templates.Controls {
         }
     }
 
-    // The view's caption (with its object's in ViewAndObjectCaption mode).
+    // The view's caption (with its object's in ViewAndObjectCaption mode). Its label is written here,
+    // not added as a child, so that it takes no name beside the view's items (an item "Text").
     public class ViewCaptionControl : WebControl, IViewBoundControl {
         public ViewCaptionControl() : base(HtmlTextWriterTag.Span) {
             Control = new ASPxLabel { ID = "Text" };
-            Controls.Add(Control);
+        }
+        protected override void RenderContents(HtmlTextWriter writer) {
+            Control container = NamingContainer;
+            writer.AddAttribute(HtmlTextWriterAttribute.Id, (container == null || container is Page ? "" : container.ClientID + "_") + Control.ID);
+            writer.RenderBeginTag(HtmlTextWriterTag.Span);
+            writer.Write(Control.Text);
+            writer.RenderEndTag();
         }
         public ASPxLabel Control { get; private set; }
         public DetailViewCaptionMode DetailViewCaptionMode { get; set; }
