@@ -9,6 +9,7 @@ namespace Fentania.BC.Settings.Web {
 
     using DevExpress.ExpressApp.Utils;
     using DevExpress.Web.ASPxTreeList;
+    using DevExpress.ExpressApp.Web;
     using DevExpress.ExpressApp.Web.Editors.ASPx;
     using System.Drawing;
     using DevExpress.ExpressApp.Model.Core;
@@ -263,6 +264,43 @@ endCallback:
                     view.ResetFontStyle();
                 }
             }
+        }
+
+        /// <summary>
+        /// The editor's control: a splitter with the groups tree (and, for the administrator, the
+        /// slices tree) on the left and, on the right, the view panel around the settings' editors,
+        /// whose callback applies the group and slice focused in the trees.
+        /// </summary>
+        protected override object CreateControlCore() {
+            baseControl = (Control)base.CreateControlCore();
+            _splitter = new ASPxSplitter { ID = String.Format("{0}_settingsSplitter", Model.Id), ClientInstanceName = String.Format("{0}_SettingsSplitter", Model.Id), Width = Unit.Percentage(100) };
+            SplitterPane treesPane = _splitter.Panes.Add();
+            SplitterPane viewPane = _splitter.Panes.Add();
+            InitGroupsTreeList();
+            AddTreeList(treesPane, _groupsTreeList, ASPxTreeListGroups_VirtualModeCreateChildren, ASPxTreeListGroups_VirtualModeNodeCreating, _groupsTreeList_VirtualModeNodeCreated);
+            if (((SettingsObject)CurrentObject).IsAdministrator) {
+                InitSlicesTreeList();
+                AddTreeList(treesPane, _slicesTreeList, ASPxTreeListSlices_VirtualModeCreateChildren, ASPxTreeListSlices_VirtualModeNodeCreating, _slicesTreeList_VirtualModeNodeCreated);
+            }
+            ViewPanel = new ASPxCallbackPanel { ID = String.Format("{0}_settingsViewPanel", Model.Id), ClientInstanceName = String.Format("{0}_SettingsViewPanel", Model.Id) };
+            ViewPanel.Callback += ViewPanel_Callback;
+            ViewPanel.ClientSideEvents.EndCallback = GetHandlerScript("endCallback");
+            ViewPanel.Controls.Add(baseControl);
+            viewPane.Controls.Add(ViewPanel);
+            if (WebWindow.CurrentRequestWindow != null) {
+                WebWindow.CurrentRequestWindow.RegisterClientScript(_splitter.ClientInstanceName + "_settingsEditorHandler", GetScript(), true);
+            }
+            LoadModelSettings();
+            return _splitter;
+        }
+
+        private void AddTreeList(SplitterPane pane, ASPxTreeList treeList, TreeListVirtualModeCreateChildrenEventHandler createChildren,
+                                 TreeListVirtualModeNodeCreatingEventHandler nodeCreating, TreeListVirtualNodeEventHandler nodeCreated) {
+            treeList.VirtualModeCreateChildren += createChildren;
+            treeList.VirtualModeNodeCreating += nodeCreating;
+            treeList.VirtualModeNodeCreated += nodeCreated;
+            treeList.ClientSideEvents.FocusedNodeChanged = GetHandlerScript("focusedNodeChanged");
+            pane.Controls.Add(treeList);
         }
 
         #region Init Settings Groups Tree List
