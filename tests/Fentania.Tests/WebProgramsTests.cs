@@ -154,6 +154,11 @@ namespace Fentania.Tests {
                     var field = Regex.Match(Page, "name=\"" + name + "\" id=\"" + name + "\" value=\"([^\"]*)\"");
                     if (field.Success) values.AddRange(new[] { name, HttpUtility.HtmlDecode(field.Groups[1].Value) });
                 }
+                // The page's other hidden fields (a tree's focused and expanded nodes) go back too, as a browser sends them.
+                foreach (Match hidden in Regex.Matches(Page, "<input type=\"hidden\" name=\"([^\"]+)\" value=\"([^\"]*)\"")) {
+                    var name = HttpUtility.HtmlDecode(hidden.Groups[1].Value);
+                    if (!name.StartsWith("__") && !Enumerable.Range(0, namesAndValues.Length / 2).Any(i => namesAndValues[2 * i] == name)) values.AddRange(new[] { name, HttpUtility.HtmlDecode(hidden.Groups[2].Value) });
+                }
                 values.AddRange(namesAndValues);
                 // To the page's form action, as a browser posts (a popup's page names its window).
                 var action = Regex.Match(Page, "<form [^>]*action=\"(?:\\./)?([^\"]*)\"");
@@ -312,6 +317,17 @@ namespace Fentania.Tests {
             Assert.Contains("<li>Простой процесс</li>", browser.Page);
         }
 
+        /// <summary>The employees' tree: a node expanded shows its children; one of them focused opens in its detail view.</summary>
+        [Fact]
+        public void FeatureCenterOpensAnEmployeeChosenInTheTree() {
+            var browser = LoggedOn(FeatureCenter);
+            browser.Click("Asp Explorer List Editor Objects");
+            browser.Post("__EVENTTARGET", "Xaf$TreeList", "__EVENTARGUMENT", "expand:" + Regex.Match(browser.Page, "focus:([^&]+)&#39;\\)\">Employee_0 <").Groups[1].Value);
+            browser.Post("__EVENTTARGET", "Xaf$TreeList", "__EVENTARGUMENT", "focus:" + Regex.Match(browser.Page, "focus:([^&]+)&#39;\\)\">Employee_1 <").Groups[1].Value);
+            browser.Click("ListViewShowObject");
+            Assert.Contains("value=\"Employee_1\" name=\"Xaf$FirstName$Editor\"", browser.Page);
+        }
+
         /// <summary>A wrong password keeps the logon page with the refusal.</summary>
         [Fact]
         public void FeatureCenterRefusesAWrongPassword() {
@@ -383,6 +399,77 @@ namespace Fentania.Tests {
             var browser = LoggedOn(BCDemo);
             browser.Click("User Settings");
             Assert.Contains("<span id=\"Xaf_Text\">Settings Object</span>", browser.Page);
+        }
+
+        // The popup window a page sends the browser to.
+        static string Popup(Browser browser) {
+            return "Default.aspx?" + Regex.Match(browser.Page, "window.location.href='\\?(PopupWindowId=[^']+)'").Groups[1].Value;
+        }
+
+        /// <summary>The business operations tree: a node clicked is focused and Execute runs its operation, which asks for its
+        /// parameters in a popup. A City's list offers no task creation (the docflow tasks' action).</summary>
+        [Fact]
+        public void BCDemoExecutesTheBusinessOperationFocusedInItsTree() {
+            var browser = LoggedOn(BCDemo);
+            browser.Click("Business operations");
+            Assert.Contains("__doPostBack(&#39;Xaf$TreeList&#39;,&#39;focus:#0&#39;)\">Тестовая бизнес-операция</a>", browser.Page);
+            browser.Post("__EVENTTARGET", "Xaf$TreeList", "__EVENTARGUMENT", "focus:#0");
+            browser.Click("Execute");
+            browser.Get(Popup(browser));
+            Assert.Contains("<span id=\"Xaf_Text\">Parameters of Business Operation Тестовая бизнес-операция</span>", browser.Page);
+            browser.Get("Default.aspx");
+            browser.Click("City");
+            Assert.DoesNotContain("value=\"CreateTask\"", browser.Page);
+        }
+
+        /// <summary>The docflow its model describes: New Document makes a document, saved it starts its task. The document list's
+        /// preview pane shows the document of the row its script asks for; Answer Note notes the document, and in the notes tree
+        /// the note focused is answered, the answer under it. Succeeded Task on the task ends the document's schema.</summary>
+        [Fact]
+        public void BCDemoMakesADocumentAnswersItsNoteAndSucceedsItsTask() {
+            var browser = LoggedOn(BCDemo);
+            browser.Click("Documents");
+            browser.Click("New Document");
+            browser.Post("Xaf$Name$Editor", "Contract 7", browser.Button("Save"), "Save");
+            browser.Click("Documents");
+            browser.Post("__EVENTTARGET", "Xaf$ViewControl$ViewPanel", "__EVENTARGUMENT", "0");
+            Assert.Matches("(?s)id=\"Xaf_ViewControl_ViewPanel\".*Contract 7", browser.Page);
+
+            browser.Post("Xaf$ViewControl$s0", "on", browser.Button("Answer Note"), "Answer Note");
+            browser.Get(Popup(browser));
+            browser.Post("Xaf$Title$Editor", "Price", "Xaf$Text$Editor", "Is the price final?", browser.Button("OK"), "OK");
+            browser.Get("Default.aspx");
+            browser.Click("Notes");
+            var note = Regex.Match(browser.Page, "focus:([^&]+)&#39;\\)\">Price</a>").Groups[1].Value;
+            browser.Post("__EVENTTARGET", "Xaf$TreeList", "__EVENTARGUMENT", "focus:" + note);
+            browser.Click("Answer Note");
+            browser.Get(Popup(browser));
+            browser.Post("Xaf$Title$Editor", "Re: Price", "Xaf$Text$Editor", "Yes, final.", browser.Button("OK"), "OK");
+            browser.Get("Default.aspx");
+            browser.Post("__EVENTTARGET", "Xaf$TreeList", "__EVENTARGUMENT", "expand:" + note);
+            Assert.Matches(">Price</a><div class=\"Preview\">\\s*Is the price final\\?\\s*</div><ul>\\s*<li><a [^>]*>Re: Price</a><div class=\"Preview\">\\s*Yes, final\\.", browser.Page);
+
+            browser.Click("Tasks");
+            var rows = Regex.Matches(browser.Page, "<tr>\\s*<td><input id=\"Xaf_s(\\d+)\".*?</tr>", RegexOptions.Singleline).Cast<Match>();
+            var read = rows.Single(r => r.Value.Contains("<td>Read</td>")).Groups[1].Value;
+            browser.Post("Xaf$s" + read, "on", browser.Button("Succeeded Task"), "Succeeded Task");
+            browser.Click("Documents");
+            Assert.Matches("<td>Contract 7</td>.*<td>Done</td>", browser.Page);
+        }
+
+        /// <summary>Administrator Settings shows the settings groups: a group focused in the tree, the tree's script asks the
+        /// settings panel for it (a callback with the focused group and slice), and the panel shows that group's settings.</summary>
+        [Fact]
+        public void BCDemoShowsTheSettingsOfTheGroupChosen() {
+            const string groups = "Xaf$Keys$Keys_settingsSplitter$Keys_settingsGroupsTreeList";
+            var browser = LoggedOn(BCDemo);
+            browser.Click("Administrator Settings");
+            Assert.DoesNotContain("NationalCurrency", browser.Page);
+            browser.Post("__EVENTTARGET", groups, "__EVENTARGUMENT", "expand:ID: Settings");
+            var group = HttpUtility.HtmlDecode(Regex.Match(browser.Page, "focus:([^&]*FentaniaCommonData[^&]*)&#39;").Groups[1].Value).Replace("\\\\", "\\");
+            browser.Post("__EVENTTARGET", groups, "__EVENTARGUMENT", "focus:" + group);
+            browser.Post("__EVENTTARGET", "Xaf$Keys$Keys_settingsSplitter$Keys_settingsViewPanel", "__EVENTARGUMENT", group + "-&&-Default");
+            Assert.Contains("NationalCurrency", browser.Page);
         }
 
         /// <summary>A user the store does not know is refused.</summary>

@@ -357,6 +357,61 @@ namespace Fentania.Tests {
             });
         }
 
+        /// <summary>028 with the docflow its modules' model describes: New Document makes a document of the default schema
+        /// and saving it starts its task for the model's participant, listed with the tasks; Execute Task shows the task's
+        /// form and OK succeeds it, which ends the document's schema. Add Note notes the document, Add Note on that note
+        /// answers it in the note's tree; Choose Executor gives the tasks group to the participant chosen.</summary>
+        [Fact]
+        public void BCDemoMakesADocumentAnswersItsNoteAndSucceedsItsTask() {
+            var application = BCDemo();
+            Run(application, window => {
+                Func<string, ActionBase> action = id => window.Controllers.SelectMany(c => c.Actions).Single(a => a.Id == id && a.Active);
+                Func<Window> last = () => application.ShowViewStrategy.Windows.Last();
+                Action accept = () => last().GetController<DevExpress.ExpressApp.SystemModule.DialogController>().AcceptAction.DoExecute();
+                window.SetView(application.CreateListView(application.CreateObjectSpace(), typeof(Fentania.BCDemo.BusinessObjects.DocflowDocument), true));
+                ((SimpleAction)action("NewDocument")).DoExecute();
+                ((SimpleAction)last().Controllers.SelectMany(c => c.Actions).Single(a => a.Id == "SaveAndClose" && a.Active)).DoExecute();
+
+                var tasks = application.CreateListView(application.CreateObjectSpace(), typeof(Fentania.BC.ToDoList.DC.DCWorkflowTask), true);
+                window.SetView(tasks);
+                var read = tasks.CollectionSource.List.Cast<Fentania.BC.ToDoList.DC.DCWorkflowTask>().Single(t => t.Name == "Read");
+                Assert.Equal("Clerk", read.Executor.ParticipantName);
+                tasks.Editor.FocusedObject = read;
+                WhenModal(() => ((SimpleAction)action("ExecuteWorkflowTask")).DoExecute(), () => {
+                    Assert.Equal("Fentania.Docflow.DC.IDocflowTask_DetailView_AutoForm", last().View.Id);
+                    accept();
+                });
+                var document = application.CreateObjectSpace().GetObjects<Fentania.BCDemo.BusinessObjects.DocflowDocument>().Single();
+                Assert.Equal(Fentania.BC.ToDoList.WorkflowTaskStates.Succeeded, document.Tasks.Single().State);
+                Assert.Equal("Done", document.CurrentStage);
+
+                tasks.Editor.FocusedObject = tasks.CollectionSource.List.Cast<Fentania.BC.ToDoList.DC.DCWorkflowTask>().Single(t => t.Name == "Review");
+                WhenModal(() => ((PopupWindowShowAction)action("ChooseExecutor")).ShowPopupWindow(), () => {
+                    var participants = (ListView)last().View;
+                    participants.Editor.FocusedObject = participants.CollectionSource.List.Cast<object>().Single();
+                    accept();
+                });
+                Assert.Equal("Clerk", application.CreateObjectSpace().GetObjects<Fentania.BCDemo.BusinessObjects.DocflowDocument>().Single().TasksGroups.Single().Executor.ParticipantName);
+
+                Action<Type, string> addNote = (type, title) => {
+                    var list = application.CreateListView(application.CreateObjectSpace(), type, true);
+                    window.SetView(list);
+                    list.Editor.FocusedObject = list.CollectionSource.List.Cast<object>().Single();
+                    WhenModal(() => ((PopupWindowShowAction)action("AddNote")).ShowPopupWindow(), () => {
+                        ((Fentania.Docflow.DC.IDocflowNote)last().View.CurrentObject).Title = title;
+                        accept();
+                    });
+                };
+                addNote(typeof(Fentania.BCDemo.BusinessObjects.DocflowDocument), "Price");
+                addNote(typeof(Fentania.Docflow.DC.IDocflowNote), "Re: Price");
+                var note = application.CreateObjectSpace().GetObjects<Fentania.Docflow.DC.IDocflowNote>().Single(n => n.DocflowParentNote == null);
+                Assert.Equal("Price", note.Title);
+                Assert.Equal("Re: Price", note.DocflowNotes.Single().Title);
+                Assert.Equal(2, application.CreateObjectSpace().GetObjects<Fentania.BCDemo.BusinessObjects.DocflowDocument>().Single().DocflowNotes.Count);
+                Assert.Empty(messages);
+            });
+        }
+
         /// <summary>028: Log Off in the main window's File menu closes it and logs off; the logon window asks again, and
         /// logging on there opens a new main window.</summary>
         [Fact]
