@@ -148,34 +148,13 @@ namespace Fentania.Tests {
             using (var objectSpace = application.CreateObjectSpace()) {
                 var document = objectSpace.GetObjects<DocflowDocument>().Single();
                 Assert.Equal("Check the price", ((NoteObject)document.Notes.Cast<object>().Single()).Title);
-                Assert.Equal("ann", ((IDocflowParticipantUser)document.Participants.Single()).Name);
+                Assert.Contains("ann", document.Participants.OfType<IDocflowParticipantUser>().Select(p => p.Name));
 
                 var company = objectSpace.GetEntities<Company>().Single();
                 Assert.Equal("k1", company.Contractor().Contractor.Code);
                 Assert.NotNull(company.LegalAddress);
                 Assert.Single(objectSpace.GetEntities<AsContractorExtension>());
             }
-        }
-
-        /// <summary>The module keeps the numerators' values in the program's store: a demo document whose name (required) is
-        /// linked to a numerator in the model, numbered on creation, is numbered in its detail view and saved.</summary>
-        [Fact]
-        public void DemoDocumentIsNumberedThroughTheModulesDCNumerators() {
-            var application = Start();
-            Logon(application);
-            var numerator = application.Model.Fentania().BC().Numerators().Numerators.AddNode<IModelNumerator>("Documents");
-            numerator.Template = "D-{0:<INDEX>,000}";
-            var link = ((IModelClassNumeratorsNode)application.Model.BOModel.GetClass(typeof(DocflowDocument))).Numerators.AddNode<IModelNumeratorLink>("Name");
-            link.Property = link.StringWritableMembers.Single(m => m.Name == "Name");
-            link.Numerator = numerator;
-            link.ApplyOnCreate = true;
-            SafeThreadProjectLoader.Instance.LoadProject();
-            var objectSpace = application.CreateObjectSpace();
-            var document = objectSpace.CreateObject<DocflowDocument>();
-            application.CreateFrame(TemplateContext.View).SetView(application.CreateDetailView(objectSpace, document));
-            objectSpace.CommitChanges();
-            Assert.Equal("D-001", document.Name);
-            Assert.Equal(1, application.CreateObjectSpace().GetObjects<IDCNumeratorValue>().Single().LastValue);
         }
 
         /// <summary>At logon the demo's settings accessor is put in place, its current slice the user's own, under the

@@ -193,7 +193,6 @@ namespace Fentania.Tests {
         /// and stored; a customer nothing references is deleted.</summary>
         [Fact]
         public void DeletingACustomerThatAnOrderReferencesIsRefused() {
-            UserModel();
             var application = SetUp();
             Assert.True(WinProgramsTests.Run(application, window => {
                 using (var objectSpace = application.CreateObjectSpace()) {
@@ -203,8 +202,7 @@ namespace Fentania.Tests {
                     objectSpace.CreateObject<Fentania.Northwind.DC.Documents.Order>().Customer = ordered;
                     objectSpace.CommitChanges();
                 }
-                var arms = ((ArmsMainForm)WinShowViewStrategy.GetForm(window)).ArmsContainer.Controls.OfType<TreeListArmsControl>().Single();
-                arms.Execute(arms.TreeList.Nodes.Single().Nodes.Single());
+                OpenArmItem(window, "Northwind/Customers");
                 var list = (DevExpress.ExpressApp.ListView)window.View;
                 Func<string, Customer> listed = code => list.CollectionSource.List.Cast<Customer>().Single(c => c.Code == code);
                 list.SetSelectedObjects(new[] { listed("C001") });
