@@ -47,7 +47,7 @@ namespace Fentania.Arms {
         protected override void OnFrameAssigned() {
             base.OnFrameAssigned();
             // With no arm in the model the window keeps its plain navigation (086 turns that off
-            // while this controller is active).
+            // while this controller is active); a new template (e.g. after a workplace switch) looks again.
             Active["HasArms"] = ModelArmDesign != null && ModelArmDesign.Count > 0;
             Frame.TemplateChanged += Frame_TemplateChanged;
         }
@@ -58,6 +58,7 @@ namespace Fentania.Arms {
         }
 
         private void Frame_TemplateChanged(object sender, EventArgs e) {
+            Active["HasArms"] = ModelArmDesign != null && ModelArmDesign.Count > 0;
             if (IsActivated) {
                 RefreshItems();
             }

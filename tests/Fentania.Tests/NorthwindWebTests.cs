@@ -217,8 +217,8 @@ namespace Fentania.Tests {
             Assert.Contains("<object data=\"data:application/x-silverlight-2,\" type=\"application/x-silverlight-2\"", html);
             Assert.Contains("ClientBin/OlapControls.xap", html);
             Assert.Contains("connection=OlapConnectionString,cubeName=Sales,dimensionName=,", html);
-            Assert.Contains("controlId=Xaf$ctl00,infoType=Dimension", html);
-            Assert.Contains("function Xaf$ctl00_OlapItemSelected(value, enabled)", html);
+            Assert.Contains("controlId=Xaf$ViewControl,infoType=Dimension", html);
+            Assert.Contains("function Xaf$ViewControl_OlapItemSelected(value, enabled)", html);
             Assert.Contains("document.getElementById('Xaf_SelectedItem').value=value;", html);
             Assert.Contains("setEnabledDialogOK(false);", html);
 

@@ -164,6 +164,7 @@ namespace Fentania.Tests {
                 var action = Regex.Match(Page, "<form [^>]*action=\"(?:\\./)?([^\"]*)\"");
                 return Page = Send(action.Success ? HttpUtility.HtmlDecode(action.Groups[1].Value) : "Default.aspx", string.Join("&", Enumerable.Range(0, values.Count / 2).Select(i => HttpUtility.UrlEncode(values[2 * i]) + "=" + HttpUtility.UrlEncode(values[2 * i + 1]))));
             }
+            static int dbgCount; //DBG
             string Send(string url, string form) {
                 var request = (HttpWebRequest)WebRequest.Create("http://127.0.0.1:" + port + "/" + url);
                 request.Proxy = null;
@@ -180,7 +181,7 @@ namespace Fentania.Tests {
                     response.GetResponseStream().CopyTo(body);
                     Body = body.ToArray();
                     Disposition = response.Headers["Content-Disposition"];
-                    return Encoding.UTF8.GetString(Body);
+                    var dbgText = Encoding.UTF8.GetString(Body); if (Environment.GetEnvironmentVariable("DBGWEB") != null) File.WriteAllText("/tmp/dbgweb-" + (++dbgCount) + ".html", url + "\n" + form + "\n" + dbgText); return dbgText; //DBG
                 }
             }
             // The name of the submit button showing the text (an action's item, a navigation item, Open).
@@ -278,14 +279,15 @@ namespace Fentania.Tests {
         public void FeatureCenterSavesAndResetsAnAdministratorSetting() {
             var browser = LoggedOn(FeatureCenter);
             browser.Click("Administrator Settings");
-            browser.Post("Xaf$Keys$ctl00$KeyInt$Editor", "7", "Xaf$Keys$ctl00$Actions$Menu$b0", "Save");
+            const string keyInt = "Xaf$Keys$Keys_settingsSplitter$Keys_settingsViewPanel$ctl00$KeyInt$Editor";
+            browser.Post(keyInt, "7", browser.Button("Save"), "Save");
             browser = LoggedOn(FeatureCenter);
             browser.Click("Administrator Settings");
-            Assert.Contains("value=\"7\" name=\"Xaf$Keys$ctl00$KeyInt$Editor\"", browser.Page);
+            Assert.Contains("value=\"7\" name=\"" + keyInt + "\"", browser.Page);
             browser.Click("KeyInt_reset");
             browser = LoggedOn(FeatureCenter);
             browser.Click("Administrator Settings");
-            Assert.Contains("value=\"\" name=\"Xaf$Keys$ctl00$KeyInt$Editor\"", browser.Page);
+            Assert.Contains("value=\"\" name=\"" + keyInt + "\"", browser.Page);
         }
 
         /// <summary>The popup container action is not drawn where its controller is off; on its demo object (named in the
@@ -308,13 +310,13 @@ namespace Fentania.Tests {
         public void FeatureCenterListsTheSimpleOperationItStarted() {
             var browser = LoggedOn(FeatureCenter);
             browser.Click("Managed Operations");
-            Assert.DoesNotContain("<li>Простой процесс</li>", browser.Page);
+            Assert.DoesNotContain("\">Простой процесс</a>", browser.Page);
             browser.Post(Regex.Matches(browser.Page, "name=\"([^\"]+)\" value=\"Простой\"").Cast<Match>().Last().Groups[1].Value, "Простой");
-            for (int i = 0; i < 60 && !browser.Page.Contains("<li>Простой процесс</li>"); i++) {
+            for (int i = 0; i < 60 && !browser.Page.Contains("\">Простой процесс</a>"); i++) {
                 Thread.Sleep(500);
                 browser.Click("Managed Operations");
             }
-            Assert.Contains("<li>Простой процесс</li>", browser.Page);
+            Assert.Contains("\">Простой процесс</a>", browser.Page);
         }
 
         /// <summary>The employees' tree: a node expanded shows its children; one of them focused opens in its detail view.</summary>
@@ -412,8 +414,9 @@ namespace Fentania.Tests {
         public void BCDemoExecutesTheBusinessOperationFocusedInItsTree() {
             var browser = LoggedOn(BCDemo);
             browser.Click("Business operations");
-            Assert.Contains("__doPostBack(&#39;Xaf$TreeList&#39;,&#39;focus:#0&#39;)\">Тестовая бизнес-операция</a>", browser.Page);
-            browser.Post("__EVENTTARGET", "Xaf$TreeList", "__EVENTARGUMENT", "focus:#0");
+            var node = Regex.Match(browser.Page, "__doPostBack\\(&#39;Xaf\\$TreeList&#39;,&#39;focus:([^&]+)&#39;\\)\">Тестовая бизнес-операция</a>");
+            Assert.True(node.Success);
+            browser.Post("__EVENTTARGET", "Xaf$TreeList", "__EVENTARGUMENT", "focus:" + node.Groups[1].Value);
             browser.Click("Execute");
             browser.Get(Popup(browser));
             Assert.Contains("<span id=\"Xaf_Text\">Parameters of Business Operation Тестовая бизнес-операция</span>", browser.Page);
