@@ -247,11 +247,13 @@ namespace Fentania.Tests {
                 SyncManagedOperationHelper.CreateHelper(operation).InitShowViewParametersProgress(parameters, false);
                 WinProgramsTests.WhenModal(() => application.ShowViewStrategy.ShowView(parameters, new ShowViewSource(window, null)), () => {
                     var dialog = application.ShowViewStrategy.Windows.Last();
-                    for (var end = DateTime.Now.AddSeconds(10); !operation.IsFinalized && DateTime.Now < end; Thread.Sleep(10)) System.Windows.Forms.Application.DoEvents();
+                    var close = dialog.GetController<WinSyncManagedOperationDialogController>().AcceptAction;
+                    for (var end = DateTime.Now.AddSeconds(10); !(operation.IsFinalized && close.Enabled) && DateTime.Now < end; Thread.Sleep(10)) System.Windows.Forms.Application.DoEvents();
                     Func<string, string> shown = name => ((Control)((DetailView)dialog.View).GetItems<PropertyEditor>().Single(e => e.PropertyName == name).Control).Text;
                     Assert.Equal("2", shown("CurrentStep"));
                     Assert.Equal("100", shown("Progress"));
                     Assert.Equal("Completed", shown("Status"));
+                    Assert.True(close.Enabled);
                     Assert.True(dialog.Close());
                 });
             });

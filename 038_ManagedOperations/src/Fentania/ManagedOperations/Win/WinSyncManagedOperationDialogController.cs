@@ -58,11 +58,13 @@ namespace Fentania.ManagedOperations.Win
 		protected override void ManagedOperationFinalizedCore()
 		{
 			if (Operation == null) return;
-			// Only operations with the Error flag are handled here.
-			if ((Operation.Status & ManagedOperationStatus.Errors) != ManagedOperationStatus.Errors) return; // обработка сообщения о окончании не ошибочных операций должно быть в другом месте
-
 			var container = Frame.Template as Control;
 			if (container == null) return;
+			// Only operations with the Error flag are handled here; an operation without errors only enables Close.
+			if ((Operation.Status & ManagedOperationStatus.Errors) != ManagedOperationStatus.Errors) {
+				if (container.IsHandleCreated) container.BeginInvoke(new Action(UpdateActions));
+				return; // обработка сообщения о окончании не ошибочных операций должно быть в другом месте
+			}
 			// Invoke needs a window handle, so this waits in 100 ms steps until the handle exists.
 			while (!container.IsHandleCreated)
 				System.Threading.Thread.Sleep(100);
