@@ -11,6 +11,14 @@ namespace DevExpress.ExpressApp.Win.Layout {
     // property editor on one row; the control of a nested frame (a list) or a static text on a row of its own.
     public class WinLayoutManager : LayoutManager {
         public override object LayoutControls(IModelNode layoutInfo, IList<ViewItem> items) {
+            // A view of one editor without a caption (e.g. the settings editor) fills the view.
+            if (items.Count == 1 && items[0] is PropertyEditor && !((PropertyEditor)items[0]).IsCaptionVisible && items[0].Control is Control) {
+                Control single = (Control)items[0].Control;
+                single.Dock = DockStyle.Fill;
+                Panel whole = new Panel { Dock = DockStyle.Fill };
+                whole.Controls.Add(single);
+                return whole;
+            }
             TableLayoutPanel table = new TableLayoutPanel { ColumnCount = 2, Dock = DockStyle.Top, AutoSize = true, Padding = new Padding(8) };
             table.ColumnStyles.Add(new ColumnStyle(SizeType.AutoSize));
             table.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100));
