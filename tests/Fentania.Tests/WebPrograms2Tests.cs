@@ -304,6 +304,18 @@ namespace Fentania.Tests {
             Assert.DoesNotContain("<td>18.25</td>", viewer);
         }
 
+        /// <summary>The file report has no preview: ticked, its Preview Fentania Report is disabled (047's rule per row); Save report
+        /// to file downloads it as a .zip.</summary>
+        [Fact]
+        public void NorthwindDCOffersNoPreviewOfTheFileReport() {
+            var browser = LoggedOn(NorthwindDC);
+            OrderReportTemplates(browser);
+            browser.Post(Row(browser, "Файловый отчет"), "on", browser.Button("Preview Fentania Report"), "Preview Fentania Report");
+            Assert.Contains("value=\"Preview Fentania Report\" disabled=\"disabled\"", browser.Page);
+            browser.Post(Row(browser, "Файловый отчет"), "on", browser.Button("Save report to file"), "Save report to file");
+            Assert.EndsWith(".zip\"", browser.Disposition);
+        }
+
         /// <summary>The deployed Excel report downloads as a workbook whose rows hold the period's orders.</summary>
         [Fact]
         public void NorthwindDCDownloadsTheExcelReportOfThePeriod() {

@@ -1,6 +1,7 @@
 // Stand-in for the DevExpress framework, which is not available here.
 using System;
 using System.ComponentModel;
+using System.Linq;
 using DevExpress.ExpressApp.Model;
 using DevExpress.ExpressApp.Templates;
 using DevExpress.ExpressApp.Utils;
@@ -164,6 +165,10 @@ namespace DevExpress.ExpressApp.Actions {
             int count = context != null && context.SelectedObjects != null ? context.SelectedObjects.Count : 0;
             if (count == 0 && context != null && context.CurrentObject != null) count = 1;
             Enabled["SelectionDependency"] = SelectionDependencyType == SelectionDependencyType.RequireSingleObject ? count == 1 : count > 0;
+            // A list's row context menu may disable a shown action on a selected row (BoundItemCreating).
+            ListView list = context as ListView;
+            RowContextMenuTemplate menu = list != null && list.Editor != null ? list.Editor.ContextMenuTemplate as RowContextMenuTemplate : null;
+            Enabled["ContextMenu"] = menu == null || !Active || list.SelectedObjects.Cast<object>().All(o => menu.IsEnabled(this, o));
         }
         internal static bool FitsViewType(View view, ViewType viewType) {
             return viewType == ViewType.Any || (viewType == ViewType.ListView && view is ListView)

@@ -8,6 +8,16 @@ namespace DevExpress.ExpressApp.Templates {
         event EventHandler<BoundItemCreatingEventArgs> BoundItemCreating;
     }
 
+    // The web grid's row context menu: its handlers say whether an action's item is enabled on a row.
+    public class RowContextMenuTemplate : IContextMenuTemplate {
+        public event EventHandler<BoundItemCreatingEventArgs> BoundItemCreating;
+        public bool IsEnabled(ActionBase action, object obj) {
+            BoundItemCreatingEventArgs args = new BoundItemCreatingEventArgs(action, obj, true);
+            if (BoundItemCreating != null) BoundItemCreating(this, args);
+            return args.Enabled;
+        }
+    }
+
     public class BoundItemCreatingEventArgs : EventArgs {
         public BoundItemCreatingEventArgs(ActionBase action, object obj, bool enabled) {
             Action = action;

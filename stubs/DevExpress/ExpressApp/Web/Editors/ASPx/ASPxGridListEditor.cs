@@ -17,6 +17,7 @@ namespace DevExpress.ExpressApp.Web.Editors.ASPx {
     // model's PageSize rows (IModelListViewWeb), with buttons to the previous and next pages.
     public class ASPxGridListEditor : ComplexWebListEditor {
         private readonly List<object> selected = new List<object>();
+        private readonly DevExpress.ExpressApp.Templates.RowContextMenuTemplate contextMenu = new DevExpress.ExpressApp.Templates.RowContextMenuTemplate();
         private object focused;
         private Table table;
 
@@ -29,6 +30,10 @@ namespace DevExpress.ExpressApp.Web.Editors.ASPx {
                 focused = value;
                 OnFocusedObjectChanged();
             }
+        }
+        // Its handlers enable an action's item per selected row.
+        public override DevExpress.ExpressApp.Templates.IContextMenuTemplate ContextMenuTemplate {
+            get { return contextMenu; }
         }
         public override IList GetSelectedObjects() {
             return selected.Count > 0 ? selected.ToArray() : base.GetSelectedObjects();
