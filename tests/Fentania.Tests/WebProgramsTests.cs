@@ -273,13 +273,14 @@ namespace Fentania.Tests {
             Assert.Contains("<span id=\"Xaf_IListFormatter_Editor\">typed</span>", browser.Page);
         }
 
-        /// <summary>Administrator Settings saves a value (the next session shows it), and each setting has its Reset action,
-        /// which clears the stored value.</summary>
+        /// <summary>Administrator Settings saves a value, and on the same page another (the next session shows it); each setting
+        /// has its Reset action, which clears the stored value.</summary>
         [Fact]
         public void FeatureCenterSavesAndResetsAnAdministratorSetting() {
+            const string keyInt = "Xaf$Keys$Keys_settingsSplitter$Keys_settingsViewPanel$ctl00$KeyInt$Editor";
             var browser = LoggedOn(FeatureCenter);
             browser.Click("Administrator Settings");
-            const string keyInt = "Xaf$Keys$Keys_settingsSplitter$Keys_settingsViewPanel$ctl00$KeyInt$Editor";
+            browser.Post(keyInt, "6", browser.Button("Save"), "Save");
             browser.Post(keyInt, "7", browser.Button("Save"), "Save");
             browser = LoggedOn(FeatureCenter);
             browser.Click("Administrator Settings");

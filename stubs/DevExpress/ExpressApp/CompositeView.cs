@@ -37,8 +37,10 @@ namespace DevExpress.ExpressApp {
             return layout ?? base.CreateControlsCore();
         }
 
-        // The items' controls are made anew by the next CreateControls (a web page builds them per request).
+        // The items' controls are made anew by the next CreateControls (a web page builds them per request);
+        // the items first save into their model what the user set on them, which the new controls read back.
         public override void BreakLinksToControls() {
+            foreach (ViewItem item in items) item.SaveModel();
             foreach (ViewItem item in items) item.BreakLinksToControl(false);
             base.BreakLinksToControls();
         }
