@@ -420,6 +420,30 @@ namespace Fentania.Tests {
             });
         }
 
+        /// <summary>A managed delete's progress window shows how its operation ended (one that ends before the window
+        /// shows included), Close closes it, and the row has left the list.</summary>
+        [Fact]
+        public void ManagedDeleteShowsTheEndedOperationInItsProgressWindow() {
+            var application = SetUp();
+            ((Fentania.ManagedOperations.Model.IModelManagedDeleteOptionsNode)application.Model.Options).ManagedDelete.UseManagedDeleteInApp = true;
+            AddRules(application, 2);
+            Run(application, window => {
+                var listView = Navigate(window, "Rules");
+                listView.Editor.FocusedObject = listView.CollectionSource.List[0];
+                string shown = null;
+                WhenIdle(() => {
+                    var dialog = application.ShowViewStrategy.Windows.Last();
+                    Func<string, string> text = name => ((Control)Editor<PropertyEditor>((DetailView)dialog.View, name).Control).Text;
+                    for (var end = DateTime.Now.AddSeconds(10); text("Status") != "Completed" && DateTime.Now < end; System.Threading.Thread.Sleep(10)) System.Windows.Forms.Application.DoEvents();
+                    shown = text("Status") + " " + text("CurrentStep") + "/" + text("TotalStep");
+                    ((Button)((DetailViewForm)WinShowViewStrategy.GetForm(dialog)).ButtonsContainer.Controls["DialogOK"]).PerformClick();
+                });
+                Click(window, "Delete");
+                Assert.Equal("Completed 1/1", shown);
+                Assert.Equal(1, listView.CollectionSource.List.Count);
+            });
+        }
+
         [Fact]
         public void NewIsOfferedOnlyWhereTheTypeCanBeCreated() {
             Run(SetUp(), window => {

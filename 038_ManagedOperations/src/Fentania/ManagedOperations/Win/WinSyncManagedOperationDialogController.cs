@@ -26,6 +26,8 @@ namespace Fentania.ManagedOperations.Win
 				Operation.StatusChanged += operation_NextStepDone;
 			}
 			ViewQueryCanClose += WinSyncManagedOperationDialogController_ViewQueryCanClose;
+			// An operation may have moved on, or ended, before its window is shown: the window reads it once shown.
+			WindowTemplateChanged += (sender, e) => { var form = Frame.Template as Form; if (form != null) form.Shown += (s, a) => ARefresh(); };
             // Auto refresh is turned off under this key so it does not compete with the throttled
             // refresh.
             var refresh = Frame.GetController<Fentania.AutoRefreshViewController>();
@@ -156,7 +158,8 @@ namespace Fentania.ManagedOperations.Win
 		{
 			// Refreshes at most once every 2 seconds; events inside that window are dropped, not
 			// queued.
-			if (DateTime.Now.Subtract(_lastRefreshTime).TotalSeconds <= 2) return;
+			// The event that ends the operation is never dropped, so the window shows how it ended.
+			if (DateTime.Now.Subtract(_lastRefreshTime).TotalSeconds <= 2 && (Operation.Status & ManagedOperationStatus.Completed) != ManagedOperationStatus.Completed) return;
 			if (Frame == null || Frame.Template == null) return;
 			var container = Frame.Template as Control;
 			if (container == null || !container.IsHandleCreated || container.IsDisposed) return;
@@ -183,6 +186,7 @@ namespace Fentania.ManagedOperations.Win
 			// Skipped when there are unsaved changes, since Refresh would throw them away.
 			if (!Frame.View.ObjectSpace.IsModified)
 				Frame.View.ObjectSpace.Refresh();
+			UpdateActions();
 		}
 	}
 }
