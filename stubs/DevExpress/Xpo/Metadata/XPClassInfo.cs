@@ -111,7 +111,7 @@ namespace DevExpress.Xpo.Metadata {
             if (ClassType == typeof(XPBaseObject) || ClassType == typeof(XPCustomObject)) return result;
             const BindingFlags flags = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly;
             IEnumerable<MemberInfo> declared = ClassType.GetProperties(flags).Where(p => p.GetIndexParameters().Length == 0)
-                .Cast<MemberInfo>().Concat(ClassType.GetFields(flags).Where(f => f.IsDefined(typeof(PersistentAttribute), true)));
+                .Cast<MemberInfo>().Concat(ClassType.GetFields(flags).Where(f => f.IsPublic || f.IsDefined(typeof(PersistentAttribute), true)));
             foreach (MemberInfo member in declared) {
                 PropertyInfo property = member as PropertyInfo;
                 if (property != null && (property.GetGetMethod() == null && !property.IsDefined(typeof(PersistentAttribute), true))) continue;

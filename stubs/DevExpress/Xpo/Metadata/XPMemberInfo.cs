@@ -7,7 +7,7 @@ using System.Reflection;
 
 namespace DevExpress.Xpo.Metadata {
     // A member of a persistent class (or of a struct stored inside one). It is stored when marked
-    // [Persistent], or when it is public, writable, not [NonPersistent] and of a storable type: a plain
+    // [Persistent], or when it is public (a property or a field), writable, not [NonPersistent] and of a storable type: a plain
     // value, a persistent object, a struct of stored members, or any type with a [ValueConverter].
     public class XPMemberInfo {
         readonly PropertyInfo property;
@@ -118,7 +118,7 @@ namespace DevExpress.Xpo.Metadata {
             if (HasAttribute(typeof(PersistentAliasAttribute))) return false;
             bool explicitly = HasAttribute(typeof(PersistentAttribute));
             if (property != null && !explicitly && (property.GetGetMethod() == null || property.GetSetMethod() == null)) return false;
-            if (fieldInfo != null && !explicitly) return false;
+            if (fieldInfo != null && !explicitly && (!fieldInfo.IsPublic || fieldInfo.IsInitOnly)) return false;
             return Converter != null || IsSimpleType(MemberType) || ReferenceType != null || (IsStruct && SubMembers.Count > 0);
         }
         static bool IsSimpleType(Type type) {
