@@ -10,7 +10,7 @@ namespace Fentania.FeatureCenter.Filtering {
     /// Names Date as the property used for period filtering. Renaming Date means updating this
     /// string.
     /// </summary>
-    [CustomAttribute("PeriodFilterPropertyName", "Date")]
+    [CustomAttribute("PeriodFilterProperty", "Date")]
     [Hint(Hints.ListViewHint, ViewType.ListView)]
     public class FilterByDateObject : BaseObject {
         public FilterByDateObject(Session session) : base(session) { }

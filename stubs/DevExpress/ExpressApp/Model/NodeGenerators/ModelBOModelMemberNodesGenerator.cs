@@ -3,7 +3,7 @@ using DevExpress.ExpressApp.DC;
 using DevExpress.ExpressApp.Model.Core;
 
 namespace DevExpress.ExpressApp.Model.NodeGenerators {
-    // One member node per visible (public, not [Browsable(false)]) member of the class's type, with its [ModelDefault] values.
+    // One member node per visible (public, not [Browsable(false)]) member of the class's type, with its [ModelDefault] and [Custom] values.
     public class ModelBOModelMemberNodesGenerator : ModelNodesGeneratorBase {
         protected override void GenerateNodesCore(ModelNode node) {
             IModelClass modelClass = node.Parent as IModelClass;
@@ -13,6 +13,7 @@ namespace DevExpress.ExpressApp.Model.NodeGenerators {
             foreach (IMemberInfo member in modelClass.TypeInfo.Members) {
                 if (member.IsVisible && node.GetNode(member.Name) == null) {
                     IModelMember modelMember = node.AddNode<IModelMember>(member.Name);
+                    ModelBOModelClassNodesGenerator.ApplyCustomValues(modelMember, member.FindAttributes<DevExpress.Xpo.CustomAttribute>());
                     ModelBOModelClassNodesGenerator.ApplyModelDefaults(modelMember, member.FindAttributes<ModelDefaultAttribute>());
                     DevExpress.Persistent.Base.IndexAttribute index = member.FindAttribute<DevExpress.Persistent.Base.IndexAttribute>();
                     if (index != null) modelMember.Index = index.Value;
