@@ -55,8 +55,9 @@ namespace DevExpress.ExpressApp {
         }
         public event EventHandler ModifiedChanged;
 
+        // A persistent class is made in a session of its own (nothing of it is stored).
         public object CreateObject(Type type) {
-            object obj = Activator.CreateInstance(type);
+            object obj = typeof(IXPSimpleObject).IsAssignableFrom(type) ? Activator.CreateInstance(type, new Session()) : Activator.CreateInstance(type);
             objects.Add(obj);
             newObjects.Add(obj);
             IsModified = true;
