@@ -6,17 +6,32 @@ using DevExpress.ExpressApp.Model;
 
 namespace DevExpress.ExpressApp.Win.Editors {
     // A text box: text, or a value its type converts from text (numbers, Guids, ...); a value its
-    // type cannot read from text is shown read-only. A password property hides its characters.
+    // type cannot read from text is shown read-only. A password property hides its characters. A
+    // member with a [TypeConverter] of its own is read through it, its standard values in a drop-down.
     public class StringPropertyEditor : DXPropertyEditor {
         public StringPropertyEditor(Type objectType, IModelMemberViewItem model) : base(objectType, model) {
         }
         public new System.Windows.Forms.Control Control {
             get { return ((WinPropertyEditor)this).Control; }
         }
+        // The member's own [TypeConverter] when it reads text (e.g. a type chosen by name), else null.
+        private TypeConverter MemberConverter {
+            get {
+                TypeConverterAttribute attribute = MemberInfo != null ? MemberInfo.FindAttribute<TypeConverterAttribute>() : null;
+                Type converterType = attribute != null ? Type.GetType(attribute.ConverterTypeName) : null;
+                TypeConverter converter = converterType != null ? (TypeConverter)Activator.CreateInstance(converterType) : null;
+                return converter != null && converter.CanConvertFrom(typeof(string)) ? converter : null;
+            }
+        }
         private TypeConverter Converter {
-            get { return TypeDescriptor.GetConverter(ValueType); }
+            get { return MemberConverter ?? TypeDescriptor.GetConverter(ValueType); }
         }
         protected override object CreateControlCore() {
+            if (MemberConverter != null && MemberConverter.GetStandardValuesSupported()) {
+                ComboBox comboBox = new ComboBox();
+                foreach (object value in MemberConverter.GetStandardValues()) comboBox.Items.Add(MemberConverter.ConvertToString(value));
+                return comboBox;
+            }
             TextBox textBox = new TextBox();
             textBox.UseSystemPasswordChar = PropertyName != null && PropertyName.IndexOf("Password", StringComparison.OrdinalIgnoreCase) >= 0;
             textBox.TextChanged += delegate { OnUserChange(); };
