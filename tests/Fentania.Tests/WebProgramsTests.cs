@@ -340,6 +340,146 @@ namespace Fentania.Tests {
             Assert.Contains("name=\"Login$Logon\"", browser.Page);
         }
 
+        // Opens the popup window that the last action asked for, as the browser's script does.
+        static void OpenPopup(Browser browser, string actionId) {
+            browser.Get("Default.aspx?" + Regex.Match(browser.Page, "PopupWindowId=[0-9a-f]+&(?:amp;)?ActionID=" + actionId).Value.Replace("&amp;", "&"));
+        }
+
+        // The name of the submit button of the given text inside the element of the given id.
+        static string ButtonIn(Browser browser, string containerId, string text) {
+            return HttpUtility.HtmlDecode(Regex.Match(browser.Page, "name=\"(" + Regex.Escape(containerId) + "[^\"]*)\" value=\"" + Regex.Escape(text) + "\"").Groups[1].Value);
+        }
+
+        /// <summary>087's navigation reaches each demo of the Feature Center (Features, the Editors added to the editor
+        /// demos, Settings): each item shows its view.</summary>
+        [Fact]
+        public void FeatureCenterNavigationShowsEachDemo() {
+            var browser = LoggedOn(FeatureCenter);
+            var items = new[] { "Auto Refresh", "Versioning", "Versioned Objects", "Status", "Managed Operations", "Wizards", "Messages", "Numerators",
+                "Default Values", "Filtering by Period", "Docking", "Dynamic Properties", "Categories", "Aggregated Action", "Check Action",
+                "Popup Container Show Action", "Multiple Lookup", "Advanced Banded List Editor", "Detail View Property Editor", "Hierarchies (XPO)",
+                "Hierarchies (Domain Components)", "Date and Time Properties", "Geo Points", "Quick Choice Property Editor", "Tool Tips", "Period Editor",
+                "Group Property Editor", "Persistent Objects", "Slice 1", "Slice 2", "Administrator Settings" };
+            foreach (var item in items) {
+                browser.Click(item);
+                Assert.DoesNotContain("Application Error", browser.Page);
+            }
+            Assert.Contains("<span id=\"Xaf_Text\">Settings Object</span>", browser.Page);
+        }
+
+        /// <summary>087's auto-refresh list posts itself back every 3 seconds and then shows the rows its controller added.</summary>
+        [Fact]
+        public void FeatureCenterAutoRefreshListRereadsItself() {
+            var browser = LoggedOn(FeatureCenter);
+            browser.Click("Auto Refresh");
+            var refresh = Regex.Match(browser.Page, "timeout: 3000,.*?__doPostBack\\('CallbackManager', '(\\w+)' \\+ ':' \\+ 'AutoRefresh'\\)", RegexOptions.Singleline).Groups[1].Value;
+            Thread.Sleep(4000);
+            browser.Post("__EVENTTARGET", "CallbackManager", "__EVENTARGUMENT", refresh + ":AutoRefresh");
+            Assert.Contains("<td>AutoRefreshObject_1</td>", browser.Page);
+        }
+
+        /// <summary>087's wizard demo (by a simple action): its steps run in a popup window, and OK saves the object they filled.</summary>
+        [Fact]
+        public void FeatureCenterWizardRunsItsStepsAndSavesItsObject() {
+            var browser = LoggedOn(FeatureCenter);
+            browser.Click("Wizards");
+            browser.Click("Wizard by SimpleAction");
+            OpenPopup(browser, "WizardSimpleAction");
+            browser.Post("Xaf$String1$Editor", "from the web wizard", browser.Button("Next"), "Next");
+            Assert.Empty(Regex.Matches(browser.Page, "<input type=\"submit\"[^>]*value=\"OK\""));
+            browser.Click("Next");
+            browser.Click("OK");
+            browser.Get("Default.aspx");
+            Assert.Contains("<td>from the web wizard</td>", browser.Page);
+        }
+
+        /// <summary>087's numerator demo: a new object shows its number from the numerator the model links, and keeps it when saved.</summary>
+        [Fact]
+        public void FeatureCenterNumbersANewNumeratorObject() {
+            var browser = LoggedOn(FeatureCenter);
+            browser.Click("Numerators");
+            browser.Click("NumeratorObject");
+            var number = Regex.Match(browser.Page, "<span id=\"Xaf_Number_Editor\">(N-\\d{3})</span>").Groups[1].Value;
+            Assert.NotEmpty(number);
+            browser.Post("Xaf$Caption$Editor", "numbered", browser.Button("Save"), "Save");
+            browser.Click("Numerators");
+            Assert.Matches("<td>" + number + "</td>\\s*<td>numbered</td>", browser.Page);
+        }
+
+        /// <summary>087's default value demo: a new object starts with the values saved last.</summary>
+        [Fact]
+        public void FeatureCenterNewObjectsTakeTheDefaultValuesSavedLast() {
+            var browser = LoggedOn(FeatureCenter);
+            browser.Click("Default Values");
+            browser.Click("UseDefaultValueObject");
+            browser.Post("Xaf$ParameterInt$Editor", "88", "Xaf$ParameterString$Editor", "web default", browser.Button("Save"), "Save");
+            browser.Click("Default Values");
+            browser.Click("UseDefaultValueObject");
+            Assert.Contains("value=\"88\" name=\"Xaf$ParameterInt$Editor\"", browser.Page);
+            Assert.Contains("value=\"web default\" name=\"Xaf$ParameterString$Editor\"", browser.Page);
+        }
+
+        /// <summary>087's filter demo: the period filter lists the objects whose Date falls in the period chosen.</summary>
+        [Fact]
+        public void FeatureCenterFiltersTheListByThePeriodChosen() {
+            var browser = LoggedOn(FeatureCenter);
+            browser.Click("Filtering by Period");
+            Assert.Contains("<td>FilterByDateObject_3</td>", browser.Page);
+            const string Period = "Xaf$TB$Menu$ctl00$PeriodFilterAction_Template$";
+            var dates = Regex.Matches(browser.Page, "name=\"(" + Regex.Escape(Period) + "Period\\$Editor\\$ctl00\\$ctl\\d+)\"").Cast<Match>().Select(m => m.Groups[1].Value).ToList();
+            browser.Post(dates[0], DateTime.Today.AddMonths(-1).ToString("yyyy-MM-dd"), dates[1], DateTime.Today.AddMonths(1).ToString("yyyy-MM-dd"), ButtonIn(browser, Period, "OK"), "OK");
+            Assert.Contains("<td>FilterByDateObject_2</td>", browser.Page);
+            Assert.DoesNotContain("<td>FilterByDateObject_1</td>", browser.Page);
+            Assert.DoesNotContain("<td>FilterByDateObject_3</td>", browser.Page);
+        }
+
+        /// <summary>087's docking demo: the list of persons is shown in a dock panel beside the list.</summary>
+        [Fact]
+        public void FeatureCenterDocksThePersonsPanel() {
+            var browser = LoggedOn(FeatureCenter);
+            browser.Click("Docking");
+            var panel = Regex.Match(browser.Page, "<div id=\"Xaf_dp_6f1c3d0e8a2b4c559e0f2d7b1a4c9e31\".*?</table>", RegexOptions.Singleline).Value;
+            Assert.Contains("Persons", panel);
+            Assert.Contains("<td>Name_10</td>", panel);
+        }
+
+        /// <summary>087's status demo: a selected draft is published by the Status menu; a published object is no longer a draft.</summary>
+        [Fact]
+        public void FeatureCenterPublishesTheSelectedDraft() {
+            var browser = LoggedOn(FeatureCenter);
+            browser.Click("Status");
+            var name = Regex.Match(browser.Page, "<td>(StatusObject_\\d+)</td>\\s*<td>Draft</td>").Groups[1].Value;
+            var row = Regex.Matches(browser.Page, "<td>(StatusObject_\\d+)</td>").Cast<Match>().Select(m => m.Groups[1].Value).ToList().IndexOf(name);
+            browser.Post("Xaf$s" + row, "on", browser.Button("Published"), "Published");
+            Assert.Matches("<td>" + name + "</td>\\s*<td>Published</td>", browser.Page);
+        }
+
+        /// <summary>087's dynamic properties demo: Add Dynamic Parameter asks for the property in a popup; OK adds it to the object.</summary>
+        [Fact]
+        public void FeatureCenterAddsADynamicProperty() {
+            var browser = LoggedOn(FeatureCenter);
+            browser.Click("Dynamic Properties");
+            browser.Post("Xaf$o0", "Open");
+            browser.Click("AddDynamicParameter");
+            OpenPopup(browser, "AddDynamicParameter");
+            browser.Post("Xaf$Name$Editor", "Weight", "Xaf$PropertyType$Editor", "System.Int32", "Xaf$ValueInteger$Editor", "12", ButtonIn(browser, "Xaf$EditModeActions2", "OK"), "OK");
+            browser.Get("Default.aspx");
+            Assert.Matches("<td>12</td>\\s*<td>Weight</td>", browser.Page);
+        }
+
+        /// <summary>087's aggregated action demo: the Actions menu holds the demo's actions under My Actions; its simple action
+        /// shows its message window.</summary>
+        [Fact]
+        public void FeatureCenterRunsTheDemoActionsFromTheActionsMenu() {
+            var browser = LoggedOn(FeatureCenter);
+            browser.Click("Aggregated Action");
+            var menu = Regex.Match(browser.Page, "value=\"My Actions\".*?</ul>", RegexOptions.Singleline).Value;
+            Assert.Equal(new[] { "SimpleAction", "PopupWindowShowAction", "SingleChoiceAction" }, Regex.Matches(menu, "value=\"(\\w+Action)\"").Cast<Match>().Select(m => m.Groups[1].Value).Take(3));
+            browser.Post(Regex.Match(menu, "name=\"([^\"]+)\" value=\"SimpleAction\"").Groups[1].Value, "SimpleAction");
+            OpenPopup(browser, "simpleAction1");
+            Assert.Contains("<span id=\"Xaf_Text\">Info</span>", browser.Page);
+        }
+
         /// <summary>The BC demo's start page is its logon page.</summary>
         [Fact]
         public void BCDemoServesItsLogonPage() {

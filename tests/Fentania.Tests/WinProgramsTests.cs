@@ -17,6 +17,7 @@ using DevExpress.ExpressApp.Win.Core;
 using DevExpress.ExpressApp.Win.Core.ModelEditor;
 using DevExpress.ExpressApp.Win.Editors;
 using DevExpress.ExpressApp.Win.Templates;
+using DevExpress.ExpressApp.SystemModule;
 using DevExpress.ExpressApp.Win.Templates.ActionContainers;
 using Fentania.Arms.Model;
 using Fentania.Arms.Win;
@@ -28,13 +29,15 @@ using Fentania.Model;
 using Fentania.Security;
 using Xunit;
 using ListView = DevExpress.ExpressApp.ListView;
+using View = DevExpress.ExpressApp.View;
 
 namespace Fentania.Tests {
     /// <summary>
     /// The WinForms programs 071 (the project model editor), 058 (the Feature Center) and 028 (the
     /// BC demo), each started as its Main starts it.
     /// </summary>
-    public class WinProgramsTests : IDisposable {
+    public class WinProgramsTests : IDisposable, IClassFixture<WinProgramsTests.FeatureCenterStore> {
+        readonly FeatureCenterStore store;
         readonly string folder = Path.Combine(Path.GetTempPath(), "fentania-winprograms-" + Guid.NewGuid().ToString("N"));
         readonly List<string> messages = new List<string>();
         readonly IWebProxy proxy = WebRequest.DefaultWebProxy;
@@ -42,7 +45,8 @@ namespace Fentania.Tests {
 #pragma warning disable 618
         readonly bool entityFactoryEnabled = EntityFactory.Enabled;
 
-        public WinProgramsTests() {
+        public WinProgramsTests(FeatureCenterStore store) {
+            this.store = store;
             Directory.CreateDirectory(folder);
             WinApplication.Messaging = new RecordingMessaging(messages);
             FentaniaBCModelTests.NewProjectLoader();
@@ -175,7 +179,8 @@ namespace Fentania.Tests {
         /// request goes to a server on this machine's loopback that answers with a small picture,
         /// as the program's config sends them to its loopback proxy.
         /// </summary>
-        FeatureCenterWindowsFormsApplication FeatureCenter() {
+        FeatureCenterWindowsFormsApplication FeatureCenter(bool updated = false) {
+            if (updated && File.Exists(store.File)) File.Copy(store.File, Path.Combine(folder, "Data.xml"));
             covers = new TcpListener(IPAddress.Loopback, 0);
             covers.Start();
             new System.Threading.Thread(() => {
@@ -202,7 +207,262 @@ namespace Fentania.Tests {
             application.UserModelDifferenceFilePath = folder;
             application.ShowViewStrategy = new ShowInMultipleWindowsStrategy(application);
             application.Setup();
+            if (updated && !File.Exists(store.File)) {
+                application.CreateDatabaseUpdater(application.ObjectSpaceProvider).Update();
+                File.Copy(Path.Combine(folder, "Data.xml"), store.File);
+            }
             return application;
+        }
+
+        /// <summary>The Feature Center's store after its first update (the demo data), made once for the class's demo tests.</summary>
+        public class FeatureCenterStore : IDisposable {
+            public readonly string File = Path.Combine(Path.GetTempPath(), "fentania-fcstore-" + Guid.NewGuid().ToString("N") + ".xml");
+            public void Dispose() {
+                System.IO.File.Delete(File);
+            }
+        }
+
+        // Selects the navigation item, as a click on it does; returns the view it shows.
+        static View Navigate(Window window, string item) {
+            var navigation = ((MainForm)WinShowViewStrategy.GetForm(window)).GetContainers().OfType<NavigationActionContainer>().Single();
+            navigation.SelectedNode = navigation.Nodes.Find(item, true).Single();
+            return window.View;
+        }
+
+        // Runs open; the window it shows (modal: on that window's own message loop) is handed to answer.
+        static void Answer(XafApplication application, Action open, Action<Window> answer) {
+            Exception failure = null;
+            bool answered = false;
+            EventHandler idle = null;
+            idle = delegate {
+                System.Windows.Forms.Application.Idle -= idle;
+                answered = true;
+                var window = application.ShowViewStrategy.Windows.Last();
+                try {
+                    answer(window);
+                }
+                catch (Exception e) {
+                    failure = e;
+                    window.Close();
+                }
+            };
+            System.Windows.Forms.Application.Idle += idle;
+            open();
+            System.Windows.Forms.Application.Idle -= idle;
+            if (!answered) answer(application.ShowViewStrategy.Windows.Last());
+            if (failure != null) ExceptionDispatchInfo.Capture(failure).Throw();
+        }
+
+        static DevExpress.XtraBars.BarItem Item(Window window, string actionId) {
+            return ((FormTemplate)WinShowViewStrategy.GetForm(window)).GetContainers().OfType<BarActionContainer>().SelectMany(c => c.Items).First(i => i.Action.Id == actionId).Control;
+        }
+
+        // Lets the window's timers run until the condition holds (at most 30 seconds).
+        static void WaitFor(Func<bool> condition) {
+            var deadline = DateTime.Now.AddSeconds(30);
+            while (!condition() && DateTime.Now < deadline) {
+                System.Windows.Forms.Application.DoEvents();
+                System.Threading.Thread.Sleep(100);
+            }
+            Assert.True(condition());
+        }
+
+        static ActionBase Action(Frame frame, string id) {
+            return frame.Controllers.SelectMany(c => c.Actions).Single(a => a.Id == id);
+        }
+
+        // The texts the list's grid shows in the property's column.
+        static IList<string> Column(ListView listView, string property) {
+            var grid = ((GridListEditor)listView.Editor).GridView;
+            var column = grid.Columns.Single(c => c.FieldName == property).GridColumnCore;
+            return Enumerable.Range(0, grid.RowCount).Select(i => Convert.ToString(grid.GridControl.Rows[i].Cells[column.Index].FormattedValue)).ToList();
+        }
+
+        /// <summary>058's navigation reaches each demo of the Feature Center (Features, Settings and the Editors added to
+        /// the editor demos): each item shows its view in the main window.</summary>
+        [Fact]
+        public void FeatureCenterNavigationShowsEachDemo() {
+            var application = FeatureCenter(true);
+            Run(application, window => {
+                var groups = ((IModelRootNavigationItems)application.Model.GetNode("NavigationItems")).Items;
+                var items = new[] { "Features", "Settings", "Editors" }.SelectMany(g => groups[g].Items).ToList();
+                Assert.Contains(items, i => i.Id == "AutoRefresh");
+                foreach (var item in items.Where(i => i.Id != "AutoRefresh")) Assert.Equal(item.View.Id, Navigate(window, item.Id).Id);
+                Assert.Empty(messages);
+            });
+        }
+
+        /// <summary>058's auto-refresh demo: its list rereads itself while the demo controller adds rows in the background.</summary>
+        [Fact]
+        public void FeatureCenterAutoRefreshListRereadsItself() {
+            var application = FeatureCenter(true);
+            Run(application, window => {
+                var listView = (ListView)Navigate(window, "AutoRefresh");
+                WaitFor(() => Column(listView, "Name").Count >= 2);
+                Assert.Equal(new[] { "AutoRefreshObject_1", "AutoRefreshObject_2" }, Column(listView, "Name").Take(2));
+                Navigate(window, "Status");
+            });
+        }
+
+        /// <summary>058's wizard demo (by a popup action): from its first step a String1 starting with 1 skips to the
+        /// last step, and OK saves the object the steps filled.</summary>
+        [Fact]
+        public void FeatureCenterWizardRunsItsStepsAndSavesItsObject() {
+            var application = FeatureCenter(true);
+            Run(application, window => {
+                var listView = (ListView)Navigate(window, "Wizards");
+                Answer(application, () => Item(window, "WizardPopupWindowShowAction").PerformClick(), popup => {
+                    var wizard = popup.GetController<Fentania.WizardDialogController>();
+                    Editor((DetailView)popup.View, "String1").Text = "1 from the wizard";
+                    ((SimpleAction)wizard.Actions["WizardNext"]).DoExecute();
+                    Assert.Equal(2, wizard.CurrentStep.Index);
+                    wizard.AcceptAction.DoExecute();
+                });
+                Assert.Contains("1 from the wizard", Column(listView, "String1"));
+                Assert.Contains(application.CreateObjectSpace().GetObjects<Fentania.FeatureCenter.Wizards.WizardObject>(), w => w.String1 == "1 from the wizard");
+            });
+        }
+
+        /// <summary>058's numerator demo: new objects are numbered as their windows open, by the numerator the model links.</summary>
+        [Fact]
+        public void FeatureCenterNumbersNewNumeratorObjects() {
+            var application = FeatureCenter(true);
+            Run(application, window => {
+                Navigate(window, "Numerators");
+                foreach (var number in new[] { "N-001", "N-002" }) {
+                    ((SingleChoiceAction)Action(window, "New")).DoExecute(((SingleChoiceAction)Action(window, "New")).Items.First());
+                    var detail = application.ShowViewStrategy.Windows.Last();
+                    Assert.Equal(number, Editor((DetailView)detail.View, "Number").Text);
+                    ((SimpleAction)Action(detail, "SaveAndClose")).DoExecute();
+                }
+                Assert.Equal(new[] { "N-001", "N-002" }, application.CreateObjectSpace().GetObjects<Fentania.FeatureCenter.Numerator.NumeratorObject>().Select(n => n.Number).Where(n => n != null).OrderBy(n => n));
+            });
+        }
+
+        /// <summary>058's default value demo: a new object starts with the values saved last.</summary>
+        [Fact]
+        public void FeatureCenterNewObjectsTakeTheDefaultValuesSavedLast() {
+            var application = FeatureCenter(true);
+            Run(application, window => {
+                Navigate(window, "DefaultValues");
+                var newAction = (SingleChoiceAction)Action(window, "New");
+                newAction.DoExecute(newAction.Items.First());
+                var detail = application.ShowViewStrategy.Windows.Last();
+                Editor((DetailView)detail.View, "ParameterInt").Text = "77";
+                Editor((DetailView)detail.View, "ParameterString").Text = "default";
+                ((SimpleAction)Action(detail, "SaveAndClose")).DoExecute();
+                newAction.DoExecute(newAction.Items.First());
+                detail = application.ShowViewStrategy.Windows.Last();
+                Assert.Equal("77", Editor((DetailView)detail.View, "ParameterInt").Text);
+                Assert.Equal("default", Editor((DetailView)detail.View, "ParameterString").Text);
+            });
+        }
+
+        /// <summary>058's filter demo: the period filter lists the objects whose Date falls in the period chosen.</summary>
+        [Fact]
+        public void FeatureCenterFiltersTheListByThePeriodChosen() {
+            var application = FeatureCenter(true);
+            Run(application, window => {
+                var listView = (ListView)Navigate(window, "FilterByDate");
+                Assert.Equal(3, Column(listView, "Name").Count);
+                var parameters = ((PopupWindowShowAction)Action(window, "PeriodFilterAction")).GetPopupWindowParams();
+                ((Fentania.Filters.PeriodEditObject)parameters.View.CurrentObject).Period = new Fentania.Base.PeriodStruct(DateTime.Today.AddMonths(-1), DateTime.Today.AddMonths(1));
+                parameters.DialogController.AcceptAction.DoExecute();
+                Assert.Equal(new[] { "FilterByDateObject_2" }, Column(listView, "Name"));
+            });
+        }
+
+        /// <summary>058's docking demo: the Panels menu shows the persons' list docked in the main window, related to the
+        /// list: it shows the person of the object chosen there.</summary>
+        [Fact]
+        public void FeatureCenterDocksThePersonsOfTheChosenObject() {
+            var application = FeatureCenter(true);
+            Run(application, window => {
+                var listView = (ListView)Navigate(window, "Docking");
+                var form = (MainForm)WinShowViewStrategy.GetForm(window);
+                var menu = (DevExpress.XtraBars.BarCustomContainerItem)Item(window, "DockManager");
+                menu.ItemLinks.Single(l => l.Item.Caption == "Persons").Item.PerformClick();
+                var panel = form.DockManager.Panels.Single(p => p.Text == "Persons");
+                Assert.Equal(DevExpress.XtraBars.Docking.DockVisibility.Visible, panel.Visibility);
+                var persons = (ListView)panel.ControlContainer.Controls.OfType<Fentania.DockPanels.Win.Templates.DockPanelTemplateControl>().Single().View;
+                Assert.Equal("NamePerson_ListView", persons.Id);
+                Assert.Equal(new[] { "Name_1" }, Column(persons, "Name"));
+                listView.Editor.FocusedObject = listView.CollectionSource.List.Cast<Fentania.FeatureCenter.Docking.DockingObject>().Single(o => o.Name == "Name_3");
+                WaitFor(() => Column(persons, "Name").SequenceEqual(new[] { "Name_3" }));
+                Assert.Empty(messages);
+            });
+        }
+
+        /// <summary>058's dynamic properties demo: Add Dynamic Parameter on an object's window adds the property of the type
+        /// chosen in its drop-down, with its value.</summary>
+        [Fact]
+        public void FeatureCenterAddsADynamicPropertyOfTheTypeChosen() {
+            var application = FeatureCenter(true);
+            Run(application, window => {
+                var listView = (ListView)Navigate(window, "DynamicProperties");
+                ((SimpleAction)Action(window, "ListViewShowObject")).DoExecute();
+                Answer(application, () => ((SimpleAction)Action(application.ShowViewStrategy.Windows.Last(), "AddDynamicParameter")).DoExecute(), dialog => {
+                    var view = (DetailView)dialog.View;
+                    Editor(view, "Name").Text = "Weight";
+                    var type = (ComboBox)Editor(view, "PropertyType");
+                    type.Text = type.Items.Cast<string>().Single(t => t == "Int32" || t == "Int 32");
+                    Editor(view, "ValueInteger").Text = "12";
+                    dialog.GetController<DialogController>().AcceptAction.DoExecute();
+                });
+                var stored = application.CreateObjectSpace().GetObjects<Fentania.FeatureCenter.DynamicProperties.DynamicParametersObject>().Single(o => o.Name == "Example");
+                Assert.Equal(12, stored.Dpo.DpoProperties["Weight"].Value);
+            });
+        }
+
+        /// <summary>058's aggregated action demo: the Actions menu holds the demo's own actions under My Actions; its simple
+        /// action shows its message.</summary>
+        [Fact]
+        public void FeatureCenterRunsTheDemoActionsFromTheActionsMenu() {
+            var application = FeatureCenter(true);
+            Run(application, window => {
+                Navigate(window, "AggregatedAction");
+                var menu = (DevExpress.XtraBars.BarCustomContainerItem)Item(window, "ActionsAggregatedAction");
+                var myActions = (DevExpress.XtraBars.BarCustomContainerItem)menu.ItemLinks.Single(l => l.Item.Caption == "My Actions").Item;
+                Assert.Equal(new[] { "SimpleAction", "PopupWindowShowAction", "SingleChoiceAction" }, myActions.ItemLinks.Select(l => l.Item.Caption));
+                Answer(application, () => myActions.ItemLinks.First().Item.PerformClick(), shown => {
+                    Assert.Equal("SimpleAction", ((Fentania.Utils.MessageObject)shown.View.CurrentObject).Text);
+                    shown.Close();
+                });
+            });
+        }
+
+        /// <summary>058's managed operations demo: the list's ManagedOperations menu holds the demo's operations by kind;
+        /// the global one with parameters asks for them and runs in the background, and the list shows it.</summary>
+        [Fact]
+        public void FeatureCenterStartsAManagedOperationFromItsMenu() {
+            var application = FeatureCenter(true);
+            Run(application, window => {
+                var listView = (ListView)Navigate(window, "ManagedOperationStorage_ListView");
+                var menu = (SingleChoiceAction)Action(window, "ManagedOperations");
+                Assert.Equal(new[] { "Asynchronous, global", "Asynchronous, local", "Synchronous, global", "Synchronous, local" }, menu.Items.Select(i => i.Caption));
+                Answer(application, () => menu.DoExecute(menu.Items[0].Items.Single(i => i.Id == "ASyncGlobPopupWindowOperation")), popup => {
+                    Editor((DetailView)popup.View, "Count").Text = "2";
+                    Editor((DetailView)popup.View, "Timeout").Text = "0";
+                    popup.GetController<DialogController>().AcceptAction.DoExecute();
+                });
+                Assert.True(System.Threading.SpinWait.SpinUntil(() => application.CreateObjectSpace().GetObjects<Fentania.ManagedOperations.ManagedOperationStorage>()
+                    .Any(m => m.NameProcess == "Глобальный процесс 1" && m.Status == Fentania.ManagedOperations.ManagedOperationStatus.Completed), 20000));
+                ((SimpleAction)Action(window, "Refresh")).DoExecute();
+                var tree = ((DevExpress.ExpressApp.TreeListEditors.Win.TreeListEditor)listView.Editor).TreeList;
+                Assert.Contains("Глобальный процесс 1", tree.Nodes.Cast<TreeNode>().Select(n => n.Text));
+            });
+        }
+
+        /// <summary>058's versioning demo: each main object refers to its object's current version and to the version it
+        /// chose.</summary>
+        [Fact]
+        public void FeatureCenterVersioningListShowsTheCurrentAndTheChosenVersion() {
+            var application = FeatureCenter(true);
+            Run(application, window => {
+                var listView = (ListView)Navigate(window, "Versioning");
+                Assert.Equal(new[] { "version 3", "version 3", "version 3" }, Column(listView, "RefCurrentVersion"));
+                Assert.Equal(new[] { "version 1", "version 2", "version 3" }, Column(listView, "RefSpecificVersion"));
+            });
         }
 
         /// <summary>058: after logon the navigation shows the demo cards the first update made; the
