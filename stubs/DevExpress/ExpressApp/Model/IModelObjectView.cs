@@ -3,6 +3,7 @@ using System.ComponentModel;
 
 namespace DevExpress.ExpressApp.Model {
     public interface IModelObjectView : IModelView {
+        [ModelPersistentName("ClassName")]
         IModelClass ModelClass { get; set; }
         [DefaultValue(true)]
         bool AllowEdit { get; set; }

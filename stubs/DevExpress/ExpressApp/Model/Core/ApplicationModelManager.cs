@@ -44,7 +44,9 @@ namespace DevExpress.ExpressApp.Model.Core {
             if (generatingTypesInfo != null) {
                 generatingTypesInfo.GenerateEntities();
                 // Shared parts are in the model too, so a list view can show the entities that share one.
-                entities = generatingTypesInfo.EntityInterfaces.Concat(generatingTypesInfo.SharedPartInterfaces);
+                // So are the domain components that the entities extend (a view can be made for such a base).
+                entities = generatingTypesInfo.EntityInterfaces.Concat(generatingTypesInfo.SharedPartInterfaces)
+                    .Concat(generatingTypesInfo.EntityInterfaces.SelectMany(i => i.GetInterfaces()).Where(i => i.IsDefined(typeof(DomainComponentAttribute), false)));
             }
             this.boModelTypes = (boModelTypes ?? Enumerable.Empty<Type>()).Concat(entities).Distinct().ToList();
             // The business classes that the model's collections hold are in the model too, so each

@@ -104,9 +104,16 @@ namespace DevExpress.ExpressApp.Model.Core {
         }
         // Applies the differences of a layer node to the matching model node, making nodes the
         // layer added and removing the nodes it removed.
-        internal static void Apply(ModelNode layerNode, ModelNode target) {
+        internal static void Apply(ModelNode layerNode, ModelNode target, bool added = false) {
             foreach (KeyValuePair<string, object> value in layerNode.OwnValues) {
                 target.SetPropertyValue(target.Kind.FindPropertyName(value.Key), value.Value);
+            }
+            // A view that a layer adds for a class this model does not hold (e.g. a model made for the settings alone) is
+            // unusable here: it is left out.
+            IModelObjectView view = target.Proxy as IModelObjectView;
+            if (added && view != null && view.ModelClass == null) {
+                target.Remove();
+                return;
             }
             if (layerNode.Index.HasValue) {
                 target.Index = layerNode.Index;
@@ -118,10 +125,11 @@ namespace DevExpress.ExpressApp.Model.Core {
                     if (child != null) child.Remove();
                     continue;
                 }
-                if (child == null) {
+                bool isNew = child == null;
+                if (isNew) {
                     child = GetReal(target.AddNode(layerChild.Id, layerChild.Kind.NodeType));
                 }
-                Apply(layerChild, child);
+                Apply(layerChild, child, isNew);
             }
         }
     }

@@ -34,7 +34,7 @@ namespace DevExpress.ExpressApp.Win.Layout {
                 if (control == null) continue;
                 int row = table.RowCount++;
                 table.RowStyles.Add(new RowStyle(SizeType.AutoSize));
-                if (item is PropertyEditor && !((PropertyEditor)item).IsCaptionVisible) {
+                if (item is StaticText || item is PropertyEditor && !((PropertyEditor)item).IsCaptionVisible) {
                     control.Dock = DockStyle.Fill;
                     table.Controls.Add(control, 0, row);
                     table.SetColumnSpan(control, 2);
