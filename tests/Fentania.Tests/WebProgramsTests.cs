@@ -480,6 +480,27 @@ namespace Fentania.Tests {
             Assert.Contains("<span id=\"Xaf_Text\">Info</span>", browser.Page);
         }
 
+        /// <summary>087's message demo: Warning Message opens a message window with its caption and text.</summary>
+        [Fact]
+        public void FeatureCenterShowsAMessageWithItsText() {
+            var browser = LoggedOn(FeatureCenter);
+            browser.Click("Messages");
+            browser.Click("Warning Message");
+            OpenPopup(browser, "warningMessage");
+            Assert.Contains("<span id=\"Xaf_Text\">Warning</span>", browser.Page);
+            Assert.Contains("<td class=\"Caption\"></td><td>Warning Message</td>", browser.Page);
+        }
+
+        /// <summary>087's versioning demo: Show History on a versioned object lists all its versions in a popup.</summary>
+        [Fact]
+        public void FeatureCenterShowHistoryListsTheVersionsOfAnObject() {
+            var browser = LoggedOn(FeatureCenter);
+            browser.Click("Versioned Objects");
+            browser.Post("Xaf$s0", "on", browser.Button("Show History"), "Show History");
+            OpenPopup(browser, "ShowHistory");
+            Assert.Equal(3, Regex.Matches(browser.Page, "<td>(Add|Edit)</td>").Count);
+        }
+
         /// <summary>The BC demo's start page is its logon page.</summary>
         [Fact]
         public void BCDemoServesItsLogonPage() {

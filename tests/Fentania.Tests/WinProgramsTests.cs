@@ -465,6 +465,39 @@ namespace Fentania.Tests {
             });
         }
 
+        /// <summary>058's versioning demo: Show History on a versioned object lists all its versions.</summary>
+        [Fact]
+        public void FeatureCenterShowHistoryListsTheVersionsOfAnObject() {
+            var application = FeatureCenter(true);
+            Run(application, window => {
+                var listView = (ListView)Navigate(window, "Versions");
+                listView.Editor.FocusedObject = listView.CollectionSource.List.Cast<object>().First();
+                Answer(application, () => ((SimpleAction)Action(window, "ShowHistory")).DoExecute(), history => {
+                    Assert.Equal(3, Column((ListView)history.View, "VersionActualFrom").Count);
+                    history.Close();
+                });
+            });
+        }
+
+        /// <summary>058's message demo: Warning Message shows a message window with its caption and text.</summary>
+        [Fact]
+        public void FeatureCenterShowsAMessageWithItsText() {
+            var application = FeatureCenter(true);
+            Run(application, window => {
+                Navigate(window, "Message");
+                Answer(application, () => ((SimpleAction)Action(window, "warningMessage")).DoExecute(), shown => {
+                    Assert.Equal("Warning", shown.View.Caption);
+                    var form = WinShowViewStrategy.GetForm(shown);
+                    Assert.Contains(AllControls(form), c => c is Label && c.Text == "Warning Message");
+                    shown.Close();
+                });
+            });
+        }
+
+        static IEnumerable<Control> AllControls(Control control) {
+            return control.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(AllControls(c)));
+        }
+
         /// <summary>058: after logon the navigation shows the demo cards the first update made; the
         /// chosen card opens in a window of its own.</summary>
         [Fact]
