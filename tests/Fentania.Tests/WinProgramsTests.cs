@@ -504,7 +504,7 @@ namespace Fentania.Tests {
         public void FeatureCenterLogsOnAndOpensACardInAWindowOfItsOwn() {
             var application = FeatureCenter();
             Run(application, window => {
-                var listView = Navigate(window, "CardListEditorObject_ListView");
+                var listView = (ListView)Navigate(window, "CardListEditorObject_ListView");
                 var grid = ((GridListEditor)listView.Editor).GridView;
                 Assert.Equal(40, grid.RowCount);
                 var card = Enumerable.Range(0, grid.RowCount).Select(i => (Fentania.FeatureCenter.Editors.CardListEditorObject)grid.GetRow(i)).Single(c => c.Title == "Побег из Шоушенка");
@@ -518,18 +518,12 @@ namespace Fentania.Tests {
             });
         }
 
-        static ListView Navigate(Window window, string viewId) {
-            var navigation = ((MainForm)WinShowViewStrategy.GetForm(window)).GetContainers().OfType<NavigationActionContainer>().Single();
-            navigation.SelectedNode = navigation.Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>()).Single(n => n.Name == viewId);
-            return (ListView)window.View;
-        }
-
         /// <summary>058: the cards' covers are pictures, in the list's grid and in a card's window.</summary>
         [Fact]
         public void FeatureCenterShowsTheCoversAsPictures() {
             var application = FeatureCenter();
             Run(application, window => {
-                var listView = Navigate(window, "CardListEditorObject_ListView");
+                var listView = (ListView)Navigate(window, "CardListEditorObject_ListView");
                 var grid = ((GridListEditor)listView.Editor).GridView;
                 Assert.IsAssignableFrom<System.Drawing.Image>(grid.GridControl.Rows[0].Cells[grid.Columns.ColumnByFieldName("Cover").GridColumnCore.Index].Value);
                 listView.Editor.FocusedObject = grid.GetRow(0);
@@ -545,7 +539,7 @@ namespace Fentania.Tests {
         public void FeatureCenterReadsTheHundredThousandDataShowingObjectsAsTheyAreShown() {
             var application = FeatureCenter();
             Run(application, window => {
-                var listView = Navigate(window, "DataShowingObject_ListView");
+                var listView = (ListView)Navigate(window, "DataShowingObject_ListView");
                 var grid = ((GridListEditor)listView.Editor).GridView;
                 var session = ((DevExpress.ExpressApp.Xpo.XPObjectSpace)listView.ObjectSpace).Session;
                 Func<int> read = () => ((IEnumerable<object>)typeof(DevExpress.Xpo.Session).GetProperty("LoadedObjects", BindingFlags.NonPublic | BindingFlags.Instance)
@@ -555,7 +549,7 @@ namespace Fentania.Tests {
                 grid.FocusedRowHandle = 99999;
                 Assert.Equal(100000, ((Fentania.FeatureCenter.DataShowing.DataShowingObject)listView.Editor.FocusedObject).Index);
                 Assert.InRange(read(), 2, 100);
-                Assert.Equal(40, ((GridListEditor)Navigate(window, "CardListEditorObject_ListView").Editor).GridView.RowCount);
+                Assert.Equal(40, ((GridListEditor)((ListView)Navigate(window, "CardListEditorObject_ListView")).Editor).GridView.RowCount);
             });
         }
 
