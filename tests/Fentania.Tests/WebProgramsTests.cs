@@ -488,7 +488,7 @@ namespace Fentania.Tests {
             browser.Click("Warning Message");
             OpenPopup(browser, "warningMessage");
             Assert.Contains("<span id=\"Xaf_Text\">Warning</span>", browser.Page);
-            Assert.Contains("<td class=\"Caption\"></td><td>Warning Message</td>", browser.Page);
+            Assert.Contains(">Warning Message</span>", browser.Page);
         }
 
         /// <summary>087's versioning demo: Show History on a versioned object lists all its versions in a popup.</summary>
