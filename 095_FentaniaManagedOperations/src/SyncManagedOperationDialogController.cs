@@ -42,6 +42,9 @@ namespace Fentania.ManagedOperations
             if (Operation != null)
             {
                 Operation.Finalized += ManagedOperation_Finalized;                
+                // An operation that ended before its dialog opened raises Finalized no more.
+                if (Operation.IsFinalized)
+                    IsOperationFinalized = true;
             }
             else if (OperationManager != null)
             {
