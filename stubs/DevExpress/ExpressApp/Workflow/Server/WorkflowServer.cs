@@ -18,6 +18,8 @@ namespace DevExpress.ExpressApp.Workflow.Server {
         // The definitions that could not be hosted, with their XAML: tried again when it changes.
         private readonly Dictionary<string, string> failed = new Dictionary<string, string>();
         private readonly Uri baseUri;
+        // A refresh that comes after Stop (a timer's last tick) hosts and reports nothing.
+        private bool running;
         private readonly IObjectSpaceProvider servicesObjectSpaceProvider;
         private readonly IObjectSpaceProvider activitiesObjectSpaceProvider;
 
@@ -38,6 +40,7 @@ namespace DevExpress.ExpressApp.Workflow.Server {
         public event EventHandler<CustomizeHostEventArgs> CustomizeHost;
 
         public void Start() {
+            lock (locker) running = true;
             RefreshWorkflowDefinitionsService.Start();
             StartWorkflowByRequestService.Start();
             StartWorkflowListenerService.Start();
@@ -47,6 +50,7 @@ namespace DevExpress.ExpressApp.Workflow.Server {
             StartWorkflowByRequestService.Stop();
             StartWorkflowListenerService.Stop();
             lock (locker) {
+                running = false;
                 hosts.Clear();
                 failed.Clear();
             }
@@ -68,6 +72,7 @@ namespace DevExpress.ExpressApp.Workflow.Server {
         internal void RefreshHosts(object service) {
             IList<IWorkflowDefinition> definitions = WorkflowDefinitionProvider.GetDefinitions();
             lock (locker) {
+                if (!running) return;
                 // A dropped host's running instances run on to their end.
                 foreach (string id in hosts.Keys.Where(id => !definitions.Any(d => d.GetUniqueId() == id && d.Xaml == hosts[id].Xaml)).ToList()) {
                     hosts.Remove(id);
