@@ -164,7 +164,6 @@ namespace Fentania.Tests {
                 var action = Regex.Match(Page, "<form [^>]*action=\"(?:\\./)?([^\"]*)\"");
                 return Page = Send(action.Success ? HttpUtility.HtmlDecode(action.Groups[1].Value) : "Default.aspx", string.Join("&", Enumerable.Range(0, values.Count / 2).Select(i => HttpUtility.UrlEncode(values[2 * i]) + "=" + HttpUtility.UrlEncode(values[2 * i + 1]))));
             }
-            static int dbgCount; //DBG
             string Send(string url, string form) {
                 var request = (HttpWebRequest)WebRequest.Create("http://127.0.0.1:" + port + "/" + url);
                 request.Proxy = null;
@@ -181,7 +180,7 @@ namespace Fentania.Tests {
                     response.GetResponseStream().CopyTo(body);
                     Body = body.ToArray();
                     Disposition = response.Headers["Content-Disposition"];
-                    var dbgText = Encoding.UTF8.GetString(Body); if (Environment.GetEnvironmentVariable("DBGWEB") != null) File.WriteAllText("/tmp/dbgweb-" + (++dbgCount) + ".html", url + "\n" + form + "\n" + dbgText); return dbgText; //DBG
+                    return Encoding.UTF8.GetString(Body);
                 }
             }
             // The name of the submit button showing the text (an action's item, a navigation item, Open).
