@@ -18,7 +18,7 @@ namespace DevExpress.ExpressApp {
         // The windows the application makes are disposed when they close; a window that code makes itself
         // (new Window) stays for its maker, who may show another view in it (e.g. a popup container's window).
         internal bool DisposeOnClose { get; set; }
-        // A window closes with its view (e.g. Save and Close).
+        // A window closes with its view (e.g. Save and Close), the main window excepted.
         public override void SetView(View view, bool updateControllers, Frame sourceFrame) {
             if (View != null) View.Closed -= View_Closed;
             base.SetView(view, updateControllers, sourceFrame);
@@ -30,8 +30,12 @@ namespace DevExpress.ExpressApp {
             if (sender != View) return;
             OnViewClosed();
         }
-        // What the window does when its view closes: it closes too.
+        // What the window does when its view closes: it closes too; the main window stays (the program runs on) with no view.
         protected virtual void OnViewClosed() {
+            if (IsMain) {
+                SetView(null);
+                return;
+            }
             viewClosed = true;
             Close();
         }

@@ -1,7 +1,10 @@
 // Stand-in for the DevExpress framework, which is not available here.
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
+using DevExpress.Data.Filtering;
+using DevExpress.Data.Filtering.Helpers;
 using DevExpress.ExpressApp.Model;
 using DevExpress.ExpressApp.Templates;
 using DevExpress.ExpressApp.Utils;
@@ -23,7 +26,10 @@ namespace DevExpress.ExpressApp.Actions {
             GC.SuppressFinalize(this);
             Active = new BoolList();
             Enabled = new BoolList();
-            Active.ResultValueChanged += delegate { OnChanged(ActionChangedType.ActiveState); };
+            Active.ResultValueChanged += delegate {
+                UpdateTargetObjectsCriteriaState();
+                OnChanged(ActionChangedType.ActiveState);
+            };
             Enabled.ResultValueChanged += delegate { OnChanged(ActionChangedType.EnabledState); };
             Category = PredefinedCategory.Unspecified.ToString();
         }
@@ -160,6 +166,7 @@ namespace DevExpress.ExpressApp.Actions {
         // An action that needs a selection is enabled while its selection context has one object
         // (RequireSingleObject) or some (RequireMultipleObjects); with none selected, the current one counts.
         internal void UpdateSelectionState() {
+            UpdateTargetObjectsCriteriaState();
             if (SelectionDependencyType == SelectionDependencyType.Independent) return;
             ISelectionContext context = SelectionContext;
             int count = context != null && context.SelectedObjects != null ? context.SelectedObjects.Count : 0;
@@ -169,6 +176,19 @@ namespace DevExpress.ExpressApp.Actions {
             ListView list = context as ListView;
             RowContextMenuTemplate menu = list != null && list.Editor != null ? list.Editor.ContextMenuTemplate as RowContextMenuTemplate : null;
             Enabled["ContextMenu"] = menu == null || !Active || list.SelectedObjects.Cast<object>().All(o => menu.IsEnabled(this, o));
+        }
+        // An action with TargetObjectsCriteria is enabled while the selected objects (with none selected, the current one),
+        // each evaluated in its own type, fit it: at least one of them, or all with TrueForAll. Evaluated while the action
+        // is active (its controller's and its own target checks passed), and again whenever it becomes active.
+        private void UpdateTargetObjectsCriteriaState() {
+            if (!string.IsNullOrEmpty(TargetObjectsCriteria) && Active) Enabled["TargetObjectsCriteria"] = FitsTargetObjectsCriteria(SelectionContext);
+        }
+        private bool FitsTargetObjectsCriteria(ISelectionContext context) {
+            IList<object> objects = context != null && context.SelectedObjects != null ? context.SelectedObjects.Cast<object>().ToList() : new List<object>();
+            if (objects.Count == 0 && context != null && context.CurrentObject != null) objects.Add(context.CurrentObject);
+            CriteriaOperator criteria = CriteriaOperator.Parse(TargetObjectsCriteria);
+            Func<object, bool> fits = o => new ExpressionEvaluator(new EvaluatorContextDescriptorDefault(o.GetType()), criteria).Fit(o);
+            return TargetObjectsCriteriaMode == TargetObjectsCriteriaMode.TrueForAll ? objects.All(fits) : objects.Any(fits);
         }
         internal static bool FitsViewType(View view, ViewType viewType) {
             return viewType == ViewType.Any || (viewType == ViewType.ListView && view is ListView)
