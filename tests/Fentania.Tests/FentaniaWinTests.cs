@@ -475,5 +475,23 @@ namespace Fentania.Tests {
             Assert.Null(application.MainWindow);
             Assert.Equal("Login failed for 'nobody'. Make sure your user name and password are correct.", Assert.Single(messages));
         }
+
+        /// <summary>Save and Close on the main window's tool bar saves its list's changes and closes the list; the main window
+        /// stays (the program runs on) with no view, and the navigation shows views in it again.</summary>
+        [Fact]
+        public void SaveAndCloseInTheMainWindowSavesAndTheProgramRunsOn() {
+            var application = SetUp();
+            AddRules(application, 1);
+            Run(application, window => {
+                var listView = Navigate(window, "Rules");
+                ((CustomAppearanceRule)listView.CollectionSource.List[0]).Priority = 5;
+                Click(window, "SaveAndClose");
+                Assert.True(listView.IsDisposed);
+                Assert.Null(window.View);
+                Assert.True(Form(window).Visible);
+                Assert.Equal(5, application.CreateObjectSpace().GetObjects<CustomAppearanceRule>().Single().Priority);
+                Assert.Equal("XPObjectSetItem_ListView", Navigate(window, "Sets").Id);
+            });
+        }
     }
 }

@@ -883,5 +883,26 @@ namespace Fentania.Tests {
                 Assert.True(process.ExitCode == 0 && output.Contains("Total: 1, Errors: 0, Failed: 0"), output + error.Result);
             }
         }
+
+        /// <summary>028: Execute Task follows its criteria (a task in process, not the system's): it is enabled on the new
+        /// document's task Read, and disabled on it once that task succeeded.</summary>
+        [Fact]
+        public void BCDemoOffersExecuteTaskOnATaskInProcessOnly() {
+            var application = BCDemo();
+            Run(application, window => {
+                Func<string, ActionBase> action = id => window.Controllers.SelectMany(c => c.Actions).Single(a => a.Id == id && a.Active);
+                Func<Window> last = () => application.ShowViewStrategy.Windows.Last();
+                window.SetView(application.CreateListView(application.CreateObjectSpace(), typeof(Fentania.BCDemo.BusinessObjects.DocflowDocument), true));
+                ((SimpleAction)action("NewDocument")).DoExecute();
+                ((SimpleAction)last().Controllers.SelectMany(c => c.Actions).Single(a => a.Id == "SaveAndClose" && a.Active)).DoExecute();
+                var tasks = application.CreateListView(application.CreateObjectSpace(), typeof(Fentania.BC.ToDoList.DC.DCWorkflowTask), true);
+                window.SetView(tasks);
+                tasks.Editor.FocusedObject = tasks.CollectionSource.List.Cast<Fentania.BC.ToDoList.DC.DCWorkflowTask>().Single(t => t.Name == "Read");
+                var execute = (SimpleAction)action("ExecuteWorkflowTask");
+                Assert.True(execute.Enabled);
+                WhenModal(() => execute.DoExecute(), () => last().GetController<DevExpress.ExpressApp.SystemModule.DialogController>().AcceptAction.DoExecute());
+                Assert.False(execute.Enabled);
+            });
+        }
     }
 }
