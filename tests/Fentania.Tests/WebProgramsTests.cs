@@ -588,7 +588,7 @@ namespace Fentania.Tests {
 
         /// <summary>The docflow its model describes: New Document makes a document, saved it starts its task. The document list's
         /// preview pane shows the document of the row its script asks for; Answer Note notes the document, and in the notes tree
-        /// the note focused is answered, the answer under it. Succeeded Task on the task ends the document's schema.</summary>
+        /// the note focused is answered, the answer under it. Execute Task on the task, OK, ends the document's schema.</summary>
         [Fact]
         public void BCDemoMakesADocumentAnswersItsNoteAndSucceedsItsTask() {
             var browser = LoggedOn(BCDemo);
@@ -616,7 +616,10 @@ namespace Fentania.Tests {
             browser.Click("Tasks");
             var rows = Regex.Matches(browser.Page, "<tr>\\s*<td><input id=\"Xaf_s(\\d+)\".*?</tr>", RegexOptions.Singleline).Cast<Match>();
             var read = rows.Single(r => r.Value.Contains("<td>Read</td>")).Groups[1].Value;
-            browser.Post("Xaf$s" + read, "on", browser.Button("Succeeded Task"), "Succeeded Task");
+            browser.Post("Xaf$s" + read, "on", browser.Button("Execute Task"), "Execute Task");
+            browser.Get(Popup(browser));
+            browser.Click("OK");
+            browser.Get("Default.aspx");
             browser.Click("Documents");
             Assert.Matches("<td>Contract 7</td>.*<td>Done</td>", browser.Page);
         }
