@@ -350,5 +350,21 @@ namespace Fentania.Tests {
             browser.LogOn("root", "wrong");
             Assert.Contains("Login failed for &#39;root&#39;", browser.Page);
         }
+
+        /// <summary>A category's box ticked in the page posts back (its click script), so Delete shows enabled; the next click deletes it.</summary>
+        [Fact]
+        public void NorthwindTickedRowEnablesDeleteForTheNextClick() {
+            var browser = LoggedOn(Northwind);
+            New(browser, "Category");
+            browser.Post("Xaf$Code$Editor", "TCK", "Xaf$Name$Editor", "Ticked", browser.Button("Save"), "Save");
+            browser.Click("Category");
+            var row = Regex.Match(browser.Page, "name=\"(Xaf\\$s\\d+)\"[^>]*/>(?:(?!</tr>).)*<td>Ticked</td>", RegexOptions.Singleline).Groups[1].Value;
+            Assert.Matches("name=\"" + Regex.Escape(row) + "\" onclick=\"[^\"]*__doPostBack\\(\\\\&#39;" + Regex.Escape(row), browser.Page);
+            Assert.Contains("value=\"Delete\" disabled=\"disabled\"", browser.Page);
+            browser.Post("__EVENTTARGET", row, row, "on");
+            Assert.DoesNotContain("value=\"Delete\" disabled=\"disabled\"", browser.Page);
+            browser.Post(row, "on", browser.Button("Delete"), "Delete");
+            Assert.DoesNotContain("<td>Ticked</td>", browser.Page);
+        }
     }
 }

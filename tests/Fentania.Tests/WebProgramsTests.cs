@@ -551,7 +551,7 @@ namespace Fentania.Tests {
             browser.Post("Xaf$Code$Editor", "BRS", "Xaf$Name$Editor", "Brest", browser.Button("SaveAndClose"), "SaveAndClose");
             Assert.DoesNotContain("Xaf$Name$Editor", browser.Page);
             Assert.Contains("<td>Brest</td>", browser.Page);
-            var row = Regex.Match(browser.Page, "name=\"(Xaf\\$s\\d+)\" />(?:(?!</tr>).)*<td>Brest</td>", RegexOptions.Singleline).Groups[1].Value;
+            var row = Regex.Match(browser.Page, "name=\"(Xaf\\$s\\d+)\"[^>]*/>(?:(?!</tr>).)*<td>Brest</td>", RegexOptions.Singleline).Groups[1].Value;
             browser.Post(row, "on", browser.Button("Delete"), "Delete");
             Assert.DoesNotContain("<td>Brest</td>", browser.Page);
         }
@@ -642,6 +642,21 @@ namespace Fentania.Tests {
             var browser = new Browser(servers.Get(BCDemo).Port);
             browser.LogOn("nobody", "");
             Assert.Contains("Login failed for &#39;nobody&#39;", browser.Page);
+        }
+
+        /// <summary>OK of the business operation's parameters popup starts it; the closed popup's page opens the message that OK
+        /// handed on (023: the operation was started).</summary>
+        [Fact]
+        public void BCDemoShowsTheStartedMessageAfterTheParametersOK() {
+            var browser = LoggedOn(BCDemo);
+            browser.Click("Business operations");
+            var node = Regex.Match(browser.Page, "focus:([^&]+)&#39;\\)\">Тестовая бизнес-операция</a>").Groups[1].Value;
+            browser.Post("__EVENTTARGET", "Xaf$TreeList", "__EVENTARGUMENT", "focus:" + node);
+            browser.Click("Execute");
+            browser.Get(Popup(browser));
+            browser.Post("Xaf$Test$Editor", "Hello-", browser.Button("OK"), "OK");
+            browser.Get(Popup(browser));
+            Assert.Contains("The business operation Тестовая бизнес-операция was started.", browser.Page);
         }
     }
 }

@@ -184,8 +184,9 @@ namespace DevExpress.ExpressApp.Actions {
         protected virtual void RaiseExecute(ActionBaseEventArgs eventArgs) {
         }
         // Runs the action's handler between Executing and Executed, then shows the view the handler
-        // put into ShowViewParameters.
+        // put into ShowViewParameters from the frame the action ran in, also when the handler closed it (a dialog's OK).
         protected void ExecuteCore(Action<ActionBaseEventArgs> raiseExecute, ActionBaseEventArgs args) {
+            Frame frame = Frame;
             CancelEventArgs cancelArgs = new CancelEventArgs();
             if (Executing != null) Executing(this, cancelArgs);
             if (cancelArgs.Cancel) {
@@ -195,7 +196,7 @@ namespace DevExpress.ExpressApp.Actions {
             raiseExecute(args);
             if (Executed != null) Executed(this, args);
             if (args.ShowViewParameters.CreatedView != null && Application != null) {
-                Application.ShowViewStrategy.ShowView(args.ShowViewParameters, new ShowViewSource(Frame, this));
+                Application.ShowViewStrategy.ShowView(args.ShowViewParameters, new ShowViewSource(frame, this));
             }
             if (ExecuteCompleted != null) ExecuteCompleted(this, args);
         }

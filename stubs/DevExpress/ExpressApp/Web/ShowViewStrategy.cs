@@ -46,7 +46,7 @@ namespace DevExpress.ExpressApp.Web {
             else ShowViewInMainWindow(parameters, showViewSource);
         }
         protected virtual void ShowViewFromCommonView(ShowViewParameters parameters, ShowViewSource showViewSource) {
-            if (showViewSource.SourceFrame is PopupWindow) showViewSource.SourceFrame.SetView(parameters.CreatedView, showViewSource.SourceFrame);
+            if (showViewSource.SourceFrame is PopupWindow && !showViewSource.SourceFrame.IsDisposed) showViewSource.SourceFrame.SetView(parameters.CreatedView, showViewSource.SourceFrame);
             else ShowViewInMainWindow(parameters, showViewSource);
         }
         protected virtual void ShowViewFromLookupView(ShowViewParameters parameters, ShowViewSource showViewSource) {

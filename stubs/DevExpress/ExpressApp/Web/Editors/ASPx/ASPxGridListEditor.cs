@@ -13,7 +13,8 @@ using DevExpress.ExpressApp.Web.SystemModule;
 
 namespace DevExpress.ExpressApp.Web.Editors.ASPx {
     // A list view's objects as a table: a column per visible model column, a check box per row that
-    // selects it and an Open button that opens it (ProcessSelectedItem). It shows one page of the
+    // selects it (a click posts back, so actions needing a selection show enabled) and an Open button
+    // that opens it (ProcessSelectedItem). It shows one page of the
     // model's PageSize rows (IModelListViewWeb), with buttons to the previous and next pages.
     public class ASPxGridListEditor : ComplexWebListEditor {
         private readonly List<object> selected = new List<object>();
@@ -82,7 +83,7 @@ namespace DevExpress.ExpressApp.Web.Editors.ASPx {
                 object obj = objects[i];
                 TableRow row = new TableRow();
                 object rowObject = obj;
-                CheckBox check = new CheckBox { ID = "s" + index, Checked = selected.Contains(obj) };
+                CheckBox check = new CheckBox { ID = "s" + index, Checked = selected.Contains(obj), AutoPostBack = true };
                 check.CheckedChanged += delegate {
                     if (check.Checked && !selected.Contains(rowObject)) selected.Add(rowObject);
                     if (!check.Checked) selected.Remove(rowObject);
