@@ -643,5 +643,20 @@ namespace Fentania.Tests {
             browser.LogOn("nobody", "");
             Assert.Contains("Login failed for &#39;nobody&#39;", browser.Page);
         }
+
+        /// <summary>One Save with two changed settings keeps both; a setting's Reset shows the value that now applies at once.</summary>
+        [Fact]
+        public void FeatureCenterSavesTwoSettingsAtOnceAndShowsAResetAtOnce() {
+            const string editors = "Xaf$Keys$Keys_settingsSplitter$Keys_settingsViewPanel$ctl00$";
+            var browser = LoggedOn(FeatureCenter);
+            browser.Click("Administrator Settings");
+            browser.Post(editors + "KeyInt$Editor", "4", editors + "KeyString$Editor", "both kept", browser.Button("Save"), "Save");
+            browser = LoggedOn(FeatureCenter);
+            browser.Click("Administrator Settings");
+            Assert.Contains("value=\"4\" name=\"" + editors + "KeyInt$Editor\"", browser.Page);
+            Assert.Contains("value=\"both kept\" name=\"" + editors + "KeyString$Editor\"", browser.Page);
+            browser.Click("KeyString_reset");
+            Assert.Contains("value=\"Default value with code.\" name=\"" + editors + "KeyString$Editor\"", browser.Page);
+        }
     }
 }

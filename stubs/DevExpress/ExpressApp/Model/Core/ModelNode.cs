@@ -75,8 +75,13 @@ namespace DevExpress.ExpressApp.Model.Core {
         IModelNode IModelNode.Root {
             get { return Root; }
         }
+        // A removed node answers the model it was in (code may still hold it, e.g. a rebuilt settings tree's).
         public IModelApplication Application {
-            get { return Owner == null ? null : (IModelApplication)Owner.proxy; }
+            get {
+                ModelNode node = this;
+                while ((node.parent ?? node.formerParent) != null) node = node.parent ?? node.formerParent;
+                return node is ModelApplicationBase ? (IModelApplication)node.proxy : null;
+            }
         }
         public int? Index {
             get { return index; }

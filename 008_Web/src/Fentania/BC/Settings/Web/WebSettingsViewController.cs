@@ -97,6 +97,8 @@ namespace Fentania.BC.Settings.Web {
             string idValue = action.Id.Split('_')[0];
             if (((Fentania.BC.DynamicProperties.DynamicPropertiesObject)View.CurrentObject).DpoProperties[idValue] != null) {
                 ((Fentania.BC.DynamicProperties.DynamicPropertiesObject)View.CurrentObject).DpoProperties[idValue].Value = null;
+                // The editors show the value that now applies at once.
+                View.Refresh();
                 return;
             }
         }
