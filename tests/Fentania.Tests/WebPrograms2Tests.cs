@@ -334,10 +334,7 @@ namespace Fentania.Tests {
         /// choosing it puts its model under the user's (here an arm of its own).</summary>
         [Fact]
         public void NorthwindDCWorkplaceActionSwitchesToTheAdministratorWorkplace() {
-            var server = servers.Get(NorthwindDC);
-            File.WriteAllText(Path.Combine(server.AppFolder, "Model.Workplace.Administrator.xafml"),
-                "<Application><Fentania><ArmDesign><Arm Id=\"Sales\"><ArmViewItem Id=\"Orders\" View=\"Order_ListView\" /></Arm></ArmDesign></Fentania></Application>");
-            var browser = LoggedOn(NorthwindDC);
+            var browser = LoggedOnWithAdministratorWorkplace();
             Assert.DoesNotContain("value=\"Sales\"", browser.Page);
             browser.Click("Administrator");
             Assert.Contains("value=\"Sales\"", browser.Page);
@@ -349,6 +346,27 @@ namespace Fentania.Tests {
             var browser = new Browser(servers.Get(NorthwindDC).Port);
             browser.LogOn("root", "wrong");
             Assert.Contains("Login failed for &#39;root&#39;", browser.Page);
+        }
+
+        /// <summary>Switching from the Administrator workplace (an arm of its own) to none takes the arm off and gives the
+        /// navigation back, also after Log Off and Log On.</summary>
+        [Fact]
+        public void NorthwindDCWorkplaceActionSwitchesBackToNoWorkplace() {
+            var browser = LoggedOnWithAdministratorWorkplace();
+            browser.Click("Administrator");
+            browser.Click("Workplace is not specified");
+            Assert.DoesNotContain("value=\"Sales\"", browser.Page);
+            Assert.Contains("value=\"Navigation\"", browser.Page);
+            browser.Click("Log Off");
+            browser.LogOn("root", "");
+            Assert.DoesNotContain("value=\"Sales\"", browser.Page);
+        }
+
+        // Logs on to 066 with a workplace file for the Administrator role (an arm of its own, Sales) beside the program.
+        Browser LoggedOnWithAdministratorWorkplace() {
+            File.WriteAllText(Path.Combine(servers.Get(NorthwindDC).AppFolder, "Model.Workplace.Administrator.xafml"),
+                "<Application><Fentania><ArmDesign><Arm Id=\"Sales\"><ArmViewItem Id=\"Orders\" View=\"Order_ListView\" /></Arm></ArmDesign></Fentania></Application>");
+            return LoggedOn(NorthwindDC);
         }
     }
 }

@@ -70,7 +70,7 @@ namespace Fentania.Arms.Web {
         protected override void OnDeactivated() {
             ShowNavigationItemController controller = Frame.GetController<ShowNavigationItemController>();
             if (controller != null) {
-                controller.Active[WebShowStartupArmItemControllerUsingKey] = false;
+                controller.Active[WebShowStartupArmItemControllerUsingKey] = true;
             }
             ((WebWindow)Window).ControlsCreating -= new EventHandler(WebShowDefaultNavigationItemController_ControlsCreating);
             if (armController != null) {

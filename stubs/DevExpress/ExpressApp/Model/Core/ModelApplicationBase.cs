@@ -6,12 +6,15 @@ using System.Linq;
 namespace DevExpress.ExpressApp.Model.Core {
     // The root node of an application model (made by ApplicationModelManager), or a layer: a tree of
     // differences that a store loads and saves. A layer added with AddLayer is applied to the model,
-    // and later changes to the model are recorded in the last layer added.
+    // and later changes to the model are recorded in the last layer added; each layer keeps how to
+    // undo what it changed, so taking it off gives back what the layers beneath give.
     public class ModelApplicationBase : ModelNode {
         private readonly Dictionary<Type, ModelNodeKind> kinds = new Dictionary<Type, ModelNodeKind>();
         private readonly List<ModelApplicationBase> layers = new List<ModelApplicationBase>();
         private readonly ModelInterfaceExtenders extenders;
         private int suspendRecording;
+        private ModelApplicationBase applying;
+        internal readonly List<Action> Undo = new List<Action>();
         private List<string> aspects = new List<string>();
 
         internal ModelApplicationBase(string id, ModelInterfaceExtenders extenders, IList<IModelNodesGeneratorUpdater> updaters, bool isLayer) {
@@ -42,7 +45,11 @@ namespace DevExpress.ExpressApp.Model.Core {
             aspects = (names ?? Enumerable.Empty<string>()).Where(a => !string.IsNullOrEmpty(a)).Distinct().ToList();
         }
         internal ModelApplicationBase RecordingLayer {
-            get { return suspendRecording == 0 && layers.Count > 0 ? layers[layers.Count - 1] : null; }
+            get { return suspendRecording == 0 && applying == null && layers.Count > 0 ? layers[layers.Count - 1] : null; }
+        }
+        // The layer whose changes are made now: the one being added, else the recording one.
+        internal ModelApplicationBase ChangingLayer {
+            get { return suspendRecording > 0 ? null : applying ?? RecordingLayer; }
         }
         public ModelApplicationBase LastLayer {
             get { return layers.Count == 0 ? null : (ModelApplicationBase)layers[layers.Count - 1].Proxy; }
@@ -52,12 +59,12 @@ namespace DevExpress.ExpressApp.Model.Core {
         }
         public void AddLayer(ModelApplicationBase layer) {
             ModelApplicationBase real = (ModelApplicationBase)GetReal(layer);
-            SuspendRecording();
+            applying = real;
             try {
                 Apply(real, this);
             }
             finally {
-                ResumeRecording();
+                applying = null;
             }
             layers.Add(real);
             real.MasterApplication = this;
@@ -72,10 +79,12 @@ namespace DevExpress.ExpressApp.Model.Core {
                 ResumeRecording();
             }
         }
-        // Takes the last layer off the stack; the values it gave stay in the model.
+        // Takes the last layer off the stack and undoes what it gave (values, nodes added or removed).
         internal void RemoveLastLayer() {
             if (layers.Count == 0) return;
             ModelApplicationBase layer = layers[layers.Count - 1];
+            for (int i = layer.Undo.Count - 1; i >= 0; i--) layer.Undo[i]();
+            layer.Undo.Clear();
             layers.RemoveAt(layers.Count - 1);
             if (layer.MasterApplication == this) layer.MasterApplication = null;
         }

@@ -86,6 +86,8 @@ namespace DevExpress.ExpressApp.Model.Core {
         public int? Index {
             get { return index; }
             set {
+                int? old = index;
+                Keep(() => index = old);
                 index = value;
                 Record(r => r.index = value);
             }
@@ -135,6 +137,7 @@ namespace DevExpress.ExpressApp.Model.Core {
                 throw new InvalidOperationException(string.Format("A node with the Id '{0}' already exists in '{1}'.", id, this.id));
             }
             ModelNode node = CreateChild(id, nodeType);
+            Keep(() => nodes.Remove(node));
             node.Record(r => { });
             return node.proxy;
         }
@@ -159,6 +162,9 @@ namespace DevExpress.ExpressApp.Model.Core {
                 r.nodes.Clear();
                 r.values.Clear();
             });
+            ModelNode from = parent;
+            int at = from.nodes.IndexOf(this);
+            Keep(() => { from.nodes.Insert(at, this); parent = from; });
             parent.nodes.Remove(this);
             formerParent = parent;
             parent = null;
@@ -324,6 +330,9 @@ namespace DevExpress.ExpressApp.Model.Core {
                 Id = value == null ? null : value.ToString();
                 return;
             }
+            object old;
+            bool had = values.TryGetValue(name, out old);
+            Keep(() => { if (had) values[name] = old; else values.Remove(name); });
             values[name] = value;
             ModelNodeKind.PropertyPlan plan = kind.GetPlan(name);
             string persistentName = plan != null && plan.PersistentName != null ? plan.PersistentName : name;
@@ -389,6 +398,12 @@ namespace DevExpress.ExpressApp.Model.Core {
             if (layer != null) {
                 change(layer.GetOrCreateLayerNode(GetPath()));
             }
+        }
+        // How to undo a change, kept by the layer that makes it (see ModelApplicationBase.RemoveLastLayer).
+        private void Keep(Action undo) {
+            ModelApplicationBase owner = Owner;
+            ModelApplicationBase layer = owner == null ? null : owner.ChangingLayer;
+            if (layer != null) layer.Undo.Add(undo);
         }
         private void MakePropertyNodes() {
             foreach (string name in kind.Interfaces.Where(i => !i.IsAssignableFrom(typeof(ModelNode))).SelectMany(i => i.GetProperties()).Select(p => p.Name).Distinct().ToList()) {
