@@ -655,8 +655,10 @@ namespace Fentania.Tests {
             browser.Click("Administrator Settings");
             Assert.Contains("value=\"4\" name=\"" + editors + "KeyInt$Editor\"", browser.Page);
             Assert.Contains("value=\"both kept\" name=\"" + editors + "KeyString$Editor\"", browser.Page);
-            browser.Click("KeyString_reset");
-            Assert.Contains("value=\"Default value with code.\" name=\"" + editors + "KeyString$Editor\"", browser.Page);
+            browser.Click("KeyInt_reset");
+            Assert.Contains("value=\"\" name=\"" + editors + "KeyInt$Editor\"", browser.Page);
+            // The updater's value back, which the user settings show.
+            browser.Post(editors + "KeyString$Editor", "new value with updater", browser.Button("Save"), "Save");
         }
     }
 }
