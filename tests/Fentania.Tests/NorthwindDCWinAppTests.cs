@@ -82,10 +82,11 @@ namespace Fentania.Tests {
         }
 
         /// <summary>What a user puts in the program folder's Model.User.xafml (here the test folder's): a role of the
-        /// business model, and what the arm design is given.</summary>
+        /// business model; and in Model.User.Administrator.xafml (the user's differences in the workplace chosen) what the
+        /// arm design is given.</summary>
         void UserModel(string armDesign = "") {
-            File.WriteAllText(Path.Combine(folder, "Model.User.xafml"),
-                "<Application><Fentania><ArmDesign " + armDesign + " /><Roles><Role Id=\"Managers\" /></Roles></Fentania></Application>");
+            File.WriteAllText(Path.Combine(folder, "Model.User.xafml"), "<Application><Fentania><Roles><Role Id=\"Managers\" /></Roles></Fentania></Application>");
+            File.WriteAllText(Path.Combine(folder, "Model.User.Administrator.xafml"), "<Application><Fentania><ArmDesign " + armDesign + " /></Fentania></Application>");
         }
 
         /// <summary>Opens the item of the program's arm (017's model) with the given path, e.g. "Northwind/Orders".</summary>
@@ -145,7 +146,7 @@ namespace Fentania.Tests {
         [Fact]
         public void TheStartupArmItemOpensAndTheModelsReferencesAreResolved() {
             var report = typeof(Fentania.Northwind.DC.Reports.Orders.OrderReport).FullName;
-            File.WriteAllText(Path.Combine(folder, "Model.User.xafml"),
+            File.WriteAllText(Path.Combine(folder, "Model.User.Administrator.xafml"),
                 "<Application><Fentania><ArmDesign StartupArmItem=\"Northwind\"><Arm Id=\"Northwind\" StartupItem=\"Customers\" /></ArmDesign>" +
                 "<BusinessOperations><BusinessOperation Id=\"" + typeof(CalcOrderTotal).FullName + "\" DefaultImplementation=\"" + typeof(CalcWithDiscount).FullName + "\" /></BusinessOperations>" +
                 "</Fentania></Application>");

@@ -479,18 +479,13 @@ namespace Fentania.Tests {
             Assert.Equal(new[] { "Simple", "Urgent" }, combo.Items.Cast<string>());
         }
 
-        /// <summary>The appearance rules' list, with bulk editing on and a category (rules of the chosen rule's priority) in the model.</summary>
+        /// <summary>The appearance rules' list, with bulk editing on (the user's differences in the workplace chosen, Administrator).</summary>
         NorthwindWindowsFormsApplication SetUpRules(params string[] added) {
-            File.WriteAllText(Path.Combine(folder, "Model.User.xafml"),
+            File.WriteAllText(Path.Combine(folder, "Model.User.Administrator.xafml"),
                 "<Application><NavigationItems><Items><NavigationItem Id=\"Default\"><Items>" +
                 "<NavigationItem Id=\"Rules\" View=\"CustomAppearanceRule_ListView\" Caption=\"Appearance rules\" />" +
                 "</Items></NavigationItem></Items></NavigationItems><Views><ListView Id=\"CustomAppearanceRule_ListView\" AllowBulkEdit=\"True\" /></Views></Application>");
             var application = SetUp(added);
-            var rules = (IModelClassCategories)application.Model.BOModel.GetClass(typeof(CustomAppearanceRule));
-            var category = rules.Categories.AddNode<IModelCategory>("Same priority");
-            category.ModelClass = rules;
-            category.RelationCriteria = "Priority = {0:Priority}";
-            category.Delay = 0;
             using (var objectSpace = application.CreateObjectSpace()) {
                 for (int i = 0; i < 3; i++) objectSpace.CreateObject<CustomAppearanceRule>().Priority = i / 2;
                 objectSpace.CommitChanges();
@@ -571,6 +566,12 @@ namespace Fentania.Tests {
         public void CategoriesPanelFiltersTheListByTheChosenObject() {
             var application = SetUpRules("Fentania.BC.Win");
             Run(application, window => {
+                // A category (rules of the chosen rule's priority) in the model of the workplace chosen.
+                var rules = (IModelClassCategories)application.Model.BOModel.GetClass(typeof(CustomAppearanceRule));
+                var category = rules.Categories.AddNode<IModelCategory>("Same priority");
+                category.ModelClass = rules;
+                category.RelationCriteria = "Priority = {0:Priority}";
+                category.Delay = 0;
                 var listView = NavigateToRules(window);
                 var panel = Panel(window, Fentania.BC.Win.CategoriesDockPanelViewController.DockPanelGuid);
                 Assert.Equal(DockingStyle.Left, panel.Dock);
