@@ -661,5 +661,22 @@ namespace Fentania.Tests {
             browser.Get(Popup(browser));
             Assert.Contains("The business operation Тестовая бизнес-операция was started.", browser.Page);
         }
+
+        /// <summary>One Save with two changed settings keeps both; a setting's Reset shows the value that now applies at once.</summary>
+        [Fact]
+        public void FeatureCenterSavesTwoSettingsAtOnceAndShowsAResetAtOnce() {
+            const string editors = "Xaf$Keys$Keys_settingsSplitter$Keys_settingsViewPanel$ctl00$";
+            var browser = LoggedOn(FeatureCenter);
+            browser.Click("Administrator Settings");
+            browser.Post(editors + "KeyInt$Editor", "4", editors + "KeyString$Editor", "both kept", browser.Button("Save"), "Save");
+            browser = LoggedOn(FeatureCenter);
+            browser.Click("Administrator Settings");
+            Assert.Contains("value=\"4\" name=\"" + editors + "KeyInt$Editor\"", browser.Page);
+            Assert.Contains("value=\"both kept\" name=\"" + editors + "KeyString$Editor\"", browser.Page);
+            browser.Click("KeyInt_reset");
+            Assert.Contains("value=\"\" name=\"" + editors + "KeyInt$Editor\"", browser.Page);
+            // The updater's value back, which the user settings show.
+            browser.Post(editors + "KeyString$Editor", "new value with updater", browser.Button("Save"), "Save");
+        }
     }
 }
