@@ -475,5 +475,41 @@ namespace Fentania.Tests {
             Assert.Null(application.MainWindow);
             Assert.Equal("Login failed for 'nobody'. Make sure your user name and password are correct.", Assert.Single(messages));
         }
+
+        /// <summary>097's undo wizard (the deleted record's code is another record's): each of its steps takes typing in its
+        /// Code box, and OK restores the record with the code typed.</summary>
+        [Fact]
+        public void TheUndoWizardsStepsTakeTypingAndOkRestoresTheTypedCode() {
+            var application = SetUp();
+            Run(application, window => {
+                using (var objectSpace = application.CreateObjectSpace()) {
+                    var live = objectSpace.CreateObject<Wizard_Ticket.Module.BusinessObjects.TestClass1>();
+                    live.Code = "CodeObject1";
+                    live.IsDeleted = false;
+                    objectSpace.CommitChanges();
+                }
+                var detailWindow = Open(application, window, "TestClass1_ListView", r => ((Wizard_Ticket.Module.BusinessObjects.TestClass1)r).IsDeleted);
+                Exception failure = null;
+                WhenIdle(() => {
+                    var wizard = application.ShowViewStrategy.Windows.Last().GetController<WizardDialogController>();
+                    try {
+                        foreach (string typed in new[] { "A", "B", "C" }) {
+                            if (typed != "A") ((DevExpress.ExpressApp.Actions.SimpleAction)wizard.Actions["WizardNext"]).DoExecute();
+                            Editor<StringPropertyEditor>((DetailView)wizard.Window.View, "Code").Control.Text += typed;
+                        }
+                        wizard.AcceptAction.DoExecute();
+                    }
+                    catch (Exception e) {
+                        failure = e;
+                        wizard.Window.Close();
+                    }
+                });
+                ((DevExpress.ExpressApp.Actions.SimpleAction)detailWindow.Controllers.SelectMany(c => c.Actions).Single(a => a.Id == "saDeletedUndo" && a.Active)).DoExecute();
+                Assert.Null(failure);
+                using (var objectSpace = application.CreateObjectSpace())
+                    Assert.Equal("CodeObject1ABC", objectSpace.GetObjects<Wizard_Ticket.Module.BusinessObjects.TestClass1>().Single(r => r.NamePerson == "Name1").Code);
+                Assert.Empty(messages);
+            });
+        }
     }
 }
