@@ -359,5 +359,25 @@ namespace Fentania.Tests {
             Assert.False(application.IsLoggedOn);
             Assert.Equal("Login failed for '" + WindowsIdentity.GetCurrent().Name + "'. Make sure your user name and password are correct.", Assert.Single(messages));
         }
+
+        /// <summary>A new order's Required Date given by ticking its box (a click there changes no date) is saved.</summary>
+        [Fact]
+        public void ARequiredDateGivenByTickingItsBoxIsSaved() {
+            var application = SetUp();
+            Assert.True(WinProgramsTests.Run(application, window => {
+                OpenArmItem(window, "Northwind/Orders");
+                var order = (Fentania.Northwind.Documents.Order)WinProgramsTests.SaveNew(application, window, view => {
+                    ((Fentania.Northwind.Documents.Order)view.CurrentObject).Customer = view.ObjectSpace.CreateObject<Customer>();
+                    ((Fentania.Northwind.Documents.Order)view.CurrentObject).Customer.Code = "C";
+                    var picker = (DateTimePicker)Editor(view, "RequiredDate");
+                    typeof(Control).GetMethod("OnMouseDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                        .Invoke(picker, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 8, picker.Height / 2, 0) });
+                    Assert.True(picker.Checked);
+                }).View.CurrentObject;
+                using (var objectSpace = application.CreateObjectSpace())
+                    Assert.Equal(DateTime.Today, objectSpace.GetObject(order).RequiredDate.Date);
+                Assert.Empty(messages);
+            }));
+        }
     }
 }

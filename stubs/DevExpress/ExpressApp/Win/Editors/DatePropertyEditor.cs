@@ -19,6 +19,9 @@ namespace DevExpress.ExpressApp.Win.Editors {
             SetupRepositoryItem(CreateRepositoryItem());
             DateTimePicker picker = new DateTimePicker { ShowCheckBox = true, Format = DateTimePickerFormat.Short };
             picker.ValueChanged += delegate { OnUserChange(); };
+            // Mono's picker ticks its box (by a click, by opening its calendar, by the space key) raising no ValueChanged.
+            picker.MouseDown += delegate { OnUserChange(); };
+            picker.KeyUp += delegate { OnUserChange(); };
             return picker;
         }
         protected override void SetControlValue(object value) {
