@@ -883,5 +883,21 @@ namespace Fentania.Tests {
                 Assert.True(process.ExitCode == 0 && output.Contains("Total: 1, Errors: 0, Failed: 0"), output + error.Result);
             }
         }
+
+        /// <summary>058's Check Action demo: each click of CheckAction flips its caption and puts its line at the top of the
+        /// Log shown in the nested detail view (a non-persistent object that tells its changes itself).</summary>
+        [Fact]
+        public void FeatureCenterCheckActionPutsEachLineAtTheTopOfTheLogShown() {
+            var application = FeatureCenter(true);
+            Run(application, window => {
+                var nested = ((DetailView)Navigate(window, "CheckAction")).GetItems<DetailPropertyEditor>().Single();
+                var check = (SimpleAction)nested.Frame.Controllers.SelectMany(c => c.Actions).Single(a => a.Id == "CheckAction");
+                check.DoExecute();
+                check.DoExecute();
+                Assert.Equal("Unchecked", check.Caption);
+                Assert.Equal("The 'CheckAction' is unchecked.\r\nThe 'CheckAction' is checked.\r\n", Editor(nested.DetailView, "Log").Text);
+                Assert.Empty(messages);
+            });
+        }
     }
 }

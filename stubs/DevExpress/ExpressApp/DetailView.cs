@@ -1,6 +1,7 @@
 // Stand-in for the DevExpress framework, which is not available here.
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Linq;
 using DevExpress.ExpressApp.DC;
 using DevExpress.ExpressApp.Editors;
@@ -36,6 +37,7 @@ namespace DevExpress.ExpressApp {
             }
             if (objectSpace != null) objectSpace.ObjectChanged += ObjectSpace_ObjectChanged;
             if (objectSpace != null) objectSpace.ObjectReloaded += ObjectSpace_ObjectReloaded;
+            if (obj is INotifyPropertyChanged) ((INotifyPropertyChanged)obj).PropertyChanged += CurrentObject_PropertyChanged;
         }
         // The current object was read again (Refresh, ReloadObject): the editors show the values read.
         private void ObjectSpace_ObjectReloaded(object sender, ObjectManipulatingEventArgs e) {
@@ -43,8 +45,15 @@ namespace DevExpress.ExpressApp {
         }
         // A member of the current object changed by code (not by its editor): its editors show the new value.
         private void ObjectSpace_ObjectChanged(object sender, ObjectChangedEventArgs e) {
-            if (e.Object != currentObject || e.PropertyName == null || !IsControlCreated) return;
-            foreach (PropertyEditor editor in GetItems<PropertyEditor>().Where(p => p.PropertyName == e.PropertyName && !p.IsWritingValue).ToList()) {
+            RefreshEditors(e.Object, e.PropertyName);
+        }
+        // So does a change the current object tells of itself (a non-persistent object's PropertyChanged).
+        private void CurrentObject_PropertyChanged(object sender, PropertyChangedEventArgs e) {
+            RefreshEditors(sender, e.PropertyName);
+        }
+        private void RefreshEditors(object obj, string propertyName) {
+            if (obj != currentObject || propertyName == null || !IsControlCreated) return;
+            foreach (PropertyEditor editor in GetItems<PropertyEditor>().Where(p => p.PropertyName == propertyName && !p.IsWritingValue).ToList()) {
                 if (editorsToRefresh != null) editorsToRefresh.Add(editor);
                 else editor.Refresh();
             }
@@ -65,6 +74,7 @@ namespace DevExpress.ExpressApp {
         protected override void Dispose(bool disposing) {
             if (ObjectSpace != null) ObjectSpace.ObjectChanged -= ObjectSpace_ObjectChanged;
             if (ObjectSpace != null) ObjectSpace.ObjectReloaded -= ObjectSpace_ObjectReloaded;
+            if (currentObject is INotifyPropertyChanged) ((INotifyPropertyChanged)currentObject).PropertyChanged -= CurrentObject_PropertyChanged;
             base.Dispose(disposing);
         }
         // The item's own editor type, else the default one the modules registered for the member's
@@ -110,7 +120,9 @@ namespace DevExpress.ExpressApp {
             get { return currentObject; }
             set {
                 if (currentObject == value) return;
+                if (currentObject is INotifyPropertyChanged) ((INotifyPropertyChanged)currentObject).PropertyChanged -= CurrentObject_PropertyChanged;
                 currentObject = value;
+                if (value is INotifyPropertyChanged) ((INotifyPropertyChanged)value).PropertyChanged += CurrentObject_PropertyChanged;
                 foreach (ViewItem item in Items) item.CurrentObject = value;
                 OnCurrentObjectChanged();
             }
