@@ -323,6 +323,27 @@ namespace Fentania.Tests {
             });
         }
 
+        /// <summary>058's wizard demo without the skip: each of its three steps (a view of its own) takes typing, and OK
+        /// saves what was typed.</summary>
+        [Fact]
+        public void FeatureCenterWizardStepsEachTakeTyping() {
+            var application = FeatureCenter(true);
+            Run(application, window => {
+                Navigate(window, "Wizards");
+                Answer(application, () => Item(window, "WizardPopupWindowShowAction").PerformClick(), popup => {
+                    var wizard = popup.GetController<Fentania.WizardDialogController>();
+                    Editor((DetailView)popup.View, "String1").Text = "2 x";
+                    ((SimpleAction)wizard.Actions["WizardNext"]).DoExecute();
+                    Editor((DetailView)popup.View, "String1").Text += "y";
+                    ((SimpleAction)wizard.Actions["WizardNext"]).DoExecute();
+                    Assert.Equal(2, wizard.CurrentStep.Index);
+                    Editor((DetailView)popup.View, "String1").Text += "z";
+                    wizard.AcceptAction.DoExecute();
+                });
+                Assert.Contains(application.CreateObjectSpace().GetObjects<Fentania.FeatureCenter.Wizards.WizardObject>(), w => w.String1 == "2 xyz");
+            });
+        }
+
         /// <summary>058's numerator demo: new objects are numbered as their windows open, by the numerator the model links.</summary>
         [Fact]
         public void FeatureCenterNumbersNewNumeratorObjects() {
