@@ -10,6 +10,8 @@ namespace DevExpress.Persistent.Validation {
         string TargetContextIDs { get; set; }
         string CustomMessageTemplate { get; set; }
         bool SkipNullOrEmptyValues { get; set; }
+        // The rule checks only the objects that fit this criteria (none: every object).
+        string TargetCriteria { get; set; }
     }
 
     public interface IRulePropertyValueProperties : IRuleBaseProperties {

@@ -1,6 +1,8 @@
 // Stand-in for the DevExpress framework, which is not available here.
 using System;
 using System.Linq;
+using DevExpress.Data.Filtering;
+using DevExpress.Data.Filtering.Helpers;
 using DevExpress.ExpressApp;
 
 namespace DevExpress.Persistent.Validation {
@@ -22,6 +24,8 @@ namespace DevExpress.Persistent.Validation {
 
         public RuleValidationResult Validate(IObjectSpace objectSpace, object target) {
             if (target == null || (Properties.TargetType != null && !Properties.TargetType.IsInstanceOfType(target)))
+                return new RuleValidationResult(this, target, ValidationState.Skipped, null);
+            if (!string.IsNullOrEmpty(Properties.TargetCriteria) && !new ExpressionEvaluator(new EvaluatorContextDescriptorDefault(target.GetType()), CriteriaOperator.Parse(Properties.TargetCriteria)).Fit(target))
                 return new RuleValidationResult(this, target, ValidationState.Skipped, null);
             if (IsValidInternal(objectSpace, target))
                 return new RuleValidationResult(this, target, ValidationState.Valid, null);

@@ -13,6 +13,7 @@ namespace DevExpress.Persistent.Validation {
         public string TargetContextIDs { get; set; }
         public string CustomMessageTemplate { get; set; }
         public bool SkipNullOrEmptyValues { get; set; }
+        public string TargetCriteria { get; set; }
 
         public virtual RuleBaseProperties Clone() {
             return (RuleBaseProperties)MemberwiseClone();

@@ -42,7 +42,8 @@ namespace DevExpress.Persistent.Validation {
                 TargetType = targetType,
                 TargetPropertyName = propertyName,
                 TargetContextIDs = TargetContextIDs,
-                CustomMessageTemplate = CustomMessageTemplate
+                CustomMessageTemplate = CustomMessageTemplate,
+                TargetCriteria = TargetCriteria
             });
         }
     }

@@ -30,6 +30,7 @@ namespace DevExpress.ExpressApp.Win.SystemModule {
             Add(editorDescriptors, "DateTimePropertyEditor", typeof(DateTime), typeof(DatePropertyEditor));
             Add(editorDescriptors, "LookupProperty", typeof(object), typeof(LookupPropertyEditor));
             Add(editorDescriptors, "ImagePropertyEditor", typeof(System.Drawing.Image), typeof(ImagePropertyEditor));
+            Add(editorDescriptors, "TypePropertyEditor", typeof(Type), typeof(TypePropertyEditor));
         }
         private static void Add(List<EditorDescriptor> editorDescriptors, string alias, Type elementType, Type editorType) {
             editorDescriptors.Add(new PropertyEditorDescriptor(new EditorTypeRegistration(alias, elementType, editorType, true)));
