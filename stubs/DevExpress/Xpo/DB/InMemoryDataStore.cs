@@ -8,14 +8,15 @@ using System.Xml;
 using System.Xml.Linq;
 
 namespace DevExpress.Xpo.DB {
-    // Records kept in memory. With a file name they are read from it on first use and written back
-    // after every change, as XML: <Objects><Object Class=".." Key=".."><Value Name="..">text</Value>...
+    // Records kept in memory. With a file name they are read from it on first use (again once another writer
+    // changed it) and written back after every change, as XML: <Objects><Object Class=".." Key=".."><Value Name="..">text</Value>...
     public class InMemoryDataStore : IDataStore {
         static readonly Dictionary<string, InMemoryDataStore> shared = new Dictionary<string, InMemoryDataStore>(StringComparer.OrdinalIgnoreCase);
         readonly object sync = new object();
         readonly List<DataRecord> records = new List<DataRecord>();
         readonly Dictionary<string, List<DataRecord>> byKey = new Dictionary<string, List<DataRecord>>();
         bool loaded;
+        DateTime fileTime;
 
         public InMemoryDataStore() : this(null, AutoCreateOption.DatabaseAndSchema) { }
         public InMemoryDataStore(AutoCreateOption autoCreateOption) : this(null, autoCreateOption) { }
@@ -99,10 +100,14 @@ namespace DevExpress.Xpo.DB {
             return true;
         }
 
+        // Read again when another store (e.g. of another application domain) has rewritten the file since.
         void EnsureLoaded() {
-            if (loaded) return;
+            if (loaded && (FileName == null || !File.Exists(FileName) || File.GetLastWriteTimeUtc(FileName) == fileTime)) return;
             loaded = true;
             if (FileName == null || !File.Exists(FileName)) return;
+            records.Clear();
+            byKey.Clear();
+            fileTime = File.GetLastWriteTimeUtc(FileName);
             foreach (XElement element in XDocument.Load(FileName, LoadOptions.PreserveWhitespace).Root.Elements("Object")) {
                 DataRecord record = new DataRecord((string)element.Attribute("Class"), (string)element.Attribute("Key"));
                 foreach (XElement value in element.Elements("Value")) record.Values[(string)value.Attribute("Name")] = value.Value;
@@ -136,6 +141,7 @@ namespace DevExpress.Xpo.DB {
             }
             if (File.Exists(FileName)) File.Delete(FileName);
             File.Move(temporary, FileName);
+            fileTime = File.GetLastWriteTimeUtc(FileName);
         }
     }
 }

@@ -1,27 +1,31 @@
 // Stand-in for the DevExpress framework, which is not available here.
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.ExpressApp.Model;
 
 namespace DevExpress.ExpressApp.Win.Editors {
-    // A drop-down list of types: the public classes of the program's own loaded assemblies (not the
-    // framework's) that IsSuitableType accepts, by full name, with an empty entry.
+    // A drop-down list of types: the public classes and interfaces of the program's own loaded assemblies
+    // (not the framework's) that IsSuitableType accepts (by default those of the model's BOModel), by full
+    // name, with an empty entry.
     public class TypePropertyEditor : WinPropertyEditor {
+        private HashSet<Type> businessTypes;
         public TypePropertyEditor(Type objectType, IModelMemberViewItem model) : base(objectType, model) {
         }
         public new ComboBox Control {
             get { return (ComboBox)base.Control; }
         }
         protected virtual bool IsSuitableType(Type type) {
-            return type != null;
+            if (businessTypes == null) businessTypes = new HashSet<Type>(Model.Application.BOModel.Where(c => c.TypeInfo != null).Select(c => c.TypeInfo.Type));
+            return type != null && businessTypes.Contains(type);
         }
         protected override object CreateControlCore() {
             ComboBox comboBox = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList };
             comboBox.Items.Add(new ComboItem(null, string.Empty));
             foreach (Type type in AppDomain.CurrentDomain.GetAssemblies().Where(a => !a.IsDynamic && !a.GlobalAssemblyCache)
-                .SelectMany(GetTypes).Where(t => t.IsClass && IsSuitableType(t)).OrderBy(t => t.FullName))
+                .SelectMany(GetTypes).Where(t => (t.IsClass || t.IsInterface) && IsSuitableType(t)).OrderBy(t => t.FullName))
                 comboBox.Items.Add(new ComboItem(type, type.FullName));
             comboBox.SelectedIndexChanged += delegate { OnUserChange(); };
             return comboBox;
