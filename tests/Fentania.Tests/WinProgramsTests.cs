@@ -590,7 +590,7 @@ namespace Fentania.Tests {
                 var form = Assert.IsType<ArmsMainForm>(WinShowViewStrategy.GetForm(window));
                 var arm = application.Model.Fentania().Arms().ArmDesign["Demo"];
                 Assert.Equal(new[] { "Currency_ListView", "Goods_ListView", "GoodsGroup_ListView", "Contractor_ListView", "Company_ListView", "MeasureUnit_ListView",
-                    "DocflowDocument_ListView", "DCWorkflowTask_ListView", "DCBusinessProcess_ListView", "TreeListBusinessOperations_ListView" },
+                    "DocflowDocument_ListView", "DCWorkflowTask_ListView", "DCBusinessProcess_ListView", "TreeListBusinessOperations_ListView", "DCWorkflowProcess_ListView" },
                     arm.Concat(arm.OfType<IModelArmFolder>().SelectMany(f => f)).OfType<IModelArmViewItem>().Select(i => i.View == null ? null : i.View.Id));
                 var arms = form.ArmsContainer.Controls.OfType<TreeListArmsControl>().Single();
                 arms.Execute(arms.TreeList.Nodes.Single().Nodes.First());
@@ -882,6 +882,60 @@ namespace Fentania.Tests {
                 process.WaitForExit();
                 Assert.True(process.ExitCode == 0 && output.Contains("Total: 1, Errors: 0, Failed: 0"), output + error.Result);
             }
+        }
+
+        /// <summary>028: New on a list of workflow definitions (020's DCWorkflowProcess, the workflow module's definition type)
+        /// opens the new definition's window; Save saves it or shows why not.</summary>
+        static Fentania.Workflow.DC.DCWorkflowProcess NewWorkflowDefinition(WinApplication application, Window window, out Action save) {
+            var newAction = (SingleChoiceAction)window.Controllers.SelectMany(c => c.Actions).Single(a => a.Id == "New" && a.Active);
+            newAction.DoExecute(newAction.Items.Single(i => i.Caption == "DCWorkflowProcess"));
+            var detail = application.ShowViewStrategy.Windows.Last();
+            save = () => ((SimpleAction)detail.Controllers.SelectMany(c => c.Actions).Single(a => a.Id == "Save" && a.Active)).DoExecute();
+            var process = (Fentania.Workflow.DC.DCWorkflowProcess)detail.View.CurrentObject;
+            process.Name = "Order check";
+#pragma warning disable 618
+            process.Type = Fentania.Workflow.Enums.WorkflowType.Operation;
+#pragma warning restore 618
+            return process;
+        }
+
+        /// <summary>028's arm (Docflow) opens the workflow definitions. An operation's Main Object Type is required only
+        /// while it is active (its rule's TargetCriteria): with Is Active off it saves without one, active it is refused.</summary>
+        [Fact]
+        public void BCDemoArmOpensTheWorkflowDefinitionsWhoseMainObjectTypeIsRequiredOnlyWhileActive() {
+            var application = BCDemo();
+            Run(application, window => {
+                var arms = ((ArmsMainForm)WinShowViewStrategy.GetForm(window)).ArmsContainer.Controls.OfType<TreeListArmsControl>().Single();
+                arms.Execute(arms.TreeList.Nodes.Single().Nodes.Cast<DevExpress.XtraTreeList.Nodes.TreeListNode>().Last().Nodes.Cast<DevExpress.XtraTreeList.Nodes.TreeListNode>().Last());
+                Assert.Equal("DCWorkflowProcess_ListView", window.View.Id);
+                Action save;
+                var process = NewWorkflowDefinition(application, window, out save);
+                save();
+                Assert.Empty(messages);
+                process.IsActive = true;
+                Assert.Equal("\"MainObjectType\" must not be empty.", Assert.Throws<DevExpress.Persistent.Validation.ValidationException>(save).Message);
+                Assert.False(application.CreateObjectSpace().GetObjects<Fentania.Workflow.DC.DCWorkflowProcess>().Single().IsActive);
+            });
+        }
+
+        /// <summary>028: a workflow definition's Main Object Type is a drop-down of the program's business types; the one
+        /// chosen (Goods) lets the active definition save.</summary>
+        [Fact]
+        public void BCDemoWorkflowDefinitionTakesItsMainObjectTypeFromADropDownOfTheBusinessTypes() {
+            var application = BCDemo();
+            Run(application, window => {
+                window.SetView(application.CreateListView(application.CreateObjectSpace(), typeof(Fentania.Workflow.DC.DCWorkflowProcess), true));
+                Action save;
+                var process = NewWorkflowDefinition(application, window, out save);
+                process.IsActive = true;
+                var types = (ComboBox)Editor((DetailView)application.ShowViewStrategy.Windows.Last().View, "MainObjectType");
+                var goods = types.Items.Cast<object>().Single(i => i.ToString() == typeof(Fentania.BCDemo.BusinessObjects.CD.Goods).FullName);
+                Assert.DoesNotContain(types.Items.Cast<object>(), i => i.ToString().StartsWith("ClosedXML"));
+                types.SelectedItem = goods;
+                save();
+                Assert.Empty(messages);
+                Assert.Equal(typeof(Fentania.BCDemo.BusinessObjects.CD.Goods), application.CreateObjectSpace().GetObjects<Fentania.Workflow.DC.DCWorkflowProcess>().Single().MainObjectType);
+            });
         }
     }
 }

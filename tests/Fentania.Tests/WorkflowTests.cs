@@ -279,5 +279,32 @@ namespace Fentania.Tests {
             starter.Start(new WorkflowServerSetup(Path.Combine(Path.GetTempPath(), "workflow-nouser.xml")).Apply);
             Assert.Contains("WorkflowService", Assert.Single(messages));
         }
+
+        /// <summary>A definition saved while the server runs (in 028 the server starts at logon, before any save) is
+        /// hosted at the next refresh: its store reads what the program's domain wrote. Here that is reported once.</summary>
+        [Fact]
+        public void ServerStarterHostsADefinitionSavedWhileItRuns() {
+            if (!InServerProcess(nameof(ServerStarterHostsADefinitionSavedWhileItRuns))) return;
+            var application = SetUp("workflow-later");
+            using (var objectSpace = application.CreateObjectSpace()) {
+                objectSpace.CreateObject<SecuritySystemUser>().UserName = "WorkflowService";
+                objectSpace.CommitChanges();
+            }
+            var messages = new List<string>();
+            var starter = new ServerStarter();
+            starter.OnCustomHandleException += (sender, e) => messages.Add(e.Message);
+            starter.Start(new WorkflowServerSetup(Path.Combine(Path.GetTempPath(), "workflow-later.xml")).Apply, QuickRefresh.Init);
+            System.Threading.Thread.Sleep(300);
+            Assert.Empty(messages);
+            SaveServerData(application, false);
+            for (var deadline = DateTime.Now.AddSeconds(10); messages.Count == 0 && DateTime.Now < deadline; ) System.Threading.Thread.Sleep(100);
+            System.Threading.Thread.Sleep(300);
+            starter.Stop();
+            if (HasWindowsWorkflow) {
+                Assert.Empty(messages);
+                return;
+            }
+            Assert.Contains("The workflow 'Alpha' cannot be hosted at", Assert.Single(messages));
+        }
     }
 }
