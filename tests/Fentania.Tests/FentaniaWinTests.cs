@@ -69,7 +69,8 @@ namespace Fentania.Tests {
 
         /// <summary>As Program.Main sets it up, with the given user model; the store is updated as the user agrees to on the first start.</summary>
         NorthwindWindowsFormsApplication SetUp(string views = "") {
-            File.WriteAllText(Path.Combine(folder, "Model.User.xafml"),
+            // The user's differences, with no workplace and in each workplace (a role's) that 061 offers.
+            foreach (var workplace in new[] { "", ".Administrator", ".Users" }) File.WriteAllText(Path.Combine(folder, "Model.User" + workplace + ".xafml"),
                 "<Application><NavigationItems><Items><NavigationItem Id=\"Default\"><Items>" +
                 "<NavigationItem Id=\"Rules\" View=\"CustomAppearanceRule_ListView\" Caption=\"Appearance rules\" />" +
                 "<NavigationItem Id=\"Sets\" View=\"XPObjectSetItem_ListView\" Caption=\"Object sets\" />" +
@@ -425,9 +426,9 @@ namespace Fentania.Tests {
         [Fact]
         public void ManagedDeleteShowsTheEndedOperationInItsProgressWindow() {
             var application = SetUp();
-            ((Fentania.ManagedOperations.Model.IModelManagedDeleteOptionsNode)application.Model.Options).ManagedDelete.UseManagedDeleteInApp = true;
             AddRules(application, 2);
             Run(application, window => {
+                ((Fentania.ManagedOperations.Model.IModelManagedDeleteOptionsNode)application.Model.Options).ManagedDelete.UseManagedDeleteInApp = true;
                 var listView = Navigate(window, "Rules");
                 listView.Editor.FocusedObject = listView.CollectionSource.List[0];
                 string shown = null;
