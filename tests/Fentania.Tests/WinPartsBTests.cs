@@ -44,6 +44,7 @@ namespace Fentania.Tests {
         readonly List<string> messages = new List<string>();
 
         public WinPartsBTests() {
+            WinTestStatics.ResetModelStores();
             Directory.CreateDirectory(folder);
             WinApplication.Messaging = new RecordingMessaging(messages);
         }
@@ -68,7 +69,8 @@ namespace Fentania.Tests {
         /// (and 094's workplaces, whose manager 057's module asks for at start).
         /// </summary>
         NorthwindWindowsFormsApplication SetUp(params string[] added) {
-            File.WriteAllText(Path.Combine(folder, "Model.User.xafml"),
+            // The user's differences, with no workplace and in each workplace (a role's) that 061 offers.
+            foreach (var workplace in new[] { "", ".Administrator", ".Users" }) File.WriteAllText(Path.Combine(folder, "Model.User" + workplace + ".xafml"),
                 "<Application><NavigationItems><Items><NavigationItem Id=\"Default\"><Items>" +
                 "<NavigationItem Id=\"Rules\" View=\"CustomAppearanceRule_ListView\" Caption=\"Appearance rules\" />" +
                 "</Items></NavigationItem></Items></NavigationItems></Application>");
@@ -134,12 +136,11 @@ namespace Fentania.Tests {
         [Fact]
         public void ModelDockPanelDocksInTheMainWindowAndThePanelsMenuClosesAndShowsIt() {
             var application = SetUp("Fentania.DockPanels.Win");
-            var panelNode = application.Model.Fentania().Docking().DockPanels.AddNode<IModelMainWindowDockPanel>("Rules");
-            panelNode.Guid = PanelGuid;
-            panelNode.View = (IModelObjectView)application.Model.Views["CustomAppearanceRule_ListView"];
-            ((IModelDockPanelWin)panelNode).DockingStyle = DockingStyle.Left;
-            ((IModelDockPanelWin)panelNode).DockVisibility = DockVisibility.Visible;
+            // The panel in the user's differences of the workplace chosen.
+            File.WriteAllText(Path.Combine(folder, "Model.User.Administrator.xafml"), "<Application><Fentania><DockPanels><MainWindowDockPanel Id=\"Rules\" Guid=\"" + PanelGuid +
+                "\" View=\"CustomAppearanceRule_ListView\" DockingStyle=\"Left\" DockVisibility=\"Visible\" /></DockPanels></Fentania></Application>");
             Run(application, window => {
+                var panelNode = application.Model.Fentania().Docking().DockPanels["Rules"];
                 var form = (MainForm)WinShowViewStrategy.GetForm(window);
                 var panel = form.DockManager.Panels.Single(p => p.ID == PanelGuid);
                 Assert.Same(form, panel.Parent);
