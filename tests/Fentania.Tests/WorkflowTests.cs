@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Runtime.Remoting.Lifetime;
 using DevExpress.Data.Filtering;
 using DevExpress.ExpressApp;
 using DevExpress.ExpressApp.Security;
@@ -281,10 +282,13 @@ namespace Fentania.Tests {
         }
 
         /// <summary>A definition saved while the server runs (in 028 the server starts at logon, before any save) is
-        /// hosted at the next refresh: its store reads what the program's domain wrote. Here that is reported once.</summary>
+        /// hosted at the next refresh: its store reads what the program's domain wrote. Here that is reported once, also
+        /// once the remoting lease time (5 minutes in a program, 1 second here) is past.</summary>
         [Fact]
         public void ServerStarterHostsADefinitionSavedWhileItRuns() {
             if (!InServerProcess(nameof(ServerStarterHostsADefinitionSavedWhileItRuns))) return;
+            LifetimeServices.LeaseTime = LifetimeServices.RenewOnCallTime = TimeSpan.FromSeconds(1);
+            LifetimeServices.LeaseManagerPollTime = TimeSpan.FromMilliseconds(100);
             var application = SetUp("workflow-later");
             using (var objectSpace = application.CreateObjectSpace()) {
                 objectSpace.CreateObject<SecuritySystemUser>().UserName = "WorkflowService";
@@ -294,7 +298,7 @@ namespace Fentania.Tests {
             var starter = new ServerStarter();
             starter.OnCustomHandleException += (sender, e) => messages.Add(e.Message);
             starter.Start(new WorkflowServerSetup(Path.Combine(Path.GetTempPath(), "workflow-later.xml")).Apply, QuickRefresh.Init);
-            System.Threading.Thread.Sleep(300);
+            System.Threading.Thread.Sleep(2000);
             Assert.Empty(messages);
             SaveServerData(application, false);
             for (var deadline = DateTime.Now.AddSeconds(10); messages.Count == 0 && DateTime.Now < deadline; ) System.Threading.Thread.Sleep(100);

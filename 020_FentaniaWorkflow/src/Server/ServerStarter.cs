@@ -86,6 +86,14 @@ namespace Fentania.Workflow.Server {
         }
 
         /// <summary>
+        /// An infinite lease: the server domain calls the outer starter back, and the outer one the inner, however
+        /// long the program runs.
+        /// </summary>
+        public override object InitializeLifetimeService() {
+            return null;
+        }
+
+        /// <summary>
         /// Both delegates are run in the new domain, so they must be able to cross the domain
         /// boundary.
         /// </summary>
