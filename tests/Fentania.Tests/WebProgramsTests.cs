@@ -556,6 +556,25 @@ namespace Fentania.Tests {
             Assert.DoesNotContain("<td>Brest</td>", browser.Page);
         }
 
+        /// <summary>A mail added from a person's Contacts (New > Mail, OK, Save) is listed there after the save and after
+        /// reopening the person (the contacts list hides archived contacts, so it is a copy of the person's list).</summary>
+        [Fact]
+        public void BCDemoListsTheMailAddedFromAPersonsContacts() {
+            var browser = LoggedOn(BCDemo);
+            browser.Click("Person");
+            browser.Post(Regex.Match(browser.Page, "name=\"(Xaf\\$Actions\\$Menu\\$b\\d+_\\d+)\" value=\"Person\"").Groups[1].Value, "Person");
+            browser.Post("Xaf$Code$Editor", "P7", "Xaf$Name$Editor", "Ann", browser.Button("Save"), "Save");
+            browser.Post(Regex.Match(browser.Page, "name=\"(Xaf\\$Contacts\\$[^\"]+)\" value=\"Mail\"").Groups[1].Value, "Mail");
+            browser.Get(Popup(browser));
+            browser.Post("Xaf$MailAddress$Editor", "ann@x.org", "Xaf$Code$Editor", "M7", "Xaf$Name$Editor", "Ann's mail", browser.Button("OK"), "OK");
+            browser.Get("Default.aspx");
+            browser.Click("Save");
+            Assert.Contains("<td>M7</td>", browser.Page);
+            browser.Click("Person");
+            browser.Post(Regex.Match(browser.Page, "<td>P7</td>(?:(?!</tr>).)*name=\"(Xaf\\$o\\d+)\"", RegexOptions.Singleline).Groups[1].Value, "Open");
+            Assert.Contains("<td>M7</td>", browser.Page);
+        }
+
         /// <summary>The settings action shows the user's settings in the main window.</summary>
         [Fact]
         public void BCDemoRunsTheUserSettingsAction() {

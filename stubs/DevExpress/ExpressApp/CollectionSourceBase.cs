@@ -103,7 +103,7 @@ namespace DevExpress.ExpressApp {
             ApplyCriteriaCore(GetTotalCriteria());
             Reload();
         }
-        public void Add(object obj) {
+        public virtual void Add(object obj) {
             IList list = Collection as IList;
             if (list != null && !list.Contains(obj)) list.Add(obj);
             OnCollectionChanged();

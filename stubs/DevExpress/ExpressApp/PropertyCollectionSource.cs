@@ -38,6 +38,12 @@ namespace DevExpress.ExpressApp {
             ExpressionEvaluator evaluator = new ExpressionEvaluator(new EvaluatorContextDescriptorDefault(ObjectTypeInfo.Type), appliedCriteria);
             return items.Cast<object>().Where(evaluator.Fit).ToList();
         }
+        // Under criteria the list is a copy: an object added to it joins the master's list too.
+        public override void Add(object obj) {
+            IList items = MasterObject != null && !ReferenceEquals(appliedCriteria, null) ? MemberInfo.GetValue(MasterObject) as IList : null;
+            if (items != null && !items.Contains(obj)) items.Add(obj);
+            base.Add(obj);
+        }
         protected override void ApplyCriteriaCore(CriteriaOperator criteria) {
             appliedCriteria = criteria;
         }

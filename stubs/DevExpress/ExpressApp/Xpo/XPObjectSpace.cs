@@ -147,7 +147,9 @@ namespace DevExpress.ExpressApp.Xpo {
         public object GetObjectByKey(Type type, object key) {
             DC.TypesInfo typesInfo = XafTypesInfo.Instance as DC.TypesInfo;
             Type entityClass = type.IsInterface && typesInfo != null ? typesInfo.FindEntityClass(type) : null;
-            object obj = session.GetObjectByKey(entityClass ?? type, key);
+            // A shared part that is no entity itself: the entity of whichever component that has it holds the key.
+            object obj = entityClass == null && type.IsInterface && typesInfo != null ? typesInfo.EntityInterfaces.Where(type.IsAssignableFrom).Select(typesInfo.FindEntityClass)
+                .Where(c => c != null).Select(c => session.GetObjectByKey(c, key)).FirstOrDefault(o => o != null) : session.GetObjectByKey(entityClass ?? type, key);
             CriteriaOperator readable = obj != null ? SecureCriteria(obj.GetType(), null) : null;
             return ReferenceEquals(readable, null) || IsObjectFitForCriteria(obj, readable) == true ? obj : null;
         }
@@ -178,10 +180,11 @@ namespace DevExpress.ExpressApp.Xpo {
         public EvaluatorContextDescriptor GetEvaluatorContextDescriptor(Type type) {
             return new EvaluatorContextDescriptorDefault(type);
         }
-        // A domain component's key is its entity class's.
+        // A domain component's key is its entity class's (a shared part's, that of a component that has it).
         public object GetObjectKey(Type type, string keyString) {
             DC.TypesInfo typesInfo = XafTypesInfo.Instance as DC.TypesInfo;
-            Type entityClass = type.IsInterface && typesInfo != null ? typesInfo.FindEntityClass(type) : null;
+            Type entityClass = type.IsInterface && typesInfo != null ? typesInfo.FindEntityClass(type)
+                ?? typesInfo.EntityInterfaces.Where(type.IsAssignableFrom).Select(typesInfo.FindEntityClass).FirstOrDefault() : null;
             XPMemberInfo key = session.GetClassInfo(entityClass ?? type).KeyProperty;
             return key == null ? null : ObjectKeyHelper.Instance.DeserializeObjectKey(keyString, key.MemberType);
         }
