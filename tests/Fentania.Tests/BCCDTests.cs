@@ -134,6 +134,38 @@ namespace Fentania.Tests {
             Assert.Throws<ValidationException>(() => objectSpace.CommitChanges());
         }
 
+        // Save pressed on the object's detail view.
+        static void SaveInView(XafApplication application, IObjectSpace objectSpace, object obj) {
+            var window = application.CreateWindow(TemplateContext.View, null, true);
+            window.SetView(application.CreateDetailView(objectSpace, obj, true));
+            window.GetController<ModificationsController>().SaveAction.DoExecute();
+        }
+
+        /// <summary>A mail address that is not one breaks its pattern rule on Save and nothing is stored; a good one is saved.</summary>
+        [Fact]
+        public void MailAddressMustMatchItsPatternOnSave() {
+            var application = Start();
+            var objectSpace = application.CreateObjectSpace();
+            var mail = objectSpace.CreateObject<Mail>();
+            mail.Name = "Work";
+            mail.MailAddress = "not an address";
+            Assert.Contains("\"MailAddress\" does not match", Assert.Throws<ValidationException>(() => SaveInView(application, objectSpace, mail)).Message);
+            Assert.Empty(application.CreateObjectSpace().GetObjects<Mail>());
+            mail.MailAddress = "ann@example.com";
+            SaveInView(application, objectSpace, mail);
+            Assert.Equal("ann@example.com", application.CreateObjectSpace().GetObjects<Mail>().Single().MailAddress);
+        }
+
+        /// <summary>A rate with no Rate Date is refused on Save: an empty date breaks the required rule.</summary>
+        [Fact]
+        public void CurrencyConversionWithoutRateDateIsRefusedOnSave() {
+            var application = Start();
+            var objectSpace = application.CreateObjectSpace();
+            var rate = NewRate(objectSpace, NewCurrency(objectSpace, "EUR"), NewCurrency(objectSpace, "GBP"), DateTime.MinValue, 0.8m);
+            Assert.Contains("\"RateDate\" must not be empty.", Assert.Throws<ValidationException>(() => SaveInView(application, objectSpace, rate)).Message);
+            Assert.Empty(application.CreateObjectSpace().GetObjects<CurrencyConversion>());
+        }
+
         static UOM NewUnit(IObjectSpace objectSpace, GroupUOM group, string code) {
             var unit = objectSpace.CreateObject<UOM>();
             unit.Code = code;

@@ -44,6 +44,7 @@ namespace DevExpress.Persistent.Validation {
             string text = value as string;
             if (text != null) return text.Trim().Length == 0;
             if (value is Guid) return (Guid)value == Guid.Empty;
+            if (value is DateTime) return (DateTime)value == DateTime.MinValue;
             return false;
         }
     }
