@@ -421,6 +421,19 @@ namespace Fentania.Tests {
             });
         }
 
+        /// <summary>Delete on a detail view in its own window deletes its object and closes the window; the list drops it.</summary>
+        [Fact]
+        public void DeleteInADetailWindowClosesItAndTheListDropsTheObject() {
+            var application = SetUp();
+            AddRules(application, 2);
+            Run(application, window => {
+                var detail = Open(application, window, "Rules", r => ((CustomAppearanceRule)r).Priority == 1);
+                Click(detail, "Delete");
+                Assert.True(detail.IsDisposed);
+                Assert.Equal(new[] { 0 }, ((ListView)window.View).CollectionSource.List.Cast<CustomAppearanceRule>().Select(r => r.Priority));
+            });
+        }
+
         /// <summary>A managed delete's progress window shows how its operation ended (one that ends before the window
         /// shows included), Close closes it, and the row has left the list.</summary>
         [Fact]

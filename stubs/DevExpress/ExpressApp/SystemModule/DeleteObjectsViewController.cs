@@ -7,11 +7,19 @@ using DevExpress.Persistent.Base;
 namespace DevExpress.ExpressApp.SystemModule {
     // Deletes the selected objects; Deleting handlers may change the list first. A root view commits
     // the deletion at once; when the commit fails (e.g. a broken Delete rule), the view's objects are read again.
+    // A detail view whose object was deleted then closes, as Save and Close closes it, once the Executed handlers
+    // have run (one of them may have closed it already).
     public class DeleteObjectsViewController : ViewController {
+        private View deletedView;
+
         public DeleteObjectsViewController() {
             DeleteAction = new SimpleAction(this, "Delete", PredefinedCategory.Edit);
             DeleteAction.SelectionDependencyType = SelectionDependencyType.RequireMultipleObjects;
             DeleteAction.Execute += (sender, e) => Delete(e);
+            DeleteAction.ExecuteCompleted += delegate {
+                if (deletedView != null && !deletedView.IsDisposed) deletedView.Close();
+                deletedView = null;
+            };
         }
         public event EventHandler<DeletingEventArgs> Deleting;
 
@@ -29,6 +37,7 @@ namespace DevExpress.ExpressApp.SystemModule {
                 ObjectSpace.Refresh();
                 throw;
             }
+            deletedView = View is DetailView && deletingArgs.Objects.Contains(View.CurrentObject) ? View : null;
         }
     }
 }
