@@ -624,6 +624,15 @@ namespace Fentania.Tests {
             Assert.Matches("<td>Contract 7</td>.*<td>Done</td>", browser.Page);
         }
 
+        /// <summary>Log Off from the Documents list (its grid beside the preview pane) shows the logon page.</summary>
+        [Fact]
+        public void BCDemoLogsOffFromTheDocumentsList() {
+            var browser = LoggedOn(BCDemo);
+            browser.Click("Documents");
+            browser.Click("Log Off");
+            Assert.Contains("name=\"Login$Logon\"", browser.Page);
+        }
+
         /// <summary>Administrator Settings shows the settings groups: a group focused in the tree, the tree's script asks the
         /// settings panel for it (a callback with the focused group and slice), and the panel shows that group's settings.</summary>
         [Fact]

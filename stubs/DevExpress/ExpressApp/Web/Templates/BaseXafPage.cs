@@ -117,6 +117,10 @@ namespace DevExpress.ExpressApp.Web.Templates {
             foreach (KeyValuePair<string, string> script in window.ClientScripts) ClientScript.RegisterClientScriptBlock(GetType(), script.Key, script.Value, false);
             foreach (KeyValuePair<string, string> script in window.StartupScripts) ClientScript.RegisterStartupScript(GetType(), script.Key, script.Value, false);
         }
+        // A page whose browser is sent elsewhere (Log Off: to the logon page) writes nothing of the windows it released.
+        protected override void Render(HtmlTextWriter writer) {
+            if (Response.RedirectLocation == null) base.Render(writer);
+        }
 
         public IActionContainer DefaultContainer {
             get {
