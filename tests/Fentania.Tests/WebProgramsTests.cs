@@ -466,6 +466,18 @@ namespace Fentania.Tests {
             Assert.Matches("<td>12</td>\\s*<td>Weight</td>", browser.Page);
         }
 
+        /// <summary>087's dynamic properties demo: Delete of the object's nested list deletes the property row ticked there.</summary>
+        [Fact]
+        public void FeatureCenterDeletesThePropertyTickedInTheNestedList() {
+            var browser = LoggedOn(FeatureCenter);
+            browser.Click("Dynamic Properties");
+            browser.Post("Xaf$o0", "Open");
+            var row = Regex.Match(browser.Page, "name=\"(Xaf\\$DynamicProperties\\$ctl00\\$s\\d+)\"[^>]*/>(?:(?!</tr>).)*<td>ClassBoolean</td>", RegexOptions.Singleline).Groups[1].Value;
+            browser.Post("__EVENTTARGET", row, row, "on");
+            browser.Post(row, "on", ButtonIn(browser, "Xaf$DynamicProperties$", "Delete"), "Delete");
+            Assert.DoesNotContain("<td>ClassBoolean</td>", browser.Page);
+        }
+
         /// <summary>087's aggregated action demo: the Actions menu holds the demo's actions under My Actions; its simple action
         /// shows its message window.</summary>
         [Fact]
@@ -596,10 +608,11 @@ namespace Fentania.Tests {
             browser.Click("New Document");
             browser.Post("Xaf$Name$Editor", "Contract 7", browser.Button("Save"), "Save");
             browser.Click("Documents");
-            browser.Post("__EVENTTARGET", "Xaf$ViewControl$ViewPanel", "__EVENTARGUMENT", "0");
+            var row = DocumentRow(browser, "Contract 7");
+            browser.Post("__EVENTTARGET", "Xaf$ViewControl$ViewPanel", "__EVENTARGUMENT", row.ToString());
             Assert.Matches("(?s)id=\"Xaf_ViewControl_ViewPanel\".*Contract 7", browser.Page);
 
-            browser.Post("Xaf$ViewControl$s0", "on", browser.Button("Answer Note"), "Answer Note");
+            browser.Post("Xaf$ViewControl$s" + row, "on", browser.Button("Answer Note"), "Answer Note");
             browser.Get(Popup(browser));
             browser.Post("Xaf$Title$Editor", "Price", "Xaf$Text$Editor", "Is the price final?", browser.Button("OK"), "OK");
             browser.Get("Default.aspx");
@@ -615,13 +628,40 @@ namespace Fentania.Tests {
 
             browser.Click("Tasks");
             var rows = Regex.Matches(browser.Page, "<tr>\\s*<td><input id=\"Xaf_s(\\d+)\".*?</tr>", RegexOptions.Singleline).Cast<Match>();
-            var read = rows.Single(r => r.Value.Contains("<td>Read</td>")).Groups[1].Value;
+            var read = rows.Single(r => r.Value.Contains("<td>Read</td>") && r.Value.Contains("<td>Contract 7</td>")).Groups[1].Value;
             browser.Post("Xaf$s" + read, "on", browser.Button("Execute Task"), "Execute Task");
             browser.Get(Popup(browser));
             browser.Click("OK");
             browser.Get("Default.aspx");
             browser.Click("Documents");
             Assert.Matches("<td>Contract 7</td>.*<td>Done</td>", browser.Page);
+        }
+
+        // The index of the document list's row of the document named.
+        static int DocumentRow(Browser browser, string name) {
+            return Regex.Matches(browser.Page, "<tr>\\s*<td><input id=\"Xaf_ViewControl_s\\d+\".*?</tr>", RegexOptions.Singleline).Cast<Match>().ToList().FindIndex(r => r.Value.Contains("<td>" + name + "</td>"));
+        }
+
+        /// <summary>The Documents list's preview pane shows the notes of the document it previews, not of the one before.</summary>
+        [Fact]
+        public void BCDemoPreviewShowsTheNotesOfTheDocumentShown() {
+            var browser = LoggedOn(BCDemo);
+            foreach (var name in new[] { "Noted", "Unnoted" }) {
+                browser.Click("Documents");
+                browser.Click("New Document");
+                browser.Post("Xaf$Name$Editor", name, browser.Button("Save"), "Save");
+            }
+            browser.Click("Documents");
+            int noted = DocumentRow(browser, "Noted"), unnoted = DocumentRow(browser, "Unnoted");
+            browser.Post("Xaf$ViewControl$s" + noted, "on", browser.Button("Answer Note"), "Answer Note");
+            browser.Get(Popup(browser));
+            browser.Post("Xaf$Title$Editor", "Signing date", browser.Button("OK"), "OK");
+            browser.Get("Default.aspx");
+            browser.Click("Documents");
+            browser.Post("__EVENTTARGET", "Xaf$ViewControl$ViewPanel", "__EVENTARGUMENT", noted.ToString());
+            Assert.Contains("Signing date", browser.Page);
+            browser.Post("__EVENTTARGET", "Xaf$ViewControl$ViewPanel", "__EVENTARGUMENT", unnoted.ToString());
+            Assert.DoesNotContain("Signing date", browser.Page);
         }
 
         /// <summary>Log Off from the Documents list (its grid beside the preview pane) shows the logon page.</summary>

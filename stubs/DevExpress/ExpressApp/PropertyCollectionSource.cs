@@ -28,6 +28,12 @@ namespace DevExpress.ExpressApp {
         public Type MasterObjectType { get; private set; }
         public object MasterObject { get; private set; }
         public IMemberInfo MemberInfo { get; private set; }
+        // Another master object's list is read.
+        public void SetMasterObject(object masterObject) {
+            if (MasterObject == masterObject) return;
+            MasterObject = masterObject;
+            Reload();
+        }
         public override ITypeInfo ObjectTypeInfo {
             get { return MemberInfo.ListElementTypeInfo; }
         }

@@ -44,12 +44,21 @@ namespace DevExpress.ExpressApp.Editors {
         protected override object CreateControlCore() {
             if (application == null || MemberInfo == null) return base.CreateControlCore();
             InitializeFrame();
-            string listViewId = Model.View != null ? Model.View.Id : application.FindListViewId(MemberInfo.ListElementType);
-            CollectionSourceBase collectionSource = application.CreatePropertyCollectionSource(objectSpace, ObjectType, CurrentObject, MemberInfo, listViewId, false, CollectionSourceMode.Normal);
-            ListView = application.CreateListView(listViewId, collectionSource, false);
+            // The list (and its editor's selection) is made once; controls made anew show the same list.
+            if (ListView == null) {
+                string listViewId = Model.View != null ? Model.View.Id : application.FindListViewId(MemberInfo.ListElementType);
+                CollectionSourceBase collectionSource = application.CreatePropertyCollectionSource(objectSpace, ObjectType, CurrentObject, MemberInfo, listViewId, false, CollectionSourceMode.Normal);
+                ListView = application.CreateListView(listViewId, collectionSource, false);
+            }
             Frame.SetView(ListView);
             templateGiven = true;
             return Frame.Template;
+        }
+        // The list follows the detail view's current object.
+        protected override void OnCurrentObjectChanged() {
+            base.OnCurrentObjectChanged();
+            PropertyCollectionSource collectionSource = ListView != null ? ListView.CollectionSource as PropertyCollectionSource : null;
+            if (collectionSource != null) collectionSource.SetMasterObject(CurrentObject);
         }
         protected override void Dispose(bool disposing) {
             if (disposing && Frame != null) {
