@@ -678,5 +678,43 @@ namespace Fentania.Tests {
             // The updater's value back, which the user settings show.
             browser.Post(editors + "KeyString$Editor", "new value with updater", browser.Button("Save"), "Save");
         }
+
+        /// <summary>A node of the settings trees chosen as a browser does: its link, then the callback that the tree's script
+        /// makes with the focused group and slice; each post carries the page's text boxes.</summary>
+        static void ChooseSettings(Browser browser, string tree, string caption) {
+            const string splitter = "Xaf$Keys$Keys_settingsSplitter$Keys_settings";
+            Func<string[], string[]> withBoxes = post => post.Concat(Regex.Matches(browser.Page, "type=\"text\" value=\"([^\"]*)\" name=\"([^\"]+)\"").Cast<Match>()
+                .SelectMany(m => new[] { HttpUtility.HtmlDecode(m.Groups[2].Value), HttpUtility.HtmlDecode(m.Groups[1].Value) })).ToArray();
+            var key = HttpUtility.HtmlDecode(Regex.Match(browser.Page, "focus:([^&]*)&#39;\\)\">" + caption + "<").Groups[1].Value).Replace("\\\\", "\\");
+            browser.Post(withBoxes(new[] { "__EVENTTARGET", splitter + tree, "__EVENTARGUMENT", "focus:" + key }));
+            Func<string, string> focused = name => HttpUtility.HtmlDecode(Regex.Match(browser.Page, "name=\"" + Regex.Escape(splitter + name) + "\" value=\"([^\"]*)\"").Groups[1].Value);
+            browser.Post(withBoxes(new[] { "__EVENTTARGET", splitter + "ViewPanel", "__EVENTARGUMENT", focused("GroupsTreeList") + "-&&-" + focused("SlicesTreeList") }));
+        }
+
+        /// <summary>A settings group chosen while the page's editors hold the values drawn for the group shown before shows its
+        /// own values; the values posted stay with the group they were drawn for.</summary>
+        [Fact]
+        public void FeatureCenterShowsTheSettingsGroupChosenWithItsOwnValues() {
+            var browser = LoggedOn(FeatureCenter);
+            browser.Click("Administrator Settings");
+            browser.Post("__EVENTTARGET", "Xaf$Keys$Keys_settingsSplitter$Keys_settingsGroupsTreeList", "__EVENTARGUMENT", "expand:ID: Settings");
+            ChooseSettings(browser, "GroupsTreeList", "FeatureCenterSettings");
+            Assert.Contains("value=\"Settings slice &#39;FeatureCenter&#39;.\"", browser.Page);
+        }
+
+        /// <summary>A slice chosen while a group is shown shows that group's settings of the slice, and a group chosen next its
+        /// own (the groups' keys carry the slice id).</summary>
+        [Fact]
+        public void FeatureCenterShowsTheSettingsGroupsChosenInTheSliceChosen() {
+            var browser = LoggedOn(FeatureCenter);
+            browser.Click("Administrator Settings");
+            browser.Post("__EVENTTARGET", "Xaf$Keys$Keys_settingsSplitter$Keys_settingsGroupsTreeList", "__EVENTARGUMENT", "expand:ID: Settings");
+            browser.Post("__EVENTTARGET", "Xaf$Keys$Keys_settingsSplitter$Keys_settingsSlicesTreeList", "__EVENTARGUMENT", "expand:Default");
+            ChooseSettings(browser, "GroupsTreeList", "FeatureCenterSettings");
+            ChooseSettings(browser, "SlicesTreeList", "Обьект1_Слой1");
+            Assert.Contains("value=\"Settings slice &#39;FeatureCenter&#39;.\"", browser.Page);
+            ChooseSettings(browser, "GroupsTreeList", "OtherSettings");
+            Assert.Contains("$ctl00$Date$Editor\"", browser.Page);
+        }
     }
 }

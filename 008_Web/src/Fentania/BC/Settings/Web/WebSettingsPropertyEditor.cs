@@ -61,18 +61,20 @@ namespace Fentania.BC.Settings.Web {
         }
 
         /// <summary>
-        /// Persists the focused group path and slice path in the view model. LoadModelSettings and
-        /// the NodeCreated handlers read them back to restore the user's position.
+        /// Persists the path of the group and slice shown in the view model (not the trees' focus, which a
+        /// click moves before the panel's callback shows it: the editors made anew from these paths take the
+        /// values posted for the group they were drawn for). LoadModelSettings and the NodeCreated handlers
+        /// read them back to restore the user's position.
         /// </summary>
         protected override void SaveModelCore()
         {
             base.SaveModelCore();
-            ((IModelSettingsLayout)Model).SettingsCurrentGroupPath = (String)_groupsTreeList.FocusedNode.GetValue(nodeObjectName);
+            var group = ((SettingsObject)CurrentObject).CurrentGroup as IModelBCSettingsGroup;
+            ((IModelSettingsLayout)Model).SettingsCurrentGroupPath = group != null ? group.SettingsPath : rootPath;
             // The slices tree may not exist, so only the group path is saved without it.
             if (_slicesTreeList != null)
             {
-                ((IModelSettingsLayout) Model).SettingsCurrentSlicePath =
-                    ((SettingsValueSlice) _slicesTreeList.FocusedNode.GetValue(nodeObjectName)).SlicePath;
+                ((IModelSettingsLayout) Model).SettingsCurrentSlicePath = ((SettingsObject)CurrentObject).CurrentSlice.SlicePath;
             }
         }
 
@@ -236,6 +238,10 @@ endCallback:
                  {
                      ((SettingsObject) CurrentObject).CurrentGroup = ((SettingsObject) CurrentObject).ActualSettings;
                  }
+                 // The groups' keys carry the slice id: the tree is made again for the new slice and focused on
+                 // the group shown (by the path SaveModelCore keeps), so the keys drawn are found next time.
+                 SaveModelCore();
+                 _groupsTreeList.RefreshVirtualTree();
             }
 
             // Values are reread before highlighting, so the colors reflect the newly selected
