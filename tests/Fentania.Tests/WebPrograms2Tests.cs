@@ -259,6 +259,21 @@ namespace Fentania.Tests {
             Assert.Contains("<br />Общая стоимость заказа: 0<br />", browser.Page);
         }
 
+        /// <summary>"Изменение стоимости фрахта" (registered when setup completes) is offered on a ticked order after logon (the
+        /// workplace's layers put on); run with its percent, it shows the processed orders.</summary>
+        [Fact]
+        public void NorthwindDCChangesTheFreightOfATickedOrder() {
+            var browser = LoggedOn(NorthwindDC);
+            SaveOrder(browser, "Freight-Ticked");
+            var tick = Regex.Match(browser.Page, "name=\"(Xaf\\$s\\d+)\"[^<]*</td><td>Freight-Ticked</td>").Groups[1].Value;
+            browser.Post(tick, "on");
+            browser.Post(tick, "on", browser.Button("Изменение стоимости фрахта"), "Изменение стоимости фрахта");
+            browser.Get("Default.aspx?" + Regex.Match(browser.Page, "\\?(PopupWindowId=[0-9a-f]+&ActionID=BOExecuteAction)").Groups[1].Value);
+            browser.Post("Xaf$Percent$Editor", "10", browser.Button("OK"), "OK");
+            browser.Get("Default.aspx?" + Regex.Match(browser.Page, "\\?(PopupWindowId=[0-9a-f]+&ActionID=DialogOK)").Groups[1].Value);
+            Assert.Contains("<span id=\"Xaf_Text\">Обработанные заказы</span>", browser.Page);
+        }
+
         // Deploys the demo reports, saves an order (and its customer) per document date with the freight, and opens the report templates of
         // the deployed parameters (the orders of the first quarter of 1995); returns the templates popup's address.
         static string OrderReportTemplates(Browser browser, params string[] datesAndFreights) {

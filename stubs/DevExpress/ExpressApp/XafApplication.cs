@@ -113,23 +113,32 @@ namespace DevExpress.ExpressApp {
             foreach (Type type in modulesManager.ExportedTypes) XafTypesInfo.Instance.FindTypeInfo(type);
             foreach (ModuleBase module in Modules) module.CustomizeTypesInfo(XafTypesInfo.Instance);
             Model = CreateModel();
-            Utils.CaptionHelper.Setup(Model);
-            if (ModelChanged != null) ModelChanged(this, EventArgs.Empty);
-            if (CustomizeFormattingCulture != null) {
-                CustomizeFormattingCultureEventArgs cultureArgs = new CustomizeFormattingCultureEventArgs((System.Globalization.CultureInfo)System.Globalization.CultureInfo.CurrentCulture.Clone());
-                CustomizeFormattingCulture(this, cultureArgs);
-                System.Threading.Thread.CurrentThread.CurrentCulture = cultureArgs.FormattingCulture;
+            // What code gives the model during setup is the model's own, as a module's differences are: no layer records or
+            // undoes it (the user's layer, already added, is taken off and added again at logon).
+            ModelApplicationBase model = (ModelApplicationBase)ModelNode.GetReal(Model);
+            model.SuspendRecording();
+            try {
+                Utils.CaptionHelper.Setup(Model);
+                if (ModelChanged != null) ModelChanged(this, EventArgs.Empty);
+                if (CustomizeFormattingCulture != null) {
+                    CustomizeFormattingCultureEventArgs cultureArgs = new CustomizeFormattingCultureEventArgs((System.Globalization.CultureInfo)System.Globalization.CultureInfo.CurrentCulture.Clone());
+                    CustomizeFormattingCulture(this, cultureArgs);
+                    System.Threading.Thread.CurrentThread.CurrentCulture = cultureArgs.FormattingCulture;
+                }
+                foreach (Type localizerType in Modules.SelectMany(m => m.GetXafResourceLocalizerTypes()).Distinct()) {
+                    Localization.IXafResourceLocalizer localizer = (Localization.IXafResourceLocalizer)Activator.CreateInstance(localizerType);
+                    localizer.Setup(Model);
+                    localizer.Activate();
+                }
+                if (CustomizeLanguagesList != null) CustomizeLanguagesList(this, new CustomizeLanguagesListEventArgs(new List<string>()));
+                SecuritySystem.SetInstance(Security);
+                ObjectSpaceProvider = objectSpaceProvider ?? CreateObjectSpaceProvider();
+                IsSetup = true;
+                OnSetupComplete();
             }
-            foreach (Type localizerType in Modules.SelectMany(m => m.GetXafResourceLocalizerTypes()).Distinct()) {
-                Localization.IXafResourceLocalizer localizer = (Localization.IXafResourceLocalizer)Activator.CreateInstance(localizerType);
-                localizer.Setup(Model);
-                localizer.Activate();
+            finally {
+                model.ResumeRecording();
             }
-            if (CustomizeLanguagesList != null) CustomizeLanguagesList(this, new CustomizeLanguagesListEventArgs(new List<string>()));
-            SecuritySystem.SetInstance(Security);
-            ObjectSpaceProvider = objectSpaceProvider ?? CreateObjectSpaceProvider();
-            IsSetup = true;
-            OnSetupComplete();
         }
         protected virtual void OnSetupStarted() {
         }
