@@ -556,6 +556,20 @@ namespace Fentania.Tests {
             Assert.DoesNotContain("<td>Brest</td>", browser.Page);
         }
 
+        /// <summary>The New button of the cities' list (not one of its items) opens a new city; SaveAndNew saves it and opens
+        /// another, which takes what is typed next.</summary>
+        [Fact]
+        public void BCDemoNewAndSaveAndNewButtonsRunTheirFirstItem() {
+            var browser = LoggedOn(BCDemo);
+            browser.Click("City");
+            browser.Click("New");
+            browser.Post("Xaf$Code$Editor", "GRD", "Xaf$Name$Editor", "Grodno", browser.Button("SaveAndNew"), "SaveAndNew");
+            browser.Post("Xaf$Code$Editor", "VTB", "Xaf$Name$Editor", "Vitebsk", browser.Button("Save"), "Save");
+            browser.Click("City");
+            Assert.Contains("<td>Grodno</td>", browser.Page);
+            Assert.Contains("<td>Vitebsk</td>", browser.Page);
+        }
+
         /// <summary>The settings action shows the user's settings in the main window.</summary>
         [Fact]
         public void BCDemoRunsTheUserSettingsAction() {

@@ -95,7 +95,8 @@ namespace DevExpress.ExpressApp.Web.Templates.ActionContainers.Menu {
         }
     }
 
-    // The action's items as sub-items; choosing one executes the action with it.
+    // The action's items as sub-items; choosing one executes the action with it. The button itself runs the chosen item
+    // (an item-is-mode action's), else the first active one.
     public class SingleChoiceActionMenuItem : ClickableMenuActionItem {
         public SingleChoiceActionMenuItem(SingleChoiceAction action) : base(action) {
             action.ItemsChanged += delegate { if (MenuItem != null) CreateSubItems(); };
@@ -119,7 +120,8 @@ namespace DevExpress.ExpressApp.Web.Templates.ActionContainers.Menu {
         }
         public override void ProcessAction() {
             SingleChoiceAction action = (SingleChoiceAction)Action;
-            if (action.SelectedItem != null) action.DoExecute(action.SelectedItem);
+            ChoiceActionItem item = action.SelectedItem ?? action.Items.FirstActiveItem;
+            if (item != null) action.DoExecute(item);
         }
     }
 
