@@ -570,6 +570,17 @@ namespace Fentania.Tests {
             Assert.Contains("<td>Vitebsk</td>", browser.Page);
         }
 
+        /// <summary>023's Execute, made when the business operations tree (the start view) is shown, is disabled there while no
+        /// node is focused, and is not drawn on a view of another type (the cities' list).</summary>
+        [Fact]
+        public void BCDemoOffersExecuteOnlyOnItsTree() {
+            var browser = LoggedOn(BCDemo);
+            Assert.Contains("<span id=\"Xaf_Text\">Business operations</span>", browser.Page);
+            Assert.Contains("value=\"Execute\" disabled=\"disabled\"", browser.Page);
+            browser.Click("City");
+            Assert.DoesNotContain("value=\"Execute\"", browser.Page);
+        }
+
         /// <summary>The settings action shows the user's settings in the main window.</summary>
         [Fact]
         public void BCDemoRunsTheUserSettingsAction() {

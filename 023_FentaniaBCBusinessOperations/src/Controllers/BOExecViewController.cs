@@ -346,6 +346,7 @@ namespace Fentania.BC.BusinessOperations.Controllers
                         _executeRegularBOAction = new SimpleAction(this, Resources.ExecuteItemCaption, PredefinedCategory.Edit)
                         {
                             SelectionDependencyType = SelectionDependencyType.RequireSingleObject,
+                            TargetObjectType = typeof(TreeListBusinessOperations),
                             ImageName = "Action_Debug_Start"
                         };
                         _executeRegularBOAction.Execute += RegularBO_Execute;

@@ -84,8 +84,13 @@ namespace DevExpress.ExpressApp {
         internal void Activate() {
             if (activated) return;
             activated = true;
+            int count = actions.Count;
             foreach (ActionBase action in actions.ToArray()) action.SetControllerActive(true);
             OnActivated();
+            // Actions made in OnActivated take the state the others took before it.
+            foreach (ActionBase action in actions.Skip(count).ToArray()) UpdateActionState(action);
+        }
+        internal virtual void UpdateActionState(ActionBase action) {
         }
         internal void Deactivate() {
             if (!activated) return;

@@ -82,6 +82,11 @@ namespace DevExpress.ExpressApp {
         protected virtual void OnViewControlsCreated() {
             if (ViewControlsCreated != null) ViewControlsCreated(this, EventArgs.Empty);
         }
+        internal override void UpdateActionState(ActionBase action) {
+            action.SetView(view);
+            UpdateActionActivity(action);
+            action.UpdateSelectionState();
+        }
         private void View_SelectionChanged(object sender, EventArgs e) {
             foreach (ActionBase action in Actions.ToArray()) action.UpdateSelectionState();
         }
