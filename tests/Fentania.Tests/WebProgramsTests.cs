@@ -613,7 +613,8 @@ namespace Fentania.Tests {
 
         /// <summary>The docflow its model describes: New Document makes a document, saved it starts its task. The document list's
         /// preview pane shows the document of the row its script asks for; Answer Note notes the document, and in the notes tree
-        /// the note focused is answered, the answer under it. Execute Task on the task, OK, ends the document's schema.</summary>
+        /// the note focused is answered, the answer under it. Execute Task on the task, OK, ends the document's schema; the page that
+        /// follows no longer enables Execute Task on the task, still ticked.</summary>
         [Fact]
         public void BCDemoMakesADocumentAnswersItsNoteAndSucceedsItsTask() {
             var browser = LoggedOn(BCDemo);
@@ -645,6 +646,7 @@ namespace Fentania.Tests {
             browser.Get(Popup(browser));
             browser.Click("OK");
             browser.Get("Default.aspx");
+            Assert.Contains("value=\"Execute Task\" disabled=\"disabled\"", browser.Page);
             browser.Click("Documents");
             Assert.Matches("<td>Contract 7</td>.*<td>Done</td>", browser.Page);
         }

@@ -35,6 +35,8 @@ namespace DevExpress.ExpressApp {
             if (this.view != null) this.view.ControlsDestroying -= View_ControlsDestroying;
             if (this.view != null) this.view.SelectionChanged -= View_SelectionChanged;
             if (this.view != null) this.view.CurrentObjectChanged -= View_SelectionChanged;
+            if (this.view != null && this.view.ObjectSpace != null) this.view.ObjectSpace.ObjectChanged -= View_SelectionChanged;
+            if (this.view != null && this.view.ObjectSpace != null) this.view.ObjectSpace.Reloaded -= View_SelectionChanged;
             this.view = view;
             Active.BeginUpdate();
             try {
@@ -46,6 +48,9 @@ namespace DevExpress.ExpressApp {
                     View_SelectionChanged(view, EventArgs.Empty);
                     view.SelectionChanged += View_SelectionChanged;
                     view.CurrentObjectChanged += View_SelectionChanged;
+                    // The objects' criteria are checked again when an object changes or is read again.
+                    if (view.ObjectSpace != null) view.ObjectSpace.ObjectChanged += View_SelectionChanged;
+                    if (view.ObjectSpace != null) view.ObjectSpace.Reloaded += View_SelectionChanged;
                     view.ControlsCreated += View_ControlsCreated;
                     view.ControlsDestroying += View_ControlsDestroying;
                     OnViewChanged();
