@@ -587,6 +587,31 @@ namespace Fentania.Tests {
             Assert.Contains("<td>M7</td>", browser.Page);
         }
 
+        /// <summary>The New button of the cities' list (not one of its items) opens a new city; SaveAndNew saves it and opens
+        /// another, which takes what is typed next.</summary>
+        [Fact]
+        public void BCDemoNewAndSaveAndNewButtonsRunTheirFirstItem() {
+            var browser = LoggedOn(BCDemo);
+            browser.Click("City");
+            browser.Click("New");
+            browser.Post("Xaf$Code$Editor", "GRD", "Xaf$Name$Editor", "Grodno", browser.Button("SaveAndNew"), "SaveAndNew");
+            browser.Post("Xaf$Code$Editor", "VTB", "Xaf$Name$Editor", "Vitebsk", browser.Button("Save"), "Save");
+            browser.Click("City");
+            Assert.Contains("<td>Grodno</td>", browser.Page);
+            Assert.Contains("<td>Vitebsk</td>", browser.Page);
+        }
+
+        /// <summary>023's Execute, made when the business operations tree (the start view) is shown, is disabled there while no
+        /// node is focused, and is not drawn on a view of another type (the cities' list).</summary>
+        [Fact]
+        public void BCDemoOffersExecuteOnlyOnItsTree() {
+            var browser = LoggedOn(BCDemo);
+            Assert.Contains("<span id=\"Xaf_Text\">Business operations</span>", browser.Page);
+            Assert.Contains("value=\"Execute\" disabled=\"disabled\"", browser.Page);
+            browser.Click("City");
+            Assert.DoesNotContain("value=\"Execute\"", browser.Page);
+        }
+
         /// <summary>The settings action shows the user's settings in the main window.</summary>
         [Fact]
         public void BCDemoRunsTheUserSettingsAction() {
@@ -619,7 +644,8 @@ namespace Fentania.Tests {
 
         /// <summary>The docflow its model describes: New Document makes a document, saved it starts its task. The document list's
         /// preview pane shows the document of the row its script asks for; Answer Note notes the document, and in the notes tree
-        /// the note focused is answered, the answer under it. Execute Task on the task, OK, ends the document's schema.</summary>
+        /// the note focused is answered, the answer under it. Execute Task on the task, OK, ends the document's schema; the page that
+        /// follows no longer enables Execute Task on the task, still ticked.</summary>
         [Fact]
         public void BCDemoMakesADocumentAnswersItsNoteAndSucceedsItsTask() {
             var browser = LoggedOn(BCDemo);
@@ -652,6 +678,7 @@ namespace Fentania.Tests {
             browser.Get(Popup(browser));
             browser.Click("OK");
             browser.Get("Default.aspx");
+            Assert.Contains("value=\"Execute Task\" disabled=\"disabled\"", browser.Page);
             browser.Click("Documents");
             Assert.Matches("<td>Contract 7</td>.*<td>Done</td>", browser.Page);
         }
