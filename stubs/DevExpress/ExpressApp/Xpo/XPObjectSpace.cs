@@ -146,12 +146,17 @@ namespace DevExpress.ExpressApp.Xpo {
         }
         public object GetObjectByKey(Type type, object key) {
             DC.TypesInfo typesInfo = XafTypesInfo.Instance as DC.TypesInfo;
-            Type entityClass = type.IsInterface && typesInfo != null ? typesInfo.FindEntityClass(type) : null;
-            // A shared part that is no entity itself: the entity of whichever component that has it holds the key.
-            object obj = entityClass == null && type.IsInterface && typesInfo != null ? typesInfo.EntityInterfaces.Where(type.IsAssignableFrom).Select(typesInfo.FindEntityClass)
-                .Where(c => c != null).Select(c => session.GetObjectByKey(c, key)).FirstOrDefault(o => o != null) : session.GetObjectByKey(entityClass ?? type, key);
+            object obj = type.IsInterface && typesInfo != null ? EntityClasses(typesInfo, type).Select(c => session.GetObjectByKey(c, key)).FirstOrDefault(o => o != null)
+                : session.GetObjectByKey(type, key);
             CriteriaOperator readable = obj != null ? SecureCriteria(obj.GetType(), null) : null;
             return ReferenceEquals(readable, null) || IsObjectFitForCriteria(obj, readable) == true ? obj : null;
+        }
+        // The classes that hold a domain component's objects: its entity class, or for a shared part that is no entity
+        // itself, the entity classes of the components that have it.
+        private static IEnumerable<Type> EntityClasses(DC.TypesInfo typesInfo, Type type) {
+            Type entityClass = typesInfo.FindEntityClass(type);
+            return entityClass != null ? new[] { entityClass }
+                : typesInfo.EntityInterfaces.Where(type.IsAssignableFrom).Select(typesInfo.FindEntityClass).Where(c => c != null);
         }
         public T GetObjectByKey<T>(object key) {
             return (T)GetObjectByKey(typeof(T), key);
@@ -183,8 +188,7 @@ namespace DevExpress.ExpressApp.Xpo {
         // A domain component's key is its entity class's (a shared part's, that of a component that has it).
         public object GetObjectKey(Type type, string keyString) {
             DC.TypesInfo typesInfo = XafTypesInfo.Instance as DC.TypesInfo;
-            Type entityClass = type.IsInterface && typesInfo != null ? typesInfo.FindEntityClass(type)
-                ?? typesInfo.EntityInterfaces.Where(type.IsAssignableFrom).Select(typesInfo.FindEntityClass).FirstOrDefault() : null;
+            Type entityClass = type.IsInterface && typesInfo != null ? EntityClasses(typesInfo, type).FirstOrDefault() : null;
             XPMemberInfo key = session.GetClassInfo(entityClass ?? type).KeyProperty;
             return key == null ? null : ObjectKeyHelper.Instance.DeserializeObjectKey(keyString, key.MemberType);
         }
