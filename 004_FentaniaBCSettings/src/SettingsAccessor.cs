@@ -30,6 +30,9 @@ namespace Fentania.BC.Settings {
 	/// </summary>
 	public abstract class SettingsAccessor : ICurrentSliceProvider, IDisposable, IObjectSpaceFactory {
 		private const string key = "DateKey";
+		// The accessor's own cache, not the process's: a web program has an accessor per session, with its own slices, whose
+		// ids the result nodes carry.
+		private readonly MemoryCache cache = new MemoryCache("SettingsAccessor");
 
 		public XafApplication Application { get; private set; }
 
@@ -197,12 +200,12 @@ namespace Fentania.BC.Settings {
 		/// <returns></returns>
 		public ModelNode GetItemCache(string keySlice, string idCloneNode = null, Func<string, ModelNode> cachingItemHandler = null) {
 			UpdateCache();
-			object cacheItem = MemoryCache.Default.Get(keySlice);
+			object cacheItem = cache.Get(keySlice);
 			//There is a cache - we get it and return it
 			if (cacheItem != null) {
 				// Stamps the time of the last cache read. UpdateCache uses it as the lower bound
 				// for storages modified since then.
-				MemoryCache.Default.Set(new CacheItem(key, DateTime.Now), new CacheItemPolicy());
+				cache.Set(new CacheItem(key, DateTime.Now), new CacheItemPolicy());
 				return (ModelNode)cacheItem;
 			}
 
@@ -220,11 +223,11 @@ namespace Fentania.BC.Settings {
 				SlidingExpiration = TimeSpan.FromSeconds(SliceCacheSlidingExpirationSeconds)
 			};
 			var ci = new CacheItem(keySlice, newSetFromHandler);
-			MemoryCache.Default.Set(ci, cip);
+			cache.Set(ci, cip);
 
 			// The stamp is written after the new item so that the next UpdateCache compares
 			// storages against the moment this entry was built.
-			MemoryCache.Default.Set(new CacheItem(key, DateTime.Now), new CacheItemPolicy());
+			cache.Set(new CacheItem(key, DateTime.Now), new CacheItemPolicy());
 
 			return newSetFromHandler;
 		}
@@ -234,13 +237,13 @@ namespace Fentania.BC.Settings {
 		/// </summary>
 		/// <param name="keySlice"></param>
 		public void RemoveItemCache(string keySlice) {
-			MemoryCache.Default.Remove(keySlice);
+			cache.Remove(keySlice);
 		}
 
 		private void UpdateCache() {
 			// Must run before the cache lookup in GetItemCache so that a node changed in the
 			// database is rebuilt rather than served stale.
-			var dateUpdateCache = MemoryCache.Default.Get(key);
+			var dateUpdateCache = cache.Get(key);
 			// No stamp means nothing was read from the cache yet, so there is nothing stale to
 			// drop.
 			if (dateUpdateCache == null) {
@@ -262,18 +265,18 @@ namespace Fentania.BC.Settings {
 				// Called from Dispose and Reset, so either of RootSlice and slices may already be
 				// null.
 				if (RootSlice != null) {
-					MemoryCache.Default.Remove(RootSlice.SliceKeyString);
+					cache.Remove(RootSlice.SliceKeyString);
 				}
 				if (slices != null) {
 					foreach (SettingsValueSlice s in slices.Values) {
-						MemoryCache.Default.Remove(s.SliceKeyString);
+						cache.Remove(s.SliceKeyString);
 					}
 				}
 			}
 			else {
 				//clean cache for target Slice
 				var slice = GetSlice(sliceKey);
-				MemoryCache.Default.Remove(slice.SliceKeyString);
+				cache.Remove(slice.SliceKeyString);
 				//model clear cache for dependent Slice
 				foreach (var s in slices.ToList().Where(slice2 => slice2.Value.ParentSlice != null && slice2.Value.ParentSlice == slice)) {
 					//recursion for the existence of dependent Slice Cascade
@@ -460,6 +463,7 @@ namespace Fentania.BC.Settings {
 				slices.Clear();
 				slices = null;
 			}
+			cache.Dispose();
 			// The slices find their nodes beside the default nodes, so these go last.
 			defaultResultValue.Remove();
 			defaultLayerValue.Remove();

@@ -811,5 +811,28 @@ namespace Fentania.Tests {
             ChooseSettings(browser, "GroupsTreeList", "OtherSettings");
             Assert.Contains("$ctl00$Date$Editor\"", browser.Page);
         }
+
+        /// <summary>A logon's settings, with another logon's shown just before: a value typed and the user's slice chosen shows
+        /// the group in that slice, and the slice typed in keeps the value (each session's settings are its own, and the groups'
+        /// keys carry their slice's id).</summary>
+        [Fact]
+        public void BCDemoShowsTheSettingsGroupInTheSliceChosenWithAValueTypedAfterAnotherLogon() {
+            const string editor = "name=\"Xaf$Keys$Keys_settingsSplitter$Keys_settingsViewPanel$ctl00$DefaultAddressFormat$Editor\"";
+            Func<Browser> opened = () => {
+                var browser = LoggedOn(BCDemo);
+                browser.Click("Administrator Settings");
+                browser.Post("__EVENTTARGET", "Xaf$Keys$Keys_settingsSplitter$Keys_settingsGroupsTreeList", "__EVENTARGUMENT", "expand:ID: Settings");
+                browser.Post("__EVENTTARGET", "Xaf$Keys$Keys_settingsSplitter$Keys_settingsSlicesTreeList", "__EVENTARGUMENT", "expand:Default");
+                ChooseSettings(browser, "GroupsTreeList", "FentaniaCommonData");
+                return browser;
+            };
+            opened();
+            var second = opened();
+            second.Page = Regex.Replace(second.Page, "value=\"[^\"]*\" " + Regex.Escape(editor), "value=\"{0:City.Name}\" " + editor);
+            ChooseSettings(second, "SlicesTreeList", "App_IDCSecurityUser\\([^<]*\\)");
+            Assert.Contains("NationalCurrency", second.Page);
+            ChooseSettings(second, "SlicesTreeList", "По умолчанию");
+            Assert.Contains("value=\"{0:City.Name}\" " + editor, second.Page);
+        }
     }
 }
