@@ -561,6 +561,34 @@ namespace Fentania.Tests {
             });
         }
 
+        /// <summary>After a value the panel refused (text in a number row) and another row chosen in the list, a navigation
+        /// click opens its item and the panel serves the list when it is opened again.</summary>
+        [Fact]
+        public void MassEditPanelServesTheNextListAfterARefusedValue() {
+            var application = SetUpRules("Fentania.BC.Win");
+            Run(application, window => {
+                var grid = ((GridListEditor)NavigateToRules(window).Editor).GridView;
+                Pump();
+                var template = Panel(window, Fentania.BC.BulkEditDockPanelViewController.DockPanelGuid).ControlContainer.Controls.OfType<DockPanelTemplateControl>().Single();
+                var cells = ((VGridControl)((DetailView)template.View).GetItems<PropertyEditor>().Single(e => e.PropertyName == "DPObject").Control).Controls.OfType<DataGridView>().Single();
+                cells.CurrentCell = cells.Rows.Cast<DataGridViewRow>().Single(r => "Priority".Equals(r.Cells[0].Value)).Cells[1];
+                cells.BeginEdit(true);
+                cells.EditingControl.Text = "xyz";
+                Assert.False(cells.EndEdit());
+                template.GetContainers().OfType<BarActionContainer>().SelectMany(c => c.Items).First(i => i.Action.Id == "Save").Control.PerformClick();
+                grid.FocusedRowHandle = 1;
+                Pump();
+                var navigation = ((FormTemplate)WinShowViewStrategy.GetForm(window)).GetContainers().OfType<NavigationActionContainer>().Single();
+                var other = navigation.Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>()).First(n => n.Name != "Rules");
+                navigation.SelectedNode = other;
+                Assert.Equal(((ViewShortcut)((ChoiceActionItem)other.Tag).Data).ViewId, window.View.Id);
+                NavigateToRules(window);
+                Pump();
+                Assert.Equal(DockVisibility.Visible, Panel(window, Fentania.BC.BulkEditDockPanelViewController.DockPanelGuid).Visibility);
+                Assert.Empty(messages);
+            });
+        }
+
         /// <summary>A class with categories in the model gets the categories panel; the object chosen there filters the list.</summary>
         [Fact]
         public void CategoriesPanelFiltersTheListByTheChosenObject() {

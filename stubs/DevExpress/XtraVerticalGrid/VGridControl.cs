@@ -100,6 +100,7 @@ namespace DevExpress.XtraVerticalGrid {
         }
         private void RefreshRows() {
             if (lockCount > 0) return;
+            view.CancelEdit();
             view.Rows.Clear();
             shownRows.Clear();
             AddRows(Rows);
