@@ -555,7 +555,7 @@ namespace Fentania.Tests {
         }
 
         /// <summary>Save and Close of a new city returns to the cities' list, which lists it; Delete of its selected row takes
-        /// it off the list at once.</summary>
+        /// it off the list at once, and Delete is disabled then (no row is ticked).</summary>
         [Fact]
         public void BCDemoSaveAndCloseReturnsToTheListAndDeleteTakesTheRowOff() {
             var browser = LoggedOn(BCDemo);
@@ -566,6 +566,7 @@ namespace Fentania.Tests {
             var row = Regex.Match(browser.Page, "name=\"(Xaf\\$s\\d+)\"[^>]*/>(?:(?!</tr>).)*<td>Brest</td>", RegexOptions.Singleline).Groups[1].Value;
             browser.Post(row, "on", browser.Button("Delete"), "Delete");
             Assert.DoesNotContain("<td>Brest</td>", browser.Page);
+            Assert.Contains("value=\"Delete\" disabled=\"disabled\"", browser.Page);
         }
 
         /// <summary>A mail added from a person's Contacts (New > Mail, OK, Save) is listed there after the save and after
@@ -585,6 +586,16 @@ namespace Fentania.Tests {
             browser.Click("Person");
             browser.Post(Regex.Match(browser.Page, "<td>P7</td>(?:(?!</tr>).)*name=\"(Xaf\\$o\\d+)\"", RegexOptions.Singleline).Groups[1].Value, "Open");
             Assert.Contains("<td>M7</td>", browser.Page);
+        }
+
+        /// <summary>A document made by New Document offers no Save and New (New is off for documents, which only New Document makes).</summary>
+        [Fact]
+        public void BCDemoOffersNoSaveAndNewOnADocument() {
+            var browser = LoggedOn(BCDemo);
+            browser.Click("Documents");
+            var form = browser.Click("New Document");
+            Assert.Contains("Xaf$Name$Editor", form);
+            Assert.DoesNotContain("value=\"SaveAndNew\"", form);
         }
 
         /// <summary>The New button of the cities' list (not one of its items) opens a new city; SaveAndNew saves it and opens

@@ -19,6 +19,12 @@ namespace DevExpress.ExpressApp.SystemModule {
                 View.Refresh();
             };
         }
+        // Save and New is offered where the frame's New is on (not where a module turns it off, as 019 does for documents).
+        protected override void OnFrameAssigned() {
+            base.OnFrameAssigned();
+            NewObjectViewController newObjectController = Frame.GetController<NewObjectViewController>();
+            if (newObjectController != null) newObjectController.Active.ResultValueChanged += (sender, e) => SaveAndNewAction.Active["NewObjectViewController"] = e.NewValue;
+        }
         protected override void OnActivated() {
             base.OnActivated();
             SaveAndNewAction.Items.Clear();

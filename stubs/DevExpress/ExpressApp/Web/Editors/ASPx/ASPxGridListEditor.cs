@@ -72,7 +72,7 @@ namespace DevExpress.ExpressApp.Web.Editors.ASPx {
             IList objects = dataSource as IList ?? (dataSource as IEnumerable ?? new object[0]).Cast<object>().ToList();
             if (Grid != null) Grid.VisibleRows.Clear();
             if (dataSource == null) return;
-            selected.RemoveAll(o => objects.IndexOf(o) < 0);
+            if (selected.RemoveAll(o => objects.IndexOf(o) < 0) > 0) OnSelectionChanged();
             ITypeInfo typeInfo = CollectionSource != null ? CollectionSource.ObjectTypeInfo : null;
             IModelListViewWeb paging = Model as IModelListViewWeb;
             int pageSize = paging != null && paging.PageSize > 0 ? paging.PageSize : Math.Max(objects.Count, 1);
