@@ -572,19 +572,34 @@ namespace Fentania.Tests {
         /// reopening the person (the contacts list hides archived contacts, so it is a copy of the person's list).</summary>
         [Fact]
         public void BCDemoListsTheMailAddedFromAPersonsContacts() {
-            var browser = LoggedOn(BCDemo);
-            browser.Click("Person");
-            browser.Post(Regex.Match(browser.Page, "name=\"(Xaf\\$Actions\\$Menu\\$b\\d+_\\d+)\" value=\"Person\"").Groups[1].Value, "Person");
-            browser.Post("Xaf$Code$Editor", "P7", "Xaf$Name$Editor", "Ann", browser.Button("Save"), "Save");
-            browser.Post(Regex.Match(browser.Page, "name=\"(Xaf\\$Contacts\\$[^\"]+)\" value=\"Mail\"").Groups[1].Value, "Mail");
-            browser.Get(Popup(browser));
-            browser.Post("Xaf$MailAddress$Editor", "ann@x.org", "Xaf$Code$Editor", "M7", "Xaf$Name$Editor", "Ann's mail", browser.Button("OK"), "OK");
-            browser.Get("Default.aspx");
-            browser.Click("Save");
+            var browser = SavedPersonWithAMailClosedBy("OK", "P7", "Ann", "ann@x.org", "M7", "Ann's mail");
             Assert.Contains("<td>M7</td>", browser.Page);
             browser.Click("Person");
             browser.Post(Regex.Match(browser.Page, "<td>P7</td>(?:(?!</tr>).)*name=\"(Xaf\\$o\\d+)\"", RegexOptions.Singleline).Groups[1].Value, "Open");
             Assert.Contains("<td>M7</td>", browser.Page);
+        }
+
+        /// <summary>Cancel in a person's Contacts popup (New > Mail, filled) leaves the contacts as they were: the person's Save
+        /// stores no mail.</summary>
+        [Fact]
+        public void BCDemoCancelInAPersonsContactsPopupAddsNoMail() {
+            var browser = SavedPersonWithAMailClosedBy("Cancel", "P8", "Ben", "ben@x.org", "M8", "Ben's mail");
+            Assert.DoesNotContain("<td>M8</td>", browser.Page);
+        }
+
+        /// <summary>A new person saved with the code and name; its Contacts' New > Mail popup filled with the address, code and
+        /// name and closed by the button (OK or Cancel); then the person's Save.</summary>
+        Browser SavedPersonWithAMailClosedBy(string button, string code, string name, string mailAddress, string mailCode, string mailName) {
+            var browser = LoggedOn(BCDemo);
+            browser.Click("Person");
+            browser.Post(Regex.Match(browser.Page, "name=\"(Xaf\\$Actions\\$Menu\\$b\\d+_\\d+)\" value=\"Person\"").Groups[1].Value, "Person");
+            browser.Post("Xaf$Code$Editor", code, "Xaf$Name$Editor", name, browser.Button("Save"), "Save");
+            browser.Post(Regex.Match(browser.Page, "name=\"(Xaf\\$Contacts\\$[^\"]+)\" value=\"Mail\"").Groups[1].Value, "Mail");
+            browser.Get(Popup(browser));
+            browser.Post("Xaf$MailAddress$Editor", mailAddress, "Xaf$Code$Editor", mailCode, "Xaf$Name$Editor", mailName, browser.Button(button), button);
+            browser.Get("Default.aspx");
+            browser.Click("Save");
+            return browser;
         }
 
         /// <summary>The New button of the cities' list (not one of its items) opens a new city; SaveAndNew saves it and opens

@@ -60,6 +60,9 @@ namespace DevExpress.ExpressApp {
         public BoolList AllowDelete { get; private set; }
         // Any object the view's creator hands on with it (e.g. to the view's controllers).
         public object Tag { get; set; }
+        // What Cancel in the view's window undoes: set where a nested list opens the view in its master's
+        // object space, so that Cancel leaves the master as it was.
+        internal Action CancelChanges;
         public Point ScrollPosition { get; set; }
         public virtual ITypeInfo ObjectTypeInfo {
             get { return null; }

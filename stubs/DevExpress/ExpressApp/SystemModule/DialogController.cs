@@ -59,6 +59,7 @@ namespace DevExpress.ExpressApp.SystemModule {
         }
         protected virtual void Cancel(SimpleActionExecuteEventArgs args) {
             if (Cancelling != null) Cancelling(this, EventArgs.Empty);
+            if (Window != null && Window.View != null && Window.View.CancelChanges != null) Window.View.CancelChanges();
             if (Window != null) Window.Close();
         }
     }

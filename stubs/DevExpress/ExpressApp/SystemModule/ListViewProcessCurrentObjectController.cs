@@ -1,6 +1,8 @@
 // Stand-in for the DevExpress framework, which is not available here.
 using System;
+using System.Linq;
 using DevExpress.ExpressApp.Actions;
+using DevExpress.ExpressApp.DC;
 using DevExpress.Persistent.Base;
 
 namespace DevExpress.ExpressApp.SystemModule {
@@ -36,7 +38,16 @@ namespace DevExpress.ExpressApp.SystemModule {
             if (CustomProcessSelectedItem != null) CustomProcessSelectedItem(this, args);
             if (args.Handled || View.CurrentObject == null) return;
             IObjectSpace objectSpace = View.IsRoot ? Application.CreateObjectSpace() : ObjectSpace;
-            e.ShowViewParameters.CreatedView = Application.CreateDetailView(objectSpace, objectSpace.GetObject(View.CurrentObject), View);
+            object obj = objectSpace.GetObject(View.CurrentObject);
+            e.ShowViewParameters.CreatedView = Application.CreateDetailView(objectSpace, obj, View);
+            // From a nested list, Cancel sets back the stored members that were changed.
+            if (!View.IsRoot) {
+                IMemberInfo[] members = objectSpace.TypesInfo.FindTypeInfo(obj.GetType()).Members.Where(m => m.IsPersistent && !m.IsReadOnly).ToArray();
+                object[] values = members.Select(m => m.GetValue(obj)).ToArray();
+                e.ShowViewParameters.CreatedView.CancelChanges = () => {
+                    for (int i = 0; i < members.Length; i++) if (!Equals(members[i].GetValue(obj), values[i])) members[i].SetValue(obj, values[i]);
+                };
+            }
             if (CustomizeShowViewParameters != null) CustomizeShowViewParameters(this, new CustomizeShowViewParametersEventArgs(e.ShowViewParameters));
         }
     }

@@ -15,6 +15,12 @@ namespace DevExpress.ExpressApp.SystemModule {
             SaveAndNewAction.Execute += (sender, e) => SaveAndNew(e);
             CancelAction = new SimpleAction(this, "Cancel", PredefinedCategory.UndoRedo);
             CancelAction.Execute += delegate {
+                // A view that a nested list opened in its master's object space undoes only its own changes, and closes.
+                if (View.CancelChanges != null) {
+                    View.CancelChanges();
+                    View.Close();
+                    return;
+                }
                 ObjectSpace.Rollback();
                 View.Refresh();
             };
