@@ -587,6 +587,34 @@ namespace Fentania.Tests {
             Assert.Contains("<td>M7</td>", browser.Page);
         }
 
+        // Opens a new person by the New action of the persons' list and saves it with the names given.
+        static void NewPerson(Browser browser, string code, string name, string shortName) {
+            browser.Click("Person");
+            browser.Post(Regex.Match(browser.Page, "name=\"(Xaf\\$Actions\\$Menu\\$b\\d+_\\d+)\" value=\"Person\"").Groups[1].Value, "Person");
+            browser.Post("Xaf$Code$Editor", code, "Xaf$Name$Editor", name, "Xaf$ShortName$Editor", shortName, browser.Button("Save"), "Save");
+        }
+
+        /// <summary>The Contacts Owner drop-down of a contact made from a person's Contacts names the persons by their short
+        /// name (068's default property of a person).</summary>
+        [Fact]
+        public void BCDemoNamesThePersonsInTheContactsOwnerDropDown() {
+            var browser = LoggedOn(BCDemo);
+            NewPerson(browser, "P8", "Pavel Petrov", "Pavel");
+            browser.Post(Regex.Match(browser.Page, "name=\"(Xaf\\$Contacts\\$[^\"]+)\" value=\"Phone\"").Groups[1].Value, "Phone");
+            browser.Get(Popup(browser));
+            Assert.Matches("<select name=\"Xaf\\$ContactsOwner\\$Editor\"[^>]*>(?:(?!</select>).)*<option selected=\"selected\" value=\"[^\"]+\">Pavel</option>", browser.Page.Replace("\n", " "));
+        }
+
+        /// <summary>A person's Contacts are aggregated (the contacts belong to the person): the list offers New, no Link or
+        /// Unlink.</summary>
+        [Fact]
+        public void BCDemoOffersNoLinkOrUnlinkOnAPersonsContacts() {
+            var browser = LoggedOn(BCDemo);
+            NewPerson(browser, "P9", "Olga Orlova", "Olga");
+            Assert.Matches("name=\"Xaf\\$Contacts\\$[^\"]+\" value=\"New\"", browser.Page);
+            Assert.DoesNotMatch("name=\"Xaf\\$Contacts\\$[^\"]+\" value=\"(Link|Unlink)\"", browser.Page);
+        }
+
         /// <summary>The New button of the cities' list (not one of its items) opens a new city; SaveAndNew saves it and opens
         /// another, which takes what is typed next.</summary>
         [Fact]

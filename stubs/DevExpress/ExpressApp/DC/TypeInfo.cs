@@ -106,8 +106,10 @@ namespace DevExpress.ExpressApp.DC {
             set { defaultMember = value; }
             get {
                 if (FindSetMember(t => t.defaultMember) != null) return FindSetMember(t => t.defaultMember);
+                XafDefaultPropertyAttribute xafDefaultProperty = FindAttribute<XafDefaultPropertyAttribute>();
                 DefaultPropertyAttribute defaultProperty = FindAttribute<DefaultPropertyAttribute>();
-                IMemberInfo result = defaultProperty == null ? null : FindMember(defaultProperty.Name);
+                string name = xafDefaultProperty != null ? xafDefaultProperty.Name : defaultProperty != null ? defaultProperty.Name : null;
+                IMemberInfo result = name == null ? null : FindMember(name);
                 return result ?? GetMembers().FirstOrDefault(m => m.Name == "Name" || m.Name == "Title" || m.Name == "Caption");
             }
         }

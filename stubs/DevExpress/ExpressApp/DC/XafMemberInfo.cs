@@ -125,7 +125,7 @@ namespace DevExpress.ExpressApp.DC {
             get { return HasOrmAttribute("PersistentAliasAttribute"); }
         }
         public bool IsAggregated {
-            get { return HasOrmAttribute("AggregatedAttribute"); }
+            get { return HasOrmAttribute("AggregatedAttribute") || FindAttribute<AggregatedAttribute>() != null; }
         }
         public bool IsAssociation {
             get { return FindOrmAttribute("AssociationAttribute") != null; }
