@@ -602,15 +602,41 @@ namespace Fentania.Tests {
         /// name and closed by the button (OK or Cancel); then the person's Save.</summary>
         Browser SavedPersonWithAMailClosedBy(string button, string code, string name, string mailAddress, string mailCode, string mailName) {
             var browser = LoggedOn(BCDemo);
-            browser.Click("Person");
-            browser.Post(Regex.Match(browser.Page, "name=\"(Xaf\\$Actions\\$Menu\\$b\\d+_\\d+)\" value=\"Person\"").Groups[1].Value, "Person");
-            browser.Post("Xaf$Code$Editor", code, "Xaf$Name$Editor", name, browser.Button("Save"), "Save");
+            NewPerson(browser, code, name, name);
             browser.Post(Regex.Match(browser.Page, "name=\"(Xaf\\$Contacts\\$[^\"]+)\" value=\"Mail\"").Groups[1].Value, "Mail");
             browser.Get(Popup(browser));
             browser.Post("Xaf$MailAddress$Editor", mailAddress, "Xaf$Code$Editor", mailCode, "Xaf$Name$Editor", mailName, browser.Button(button), button);
             browser.Get("Default.aspx");
             browser.Click("Save");
             return browser;
+        }
+
+        // Opens a new person by the New action of the persons' list and saves it with the names given.
+        static void NewPerson(Browser browser, string code, string name, string shortName) {
+            browser.Click("Person");
+            browser.Post(Regex.Match(browser.Page, "name=\"(Xaf\\$Actions\\$Menu\\$b\\d+_\\d+)\" value=\"Person\"").Groups[1].Value, "Person");
+            browser.Post("Xaf$Code$Editor", code, "Xaf$Name$Editor", name, "Xaf$ShortName$Editor", shortName, browser.Button("Save"), "Save");
+        }
+
+        /// <summary>The Contacts Owner drop-down of a contact made from a person's Contacts names the persons by their short
+        /// name (068's default property of a person).</summary>
+        [Fact]
+        public void BCDemoNamesThePersonsInTheContactsOwnerDropDown() {
+            var browser = LoggedOn(BCDemo);
+            NewPerson(browser, "P10", "Pavel Petrov", "Pavel");
+            browser.Post(Regex.Match(browser.Page, "name=\"(Xaf\\$Contacts\\$[^\"]+)\" value=\"Phone\"").Groups[1].Value, "Phone");
+            browser.Get(Popup(browser));
+            Assert.Matches("<select name=\"Xaf\\$ContactsOwner\\$Editor\"[^>]*>(?:(?!</select>).)*<option selected=\"selected\" value=\"[^\"]+\">Pavel</option>", browser.Page.Replace("\n", " "));
+        }
+
+        /// <summary>A person's Contacts are aggregated (the contacts belong to the person): the list offers New, no Link or
+        /// Unlink.</summary>
+        [Fact]
+        public void BCDemoOffersNoLinkOrUnlinkOnAPersonsContacts() {
+            var browser = LoggedOn(BCDemo);
+            NewPerson(browser, "P9", "Olga Orlova", "Olga");
+            Assert.Matches("name=\"Xaf\\$Contacts\\$[^\"]+\" value=\"New\"", browser.Page);
+            Assert.DoesNotMatch("name=\"Xaf\\$Contacts\\$[^\"]+\" value=\"(Link|Unlink)\"", browser.Page);
         }
 
         /// <summary>The New button of the cities' list (not one of its items) opens a new city; SaveAndNew saves it and opens
