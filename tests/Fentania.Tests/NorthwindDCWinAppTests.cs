@@ -14,6 +14,7 @@ using DevExpress.ExpressApp.Win.Core;
 using DevExpress.ExpressApp.Win.SystemModule;
 using DevExpress.ExpressApp.Win.Templates;
 using DevExpress.ExpressApp.Win.Templates.ActionContainers;
+using DevExpress.XtraBars;
 using DevExpress.XtraBars.Docking;
 using Fentania.Arms.Model;
 using Fentania.Arms.Win;
@@ -424,6 +425,45 @@ namespace Fentania.Tests {
             WinProgramsTests.Run(application, window => { throw new InvalidOperationException("logged on"); }, WindowsIdentity.GetCurrent().Name, "wrong");
             Assert.Null(application.MainWindow);
             Assert.Equal("Login failed for '" + WindowsIdentity.GetCurrent().Name + "'. Make sure your user name and password are correct.", Assert.Single(messages));
+        }
+
+        /// <summary>Orders, Actions > Context Business Operations (098's Actions menu holds the context operations' own
+        /// items): Изменение стоимости фрахта is disabled while no order is selected and enabled once orders are; with two
+        /// selected, Заказы > Стоимость заказа (одиночная), for one order, is disabled and a click runs nothing.</summary>
+        [Fact]
+        public void TheActionsMenusChangeFreightFollowsTheSelection() {
+            var application = SetUp();
+            var enabled = new List<bool>();
+            var opened = new List<string>();
+            WinProgramsTests.Run(application, window => {
+                var store = application.CreateObjectSpace();
+                for (int i = 0; i < 2; i++) {
+                    var order = store.CreateObject<Order>();
+                    order.Name = "Order " + i;
+                    order.Customer = store.CreateObject<Customer>();
+                    order.Customer.Code = "C" + i;
+                }
+                store.CommitChanges();
+                OpenArmItem(window, "Northwind/Orders");
+                var list = (DevExpress.ExpressApp.ListView)window.View;
+                Func<BarCustomContainerItem, string, BarItem> item = (menu, caption) => menu.ItemLinks.Last(l => l.Item.Caption == caption).Item;
+                Func<BarCustomContainerItem> operations = () => (BarCustomContainerItem)item((BarCustomContainerItem)((FormTemplate)WinShowViewStrategy.GetForm(window))
+                    .GetContainers().OfType<BarActionContainer>().SelectMany(c => c.Items).First(i => i.Action.Id == "ActionsAggregatedAction").Control, "Context Business Operations");
+                Func<BarItem> freight = () => item(operations(), "Изменение стоимости фрахта");
+                list.SetSelectedObjects(new Order[0]);
+                enabled.Add(freight().Enabled);
+                list.SetSelectedObjects(list.CollectionSource.List.Cast<Order>().ToList());
+                enabled.Add(freight().Enabled);
+                var single = item((BarCustomContainerItem)item(operations(), "Заказы"), "Стоимость заказа (одиночная)");
+                enabled.Add(single.Enabled);
+                WinProgramsTests.WhenModal(() => single.PerformClick(), () => {
+                    opened.Add(application.ShowViewStrategy.Windows.Last().View.Id);
+                    Application.OpenForms.Cast<Form>().Last().Close();
+                });
+            });
+            Assert.Equal(new[] { false, true, false }, enabled);
+            Assert.Empty(opened);
+            Assert.Empty(messages);
         }
     }
 }

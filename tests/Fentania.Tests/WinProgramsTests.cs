@@ -622,6 +622,27 @@ namespace Fentania.Tests {
             });
         }
 
+        /// <summary>028: the Currency Conversion list shows a rate's Rate Date and Value in their model display formats
+        /// (068's "G" and "###########0.00", format strings of the values), as its window does.</summary>
+        [Fact]
+        public void BCDemoListsACurrencyConversionInItsDisplayFormats() {
+            var application = BCDemo();
+            Run(application, window => {
+                var objectSpace = application.CreateObjectSpace();
+                var rate = objectSpace.CreateObject<Fentania.BC.CD.CurrencyConversion>();
+                rate.Source = objectSpace.GetObjects<Fentania.BC.CD.Currency>().Single(c => c.Code == "RUR");
+                rate.Target = objectSpace.GetObjects<Fentania.BC.CD.Currency>().Single(c => c.Code == "USD");
+                rate.RateDate = new DateTime(2024, 3, 1, 9, 30, 0);
+                rate.Value = 0.0067m;
+                objectSpace.CommitChanges();
+                window.SetView(application.CreateListView(application.CreateObjectSpace(), typeof(Fentania.BC.CD.CurrencyConversion), true));
+                var listView = (ListView)window.View;
+                Assert.Equal(new[] { rate.RateDate.ToString("G") }, Column(listView, "RateDate"));
+                Assert.Equal(new[] { 0.0067m.ToString("0.00") }, Column(listView, "Value"));
+                Assert.Empty(messages);
+            });
+        }
+
         /// <summary>028: the numerator link that README shows (Goods.Code from a numerator, numbered when created) numbers
         /// each new Goods as its window opens, and the number is saved.</summary>
         [Fact]

@@ -204,7 +204,8 @@ namespace DevExpress.XtraGrid.Views.Grid {
         }
         protected virtual string FormatValue(object value, GridColumn column) {
             if (value == null) return string.Empty;
-            return string.IsNullOrEmpty(column.DisplayFormat.FormatString) ? value.ToString() : string.Format(column.DisplayFormat.FormatString, value);
+            string format = column.DisplayFormat.FormatString;
+            return string.IsNullOrEmpty(format) ? value.ToString() : string.Format(format.Contains("{") ? format : "{0:" + format + "}", value);
         }
         private void GridControl_MouseClick(object sender, MouseEventArgs e) {
             DXMouseEventArgs args = DXMouseEventArgs.GetMouseArgs(e);

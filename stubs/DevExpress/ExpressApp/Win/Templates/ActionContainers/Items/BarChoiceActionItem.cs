@@ -17,7 +17,12 @@ namespace DevExpress.ExpressApp.Win.Templates.ActionContainers.Items {
             Control.Hint = actionItem.ToolTip;
             Control.Glyph = ImageLoader.Instance.GetImageInfo(actionItem.ImageName).Image;
             Control.Enabled = actionItem.Enabled;
+            actionItem.Changed += ActionItem_Changed;
             manager.Items.Add(Control);
+        }
+        // The item follows its choice item's Enabled as it changes.
+        private void ActionItem_Changed(object sender, ItemsChangedEventArgs e) {
+            Control.Enabled = ActionItem.Enabled;
         }
         public SingleChoiceAction Action { get; private set; }
         public ChoiceActionItem ActionItem { get; private set; }
@@ -25,19 +30,20 @@ namespace DevExpress.ExpressApp.Win.Templates.ActionContainers.Items {
         public BarItem Control { get; private set; }
         protected abstract BarItem CreateControlCore();
         public virtual void Dispose() {
+            ActionItem.Changed -= ActionItem_Changed;
             Manager.Items.Remove(Control);
             Control.Dispose();
         }
     }
 
-    // A leaf item: choosing it runs the action with it, once confirmed.
+    // A leaf item: choosing it, while enabled, runs the action with it, once confirmed.
     public class DropDownMenuButtonItem : BarChoiceActionItem {
         public DropDownMenuButtonItem(SingleChoiceAction action, ChoiceActionItem actionItem, BarManager manager) : base(action, actionItem, manager) {
         }
         protected override BarItem CreateControlCore() {
             BarButtonItem item = new BarButtonItem();
             item.ItemClick += delegate {
-                if (IsConfirmed()) BarActionBaseItem.Execute(Action, () => Action.DoExecute(ActionItem));
+                if (ActionItem.Enabled && IsConfirmed()) BarActionBaseItem.Execute(Action, () => Action.DoExecute(ActionItem));
             };
             return item;
         }
