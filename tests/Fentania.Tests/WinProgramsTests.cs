@@ -665,7 +665,7 @@ namespace Fentania.Tests {
         }
 
         /// <summary>028: in the settings editor a setting that refers to an object (the national currency) offers the
-        /// currencies in a drop-down; the one chosen is stored.</summary>
+        /// currencies in a drop-down, named by their default property (the code); the one chosen is stored.</summary>
         [Fact]
         public void BCDemoSettingsEditorOffersTheCurrenciesForTheNationalCurrencyAndStoresTheChoice() {
             var application = BCDemo();
@@ -675,12 +675,12 @@ namespace Fentania.Tests {
                 editor._groupTreeList.FocusedNode = (DevExpress.XtraTreeList.Nodes.TreeListNode)editor._groupTreeList.Nodes[0].Nodes[0];
                 var cells = editor._vGridControl.Controls.OfType<DataGridView>().Single();
                 var picker = (DataGridViewComboBoxCell)cells.Rows[1].Cells[1];
-                Assert.Equal(new[] { "", "Белорусский рубль", "Доллар США", "Российский рубль" }, picker.Items.Cast<string>().OrderBy(c => c));
+                Assert.Equal(new[] { "", "BRB", "RUR", "USD" }, picker.Items.Cast<string>().OrderBy(c => c));
                 cells.CurrentCell = picker;
                 cells.BeginEdit(false);
-                ((ComboBox)cells.EditingControl).SelectedItem = "Российский рубль";
+                ((ComboBox)cells.EditingControl).SelectedItem = "RUR";
                 cells.EndEdit();
-                Assert.Equal("Российский рубль", picker.Value);
+                Assert.Equal("RUR", picker.Value);
                 Assert.Equal("RUR", ((Fentania.BC.CD.FentaniaCommonDataSettingsExtender)SettingsAccessor.Instance.GetRootSettings()).FentaniaCommonData.NationalCurrency.Value.Code);
                 Assert.Empty(messages);
             });
