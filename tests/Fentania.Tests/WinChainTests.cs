@@ -545,7 +545,7 @@ namespace Fentania.Tests {
                 grid.SelectRow(1);
                 Pump();
                 var mode = (SingleChoiceAction)window.Controllers.SelectMany(c => c.Actions).Single(a => a.Id == "8f369957-86d1-4b16-bcc1-6e26b229eb9a");
-                var template = Panel(window, Fentania.BC.BulkEditDockPanelViewController.DockPanelGuid).ControlContainer.Controls.OfType<DockPanelTemplateControl>().Single();
+                var template = MassEditTemplate(window);
                 Func<VGridControl> shown = () => (VGridControl)((DetailView)template.View).GetItems<PropertyEditor>().Single(e => e.PropertyName == "DPObject").Control;
                 Func<EditorRow> priority = () => shown().Rows.SelectMany(r => new[] { r }.Concat(r.ChildRows)).OfType<EditorRow>().SingleOrDefault(r => r.Properties.FieldName == "Priority");
                 foreach (var item in new[] { "Union", "Intersect" }) {
@@ -553,7 +553,7 @@ namespace Fentania.Tests {
                     Assert.NotNull(priority());
                 }
                 shown().SetCellValue(priority(), 0, "7");
-                template.GetContainers().OfType<BarActionContainer>().SelectMany(c => c.Items).First(i => i.Action.Id == "Save").Control.PerformClick();
+                PressSave(template);
                 using (var objectSpace = application.CreateObjectSpace()) {
                     Assert.All(selected, id => Assert.Equal(7, objectSpace.GetObjectByKey<CustomAppearanceRule>(id).Priority));
                 }
@@ -569,13 +569,13 @@ namespace Fentania.Tests {
             Run(application, window => {
                 var grid = ((GridListEditor)NavigateToRules(window).Editor).GridView;
                 Pump();
-                var template = Panel(window, Fentania.BC.BulkEditDockPanelViewController.DockPanelGuid).ControlContainer.Controls.OfType<DockPanelTemplateControl>().Single();
+                var template = MassEditTemplate(window);
                 var cells = ((VGridControl)((DetailView)template.View).GetItems<PropertyEditor>().Single(e => e.PropertyName == "DPObject").Control).Controls.OfType<DataGridView>().Single();
                 cells.CurrentCell = cells.Rows.Cast<DataGridViewRow>().Single(r => "Priority".Equals(r.Cells[0].Value)).Cells[1];
                 cells.BeginEdit(true);
                 cells.EditingControl.Text = "xyz";
                 Assert.False(cells.EndEdit());
-                template.GetContainers().OfType<BarActionContainer>().SelectMany(c => c.Items).First(i => i.Action.Id == "Save").Control.PerformClick();
+                PressSave(template);
                 grid.FocusedRowHandle = 1;
                 Pump();
                 var navigation = ((FormTemplate)WinShowViewStrategy.GetForm(window)).GetContainers().OfType<NavigationActionContainer>().Single();
@@ -587,6 +587,16 @@ namespace Fentania.Tests {
                 Assert.Equal(DockVisibility.Visible, Panel(window, Fentania.BC.BulkEditDockPanelViewController.DockPanelGuid).Visibility);
                 Assert.Empty(messages);
             });
+        }
+
+        // The Mass Edit panel's template (its detail view and its tool bar).
+        static DockPanelTemplateControl MassEditTemplate(Window window) {
+            return Panel(window, Fentania.BC.BulkEditDockPanelViewController.DockPanelGuid).ControlContainer.Controls.OfType<DockPanelTemplateControl>().Single();
+        }
+
+        // Presses the Save of the panel's tool bar.
+        static void PressSave(DockPanelTemplateControl template) {
+            template.GetContainers().OfType<BarActionContainer>().SelectMany(c => c.Items).First(i => i.Action.Id == "Save").Control.PerformClick();
         }
 
         /// <summary>A class with categories in the model gets the categories panel; the object chosen there filters the list.</summary>
