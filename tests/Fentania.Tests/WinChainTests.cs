@@ -570,11 +570,7 @@ namespace Fentania.Tests {
                 var grid = ((GridListEditor)NavigateToRules(window).Editor).GridView;
                 Pump();
                 var template = MassEditTemplate(window);
-                var cells = ((VGridControl)((DetailView)template.View).GetItems<PropertyEditor>().Single(e => e.PropertyName == "DPObject").Control).Controls.OfType<DataGridView>().Single();
-                cells.CurrentCell = cells.Rows.Cast<DataGridViewRow>().Single(r => "Priority".Equals(r.Cells[0].Value)).Cells[1];
-                cells.BeginEdit(true);
-                cells.EditingControl.Text = "xyz";
-                Assert.False(cells.EndEdit());
+                Assert.False(TypeIntoPriority(template, "xyz").EndEdit());
                 PressSave(template);
                 grid.FocusedRowHandle = 1;
                 Pump();
@@ -589,14 +585,79 @@ namespace Fentania.Tests {
             });
         }
 
+        /// <summary>A value typed into the Mass Edit panel and saved at once (no Enter, no click away) is written to the selected rows.</summary>
+        [Fact]
+        public void MassEditPanelSavesTheValueBeingTyped() {
+            var application = SetUpRules("Fentania.BC.Win");
+            Run(application, window => {
+                var grid = ((GridListEditor)NavigateToRules(window).Editor).GridView;
+                var selected = new[] { grid.GetRow(0), grid.GetRow(1) };
+                grid.SelectRow(0);
+                grid.SelectRow(1);
+                Pump();
+                var template = MassEditTemplate(window);
+                TypeIntoPriority(template, "7");
+                PressSave(template);
+                AssertPriority(application, selected, 7);
+                Assert.Empty(messages);
+            });
+        }
+
+        /// <summary>A row the Mass Edit panel shows, deleted in its own window, leaves the panel as it leaves the list; the panel's
+        /// Save then writes to the rows it shows, with no error.</summary>
+        [Fact]
+        public void MassEditPanelFollowsTheListAfterADeleteInTheObjectsWindow() {
+            var application = SetUpRules("Fentania.BC.Win");
+            Run(application, window => {
+                var listView = NavigateToRules(window);
+                var grid = ((GridListEditor)listView.Editor).GridView;
+                grid.FocusedRowHandle = 1;
+                Pump();
+                var deleted = listView.CurrentObject;
+                Press((FormTemplate)WinShowViewStrategy.GetForm(window), "ListViewShowObject");
+                Press((FormTemplate)WinShowViewStrategy.GetForm(application.ShowViewStrategy.Windows.Last()), "Delete");
+                Pump();
+                var shown = window.GetController<Fentania.BC.Win.DockPanelDynamicObjectWinController>().DynamicObjectBySelected.SelectedObjects.Cast<object>().ToList();
+                Assert.Equal(listView.SelectedObjects.Cast<object>(), shown);
+                Assert.DoesNotContain(deleted, shown);
+                var template = MassEditTemplate(window);
+                var vgrid = (VGridControl)((DetailView)template.View).GetItems<PropertyEditor>().Single(e => e.PropertyName == "DPObject").Control;
+                vgrid.SetCellValue(vgrid.Rows.SelectMany(r => new[] { r }.Concat(r.ChildRows)).OfType<EditorRow>().Single(r => r.Properties.FieldName == "Priority"), 0, "7");
+                PressSave(template);
+                Assert.Empty(messages);
+                AssertPriority(application, shown, 7);
+            });
+        }
+
         // The Mass Edit panel's template (its detail view and its tool bar).
         static DockPanelTemplateControl MassEditTemplate(Window window) {
             return Panel(window, Fentania.BC.BulkEditDockPanelViewController.DockPanelGuid).ControlContainer.Controls.OfType<DockPanelTemplateControl>().Single();
         }
 
+        // Types text into the panel's Priority cell, leaving the cell in edit; gives the panel's cells.
+        static DataGridView TypeIntoPriority(DockPanelTemplateControl template, string text) {
+            var cells = ((VGridControl)((DetailView)template.View).GetItems<PropertyEditor>().Single(e => e.PropertyName == "DPObject").Control).Controls.OfType<DataGridView>().Single();
+            cells.CurrentCell = cells.Rows.Cast<DataGridViewRow>().Single(r => "Priority".Equals(r.Cells[0].Value)).Cells[1];
+            cells.BeginEdit(true);
+            cells.EditingControl.Text = text;
+            return cells;
+        }
+
+        // Each rule's stored Priority is the one given.
+        static void AssertPriority(XafApplication application, IEnumerable<object> rules, int priority) {
+            using (var objectSpace = application.CreateObjectSpace()) {
+                Assert.All(rules, rule => Assert.Equal(priority, objectSpace.GetObjectByKey<CustomAppearanceRule>(((CustomAppearanceRule)rule).ID).Priority));
+            }
+        }
+
         // Presses the Save of the panel's tool bar.
         static void PressSave(DockPanelTemplateControl template) {
-            template.GetContainers().OfType<BarActionContainer>().SelectMany(c => c.Items).First(i => i.Action.Id == "Save").Control.PerformClick();
+            Press(template, "Save");
+        }
+
+        // Presses the tool bar button of an action in a window or panel.
+        static void Press(DevExpress.ExpressApp.Templates.IFrameTemplate template, string actionId) {
+            template.GetContainers().OfType<BarActionContainer>().SelectMany(c => c.Items).First(i => i.Action.Id == actionId).Control.PerformClick();
         }
 
         /// <summary>A class with categories in the model gets the categories panel; the object chosen there filters the list.</summary>

@@ -71,8 +71,16 @@ namespace DevExpress.XtraBars {
         public void PerformClick() {
             OnClick(null);
         }
+        // A bar takes no focus: the text being typed in a grid of its form is posted first, as leaving the grid would.
         protected internal virtual void OnClick(BarItemLink link) {
+            if (Manager != null && Manager.Form != null) PostEditors(Manager.Form);
             if (ItemClick != null) ItemClick(this, new ItemClickEventArgs(this, link));
+        }
+        private static void PostEditors(Control parent) {
+            foreach (Control control in parent.Controls) {
+                if (control is XtraEditors.Container.EditorContainer) ((XtraEditors.Container.EditorContainer)control).PostEditor();
+                else PostEditors(control);
+            }
         }
         // The tool strip item one link shows; it follows the item until it is disposed.
         internal ToolStripItem CreateLinkItem(BarItemLink link, bool inMenu) {

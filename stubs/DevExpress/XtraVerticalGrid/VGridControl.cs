@@ -91,6 +91,9 @@ namespace DevExpress.XtraVerticalGrid {
             descriptor.SetValue(owner, value);
             if (CellValueChanged != null) CellValueChanged(this, new Events.CellValueChangedEventArgs(row, 0, value));
         }
+        public override bool PostEditor() {
+            return !view.IsCurrentCellInEditMode || view.EndEdit();
+        }
         public void RefreshDataSource() {
             RefreshRows();
         }

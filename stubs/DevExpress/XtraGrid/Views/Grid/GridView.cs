@@ -165,9 +165,12 @@ namespace DevExpress.XtraGrid.Views.Grid {
             RefreshData();
         }
         // Reads the data source again, in the order of the sorted column; unsorted rows are read as
-        // they are shown.
+        // they are shown. The selection is of objects: a row whose object left the list is selected no
+        // more, nor is the row put in its place, and a selection changed so raises SelectionChanged.
         public void RefreshData() {
             object focused = GetRow(FocusedRowHandle);
+            object[] selected = GetSelectedRows().Select(GetRow).ToArray();
+            selectionLockCount++;
             rows.Clear();
             GridColumn sorted = Columns.FirstOrDefault(c => c.SortOrder != ColumnSortOrder.None);
             if (dataSource != null) rows.AddRange(sorted != null ? dataSource.Cast<object>() : new object[dataSource.Count]);
@@ -190,6 +193,10 @@ namespace DevExpress.XtraGrid.Views.Grid {
             GridControl.Invalidate();
             int index = focused != null ? GetRowHandle(focused) : -1;
             if (index >= 0) FocusedRowHandle = index;
+            foreach (int handle in GetSelectedRows()) GridControl.Rows[handle].Selected = selected.Contains(GetRow(handle));
+            foreach (int handle in selected.Select(GetRowHandle).Where(h => h >= 0)) GridControl.Rows[handle].Selected = true;
+            selectionLockCount--;
+            if (SelectionChanged != null && selectionLockCount == 0 && !GridControl.IsBeingDisposed && !selected.SequenceEqual(GetSelectedRows().Select(GetRow))) SelectionChanged(this, new SelectionChangedEventArgs());
         }
         // The value of the column's field (a property path) of a row object.
         protected virtual object GetCellValue(object row, GridColumn column) {
