@@ -217,6 +217,31 @@ namespace Fentania.Tests {
             }));
         }
 
+        /// <summary>The orders' period (kept in the user's model, Options/ActivePeriod) is there again after Log Off and a new
+        /// logon, and after a restart: Log Off and exit save the user's model differences.</summary>
+        [Fact]
+        public void TheChosenPeriodIsKeptOverLogOffAndRestart() {
+            var endOfYear = new PeriodStruct(null, new DateTime(DateTime.Today.Year, 12, 31, 23, 59, 59));
+            var year = new PeriodStruct(new DateTime(DateTime.Today.Year, 1, 1), endOfYear.End);
+            // The orders' period shown, then the one chosen (if any).
+            Func<Window, PeriodStruct?, object> period = (window, chosen) => {
+                OpenArmItem(window, "Northwind/Orders");
+                var action = Action<Fentania.Actions.PopupContainerShowAction>(window, "PeriodFilterAction");
+                var shown = action.Value;
+                if (chosen != null) action.Value = chosen.Value;
+                return shown;
+            };
+            var application = SetUp();
+            Assert.True(WinProgramsTests.Run(application, window => {
+                Assert.NotEqual(endOfYear, period(window, endOfYear));
+                application.LogOff();
+            }));
+            Assert.True(WinProgramsTests.Run(application, window => Assert.Equal(endOfYear, period(window, year))));
+            // A restart: a new process would have none of the first application's workplace and store statics.
+            WinTestStatics.ResetModelStores();
+            Assert.True(WinProgramsTests.Run(SetUp(), window => Assert.Equal(year, period(window, null))));
+        }
+
         /// <summary>Typing the first letters of a department's name in the departments' tree selects it (015 turns the
         /// tree's incremental search on).</summary>
         [Fact]

@@ -424,12 +424,26 @@ namespace Fentania.Tests {
             var browser = LoggedOn(FeatureCenter);
             browser.Click("Filtering by Period");
             Assert.Contains("<td>FilterByDateObject_3</td>", browser.Page);
-            const string Period = "Xaf$TB$Menu$ctl00$PeriodFilterAction_Template$";
-            var dates = Regex.Matches(browser.Page, "name=\"(" + Regex.Escape(Period) + "Period\\$Editor\\$ctl00\\$ctl\\d+)\"").Cast<Match>().Select(m => m.Groups[1].Value).ToList();
-            browser.Post(dates[0], DateTime.Today.AddMonths(-1).ToString("yyyy-MM-dd"), dates[1], DateTime.Today.AddMonths(1).ToString("yyyy-MM-dd"), ButtonIn(browser, Period, "OK"), "OK");
+            ChoosePeriod(browser, DateTime.Today.AddMonths(-1), DateTime.Today.AddMonths(1));
             Assert.Contains("<td>FilterByDateObject_2</td>", browser.Page);
             Assert.DoesNotContain("<td>FilterByDateObject_1</td>", browser.Page);
             Assert.DoesNotContain("<td>FilterByDateObject_3</td>", browser.Page);
+        }
+
+        /// <summary>087's filter demo: a period of one day, today, lists the object dated now (the end picked as a date takes in its whole day).</summary>
+        [Fact]
+        public void FeatureCenterAOneDayPeriodListsTheObjectsOfThatWholeDay() {
+            var browser = LoggedOn(FeatureCenter);
+            browser.Click("Filtering by Period");
+            ChoosePeriod(browser, DateTime.Today, DateTime.Today);
+            Assert.Contains("<td>FilterByDateObject_2</td>", browser.Page);
+        }
+
+        // The period from, to picked in the tool bar's period filter, and OK.
+        static void ChoosePeriod(Browser browser, DateTime from, DateTime to) {
+            const string Period = "Xaf$TB$Menu$ctl00$PeriodFilterAction_Template$";
+            var dates = Regex.Matches(browser.Page, "name=\"(" + Regex.Escape(Period) + "Period\\$Editor\\$ctl00\\$ctl\\d+)\"").Cast<Match>().Select(m => m.Groups[1].Value).ToList();
+            browser.Post(dates[0], from.ToString("yyyy-MM-dd"), dates[1], to.ToString("yyyy-MM-dd"), ButtonIn(browser, Period, "OK"), "OK");
         }
 
         /// <summary>087's docking demo: the list of persons is shown in a dock panel beside the list.</summary>

@@ -664,6 +664,23 @@ namespace Fentania.Tests {
             });
         }
 
+        /// <summary>028: a contact's window names its owner (declared as ContactsSupport) by the person's own default
+        /// member, as the person's list does.</summary>
+        [Fact]
+        public void BCDemoNamesAContactsOwnerByThePersonsDefaultMember() {
+            var application = BCDemo();
+            Run(application, window => {
+                var objectSpace = application.CreateObjectSpace();
+                var view = application.CreateDetailView(objectSpace, objectSpace.CreateObject<Fentania.BC.CD.Phone>(), true);
+                var person = objectSpace.CreateObject<Fentania.BC.CD.Person>();
+                person.LastName = "Orlov";
+                person.FirstName = "Boris";
+                ((Fentania.BC.CD.Phone)view.CurrentObject).ContactsOwner = person;
+                window.SetView(view);
+                Assert.Equal(person.ShortName, Editor(view, "ContactsOwner").Text);
+            });
+        }
+
         /// <summary>028: in the settings editor a setting that refers to an object (the national currency) offers the
         /// currencies in a drop-down, named by their default property (the code); the one chosen is stored.</summary>
         [Fact]

@@ -262,7 +262,7 @@ namespace Fentania.Base {
 
         /// <summary>
         /// Both bounds are inclusive; a missing date adds no bound, so a half-open period filters
-        /// on one side only.
+        /// on one side only. An end at 00:00 (a date picked) takes in that whole day.
         /// </summary>
         public CriteriaOperator GetCriteriaOperator(string fieldName) {
             var criterias = new List<CriteriaOperator>();
@@ -270,7 +270,7 @@ namespace Fentania.Base {
                 criterias.Add(new BinaryOperator(fieldName, Start.Value, BinaryOperatorType.GreaterOrEqual));
             }
             if (End.HasValue) {
-                criterias.Add(new BinaryOperator(fieldName, End.Value, BinaryOperatorType.LessOrEqual));
+                criterias.Add(new BinaryOperator(fieldName, End.Value.TimeOfDay == TimeSpan.Zero ? End.Value.AddTicks(TimeSpan.TicksPerDay - 1) : End.Value, BinaryOperatorType.LessOrEqual));
             }
             return CriteriaOperator.And(criterias.ToArray());
         }

@@ -12,7 +12,8 @@ using DevExpress.Persistent.Base;
 
 namespace DevExpress.ExpressApp.Win {
     // The WinForms application: Start sets the application up when needed, logs on, and runs the
-    // main window (the shell is described in stubs/DevExpress/README.md, "Win shell").
+    // main window (the shell is described in stubs/DevExpress/README.md, "Win shell"); at exit (the
+    // main window closed) and at Log Off the user's model differences are saved.
     public class WinApplication : XafApplication {
         private static Messaging messaging;
 
@@ -49,6 +50,7 @@ namespace DevExpress.ExpressApp.Win {
             RunMainWindow();
             System.Windows.Forms.Application.Run(context);
             context = null;
+            if (IsLoggedOn && !IgnoreUserModelDiffs) SaveModelChanges();
         }
         // The UI culture follows the model's current language (its aspect), when one is chosen.
         protected void InitializeLanguage() {
@@ -75,7 +77,7 @@ namespace DevExpress.ExpressApp.Win {
             };
             form.Show();
         }
-        // Log Off closes the windows (unless one refuses) and logs off; once the main form closed, the logon
+        // Log Off closes the windows (unless one refuses), saves the user's model differences and logs off; once the main form closed, the logon
         // window asks again: a logon shows a new main window, Cancel ends the program.
         private bool loggedOff;
         public override void LogOff() {
@@ -84,6 +86,7 @@ namespace DevExpress.ExpressApp.Win {
                 return;
             }
             if (!ShowViewStrategy.CloseAllWindows()) return;
+            if (!IgnoreUserModelDiffs) SaveModelChanges();
             base.LogOff();
             loggedOff = true;
         }

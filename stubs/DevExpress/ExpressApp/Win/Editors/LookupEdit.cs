@@ -11,7 +11,8 @@ using DevExpress.XtraEditors.Repository;
 
 namespace DevExpress.ExpressApp.Win.Editors {
     // What a lookup editor needs: the application, the object space, the objects' type and their
-    // display text; CreateListView makes the list view of those objects.
+    // display text (the default member of the object's own type, as in the grid); CreateListView
+    // makes the list view of those objects.
     public class LookupEditorHelper {
         public LookupEditorHelper(XafApplication application, IObjectSpace objectSpace, ITypeInfo lookupObjectTypeInfo, IModelMemberViewItem model) {
             Application = application;
@@ -34,10 +35,7 @@ namespace DevExpress.ExpressApp.Win.Editors {
             return ObjectSpace.GetObjects(LookupObjectType).Cast<object>().ToList();
         }
         public string GetDisplayText(object obj) {
-            if (obj == null) return string.Empty;
-            IMemberInfo display = LookupObjectTypeInfo.DefaultMember;
-            object text = display != null ? display.GetValue(obj) : obj;
-            return text != null ? text.ToString() : string.Empty;
+            return DevExpress.ExpressApp.Utils.CaptionHelper.GetDisplayText(obj) ?? string.Empty;
         }
     }
 
