@@ -77,8 +77,8 @@ namespace DevExpress.ExpressApp.Win {
             };
             form.Show();
         }
-        // Log Off closes the windows (unless one refuses), saves the user's model differences and logs off; once the main form closed, the logon
-        // window asks again: a logon shows a new main window, Cancel ends the program.
+        // Log Off closes the windows (unless one refuses), saves the user's model differences and logs off; once
+        // the main form closed, the logon window asks again: a logon shows a new main window, Cancel ends the program.
         private bool loggedOff;
         public override void LogOff() {
             if (!Started || MainWindow == null || MainWindow.IsDisposed) {
