@@ -465,5 +465,32 @@ namespace Fentania.Tests {
             Assert.Empty(opened);
             Assert.Empty(messages);
         }
+
+        /// <summary>Orders: the focused order's row unselected in the grid (a Ctrl+click) leaves no order selected:
+        /// Actions > Context Business Operations > Изменение стоимости фрахта is disabled and a click asks for nothing.</summary>
+        [Fact]
+        public void ChangeFreightIsDisabledWhenTheFocusedOrderIsUnselected() {
+            var application = SetUp();
+            var opened = new List<string>();
+            BarItem freight = null;
+            WinProgramsTests.Run(application, window => {
+                var store = application.CreateObjectSpace();
+                store.CreateObject<Order>().Customer = store.CreateObject<Customer>();
+                store.CommitChanges();
+                OpenArmItem(window, "Northwind/Orders");
+                var grid = ((DevExpress.ExpressApp.Win.Editors.GridListEditor)((DevExpress.ExpressApp.ListView)window.View).Editor).GridView;
+                grid.FocusedRowHandle = 0;
+                grid.UnselectRow(0);
+                Func<BarCustomContainerItem, string, BarItem> item = (menu, caption) => menu.ItemLinks.Last(l => l.Item.Caption == caption).Item;
+                freight = item((BarCustomContainerItem)item((BarCustomContainerItem)((FormTemplate)WinShowViewStrategy.GetForm(window)).GetContainers().OfType<BarActionContainer>()
+                    .SelectMany(c => c.Items).First(i => i.Action.Id == "ActionsAggregatedAction").Control, "Context Business Operations"), "Изменение стоимости фрахта");
+                WinProgramsTests.WhenModal(() => freight.PerformClick(), () => {
+                    opened.Add(application.ShowViewStrategy.Windows.Last().View.Id);
+                    Application.OpenForms.Cast<Form>().Last().Close();
+                });
+            });
+            Assert.False(freight.Enabled);
+            Assert.Empty(opened);
+        }
     }
 }

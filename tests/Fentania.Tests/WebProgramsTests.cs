@@ -598,6 +598,18 @@ namespace Fentania.Tests {
             Assert.DoesNotContain("<td>M8</td>", browser.Page);
         }
 
+        /// <summary>A contact opened from a person's Contacts (Open, then OK) is not selected: with no row ticked the
+        /// Contacts' Delete is disabled.</summary>
+        [Fact]
+        public void BCDemoDisablesDeleteOnAPersonsContactsAfterOpen() {
+            var browser = SavedPersonWithAMailClosedBy("OK", "P11", "Ida", "ida@x.org", "M11", "Ida's mail");
+            browser.Post(ButtonIn(browser, "Xaf$Contacts$", "Open"), "Open");
+            browser.Get(Popup(browser));
+            browser.Post(browser.Button("OK"), "OK");
+            browser.Get("Default.aspx");
+            Assert.Matches("name=\"Xaf\\$Contacts\\$[^\"]+\" value=\"Delete\" disabled=\"disabled\"", browser.Page);
+        }
+
         /// <summary>A new person saved with the code and name; its Contacts' New > Mail popup filled with the address, code and
         /// name and closed by the button (OK or Cancel); then the person's Save.</summary>
         Browser SavedPersonWithAMailClosedBy(string button, string code, string name, string mailAddress, string mailCode, string mailName) {

@@ -13,7 +13,8 @@ using DevExpress.XtraGrid.Columns;
 
 namespace DevExpress.ExpressApp.Win.Editors {
     // A list view's grid: a column per model column (in Index order, sorted by SortIndex), a row
-    // per object. The focused row is the view's current object; a double click or Enter opens it.
+    // per object. The focused row is the view's current object; a double click or Enter opens it. The
+    // selection is the rows selected (a click selects a row, Ctrl+click unselects it), not the focused row alone.
     // Cells take the colours and font that CustomizeAppearance handlers (appearance rules) give them.
     public partial class GridListEditor : ListEditor {
         public GridListEditor(IModelListView model) : base(model) {
@@ -72,8 +73,7 @@ namespace DevExpress.ExpressApp.Win.Editors {
         }
         public override IList GetSelectedObjects() {
             if (GridView == null) return new object[0];
-            object[] selected = GridView.GetSelectedRows().Select(GridView.GetRow).Where(o => o != null).ToArray();
-            return selected.Length > 0 || FocusedObject == null ? selected : new[] { FocusedObject };
+            return GridView.GetSelectedRows().Select(GridView.GetRow).Where(o => o != null).ToArray();
         }
         public override void Refresh() {
             if (GridView != null) Grid.MainView.RefreshData();

@@ -13,8 +13,9 @@ using DevExpress.ExpressApp.Web.SystemModule;
 
 namespace DevExpress.ExpressApp.Web.Editors.ASPx {
     // A list view's objects as a table: a column per visible model column, a check box per row that
-    // selects it (a click posts back, so actions needing a selection show enabled) and an Open button
-    // that opens it (ProcessSelectedItem). It shows one page of the
+    // selects it (a click posts back, so actions needing a selection show enabled; the ticked rows are the
+    // selection) and an Open button that opens it (ProcessSelectedItem), then focuses the first ticked row again,
+    // none when none is ticked. It shows one page of the
     // model's PageSize rows (IModelListViewWeb), with buttons to the previous and next pages.
     public class ASPxGridListEditor : ComplexWebListEditor {
         private readonly List<object> selected = new List<object>();
@@ -37,7 +38,7 @@ namespace DevExpress.ExpressApp.Web.Editors.ASPx {
             get { return contextMenu; }
         }
         public override IList GetSelectedObjects() {
-            return selected.Count > 0 ? selected.ToArray() : base.GetSelectedObjects();
+            return selected.ToArray();
         }
         public void UnselectAll() {
             selected.Clear();
@@ -105,6 +106,7 @@ namespace DevExpress.ExpressApp.Web.Editors.ASPx {
                 open.Click += delegate {
                     FocusedObject = rowObject;
                     OnProcessSelectedItem();
+                    FocusedObject = selected.FirstOrDefault();
                 };
                 TableCell openCell = new TableCell();
                 openCell.Controls.Add(open);
