@@ -31,6 +31,8 @@ namespace Fentania.BC.Settings {
         string _id;
         object[] sliceKey;
         ModelNode _modelLayer;
+        // The stored text the layer was read from or last saved as.
+        string _modelLayerValues;
 
         [ParentProperty]
         public abstract SettingsValueSlice ParentSlice { get; }
@@ -132,6 +134,7 @@ namespace Fentania.BC.Settings {
             lock(GetType()) {
                 var storage = PersistentStorage;
                 var values = ModelToString(ModelLayer);
+                _modelLayerValues = values;
                 // Nothing is committed when the serialized layer matches the stored text.
                 if (storage.Values == values) {
                     return;
@@ -149,6 +152,12 @@ namespace Fentania.BC.Settings {
         /// <param name="value">значение настройки</param>
         /// <param name="isPersistent">явное указание сохранить значение в базу</param>
         public void SetValueInModelLayer(string path, object value, bool isPersistent = false) {
+            // Another logon may have stored this layer since it was read: it is read again, so that its values are not
+            // written back.
+            if (_modelLayer != null && PersistentStorage.Values != _modelLayerValues) {
+                _modelLayer.Remove();
+                _modelLayer = null;
+            }
             // Throws NullReferenceException if the path matches no node.
             ModelNode node = (ModelNode)((IModelBCSettings)ModelLayer).FindKeyNodeByPath(path);
             // Null clears the value and the modified flag; PersistentValue is also cleared only
@@ -235,7 +244,7 @@ namespace Fentania.BC.Settings {
                 }
                 // Built once per slice; empty stored text gives a plain clone of the default
                 // layer.
-                _modelLayer = StringToModel(PersistentStorage.Values) ?? Accessor.DefaultLayerValue.Clone(idLayer + ID);
+                _modelLayer = StringToModel(_modelLayerValues = PersistentStorage.Values) ?? Accessor.DefaultLayerValue.Clone(idLayer + ID);
                 ((IModelBCSettings)_modelLayer).OwnerSlice = this;
                 return _modelLayer;
             }
@@ -393,6 +402,8 @@ namespace Fentania.BC.Settings {
             if (resultNode != null) {
                 resultNode.Remove();
             }
+            // The layer is read again from the stored text at its next use.
+            _modelLayer = null;
         }
         public override string ToString() {
             return Name ?? base.ToString();

@@ -255,6 +255,8 @@ namespace Fentania.BC.Settings {
 			                    select new { o.ModifyDate, o.Key };
 
 			foreach (var sliceStorage in sliceStorages) {
+				// The slice reads its layer again: another logon may have stored it.
+				GetSlice(sliceStorage.Key).Reset();
 				ClearCache(sliceStorage.Key);
 			}
 		}

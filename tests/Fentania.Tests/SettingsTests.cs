@@ -147,6 +147,23 @@ namespace Fentania.Tests {
         }
 
         [Fact]
+        public void ValueStoredInAnotherLogonIsShownAtTheNextReadAndNotWrittenBack() {
+            var application = Start();
+            var first = SettingsAccessor.Instance;
+            var note = Settings(first.RootSlice).Note;
+            var second = SettingsAccessor.Instance = new UserSettingsAccessor(application);
+            Settings(second.RootSlice).Group.Count.Value = 81;
+
+            SettingsAccessor.Instance = first;
+            note.Value = "company";
+            Assert.Equal(81, Settings(first.RootSlice).Group.Count.Value);
+            SettingsAccessor.Instance = second;
+            Assert.Equal("company", Settings(second.RootSlice).Note.Value);
+            Assert.Equal(81, Settings(second.RootSlice).Group.Count.Value);
+            first.Dispose();
+        }
+
+        [Fact]
         public void UpdaterDeniesTheUsersRoleTheAdministratorSettingsOnce() {
             var application = Start();
             application.CreateDatabaseUpdater(application.ObjectSpaceProvider).Update();

@@ -212,7 +212,12 @@ namespace DevExpress.Xpo {
             XPClassInfo classInfo = Dictionary.GetClassInfo(Dictionary.FindType(record.ClassName));
             string identity = IdentityKey(classInfo, record.Key);
             object theObject;
-            if (loaded.TryGetValue(identity, out theObject)) return theObject;
+            DataRecord original;
+            if (loaded.TryGetValue(identity, out theObject)) {
+                // A query reads the record again: an object this session has not changed takes what another session stored since.
+                if (!objectsToSave.Contains(theObject) && !objectsToDelete.Contains(theObject) && originals.TryGetValue(theObject, out original) && !SameValues(original, record)) Refresh(theObject, classInfo, record);
+                return theObject;
+            }
             loadingCount++;
             try {
                 theObject = classInfo.CreateNewObject(this);
@@ -377,6 +382,13 @@ namespace DevExpress.Xpo {
             XPClassInfo classInfo = GetClassInfo(theObject);
             DataRecord record = classInfo.KeyProperty == null ? null : FindRecord(classInfo, KeyText(theObject));
             if (record == null) return;
+            Refresh(theObject, classInfo, record);
+            objectsToSave.Remove(theObject);
+            objectsToDelete.Remove(theObject);
+            XPBaseObject baseObject = theObject as XPBaseObject;
+            if (baseObject != null) baseObject.IsDeleted = false;
+        }
+        void Refresh(object theObject, XPClassInfo classInfo, DataRecord record) {
             loadingCount++;
             try {
                 if (theObject is XPBaseObject) ((XPBaseObject)theObject).RaiseLoading();
@@ -386,10 +398,11 @@ namespace DevExpress.Xpo {
             finally {
                 loadingCount--;
             }
-            objectsToSave.Remove(theObject);
-            objectsToDelete.Remove(theObject);
-            XPBaseObject baseObject = theObject as XPBaseObject;
-            if (baseObject != null) baseObject.IsDeleted = false;
+        }
+        // Two records hold the same values (a value not written is null).
+        static bool SameValues(DataRecord first, DataRecord second) {
+            string value;
+            return ReferenceEquals(first, second) || first.Values.Keys.Union(second.Values.Keys).All(name => (first.Values.TryGetValue(name, out value) ? value : null) == (second.Values.TryGetValue(name, out value) ? value : null));
         }
         // Takes the values a nested unit of work committed: updates this session's object or adds a new one.
         internal void ApplyNestedRecord(DataRecord record) {

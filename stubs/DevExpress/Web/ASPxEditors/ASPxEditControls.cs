@@ -81,6 +81,15 @@ namespace DevExpress.Web.ASPxEditors {
         protected override void OnPreRender(EventArgs e) {
             base.OnPreRender(e);
             if (Page != null) Page.RegisterRequiresPostBack(this);
+            ViewState["Drawn"] = DrawnText;
+        }
+        // The text the page draws (and a browser posts back when the user leaves it as it is).
+        protected virtual string DrawnText {
+            get { return Text; }
+        }
+        // Posted back as it was drawn: no change of the user's, though the value may have been read anew since.
+        protected bool IsAsDrawn(string posted) {
+            return posted == (string)ViewState["Drawn"];
         }
         protected override void AddAttributesToRender(HtmlTextWriter writer) {
             writer.AddAttribute(HtmlTextWriterAttribute.Name, UniqueID);
@@ -91,7 +100,7 @@ namespace DevExpress.Web.ASPxEditors {
         // The posted text becomes the value; a change raises ValueChanged.
         public virtual bool LoadPostData(string postDataKey, NameValueCollection postCollection) {
             string posted = postCollection[postDataKey];
-            if (posted == null || ReadOnly || posted == Text) return false;
+            if (posted == null || ReadOnly || posted == Text || IsAsDrawn(posted)) return false;
             Value = ParsePosted(posted);
             return true;
         }
@@ -298,10 +307,13 @@ namespace DevExpress.Web.ASPxEditors {
                 writer.RenderEndTag();
             }
         }
+        protected override string DrawnText {
+            get { return SelectedItem == null ? null : Convert.ToString(SelectedItem.Value, CultureInfo.InvariantCulture); }
+        }
         // The posted value names an item (by value text).
         public override bool LoadPostData(string postDataKey, NameValueCollection postCollection) {
             string posted = postCollection[postDataKey];
-            if (posted == null || ReadOnly) return false;
+            if (posted == null || ReadOnly || IsAsDrawn(posted)) return false;
             ListEditItem item = items.FirstOrDefault(i => Convert.ToString(i.Value, CultureInfo.InvariantCulture) == posted);
             if (item == SelectedItem) return false;
             UnselectAll();
