@@ -307,8 +307,9 @@ namespace DevExpress.Web.ASPxEditors {
                 writer.RenderEndTag();
             }
         }
+        // With no item selected, a browser posts the first.
         protected override string DrawnText {
-            get { return SelectedItem == null ? null : Convert.ToString(SelectedItem.Value, CultureInfo.InvariantCulture); }
+            get { ListEditItem item = SelectedItem ?? items.FirstOrDefault(); return item == null ? null : Convert.ToString(item.Value, CultureInfo.InvariantCulture); }
         }
         // The posted value names an item (by value text).
         public override bool LoadPostData(string postDataKey, NameValueCollection postCollection) {

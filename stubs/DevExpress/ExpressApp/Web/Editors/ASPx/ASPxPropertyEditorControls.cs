@@ -18,6 +18,14 @@ namespace DevExpress.ExpressApp.Web.Editors.ASPx {
             if (!ClientEnabled) writer.AddAttribute(HtmlTextWriterAttribute.Disabled, "disabled");
             base.AddAttributesToRender(writer);
         }
+        protected override void OnPreRender(System.EventArgs e) {
+            base.OnPreRender(e);
+            ViewState["Drawn"] = Text;
+        }
+        // Posted back as it was drawn, the text is no change of the user's, though the value may have been read anew since.
+        protected override bool LoadPostData(string postDataKey, System.Collections.Specialized.NameValueCollection postCollection) {
+            return postCollection[postDataKey] != (string)ViewState["Drawn"] && base.LoadPostData(postDataKey, postCollection);
+        }
         // A multi-line box writes its text without the page's indentation, which a browser would keep in the value.
         protected override void Render(HtmlTextWriter writer) {
             int indent = writer.Indent;
@@ -31,7 +39,7 @@ namespace DevExpress.ExpressApp.Web.Editors.ASPx {
         }
     }
 
-    // The list of the enumeration editor (its Editor), the same way.
+    // The list of the enumeration and lookup editors (their Editor), the same way.
     public class ASPxPropertyComboBox : DropDownList {
         private readonly ClientSideEvents clientSideEvents = new ClientSideEvents();
         public ASPxPropertyComboBox() {
@@ -43,6 +51,14 @@ namespace DevExpress.ExpressApp.Web.Editors.ASPx {
             clientSideEvents.AddTo(writer);
             if (!ClientEnabled) writer.AddAttribute(HtmlTextWriterAttribute.Disabled, "disabled");
             base.AddAttributesToRender(writer);
+        }
+        protected override void OnPreRender(System.EventArgs e) {
+            base.OnPreRender(e);
+            ViewState["Drawn"] = SelectedValue;
+        }
+        // Posted back as it was drawn, the item is no change of the user's, though the value may have been read anew since.
+        protected override bool LoadPostData(string postDataKey, System.Collections.Specialized.NameValueCollection postCollection) {
+            return postCollection[postDataKey] != (string)ViewState["Drawn"] && base.LoadPostData(postDataKey, postCollection);
         }
     }
 }
