@@ -290,6 +290,23 @@ namespace Fentania.Tests {
             Assert.Contains("value=\"\" name=\"" + keyInt + "\"", browser.Page);
         }
 
+        /// <summary>Two logons at once: a group chosen in one, whose page posts back the older value it drew, shows the value
+        /// the other stored since and does not put the older one back.</summary>
+        [Fact]
+        public void FeatureCenterShowsAnotherLogonsSettingAndDoesNotPutTheOlderBack() {
+            const string keyInt = "Xaf$Keys$Keys_settingsSplitter$Keys_settingsViewPanel$ctl00$KeyInt$Editor";
+            var first = LoggedOn(FeatureCenter);
+            var second = LoggedOn(FeatureCenter);
+            first.Click("Administrator Settings");
+            first.Post(keyInt, "72", first.Button("Save"), "Save");
+            second.Click("Administrator Settings");
+            first.Post(keyInt, "81", first.Button("Save"), "Save");
+            ChooseSettings(second, "GroupsTreeList", "Settings");
+            Assert.Contains("value=\"81\" name=\"" + keyInt + "\"", second.Page);
+            first.Click("Administrator Settings");
+            Assert.Contains("value=\"81\" name=\"" + keyInt + "\"", first.Page);
+        }
+
         /// <summary>The popup container action is not drawn where its controller is off; on its demo object (named in the
         /// address) it opens its list in a popup, and OK logs the objects chosen.</summary>
         [Fact]

@@ -147,7 +147,7 @@ namespace DevExpress.ExpressApp.Web.Editors.ASPx {
             get { return View != null ? View.ObjectSpace : null; }
         }
         protected override WebControl CreateEditModeControlCore() {
-            DropDownList list = new DropDownList();
+            DropDownList list = new ASPxPropertyComboBox();
             list.Items.Add(new ListItem(string.Empty, string.Empty));
             if (ObjectSpace != null) {
                 foreach (object obj in ObjectSpace.GetObjects(ValueType).Cast<object>()) list.Items.Add(new ListItem(DevExpress.ExpressApp.Utils.CaptionHelper.GetDisplayText(obj), ObjectSpace.GetKeyValueAsString(obj)));
