@@ -288,6 +288,28 @@ namespace Fentania.Tests {
             }));
         }
 
+        /// <summary>Neither the orders' list nor an order's Order Details (which works in the order's object space) offers
+        /// Save or Cancel of its own; the Freight typed on the order is what the order's Save stores.</summary>
+        [Fact]
+        public void AnOrdersDetailsOfferNoSaveOrCancelAndTheOrdersSaveStoresItsFreight() {
+            var application = SetUp();
+            Assert.True(WinProgramsTests.Run(application, window => {
+                OpenArmItem(window, "Northwind/Orders");
+                var detail = WinProgramsTests.SaveNew(application, window, view => {
+                    ((Fentania.Northwind.Documents.Order)view.CurrentObject).Customer = view.ObjectSpace.CreateObject<Customer>();
+                    ((Fentania.Northwind.Documents.Order)view.CurrentObject).Customer.Code = "C";
+                });
+                Editor((DetailView)detail.View, "Freight").Text = "16";
+                var lines = ((DetailView)detail.View).GetItems<ListPropertyEditor>().Single(e => e.PropertyName == "OrderDetails");
+                foreach (var frame in new Frame[] { window, lines.Frame })
+                    Assert.DoesNotContain(frame.Controllers.SelectMany(c => c.Actions), a => a.Active && new[] { "Save", "SaveAndClose", "SaveAndNew", "Cancel" }.Contains(a.Id));
+                Click(detail, "Save");
+                using (var objectSpace = application.CreateObjectSpace())
+                    Assert.Equal(16m, objectSpace.GetObject((Fentania.Northwind.Documents.Order)detail.View.CurrentObject).Freight);
+                Assert.Empty(messages);
+            }));
+        }
+
         /// <summary>Two new orders saved one after the other get the numbers of 025's OrderNumerator.</summary>
         [Fact]
         public void TwoNewOrdersGetTheNextNumbers() {

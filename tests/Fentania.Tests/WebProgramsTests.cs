@@ -598,16 +598,29 @@ namespace Fentania.Tests {
             Assert.DoesNotContain("<td>M8</td>", browser.Page);
         }
 
+        /// <summary>Save in a person's Contacts popup (New > Mail, filled) keeps the mail for the person's Save and stores nothing:
+        /// the popup's Cancel after it leaves the mail listed, and the person reopened from the store has none.</summary>
+        [Fact]
+        public void BCDemoSaveInAPersonsContactsPopupKeepsTheMailForThePersonsSave() {
+            var browser = SavedPersonWithAMailClosedBy("Save", "P11", "Ivan", "ivan@x.org", "M11", "Ivan's mail", "Cancel");
+            Assert.Contains("<td>M11</td>", browser.Page);
+            browser.Click("Person");
+            browser.Post(Regex.Match(browser.Page, "<td>P11</td>(?:(?!</tr>).)*name=\"(Xaf\\$o\\d+)\"", RegexOptions.Singleline).Groups[1].Value, "Open");
+            Assert.DoesNotContain("<td>M11</td>", browser.Page);
+        }
+
         /// <summary>A new person saved with the code and name; its Contacts' New > Mail popup filled with the address, code and
-        /// name and closed by the button (OK or Cancel); then the person's Save.</summary>
-        Browser SavedPersonWithAMailClosedBy(string button, string code, string name, string mailAddress, string mailCode, string mailName) {
+        /// name and closed by the button (OK or Cancel); then the person's Save. With a closing button given, the popup's
+        /// button only saves it, the closing one closes it, and the person is left unsaved.</summary>
+        Browser SavedPersonWithAMailClosedBy(string button, string code, string name, string mailAddress, string mailCode, string mailName, string closing = null) {
             var browser = LoggedOn(BCDemo);
             NewPerson(browser, code, name, name);
             browser.Post(Regex.Match(browser.Page, "name=\"(Xaf\\$Contacts\\$[^\"]+)\" value=\"Mail\"").Groups[1].Value, "Mail");
             browser.Get(Popup(browser));
             browser.Post("Xaf$MailAddress$Editor", mailAddress, "Xaf$Code$Editor", mailCode, "Xaf$Name$Editor", mailName, browser.Button(button), button);
+            if (closing != null) browser.Click(closing);
             browser.Get("Default.aspx");
-            browser.Click("Save");
+            if (closing == null) browser.Click("Save");
             return browser;
         }
 

@@ -3,6 +3,7 @@ using System;
 using System.Collections;
 using System.ComponentModel;
 using System.Drawing;
+using System.Linq;
 using DevExpress.ExpressApp.DC;
 using DevExpress.ExpressApp.Model;
 using DevExpress.ExpressApp.Utils;
@@ -63,6 +64,21 @@ namespace DevExpress.ExpressApp {
         // What Cancel in the view's window undoes: set where a nested list opens the view in its master's
         // object space, so that Cancel leaves the master as it was.
         internal Action CancelChanges;
+        // That nested list: while it is open (with its master), the view's Save keeps its changes for the master's Save.
+        internal View NestedList;
+        internal bool InMasterObjectSpace {
+            get { return NestedList != null && !NestedList.IsDisposed; }
+        }
+        // Cancel from now on sets back the current object's stored members as they are now (the view's
+        // changes so far are kept, for its master's Save to store).
+        internal void TakeUndoState() {
+            object obj = CurrentObject;
+            IMemberInfo[] members = ObjectSpace.TypesInfo.FindTypeInfo(obj.GetType()).Members.Where(m => m.IsPersistent && !m.IsReadOnly).ToArray();
+            object[] values = members.Select(m => m.GetValue(obj)).ToArray();
+            CancelChanges = () => {
+                for (int i = 0; i < members.Length; i++) if (!Equals(members[i].GetValue(obj), values[i])) members[i].SetValue(obj, values[i]);
+            };
+        }
         public Point ScrollPosition { get; set; }
         public virtual ITypeInfo ObjectTypeInfo {
             get { return null; }

@@ -1,8 +1,6 @@
 // Stand-in for the DevExpress framework, which is not available here.
 using System;
-using System.Linq;
 using DevExpress.ExpressApp.Actions;
-using DevExpress.ExpressApp.DC;
 using DevExpress.Persistent.Base;
 
 namespace DevExpress.ExpressApp.SystemModule {
@@ -42,11 +40,8 @@ namespace DevExpress.ExpressApp.SystemModule {
             e.ShowViewParameters.CreatedView = Application.CreateDetailView(objectSpace, obj, View);
             // From a nested list, Cancel sets back the stored members that were changed.
             if (!View.IsRoot) {
-                IMemberInfo[] members = objectSpace.TypesInfo.FindTypeInfo(obj.GetType()).Members.Where(m => m.IsPersistent && !m.IsReadOnly).ToArray();
-                object[] values = members.Select(m => m.GetValue(obj)).ToArray();
-                e.ShowViewParameters.CreatedView.CancelChanges = () => {
-                    for (int i = 0; i < members.Length; i++) if (!Equals(members[i].GetValue(obj), values[i])) members[i].SetValue(obj, values[i]);
-                };
+                e.ShowViewParameters.CreatedView.TakeUndoState();
+                e.ShowViewParameters.CreatedView.NestedList = View;
             }
             if (CustomizeShowViewParameters != null) CustomizeShowViewParameters(this, new CustomizeShowViewParametersEventArgs(e.ShowViewParameters));
         }

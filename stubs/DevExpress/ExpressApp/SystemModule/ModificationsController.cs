@@ -3,12 +3,22 @@ using DevExpress.ExpressApp.Actions;
 using DevExpress.Persistent.Base;
 
 namespace DevExpress.ExpressApp.SystemModule {
+    // The save commands of a root detail view (and of a list whose rows are edited in place). A view
+    // that a nested list opened in its master's object space commits nothing while the master is open:
+    // Save keeps its changes for the master's Save (Cancel then undoes only later ones), Save and Close
+    // also closes it, Save and New is not offered.
     public class ModificationsController : ViewController {
         public ModificationsController() {
             SaveAction = new SimpleAction(this, "Save", PredefinedCategory.Save);
-            SaveAction.Execute += (sender, e) => Save(e);
+            SaveAction.Execute += (sender, e) => {
+                if (View.InMasterObjectSpace) View.TakeUndoState();
+                else Save(e);
+            };
             SaveAndCloseAction = new SimpleAction(this, "SaveAndClose", PredefinedCategory.Save);
-            SaveAndCloseAction.Execute += (sender, e) => SaveAndClose(e);
+            SaveAndCloseAction.Execute += (sender, e) => {
+                if (View.InMasterObjectSpace) View.Close();
+                else SaveAndClose(e);
+            };
             // Saves, then shows a new object of the view's type (its one item, in a detail view).
             SaveAndNewAction = new SingleChoiceAction(this, "SaveAndNew", PredefinedCategory.Save);
             SaveAndNewAction.ItemType = SingleChoiceActionItemType.ItemIsOperation;
@@ -30,6 +40,12 @@ namespace DevExpress.ExpressApp.SystemModule {
             base.OnFrameAssigned();
             NewObjectViewController newObjectController = Frame.GetController<NewObjectViewController>();
             if (newObjectController != null) newObjectController.Active.ResultValueChanged += (sender, e) => SaveAndNewAction.Active["NewObjectViewController"] = e.NewValue;
+        }
+        protected override void OnViewChanged() {
+            base.OnViewChanged();
+            ListView listView = View as ListView;
+            Active["RootDetailViewOrEditedList"] = View.IsRoot && (View is DetailView || (listView != null && listView.Editor.AllowEdit));
+            SaveAndNewAction.Active["InMasterObjectSpace"] = !View.InMasterObjectSpace;
         }
         protected override void OnActivated() {
             base.OnActivated();

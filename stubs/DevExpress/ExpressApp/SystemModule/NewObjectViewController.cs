@@ -68,7 +68,10 @@ namespace DevExpress.ExpressApp.SystemModule {
             if (creatingArgs.ShowDetailView) {
                 showViewParameters.CreatedView = Application.CreateDetailView(objectSpace, newObject, true);
                 // From a nested list, Cancel deletes the new object, which takes it off the list.
-                if (listView != null && !listView.IsRoot) showViewParameters.CreatedView.CancelChanges = () => objectSpace.Delete(newObject);
+                if (listView != null && !listView.IsRoot) {
+                    showViewParameters.CreatedView.CancelChanges = () => objectSpace.Delete(newObject);
+                    showViewParameters.CreatedView.NestedList = listView;
+                }
             }
         }
     }
