@@ -331,14 +331,7 @@ namespace Fentania.Tests {
                 Click(window, "New", "SecuritySystemUser");
                 var user = application.ShowViewStrategy.Windows.Last();
                 Editor<StringPropertyEditor>((DetailView)user.View, "UserName").Control.Text = "ann";
-                var roles = ((DetailView)user.View).GetItems<ListPropertyEditor>().Single(e => e.PropertyName == "Roles");
-                WhenIdle(() => {
-                    var picker = application.ShowViewStrategy.Windows.Last();
-                    var all = (ListView)picker.View;
-                    all.SetSelectedObjects(all.CollectionSource.List.Cast<SecuritySystemRole>().Where(r => r.Name == "Users").ToList());
-                    ((Button)((DetailViewForm)WinShowViewStrategy.GetForm(picker)).ButtonsContainer.Controls["DialogOK"]).PerformClick();
-                });
-                roles.Frame.GetController<LinkUnlinkController>().LinkAction.ShowPopupWindow();
+                var roles = LinkUsersRole(application, user);
                 Assert.Equal("Users", ((SecuritySystemRole)Assert.Single(roles.ListView.CollectionSource.List)).Name);
                 Click(user, "SaveAndClose");
                 Assert.True(window.GetController<DeleteObjectsViewController>().DeleteAction.Active);
@@ -349,6 +342,47 @@ namespace Fentania.Tests {
                 Assert.Equal("ann", SecuritySystem.CurrentUserName);
                 Assert.False(window.GetController<DeleteObjectsViewController>().DeleteAction.Active);
             }, "ann");
+        }
+
+        // The user window's Roles > Link, the Users role picked in its popup (which is handed to look first) and OK
+        // pressed; gives the Roles list.
+        static ListPropertyEditor LinkUsersRole(XafApplication application, Window user, Action<Window> look = null) {
+            var roles = ((DetailView)user.View).GetItems<ListPropertyEditor>().Single(e => e.PropertyName == "Roles");
+            WhenIdle(() => {
+                var picker = application.ShowViewStrategy.Windows.Last();
+                if (look != null) look(picker);
+                var all = (ListView)picker.View;
+                all.SetSelectedObjects(all.CollectionSource.List.Cast<SecuritySystemRole>().Where(r => r.Name == "Users").ToList());
+                ((Button)((DetailViewForm)WinShowViewStrategy.GetForm(picker)).ButtonsContainer.Controls["DialogOK"]).PerformClick();
+            });
+            roles.Frame.GetController<LinkUnlinkController>().LinkAction.ShowPopupWindow();
+            return roles;
+        }
+
+        /// <summary>A user's Roles > Link works in the user's object space: the popup offers no Save or Cancel, its OK stores
+        /// nothing; the name typed before it and the role are stored by the user's Save.</summary>
+        [Fact]
+        public void ARoleLinkedToANewUserIsStoredWithTheNameTypedByTheUsersSave() {
+            var application = SetUp();
+            Run(application, window => {
+                Navigate(window, "Users");
+                Click(window, "New", "SecuritySystemUser");
+                var user = application.ShowViewStrategy.Windows.Last();
+                Editor<StringPropertyEditor>((DetailView)user.View, "UserName").Control.Text = "lia4";
+                List<string> offered = null;
+                LinkUsersRole(application, user, picker => offered = picker.Controllers.SelectMany(c => c.Actions).Where(a => a.Active).Select(a => a.Id).ToList());
+                Assert.Empty(offered.Intersect(new[] { "Save", "Cancel" }));
+                Func<string> storedRoles = () => {
+                    using (var objectSpace = application.CreateObjectSpace()) {
+                        var stored = objectSpace.FindObject<SecuritySystemUser>(DevExpress.Data.Filtering.CriteriaOperator.Parse("UserName = 'lia4'"));
+                        return stored == null ? null : string.Join(",", stored.Roles.Select(r => r.Name));
+                    }
+                };
+                Assert.Null(storedRoles());
+                Click(user, "Save");
+                Assert.Equal("Users", storedRoles());
+                Assert.Empty(messages);
+            });
         }
 
         [Fact]

@@ -10,7 +10,11 @@ namespace DevExpress.ExpressApp.SystemModule {
         public LinkUnlinkController() {
             TargetViewNesting = Nesting.Nested;
             LinkAction = new PopupWindowShowAction(this, "Link", PredefinedCategory.Link);
-            LinkAction.CustomizePopupWindowParams += (sender, e) => e.View = Application.CreateListView(ObjectSpace, View.ObjectTypeInfo.Type, true);
+            // The picker's list works in the master's object space: its OK stores nothing (the master's Save does).
+            LinkAction.CustomizePopupWindowParams += (sender, e) => {
+                e.View = Application.CreateListView(ObjectSpace, View.ObjectTypeInfo.Type, true);
+                e.DialogController.SaveOnAccept = false;
+            };
             LinkAction.Execute += (sender, e) => {
                 foreach (object obj in e.PopupWindowViewSelectedObjects) View.CollectionSource.Add(ObjectSpace.GetObject(obj));
             };
