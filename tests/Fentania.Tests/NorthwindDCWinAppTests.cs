@@ -368,6 +368,38 @@ namespace Fentania.Tests {
             Assert.Empty(messages);
         }
 
+        /// <summary>After CreateReportsDemoData, Reports > Заказы (кастомный источник) and Заказы each open their report's
+        /// window, whose Templates and Parameters grids list what is stored for that report; New in Templates makes a
+        /// template with that report's id.</summary>
+        [Fact]
+        public void EachReportsItemListsItsReportsTemplatesAndParameterSets() {
+            var application = SetUp();
+            var shown = new List<string>();
+            WinProgramsTests.Run(application, window => {
+                Action<SimpleAction>(window, "DeployTestReports").DoExecute();
+                foreach (var item in new[] { "OrdersXaf", "Orders" }) {
+                    Answer(() => OpenArmItem(window, "Northwind/Reports/" + item), report => {
+                        Func<string, ListPropertyEditor> list = name => ((DetailView)report.View).GetItems<ListPropertyEditor>().Single(e => e.PropertyName == name);
+                        Func<string, IEnumerable<object>> rows = name => {
+                            var grid = ((DevExpress.ExpressApp.Win.Editors.GridListEditor)list(name).ListView.Editor).GridView;
+                            return Enumerable.Range(0, grid.RowCount).Select(grid.GetRow).ToList();
+                        };
+                        var newAction = (SingleChoiceAction)list("Templates").Frame.Controllers.SelectMany(c => c.Actions).Single(a => a.Id == "New" && a.Active);
+                        newAction.DoExecute(newAction.Items.First());
+                        var made = (FentaniaReportTemplateBase)application.ShowViewStrategy.Windows.Last().View.CurrentObject;
+                        Func<string, string> last = id => id == null ? "none" : id.Split('.').Last();
+                        shown.Add(item + ": " + string.Join(", ", rows("Templates").Cast<FentaniaReportTemplateBase>().Select(t => t.Name + " " + last(t.ReportId)).OrderBy(n => n))
+                            + "; " + string.Join(", ", rows("Parameters").Cast<FentaniaReportParametersBase>().Select(p => last(p.ReportId))) + "; new " + last(made.ReportId));
+                        Press(report, "DialogOK");
+                    }, application);
+                }
+            });
+            Assert.Equal(new[] {
+                "OrdersXaf: Excel report OrderXafReport, List (Persistent) OrderXafReport, Файловый отчет OrderXafReport; OrderXafReport; new OrderXafReport",
+                "Orders: List1 OrderReport; OrderReport; new OrderReport" }, shown);
+            Assert.Empty(messages);
+        }
+
         /// <summary>Runs show, which opens a modal window; once that window is idle, answer gets it.</summary>
         static void Answer(Action show, Action<Window> answer, WinApplication application) {
             Exception failure = null;

@@ -5,8 +5,9 @@ using System.Collections.Generic;
 using System.Linq;
 
 namespace DevExpress.Xpo.Helpers {
-    // Shows a list of the stored data of persistent interface T as a list of T.
-    public class PersistentInterfaceMorpher<T> : IList<T> {
+    // Shows a list of the stored data of persistent interface T as a list of T (also as an IList, which
+    // list editors bind to).
+    public class PersistentInterfaceMorpher<T> : IList<T>, IList {
         private readonly IList source;
 
         public PersistentInterfaceMorpher(IList source) {
@@ -65,6 +66,38 @@ namespace DevExpress.Xpo.Helpers {
         }
         IEnumerator IEnumerable.GetEnumerator() {
             return GetEnumerator();
+        }
+        // As an IList the list forwards to its source: an object of a persistent interface is its own stored data.
+        object IList.this[int index] {
+            get { return this[index]; }
+            set { throw new NotSupportedException(); }
+        }
+        int IList.Add(object value) {
+            return source.Add(value);
+        }
+        bool IList.Contains(object value) {
+            return source.Contains(value);
+        }
+        int IList.IndexOf(object value) {
+            return source.IndexOf(value);
+        }
+        void IList.Insert(int index, object value) {
+            source.Insert(index, value);
+        }
+        void IList.Remove(object value) {
+            source.Remove(value);
+        }
+        bool IList.IsFixedSize {
+            get { return source.IsFixedSize; }
+        }
+        void ICollection.CopyTo(Array array, int index) {
+            source.CopyTo(array, index);
+        }
+        bool ICollection.IsSynchronized {
+            get { return source.IsSynchronized; }
+        }
+        object ICollection.SyncRoot {
+            get { return source.SyncRoot; }
         }
     }
 }
