@@ -17,8 +17,12 @@ namespace Fentania.Tests {
         }
 
         /// <summary>A program keeps one project loader (a web program one per session); in the tests' process it still
-        /// holds the project of an earlier test's application and its modules' handlers, so each test starts with a new one.</summary>
+        /// holds the project of an earlier test's application and its modules' handlers, so each test starts with a new one.
+        /// The loader also keeps the value manager of the type set at its first use: after a web test that is a session
+        /// store, which keeps nothing off a request (each Instance a new loader) or, on a pool thread a web test registered,
+        /// that test's loader; so the value manager is taken anew, of the type now set.</summary>
         internal static void NewProjectLoader() {
+            typeof(SafeThreadProjectLoader).GetField("_valueManager", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
             var loader = typeof(SafeThreadProjectLoader).GetProperty("ValueManager", BindingFlags.NonPublic | BindingFlags.Static);
             ((DevExpress.Persistent.Base.IValueManager<SafeThreadProjectLoader>)loader.GetValue(null)).Clear();
         }
