@@ -603,8 +603,8 @@ namespace Fentania.Tests {
             });
         }
 
-        /// <summary>A row the Mass Edit panel shows, deleted in its own window, leaves the panel as it leaves the list; the panel's
-        /// Save then writes to the rows it shows, with no error.</summary>
+        /// <summary>A row the Mass Edit panel shows, deleted in its own window, leaves the panel as it leaves the list; with a row
+        /// clicked then, the panel's Save writes to the rows it shows, with no error.</summary>
         [Fact]
         public void MassEditPanelFollowsTheListAfterADeleteInTheObjectsWindow() {
             var application = SetUpRules("Fentania.BC.Win");
@@ -620,6 +620,10 @@ namespace Fentania.Tests {
                 var shown = window.GetController<Fentania.BC.Win.DockPanelDynamicObjectWinController>().DynamicObjectBySelected.SelectedObjects.Cast<object>().ToList();
                 Assert.Equal(listView.SelectedObjects.Cast<object>(), shown);
                 Assert.DoesNotContain(deleted, shown);
+                // A row clicked then: the panel shows it, and its Save writes to it.
+                grid.FocusedRowHandle = 0;
+                Pump();
+                shown = window.GetController<Fentania.BC.Win.DockPanelDynamicObjectWinController>().DynamicObjectBySelected.SelectedObjects.Cast<object>().ToList();
                 var template = MassEditTemplate(window);
                 var vgrid = (VGridControl)((DetailView)template.View).GetItems<PropertyEditor>().Single(e => e.PropertyName == "DPObject").Control;
                 vgrid.SetCellValue(vgrid.Rows.SelectMany(r => new[] { r }.Concat(r.ChildRows)).OfType<EditorRow>().Single(r => r.Properties.FieldName == "Priority"), 0, "7");
