@@ -786,6 +786,20 @@ namespace Fentania.Tests {
             Assert.Empty(messages);
         }
 
+        /// <summary>028 starts with a user model that names the class of a type an earlier start made at run time (the
+        /// settings editor's dynamic properties); the settings opened, Log Off keeps no view of such a type in it.</summary>
+        [Fact]
+        public void BCDemoStartsAgainAfterItsSettingsWereOpened() {
+            var application = BCDemo(model: "<BOModel><Class Id=\"DynamicPropertiesObject_0\" /></BOModel>");
+            Assert.True(Run(application, window => {
+                ((SimpleAction)window.Controllers.SelectMany(c => c.Actions).Single(a => a.Id == "OpenAdministratorSettings")).DoExecute();
+                var editor = ((DetailView)application.ShowViewStrategy.Windows.Last().View).GetItems<Fentania.BC.Settings.Win.WinSettingsPropertyEditor>().Single();
+                editor._groupTreeList.FocusedNode = (DevExpress.XtraTreeList.Nodes.TreeListNode)editor._groupTreeList.Nodes[0].Nodes[0];
+                application.LogOff();
+            }));
+            Assert.DoesNotContain("TempDetailView", File.ReadAllText(Path.Combine(folder, "Model.User.xafml")));
+        }
+
         /// <summary>028: a wrong password is refused and the logon window stays until cancelled.</summary>
         [Fact]
         public void BCDemoRefusesAWrongPassword() {

@@ -117,10 +117,11 @@ namespace DevExpress.ExpressApp.Model.Core {
             foreach (KeyValuePair<string, object> value in layerNode.OwnValues) {
                 target.SetPropertyValue(target.Kind.FindPropertyName(value.Key), value.Value);
             }
-            // A view that a layer adds for a class this model does not hold (e.g. a model made for the settings alone) is
-            // unusable here: it is left out.
+            // A view that a layer adds for a class this model does not hold (e.g. a model made for the settings alone), or a
+            // class of a type that does not exist (one made at run time by an earlier start), is unusable here: it is left out.
             IModelObjectView view = target.Proxy as IModelObjectView;
-            if (added && view != null && view.ModelClass == null) {
+            IModelClass modelClass = target.Proxy as IModelClass;
+            if (added && (view != null && view.ModelClass == null || modelClass != null && modelClass.TypeInfo == null)) {
                 target.Remove();
                 return;
             }

@@ -22,6 +22,8 @@ namespace DevExpress.ExpressApp.Model.Core {
         private ModelNode proxy;
         private ModelNodeKind kind;
         internal bool IsRemovedInLayer;
+        // A node made for the running program alone (TempDetailViewHelper's): no layer records it or what is changed in it.
+        internal bool NotRecorded;
         private Dictionary<Type, object> logicObjects;
 
         internal ModelNode() {
@@ -395,6 +397,7 @@ namespace DevExpress.ExpressApp.Model.Core {
         private void Record(Action<ModelNode> change) {
             ModelApplicationBase owner = Owner;
             ModelApplicationBase layer = owner == null ? null : owner.RecordingLayer;
+            for (ModelNode node = this; node != null && layer != null; node = node.parent) if (node.NotRecorded) layer = null;
             if (layer != null) {
                 change(layer.GetOrCreateLayerNode(GetPath()));
             }
