@@ -681,6 +681,53 @@ namespace Fentania.Tests {
             });
         }
 
+        // A person with a phone stored, shown in the main window with a Title typed, and the phone opened from its Contacts;
+        // act is handed the Contacts and the phone's window, then the person's Save runs. Gives the person as stored.
+        string BCDemoPersonsPhone(XafApplication application, Window window, Action<ListPropertyEditor, Window> act) {
+            var objectSpace = application.CreateObjectSpace();
+            var person = objectSpace.CreateObject<Fentania.BC.CD.Person>();
+            person.LastName = "Orlov";
+            objectSpace.CreateObject<Fentania.BC.CD.Phone>().ContactsOwner = person;
+            objectSpace.CommitChanges();
+            var personSpace = application.CreateObjectSpace();
+            window.SetView(application.CreateDetailView(personSpace, personSpace.GetObject(person), true));
+            Editor((DetailView)window.View, "Title").Text = "Chief4";
+            var contacts = ((DetailView)window.View).GetItems<ListPropertyEditor>().Single(e => e.PropertyName == "Contacts");
+            contacts.ListView.Editor.FocusedObject = contacts.ListView.CollectionSource.List.Cast<object>().Single();
+            ((SimpleAction)Action(contacts.Frame, "ListViewShowObject")).DoExecute();
+            act(contacts, application.ShowViewStrategy.Windows.Last());
+            ((SimpleAction)Action(window, "Save")).DoExecute();
+            return BCDemoStoredPerson(application);
+        }
+
+        // The person's Title and number of contacts as stored.
+        string BCDemoStoredPerson(XafApplication application) {
+            using (var objectSpace = application.CreateObjectSpace()) {
+                var person = objectSpace.GetObjects<Fentania.BC.CD.Person>().Single();
+                return person.Title + "," + person.Contacts.Count;
+            }
+        }
+
+        /// <summary>028: neither a person's Contacts nor the window of a phone opened from them (both work in the person's
+        /// object space) offers Refresh, which would drop the person's unsaved changes; the person's Save stores them.</summary>
+        [Fact]
+        public void BCDemoOffersNoRefreshWhereThePersonsChangesWouldBeDropped() {
+            var application = BCDemo();
+            Run(application, window => Assert.Equal("Chief4,1", BCDemoPersonsPhone(application, window, (contacts, phone) =>
+                Assert.Equal(new[] { true, false, false }, new Frame[] { window, contacts.Frame, phone }.Select(f => (bool)Action(f, "Refresh").Active)))));
+        }
+
+        /// <summary>028: Delete in the window of a phone opened from a person's Contacts stores nothing; the person's Save
+        /// stores the deletion with the Title typed before.</summary>
+        [Fact]
+        public void BCDemoKeepsAPhoneDeletedInItsWindowForThePersonsSave() {
+            var application = BCDemo();
+            Run(application, window => Assert.Equal("Chief4,0", BCDemoPersonsPhone(application, window, (contacts, phone) => {
+                ((SimpleAction)Action(phone, "Delete")).DoExecute();
+                Assert.Equal(",1", BCDemoStoredPerson(application));
+            })));
+        }
+
         /// <summary>028: in the settings editor a setting that refers to an object (the national currency) offers the
         /// currencies in a drop-down, named by their default property (the code); the one chosen is stored.</summary>
         [Fact]

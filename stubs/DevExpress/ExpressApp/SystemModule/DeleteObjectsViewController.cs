@@ -6,7 +6,8 @@ using DevExpress.Persistent.Base;
 
 namespace DevExpress.ExpressApp.SystemModule {
     // Deletes the selected objects; Deleting handlers may change the list first. A root view commits
-    // the deletion at once; when the commit fails (e.g. a broken Delete rule), the view's objects are read again.
+    // the deletion at once (one that works in its master's object space keeps it for the master's Save, whose
+    // Cancel undoes it); when the commit fails (e.g. a broken Delete rule), the view's objects are read again.
     // A detail view whose object was deleted then closes, as Save and Close closes it, once the Executed handlers
     // have run (one of them may have closed it already).
     public class DeleteObjectsViewController : ViewController {
@@ -31,7 +32,7 @@ namespace DevExpress.ExpressApp.SystemModule {
             foreach (object obj in deletingArgs.Objects) ObjectSpace.Delete(obj);
             if (!View.IsRoot) return;
             try {
-                ObjectSpace.CommitChanges();
+                if (!View.InMasterObjectSpace) ObjectSpace.CommitChanges();
             }
             catch {
                 ObjectSpace.Refresh();

@@ -13,6 +13,7 @@ namespace DevExpress.ExpressApp.SystemModule {
             // The picker's list works in the master's object space: its OK stores nothing (the master's Save does).
             LinkAction.CustomizePopupWindowParams += (sender, e) => {
                 e.View = Application.CreateListView(ObjectSpace, View.ObjectTypeInfo.Type, true);
+                e.View.NestedList = View;
                 e.DialogController.SaveOnAccept = false;
             };
             LinkAction.Execute += (sender, e) => {
