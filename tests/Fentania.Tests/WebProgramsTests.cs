@@ -652,6 +652,20 @@ namespace Fentania.Tests {
             Assert.DoesNotContain("<td>M12</td>", browser.Page);
         }
 
+        /// <summary>The person's Cancel after a mail was added from its Contacts (New > Mail, OK) leaves the contacts as stored:
+        /// the mail is no longer listed, and the person's Save after it stores none.</summary>
+        [Fact]
+        public void BCDemoCancelOfThePersonDropsTheMailAddedFromItsContacts() {
+            var browser = SavedPersonWithAMailClosedBy("Save", "P13", "Gil", "gil@x.org", "M13", "Gil's mail", "OK");
+            Assert.Contains("<td>M13</td>", browser.Page);
+            browser.Click("Cancel");
+            Assert.DoesNotContain("<td>M13</td>", browser.Page);
+            browser.Click("Save");
+            browser.Click("Person");
+            browser.Post(Regex.Match(browser.Page, "<td>P13</td>(?:(?!</tr>).)*name=\"(Xaf\\$o\\d+)\"", RegexOptions.Singleline).Groups[1].Value, "Open");
+            Assert.DoesNotContain("<td>M13</td>", browser.Page);
+        }
+
         /// <summary>A new person saved with the code and name; its Contacts' New > Mail popup filled with the address, code and
         /// name and closed by the button (OK or Cancel); then the person's Save. With a closing button given, the popup's
         /// button only saves it, the closing one closes it, and the person is left unsaved.</summary>

@@ -97,6 +97,10 @@ namespace DevExpress.Xpo {
             return (XPCollection<T>)collection;
         }
 
+        // The association collections are read again (the session dropped its changes).
+        internal void ReloadCollections() {
+            foreach (XPBaseCollection collection in collections.Values) collection.Reload();
+        }
         // An untyped association collection: its objects are of the association's element type.
         protected XPCollection GetCollection(string propertyName) {
             XPBaseCollection collection;

@@ -54,6 +54,11 @@ namespace DevExpress.ExpressApp.Editors {
             templateGiven = true;
             return Frame.Template;
         }
+        // The list is read again with the view's values (e.g. after the master's Cancel).
+        public override void Refresh() {
+            base.Refresh();
+            if (ListView != null) ListView.Refresh();
+        }
         // The list follows the detail view's current object.
         protected override void OnCurrentObjectChanged() {
             base.OnCurrentObjectChanged();
