@@ -317,24 +317,19 @@ namespace DevExpress.Xpo {
             XPBaseObject baseObject = theObject as XPBaseObject;
             return baseObject != null ? baseObject.IsDeleted : objectsToDelete.Contains(theObject);
         }
-        // A new object whose changes were dropped (rolled back) is never saved.
-        static bool IsDropped(object theObject) {
-            XPBaseObject baseObject = theObject as XPBaseObject;
-            return baseObject != null && baseObject.IsInvalidated;
-        }
         internal void RegisterNewObject(object theObject) {
             newObjects.Add(theObject);
             objectsToSave.Add(theObject);
         }
         internal void OnObjectChanged(object theObject, string propertyName, object oldValue, object newValue) {
-            if (!IsObjectMarkedDeleted(theObject) && !IsDropped(theObject)) objectsToSave.Add(theObject);
+            if (!IsObjectMarkedDeleted(theObject)) objectsToSave.Add(theObject);
             if (ObjectChanged != null) ObjectChanged(this, new ObjectChangeEventArgs(theObject, propertyName, oldValue, newValue));
         }
         #endregion
 
         #region Writing
         public void Save(object theObject) {
-            if (theObject == null || IsObjectMarkedDeleted(theObject) || IsDropped(theObject)) return;
+            if (theObject == null || IsObjectMarkedDeleted(theObject)) return;
             objectsToSave.Add(theObject);
             if (!InTransaction) CommitChangesCore();
         }
