@@ -536,6 +536,7 @@ namespace DevExpress.Xpo {
             objectsToSave.Clear();
             objectsToDelete.Clear();
             explicitTransaction = false;
+            foreach (XPBaseObject baseObject in loaded.Values.OfType<XPBaseObject>()) baseObject.ReloadCollections();
             if (AfterRollbackTransaction != null) AfterRollbackTransaction(this, new SessionManipulationEventArgs(this));
         }
         #endregion
