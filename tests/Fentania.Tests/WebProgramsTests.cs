@@ -183,9 +183,11 @@ namespace Fentania.Tests {
                     return Encoding.UTF8.GetString(Body);
                 }
             }
-            // The name of the submit button showing the text (an action's item, a navigation item, Open).
+            // The name of the submit button showing the text (an action's item, a navigation item, Open); the page must have it.
             public string Button(string text) {
-                return HttpUtility.HtmlDecode(Regex.Match(Page, "<input type=\"submit\" name=\"([^\"]+)\" value=\"" + Regex.Escape(HttpUtility.HtmlEncode(text)) + "\"").Groups[1].Value);
+                var button = Regex.Match(Page, "<input type=\"submit\" name=\"([^\"]+)\" value=\"" + Regex.Escape(HttpUtility.HtmlEncode(text)) + "\"");
+                Assert.True(button.Success, "The page has no button " + text);
+                return HttpUtility.HtmlDecode(button.Groups[1].Value);
             }
             public string Click(string text) {
                 return Post(Button(text), text);
@@ -272,15 +274,15 @@ namespace Fentania.Tests {
             Assert.Contains("<span id=\"Xaf_IListFormatter_Editor\">typed</span>", browser.Page);
         }
 
-        /// <summary>Administrator Settings saves a value, and on the same page another (the next session shows it); each setting
-        /// has its Reset action, which clears the stored value.</summary>
+        /// <summary>Administrator Settings (no Save: a value is stored as it is posted) stores a value, and on the same page
+        /// another (the next session shows it); each setting has its Reset action, which clears the stored value.</summary>
         [Fact]
         public void FeatureCenterSavesAndResetsAnAdministratorSetting() {
             const string keyInt = "Xaf$Keys$Keys_settingsSplitter$Keys_settingsViewPanel$ctl00$KeyInt$Editor";
             var browser = LoggedOn(FeatureCenter);
             browser.Click("Administrator Settings");
-            browser.Post(keyInt, "6", browser.Button("Save"), "Save");
-            browser.Post(keyInt, "7", browser.Button("Save"), "Save");
+            browser.Post(keyInt, "6");
+            browser.Post(keyInt, "7");
             browser = LoggedOn(FeatureCenter);
             browser.Click("Administrator Settings");
             Assert.Contains("value=\"7\" name=\"" + keyInt + "\"", browser.Page);
@@ -298,9 +300,9 @@ namespace Fentania.Tests {
             var first = LoggedOn(FeatureCenter);
             var second = LoggedOn(FeatureCenter);
             first.Click("Administrator Settings");
-            first.Post(keyInt, "72", first.Button("Save"), "Save");
+            first.Post(keyInt, "72");
             second.Click("Administrator Settings");
-            first.Post(keyInt, "81", first.Button("Save"), "Save");
+            first.Post(keyInt, "81");
             ChooseSettings(second, "GroupsTreeList", "Settings");
             Assert.Contains("value=\"81\" name=\"" + keyInt + "\"", second.Page);
             first.Click("Administrator Settings");
@@ -865,13 +867,13 @@ namespace Fentania.Tests {
             Assert.Contains("The business operation Тестовая бизнес-операция was started.", browser.Page);
         }
 
-        /// <summary>One Save with two changed settings keeps both; a setting's Reset shows the value that now applies at once.</summary>
+        /// <summary>One post with two changed settings keeps both; a setting's Reset shows the value that now applies at once.</summary>
         [Fact]
         public void FeatureCenterSavesTwoSettingsAtOnceAndShowsAResetAtOnce() {
             const string editors = "Xaf$Keys$Keys_settingsSplitter$Keys_settingsViewPanel$ctl00$";
             var browser = LoggedOn(FeatureCenter);
             browser.Click("Administrator Settings");
-            browser.Post(editors + "KeyInt$Editor", "4", editors + "KeyString$Editor", "both kept", browser.Button("Save"), "Save");
+            browser.Post(editors + "KeyInt$Editor", "4", editors + "KeyString$Editor", "both kept");
             browser = LoggedOn(FeatureCenter);
             browser.Click("Administrator Settings");
             Assert.Contains("value=\"4\" name=\"" + editors + "KeyInt$Editor\"", browser.Page);
@@ -879,7 +881,7 @@ namespace Fentania.Tests {
             browser.Click("KeyInt_reset");
             Assert.Contains("value=\"\" name=\"" + editors + "KeyInt$Editor\"", browser.Page);
             // The updater's value back, which the user settings show.
-            browser.Post(editors + "KeyString$Editor", "new value with updater", browser.Button("Save"), "Save");
+            browser.Post(editors + "KeyString$Editor", "new value with updater");
         }
 
         /// <summary>A node of the settings trees chosen as a browser does: its link, then the callback that the tree's script
