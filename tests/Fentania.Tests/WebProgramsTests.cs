@@ -309,6 +309,22 @@ namespace Fentania.Tests {
             Assert.Contains("value=\"81\" name=\"" + keyInt + "\"", first.Page);
         }
 
+        /// <summary>Two logons at once: a check box ticked in one stays ticked when the other's page, drawn before with the box
+        /// unticked, posts it back as drawn (unticked, so absent from the post); one the user unticks is stored.</summary>
+        [Fact]
+        public void FeatureCenterDoesNotPutAnotherLogonsOlderCheckBoxBack() {
+            const string keyBool = "Xaf$Keys$Keys_settingsSplitter$Keys_settingsViewPanel$ctl00$KeyBool$Editor";
+            Func<Browser> settings = () => { var browser = LoggedOn(FeatureCenter); browser.Click("Administrator Settings"); return browser; };
+            var first = settings();
+            var second = settings();
+            first.Post(keyBool, "on");
+            second.Post();
+            var third = settings();
+            Assert.Contains("name=\"" + keyBool + "\" checked=\"checked\"", third.Page);
+            third.Post();
+            Assert.DoesNotContain("name=\"" + keyBool + "\" checked=\"checked\"", settings().Page);
+        }
+
         /// <summary>The popup container action is not drawn where its controller is off; on its demo object (named in the
         /// address) it opens its list in a popup, and OK logs the objects chosen.</summary>
         [Fact]

@@ -44,6 +44,25 @@ namespace DevExpress.Web.ASPxEditors {
         public ImageProperties UncheckedImage { get; } = new ImageProperties();
         public ImageProperties GrayedImage { get; } = new ImageProperties();
         public string ClientInstanceName { get; set; }
+        protected override void OnPreRender(EventArgs e) {
+            base.OnPreRender(e);
+            DrawnValue.Keep(ViewState, Checked.ToString());
+        }
+        // Posted back as it was drawn (an unticked box is absent from the post), the box is no change of the user's.
+        protected override bool LoadPostData(string postDataKey, NameValueCollection postCollection) {
+            return !DrawnValue.IsPosted(ViewState, (postCollection[postDataKey] != null).ToString()) && base.LoadPostData(postDataKey, postCollection);
+        }
+    }
+
+    // What an editor control drew, kept in its view state: a value posted back as it was drawn is no change of the
+    // user's, though the value may have been read anew since (the text box, list and check box editors).
+    internal static class DrawnValue {
+        public static void Keep(StateBag viewState, string drawn) {
+            viewState["Drawn"] = drawn;
+        }
+        public static bool IsPosted(StateBag viewState, string posted) {
+            return posted == (string)viewState["Drawn"];
+        }
     }
 
     // The base of the value editors: a control that posts a value and raises ValueChanged.
@@ -81,15 +100,11 @@ namespace DevExpress.Web.ASPxEditors {
         protected override void OnPreRender(EventArgs e) {
             base.OnPreRender(e);
             if (Page != null) Page.RegisterRequiresPostBack(this);
-            ViewState["Drawn"] = DrawnText;
+            DrawnValue.Keep(ViewState, DrawnText);
         }
         // The text the page draws (and a browser posts back when the user leaves it as it is).
         protected virtual string DrawnText {
             get { return Text; }
-        }
-        // Posted back as it was drawn: no change of the user's, though the value may have been read anew since.
-        protected bool IsAsDrawn(string posted) {
-            return posted == (string)ViewState["Drawn"];
         }
         protected override void AddAttributesToRender(HtmlTextWriter writer) {
             writer.AddAttribute(HtmlTextWriterAttribute.Name, UniqueID);
@@ -100,7 +115,7 @@ namespace DevExpress.Web.ASPxEditors {
         // The posted text becomes the value; a change raises ValueChanged.
         public virtual bool LoadPostData(string postDataKey, NameValueCollection postCollection) {
             string posted = postCollection[postDataKey];
-            if (posted == null || ReadOnly || posted == Text || IsAsDrawn(posted)) return false;
+            if (posted == null || ReadOnly || posted == Text || DrawnValue.IsPosted(ViewState, posted)) return false;
             Value = ParsePosted(posted);
             return true;
         }
@@ -314,7 +329,7 @@ namespace DevExpress.Web.ASPxEditors {
         // The posted value names an item (by value text).
         public override bool LoadPostData(string postDataKey, NameValueCollection postCollection) {
             string posted = postCollection[postDataKey];
-            if (posted == null || ReadOnly || IsAsDrawn(posted)) return false;
+            if (posted == null || ReadOnly || DrawnValue.IsPosted(ViewState, posted)) return false;
             ListEditItem item = items.FirstOrDefault(i => Convert.ToString(i.Value, CultureInfo.InvariantCulture) == posted);
             if (item == SelectedItem) return false;
             UnselectAll();

@@ -20,11 +20,11 @@ namespace DevExpress.ExpressApp.Web.Editors.ASPx {
         }
         protected override void OnPreRender(System.EventArgs e) {
             base.OnPreRender(e);
-            ViewState["Drawn"] = Text;
+            DevExpress.Web.ASPxEditors.DrawnValue.Keep(ViewState, Text);
         }
         // Posted back as it was drawn, the text is no change of the user's, though the value may have been read anew since.
         protected override bool LoadPostData(string postDataKey, System.Collections.Specialized.NameValueCollection postCollection) {
-            return postCollection[postDataKey] != (string)ViewState["Drawn"] && base.LoadPostData(postDataKey, postCollection);
+            return !DevExpress.Web.ASPxEditors.DrawnValue.IsPosted(ViewState, postCollection[postDataKey]) && base.LoadPostData(postDataKey, postCollection);
         }
         // A multi-line box writes its text without the page's indentation, which a browser would keep in the value.
         protected override void Render(HtmlTextWriter writer) {
@@ -54,11 +54,11 @@ namespace DevExpress.ExpressApp.Web.Editors.ASPx {
         }
         protected override void OnPreRender(System.EventArgs e) {
             base.OnPreRender(e);
-            ViewState["Drawn"] = SelectedValue;
+            DevExpress.Web.ASPxEditors.DrawnValue.Keep(ViewState, SelectedValue);
         }
         // Posted back as it was drawn, the item is no change of the user's, though the value may have been read anew since.
         protected override bool LoadPostData(string postDataKey, System.Collections.Specialized.NameValueCollection postCollection) {
-            return postCollection[postDataKey] != (string)ViewState["Drawn"] && base.LoadPostData(postDataKey, postCollection);
+            return !DevExpress.Web.ASPxEditors.DrawnValue.IsPosted(ViewState, postCollection[postDataKey]) && base.LoadPostData(postDataKey, postCollection);
         }
     }
 }

@@ -98,7 +98,7 @@ namespace DevExpress.ExpressApp.Web.Editors.ASPx {
         public ASPxBooleanPropertyEditor(Type objectType, IModelMemberViewItem model) : base(objectType, model) {
         }
         protected override WebControl CreateEditModeControlCore() {
-            CheckBox checkBox = new CheckBox();
+            CheckBox checkBox = new DevExpress.Web.ASPxEditors.ASPxCheckBox();
             checkBox.CheckedChanged += EditValueChangedHandler;
             return checkBox;
         }
