@@ -70,24 +70,48 @@ namespace Fentania.Tests {
             return Regex.Match(browser.Page, "<option (?:selected=\"selected\" )?value=\"([^\"]+)\">" + text + "</option>").Groups[1].Value;
         }
 
-        /// <summary>Northwind: an order saved with a customer chosen in its lookup; a line made from its lines list with a chosen
-        /// product, saved and closed, returns to the order, which lists it.</summary>
+        /// <summary>Northwind: an order saved with a customer chosen in its lookup; a line made from its lines list (in a popup)
+        /// with a chosen product, saved and closed, returns to the order, which lists it.</summary>
         [Fact]
         public void NorthwindSavesAnOrderWithAChosenCustomerAndProduct() {
             var browser = LoggedOn(Northwind);
-            New(browser, "Customer");
-            browser.Post("Xaf$Code$Editor", "ANATR", "Xaf$Name$Editor", "Ana Trujillo", browser.Button("Save"), "Save");
             New(browser, "Product");
             browser.Post("Xaf$Code$Editor", "TOFU", "Xaf$Name$Editor", "Tofu", browser.Button("Save"), "Save");
-            New(browser, "Order");
-            browser.Post("Xaf$Customer$Editor", Option(browser, "Ana Trujillo"), browser.Button("Save"), "Save");
-            Assert.Contains("<option selected=\"selected\" value=\"" + Option(browser, "Ana Trujillo") + "\">Ana Trujillo</option>", browser.Page);
-            browser.Post(Regex.Match(browser.Page, "name=\"(Xaf\\$OrderDetails\\$ctl00\\$Actions\\$Menu\\$b\\d+_\\d+)\" value=\"OrderDetails\"").Groups[1].Value, "OrderDetails");
+            NewOrderLine(browser, "ANATR", "Ana Trujillo");
             browser.Post("Xaf$Product$Editor", Option(browser, "Tofu"), "Xaf$Quantity$Editor", "12", browser.Button("SaveAndClose"), "SaveAndClose");
+            browser.Get("Default.aspx");
             Assert.Contains("<span id=\"Xaf_Text\">Order</span>", browser.Page);
             Assert.Contains("<td>Tofu</td><td>12</td>", browser.Page);
             browser.Click("Order");
             Assert.Contains("<td>Ana Trujillo</td>", browser.Page);
+        }
+
+        // Saves a new customer and an order of it (the order's lookup then shows the customer), posts the order's values given
+        // with its lines' New, and shows the new line's popup.
+        static void NewOrderLine(Browser browser, string code, string customer, params string[] orderValues) {
+            New(browser, "Customer");
+            browser.Post("Xaf$Code$Editor", code, "Xaf$Name$Editor", customer, browser.Button("Save"), "Save");
+            New(browser, "Order");
+            browser.Post("Xaf$Customer$Editor", Option(browser, customer), browser.Button("Save"), "Save");
+            Assert.Contains("<option selected=\"selected\" value=\"" + Option(browser, customer) + "\">" + customer + "</option>", browser.Page);
+            browser.Post(orderValues.Concat(new[] { Regex.Match(browser.Page, "name=\"(Xaf\\$OrderDetails\\$ctl00\\$Actions\\$Menu\\$b\\d+_\\d+)\" value=\"OrderDetails\"").Groups[1].Value, "OrderDetails" }).ToArray());
+            browser.Get("Default.aspx?" + Regex.Match(browser.Page, "\\?(PopupWindowId=[0-9a-f]+&ActionID=New)").Groups[1].Value);
+        }
+
+        /// <summary>Northwind: a line made from an order's lines (a popup) and saved there leaves the order's unsaved Freight to
+        /// the order: the data file holds neither until the order's Save, which stores both.</summary>
+        [Fact]
+        public void NorthwindLineWindowLeavesTheOrdersFreightToTheOrdersSave() {
+            var browser = LoggedOn(Northwind);
+            NewOrderLine(browser, "LINEW", "Line Window", "Xaf$Freight$Editor", "15");
+            browser.Post("Xaf$Quantity$Editor", "3", "Xaf$UnitPrice$Editor", "2.75", browser.Button("Save"), "Save");
+            var data = Path.Combine(servers.Get(Northwind).AppFolder, "App_Data", "Northwind.Data.xml");
+            Assert.DoesNotContain("Freight\">15<", File.ReadAllText(data));
+            browser.Click("OK");
+            browser.Get("Default.aspx");
+            Assert.Contains("<td>2.75</td>", browser.Page);
+            browser.Click("Save");
+            Assert.Contains("Freight\">15<", File.ReadAllText(data));
         }
 
         /// <summary>Log Off returns to the logon page; logging on again shows the program.</summary>
@@ -118,6 +142,16 @@ namespace Fentania.Tests {
             browser.Post(ticks.Concat(new[] { panel + "$DPObject$ctl00$UnitPrice$Editor", "25", panel + "$Save$Menu$b0", "Save" }).ToArray());
             foreach (var name in new[] { "Chai", "Chang" })
                 Assert.Matches("<td>25</td><td>0</td><td>0</td><td></td><td>" + name + "</td>", browser.Page);
+        }
+
+        /// <summary>The Mass Edit panel offers what 065 registers on it, Save and Cancel, and no other button (no New of a
+        /// bulk-edit object made outside the panel's selection).</summary>
+        [Fact]
+        public void NorthwindMassEditPanelOffersOnlySaveAndCancel() {
+            var browser = LoggedOn(Northwind);
+            browser.Click("Product");
+            var buttons = Regex.Matches(browser.Page, "<input type=\"submit\" name=\"Xaf\\$dp_\\w+_Template\\$[^\"]*\" value=\"([^\"]*)\"").Cast<Match>().Select(m => m.Groups[1].Value);
+            Assert.Equal(new[] { "Save", "Cancel" }, buttons);
         }
 
         /// <summary>The Northwind web module's Syns Operation shows the managed operations' storage list.</summary>
@@ -211,6 +245,22 @@ namespace Fentania.Tests {
             browser.Post(Item(browser, "New", "Order"), "Order");
             browser.Post("Xaf$Customer$Editor", Option(browser, shipName), "Xaf$ShipName$Editor", shipName, "Xaf$Name$Editor", shipName, browser.Button("Save"), "Save");
             browser.Click("Order");
+        }
+
+        /// <summary>A row's Open opens that customer while two other rows are ticked.</summary>
+        [Fact]
+        public void NorthwindDCOpensARowWhileTwoOthersAreTicked() {
+            var browser = LoggedOn(NorthwindDC);
+            foreach (var code in new[] { "TICK1", "TICK2", "OPEN3" }) {
+                browser.Click("Customer");
+                browser.Post(Item(browser, "New", "Customer"), "Customer");
+                browser.Post("Xaf$Code$Editor", code, "Xaf$ContactName$Editor", code, browser.Button("Save"), "Save");
+            }
+            browser.Click("Customer");
+            var ticks = new[] { "TICK1", "TICK2" }.SelectMany(code => new[] { Regex.Match(browser.Page, "name=\"(Xaf\\$s\\d+)\"[^>]*/>(?:(?!</tr>).)*<td>" + code + "</td>", RegexOptions.Singleline).Groups[1].Value, "on" }).ToArray();
+            browser.Post(ticks);
+            browser.Post(ticks.Concat(new[] { Regex.Match(browser.Page, "<td>OPEN3</td>(?:(?!</tr>).)*name=\"(Xaf\\$o\\d+)\"", RegexOptions.Singleline).Groups[1].Value, "Open" }).ToArray());
+            Assert.Contains("value=\"OPEN3\" name=\"Xaf$Code$Editor\"", browser.Page);
         }
 
         /// <summary>A customer (a domain component) made and saved is listed; opened, changed and saved, the list shows the change.</summary>

@@ -13,7 +13,8 @@ using Fentania.DockPanels.Model;
 namespace Fentania.DockPanels.Web.Templates {
     /// <summary>
     /// The template of a dock panel's frame on the web: the last error, a tool bar of the panel's actions, and the panel
-    /// view. Containers that controllers register show their actions on a tool bar of their own, above the others.
+    /// view. Containers that controllers register show their actions on a tool bar of their own; the panel then offers
+    /// only those (its own tool bar and those of its view's nested frames are hidden).
     /// </summary>
     public class DockPanelTemplateContent : TemplateContent, IDockPanelTemplate {
         const string Categories = "ObjectsCreation;Edit;RecordEdit;View;Filters;Search;Reports;Unspecified";
@@ -41,6 +42,14 @@ namespace Fentania.DockPanels.Web.Templates {
                 }
                 foreach (ActionBase action in container.Actions) holder.Register(action);
             }
+        }
+        protected override void OnPreRender(EventArgs e) {
+            base.OnPreRender(e);
+            if (Controls.OfType<ActionContainerHolder>().Any(h => h != actions))
+                foreach (ActionContainerHolder holder in Holders(viewSite).Concat(new[] { actions })) holder.Visible = false;
+        }
+        private static IEnumerable<ActionContainerHolder> Holders(System.Web.UI.Control root) {
+            return root.Controls.Cast<System.Web.UI.Control>().SelectMany(c => c is ActionContainerHolder ? new[] { (ActionContainerHolder)c } : Holders(c));
         }
         public override object ViewSiteControl {
             get { return viewSite; }

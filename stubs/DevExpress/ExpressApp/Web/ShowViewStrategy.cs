@@ -13,7 +13,8 @@ namespace DevExpress.ExpressApp.Web {
         public new WebApplication Application {
             get { return (WebApplication)base.Application; }
         }
-        // In Edit, objects opened from nested lists open in popups.
+        // In Edit, objects opened from nested lists open in popups; in View too where they are edited in the
+        // master's object space (the master stays open for its own Save or Cancel).
         public ViewEditMode CollectionsEditMode { get; set; }
 
         public override void ShowView(ShowViewParameters parameters, ShowViewSource showViewSource) {
@@ -42,7 +43,7 @@ namespace DevExpress.ExpressApp.Web {
             return ShowViewInPopupWindow(parameters, showViewSource);
         }
         protected virtual void ShowViewFromNestedView(ShowViewParameters parameters, ShowViewSource showViewSource) {
-            if (GetCurrentWindow(showViewSource) is PopupWindow || CollectionsEditMode == ViewEditMode.Edit) ShowViewInPopupWindow(parameters, showViewSource);
+            if (GetCurrentWindow(showViewSource) is PopupWindow || CollectionsEditMode == ViewEditMode.Edit || parameters.CreatedView.InMasterObjectSpace) ShowViewInPopupWindow(parameters, showViewSource);
             else ShowViewInMainWindow(parameters, showViewSource);
         }
         protected virtual void ShowViewFromCommonView(ShowViewParameters parameters, ShowViewSource showViewSource) {

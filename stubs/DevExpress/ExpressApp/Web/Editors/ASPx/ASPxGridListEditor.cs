@@ -14,8 +14,8 @@ using DevExpress.ExpressApp.Web.SystemModule;
 namespace DevExpress.ExpressApp.Web.Editors.ASPx {
     // A list view's objects as a table: a column per visible model column, a check box per row that
     // selects it (a click posts back, so actions needing a selection show enabled; the ticked rows are the
-    // selection) and an Open button that opens it (ProcessSelectedItem), then focuses the first ticked row again,
-    // none when none is ticked. It shows one page of the
+    // selection) and an Open button that opens it (ProcessSelectedItem) as the only selection whatever is ticked,
+    // then ticks the rows again and focuses the first ticked row, none when none is ticked. It shows one page of the
     // model's PageSize rows (IModelListViewWeb), with buttons to the previous and next pages.
     public class ASPxGridListEditor : ComplexWebListEditor {
         private readonly List<object> selected = new List<object>();
@@ -104,8 +104,15 @@ namespace DevExpress.ExpressApp.Web.Editors.ASPx {
                 }
                 Button open = new Button { ID = "o" + index, Text = "Open", CausesValidation = false };
                 open.Click += delegate {
+                    List<object> ticked = new List<object>(selected);
+                    selected.Clear();
+                    selected.Add(rowObject);
+                    OnSelectionChanged();
                     FocusedObject = rowObject;
                     OnProcessSelectedItem();
+                    selected.Clear();
+                    selected.AddRange(ticked);
+                    OnSelectionChanged();
                     FocusedObject = selected.FirstOrDefault();
                 };
                 TableCell openCell = new TableCell();
