@@ -412,6 +412,51 @@ namespace Fentania.Tests {
             }, "ann");
         }
 
+        /// <summary>A role's Deny is shown in its grid and kept for the role's Save: nothing is stored before it, and the
+        /// role's Cancel undoes the Deny and the name typed.</summary>
+        [Fact]
+        public void ARolesDenyIsShownAndKeptForTheRolesSave() {
+            var application = SetUp();
+            Func<string> stored = () => string.Join(",", application.CreateObjectSpace().GetObjects<FentaniaSecuritySystemRole>()
+                .Select(r => r.Name + ":" + string.Join(" ", r.ActionPermissions.Where(p => !p.AllowExecute).Select(p => p.ActionId))).OrderBy(s => s));
+            Run(application, window => {
+                string before = stored();
+                var role = Open(application, window, "Roles", r => ((FentaniaSecuritySystemRole)r).Name == "Users");
+                Editor<StringPropertyEditor>((DetailView)role.View, "Name").Control.Text = "Balcao Norte";
+                var matrix = ((DetailView)role.View).GetItems<ListPropertyEditor>().Single(e => e.PropertyName == "ActionPermissionMatrix");
+                var row = matrix.ListView.CollectionSource.List.Cast<ActionPermissionMatrixItem>().Single(i => i.Action == "Delete");
+                matrix.ListView.Editor.FocusedObject = row;
+                matrix.Frame.GetController<ActionPermissionMatrixGrantDenyController>().ActionDeny.DoExecute();
+                var grid = ((GridListEditor)matrix.ListView.Editor).GridView;
+                Assert.Equal("False", grid.GridControl.Rows[grid.GetRowHandle(row)].Cells[grid.Columns.ColumnByFieldName("Execute").GridColumnCore.Index].FormattedValue.ToString());
+                Assert.Equal(before, stored());
+                Click(role, "Cancel");
+                Assert.Equal("Users", Editor<StringPropertyEditor>((DetailView)role.View, "Name").Control.Text);
+                Assert.Equal(before, stored());
+            });
+        }
+
+        /// <summary>An exception an event raises while the program runs (a rule whose criterion does not parse, met when the
+        /// Object sets list focuses its row) is shown and the program goes on: the rule opens and is deleted.</summary>
+        [Fact]
+        public void AnExceptionRaisedInAnEventIsShownAndTheProgramGoesOn() {
+            var application = SetUp();
+            using (var objectSpace = application.CreateObjectSpace()) {
+                objectSpace.CreateObject<XPObjectSetItem>().StringKey = "red";
+                var rule = objectSpace.CreateObject<CustomAppearanceRule>();
+                rule.CriteriaObjectType = typeof(XPObjectSetItem);
+                rule.Criteria = "[Nope] >";
+                objectSpace.CommitChanges();
+            }
+            Run(application, window => {
+                Navigate(window, "Sets");
+                for (var end = DateTime.Now.AddSeconds(10); messages.Count == 0 && DateTime.Now < end; ) System.Windows.Forms.Application.DoEvents();
+                Assert.StartsWith("Unexpected end at position 8", Assert.Single(messages));
+                Click(Open(application, window, "Rules", r => true), "Delete");
+                Assert.Empty(application.CreateObjectSpace().GetObjects<CustomAppearanceRule>());
+            });
+        }
+
         [Fact]
         public void AppearanceRulesColourTheRowsOfTheDefaultGrid() {
             var application = SetUp();

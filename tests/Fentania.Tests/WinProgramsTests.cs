@@ -583,6 +583,20 @@ namespace Fentania.Tests {
             Assert.Equal("Login failed for '" + WindowsIdentity.GetCurrent().Name + "'. Make sure your user name and password are correct.", Assert.Single(messages));
         }
 
+        /// <summary>058: the first user linked to a new role (one with navigation settings, beside its role without them) logs on.</summary>
+        [Fact]
+        public void FeatureCenterLogsOnAfterTheFirstUserIsLinkedToANewRole() {
+            var application = FeatureCenter(true);
+            using (var objectSpace = application.CreateObjectSpace()) {
+                var role = objectSpace.CreateObject<Fentania.Security.Strategy.FentaniaSecuritySystemRole>();
+                role.Name = "Ops7";
+                objectSpace.GetObjects<DevExpress.ExpressApp.Security.Strategy.SecuritySystemUser>().Single(u => u.UserName == WindowsIdentity.GetCurrent().Name).Roles.Add(role);
+                objectSpace.CommitChanges();
+            }
+            Assert.True(Run(application, window => { }));
+            Assert.Empty(messages);
+        }
+
         /// <summary>
         /// 028 as its Main sets it up: the entity factory on and its generated module added, the
         /// store in the test folder, and the user model given. Its arm (the program's model) names its lists by

@@ -60,16 +60,16 @@ namespace Fentania.Security.Strategy {
 		/// <summary>
 		/// policy true unites the roles' lists; policy false keeps only paths that every role
 		/// lists. Roles with empty Navigation are skipped, so for example ["A","B"] and ["B"] give
-		/// {A,B} or {B}. Every role is cast to INavigationItemAccessSettings, so a role without it
-		/// throws.
+		/// {A,B} or {B}. Roles without INavigationItemAccessSettings are skipped.
 		/// </summary>
 		public static List<string> NavigationItemList(bool policy = true) {
 			List <string> navigationItemList = new List<string>();
 			SecuritySystemUser user = SecuritySystem.CurrentUser as SecuritySystemUser;
 			List<List<string>> navigationItemsList = new List<List<string>>();
 			foreach (var item in user.Roles) {
-				if (!string.IsNullOrEmpty(((INavigationItemAccessSettings)item).Navigation)) {
-					navigationItemsList.Add(((INavigationItemAccessSettings)item).Navigation.Split(new string[] { "\r\n" }, StringSplitOptions.RemoveEmptyEntries).ToList());
+				INavigationItemAccessSettings role = item as INavigationItemAccessSettings;
+				if (role != null && !string.IsNullOrEmpty(role.Navigation)) {
+					navigationItemsList.Add(role.Navigation.Split(new string[] { "\r\n" }, StringSplitOptions.RemoveEmptyEntries).ToList());
 				}
 			}
 			navigationItemList.Clear();

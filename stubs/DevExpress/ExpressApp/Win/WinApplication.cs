@@ -48,7 +48,15 @@ namespace DevExpress.ExpressApp.Win {
             if (exiting || MainWindow.IsDisposed) return;
             context = new ApplicationContext();
             RunMainWindow();
-            System.Windows.Forms.Application.Run(context);
+            // An exception an event raises on the message loop is shown, and the program goes on.
+            System.Threading.ThreadExceptionEventHandler onException = (sender, e) => HandleException(e.Exception);
+            System.Windows.Forms.Application.ThreadException += onException;
+            try {
+                System.Windows.Forms.Application.Run(context);
+            }
+            finally {
+                System.Windows.Forms.Application.ThreadException -= onException;
+            }
             context = null;
             if (IsLoggedOn && !IgnoreUserModelDiffs) SaveModelChanges();
         }
@@ -161,6 +169,12 @@ namespace DevExpress.ExpressApp.Win {
             CustomHandleExceptionEventArgs args = new CustomHandleExceptionEventArgs(e);
             if (CustomHandleException != null) CustomHandleException(this, args);
             if (!args.Handled) Messaging.Show(Title ?? ApplicationName, e);
+        }
+        // Detail views are edited (their Save and Cancel act on what their editors change).
+        protected override void OnViewCreated(View view) {
+            base.OnViewCreated(view);
+            DetailView detailView = view as DetailView;
+            if (detailView != null) detailView.ViewEditMode = DevExpress.ExpressApp.Editors.ViewEditMode.Edit;
         }
         protected override ShowViewStrategyBase CreateShowViewStrategy() {
             return new WinShowViewStrategy(this);
