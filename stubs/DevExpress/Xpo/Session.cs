@@ -530,13 +530,15 @@ namespace DevExpress.Xpo {
 
         protected void DropChanges() {
             foreach (XPBaseObject baseObject in newObjects.OfType<XPBaseObject>()) baseObject.RaiseInvalidate(false);
+            List<object> dropped = newObjects.ToList();
             List<object> changed = objectsToSave.Concat(objectsToDelete).Where(o => !newObjects.Contains(o)).ToList();
             newObjects.Clear();
             foreach (object theObject in changed) Reload(theObject);
             objectsToSave.Clear();
             objectsToDelete.Clear();
             explicitTransaction = false;
-            foreach (XPBaseObject baseObject in loaded.Values.OfType<XPBaseObject>()) baseObject.ReloadCollections();
+            // An object whose collection held a dropped object is read again too (what it built on that collection is dropped).
+            foreach (XPBaseObject baseObject in loaded.Values.OfType<XPBaseObject>().ToList()) if (baseObject.ReloadCollections(dropped)) Reload(baseObject);
             if (AfterRollbackTransaction != null) AfterRollbackTransaction(this, new SessionManipulationEventArgs(this));
         }
         #endregion

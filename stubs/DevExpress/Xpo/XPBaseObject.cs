@@ -1,6 +1,7 @@
 // Stand-in for the DevExpress framework, which is not available here.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.ComponentModel;
 using DevExpress.Xpo.Helpers;
 using DevExpress.Xpo.Metadata;
@@ -97,9 +98,11 @@ namespace DevExpress.Xpo {
             return (XPCollection<T>)collection;
         }
 
-        // The association collections are read again (the session dropped its changes).
-        internal void ReloadCollections() {
+        // The association collections are read again (the session dropped its changes); true when one held a dropped object.
+        internal bool ReloadCollections(ICollection<object> dropped) {
+            bool held = collections.Values.Any(collection => collection.Cast<object>().Any(dropped.Contains));
             foreach (XPBaseCollection collection in collections.Values) collection.Reload();
+            return held;
         }
         // An untyped association collection: its objects are of the association's element type.
         protected XPCollection GetCollection(string propertyName) {

@@ -17,6 +17,7 @@ namespace DevExpress.XtraGrid.Views.Grid {
     // column header sorts by that column unless a Click handler marked the click handled.
     public partial class GridView {
         private readonly List<object> rows = new List<object>();
+        private readonly HashSet<INotifyPropertyChanged> notifyingRows = new HashSet<INotifyPropertyChanged>();
         private IList dataSource;
         private int sortLockCount;
 
@@ -38,6 +39,9 @@ namespace DevExpress.XtraGrid.Views.Grid {
             gridControl.CellValueNeeded += (sender, e) => {
                 GridColumn column = Columns.FirstOrDefault(c => c.GridColumnCore.Index == e.ColumnIndex);
                 if (column == null || e.RowIndex >= rows.Count) return;
+                // A shown object that tells of its changes is drawn again when one of its values changes.
+                INotifyPropertyChanged notifying = GetRow(e.RowIndex) as INotifyPropertyChanged;
+                if (notifying != null && notifyingRows.Add(notifying)) notifying.PropertyChanged += delegate { if (!gridControl.IsDisposed) gridControl.Invalidate(); };
                 object value = column.UnboundType != UnboundColumnType.Bound ? GetUnboundValue(e.RowIndex, column) : GetCellValue(GetRow(e.RowIndex), column);
                 e.Value = column.GridColumnCore is DataGridViewImageColumn ? value as Image : FormatValue(value, column);
             };
