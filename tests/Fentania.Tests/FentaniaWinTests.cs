@@ -433,6 +433,12 @@ namespace Fentania.Tests {
                 Click(role, "Cancel");
                 Assert.Equal("Users", Editor<StringPropertyEditor>((DetailView)role.View, "Name").Control.Text);
                 Assert.Equal(before, stored());
+                // A Deny alone (the role itself unchanged) is undone in the grid too.
+                Func<ActionPermissionMatrixItem> deleteRow = () => matrix.ListView.CollectionSource.List.Cast<ActionPermissionMatrixItem>().Single(i => i.Action == "Delete");
+                matrix.ListView.Editor.FocusedObject = deleteRow();
+                matrix.Frame.GetController<ActionPermissionMatrixGrantDenyController>().ActionDeny.DoExecute();
+                Click(role, "Cancel");
+                Assert.True(deleteRow().Execute);
             });
         }
 
