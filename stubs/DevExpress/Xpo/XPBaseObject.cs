@@ -100,7 +100,7 @@ namespace DevExpress.Xpo {
 
         // The association collections are read again (the session dropped its changes); true when one held a dropped object.
         internal bool ReloadCollections(ICollection<object> dropped) {
-            bool held = collections.Values.Any(collection => collection.Cast<object>().Any(dropped.Contains));
+            bool held = dropped.Count > 0 && collections.Values.Any(collection => collection.Cast<object>().Any(dropped.Contains));
             foreach (XPBaseCollection collection in collections.Values) collection.Reload();
             return held;
         }
