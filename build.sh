@@ -8,6 +8,8 @@ if [ "${1:-}" = "test" ]; then
   packages=$(dotnet nuget locals global-packages --list | sed 's/^global-packages: *//')
   runner="$packages/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe"
   export MONO_IOMAP=all
+  # The tests start many programs in one process: a larger nursery and concurrent marking keep its collections short.
+  export MONO_GC_PARAMS=nursery-size=128m,major=marksweep-conc
   if [ -z "${DISPLAY:-}" ]; then
     xvfb-run -a mono "$runner" out/Fentania.Tests/Fentania.Tests.dll -parallel none
   else
