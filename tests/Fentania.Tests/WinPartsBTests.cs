@@ -49,9 +49,7 @@ namespace Fentania.Tests {
             WinApplication.Messaging = new RecordingMessaging(messages);
         }
         public void Dispose() {
-            if (Fentania.BC.Settings.SettingsAccessor.Instance != null) Fentania.BC.Settings.SettingsAccessor.Instance.Dispose();
-            Fentania.BC.Settings.SettingsAccessor.Instance = null;
-            WinApplication.Messaging = null;
+            WinTestStatics.Reset();
             Directory.Delete(folder, true);
         }
 

@@ -30,6 +30,7 @@ namespace Fentania.Tests {
             Directory.CreateDirectory(folder);
         }
         public void Dispose() {
+            WinTestStatics.Reset();
             Directory.Delete(folder, true);
         }
 

@@ -48,19 +48,17 @@ namespace Fentania.Tests {
         public WinProgramsTests(FeatureCenterStore store) {
             this.store = store;
             Directory.CreateDirectory(folder);
+            WinTestStatics.Reset();
             WinApplication.Messaging = new RecordingMessaging(messages);
             FentaniaBCModelTests.NewProjectLoader();
         }
         public void Dispose() {
             WebRequest.DefaultWebProxy = proxy;
             if (covers != null) covers.Stop();
-            WinApplication.Messaging = null;
-            FentaniaSecuritySystem.SinchronizeWithModel = false;
             EntityFactory.Enabled = entityFactoryEnabled;
 #pragma warning restore 618
             EntityFactory.Instance.Reset();
-            if (SettingsAccessor.Instance != null) SettingsAccessor.Instance.Dispose();
-            SettingsAccessor.Instance = null;
+            WinTestStatics.Reset();
             FentaniaBCModelTests.NewProjectLoader();
             Directory.Delete(folder, true);
         }
