@@ -126,7 +126,7 @@ namespace Fentania.Tests {
         }
 
         /// <summary>The products' list (bulk editing on in 042's model) has 065's Mass Edit panel: with two products selected, the
-        /// price typed there and the panel's Save are written to both.</summary>
+        /// price typed there and the panel's Save are written to both; a value typed before the panel's Cancel is dropped.</summary>
         [Fact]
         public void NorthwindMassEditsTwoSelectedProducts() {
             var browser = LoggedOn(Northwind);
@@ -139,6 +139,8 @@ namespace Fentania.Tests {
             var ticks = new[] { "Chai", "Chang" }.SelectMany(name => new[] { Regex.Match(browser.Page, "name=\"(Xaf\\$s\\d+)\"[^<]*</td>(?:<td>[^<]*</td>)*?<td>" + name + "</td>").Groups[1].Value, "on" }).ToArray();
             browser.Post(ticks);
             var panel = Regex.Match(browser.Page, "name=\"(Xaf\\$dp_\\w+_Template)\\$Save\\$Menu\\$b0\" value=\"Save\"").Groups[1].Value;
+            browser.Post(ticks.Concat(new[] { panel + "$DPObject$ctl00$UnitsInStock$Editor", "99", panel + "$Save$Menu$b1", "Cancel" }).ToArray());
+            Assert.DoesNotContain("value=\"99\"", browser.Page);
             browser.Post(ticks.Concat(new[] { panel + "$DPObject$ctl00$UnitPrice$Editor", "25", panel + "$Save$Menu$b0", "Save" }).ToArray());
             foreach (var name in new[] { "Chai", "Chang" })
                 Assert.Matches("<td>25</td><td>0</td><td>0</td><td></td><td>" + name + "</td>", browser.Page);

@@ -52,11 +52,12 @@ namespace Fentania.BC.Web {
 			}
 		}
 		/// <summary>
-		/// Cancel only discards pending changes in this view's object space; setting e.Cancel stops
-		/// the standard cancel, so the panel stays open.
+		/// Cancel only discards pending changes in the panel's object space (DetailViewObjectSpace),
+		/// whose rollback builds the panel's object again; setting e.Cancel stops the standard cancel,
+		/// so the panel stays open.
 		/// </summary>
 		void CancelAction_Executing(object sender, System.ComponentModel.CancelEventArgs e) {
-			ObjectSpace.Rollback();
+			DetailViewObjectSpace.Rollback();
 			e.Cancel = true;
 		}
 		void _dockingController_DockPanelAdded(object sender, DockPanelAddedEventArgs e) {
