@@ -443,7 +443,8 @@ namespace Fentania.Tests {
         }
 
         /// <summary>An exception an event raises while the program runs (a rule whose criterion does not parse, met when the
-        /// Object sets list focuses its row) is shown and the program goes on: the rule opens and is deleted.</summary>
+        /// Object sets list focuses its row) is shown and the program goes on: the next list leaves nothing of the failed one in the
+        /// view site, and the rule opens and is deleted.</summary>
         [Fact]
         public void AnExceptionRaisedInAnEventIsShownAndTheProgramGoesOn() {
             var application = SetUp();
@@ -458,6 +459,9 @@ namespace Fentania.Tests {
                 Navigate(window, "Sets");
                 for (var end = DateTime.Now.AddSeconds(10); messages.Count == 0 && DateTime.Now < end; ) System.Windows.Forms.Application.DoEvents();
                 Assert.StartsWith("Unexpected end at position 8", Assert.Single(messages));
+                // The grid's painting throws too.
+                for (var end = DateTime.Now.AddSeconds(10); messages.Count < 2 && DateTime.Now < end; ) System.Windows.Forms.Application.DoEvents();
+                Assert.Equal(new[] { Navigate(window, "Roles").Control }, ((Control)Form(window).ViewSiteControl).Controls.Cast<object>());
                 Click(Open(application, window, "Rules", r => true), "Delete");
                 Assert.Empty(application.CreateObjectSpace().GetObjects<CustomAppearanceRule>());
             });

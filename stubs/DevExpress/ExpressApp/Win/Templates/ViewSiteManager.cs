@@ -7,8 +7,6 @@ namespace DevExpress.ExpressApp.Win.Templates {
     // fills the site (a view without a Windows Forms control shows a note).
     [ToolboxItem(false)]
     public class ViewSiteManager : Component {
-        private Control shown;
-
         public ViewSiteManager() {
         }
         public ViewSiteManager(IContainer container) : this() {
@@ -21,11 +19,11 @@ namespace DevExpress.ExpressApp.Win.Templates {
             View = view;
             if (ViewSiteControl == null) return;
             ViewSiteControl.SuspendLayout();
-            if (shown != null) ViewSiteControl.Controls.Remove(shown);
-            shown = null;
+            // Nothing of the view before stays, also a control the runtime put in place of one whose painting threw.
+            ViewSiteControl.Controls.Clear();
             if (view != null) {
                 view.CreateControls();
-                shown = view.Control as Control ?? new Label { Text = view.Caption, AutoSize = false };
+                Control shown = view.Control as Control ?? new Label { Text = view.Caption, AutoSize = false };
                 shown.Dock = DockStyle.Fill;
                 ViewSiteControl.Controls.Add(shown);
             }
