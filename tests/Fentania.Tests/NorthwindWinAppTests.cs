@@ -195,6 +195,27 @@ namespace Fentania.Tests {
             }));
         }
 
+        /// <summary>A child made by New in a department's Children and named in its window, Save and Close: its node in the
+        /// Children tree shows the name before the department's Save.</summary>
+        [Fact]
+        public void ANewChildsNodeShowsItsNameBeforeTheDepartmentsSave() {
+            var application = SetUp();
+            Assert.True(WinProgramsTests.Run(application, window => {
+                var list = OpenArmItem(window, "Northwind/Departments");
+                list.Editor.FocusedObject = list.CollectionSource.List[0];
+                Action<SimpleAction>(window, "ListViewShowObject").DoExecute();
+                var children = ((DetailView)application.ShowViewStrategy.Windows.Last().View).GetItems<ListPropertyEditor>().Single(e => e.PropertyName == "Children");
+                var newAction = Action<SingleChoiceAction>(children.Frame, "New");
+                newAction.DoExecute(newAction.Items.First());
+                var child = application.ShowViewStrategy.Windows.Last();
+                Editor((DetailView)child.View, "Code").Text = "P82";
+                Editor((DetailView)child.View, "Name").Text = "Pier";
+                Click(child, "SaveAndClose");
+                var tree = ((DevExpress.ExpressApp.TreeListEditors.Win.TreeListEditor)children.ListView.Editor).TreeList;
+                Assert.Equal("Pier", Assert.Single(((TreeView)tree).Nodes.Cast<TreeNode>()).Text);
+            }));
+        }
+
         /// <summary>The orders' list has the period filter that 025's model default names (Required Date): an order is
         /// listed only when its Required Date falls in the period chosen.</summary>
         [Fact]

@@ -1,6 +1,8 @@
 // Stand-in for the DevExpress framework, which is not available here.
 using System;
 using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.ExpressApp.Editors;
@@ -16,6 +18,7 @@ namespace DevExpress.ExpressApp.TreeListEditors.Win {
     public class TreeListEditor : ListEditor {
         public TreeListEditor(IModelListView model) : base(model) {
         }
+        private readonly HashSet<INotifyPropertyChanged> notifyingObjects = new HashSet<INotifyPropertyChanged>();
         public ObjectTreeList TreeList { get; private set; }
         public TreeNodeInterfaceAdapter Adapter { get; private set; }
         public bool HoldRootValue { get; set; }
@@ -62,6 +65,12 @@ namespace DevExpress.ExpressApp.TreeListEditors.Win {
                 if (parent == null) TreeList.Nodes.Add(node);
                 else parent.AddChild(node);
                 node.HasChildren = Adapter.HasChildren(obj);
+                // A shown object that tells of its changes has its node's text read again when one of its values changes.
+                INotifyPropertyChanged notifying = obj as INotifyPropertyChanged;
+                if (notifying != null && notifyingObjects.Add(notifying)) notifying.PropertyChanged += (sender, e) => {
+                    ObjectTreeListNode shown = TreeList.IsDisposed ? null : TreeList.FindNode(sender);
+                    if (shown != null) shown.SetValue(0, Adapter.GetDisplayPropertyValue(sender));
+                };
             }
         }
         public override object FocusedObject {
