@@ -1106,5 +1106,22 @@ namespace Fentania.Tests {
                 Assert.Equal(typeof(Fentania.BCDemo.BusinessObjects.CD.Goods), application.CreateObjectSpace().GetObjects<Fentania.Workflow.DC.DCWorkflowProcess>().Single().MainObjectType);
             });
         }
+
+        /// <summary>028: a workflow definition's window takes its Name and Is Active (which the DC definition redeclares
+        /// writable over the workflow definition's read-only ones) through its editors, and Save stores them.</summary>
+        [Fact]
+        public void BCDemoWorkflowDefinitionWindowTakesItsNameAndIsActive() {
+            var application = BCDemo();
+            Run(application, window => {
+                window.SetView(application.CreateListView(application.CreateObjectSpace(), typeof(Fentania.Workflow.DC.DCWorkflowProcess), true));
+                SaveNew(application, window, view => {
+                    Editor(view, "Name").Text = "Goods op v8";
+                    ((CheckBox)Editor(view, "IsActive")).Checked = true;
+                });
+                Assert.Empty(messages);
+                var stored = application.CreateObjectSpace().GetObjects<Fentania.Workflow.DC.DCWorkflowProcess>().Single();
+                Assert.Equal("Goods op v8,True", stored.Name + "," + stored.IsActive);
+            });
+        }
     }
 }

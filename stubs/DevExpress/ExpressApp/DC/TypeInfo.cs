@@ -204,8 +204,10 @@ namespace DevExpress.ExpressApp.DC {
                         : Type.GetProperties(BindingFlags.Public | BindingFlags.Instance);
                     List<XafMemberInfo> result = new List<XafMemberInfo>();
                     HashSet<string> names = new HashSet<string>();
+                    // A property that an interface redeclares (`new`) is the redeclaring one, whatever order the interfaces come in.
+                    Func<PropertyInfo, bool> redeclared = p => Type.IsInterface && properties.Any(q => q.Name == p.Name && q.DeclaringType != p.DeclaringType && p.DeclaringType.IsAssignableFrom(q.DeclaringType));
                     foreach (PropertyInfo property in properties) {
-                        if (property.GetIndexParameters().Length == 0 && names.Add(property.Name)) {
+                        if (property.GetIndexParameters().Length == 0 && !redeclared(property) && names.Add(property.Name)) {
                             result.Add(new XafMemberInfo(this, property));
                         }
                     }
