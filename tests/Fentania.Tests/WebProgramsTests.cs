@@ -292,6 +292,16 @@ namespace Fentania.Tests {
             Assert.Contains("value=\"\" name=\"" + keyInt + "\"", browser.Page);
         }
 
+        /// <summary>The settings panel (067's vertical grid, which hides its nested frame's tool bar) shows its fields and no
+        /// New or Delete of its own.</summary>
+        [Fact]
+        public void FeatureCenterShowsTheSettingsPanelWithoutAToolBar() {
+            var browser = LoggedOn(FeatureCenter);
+            browser.Click("Administrator Settings");
+            Assert.Contains("Keys_settingsViewPanel$ctl00$KeyInt$Editor", browser.Page);
+            Assert.DoesNotContain("Keys_settingsViewPanel$ctl00$Actions", browser.Page);
+        }
+
         /// <summary>Two logons at once: a group chosen in one, whose page posts back the older value it drew, shows the value
         /// the other stored since and does not put the older one back.</summary>
         [Fact]

@@ -8,8 +8,8 @@ using DevExpress.ExpressApp.Web.Templates.Controls;
 
 namespace DevExpress.ExpressApp.Web.Templates {
     // The plain window template: the navigation, the view's caption, the last error, the actions as
-    // buttons (every category no other container takes) and the view.
-    public class DefaultTemplateContent : TemplateContent, IWindowTemplate {
+    // buttons (every category no other container takes; not drawn once SetVisible(false) hides them) and the view.
+    public class DefaultTemplateContent : TemplateContent, IWindowTemplate, ISupportActionsToolbarVisibility {
         private ViewSiteControl viewSite;
         private ActionContainerHolder actions;
 
@@ -45,6 +45,10 @@ namespace DevExpress.ExpressApp.Web.Templates {
         }
         public void SetView(View view) {
             EnsureInitialized();
+        }
+        public void SetVisible(bool isVisible) {
+            EnsureInitialized();
+            actions.Visible = isVisible;
         }
         public bool IsSizeable { get; set; }
         public void SetCaption(string caption) {
