@@ -442,6 +442,35 @@ namespace Fentania.Tests {
             });
         }
 
+        /// <summary>A new role's Cancel drops the choices made before it: its Save then stores the role with the name and the
+        /// Deny made after the Cancel, and no permission without its role.</summary>
+        [Fact]
+        public void ANewRolesCancelDropsItsChoicesAndItsSaveStoresTheRoleWithLaterOnes() {
+            var application = SetUp();
+            Run(application, window => {
+                Navigate(window, "Roles");
+                Click(window, "New", "FentaniaSecuritySystemRole");
+                var role = application.ShowViewStrategy.Windows.Last();
+                Func<string, ActionPermissionMatrixItem> row = action => ((DetailView)role.View).GetItems<ListPropertyEditor>().Single(e => e.PropertyName == "ActionPermissionMatrix")
+                    .ListView.CollectionSource.List.Cast<ActionPermissionMatrixItem>().Single(i => i.Action == action);
+                Action<string> deny = action => {
+                    var matrix = ((DetailView)role.View).GetItems<ListPropertyEditor>().Single(e => e.PropertyName == "ActionPermissionMatrix");
+                    matrix.ListView.Editor.FocusedObject = row(action);
+                    matrix.Frame.GetController<ActionPermissionMatrixGrantDenyController>().ActionDeny.DoExecute();
+                };
+                Editor<StringPropertyEditor>((DetailView)role.View, "Name").Control.Text = "Loja";
+                deny("New");
+                Click(role, "Cancel");
+                Assert.True(row("New").Execute);
+                Editor<StringPropertyEditor>((DetailView)role.View, "Name").Control.Text = "Loja Sul";
+                deny("Refresh");
+                Click(role, "Save");
+                var objectSpace = application.CreateObjectSpace();
+                Assert.Equal("Refresh", string.Join(",", objectSpace.GetObjects<FentaniaSecuritySystemRole>().Single(r => r.Name == "Loja Sul").ActionPermissions.Select(p => p.ActionId)));
+                Assert.DoesNotContain(objectSpace.GetObjects<SecuritySystemActionPermissionObject>(), p => p.Owner == null);
+            });
+        }
+
         /// <summary>An exception an event raises while the program runs (a rule whose criterion does not parse, met when the
         /// Object sets list focuses its row) is shown and the program goes on: the rule opens and is deleted.</summary>
         [Fact]

@@ -31,7 +31,10 @@ namespace DevExpress.ExpressApp.SystemModule {
                     View.Close();
                     return;
                 }
+                // A new object is dropped with its changes: the view shows a fresh new object of its type.
+                bool isNew = View is DetailView && ObjectSpace.IsNewObject(View.CurrentObject);
                 ObjectSpace.Rollback();
+                if (isNew) View.CurrentObject = ObjectSpace.CreateObject(View.ObjectTypeInfo.Type);
                 View.Refresh();
             };
         }
