@@ -527,6 +527,16 @@ namespace Fentania.Tests {
             Assert.DoesNotContain("<td>ClassBoolean</td>", browser.Page);
         }
 
+        /// <summary>087's dynamic properties demo: the master's Cancel shows the stored value in the properties panel again.</summary>
+        [Fact]
+        public void FeatureCenterCancelShowsTheStoredValueInThePropertiesPanel() {
+            var browser = LoggedOn(FeatureCenter);
+            browser.Click("Dynamic Properties");
+            browser.Post("Xaf$o0", "Open");
+            browser.Post("Xaf$Dpo$ctl00$ClassInt$Editor", "41", browser.Button("Cancel"), "Cancel");
+            Assert.Contains("value=\"25\" name=\"Xaf$Dpo$ctl00$ClassInt$Editor\"", browser.Page);
+        }
+
         /// <summary>087's aggregated action demo: the Actions menu holds the demo's actions under My Actions; its simple action
         /// shows its message window.</summary>
         [Fact]

@@ -66,6 +66,11 @@ namespace DevExpress.ExpressApp.Editors {
         protected override void ReadValueCore() {
             if (DetailView != null) DetailView.CurrentObject = PropertyValue;
         }
+        // The nested view reads its values again too (e.g. after the master's Cancel: the object may be the same one).
+        public override void Refresh() {
+            base.Refresh();
+            if (DetailView != null) DetailView.Refresh();
+        }
         protected override void SaveModelCore() {
             if (DetailView != null) DetailView.SaveModel();
         }
