@@ -204,11 +204,13 @@ namespace DevExpress.ExpressApp.DC {
                         : Type.GetProperties(BindingFlags.Public | BindingFlags.Instance);
                     List<XafMemberInfo> result = new List<XafMemberInfo>();
                     HashSet<string> names = new HashSet<string>();
-                    // A property that an interface redeclares (`new`) is the redeclaring one, whatever order the interfaces come in.
-                    Func<PropertyInfo, bool> redeclared = p => Type.IsInterface && properties.Any(q => q.Name == p.Name && q.DeclaringType != p.DeclaringType && p.DeclaringType.IsAssignableFrom(q.DeclaringType));
+                    // A read-only property that an interface redeclares writable (`new`) is the redeclaring one, whatever order the
+                    // interfaces come in; the member keeps the place where its name first comes.
+                    Func<PropertyInfo, PropertyInfo> redeclaring = p => !Type.IsInterface || p.CanWrite ? p
+                        : properties.FirstOrDefault(q => q.Name == p.Name && q.CanWrite && p.DeclaringType.IsAssignableFrom(q.DeclaringType)) ?? p;
                     foreach (PropertyInfo property in properties) {
-                        if (property.GetIndexParameters().Length == 0 && !redeclared(property) && names.Add(property.Name)) {
-                            result.Add(new XafMemberInfo(this, property));
+                        if (property.GetIndexParameters().Length == 0 && names.Add(property.Name)) {
+                            result.Add(new XafMemberInfo(this, redeclaring(property)));
                         }
                     }
                     // A class's public fields are members too, but for those that hold a service (typed as an
