@@ -368,6 +368,44 @@ namespace Fentania.Tests {
             Assert.Empty(messages);
         }
 
+        /// <summary>List1 and List (Persistent) previewed for a new, unsaved parameter set list the orders of its period
+        /// under the report's columns; no set is stored.</summary>
+        [Fact]
+        public void TheListPreviewsOfANewParameterSetListTheOrdersOfItsPeriod() {
+            var application = SetUp();
+            var shown = new List<string>();
+            WinProgramsTests.Run(application, window => {
+                Action<SimpleAction>(window, "DeployTestReports").DoExecute();
+                var store = application.CreateObjectSpace();
+                var order = store.CreateObject<Order>();
+                order.Number = "N2";
+                order.DocDate = new DateTime(2026, 12, 2);
+                order.Freight = 35;
+                order.Customer = store.CreateObject<Customer>();
+                order.Customer.Code = "C";
+                store.CommitChanges();
+                var objectSpace = application.CreateObjectSpace();
+                var custom = objectSpace.CreateObject<Fentania.Northwind.DC.Reports.Orders.IOrderParameters>();
+                var persistent = objectSpace.CreateObject<IOrderXafParameters>();
+                custom.DateBegin = persistent.DateBegin = new DateTime(2026, 12, 1);
+                custom.DateEnd = persistent.DateEnd = new DateTime(2026, 12, 6);
+                foreach (var report in new[] { "List1", "List (Persistent)" }) {
+                    var template = objectSpace.FindObject<Fentania.Reports.Xaf.XafFentaniaReportTemplate>(DevExpress.Data.Filtering.CriteriaOperator.Parse("Name = ?", report));
+                    var set = report == "List1" ? (FentaniaReportParametersBase)custom : persistent;
+                    set.ReportId = template.ReportId;
+                    FentaniaReportsManager.Instance.CreateReportUIService(template, set).Preview();
+                    var grid = Application.OpenForms.Cast<Form>().Last(f => f.Name == "ReportPreview").Controls.OfType<DataGridView>().Single();
+                    shown.AddRange(grid.Rows.Cast<DataGridViewRow>().Select(r => report + " " + r.Cells["Number"].Value + " " + r.Cells["Freight"].Value));
+                }
+                var stored = application.CreateObjectSpace();
+                // Only the sets of CreateReportsDemoData are stored.
+                Assert.Single(stored.GetObjects<Fentania.Northwind.DC.Reports.Orders.IOrderParameters>());
+                Assert.Single(stored.GetObjects<IOrderXafParameters>());
+            });
+            Assert.Equal(new[] { "List1 N2 35", "List (Persistent) N2 35" }, shown);
+            Assert.Empty(messages);
+        }
+
         /// <summary>After CreateReportsDemoData, Reports > Заказы (кастомный источник) and Заказы each open their report's
         /// window, whose Templates and Parameters grids list what is stored for that report; New in Templates makes a
         /// template with that report's id.</summary>

@@ -14,7 +14,7 @@ namespace Fentania.Reports.Xaf
 {
     /// <summary>
     /// Report whose data source is supplied from outside through DataSourceCollection when its
-    /// DataType is TypedReportData.
+    /// DataType is TypedReportData or a collection is supplied.
     /// </summary>
     public class TypedXafReport : XafReport
     {
@@ -30,12 +30,13 @@ namespace Fentania.Reports.Xaf
         }
 
         /// <summary>
-        /// For typed reports the externally assigned collection is used as is; a null
-        /// DataSourceCollection leaves the report without data.
+        /// An externally assigned collection is used as is (the data a builder mined, also for a
+        /// new parameter set whose data is not in the report's object space); a null
+        /// DataSourceCollection leaves a TypedReportData report without data.
         /// </summary>
         protected override void InitializeDataSource()
         {
-            if (this.DataType == typeof(TypedReportData))
+            if (this.DataType == typeof(TypedReportData) || DataSourceCollection != null)
             {
                 this.DataSource = DataSourceCollection;
                 return;
