@@ -442,10 +442,10 @@ namespace Fentania.Tests {
             });
         }
 
-        /// <summary>A new role's Cancel drops the choices made before it: its Save then stores the role with the name and the
-        /// Deny made after the Cancel, and no permission without its role.</summary>
+        /// <summary>A new role's Cancel drops the role with the choices made in it and closes its window, storing nothing: a
+        /// role made again by New is stored with only its own name and Deny, and no permission without its role.</summary>
         [Fact]
-        public void ANewRolesCancelDropsItsChoicesAndItsSaveStoresTheRoleWithLaterOnes() {
+        public void ANewRolesCancelDropsItsChoicesAndANewRoleAfterItStoresOnlyItsOwn() {
             var application = SetUp();
             Run(application, window => {
                 Navigate(window, "Roles");
@@ -461,6 +461,10 @@ namespace Fentania.Tests {
                 Editor<StringPropertyEditor>((DetailView)role.View, "Name").Control.Text = "Loja";
                 deny("New");
                 Click(role, "Cancel");
+                Assert.True(role.IsDisposed);
+                Assert.Empty(application.CreateObjectSpace().GetObjects<FentaniaSecuritySystemRole>().Where(r => r.Name == "Loja"));
+                Click(window, "New", "FentaniaSecuritySystemRole");
+                role = application.ShowViewStrategy.Windows.Last();
                 Assert.True(row("New").Execute);
                 Editor<StringPropertyEditor>((DetailView)role.View, "Name").Control.Text = "Loja Sul";
                 deny("Refresh");

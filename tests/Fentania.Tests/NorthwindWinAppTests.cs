@@ -238,6 +238,34 @@ namespace Fentania.Tests {
             }));
         }
 
+        /// <summary>A new order's Cancel closes its window and stores nothing; the order New makes again under the period
+        /// starts at the period's first day, as the first did, and its Save lists it under the period.</summary>
+        [Fact]
+        public void ANewOrdersCancelClosesItsWindowAndTheOrderMadeAgainStartsInThePeriod() {
+            var application = SetUp();
+            Assert.True(WinProgramsTests.Run(application, window => {
+                var list = OpenArmItem(window, "Northwind/Orders");
+                Application.DoEvents();
+                ((Fentania.Actions.CheckAction)window.Controllers.SelectMany(c => c.Actions).Single(a => a.Id == "ShowCategories")).Checked = false;
+                ((Fentania.Actions.PopupContainerShowAction)window.Controllers.SelectMany(c => c.Actions).Single(a => a.Id == "PeriodFilterAction")).Value =
+                    new PeriodStruct(new DateTime(2023, 1, 1), new DateTime(2023, 12, 31));
+                var newAction = (SingleChoiceAction)window.Controllers.SelectMany(c => c.Actions).Single(a => a.Id == "New" && a.Active);
+                newAction.DoExecute(newAction.Items.First());
+                var detail = application.ShowViewStrategy.Windows.Last();
+                Assert.Equal(new DateTime(2023, 1, 1), ((Fentania.Northwind.Documents.Order)detail.View.CurrentObject).RequiredDate);
+                ((SimpleAction)detail.Controllers.SelectMany(c => c.Actions).Single(a => a.Id == "Cancel" && a.Active)).DoExecute();
+                Assert.True(detail.IsDisposed);
+                WinProgramsTests.SaveNew(application, window, view => {
+                    Assert.Equal(new DateTime(2023, 1, 1), ((Fentania.Northwind.Documents.Order)view.CurrentObject).RequiredDate);
+                    ((Fentania.Northwind.Documents.Order)view.CurrentObject).Customer = view.ObjectSpace.CreateObject<Customer>();
+                    ((Fentania.Northwind.Documents.Order)view.CurrentObject).Customer.Code = "C";
+                });
+                Assert.Single(application.CreateObjectSpace().GetObjects<Fentania.Northwind.Documents.Order>());
+                Assert.Equal(new DateTime(2023, 1, 1), ((Fentania.Northwind.Documents.Order)Assert.Single(list.CollectionSource.List)).RequiredDate);
+                Assert.Empty(messages);
+            }));
+        }
+
         /// <summary>The orders' period (kept in the user's model, Options/ActivePeriod) is there again after Log Off and a new
         /// logon, and after a restart: Log Off and exit save the user's model differences.</summary>
         [Fact]

@@ -31,11 +31,11 @@ namespace DevExpress.ExpressApp.SystemModule {
                     View.Close();
                     return;
                 }
-                // A new object is dropped with its changes: the view shows a fresh new object of its type.
+                // A new object is dropped with its changes, and its view closes (its window with it).
                 bool isNew = View is DetailView && ObjectSpace.IsNewObject(View.CurrentObject);
                 ObjectSpace.Rollback();
-                if (isNew) View.CurrentObject = ObjectSpace.CreateObject(View.ObjectTypeInfo.Type);
-                View.Refresh();
+                if (isNew) View.Close();
+                else View.Refresh();
             };
         }
         // Save and New is offered where the frame's New is on (not where a module turns it off, as 019 does for documents).
