@@ -740,6 +740,28 @@ namespace Fentania.Tests {
             })));
         }
 
+        /// <summary>028: a goods group made with New in the Goods list's Categories panel (a list in an object space of its
+        /// own, no master's nested list) and saved with its window's Save and Close is stored, and the panel lists it.</summary>
+        [Fact]
+        public void BCDemoStoresAGoodsGroupMadeWithTheCategoriesPanelsNew() {
+            var application = BCDemo();
+            Run(application, window => {
+                var arms = ((ArmsMainForm)WinShowViewStrategy.GetForm(window)).ArmsContainer.Controls.OfType<TreeListArmsControl>().Single();
+                arms.Execute(arms.TreeList.Nodes.Single().Nodes.Single(n => n.Text == "Goods"));
+                var panel = ((DevExpress.ExpressApp.Win.SystemModule.IDockManagerHolder)WinShowViewStrategy.GetForm(window)).DockManager.Panels
+                    .Single(p => p.ID == Fentania.BC.Win.CategoriesDockPanelViewController.DockPanelGuid);
+                var template = panel.ControlContainer.Controls.OfType<Fentania.DockPanels.Win.Templates.DockPanelTemplateControl>().Single();
+                var newAction = (SingleChoiceAction)template.GetContainers().OfType<BarActionContainer>().SelectMany(c => c.Items).First(i => i.Action.Id == "New").Action;
+                newAction.DoExecute(newAction.Items.Single());
+                var detail = application.ShowViewStrategy.Windows.Last();
+                ((Fentania.BCDemo.BusinessObjects.CD.GoodsGroup)detail.View.CurrentObject).Name = "Panel9";
+                ((SimpleAction)Action(detail, "SaveAndClose")).DoExecute();
+                Assert.Equal(new[] { "Panel9" }, application.CreateObjectSpace().GetObjects<Fentania.BCDemo.BusinessObjects.CD.GoodsGroup>().Select(g => g.Name));
+                Assert.Equal(new[] { "Panel9" }, ((ListView)template.View).CollectionSource.List.Cast<Fentania.BCDemo.BusinessObjects.CD.GoodsGroup>().Select(g => g.Name));
+                Assert.Empty(messages);
+            });
+        }
+
         /// <summary>028: in the settings editor a setting that refers to an object (the national currency) offers the
         /// currencies in a drop-down, named by their default property (the code); the one chosen is stored.</summary>
         [Fact]

@@ -4,6 +4,7 @@ using System.Collections;
 using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
+using System.Runtime.CompilerServices;
 using DevExpress.ExpressApp.DC;
 using DevExpress.ExpressApp.Model;
 using DevExpress.ExpressApp.Utils;
@@ -17,6 +18,7 @@ namespace DevExpress.ExpressApp {
         protected View(IObjectSpace objectSpace, IModelView model, bool isRoot) {
             ObjectSpace = objectSpace;
             IsRoot = isRoot;
+            HasMaster = objectSpace != null && firstViews.GetValue(objectSpace, space => new WeakReference(this)).Target != this;
             AllowEdit = new BoolList();
             AllowNew = new BoolList();
             AllowDelete = new BoolList();
@@ -66,6 +68,10 @@ namespace DevExpress.ExpressApp {
         internal Action CancelChanges;
         // That nested list: while it is open (with its master), the view's Save keeps its changes for the master's Save.
         internal View NestedList;
+        // The first view made over each object space: a view made later over it works in that view's space (its
+        // master's, as a ListPropertyEditor's list does); a list made over a space of its own (069's categories panel) has none.
+        private static readonly ConditionalWeakTable<IObjectSpace, WeakReference> firstViews = new ConditionalWeakTable<IObjectSpace, WeakReference>();
+        internal readonly bool HasMaster;
         internal bool InMasterObjectSpace {
             get { return NestedList != null && !NestedList.IsDisposed; }
         }

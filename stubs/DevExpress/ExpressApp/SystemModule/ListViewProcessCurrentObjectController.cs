@@ -38,11 +38,13 @@ namespace DevExpress.ExpressApp.SystemModule {
             IObjectSpace objectSpace = View.IsRoot ? Application.CreateObjectSpace() : ObjectSpace;
             object obj = objectSpace.GetObject(View.CurrentObject);
             e.ShowViewParameters.CreatedView = Application.CreateDetailView(objectSpace, obj, View);
-            // From a nested list, Cancel sets back the stored members that were changed.
-            if (!View.IsRoot) {
+            // From a nested list in its master's object space, Cancel sets back the stored members that were changed.
+            if (!View.IsRoot && View.HasMaster) {
                 e.ShowViewParameters.CreatedView.TakeUndoState();
                 e.ShowViewParameters.CreatedView.NestedList = View;
             }
+            // From a list in a space of its own (no master), a root view: Cancel drops the unsaved changes and reads the list again.
+            else if (!View.IsRoot) e.ShowViewParameters.CreatedView.CancelChanges = () => objectSpace.Refresh();
             if (CustomizeShowViewParameters != null) CustomizeShowViewParameters(this, new CustomizeShowViewParametersEventArgs(e.ShowViewParameters));
         }
     }

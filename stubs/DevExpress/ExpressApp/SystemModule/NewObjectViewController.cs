@@ -67,11 +67,14 @@ namespace DevExpress.ExpressApp.SystemModule {
             }
             if (creatingArgs.ShowDetailView) {
                 showViewParameters.CreatedView = Application.CreateDetailView(objectSpace, newObject, true);
-                // From a nested list, Cancel deletes the new object, which takes it off the list.
-                if (listView != null && !listView.IsRoot) {
+                // From a nested list in its master's object space, Cancel deletes the new object, which takes it off the list.
+                if (listView != null && !listView.IsRoot && listView.HasMaster) {
                     showViewParameters.CreatedView.CancelChanges = () => objectSpace.Delete(newObject);
                     showViewParameters.CreatedView.NestedList = listView;
                 }
+                // A list in a space of its own (no master) opens a root view, whose Save stores the object; its Cancel
+                // drops the unsaved changes and reads the list again, so an unsaved new object leaves it.
+                else if (listView != null && !listView.IsRoot) showViewParameters.CreatedView.CancelChanges = () => objectSpace.Refresh();
             }
         }
     }
