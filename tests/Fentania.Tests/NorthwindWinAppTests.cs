@@ -299,6 +299,21 @@ namespace Fentania.Tests {
             }));
         }
 
+        /// <summary>The settings window (of an object that is not stored) offers neither Delete nor CloneObject; a
+        /// department's window does.</summary>
+        [Fact]
+        public void TheSettingsOfferNoDeleteOrCloneObjectWhereADepartmentsWindowDoes() {
+            var application = SetUp();
+            Assert.True(WinProgramsTests.Run(application, window => {
+                Func<bool[]> offered = () => new[] { "Delete", "CloneObject" }.Select(id => (bool)window.Controllers.SelectMany(c => c.Actions).Single(a => a.Id == id).Active).ToArray();
+                ((SimpleAction)window.Controllers.SelectMany(c => c.Actions).Single(a => a.Id == "OpenAdministratorSettings")).DoExecute();
+                Assert.Equal(new[] { false, false }, offered());
+                var objectSpace = application.CreateObjectSpace();
+                window.SetView(application.CreateDetailView(objectSpace, objectSpace.GetObjects<Department>().Single(), true));
+                Assert.Equal(new[] { true, true }, offered());
+            }));
+        }
+
         /// <summary>Administrator Settings, Documents, Order: a date typed into the Shipped Date row is kept in the chosen slice
         /// (the department's under the default one).</summary>
         [Fact]

@@ -5,7 +5,8 @@ using DevExpress.Persistent.Base;
 
 namespace DevExpress.ExpressApp.CloneObject {
     // Copies the current object into a new one and shows it. A CustomCloneObject handler may make the
-    // copy its own way; otherwise the Cloner copies it into a new object space.
+    // copy its own way; otherwise the Cloner copies it into a new object space. Not offered in a detail view of
+    // an object that is not stored (e.g. a settings window): there is nothing to copy.
     public class CloneObjectViewController : ViewController {
         public CloneObjectViewController() {
             CloneObjectAction = new SimpleAction(this, "CloneObject", PredefinedCategory.RecordEdit);
@@ -13,6 +14,11 @@ namespace DevExpress.ExpressApp.CloneObject {
             CloneObjectAction.Execute += (sender, e) => CloneObject(e);
         }
         public event EventHandler<CustomCloneObjectEventArgs> CustomCloneObject;
+
+        protected override void OnViewChanged() {
+            base.OnViewChanged();
+            CloneObjectAction.Active["PersistentDetailView"] = !(View is DetailView && View.ObjectTypeInfo != null && !View.ObjectTypeInfo.IsPersistent);
+        }
 
         public SimpleAction CloneObjectAction { get; private set; }
 

@@ -9,7 +9,8 @@ namespace DevExpress.ExpressApp.SystemModule {
     // the deletion at once (one that works in its master's object space keeps it for the master's Save, whose
     // Cancel undoes it); when the commit fails (e.g. a broken Delete rule), the view's objects are read again.
     // A detail view whose object was deleted then closes, as Save and Close closes it, once the Executed handlers
-    // have run (one of them may have closed it already).
+    // have run (one of them may have closed it already). Not offered in a detail view of an object that is not
+    // stored (e.g. a settings window): there is nothing to delete; a list of such objects keeps it.
     public class DeleteObjectsViewController : ViewController {
         private View deletedView;
 
@@ -23,6 +24,11 @@ namespace DevExpress.ExpressApp.SystemModule {
             };
         }
         public event EventHandler<DeletingEventArgs> Deleting;
+
+        protected override void OnViewChanged() {
+            base.OnViewChanged();
+            DeleteAction.Active["PersistentDetailView"] = !(View is DetailView && View.ObjectTypeInfo != null && !View.ObjectTypeInfo.IsPersistent);
+        }
 
         public SimpleAction DeleteAction { get; private set; }
 
