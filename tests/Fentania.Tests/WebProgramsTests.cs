@@ -547,6 +547,21 @@ namespace Fentania.Tests {
             Assert.Contains("value=\"25\" name=\"Xaf$Dpo$ctl00$ClassInt$Editor\"", browser.Page);
         }
 
+        /// <summary>087's dynamic properties demo: a property made by the nested list's New shows in the properties panel on the
+        /// master's Save's page.</summary>
+        [Fact]
+        public void FeatureCenterSaveShowsANewPropertyInThePropertiesPanel() {
+            var browser = LoggedOn(FeatureCenter);
+            browser.Click("Dynamic Properties");
+            browser.Post("Xaf$o0", "Open");
+            browser.Click("XpoPersistentDynamicProperty");
+            OpenPopup(browser, "New");
+            browser.Post("Xaf$Name$Editor", "Late_V9", "Xaf$PropertyType$Editor", "System.Int32", "Xaf$ValueInteger$Editor", "9", ButtonIn(browser, "Xaf$EditModeActions2", "OK"), "OK");
+            browser.Get("Default.aspx");
+            browser.Post("Xaf$Dpo$ctl00$ClassBoolean$Editor", "on", browser.Button("Save"), "Save");
+            Assert.Contains("value=\"9\" name=\"Xaf$Dpo$ctl00$Late_V9$Editor\"", browser.Page);
+        }
+
         /// <summary>087's aggregated action demo: the Actions menu holds the demo's actions under My Actions; its simple action
         /// shows its message window.</summary>
         [Fact]

@@ -66,7 +66,7 @@ namespace DevExpress.ExpressApp.Editors {
         protected override void ReadValueCore() {
             if (DetailView != null) DetailView.CurrentObject = PropertyValue;
         }
-        // The nested view reads its values again too (e.g. after the master's Cancel: the object may be the same one).
+        // The nested view reads its values again too (e.g. after the master's Cancel or Save: the object may be the same one).
         public override void Refresh() {
             base.Refresh();
             if (DetailView != null) DetailView.Refresh();

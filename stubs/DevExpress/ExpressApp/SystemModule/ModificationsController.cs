@@ -55,7 +55,13 @@ namespace DevExpress.ExpressApp.SystemModule {
             SaveAndNewAction.Items.Clear();
             if (View is DetailView) SaveAndNewAction.Items.Add(new ChoiceActionItem(View.ObjectTypeInfo.Type.Name, View.ObjectTypeInfo.Type));
         }
-        protected virtual void Save(SimpleActionExecuteEventArgs args) { ObjectSpace.CommitChanges(); }
+        // A detail view's object is saved with what its view changed (a deletion in a nested list too: 070 makes the
+        // properties panel's object anew on saving), and the view then reads what is stored (a nested list's cells too).
+        protected virtual void Save(SimpleActionExecuteEventArgs args) {
+            if (View is DetailView && ObjectSpace.IsModified) ObjectSpace.SetModified(View.CurrentObject);
+            ObjectSpace.CommitChanges();
+            View.Refresh();
+        }
         protected virtual void SaveAndClose(SimpleActionExecuteEventArgs args) {
             ObjectSpace.CommitChanges();
             View.Close();
