@@ -111,9 +111,14 @@ namespace DevExpress.ExpressApp.Web.Editors {
             string format = Model.DisplayFormat;
             return string.IsNullOrEmpty(format) ? Convert.ToString(value) : string.Format(format.Contains("{") ? format : "{0:" + format + "}", value);
         }
-        // Edit controls raise this when the user changed their value.
+        // Edit controls raise this when the user changed their value. No value (text that did not parse, or none) is not
+        // written to a member that cannot hold null: the control shows the stored value again.
         protected void EditValueChangedHandler(object sender, EventArgs e) {
             if (reading) return;
+            if (ControlValue == null && MemberInfo != null && MemberInfo.MemberType.IsValueType && Nullable.GetUnderlyingType(MemberInfo.MemberType) == null) {
+                ReadValue();
+                return;
+            }
             WriteValue();
             OnControlValueChanged();
         }
