@@ -406,6 +406,45 @@ namespace Fentania.Tests {
             Assert.Empty(messages);
         }
 
+        /// <summary>048: List1 previewed for 12/06–12/15/2026 and List (Persistent) for 12/21–12/30/2026, periods with no
+        /// orders, show the report's columns (those of a period with orders) and no rows.</summary>
+        [Fact]
+        public void TheListPreviewsOfAPeriodWithNoOrdersShowTheReportsColumnsAndNoRows() {
+            var application = SetUp();
+            var shown = new List<string>();
+            var columns = new List<string>();
+            WinProgramsTests.Run(application, window => {
+                Action<SimpleAction>(window, "DeployTestReports").DoExecute();
+                var store = application.CreateObjectSpace();
+                var order = store.CreateObject<Order>();
+                order.Number = "N2";
+                order.DocDate = new DateTime(2026, 12, 2);
+                order.Customer = store.CreateObject<Customer>();
+                order.Customer.Code = "C";
+                store.CommitChanges();
+                var objectSpace = application.CreateObjectSpace();
+                var custom = objectSpace.CreateObject<Fentania.Northwind.DC.Reports.Orders.IOrderParameters>();
+                var persistent = objectSpace.CreateObject<IOrderXafParameters>();
+                foreach (var report in new[] { "List1", "List (Persistent)" }) {
+                    var template = objectSpace.FindObject<Fentania.Reports.Xaf.XafFentaniaReportTemplate>(DevExpress.Data.Filtering.CriteriaOperator.Parse("Name = ?", report));
+                    var set = report == "List1" ? (FentaniaReportParametersBase)custom : persistent;
+                    set.ReportId = template.ReportId;
+                    foreach (var day in new[] { report == "List1" ? 6 : 21, 1 }) {
+                        custom.DateBegin = persistent.DateBegin = new DateTime(2026, 12, day);
+                        custom.DateEnd = persistent.DateEnd = new DateTime(2026, 12, day + 9);
+                        FentaniaReportsManager.Instance.CreateReportUIService(template, set).Preview();
+                        var grid = Application.OpenForms.Cast<Form>().Last(f => f.Name == "ReportPreview").Controls.OfType<DataGridView>().Single();
+                        shown.Add(report + " 12/" + day + ": " + grid.Rows.Count);
+                        columns.Add(string.Join(",", grid.Columns.Cast<DataGridViewColumn>().Select(c => c.Name)));
+                    }
+                }
+            });
+            Assert.Equal(new[] { "List1 12/6: 0", "List1 12/1: 1", "List (Persistent) 12/21: 0", "List (Persistent) 12/1: 1" }, shown);
+            Assert.Contains("Number", columns[0].Split(','));
+            Assert.Equal(new[] { columns[1], columns[3] }, new[] { columns[0], columns[2] });
+            Assert.Empty(messages);
+        }
+
         /// <summary>After CreateReportsDemoData, Reports > Заказы (кастомный источник) and Заказы each open their report's
         /// window, whose Templates and Parameters grids list what is stored for that report; New in Templates makes a
         /// template with that report's id.</summary>

@@ -12,11 +12,13 @@ using System.Net;
 using System.Reflection;
 using System.Text;
 using System.Xml.Linq;
+using DevExpress.Xpo;
 
 namespace DevExpress.XtraReports.UI {
     // A plain report: one row per object of its data source (or of the list that DataMember names
-    // on it), one column per plain public property of the project's classes; each export writes
-    // those rows in its format. The layout is a small XML document.
+    // on it), one column per plain public property of the project's classes (with no objects, the
+    // header of the list's item type alone); each export writes those rows in its format. The layout
+    // is a small XML document.
     public class XtraReport : Component {
         private readonly List<string[]> rows = new List<string[]>();
 
@@ -42,12 +44,13 @@ namespace DevExpress.XtraReports.UI {
         protected virtual void BeforeCreateDocument() {
         }
 
-        // The header row, then one row per object.
+        // The header row, then one row per object; with no objects, the header of the list's item type.
         public void CreateDocument() {
             BeforeCreateDocument();
             rows.Clear();
             List<PropertyInfo> fields = null;
-            foreach (object item in GetItems()) {
+            IEnumerable items = GetItems();
+            foreach (object item in items) {
                 if (item == null) continue;
                 if (fields == null) {
                     fields = item.GetType().GetProperties(BindingFlags.Public | BindingFlags.Instance).Where(IsField).ToList();
@@ -56,6 +59,16 @@ namespace DevExpress.XtraReports.UI {
                 rows.Add(fields.Select(p => p.DeclaringType.IsInstanceOfType(item)
                     ? Convert.ToString(p.GetValue(item, null), CultureInfo.CurrentCulture) ?? "" : "").ToArray());
             }
+            if (fields == null) {
+                string[] header = ItemType(items).GetProperties(BindingFlags.Public | BindingFlags.Instance).Where(IsField).Select(p => p.Name).ToArray();
+                if (header.Length > 0) rows.Add(header);
+            }
+        }
+        // An XPO collection's class, else the T of the list's IEnumerable<T> (for a domain component, its generated class).
+        private static Type ItemType(IEnumerable items) {
+            Type type = items is XPBaseCollection ? ((XPBaseCollection)items).ObjectClassInfo.ClassType : items.GetType().GetInterfaces()
+                .Where(i => i.IsGenericType && i.GetGenericTypeDefinition() == typeof(IEnumerable<>)).Select(i => i.GetGenericArguments()[0]).FirstOrDefault() ?? typeof(object);
+            return ((DevExpress.ExpressApp.DC.TypesInfo)DevExpress.ExpressApp.XafTypesInfo.Instance).FindEntityClass(type) ?? type;
         }
         private IEnumerable GetItems() {
             object source = DataSource;
