@@ -431,6 +431,22 @@ namespace Fentania.Tests {
             Assert.DoesNotContain("<td>Ticked</td>", browser.Page);
         }
 
+        /// <summary>A new category offers no CloneObject before its Save (the copy is made from what is stored); saved, its
+        /// CloneObject shows a copy, which saves as a category of its own.</summary>
+        [Fact]
+        public void NorthwindClonesANewCategoryOnlyOnceSaved() {
+            var browser = LoggedOn(Northwind);
+            New(browser, "Category");
+            browser.Post("Xaf$Code$Editor", "ORG", "Xaf$Name$Editor", "Original");
+            Assert.Contains("value=\"CloneObject\" disabled=\"disabled\" id=\"Xaf_TB_", browser.Page);
+            browser.Post("Xaf$Code$Editor", "ORG", "Xaf$Name$Editor", "Original", browser.Button("Save"), "Save");
+            browser.Click("CloneObject");
+            Assert.Contains("value=\"Original\" name=\"Xaf$Name$Editor\"", browser.Page);
+            browser.Post("Xaf$Code$Editor", "CPY", browser.Button("Save"), "Save");
+            browser.Click("Category");
+            Assert.Equal(2, Regex.Matches(browser.Page, "<td>Original</td>").Count);
+        }
+
         /// <summary>Switching from the Administrator workplace (an arm of its own) to none takes the arm off and gives the
         /// navigation back, also after Log Off and Log On.</summary>
         [Fact]

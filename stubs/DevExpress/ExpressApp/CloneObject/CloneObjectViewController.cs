@@ -6,7 +6,8 @@ using DevExpress.Persistent.Base;
 namespace DevExpress.ExpressApp.CloneObject {
     // Copies the current object into a new one and shows it. A CustomCloneObject handler may make the
     // copy its own way; otherwise the Cloner copies it into a new object space. Not offered in a detail view of
-    // an object that is not stored (e.g. a settings window): there is nothing to copy.
+    // an object that is not stored (e.g. a settings window): there is nothing to copy. Off while the current object is new
+    // (the new object space cannot find it), on again once it is saved.
     public class CloneObjectViewController : ViewController {
         public CloneObjectViewController() {
             CloneObjectAction = new SimpleAction(this, "CloneObject", PredefinedCategory.RecordEdit);
@@ -18,6 +19,20 @@ namespace DevExpress.ExpressApp.CloneObject {
         protected override void OnViewChanged() {
             base.OnViewChanged();
             CloneObjectAction.Active["PersistentDetailView"] = !(View is DetailView && View.ObjectTypeInfo != null && !View.ObjectTypeInfo.IsPersistent);
+        }
+        protected override void OnActivated() {
+            base.OnActivated();
+            View.CurrentObjectChanged += UpdateStoredState;
+            if (ObjectSpace != null) ObjectSpace.Committed += UpdateStoredState;
+            UpdateStoredState(this, EventArgs.Empty);
+        }
+        protected override void OnDeactivated() {
+            View.CurrentObjectChanged -= UpdateStoredState;
+            if (ObjectSpace != null) ObjectSpace.Committed -= UpdateStoredState;
+            base.OnDeactivated();
+        }
+        private void UpdateStoredState(object sender, EventArgs e) {
+            CloneObjectAction.Enabled["ObjectIsStored"] = View.CurrentObject == null || ObjectSpace == null || !ObjectSpace.IsNewObject(View.CurrentObject);
         }
 
         public SimpleAction CloneObjectAction { get; private set; }
