@@ -595,6 +595,31 @@ namespace Fentania.Tests {
             Assert.Empty(messages);
         }
 
+        /// <summary>058: Delete in the Roles list takes the role's permissions and its users' links to it along: no row of the
+        /// data file names it.</summary>
+        [Fact]
+        public void FeatureCenterDeletesARoleWithItsPermissionsAndItsUsersLinks() {
+            var application = FeatureCenter(true);
+            string key;
+            using (var objectSpace = application.CreateObjectSpace()) {
+                var role = objectSpace.CreateObject<Fentania.Security.Strategy.FentaniaSecuritySystemRole>();
+                role.Name = "Ops10";
+                var denial = objectSpace.CreateObject<Fentania.Security.Strategy.SecuritySystemActionPermissionObject>();
+                denial.ActionId = "Refresh";
+                role.ActionPermissions.Add(denial);
+                objectSpace.GetObjects<DevExpress.ExpressApp.Security.Strategy.SecuritySystemUser>().Single(u => u.UserName == WindowsIdentity.GetCurrent().Name).Roles.Add(role);
+                objectSpace.CommitChanges();
+                key = role.Oid.ToString();
+            }
+            Assert.Contains(key, File.ReadAllText(Path.Combine(folder, "Data.xml")));
+            Assert.True(Run(application, window => {
+                var list = (ListView)Navigate(window, "Roles");
+                list.SetSelectedObjects(new[] { list.CollectionSource.List.Cast<DevExpress.ExpressApp.Security.Strategy.SecuritySystemRole>().Single(r => r.Name == "Ops10") });
+                ((SimpleAction)Action(window, "Delete")).DoExecute();
+            }));
+            Assert.DoesNotContain(key, File.ReadAllText(Path.Combine(folder, "Data.xml")));
+        }
+
         /// <summary>
         /// 028 as its Main sets it up: the entity factory on and its generated module added, the
         /// store in the test folder, and the user model given. Its arm (the program's model) names its lists by

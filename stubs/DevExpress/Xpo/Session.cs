@@ -337,8 +337,8 @@ namespace DevExpress.Xpo {
             foreach (object theObject in objects.Cast<object>().ToList()) objectsToSave.Add(theObject);
             if (!InTransaction) CommitChangesCore();
         }
-        // Deletes an object, or each object of a collection. OnDeleting/OnDeleted run at once; the stored
-        // record goes on commit.
+        // Deletes an object, or each object of a collection, with its aggregated parts and many-to-many links.
+        // OnDeleting/OnDeleted run at once; the stored records go on commit.
         public void Delete(object theObject) {
             if (theObject == null) return;
             if (!(theObject is IXPSimpleObject) && theObject is IEnumerable) {
@@ -364,6 +364,14 @@ namespace DevExpress.Xpo {
             }
             objectsToSave.Remove(theObject);
             if (!newObjects.Remove(theObject)) objectsToDelete.Add(theObject);
+            // Its [Aggregated] parts go with it (a collection's objects, a reference's object), and so do its many-to-many links.
+            foreach (XPMemberInfo member in GetClassInfo(theObject).Members) {
+                bool aggregated = member.HasAttribute(typeof(AggregatedAttribute));
+                XPBaseCollection collection = member.IsAssociationListType() ? member.GetValue(theObject) as XPBaseCollection : null;
+                if (aggregated && collection != null) foreach (object part in collection.Cast<object>().ToList()) DeleteCore(part);
+                else if (collection != null && collection.IsManyToMany) ((IList)collection).Clear();
+                else if (aggregated && member.ReferenceType != null) DeleteCore(member.GetValue(theObject));
+            }
             if (baseObject != null) baseObject.RaiseDeleted();
         }
 

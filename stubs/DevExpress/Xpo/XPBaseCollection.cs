@@ -76,6 +76,9 @@ namespace DevExpress.Xpo {
         public object Owner {
             get { return owner; }
         }
+        internal bool IsManyToMany {
+            get { return manyToManyAssociation != null; }
+        }
 
         protected List<object> Items {
             get {
