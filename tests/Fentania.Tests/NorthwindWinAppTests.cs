@@ -266,6 +266,41 @@ namespace Fentania.Tests {
             }));
         }
 
+        /// <summary>Save and New in an order's window under a period makes the new order as New does (it starts in the
+        /// period, and is listed there after its Save); Cancel in the new order's window loses nothing typed in the first.</summary>
+        [Fact]
+        public void SaveAndNewMakesAnOrderInThePeriodAndItsCancelKeepsTheFirstWindowsEdits() {
+            var application = SetUp();
+            Assert.True(WinProgramsTests.Run(application, window => {
+                var list = OpenArmItem(window, "Northwind/Orders");
+                Application.DoEvents();
+                Action<Fentania.Actions.CheckAction>(window, "ShowCategories").Checked = false;
+                Action<Fentania.Actions.PopupContainerShowAction>(window, "PeriodFilterAction").Value = new PeriodStruct(new DateTime(2023, 1, 1), new DateTime(2023, 12, 31));
+                Func<DetailView, string, Fentania.Northwind.Documents.Order> fill = (view, code) => {
+                    var order = (Fentania.Northwind.Documents.Order)view.CurrentObject;
+                    order.Customer = view.ObjectSpace.CreateObject<Customer>();
+                    order.Customer.Code = code;
+                    return order;
+                };
+                var first = WinProgramsTests.SaveNew(application, window, view => fill(view, "C"));
+                Func<Window> saveAndNew = () => {
+                    var action = (SingleChoiceAction)first.Controllers.SelectMany(c => c.Actions).Single(a => a.Id == "SaveAndNew" && a.Active);
+                    action.DoExecute(action.Items.Single());
+                    return application.ShowViewStrategy.Windows.Last();
+                };
+                var second = saveAndNew();
+                Assert.Equal(new DateTime(2023, 1, 1), ((Fentania.Northwind.Documents.Order)second.View.CurrentObject).RequiredDate);
+                ((Fentania.Northwind.Documents.Order)first.View.CurrentObject).Freight = 777;
+                ((SimpleAction)second.Controllers.SelectMany(c => c.Actions).Single(a => a.Id == "Cancel" && a.Active)).DoExecute();
+                var third = saveAndNew();
+                fill((DetailView)third.View, "D");
+                ((SimpleAction)third.Controllers.SelectMany(c => c.Actions).Single(a => a.Id == "Save" && a.Active)).DoExecute();
+                Assert.Equal(new[] { 777m, 0m }, application.CreateObjectSpace().GetObjects<Fentania.Northwind.Documents.Order>().Select(o => o.Freight).OrderByDescending(f => f));
+                Assert.Equal(2, list.CollectionSource.List.Count);
+                Assert.Empty(messages);
+            }));
+        }
+
         /// <summary>The orders' period (kept in the user's model, Options/ActivePeriod) is there again after Log Off and a new
         /// logon, and after a restart: Log Off and exit save the user's model differences.</summary>
         [Fact]

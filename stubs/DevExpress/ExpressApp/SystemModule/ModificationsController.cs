@@ -1,4 +1,5 @@
 // Stand-in for the DevExpress framework, which is not available here.
+using System.Linq;
 using DevExpress.ExpressApp.Actions;
 using DevExpress.Persistent.Base;
 
@@ -19,7 +20,8 @@ namespace DevExpress.ExpressApp.SystemModule {
                 if (View.InMasterObjectSpace) View.Close();
                 else SaveAndClose(e);
             };
-            // Saves, then shows a new object of the view's type (its one item, in a detail view).
+            // Saves, then runs the frame's New for the view's type (its one item, in a detail view), so the new object is
+            // made as New makes it (its ObjectCreating / ObjectCreated handlers run, in the object space New gives it).
             SaveAndNewAction = new SingleChoiceAction(this, "SaveAndNew", PredefinedCategory.Save);
             SaveAndNewAction.ItemType = SingleChoiceActionItemType.ItemIsOperation;
             SaveAndNewAction.Execute += (sender, e) => SaveAndNew(e);
@@ -68,7 +70,8 @@ namespace DevExpress.ExpressApp.SystemModule {
         }
         protected virtual void SaveAndNew(SingleChoiceActionExecuteEventArgs args) {
             ObjectSpace.CommitChanges();
-            args.ShowViewParameters.CreatedView = Application.CreateDetailView(ObjectSpace, ObjectSpace.CreateObject(View.ObjectTypeInfo.Type), true);
+            SingleChoiceAction newAction = Frame.GetController<NewObjectViewController>().NewObjectAction;
+            newAction.DoExecute(newAction.Items.FirstOrDefault(item => Equals(item.Data, View.ObjectTypeInfo.Type)));
         }
         // The actions keep no state of their own (always enabled), so there is nothing to recompute.
         protected virtual void UpdateActionState() { }

@@ -50,9 +50,10 @@ namespace DevExpress.ExpressApp.SystemModule {
             Type objectType = e.SelectedChoiceActionItem != null ? e.SelectedChoiceActionItem.Data as Type : null;
             New(objectType ?? View.ObjectTypeInfo.Type, e.ShowViewParameters);
         }
-        // A root list view's new object gets its own object space; other views share theirs.
+        // The new object of a root list view, or of a root detail view in a window of its own (Win) that works in no master's
+        // space, gets its own object space; other views (nested ones, those of the web's windows) share theirs.
         protected virtual void New(Type objectType, ShowViewParameters showViewParameters) {
-            IObjectSpace objectSpace = View is ListView && View.IsRoot ? Application.CreateObjectSpace() : ObjectSpace;
+            IObjectSpace objectSpace = View.IsRoot && (View is ListView || (Frame.Context == TemplateContext.View && !View.InMasterObjectSpace)) ? Application.CreateObjectSpace() : ObjectSpace;
             ObjectCreatingEventArgs creatingArgs = new ObjectCreatingEventArgs(objectType, objectSpace);
             if (ObjectCreating != null) ObjectCreating(this, creatingArgs);
             if (creatingArgs.Cancel) return;
