@@ -369,11 +369,12 @@ namespace Fentania.Tests {
         }
 
         /// <summary>List1 and List (Persistent) previewed for a new, unsaved parameter set list the orders of its period
-        /// under the report's columns; no set is stored.</summary>
+        /// under the report's columns; a period with no orders shows those columns and no rows; no set is stored.</summary>
         [Fact]
         public void TheListPreviewsOfANewParameterSetListTheOrdersOfItsPeriod() {
             var application = SetUp();
             var shown = new List<string>();
+            var columns = new List<string>();
             WinProgramsTests.Run(application, window => {
                 Action<SimpleAction>(window, "DeployTestReports").DoExecute();
                 var store = application.CreateObjectSpace();
@@ -387,15 +388,18 @@ namespace Fentania.Tests {
                 var objectSpace = application.CreateObjectSpace();
                 var custom = objectSpace.CreateObject<Fentania.Northwind.DC.Reports.Orders.IOrderParameters>();
                 var persistent = objectSpace.CreateObject<IOrderXafParameters>();
-                custom.DateBegin = persistent.DateBegin = new DateTime(2026, 12, 1);
-                custom.DateEnd = persistent.DateEnd = new DateTime(2026, 12, 6);
                 foreach (var report in new[] { "List1", "List (Persistent)" }) {
                     var template = objectSpace.FindObject<Fentania.Reports.Xaf.XafFentaniaReportTemplate>(DevExpress.Data.Filtering.CriteriaOperator.Parse("Name = ?", report));
                     var set = report == "List1" ? (FentaniaReportParametersBase)custom : persistent;
                     set.ReportId = template.ReportId;
-                    FentaniaReportsManager.Instance.CreateReportUIService(template, set).Preview();
-                    var grid = Application.OpenForms.Cast<Form>().Last(f => f.Name == "ReportPreview").Controls.OfType<DataGridView>().Single();
-                    shown.AddRange(grid.Rows.Cast<DataGridViewRow>().Select(r => report + " " + r.Cells["Number"].Value + " " + r.Cells["Freight"].Value));
+                    foreach (var day in new[] { 1, 21 }) {
+                        custom.DateBegin = persistent.DateBegin = new DateTime(2026, 12, day);
+                        custom.DateEnd = persistent.DateEnd = new DateTime(2026, 12, day + 5);
+                        FentaniaReportsManager.Instance.CreateReportUIService(template, set).Preview();
+                        var grid = Application.OpenForms.Cast<Form>().Last(f => f.Name == "ReportPreview").Controls.OfType<DataGridView>().Single();
+                        shown.AddRange(grid.Rows.Cast<DataGridViewRow>().Select(r => report + " " + r.Cells["Number"].Value + " " + r.Cells["Freight"].Value));
+                        columns.Add(string.Join(",", grid.Columns.Cast<DataGridViewColumn>().Select(c => c.Name)));
+                    }
                 }
                 var stored = application.CreateObjectSpace();
                 // Only the sets of CreateReportsDemoData are stored.
@@ -403,45 +407,8 @@ namespace Fentania.Tests {
                 Assert.Single(stored.GetObjects<IOrderXafParameters>());
             });
             Assert.Equal(new[] { "List1 N2 35", "List (Persistent) N2 35" }, shown);
-            Assert.Empty(messages);
-        }
-
-        /// <summary>048: List1 previewed for 12/06–12/15/2026 and List (Persistent) for 12/21–12/30/2026, periods with no
-        /// orders, show the report's columns (those of a period with orders) and no rows.</summary>
-        [Fact]
-        public void TheListPreviewsOfAPeriodWithNoOrdersShowTheReportsColumnsAndNoRows() {
-            var application = SetUp();
-            var shown = new List<string>();
-            var columns = new List<string>();
-            WinProgramsTests.Run(application, window => {
-                Action<SimpleAction>(window, "DeployTestReports").DoExecute();
-                var store = application.CreateObjectSpace();
-                var order = store.CreateObject<Order>();
-                order.Number = "N2";
-                order.DocDate = new DateTime(2026, 12, 2);
-                order.Customer = store.CreateObject<Customer>();
-                order.Customer.Code = "C";
-                store.CommitChanges();
-                var objectSpace = application.CreateObjectSpace();
-                var custom = objectSpace.CreateObject<Fentania.Northwind.DC.Reports.Orders.IOrderParameters>();
-                var persistent = objectSpace.CreateObject<IOrderXafParameters>();
-                foreach (var report in new[] { "List1", "List (Persistent)" }) {
-                    var template = objectSpace.FindObject<Fentania.Reports.Xaf.XafFentaniaReportTemplate>(DevExpress.Data.Filtering.CriteriaOperator.Parse("Name = ?", report));
-                    var set = report == "List1" ? (FentaniaReportParametersBase)custom : persistent;
-                    set.ReportId = template.ReportId;
-                    foreach (var day in new[] { report == "List1" ? 6 : 21, 1 }) {
-                        custom.DateBegin = persistent.DateBegin = new DateTime(2026, 12, day);
-                        custom.DateEnd = persistent.DateEnd = new DateTime(2026, 12, day + 9);
-                        FentaniaReportsManager.Instance.CreateReportUIService(template, set).Preview();
-                        var grid = Application.OpenForms.Cast<Form>().Last(f => f.Name == "ReportPreview").Controls.OfType<DataGridView>().Single();
-                        shown.Add(report + " 12/" + day + ": " + grid.Rows.Count);
-                        columns.Add(string.Join(",", grid.Columns.Cast<DataGridViewColumn>().Select(c => c.Name)));
-                    }
-                }
-            });
-            Assert.Equal(new[] { "List1 12/6: 0", "List1 12/1: 1", "List (Persistent) 12/21: 0", "List (Persistent) 12/1: 1" }, shown);
-            Assert.Contains("Number", columns[0].Split(','));
-            Assert.Equal(new[] { columns[1], columns[3] }, new[] { columns[0], columns[2] });
+            Assert.Contains("Number", columns[1].Split(','));
+            Assert.Equal(new[] { columns[0], columns[2] }, new[] { columns[1], columns[3] });
             Assert.Empty(messages);
         }
 
