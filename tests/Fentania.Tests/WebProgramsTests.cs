@@ -562,16 +562,18 @@ namespace Fentania.Tests {
             Assert.Contains("value=\"9\" name=\"Xaf$Dpo$ctl00$Late_V9$Editor\"", browser.Page);
         }
 
-        /// <summary>087's dynamic properties demo: text that is not a number in the properties panel's ClassInt is not written, and
-        /// Save ends on no error page: the stored value stays and is shown.</summary>
+        /// <summary>087's dynamic properties demo: text that is not a number in the properties panel's ClassInt, or a number too
+        /// big for it, is not written, and Save ends on no error page: the stored value stays and is shown.</summary>
         [Fact]
         public void FeatureCenterSaveKeepsTheStoredValueForTextThatIsNotANumber() {
             var browser = LoggedOn(FeatureCenter);
             browser.Click("Dynamic Properties");
             browser.Post("Xaf$o0", "Open");
-            browser.Post("Xaf$Dpo$ctl00$ClassInt$Editor", "zwölf", browser.Button("Save"), "Save");
-            Assert.DoesNotContain("Application Error", browser.Page);
-            Assert.Contains("value=\"25\" name=\"Xaf$Dpo$ctl00$ClassInt$Editor\"", browser.Page);
+            foreach (var text in new[] { "zwölf", "99999999999" }) {
+                browser.Post("Xaf$Dpo$ctl00$ClassInt$Editor", text, browser.Button("Save"), "Save");
+                Assert.DoesNotContain("Application Error", browser.Page);
+                Assert.Contains("value=\"25\" name=\"Xaf$Dpo$ctl00$ClassInt$Editor\"", browser.Page);
+            }
         }
 
         /// <summary>087's aggregated action demo: the Actions menu holds the demo's actions under My Actions; its simple action

@@ -112,10 +112,19 @@ namespace DevExpress.ExpressApp.Web.Editors {
             return string.IsNullOrEmpty(format) ? Convert.ToString(value) : string.Format(format.Contains("{") ? format : "{0:" + format + "}", value);
         }
         // Edit controls raise this when the user changed their value. No value (text that did not parse, or none) is not
-        // written to a member that cannot hold null: the control shows the stored value again.
+        // written to a member that cannot hold null, and a number too big for its member (e.g. 99999999999 for an int) is not
+        // written at all: the control shows the stored value again.
         protected void EditValueChangedHandler(object sender, EventArgs e) {
             if (reading) return;
-            if (ControlValue == null && MemberInfo != null && MemberInfo.MemberType.IsValueType && Nullable.GetUnderlyingType(MemberInfo.MemberType) == null) {
+            object value;
+            try {
+                value = ControlValue;
+            }
+            catch (OverflowException) {
+                ReadValue();
+                return;
+            }
+            if (value == null && MemberInfo != null && MemberInfo.MemberType.IsValueType && Nullable.GetUnderlyingType(MemberInfo.MemberType) == null) {
                 ReadValue();
                 return;
             }
