@@ -358,6 +358,23 @@ namespace Fentania.Tests {
             });
         }
 
+        /// <summary>058: Save and New on the demo's unnumbered Caption_1 numbers it on its save, and its window, still open,
+        /// shows the number stored, as after Save.</summary>
+        [Fact]
+        public void FeatureCenterSaveAndNewShowsTheStoredNumberInTheFirstWindow() {
+            var application = FeatureCenter(true);
+            Run(application, window => {
+                var list = (ListView)Navigate(window, "Numerators");
+                list.SetSelectedObjects(new[] { list.CollectionSource.List.Cast<Fentania.FeatureCenter.Numerator.NumeratorObject>().Single(n => n.Caption == "Caption_1") });
+                ((SimpleAction)Action(window, "ListViewShowObject")).DoExecute();
+                var first = application.ShowViewStrategy.Windows.Last();
+                Editor((DetailView)first.View, "Caption").Text = "Caption_1b";
+                var saveAndNew = (SingleChoiceAction)Action(first, "SaveAndNew");
+                saveAndNew.DoExecute(saveAndNew.Items.Single());
+                Assert.Equal("N-001", Editor((DetailView)first.View, "Number").Text);
+            });
+        }
+
         /// <summary>058's default value demo: a new object starts with the values saved last.</summary>
         [Fact]
         public void FeatureCenterNewObjectsTakeTheDefaultValuesSavedLast() {

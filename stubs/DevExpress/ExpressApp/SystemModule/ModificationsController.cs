@@ -20,8 +20,9 @@ namespace DevExpress.ExpressApp.SystemModule {
                 if (View.InMasterObjectSpace) View.Close();
                 else SaveAndClose(e);
             };
-            // Saves, then runs the frame's New for the view's type (its one item, in a detail view), so the new object is
-            // made as New makes it (its ObjectCreating / ObjectCreated handlers run, in the object space New gives it).
+            // Saves (the view then reads what is stored, as after Save), then runs the frame's New for the view's type (its one
+            // item, in a detail view), so the new object is made as New makes it (its ObjectCreating / ObjectCreated handlers
+            // run, in the object space New gives it).
             SaveAndNewAction = new SingleChoiceAction(this, "SaveAndNew", PredefinedCategory.Save);
             SaveAndNewAction.ItemType = SingleChoiceActionItemType.ItemIsOperation;
             SaveAndNewAction.Execute += (sender, e) => SaveAndNew(e);
@@ -70,6 +71,7 @@ namespace DevExpress.ExpressApp.SystemModule {
         }
         protected virtual void SaveAndNew(SingleChoiceActionExecuteEventArgs args) {
             ObjectSpace.CommitChanges();
+            View.Refresh();
             SingleChoiceAction newAction = Frame.GetController<NewObjectViewController>().NewObjectAction;
             newAction.DoExecute(newAction.Items.FirstOrDefault(item => Equals(item.Data, View.ObjectTypeInfo.Type)));
         }
