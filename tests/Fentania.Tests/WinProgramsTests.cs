@@ -870,26 +870,31 @@ namespace Fentania.Tests {
         public void BCDemoLogsOffAndOnAgain() {
             var application = BCDemo();
             Run(application, window => {
-                // The logon window's own loop runs inside this handler: a timer answers it.
-                var logon = new Timer { Interval = 100 };
-                logon.Tick += delegate {
-                    var popup = application.ShowViewStrategy.Windows.LastOrDefault();
-                    if (application.IsLoggedOn || popup == null || !(WinShowViewStrategy.GetForm(popup) is LogonForm)) return;
-                    logon.Dispose();
-                    Editor((DetailView)popup.View, "UserName").Text = WindowsIdentity.GetCurrent().Name;
-                    ((Button)((LogonForm)WinShowViewStrategy.GetForm(popup)).ButtonsContainer.Controls["DialogOK"]).PerformClick();
-                };
-                logon.Start();
-                var file = ((FormTemplate)WinShowViewStrategy.GetForm(window)).MainMenuStrip.Items.OfType<ToolStripMenuItem>().Single(i => i.Text == "File");
-                file.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "Log Off").PerformClick();
-                Assert.False(application.IsLoggedOn);
-                Assert.True(window.IsDisposed);
-                var deadline = DateTime.Now.AddSeconds(60);
-                while ((application.MainWindow == window || !WinShowViewStrategy.GetForm(application.MainWindow).Visible) && DateTime.Now < deadline) System.Windows.Forms.Application.DoEvents();
-                Assert.True(application.IsLoggedOn);
+                LogOffAndOn(application, window, WindowsIdentity.GetCurrent().Name);
                 Assert.IsType<ArmsMainForm>(WinShowViewStrategy.GetForm(application.MainWindow));
             });
             Assert.Empty(messages);
+        }
+
+        // File ▸ Log Off in the main window, then logs on as the user given, once the logon window shows.
+        static void LogOffAndOn(XafApplication application, Window window, string userName) {
+            // The logon window's own loop runs inside this handler: a timer answers it.
+            var logon = new Timer { Interval = 100 };
+            logon.Tick += delegate {
+                var popup = application.ShowViewStrategy.Windows.LastOrDefault();
+                if (application.IsLoggedOn || popup == null || !(WinShowViewStrategy.GetForm(popup) is LogonForm)) return;
+                logon.Dispose();
+                Editor((DetailView)popup.View, "UserName").Text = userName;
+                ((Button)((LogonForm)WinShowViewStrategy.GetForm(popup)).ButtonsContainer.Controls["DialogOK"]).PerformClick();
+            };
+            logon.Start();
+            var file = ((FormTemplate)WinShowViewStrategy.GetForm(window)).MainMenuStrip.Items.OfType<ToolStripMenuItem>().Single(i => i.Text == "File");
+            file.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "Log Off").PerformClick();
+            Assert.False(application.IsLoggedOn);
+            Assert.True(window.IsDisposed);
+            var deadline = DateTime.Now.AddSeconds(60);
+            while ((application.MainWindow == window || !WinShowViewStrategy.GetForm(application.MainWindow).Visible) && DateTime.Now < deadline) System.Windows.Forms.Application.DoEvents();
+            Assert.True(application.IsLoggedOn);
         }
 
         /// <summary>028 starts with a user model that names the class of a type an earlier start made at run time (the
@@ -913,6 +918,35 @@ namespace Fentania.Tests {
             Run(application, window => { throw new InvalidOperationException("logged on"); }, WindowsIdentity.GetCurrent().Name, "wrong");
             Assert.Null(application.MainWindow);
             Assert.Equal("Login failed for '" + WindowsIdentity.GetCurrent().Name + "'. Make sure your user name and password are correct.", Assert.Single(messages));
+        }
+
+        /// <summary>028: in the Users role's window Deny on Refresh (Action Access Permissions) and Grant ▸ Read on Currency (Data
+        /// Access Permissions), then Save, store both: at the next logon a user of that role reads the currencies and has no Refresh.</summary>
+        [Fact]
+        public void BCDemoStoresARolesGrantAndDenyForItsUsersNextLogon() {
+            var application = BCDemo();
+            Run(application, window => {
+                var objectSpace = application.CreateObjectSpace();
+                var role = objectSpace.FindObject<Fentania.Security.Strategy.DC.IDCSecuritySystemRole>(new DevExpress.Data.Filtering.BinaryOperator("Name", "Users"));
+                var user = objectSpace.CreateObject<Fentania.BCDemo.Security.IDCSecurityUser>();
+                user.UserName = "clerk12";
+                user.DCRoles.Add(role);
+                window.SetView(application.CreateDetailView(objectSpace, role, true));
+                Func<string, ListPropertyEditor> matrix = member => ((DetailView)window.View).GetItems<ListPropertyEditor>().Single(e => e.PropertyName == member);
+                var actions = matrix("ActionPermissionMatrix");
+                actions.ListView.SetSelectedObjects(actions.ListView.CollectionSource.List.Cast<Fentania.Security.Strategy.DC.PermissionMatrix.DCActionPermissionMatrixItem>().Where(i => i.Action == "Refresh").ToList());
+                actions.Frame.GetController<Fentania.Security.Strategy.DC.PermissionMatrix.DCActionPermissionMatrixGrantDenyController>().ActionDeny.DoExecute();
+                var types = matrix("TypePermissionMatrix");
+                types.ListView.SetSelectedObjects(types.ListView.CollectionSource.List.Cast<Fentania.Security.Strategy.DC.PermissionMatrix.DCTypePermissionMatrixItem>().Where(i => i.TargetType == typeof(Fentania.BC.CD.Currency)).ToList());
+                var grant = types.Frame.GetController<Fentania.Security.Strategy.DC.PermissionMatrix.DCPermissionMatrixGrantDenyController>().GrantAction;
+                grant.DoExecute(grant.Items.Single(i => i.Caption == "Read"));
+                ((SimpleAction)Action(window, "Save")).DoExecute();
+                LogOffAndOn(application, window, "clerk12");
+                application.MainWindow.SetView(application.CreateListView(application.CreateObjectSpace(), typeof(Fentania.BC.CD.Currency), true));
+                Assert.Equal(3, ((ListView)application.MainWindow.View).CollectionSource.List.Count);
+                Assert.False(Action(application.MainWindow, "Refresh").Active);
+            });
+            Assert.Empty(messages);
         }
 
         /// <summary>What a program run showed: the model editor's text and the messages.</summary>

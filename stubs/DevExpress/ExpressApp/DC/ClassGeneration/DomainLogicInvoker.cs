@@ -133,12 +133,15 @@ namespace DevExpress.ExpressApp.DC.ClassGeneration {
                             return true;
                         }
                     }
-                    // (instance, arguments, IObjectSpace): the object space that holds the object last.
+                    // (instance, arguments, IObjectSpace) or (instance, IObjectSpace, arguments): the object space that holds the object, last or second.
+                    int space = parameters.Length == args.Length + 2 && parameters[1].ParameterType == typeof(IObjectSpace) ? 1 : parameters.Length - 1;
                     if (parameters.Length == args.Length + 2 && parameters[0].ParameterType.IsInstanceOfType(instance)
-                        && parameters[parameters.Length - 1].ParameterType == typeof(IObjectSpace) && DomainLogicRegistry.Match(parameters, 1, parameterTypes)) {
+                        && parameters[space].ParameterType == typeof(IObjectSpace) && DomainLogicRegistry.Match(parameters, space == 1 ? 2 : 1, parameterTypes)) {
                         object target = method.IsStatic ? null : GetLogicObject(instance, logic, state);
                         if (method.IsStatic || target != null) {
-                            result = Call(method, target, new[] { instance }.Concat(args).Concat(new object[] { DevExpress.ExpressApp.Xpo.XPObjectSpace.FindObjectSpaceByObject(instance) }).ToArray());
+                            List<object> callArgs = new[] { instance }.Concat(args).ToList();
+                            callArgs.Insert(space, DevExpress.ExpressApp.Xpo.XPObjectSpace.FindObjectSpaceByObject(instance));
+                            result = Call(method, target, callArgs.ToArray());
                             return true;
                         }
                     }
