@@ -765,6 +765,25 @@ namespace Fentania.Tests {
             })));
         }
 
+        /// <summary>028: Delete in the Roles list takes the built-in role "Users" (a domain component) with its 3 type permissions
+        /// and their 3 object and member permissions (its and their aggregated lists): no row of the data file names one of them.</summary>
+        [Fact]
+        public void BCDemoDeletesARoleWithItsTypePermissionsAndTheirs() {
+            var application = BCDemo();
+            var keys = new List<string>();
+            Run(application, window => {
+                window.SetView(application.CreateListView(application.CreateObjectSpace(), typeof(Fentania.Security.Strategy.DC.IDCSecuritySystemRole), true));
+                var list = (ListView)window.View;
+                var role = list.CollectionSource.List.Cast<Fentania.Security.Strategy.DC.IDCSecuritySystemRole>().Single(r => r.Name == "Users");
+                keys.AddRange(new object[] { role }.Concat(role.TypePermissions.SelectMany(p => new object[] { p }.Concat(p.ObjectPermissions).Concat(p.MemberPermissions)))
+                    .Select(o => list.ObjectSpace.GetKeyValue(o).ToString()));
+                list.SetSelectedObjects(new[] { role });
+                ((SimpleAction)Action(window, "Delete")).DoExecute();
+            });
+            Assert.Equal(7, keys.Count);
+            Assert.DoesNotContain(keys, File.ReadAllText(Path.Combine(folder, "Data.xml")).Contains);
+        }
+
         /// <summary>028: a goods group made with New in the Goods list's Categories panel (a list in an object space of its
         /// own, no master's nested list) and saved with its window's Save and Close is stored, and the panel lists it.</summary>
         [Fact]

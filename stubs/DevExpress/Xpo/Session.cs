@@ -364,10 +364,12 @@ namespace DevExpress.Xpo {
             }
             objectsToSave.Remove(theObject);
             if (!newObjects.Remove(theObject)) objectsToDelete.Add(theObject);
-            // Its [Aggregated] parts go with it (a collection's objects, a reference's object), and so do its many-to-many links.
+            // Its [Aggregated] parts go with it (a collection's objects, a reference's object), and so do its many-to-many links;
+            // a domain component's [DC.Aggregated] lists are the back reference or link lists its class makes, not associations.
             foreach (XPMemberInfo member in GetClassInfo(theObject).Members) {
-                bool aggregated = member.HasAttribute(typeof(AggregatedAttribute));
-                XPBaseCollection collection = member.IsAssociationListType() ? member.GetValue(theObject) as XPBaseCollection : null;
+                bool dcAggregated = member.HasAttribute(typeof(DevExpress.ExpressApp.DC.AggregatedAttribute));
+                bool aggregated = dcAggregated || member.HasAttribute(typeof(AggregatedAttribute));
+                XPBaseCollection collection = member.IsAssociationListType() || dcAggregated && member.IsCollection ? member.GetValue(theObject) as XPBaseCollection : null;
                 if (aggregated && collection != null) foreach (object part in collection.Cast<object>().ToList()) DeleteCore(part);
                 else if (collection != null && collection.IsManyToMany) ((IList)collection).Clear();
                 else if (aggregated && member.ReferenceType != null) DeleteCore(member.GetValue(theObject));
