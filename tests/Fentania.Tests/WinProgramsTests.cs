@@ -620,6 +620,25 @@ namespace Fentania.Tests {
             Assert.DoesNotContain(key, File.ReadAllText(Path.Combine(folder, "Data.xml")));
         }
 
+        /// <summary>058's Hierarchies (XPO): the tree of the unnamed hierarchy and of one chosen with Change Current Hierarchy
+        /// each show the children of that hierarchy's own parent (the demo's Parent0 chain and Parent2 pairs), every node expanded.</summary>
+        [Fact]
+        public void FeatureCenterHierarchyTreeShowsTheChildrenOfTheCurrentHierarchy() {
+            var application = FeatureCenter(true);
+            Run(application, window => {
+                var tree = ((Fentania.Editors.Win.WinHierarchyNodeListEditor)((ListView)Navigate(window, "XpoHierarchy")).Editor).TreeList;
+                Func<System.Collections.IEnumerable, string> shown = null;
+                shown = nodes => string.Join(" ", nodes.OfType<DevExpress.ExpressApp.TreeListEditors.Win.ObjectTreeListNode>().Select(n => {
+                    n.Expanded = true;
+                    return n.Text + (n.Nodes.Count > 0 ? "(" + shown(n.Nodes) + ")" : "");
+                }).OrderBy(s => s));
+                Assert.Equal("3(3_3(2(2_2(1(1_1)))))", shown(tree.Nodes));
+                var change = (SingleChoiceAction)Action(window, "ChangeCurrentHierarchy");
+                change.DoExecute(change.Items.Single(i => i.Id == "Hierarchy2"));
+                Assert.Equal("1_1(1) 2_2(2) 3_3(3)", shown(tree.Nodes));
+            });
+        }
+
         /// <summary>
         /// 028 as its Main sets it up: the entity factory on and its generated module added, the
         /// store in the test folder, and the user model given. Its arm (the program's model) names its lists by

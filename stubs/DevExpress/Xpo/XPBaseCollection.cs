@@ -128,6 +128,8 @@ namespace DevExpress.Xpo {
                 items.AddRange(Session.Select(ObjectClassInfo, loadCriteria, behavior, ReferenceEquals(filter, null) && (Sorting == null || Sorting.Count == 0)));
             }
             ApplyFilterAndSorting();
+            // An owner's list read while its session fills objects in from their records may miss one not filled in yet: it is read again next time.
+            if (owner != null && Session.IsObjectsLoading) loaded = false;
             if (TopReturnedObjects > 0 && manyToManyAssociation == null && LoadingEnabled && items.Count > TopReturnedObjects) items.RemoveRange(TopReturnedObjects, items.Count - TopReturnedObjects);
         }
         public void Reload() {
@@ -151,18 +153,24 @@ namespace DevExpress.Xpo {
         protected void SetOwner(object theOwner, XPMemberInfo property) {
             owner = theOwner;
             AssociationAttribute association = property != null && property.IsCollection ? (AssociationAttribute)property.FindAttributeInfo(typeof(AssociationAttribute)) : null;
-            XPMemberInfo otherEnd = association == null || association.Name == null ? null : ObjectClassInfo.Members.FirstOrDefault(m => m != property && m.IsCollection
-                && m.FindAttributeInfo(typeof(AssociationAttribute)) is AssociationAttribute && ((AssociationAttribute)m.FindAttributeInfo(typeof(AssociationAttribute))).Name == association.Name);
+            string name = association == null ? null : association.Name;
+            XPMemberInfo otherEnd = name == null ? null : ObjectClassInfo.Members.FirstOrDefault(m => m != property && m.IsCollection && AssociationName(m) == name);
             if (otherEnd != null) {
                 manyToManyAssociation = association.Name;
                 ownerIsLeft = Helpers.IntermediateObject.IsLeft(property, otherEnd);
                 return;
             }
             XPClassInfo ownerClass = Session.GetClassInfo(theOwner);
-            // A domain component reference also takes an entity of a derived component.
+            // A domain component reference also takes an entity of a derived component. Of the item's references that can
+            // hold the owner, the collection follows the one of its own association, else the first.
+            XPMemberInfo[] references = ObjectClassInfo.PersistentProperties.Where(m => m.ReferenceType != null && (ownerClass.IsAssignableTo(m.ReferenceType) || m.MemberType.IsInstanceOfType(theOwner))).ToArray();
             ownerReference = property.ReferenceType != null && (ownerClass.IsAssignableTo(property.ReferenceType) || property.MemberType.IsInstanceOfType(theOwner)) ? property
-                : ObjectClassInfo.PersistentProperties.FirstOrDefault(m => m.ReferenceType != null && (ownerClass.IsAssignableTo(m.ReferenceType) || m.MemberType.IsInstanceOfType(theOwner)));
+                : references.FirstOrDefault(m => name != null && AssociationName(m) == name) ?? references.FirstOrDefault();
             if (ownerReference == null) throw new ArgumentException("No member of " + ObjectClassInfo + " refers to " + ownerClass);
+        }
+        static string AssociationName(XPMemberInfo member) {
+            AssociationAttribute association = member.FindAttributeInfo(typeof(AssociationAttribute)) as AssociationAttribute;
+            return association == null ? null : association.Name;
         }
         // Links of a many-to-many relation between domain components, to objects of itemClass.
         internal void SetManyToMany(object theOwner, string relationName, bool theOwnerIsLeft, XPClassInfo itemClass, Type itemType) {
