@@ -412,6 +412,35 @@ namespace Fentania.Tests {
             }));
         }
 
+        /// <summary>A territory's Employees (a nested list that 069's status filter narrows) ▸ Unlink of a published employee
+        /// ▸ the territory's Save: the link is stored as gone.</summary>
+        [Fact]
+        public void UnlinkInATerritorysFilteredEmployeesIsStoredAtSave() {
+            var application = SetUp();
+            Assert.True(WinProgramsTests.Run(application, window => {
+                using (var objectSpace = application.CreateObjectSpace()) {
+                    var territory = objectSpace.CreateObject<Territory>();
+                    territory.Code = "T12";
+                    var ann = objectSpace.CreateObject<Employee>();
+                    ann.FirstName = "Ann12";
+                    ann.CurrentStatus = Fentania.BC.StatusTypes.Published;
+                    territory.Employees.Add(ann);
+                    objectSpace.CommitChanges();
+                }
+                var list = OpenArmItem(window, "Northwind/Classifiers/Territories");
+                list.Editor.FocusedObject = list.CollectionSource.List.Cast<Territory>().Single(t => t.Code == "T12");
+                Action<SimpleAction>(window, "ListViewShowObject").DoExecute();
+                var detail = application.ShowViewStrategy.Windows.Last();
+                var employees = ((DetailView)detail.View).GetItems<ListPropertyEditor>().Single(e => e.PropertyName == "Employees");
+                employees.ListView.SetSelectedObjects(new[] { employees.ListView.CollectionSource.List[0] });
+                Action<SimpleAction>(employees.Frame, "Unlink").DoExecute();
+                Click(detail, "Save");
+                using (var objectSpace = application.CreateObjectSpace())
+                    Assert.Empty(objectSpace.FindObject<Territory>(CriteriaOperator.Parse("Code = 'T12'")).Employees);
+                Assert.Empty(messages);
+            }));
+        }
+
         /// <summary>Neither the orders' list nor an order's Order Details (which works in the order's object space) offers
         /// Save or Cancel of its own; the Freight typed on the order is what the order's Save stores.</summary>
         [Fact]

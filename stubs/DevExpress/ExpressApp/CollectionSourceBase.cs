@@ -108,7 +108,7 @@ namespace DevExpress.ExpressApp {
             if (list != null && !list.Contains(obj)) list.Add(obj);
             OnCollectionChanged();
         }
-        public void Remove(object obj) {
+        public virtual void Remove(object obj) {
             IList list = Collection as IList;
             if (list != null && list.Contains(obj)) list.Remove(obj);
             OnCollectionChanged();

@@ -44,11 +44,16 @@ namespace DevExpress.ExpressApp {
             ExpressionEvaluator evaluator = new ExpressionEvaluator(new EvaluatorContextDescriptorDefault(ObjectTypeInfo.Type), appliedCriteria);
             return items.Cast<object>().Where(evaluator.Fit).ToList();
         }
-        // Under criteria the list is a copy: an object added to it joins the master's list too.
+        // Under criteria the list is a copy: an object added to it joins the master's list too, one removed leaves it.
         public override void Add(object obj) {
             IList items = MasterObject != null && !ReferenceEquals(appliedCriteria, null) ? MemberInfo.GetValue(MasterObject) as IList : null;
             if (items != null && !items.Contains(obj)) items.Add(obj);
             base.Add(obj);
+        }
+        public override void Remove(object obj) {
+            IList items = MasterObject != null && !ReferenceEquals(appliedCriteria, null) ? MemberInfo.GetValue(MasterObject) as IList : null;
+            if (items != null && items.Contains(obj)) items.Remove(obj);
+            base.Remove(obj);
         }
         protected override void ApplyCriteriaCore(CriteriaOperator criteria) {
             appliedCriteria = criteria;
