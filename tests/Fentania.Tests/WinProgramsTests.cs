@@ -754,6 +754,29 @@ namespace Fentania.Tests {
             });
         }
 
+        /// <summary>028: a saved company's Legal Address lookup, as its window shows it, has one "…" and one Close button
+        /// (043's editor adds them; its control, once shown, adds none more); one "…" click opens one Address Info window,
+        /// one Close click one list of addresses to pick from.</summary>
+        [Fact]
+        public void BCDemoLookupShowsOneDetailAndOnePickButtonAndOneClickOpensOneWindow() {
+            var application = BCDemo();
+            Run(application, window => {
+                window.SetView(application.CreateListView(application.CreateObjectSpace(), typeof(Fentania.BCDemo.BusinessObjects.CD.Company), true));
+                var detail = SaveNew(application, window, view => ((Fentania.BCDemo.BusinessObjects.CD.Company)view.CurrentObject).Name = "Acme12");
+                var edit = (DevExpress.XtraEditors.ButtonEdit)Editor((DetailView)detail.View, "LegalAddress");
+                Assert.True(edit.Created);
+                Assert.Equal("Combo,Glyph,Close", string.Join(",", edit.Properties.Buttons.Select(b => b.Kind)));
+                int windows = application.ShowViewStrategy.Windows.Count;
+                edit.PerformClick(edit.Properties.Buttons.Single(b => b.Kind == DevExpress.XtraEditors.Controls.ButtonPredefines.Glyph));
+                Assert.Equal(windows + 1, application.ShowViewStrategy.Windows.Count);
+                Assert.IsAssignableFrom<Fentania.BC.CD.AddressInfo>(application.ShowViewStrategy.Windows.Last().View.CurrentObject);
+                edit.PerformClick(edit.Properties.Buttons.Single(b => b.Kind == DevExpress.XtraEditors.Controls.ButtonPredefines.Close));
+                Assert.Equal(windows + 2, application.ShowViewStrategy.Windows.Count);
+                Assert.Equal(typeof(Fentania.BC.CD.AddressInfo), ((ListView)application.ShowViewStrategy.Windows.Last().View).ObjectTypeInfo.Type);
+                Assert.Empty(messages);
+            });
+        }
+
         // A person with a phone stored, shown in the main window with a Title typed, and the phone opened from its Contacts;
         // act is handed the Contacts and the phone's window, then the person's Save runs. Gives the person as stored.
         string BCDemoPersonsPhone(XafApplication application, Window window, Action<ListPropertyEditor, Window> act) {

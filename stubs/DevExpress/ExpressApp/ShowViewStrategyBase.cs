@@ -3,8 +3,9 @@ using System.Collections.Generic;
 using System.Linq;
 
 namespace DevExpress.ExpressApp {
-    // Shows views in frames: the source frame for TargetWindow.Current, otherwise a new window
-    // that the platform displays through ShowWindow.
+    // Shows views in frames: the source frame for TargetWindow.Current (a window, or a frame that shows a
+    // view; a frame made for the view and shown nowhere, as a lookup's popup frame, does not), otherwise
+    // a new window that the platform displays through ShowWindow.
     public class ShowViewStrategyBase {
         private readonly List<Window> windows = new List<Window>();
 
@@ -24,7 +25,7 @@ namespace DevExpress.ExpressApp {
             View view = parameters.CreatedView;
             if (view == null) return;
             Frame sourceFrame = showViewSource != null ? showViewSource.SourceFrame : null;
-            if (parameters.TargetWindow == TargetWindow.Current && sourceFrame != null && !sourceFrame.IsDisposed) {
+            if (parameters.TargetWindow == TargetWindow.Current && sourceFrame != null && !sourceFrame.IsDisposed && (sourceFrame is Window || sourceFrame.View != null)) {
                 sourceFrame.SetView(view, sourceFrame);
                 return;
             }
