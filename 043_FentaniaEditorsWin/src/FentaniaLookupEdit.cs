@@ -1,6 +1,5 @@
 namespace Fentania.Editors.Win {
   using System.Drawing;
-  using System.Linq;
   using System.Windows.Forms;
 
   using DevExpress.ExpressApp;
@@ -26,11 +25,10 @@ namespace Fentania.Editors.Win {
     }
 
     protected override void OnCreateControl() {
-      // A property editor that made this control (FentaniaLookupEditor) has added the buttons and handles their clicks.
-      if (Properties.Buttons.Any(b => b.Kind == ButtonPredefines.Close)) return;
       Image image = ImageLoader.Instance.GetImageInfo("Changeover").Image;
       // The Glyph button opens the current record and the Close button (F3) opens the pick list.
-      // The click handler tells them apart only by Kind.
+      // The click handler tells them apart only by Kind, so any other Glyph or Close button would
+      // trigger the same actions.
       EditorButton loButton = new EditorButton(ButtonPredefines.Glyph, image, null) { Visible = true };
       Properties.Buttons.Add(loButton);
       EditorButton button = new EditorButton(ButtonPredefines.Close) { Shortcut = new DevExpress.Utils.KeyShortcut(Shortcut.F3) };

@@ -20,6 +20,15 @@ namespace DevExpress.ExpressApp.Win.Editors {
         protected override RepositoryItem CreateRepositoryItem() {
             return new RepositoryItemLookupEdit();
         }
+        // The control is a LookupEdit with the repository item as its settings (not the editor class
+        // registered for the item, which adds buttons of its own where an item makes its editor).
+        protected override object CreateControlCore() {
+            RepositoryItem item = CreateRepositoryItem();
+            SetupRepositoryItem(item);
+            LookupEdit edit = new LookupEdit();
+            edit.SetProperties(item);
+            return edit;
+        }
         protected override void SetupRepositoryItem(RepositoryItem item) {
             base.SetupRepositoryItem(item);
             RepositoryItemLookupEdit lookupItem = item as RepositoryItemLookupEdit;
