@@ -217,6 +217,29 @@ namespace Fentania.Tests {
             });
         }
 
+        /// <summary>Delete of a Categoria in 096's list: its Sub Categorias and Produtos (not aggregated) lose their
+        /// reference to it, and the data file keeps its key nowhere.</summary>
+        [Fact]
+        public void DeletingACategoriaClearsTheReferencesOfItsSubCategoriasAndProdutos() {
+            var application = SetUp();
+            string key;
+            using (var objectSpace = application.CreateObjectSpace()) {
+                var categoria = objectSpace.CreateObject<TesteSegurancaFentania.Module.BusinessObjects.ICategoria>();
+                categoria.Descricao = "Frutas12";
+                objectSpace.CreateObject<TesteSegurancaFentania.Module.BusinessObjects.ICategoria>().CategoriaPai = categoria;
+                objectSpace.CreateObject<TesteSegurancaFentania.Module.BusinessObjects.IProduto>().Categoria = categoria;
+                objectSpace.CommitChanges();
+                key = objectSpace.GetKeyValue(categoria).ToString();
+            }
+            Run(application, window => {
+                var list = Navigate(window, "Categoria");
+                list.Editor.FocusedObject = list.CollectionSource.List.Cast<TesteSegurancaFentania.Module.BusinessObjects.ICategoria>().Single(c => c.Descricao == "Frutas12");
+                Click(window, "Delete");
+                Assert.Single(list.CollectionSource.List);
+            });
+            Assert.DoesNotContain(key, File.ReadAllText(Path.Combine(folder, "Data.xml")));
+        }
+
         [Fact]
         public void PartialLoadChoiceSetsHowManyRecordsTheListLoads() {
             var application = SetUp("<ListView Id=\"CustomAppearanceRule_ListView\" TopReturnedObjects=\"100\" TopReturnedObjectsChangingEnabled=\"True\" />");

@@ -219,6 +219,30 @@ namespace Fentania.Tests {
                 Assert.Equal("C001", Assert.Single(objectSpace.GetObjects<Customer>()).Code);
         }
 
+        /// <summary>Delete on the orders takes an order's lines and their taxes (both aggregated in 063) with it.</summary>
+        [Fact]
+        public void DeletingAnOrderDeletesItsLinesAndTheirTaxes() {
+            var application = SetUp();
+            Assert.True(WinProgramsTests.Run(application, window => {
+                var store = application.CreateObjectSpace();
+                var line = store.CreateObject<OrderDetails>();
+                line.Taxes.Add(store.CreateObject<OrderDetailsTax>());
+                line.Taxes[0].Tax = store.CreateObject<Tax>();
+                line.Order = store.CreateObject<Order>();
+                line.Order.Customer = store.CreateObject<Customer>();
+                store.CommitChanges();
+                OpenArmItem(window, "Northwind/Orders");
+                var list = (DevExpress.ExpressApp.ListView)window.View;
+                list.SetSelectedObjects(list.CollectionSource.List.Cast<Order>().ToList());
+                NorthwindWinAppTests.Click(window, "Delete");
+                Assert.Empty(messages);
+            }));
+            using (var objectSpace = application.CreateObjectSpace()) {
+                Assert.Empty(objectSpace.GetObjects<OrderDetails>());
+                Assert.Empty(objectSpace.GetObjects<OrderDetailsTax>());
+            }
+        }
+
         /// <summary>017's Show Operations Panel shows the model's Operations panel in the main window and hides it again.</summary>
         [Fact]
         public void ShowOperationsPanelShowsAndHidesTheOperationsPanel() {

@@ -364,17 +364,19 @@ namespace DevExpress.Xpo {
             }
             objectsToSave.Remove(theObject);
             if (!newObjects.Remove(theObject)) objectsToDelete.Add(theObject);
-            // Its [Aggregated] parts go with it (a collection's objects, a reference's object), and so do its many-to-many links;
-            // a domain component's [DC.Aggregated] lists are the back reference or link lists its class makes, not associations.
+            // Its [Aggregated] parts go with it (a collection's objects, a reference's object), and so do its many-to-many links.
             foreach (XPMemberInfo member in GetClassInfo(theObject).Members) {
-                bool dcAggregated = member.HasAttribute(typeof(DevExpress.ExpressApp.DC.AggregatedAttribute));
-                bool aggregated = dcAggregated || member.HasAttribute(typeof(AggregatedAttribute));
-                XPBaseCollection collection = member.IsAssociationListType() || dcAggregated && member.IsCollection ? member.GetValue(theObject) as XPBaseCollection : null;
+                bool aggregated = member.HasAttribute(typeof(DevExpress.ExpressApp.DC.AggregatedAttribute)) || member.HasAttribute(typeof(AggregatedAttribute));
+                XPBaseCollection collection = IsOwnedList(theObject, member) ? member.GetValue(theObject) as XPBaseCollection : null;
                 if (aggregated && collection != null) foreach (object part in collection.Cast<object>().ToList()) DeleteCore(part);
                 else if (collection != null && collection.IsManyToMany) ((IList)collection).Clear();
                 else if (aggregated && member.ReferenceType != null) DeleteCore(member.GetValue(theObject));
             }
             if (baseObject != null) baseObject.RaiseDeleted();
+        }
+        // An association list, or a list of a domain component's class (the back reference or link lists it makes).
+        bool IsOwnedList(object theObject, XPMemberInfo member) {
+            return member.IsAssociationListType() || member.IsCollection && DevExpress.ExpressApp.XafTypesInfo.Instance.FindTypeInfo(theObject.GetType()).Type.IsInterface;
         }
 
         public void BeginTransaction() {
@@ -458,6 +460,12 @@ namespace DevExpress.Xpo {
             List<object> saved;
             try {
                 if (BeforeCommitTransaction != null) BeforeCommitTransaction(this, new SessionManipulationEventArgs(this));
+                // A deleted object leaves its one-to-many lists: their objects' references to it are cleared and saved with the delete.
+                foreach (object theObject in objectsToDelete.ToList()) {
+                    foreach (XPBaseCollection collection in GetClassInfo(theObject).Members.Where(m => IsOwnedList(theObject, m)).Select(m => m.GetValue(theObject) as XPBaseCollection)) {
+                        if (collection != null && collection.Owner != null && !collection.IsManyToMany) ((IList)collection).Clear();
+                    }
+                }
                 HashSet<object> savingDone = new HashSet<object>(ReferenceComparer.Instance);
                 List<object> pending;
                 while ((pending = objectsToSave.Where(o => !savingDone.Contains(o)).ToList()).Count > 0) {
