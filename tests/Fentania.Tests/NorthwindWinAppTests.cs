@@ -525,5 +525,30 @@ namespace Fentania.Tests {
                 Assert.Empty(messages);
             }));
         }
+
+        /// <summary>A new category saved with its dynamic properties, which the main window's list then shows (making a
+        /// properties panel object of its own for them): what is typed in the window's properties panel is stored at the
+        /// next Save.</summary>
+        [Fact]
+        public void ValuesTypedInANewCategorysPropertiesPanelAfterItsFirstSaveAreStored() {
+            var application = SetUp();
+            Assert.True(WinProgramsTests.Run(application, window => {
+                OpenArmItem(window, "Northwind/Classifiers/Categories");
+                var detail = WinProgramsTests.SaveNew(application, window, view => {
+                    Editor(view, "Code").Text = "S12";
+                    ((Category)view.CurrentObject).AddProperty("heat12", typeof(int));
+                    ((Category)view.CurrentObject).AddProperty("aroma12", typeof(string));
+                });
+                // The main window's list draws the saved category.
+                Application.DoEvents();
+                var grid = (DevExpress.XtraVerticalGrid.VGridControl)((DetailView)detail.View).GetItems<Fentania.BC.Win.Editors.DynamicPropertiesEditor>().Single().Control;
+                foreach (var row in grid.Rows.SelectMany(r => r.ChildRows).ToList())
+                    grid.SetCellValue(row, 0, row.Properties.FieldName == "heat12" ? "9" : "cumin12");
+                Click(detail, "Save");
+                using (var objectSpace = application.CreateObjectSpace())
+                    Assert.Equal(new object[] { "cumin12", 9 }, objectSpace.FindObject<Category>(CriteriaOperator.Parse("Code = 'S12'")).DynamicProperties.OrderBy(p => p.Name).Select(p => p.Value));
+                Assert.Empty(messages);
+            }));
+        }
     }
 }

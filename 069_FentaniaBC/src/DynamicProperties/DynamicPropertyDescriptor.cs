@@ -49,19 +49,27 @@ namespace Fentania.BC.DynamicProperties
         }
 
         /// <summary>
-        /// The component argument is ignored: the value belongs to the wrapped property, not to the
-        /// object passed in.
+        /// The value belongs to the object passed in: every object of a generated type shares the
+        /// descriptors that the last one made registered, so its own property of this name is used
+        /// (the wrapped one for any other component).
         /// </summary>
         public override object GetValue(object component)
         {
-            return _dynamicProperty.Value;
+            return Property(component).Value;
         }
 
         public override void ResetValue(object component) { }
 
         public override void SetValue(object component, object value)
         {
-            _dynamicProperty.Value = value;
+            Property(component).Value = value;
+        }
+
+        private IDynamicProperty Property(object component)
+        {
+            var dpo = component as DynamicPropertiesObject;
+            IDynamicProperty property;
+            return dpo != null && dpo.DpoProperties != null && dpo.DpoProperties.TryGetValue(Name, out property) ? property : _dynamicProperty;
         }
 
         public override bool ShouldSerializeValue(object component)
