@@ -1004,6 +1004,39 @@ namespace Fentania.Tests {
             Assert.Empty(messages);
         }
 
+        /// <summary>028: a user of a role that only reads and navigates the currencies gets no New and no Delete in their list and
+        /// no Delete in a currency's window, whose editors are read-only; the administrator has them all.</summary>
+        [Fact]
+        public void BCDemoLimitsCreateDeleteAndWriteToWhatTheRoleGrants() {
+            var application = BCDemo();
+            Run(application, window => {
+                Action<bool> check = granted => {
+                    var list = application.CreateListView(application.CreateObjectSpace(), typeof(Fentania.BC.CD.Currency), true);
+                    application.MainWindow.SetView(list);
+                    Assert.Equal(granted, Action(application.MainWindow, "New").Active);
+                    Assert.Equal(granted, Action(application.MainWindow, "Delete").Active);
+                    var usd = list.CollectionSource.List.Cast<Fentania.BC.CD.Currency>().Single(c => c.Code == "USD");
+                    application.MainWindow.SetView(application.CreateDetailView(list.ObjectSpace, usd, true));
+                    Assert.Equal(granted, Action(application.MainWindow, "Delete").Active);
+                    Assert.Equal(granted, Editor((DetailView)application.MainWindow.View, "Code").Enabled);
+                };
+                var objectSpace = application.CreateObjectSpace();
+                var role = objectSpace.FindObject<Fentania.Security.Strategy.DC.IDCSecuritySystemRole>(new DevExpress.Data.Filtering.BinaryOperator("Name", "Users"));
+                var currencies = objectSpace.CreateObject<Fentania.Security.Strategy.DC.IDCSecuritySystemTypePermissionObject>();
+                currencies.TargetType = typeof(Fentania.BC.CD.Currency);
+                currencies.AllowRead = currencies.AllowNavigate = true;
+                role.TypePermissions.Add(currencies);
+                var user = objectSpace.CreateObject<Fentania.BCDemo.Security.IDCSecurityUser>();
+                user.UserName = "clerk12";
+                user.DCRoles.Add(role);
+                objectSpace.CommitChanges();
+                check(true);
+                LogOffAndOn(application, window, "clerk12");
+                check(false);
+            });
+            Assert.Empty(messages);
+        }
+
         /// <summary>What a program run showed: the model editor's text and the messages.</summary>
         [Serializable]
         public class Outcome {

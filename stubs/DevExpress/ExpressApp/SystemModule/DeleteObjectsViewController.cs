@@ -2,6 +2,7 @@
 using System;
 using System.Collections;
 using DevExpress.ExpressApp.Actions;
+using DevExpress.ExpressApp.Editors;
 using DevExpress.Persistent.Base;
 
 namespace DevExpress.ExpressApp.SystemModule {
@@ -28,6 +29,8 @@ namespace DevExpress.ExpressApp.SystemModule {
         protected override void OnViewChanged() {
             base.OnViewChanged();
             DeleteAction.Active["PersistentDetailView"] = !(View is DetailView && View.ObjectTypeInfo != null && !View.ObjectTypeInfo.IsPersistent);
+            // In a secured object space, only where the user may delete the view's type (a detail view's object).
+            DeleteAction.Active["CanDelete"] = View.ObjectTypeInfo == null || !Xpo.XPObjectSpace.IsSecured(ObjectSpace) || DataManipulationRight.CanDelete(View.ObjectTypeInfo.Type, View is DetailView ? View.CurrentObject : null, null, ObjectSpace);
         }
 
         public SimpleAction DeleteAction { get; private set; }

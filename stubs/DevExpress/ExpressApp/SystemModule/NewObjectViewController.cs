@@ -5,6 +5,7 @@ using System.ComponentModel;
 using System.Linq;
 using DevExpress.ExpressApp.Actions;
 using DevExpress.ExpressApp.DC;
+using DevExpress.ExpressApp.Editors;
 using DevExpress.Persistent.Base;
 
 namespace DevExpress.ExpressApp.SystemModule {
@@ -31,7 +32,8 @@ namespace DevExpress.ExpressApp.SystemModule {
                 args.Types.Add(View.ObjectTypeInfo.Type);
                 foreach (ITypeInfo descendant in View.ObjectTypeInfo.Descendants.Where(d => d.IsInterface ? d.IsDomainComponent : !d.IsAbstract)) args.Types.Add(descendant.Type);
                 if (CollectDescendantTypes != null) CollectDescendantTypes(this, args);
-                foreach (Type type in args.Types.Where(CanCreate)) NewObjectAction.Items.Add(new ChoiceActionItem(type.Name, type));
+                // In a secured object space, only the types the user may create.
+                foreach (Type type in args.Types.Where(t => CanCreate(t) && (!Xpo.XPObjectSpace.IsSecured(ObjectSpace) || DataManipulationRight.CanCreate(t, null, ObjectSpace)))) NewObjectAction.Items.Add(new ChoiceActionItem(type.Name, type));
             }
             // New is offered only where a type can be created.
             NewObjectAction.Active["CanCreate"] = NewObjectAction.Items.Count > 0;

@@ -33,6 +33,11 @@ namespace DevExpress.ExpressApp.Xpo {
         public XPObjectSpace(UnitOfWork unitOfWork, ISelectDataSecurity selectDataSecurity) : this(unitOfWork) {
             this.selectDataSecurity = selectDataSecurity;
         }
+        // Whether the object space is secured (reads through a select data security): there the user creates, changes and
+        // deletes only what the security grants.
+        internal static bool IsSecured(IObjectSpace objectSpace) {
+            return objectSpace is XPObjectSpace && ((XPObjectSpace)objectSpace).selectDataSecurity != null;
+        }
         public XPObjectSpace(UnitOfWork unitOfWork) {
             session = unitOfWork;
             spaces.Remove(session);

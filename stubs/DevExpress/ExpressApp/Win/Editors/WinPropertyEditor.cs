@@ -72,7 +72,8 @@ namespace DevExpress.ExpressApp.Win.Editors {
         }
         protected virtual bool IsEditable {
             // An editor that sets AllowEdit's "MemberIsNotReadOnly" edits a read-only member (e.g. a collection it fills).
-            get { return AllowEdit && Model.AllowEdit && (View == null || View.AllowEdit) && MemberInfo != null && (!MemberInfo.IsReadOnly || AllowEdit.Contains("MemberIsNotReadOnly")); }
+            // In a secured object space, only a member the user may write.
+            get { return AllowEdit && Model.AllowEdit && (View == null || View.AllowEdit && (!Xpo.XPObjectSpace.IsSecured(View.ObjectSpace) || DataManipulationRight.CanEdit(ObjectType, PropertyName, CurrentObject, null, View.ObjectSpace))) && MemberInfo != null && (!MemberInfo.IsReadOnly || AllowEdit.Contains("MemberIsNotReadOnly")); }
         }
         protected void UpdateControlEnabled() {
             if (Control != null) Control.Enabled = IsEditable;
