@@ -946,6 +946,40 @@ namespace Fentania.Tests {
             Assert.Contains("The business operation Тестовая бизнес-операция was started.", browser.Page);
         }
 
+        /// <summary>In the Users role's Data Access Permissions a Grant shows at once, and Cancel drops it: Country (no stored
+        /// permission) ▸ Grant ▸ Write ▸ Cancel ▸ Grant ▸ Read ▸ Save stores Read only.</summary>
+        [Fact]
+        public void BCDemoStoresOnlyTheGrantMadeAfterARolesCancel() {
+            const string matrix = "Xaf$TypePermissionMatrix$ctl00$";
+            var browser = LoggedOn(BCDemo);
+            browser.Get("Default.aspx?ViewID=IDCSecuritySystemRole_ListView");
+            browser.Post(Regex.Match(browser.Page, "<td>Users</td>(?:(?!</tr>).)*name=\"(Xaf\\$o\\d+)\"", RegexOptions.Singleline).Groups[1].Value, "Open");
+            browser.Get("Default.aspx");
+            // The Country row (its check box, Read and Write), on the matrix's page that shows it.
+            Func<Match> country = () => {
+                Match row = null;
+                for (int page = 0; page < 10 && !(row = Regex.Match(browser.Page, "name=\"(" + Regex.Escape(matrix) + "s\\d+)\"[^>]*/></td><td>Country</td><td>(\\w+)</td><td>(\\w+)</td>")).Success; page++) {
+                    browser.Post(matrix + "PageNext", ">");
+                }
+                return row;
+            };
+            Action<string> grant = operation => {
+                var row = country().Groups[1].Value;
+                var button = Regex.Match(browser.Page, "name=\"(" + Regex.Escape(matrix) + "Actions\\$Menu\\$b\\d+)\" value=\"Grant\"").Groups[1].Value;
+                browser.Post(row, "on", Regex.Match(browser.Page, "name=\"(" + Regex.Escape(button) + "_\\d+)\" value=\"" + operation + "\"").Groups[1].Value, operation);
+            };
+            grant("Write");
+            Assert.Equal("True", country().Groups[3].Value);
+            browser.Click("Cancel");
+            Assert.Equal("False", country().Groups[3].Value);
+            grant("Read");
+            browser.Click("Save");
+            var stored = Regex.Match(File.ReadAllText(Path.Combine(servers.Get(BCDemo).AppFolder, "App_Data", "BCDemo.Data.xml")),
+                "Fentania.BC.CD.Country</Value>(?:(?!</Object>).)*", RegexOptions.Singleline).Value;
+            Assert.Contains("AllowRead\">True<", stored);
+            Assert.Contains("AllowWrite\">False<", stored);
+        }
+
         /// <summary>One post with two changed settings keeps both; a setting's Reset shows the value that now applies at once.</summary>
         [Fact]
         public void FeatureCenterSavesTwoSettingsAtOnceAndShowsAResetAtOnce() {

@@ -408,6 +408,7 @@ namespace DevExpress.Xpo {
             finally {
                 loadingCount--;
             }
+            if (theObject is XPBaseObject) ((XPBaseObject)theObject).RaiseLoaded();
         }
         // Two records hold the same values (a value not written is null).
         static bool SameValues(DataRecord first, DataRecord second) {
@@ -541,14 +542,15 @@ namespace DevExpress.Xpo {
         protected void DropChanges() {
             foreach (XPBaseObject baseObject in newObjects.OfType<XPBaseObject>()) baseObject.RaiseInvalidate(false);
             List<object> dropped = newObjects.ToList();
+            List<object> owners = dropped.SelectMany(o => GetClassInfo(o).PersistentProperties.Where(m => m.ReferenceType != null).Select(m => m.GetValue(o))).ToList();
             List<object> changed = objectsToSave.Concat(objectsToDelete).Where(o => !newObjects.Contains(o)).ToList();
             newObjects.Clear();
             foreach (object theObject in changed) Reload(theObject);
             objectsToSave.Clear();
             objectsToDelete.Clear();
             explicitTransaction = false;
-            // An object whose collection held a dropped object is read again too (what it built on that collection is dropped).
-            foreach (XPBaseObject baseObject in loaded.Values.OfType<XPBaseObject>().ToList()) if (baseObject.ReloadCollections(dropped)) Reload(baseObject);
+            // An object whose collection held a dropped object (one it refers to) is read again too (what it built on that collection is dropped).
+            foreach (XPBaseObject baseObject in loaded.Values.OfType<XPBaseObject>().ToList()) if (baseObject.ReloadCollections(dropped) || owners.Contains(baseObject)) Reload(baseObject);
             if (AfterRollbackTransaction != null) AfterRollbackTransaction(this, new SessionManipulationEventArgs(this));
         }
         #endregion

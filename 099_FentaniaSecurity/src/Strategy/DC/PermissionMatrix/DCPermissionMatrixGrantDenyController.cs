@@ -26,9 +26,11 @@ namespace Fentania.Security.Strategy.DC.PermissionMatrix {
         }
         protected override void DenyOperation(DCTypePermissionMatrixItem permissionMatrixItem, string operation) {
             SetModifier(permissionMatrixItem, operation, false);
+            View.Refresh();
         }
         protected override void GrantOperation(DCTypePermissionMatrixItem permissionMatrixItem, string operation) {
             SetModifier(permissionMatrixItem, operation, true);
+            View.Refresh();
         }
         protected override void OnActivated() {
             base.OnActivated();

@@ -136,7 +136,7 @@ namespace DevExpress.XtraGrid.Views.Grid {
         // A row not read yet (null in rows) is read from the data source when first asked for.
         public object GetRow(int rowHandle) {
             if (rowHandle < 0 || rowHandle >= rows.Count) return null;
-            if (rows[rowHandle] == null && rowHandle < dataSource.Count) rows[rowHandle] = dataSource[rowHandle];
+            if (rows[rowHandle] == null && dataSource != null && rowHandle < dataSource.Count) rows[rowHandle] = dataSource[rowHandle];
             return rows[rowHandle];
         }
         public int GetRowHandle(object row) {
