@@ -45,13 +45,16 @@ namespace DevExpress.ExpressApp {
             return items.Cast<object>().Where(evaluator.Fit).ToList();
         }
         // Under criteria the list is a copy: an object added to it joins the master's list too, one removed leaves it.
+        IList MasterListUnderCriteria() {
+            return MasterObject != null && !ReferenceEquals(appliedCriteria, null) ? MemberInfo.GetValue(MasterObject) as IList : null;
+        }
         public override void Add(object obj) {
-            IList items = MasterObject != null && !ReferenceEquals(appliedCriteria, null) ? MemberInfo.GetValue(MasterObject) as IList : null;
+            IList items = MasterListUnderCriteria();
             if (items != null && !items.Contains(obj)) items.Add(obj);
             base.Add(obj);
         }
         public override void Remove(object obj) {
-            IList items = MasterObject != null && !ReferenceEquals(appliedCriteria, null) ? MemberInfo.GetValue(MasterObject) as IList : null;
+            IList items = MasterListUnderCriteria();
             if (items != null && items.Contains(obj)) items.Remove(obj);
             base.Remove(obj);
         }
