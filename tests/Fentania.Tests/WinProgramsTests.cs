@@ -777,6 +777,31 @@ namespace Fentania.Tests {
             });
         }
 
+        /// <summary>028: a city's Region picked with PickObjects in its pick list is set, and the pick list's window (061's
+        /// lookup template, a control in a form of its own) leaves the screen with it.</summary>
+        [Fact]
+        public void BCDemoPickListsWindowLeavesTheScreenWithThePick() {
+            var application = BCDemo();
+            Run(application, window => {
+                var objectSpace = application.CreateObjectSpace();
+                objectSpace.CreateObject<Fentania.BC.CD.Region>().Name = "North12";
+                objectSpace.CommitChanges();
+                window.SetView(application.CreateListView(application.CreateObjectSpace(), typeof(Fentania.BC.CD.City), true));
+                var detail = SaveNew(application, window, view => ((Fentania.BC.CD.City)view.CurrentObject).Name = "Tver12");
+                var edit = (DevExpress.XtraEditors.ButtonEdit)Editor((DetailView)detail.View, "Region");
+                edit.PerformClick(edit.Properties.Buttons.Single(b => b.Kind == DevExpress.XtraEditors.Controls.ButtonPredefines.Close));
+                var pick = application.ShowViewStrategy.Windows.Last();
+                var form = WinShowViewStrategy.GetForm(pick);
+                Assert.True(form.Visible);
+                var list = (ListView)pick.View;
+                list.CurrentObject = list.CollectionSource.List.Cast<Fentania.BC.CD.Region>().Single();
+                pick.GetController<Fentania.Editors.Win.PickObjectsViewController>().PickObjectsAction.DoExecute();
+                Assert.Equal("North12", ((Fentania.BC.CD.City)detail.View.CurrentObject).Region.Name);
+                Assert.False(form.Visible);
+                Assert.Empty(messages);
+            });
+        }
+
         // A person with a phone stored, shown in the main window with a Title typed, and the phone opened from its Contacts;
         // act is handed the Contacts and the phone's window, then the person's Save runs. Gives the person as stored.
         string BCDemoPersonsPhone(XafApplication application, Window window, Action<ListPropertyEditor, Window> act) {

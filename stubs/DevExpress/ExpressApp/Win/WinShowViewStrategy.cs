@@ -5,8 +5,9 @@ using System.Windows.Forms;
 namespace DevExpress.ExpressApp.Win {
     // Once WinApplication.Start runs, shows each window in the form its template is (a template that
     // is only a control gets a form around it): a modal window with ShowDialog, others with Show; the
-    // main window's form is run by Start. Closing a form closes its window. Before Start (an
-    // application set up by code), windows stay frames with no form.
+    // main window's form is run by Start. Closing a form closes its window, and closing a window the
+    // form made around its control. Before Start (an application set up by code), windows stay
+    // frames with no form.
     public class WinShowViewStrategy : ShowViewStrategyBase {
         private readonly HashSet<Window> closing = new HashSet<Window>();
 
@@ -24,6 +25,8 @@ namespace DevExpress.ExpressApp.Win {
             form.FormClosed += delegate {
                 if (!window.IsDisposed && !closing.Contains(window)) window.Close();
             };
+            // A form made around a template that is only a control closes with its window.
+            if (form != ((Frame)window).Template) window.Closed += delegate { if (!form.IsDisposed) form.Close(); };
             IObjectSpace objectSpace = window.View != null ? window.View.ObjectSpace : null;
             if (objectSpace != null) objectSpace.Committed += delegate { RefreshLists(objectSpace); };
             if (window.IsMain) return;
