@@ -656,6 +656,28 @@ namespace Fentania.Tests {
             });
         }
 
+        /// <summary>058's Hierarchies (XPO): Delete of the demo's node 2_2 (its Cascade children go with it, its child 1 of the
+        /// unnamed hierarchy is left a root) stores 1 and 1_1 with the full names of their new place.</summary>
+        [Fact]
+        public void FeatureCenterHierarchyDeleteStoresTheFullNamesOfANodeLeftARoot() {
+            var application = FeatureCenter(true);
+            Assert.True(Run(application, window => {
+                var tree = ((Fentania.Editors.Win.WinHierarchyNodeListEditor)((ListView)Navigate(window, "XpoHierarchy")).Editor).TreeList;
+                var node = tree.Nodes.OfType<DevExpress.ExpressApp.TreeListEditors.Win.ObjectTreeListNode>().Single();
+                while (((Fentania.FeatureCenter.Editors.XPOIHierarchyNodeObject)node.Object).Name != "2_2") {
+                    node.Expanded = true;
+                    node = node.Nodes.OfType<DevExpress.ExpressApp.TreeListEditors.Win.ObjectTreeListNode>().Single();
+                }
+                tree.SelectedNode = node;
+                ((SimpleAction)Action(window, "Delete")).DoExecute();
+            }));
+            using (var objectSpace = application.CreateObjectSpace()) {
+                var nodes = objectSpace.GetObjects<Fentania.FeatureCenter.Editors.XPOIHierarchyNodeObject>().ToDictionary(n => n.Name);
+                Assert.Equal(new[] { "1", "1_1", "2" }, nodes.Keys.OrderBy(n => n));
+                Assert.Equal(new[] { "1", "1/1_1" }, new[] { nodes["1"].HierarchyFullName0, nodes["1_1"].HierarchyFullName0 });
+            }
+        }
+
         /// <summary>
         /// 028 as its Main sets it up: the entity factory on and its generated module added, the
         /// store in the test folder, and the user model given. Its arm (the program's model) names its lists by

@@ -238,6 +238,16 @@ namespace DevExpress.Xpo {
             OnListChanged(new ListChangedEventArgs(ListChangedType.ItemDeleted, index));
             return true;
         }
+        // The object's reference to the owner was set or cleared: a list already read adds or drops it, the reference left as it is.
+        internal void FollowReference(object item, string referenceName, bool add) {
+            if (!loaded || ownerReference == null || ownerReference.Name != referenceName || !ObjectClassInfo.ClassType.IsInstanceOfType(item)) return;
+            string key = Session.IsNewObject(item) ? null : Session.KeyText(item);
+            int index = items.FindIndex(o => ReferenceEquals(o, item) || o is DataRecord && ((DataRecord)o).Key == key);
+            if (add == index >= 0) return;
+            if (add) items.Add(item);
+            else items.RemoveAt(index);
+            OnListChanged(new ListChangedEventArgs(add ? ListChangedType.ItemAdded : ListChangedType.ItemDeleted, add ? items.Count - 1 : index));
+        }
         public int BaseIndexOf(object theObject) {
             int index = LoadedItems.IndexOf(theObject);
             return index >= 0 || Session.IsNewObject(theObject) ? index : Items.IndexOf(theObject);

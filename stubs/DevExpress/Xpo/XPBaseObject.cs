@@ -104,6 +104,9 @@ namespace DevExpress.Xpo {
             foreach (XPBaseCollection collection in collections.Values) collection.Reload();
             return held;
         }
+        void FollowReference(object item, string referenceName, bool add) {
+            foreach (XPBaseCollection collection in collections.Values.ToList()) collection.FollowReference(item, referenceName, add);
+        }
         // An untyped association collection: its objects are of the association's element type.
         protected XPCollection GetCollection(string propertyName) {
             XPBaseCollection collection;
@@ -161,6 +164,11 @@ namespace DevExpress.Xpo {
 
         protected virtual void OnChanged(string propertyName, object oldValue, object newValue) {
             if (session.IsObjectsLoading) return;
+            // Both ends of an association keep in step: the old owner's list already read drops the object, the new owner's adds it.
+            if (!ReferenceEquals(oldValue, newValue)) {
+                if (oldValue is XPBaseObject) ((XPBaseObject)oldValue).FollowReference(this, propertyName, false);
+                if (newValue is XPBaseObject) ((XPBaseObject)newValue).FollowReference(this, propertyName, true);
+            }
             session.OnObjectChanged(this, propertyName, oldValue, newValue);
             if (PropertyChanged != null) PropertyChanged(this, new PropertyChangedEventArgs(propertyName));
         }
