@@ -592,5 +592,41 @@ namespace Fentania.Tests {
             Assert.False(freight.Enabled);
             Assert.Empty(opened);
         }
+
+        /// <summary>A user whose role has only Read and Navigate on orders gets no Save and New and no CloneObject on an order
+        /// (the administrator gets both), so neither stores a new order.</summary>
+        [Fact]
+        public void SaveAndNewAndCloneObjectAreOfferedOnlyWithTheRightToCreate() {
+            UserModel();
+            Action<WinApplication, bool> check = (application, granted) => {
+                var list = application.CreateListView(application.CreateObjectSpace(), typeof(Order), true);
+                application.MainWindow.SetView(list);
+                Assert.Equal(granted, Action<ActionBase>(application.MainWindow, "CloneObject").Active);
+                application.MainWindow.SetView(application.CreateDetailView(list.ObjectSpace, list.CollectionSource.List.Cast<Order>().Single(), true));
+                Assert.Equal(granted, Action<ActionBase>(application.MainWindow, "SaveAndNew").Active);
+                Assert.Equal(granted, Action<ActionBase>(application.MainWindow, "CloneObject").Active);
+            };
+            var first = SetUp();
+            WinProgramsTests.Run(first, window => {
+                var objectSpace = first.CreateObjectSpace();
+                objectSpace.CreateObject<Order>().Customer = objectSpace.CreateObject<Customer>();
+                var orders = objectSpace.CreateObject<Fentania.Security.Strategy.DC.IDCSecuritySystemTypePermissionObject>();
+                orders.TargetType = typeof(Order);
+                orders.AllowRead = orders.AllowNavigate = true;
+                var role = objectSpace.GetObjects<IDCInheritedRole>().Single(r => r.Name == "Managers");
+                role.TypePermissions.Add(orders);
+                var user = objectSpace.CreateObject<IDCInheritedUser>();
+                user.UserName = "clerk13";
+                user.DCRoles.Add(role);
+                objectSpace.CommitChanges();
+                check(first, true);
+            });
+            WinTestStatics.Reset();
+            WinApplication.Messaging = new WinProgramsTests.RecordingMessaging(messages);
+            FentaniaBCModelTests.NewProjectLoader();
+            var second = SetUp();
+            Assert.True(WinProgramsTests.Run(second, window => check(second, false), "clerk13"));
+            Assert.Empty(messages);
+        }
     }
 }

@@ -1,6 +1,7 @@
 // Stand-in for the DevExpress framework, which is not available here.
 using System;
 using DevExpress.ExpressApp.Actions;
+using DevExpress.ExpressApp.Editors;
 using DevExpress.Persistent.Base;
 
 namespace DevExpress.ExpressApp.CloneObject {
@@ -19,6 +20,8 @@ namespace DevExpress.ExpressApp.CloneObject {
         protected override void OnViewChanged() {
             base.OnViewChanged();
             CloneObjectAction.Active["PersistentDetailView"] = !(View is DetailView && View.ObjectTypeInfo != null && !View.ObjectTypeInfo.IsPersistent);
+            // In a secured object space, only where the user may create the view's type.
+            CloneObjectAction.Active["CanCreate"] = View.ObjectTypeInfo == null || !Xpo.XPObjectSpace.IsSecured(ObjectSpace) || DataManipulationRight.CanCreate(View.ObjectTypeInfo.Type, null, ObjectSpace);
         }
         protected override void OnActivated() {
             base.OnActivated();

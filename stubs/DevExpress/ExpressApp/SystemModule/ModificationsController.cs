@@ -1,6 +1,7 @@
 // Stand-in for the DevExpress framework, which is not available here.
 using System.Linq;
 using DevExpress.ExpressApp.Actions;
+using DevExpress.ExpressApp.Editors;
 using DevExpress.Persistent.Base;
 
 namespace DevExpress.ExpressApp.SystemModule {
@@ -52,6 +53,8 @@ namespace DevExpress.ExpressApp.SystemModule {
             ListView listView = View as ListView;
             Active["RootDetailViewOrEditedList"] = View.IsRoot && (View is DetailView || (listView != null && listView.Editor.AllowEdit));
             SaveAndNewAction.Active["InMasterObjectSpace"] = !View.InMasterObjectSpace;
+            // In a secured object space, only where the user may create the view's type.
+            SaveAndNewAction.Active["CanCreate"] = View.ObjectTypeInfo == null || !Xpo.XPObjectSpace.IsSecured(ObjectSpace) || DataManipulationRight.CanCreate(View.ObjectTypeInfo.Type, null, ObjectSpace);
         }
         protected override void OnActivated() {
             base.OnActivated();
