@@ -166,14 +166,15 @@ namespace Fentania.BC.Numerators
         #region IObjectSpaceFactory
 
         /// <summary>
-        /// Вложенное пространство корневого (при стратегии Nested), иначе новое пространство хранилища нумераторов.
+        /// Вложенное пространство корневого (при стратегии Nested), иначе новое пространство хранилища нумераторов
+        /// (в базе приложения - без прав пользователя: счетчики общие для всех пользователей и сессий).
         /// </summary>
         public IObjectSpace CreateObjectSpace()
         {
             if (strategy == ObjectSpaceFactoryStrategy.Nested && rootObjectSpace != null)
                 return rootObjectSpace.CreateNestedObjectSpace();
             var provider = PersistenceProvider.ObjectSpaceProvider;
-            return provider != null ? provider.CreateObjectSpace() : Application.CreateObjectSpace();
+            return provider != null ? provider.CreateObjectSpace() : Application.ObjectSpaceProvider.CreateUpdatingObjectSpace(false);
         }
 
         public void Setup(IObjectSpace rootObjectSpace, ObjectSpaceFactoryStrategy strategy)

@@ -217,6 +217,33 @@ namespace Fentania.Tests {
             }
         }
 
+        /// <summary>While clerk13 (role Users, which cannot read the numerators' counters) is logged on in another session, root's
+        /// new orders take the next numbers of the order numerator's one stored counter.</summary>
+        [Fact]
+        public void NorthwindNumbersOrdersFromTheStoredCounterWhileAnotherUserIsLoggedOn() {
+            var browser = LoggedOn(Northwind);
+            browser.Get("Default.aspx?ViewID=InheritedUser_ListView");
+            browser.Get("Default.aspx");
+            browser.Post(Regex.Match(browser.Page, "name=\"(Xaf\\$TB\\$Menu\\$b\\d+_\\d+)\" value=\"InheritedUser\"").Groups[1].Value, "InheritedUser");
+            browser.Post(Regex.Match(browser.Page, "name=\"(Xaf\\$Roles\\$ctl00\\$Actions\\$Menu\\$b\\d+)\" value=\"Link\"").Groups[1].Value, "Link");
+            browser.Get("Default.aspx?" + Regex.Match(browser.Page, "\\?(PopupWindowId=[0-9a-f]+&ActionID=Link)").Groups[1].Value);
+            browser.Post(Regex.Match(browser.Page, "name=\"(Xaf\\$s\\d+)\"[^>]*/>(?:(?!</tr>).)*<td>Users</td>", RegexOptions.Singleline).Groups[1].Value, "on", browser.Button("OK"), "OK");
+            browser.Get("Default.aspx");
+            browser.Post("Xaf$UserName$Editor", "clerk13", "Xaf$IsActive$Editor", "on", browser.Button("Save"), "Save");
+            var clerk = new Browser(servers.Get(Northwind).Port);
+            clerk.LogOn("clerk13", "");
+            Assert.DoesNotContain("Login$Logon", clerk.Page);
+            New(browser, "Customer");
+            browser.Post("Xaf$Code$Editor", "NUM13", "Xaf$Name$Editor", "Numbered", browser.Button("Save"), "Save");
+            var numbers = Enumerable.Range(0, 2).Select(i => {
+                New(browser, "Order");
+                browser.Post("Xaf$Customer$Editor", Option(browser, "Numbered"), browser.Button("Save"), "Save");
+                return int.Parse(Regex.Match(browser.Page, "value=\"(\\d+)\" name=\"Xaf\\$Number\\$Editor\"").Groups[1].Value);
+            }).ToList();
+            Assert.Equal(numbers[0] + 1, numbers[1]);
+            Assert.Single(Regex.Matches(File.ReadAllText(Path.Combine(servers.Get(Northwind).AppFolder, "App_Data", "Northwind.Data.xml")), "XPNumeratorValue, "));
+        }
+
         /// <summary>A page that does not exist ends on the error page, which names the error.</summary>
         [Fact]
         public void NorthwindErrorPageNamesTheErrorOfAMissingPage() {
