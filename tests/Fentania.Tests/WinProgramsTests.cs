@@ -65,10 +65,11 @@ namespace Fentania.Tests {
 
         internal class RecordingMessaging : Messaging {
             readonly List<string> messages;
+            internal DialogResult Answer = DialogResult.OK;
             public RecordingMessaging(List<string> messages) { this.messages = messages; }
             public override DialogResult Show(string message, string caption, MessageBoxButtons buttons, MessageBoxIcon icon) {
                 messages.Add(message);
-                return DialogResult.OK;
+                return Answer;
             }
         }
 
@@ -391,6 +392,39 @@ namespace Fentania.Tests {
                 detail = application.ShowViewStrategy.Windows.Last();
                 Assert.Equal("77", Editor((DetailView)detail.View, "ParameterInt").Text);
                 Assert.Equal("default", Editor((DetailView)detail.View, "ParameterString").Text);
+            });
+        }
+
+        /// <summary>058's default value demo: a number too big for ParameterInt, typed key by key, is not written; Save
+        /// keeps the value stored before the typing.</summary>
+        [Fact]
+        public void FeatureCenterStoresNoPrefixOfANumberTooBigForItsBox() {
+            var application = FeatureCenter(true);
+            Run(application, window => {
+                Navigate(window, "DefaultValues");
+                ((SimpleAction)Action(window, "ListViewShowObject")).DoExecute();
+                var detail = application.ShowViewStrategy.Windows.Last();
+                var shown = (Fentania.FeatureCenter.DefaultValue.UseDefaultValueObject)detail.View.CurrentObject;
+                int before = shown.ParameterInt;
+                for (int i = 1; i <= 11; i++) Editor((DetailView)detail.View, "ParameterInt").Text = "99999999999".Substring(0, i);
+                ((SimpleAction)Action(detail, "Save")).DoExecute();
+                Assert.Equal(before, application.CreateObjectSpace().GetObject(shown).ParameterInt);
+            });
+        }
+
+        /// <summary>058's status demo: Status ▸ Published on a selected draft asks its confirmation once, and Yes publishes it.</summary>
+        [Fact]
+        public void FeatureCenterStatusAsksItsConfirmationOnce() {
+            var application = FeatureCenter(true);
+            Run(application, window => {
+                var listView = (ListView)Navigate(window, "Status");
+                var draft = listView.CollectionSource.List.Cast<Fentania.FeatureCenter.Status.StatusObject>().First();
+                listView.SetSelectedObjects(new[] { draft });
+                ((RecordingMessaging)WinApplication.Messaging).Answer = DialogResult.Yes;
+                var menu = (DevExpress.XtraBars.BarCustomContainerItem)Item(window, "ChangeStatusAction");
+                menu.ItemLinks.Single(l => l.Item.Caption == "Published").Item.PerformClick();
+                Assert.Equal(new[] { "Status will be changed for selected objects. Are you sure?" }, messages);
+                Assert.Equal(Fentania.BC.StatusTypes.Published, application.CreateObjectSpace().GetObject(draft).CurrentStatus);
             });
         }
 

@@ -8,9 +8,11 @@ using DevExpress.ExpressApp.Model;
 namespace DevExpress.ExpressApp.Win.Editors {
     // A property editor on a Windows Forms control: the control shows the property's value, and
     // what the user enters goes to the property at once (a value that cannot be read marks the
-    // control and is not written). The control is enabled while the property may be edited.
+    // control and is not written: the value read before the typing stays). The control is enabled
+    // while the property may be edited.
     public class WinPropertyEditor : PropertyEditor {
         private bool reading;
+        private object valueRead;
         // True while the property's value is being shown in the control.
         protected bool inReadValue {
             get { return reading; }
@@ -22,6 +24,7 @@ namespace DevExpress.ExpressApp.Win.Editors {
         }
 
         public WinPropertyEditor(Type objectType, IModelMemberViewItem model) : base(objectType, model) {
+            ValueRead += delegate { valueRead = PropertyValue; };
         }
         public new Control Control {
             get { return base.Control as Control; }
@@ -42,6 +45,11 @@ namespace DevExpress.ExpressApp.Win.Editors {
             finally {
                 reading = false;
             }
+        }
+        // A value that cannot be written puts back the one read, which the keys typed before it changed.
+        protected override void WriteValueCore() {
+            try { base.WriteValueCore(); }
+            catch { PropertyValue = valueRead; throw; }
         }
         protected virtual void SetControlValue(object value) {
             System.ComponentModel.PropertyDescriptor descriptor = BindingDescriptor;

@@ -44,11 +44,11 @@ namespace DevExpress.ExpressApp.Win.Templates.ActionContainers.Items {
             Control.EndUpdate();
             SetVisible(Action.Active);
         }
-        // Runs the action once the user confirmed its message; an exception goes to the
-        // application's exception handling.
-        protected internal static void Execute(ActionBase action, Action execute) {
+        // Runs the action once the user confirmed its message (not asked again when the caller
+        // already asked); an exception goes to the application's exception handling.
+        protected internal static void Execute(ActionBase action, Action execute, bool confirmed = false) {
             string message = action.GetFormattedConfirmationMessage();
-            if (!string.IsNullOrEmpty(message) && WinApplication.Messaging.GetUserChoice(message, action.Caption, System.Windows.Forms.MessageBoxButtons.YesNo) != System.Windows.Forms.DialogResult.Yes) return;
+            if (!confirmed && !string.IsNullOrEmpty(message) && WinApplication.Messaging.GetUserChoice(message, action.Caption, System.Windows.Forms.MessageBoxButtons.YesNo) != System.Windows.Forms.DialogResult.Yes) return;
             try {
                 execute();
             }

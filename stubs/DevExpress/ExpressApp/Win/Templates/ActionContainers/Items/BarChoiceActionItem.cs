@@ -43,7 +43,7 @@ namespace DevExpress.ExpressApp.Win.Templates.ActionContainers.Items {
         protected override BarItem CreateControlCore() {
             BarButtonItem item = new BarButtonItem();
             item.ItemClick += delegate {
-                if (ActionItem.Enabled && IsConfirmed()) BarActionBaseItem.Execute(Action, () => Action.DoExecute(ActionItem));
+                if (ActionItem.Enabled && IsConfirmed()) BarActionBaseItem.Execute(Action, () => Action.DoExecute(ActionItem), true);
             };
             return item;
         }
