@@ -46,10 +46,13 @@ namespace DevExpress.ExpressApp.Win.Editors {
                 reading = false;
             }
         }
-        // A value that cannot be written puts back the one read, which the keys typed before it changed.
+        // A control value that cannot be read for the member puts back the value read, which the keys
+        // typed before it changed.
         protected override void WriteValueCore() {
-            try { base.WriteValueCore(); }
+            object value;
+            try { value = GetControlValueCore(); }
             catch { PropertyValue = valueRead; throw; }
+            PropertyValue = value;
         }
         protected virtual void SetControlValue(object value) {
             System.ComponentModel.PropertyDescriptor descriptor = BindingDescriptor;
