@@ -375,6 +375,26 @@ namespace Fentania.Tests {
             Assert.Contains("value=\"Employee_1\" name=\"Xaf$FirstName$Editor\"", browser.Page);
         }
 
+        /// <summary>087's DC hierarchies: Delete of a node with a child in the Restrict hierarchy is refused with 098's message on
+        /// the page, which keeps the tree.</summary>
+        [Fact]
+        public void FeatureCenterTellsTheRefusedDeleteOfANodeWithAChildOnThePage() {
+            var browser = LoggedOn(FeatureCenter);
+            browser.Click("Hierarchies (Domain Components)");
+            browser.Click("DCIHierarchyNodeObject");
+            browser.Post("Xaf$Name$Editor", "DR13", browser.Button("Save"), "Save");
+            browser.Click("Hierarchies (Domain Components)");
+            browser.Click("DCIHierarchyNodeObject");
+            var parent = Regex.Match(browser.Page, "<option value=\"([^\"]+)\">DR13<").Groups[1].Value;
+            browser.Post("Xaf$Name$Editor", "DC13", "Xaf$Parent1$Editor", parent, browser.Button("Save"), "Save");
+            browser.Click("Hierarchies (Domain Components)");
+            browser.Post("__EVENTTARGET", "Xaf$TreeList", "__EVENTARGUMENT", "focus:" + Regex.Match(browser.Page, "focus:([^&]+)&#39;\\)\">DR13<").Groups[1].Value);
+            browser.Click("Delete");
+            Assert.DoesNotContain("Application Error", browser.Page);
+            Assert.Contains("Нельзя удалить узел, у которого есть подчинённые.", browser.Page);
+            Assert.Contains("&#39;)\">DR13</a>", browser.Page);
+        }
+
         /// <summary>A wrong password keeps the logon page with the refusal.</summary>
         [Fact]
         public void FeatureCenterRefusesAWrongPassword() {

@@ -96,11 +96,11 @@ namespace DevExpress.ExpressApp.Web.Templates.ActionContainers {
             XafMenuItem item = e.Item as XafMenuItem;
             // An item disabled by what the postback changed (e.g. the rows ticked) does not run.
             if (item == null || item.ActionProcessor == null || !item.Enabled) return;
-            // A broken rule is told on the page, which keeps the view as it was.
+            // A broken rule, or a refusal meant for the user, is told on the page, which keeps the view as it was.
             try {
                 item.ActionProcessor.ProcessAction();
             }
-            catch (ValidationException exception) {
+            catch (Exception exception) when (exception is ValidationException || exception is IUserFriendlyException) {
                 ErrorInfoControl errorInfo = ErrorInfoControl.Find(this);
                 if (errorInfo == null) throw;
                 errorInfo.Text = exception.Message;
