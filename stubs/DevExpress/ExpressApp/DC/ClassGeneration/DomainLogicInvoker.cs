@@ -82,6 +82,8 @@ namespace DevExpress.ExpressApp.DC.ClassGeneration {
             }
         }
         public static void Changed(object instance, string propertyName, object oldValue, object newValue) {
+            // A member set to the value it holds raises no change (as XPBaseObject.SetPropertyValue).
+            if (Equals(oldValue, newValue)) return;
             MethodInfo onChanged = instance.GetType().GetMethod("OnChanged", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null,
                 new[] { typeof(string), typeof(object), typeof(object) }, null);
             if (onChanged != null) {
