@@ -265,6 +265,28 @@ namespace Fentania.Tests {
             Assert.Contains("value=\"OPEN3\" name=\"Xaf$Code$Editor\"", browser.Page);
         }
 
+        /// <summary>The departments' tree: Delete of a department shows its subdepartments at once at the root (stored with no
+        /// parent), the grandchild under its own parent; each Refresh shows that same tree.</summary>
+        [Fact]
+        public void NorthwindDCShowsTheKeptSubdepartmentsAfterADeleteAndEachRefresh() {
+            var browser = LoggedOn(NorthwindDC);
+            foreach (var pair in new[] { new[] { "Sales13", null }, new[] { "Export13", "Sales13" }, new[] { "Retail13", "Export13" }, new[] { "Store13", "Sales13" } }) {
+                browser.Click("Department");
+                browser.Click("New");
+                var parent = pair[1] == null ? "" : Regex.Match(browser.Page, "<option value=\"([^\"]+)\">" + pair[1] + "<").Groups[1].Value;
+                browser.Post("Xaf$Name$Editor", pair[0], "Xaf$Code$Editor", pair[0], "Xaf$MainParent$Editor", parent, browser.Button("Save"), "Save");
+            }
+            browser.Click("Department");
+            browser.Post("__EVENTTARGET", "Xaf$TreeList", "__EVENTARGUMENT", "focus:" + Regex.Match(browser.Page, "focus:([^&]+)&#39;\\)\">Sales13<").Groups[1].Value);
+            browser.Click("Delete");
+            for (int i = 0; i < 3; i++) {
+                Assert.Contains("&#39;)\">Export13</a>", browser.Page);
+                Assert.Contains("&#39;)\">Store13</a>", browser.Page);
+                Assert.DoesNotContain("&#39;)\">Retail13</a>", browser.Page);
+                browser.Click("Refresh");
+            }
+        }
+
         /// <summary>A customer (a domain component) made and saved is listed; opened, changed and saved, the list shows the change.</summary>
         [Fact]
         public void NorthwindDCListsOpensAndSavesACustomer() {

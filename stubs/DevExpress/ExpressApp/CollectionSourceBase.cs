@@ -16,6 +16,7 @@ namespace DevExpress.ExpressApp {
         private int criteriaLockCount;
         private bool criteriaChanged;
         private int topReturnedObjects;
+        private bool deletionToCommit;
 
         protected CollectionSourceBase(IObjectSpace objectSpace) {
             ObjectSpace = objectSpace;
@@ -25,6 +26,7 @@ namespace DevExpress.ExpressApp {
             if (objectSpace != null) {
                 objectSpace.Reloaded += ObjectSpace_Reloaded;
                 objectSpace.ObjectDeleted += ObjectSpace_ObjectDeleted;
+                objectSpace.Committed += ObjectSpace_Committed;
             }
         }
         public event EventHandler CollectionChanged;
@@ -49,7 +51,15 @@ namespace DevExpress.ExpressApp {
             foreach (object obj in e.Objects) {
                 if (list != null && list.Contains(obj)) list.Remove(obj);
             }
+            deletionToCommit = true;
             OnCollectionChanged();
+        }
+        // Once the deletion is committed, the list is read again: what the commit changed with it (e.g. the deleted
+        // object's items, kept with no reference to it) shows as stored.
+        private void ObjectSpace_Committed(object sender, EventArgs e) {
+            if (!deletionToCommit) return;
+            deletionToCommit = false;
+            if (collection != null && !IsDisposed) Reload();
         }
 
         public IObjectSpace ObjectSpace { get; private set; }
@@ -130,6 +140,7 @@ namespace DevExpress.ExpressApp {
             if (ObjectSpace != null) {
                 ObjectSpace.Reloaded -= ObjectSpace_Reloaded;
                 ObjectSpace.ObjectDeleted -= ObjectSpace_ObjectDeleted;
+                ObjectSpace.Committed -= ObjectSpace_Committed;
             }
 
         }
