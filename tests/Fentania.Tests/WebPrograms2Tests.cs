@@ -280,6 +280,25 @@ namespace Fentania.Tests {
             Assert.Contains("<td>Ana Trujillo</td>", browser.Page);
         }
 
+        /// <summary>A department is not placed under its own descendant: North57 &gt; Fjord57 &gt; Cape57, then North57's Main Parent
+        /// = Cape57 and Save tells 063's message on the page and stores nothing (North57 stays in the tree).</summary>
+        [Fact]
+        public void NorthwindDCRefusesADepartmentUnderItsOwnDescendant() {
+            var browser = LoggedOn(NorthwindDC);
+            foreach (var names in new[] { new[] { "North57", null }, new[] { "Fjord57", "North57" }, new[] { "Cape57", "Fjord57" } }) {
+                browser.Click("Department");
+                browser.Post(Item(browser, "New", "Department"), "Department");
+                browser.Post("Xaf$Code$Editor", names[0], "Xaf$Name$Editor", names[0], "Xaf$MainParent$Editor", names[1] == null ? "" : Option(browser, names[1]), browser.Button("Save"), "Save");
+            }
+            browser.Click("Department");
+            browser.Post("__EVENTTARGET", "Xaf$TreeList", "__EVENTARGUMENT", "focus:" + Regex.Match(browser.Page, "focus:([^&]+)&#39;\\)\">North57<").Groups[1].Value);
+            browser.Click("Edit");
+            browser.Post("Xaf$MainParent$Editor", Option(browser, "Cape57"), browser.Button("Save"), "Save");
+            Assert.Contains("Can&#39;t to use the same object as parent", browser.Page);
+            browser.Click("Department");
+            Assert.Contains("\">North57</a>", browser.Page);
+        }
+
         /// <summary>Save and New stores the customer and shows a new one; there the stored customer's code breaks the unique-Code
         /// rule: Save shows the rule's message on the page, keeps what was typed and stores nothing.</summary>
         [Fact]

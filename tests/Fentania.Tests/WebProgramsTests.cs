@@ -631,10 +631,10 @@ namespace Fentania.Tests {
             Assert.Contains("<td>840</td>", browser.Page);
         }
 
-        // Opens a new city by the New action of the cities' list.
-        static void NewCity(Browser browser) {
-            browser.Click("City");
-            browser.Post(Regex.Match(browser.Page, "name=\"(Xaf\\$Actions\\$Menu\\$b\\d+_\\d+)\" value=\"City\"").Groups[1].Value, "City");
+        // Opens a new object of the type by the New action of its list.
+        static void New(Browser browser, string type) {
+            browser.Click(type);
+            browser.Post(Regex.Match(browser.Page, "name=\"(Xaf\\$Actions\\$Menu\\$b\\d+_\\d+)\" value=\"" + type + "\"").Groups[1].Value, type);
         }
 
         /// <summary>A new city keeps the name and short name typed beside its code (the code's change fills only empty names),
@@ -642,7 +642,7 @@ namespace Fentania.Tests {
         [Fact]
         public void BCDemoKeepsTheTypedNamesOfANewCity() {
             var browser = LoggedOn(BCDemo);
-            NewCity(browser);
+            New(browser, "City");
             browser.Post("Xaf$Code$Editor", "MSK", "Xaf$Name$Editor", "Minsk", "Xaf$ShortName$Editor", "Mn", "Xaf$Description$Editor", "Capital\nof Belarus",
                 browser.Button("Save"), "Save");
             Assert.Contains("value=\"Minsk\" name=\"Xaf$Name$Editor\"", browser.Page);
@@ -652,12 +652,29 @@ namespace Fentania.Tests {
             Assert.Contains("<td>MSK</td><td>Capital\nof Belarus</td><td>Mn</td><td>Minsk</td>", browser.Page);
         }
 
+        /// <summary>A region saved with a Parent Region is stored in the parent's country (its logic sets the country again
+        /// unchanged, which raises nothing), and the server goes on serving.</summary>
+        [Fact]
+        public void BCDemoSavesARegionWithAParentRegionInTheParentsCountry() {
+            var browser = LoggedOn(BCDemo);
+            New(browser, "Country");
+            browser.Post("Xaf$Code$Editor", "C57", "Xaf$Name$Editor", "Cland57", browser.Button("Save"), "Save");
+            New(browser, "Region");
+            var country = Regex.Match(browser.Page, "<option value=\"([^\"]+)\">Cland57</option>").Groups[1].Value;
+            browser.Post("Xaf$Code$Editor", "R57", "Xaf$Name$Editor", "Top57", "Xaf$Country$Editor", country, browser.Button("Save"), "Save");
+            New(browser, "Region");
+            browser.Post("Xaf$Code$Editor", "S57", "Xaf$Name$Editor", "Sub57", "Xaf$ParentRegion$Editor",
+                Regex.Match(browser.Page, "<option value=\"([^\"]+)\">Top57</option>").Groups[1].Value, browser.Button("Save"), "Save");
+            Assert.Contains("<option selected=\"selected\" value=\"" + country + "\">Cland57</option>", browser.Page);
+            Assert.Contains("value=\"Sub57\" name=\"Xaf$Name$Editor\"", browser.Page);
+        }
+
         /// <summary>Save and Close of a new city returns to the cities' list, which lists it; Delete of its selected row takes
         /// it off the list at once, and Delete is disabled then (no row is ticked).</summary>
         [Fact]
         public void BCDemoSaveAndCloseReturnsToTheListAndDeleteTakesTheRowOff() {
             var browser = LoggedOn(BCDemo);
-            NewCity(browser);
+            New(browser, "City");
             browser.Post("Xaf$Code$Editor", "BRS", "Xaf$Name$Editor", "Brest", browser.Button("SaveAndClose"), "SaveAndClose");
             Assert.DoesNotContain("Xaf$Name$Editor", browser.Page);
             Assert.Contains("<td>Brest</td>", browser.Page);

@@ -83,6 +83,9 @@ namespace Fentania.Northwind.DC.Classifiers {
 		public IDepartmentLogic(Fentania.Northwind.DC.Classifiers.Department instance)
 			: base(instance) {
 		}
+		public void BeforeChange_MainParent(Fentania.Northwind.DC.Classifiers.Department value) {
+			CheckCorrectValue(value);
+		}
 		/// <param name="v">Fentania.Northwind.DC.Classifiers.Department</param>
 		public void CheckCorrectValue(Fentania.Northwind.DC.Classifiers.Department v) {
 			if(v == null) {

@@ -187,7 +187,13 @@ namespace DevExpress.ExpressApp.DC {
                 fieldInfo.SetValue(obj, value);
                 return;
             }
-            property.SetValue(obj, value, null);
+            // What the setter throws (e.g. a broken rule), as a direct call throws it.
+            try {
+                property.SetValue(obj, value, null);
+            }
+            catch (TargetInvocationException e) {
+                throw e.InnerException;
+            }
         }
         public T FindAttribute<T>() where T : Attribute {
             return FindAttributes<T>().FirstOrDefault();

@@ -81,7 +81,9 @@ namespace DevExpress.ExpressApp.DC.ClassGeneration {
                 }
             }
         }
+        // A value set again unchanged raises nothing, as XPO's SetPropertyValue.
         public static void Changed(object instance, string propertyName, object oldValue, object newValue) {
+            if (Equals(oldValue, newValue)) return;
             MethodInfo onChanged = instance.GetType().GetMethod("OnChanged", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null,
                 new[] { typeof(string), typeof(object), typeof(object) }, null);
             if (onChanged != null) {

@@ -128,7 +128,17 @@ namespace DevExpress.ExpressApp.Web.Editors {
                 ReadValue();
                 return;
             }
-            WriteValue();
+            // A value the object refuses (a broken rule its setter throws) is told on the page; the control shows the stored value.
+            try {
+                WriteValue();
+            }
+            catch (DevExpress.Persistent.Validation.ValidationException exception) {
+                Templates.Controls.ErrorInfoControl errorInfo = Templates.Controls.ErrorInfoControl.Find(Editor);
+                if (errorInfo == null) throw;
+                errorInfo.Text = exception.Message;
+                ReadValue();
+                return;
+            }
             OnControlValueChanged();
         }
         // The control that takes the focus.
