@@ -81,8 +81,8 @@ namespace DevExpress.ExpressApp.DC.ClassGeneration {
                 }
             }
         }
+        // A value set again unchanged raises nothing, as XPO's SetPropertyValue.
         public static void Changed(object instance, string propertyName, object oldValue, object newValue) {
-            // A member set to the value it holds raises no change (as XPBaseObject.SetPropertyValue).
             if (Equals(oldValue, newValue)) return;
             MethodInfo onChanged = instance.GetType().GetMethod("OnChanged", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null,
                 new[] { typeof(string), typeof(object), typeof(object) }, null);
