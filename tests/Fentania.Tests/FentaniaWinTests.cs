@@ -240,6 +240,29 @@ namespace Fentania.Tests {
             Assert.DoesNotContain(key, File.ReadAllText(Path.Combine(folder, "Data.xml")));
         }
 
+        /// <summary>A new Categoria deleted before its first Save: the Produto made in its Produtos list is stored with no Categoria.</summary>
+        [Fact]
+        public void ANewCategoriaDeletedBeforeItsSaveLeavesItsNewProdutoWithNoCategoria() {
+            var application = SetUp();
+            Run(application, window => {
+                Navigate(window, "Categoria");
+                var newCategoria = window.GetController<NewObjectViewController>().NewObjectAction;
+                newCategoria.DoExecute(newCategoria.Items.First());
+                var categoria = application.ShowViewStrategy.Windows.Last();
+                ((TesteSegurancaFentania.Module.BusinessObjects.ICategoria)categoria.View.CurrentObject).Descricao = "Uvas13";
+                var produtos = ((DetailView)categoria.View).GetItems<ListPropertyEditor>().Single(e => e.PropertyName == "Produtos");
+                var newProduto = produtos.Frame.GetController<NewObjectViewController>().NewObjectAction;
+                newProduto.DoExecute(newProduto.Items.First());
+                var produto = application.ShowViewStrategy.Windows.Last();
+                ((TesteSegurancaFentania.Module.BusinessObjects.IProduto)produto.View.CurrentObject).Descricao = "Passa13";
+                Click(produto, "SaveAndClose");
+                Click(categoria, "Delete");
+                Assert.Empty(messages);
+            });
+            var produto = XDocument.Load(Path.Combine(folder, "Data.xml")).Root.Elements("Object").Single(o => o.Elements("Value").Any(v => v.Value == "Passa13"));
+            Assert.Equal("", (string)produto.Elements("Value").SingleOrDefault(v => (string)v.Attribute("Name") == "Categoria") ?? "");
+        }
+
         [Fact]
         public void PartialLoadChoiceSetsHowManyRecordsTheListLoads() {
             var application = SetUp("<ListView Id=\"CustomAppearanceRule_ListView\" TopReturnedObjects=\"100\" TopReturnedObjectsChangingEnabled=\"True\" />");

@@ -656,6 +656,31 @@ namespace Fentania.Tests {
             });
         }
 
+        /// <summary>058's Hierarchies (Domain Components): Delete in node 1's window is refused (its Hierarchy1 child), and
+        /// Save in that window then stores nothing of it: 1_1 keeps its Parent0.</summary>
+        [Fact]
+        public void FeatureCenterRefusedNodeDeleteLeavesNothingForTheNextSave() {
+            var application = FeatureCenter(true);
+            Run(application, window => {
+                var tree = ((Fentania.Editors.Win.WinHierarchyNodeListEditor)((ListView)Navigate(window, "DcHierarchy")).Editor).TreeList;
+                Func<System.Collections.IEnumerable, DevExpress.ExpressApp.TreeListEditors.Win.ObjectTreeListNode> find = null;
+                find = nodes => nodes.OfType<DevExpress.ExpressApp.TreeListEditors.Win.ObjectTreeListNode>().Select(n => {
+                    n.Expanded = true;
+                    return n.Text == "1" ? n : find(n.Nodes);
+                }).FirstOrDefault(n => n != null);
+                tree.FocusedNode = find(tree.Nodes);
+                ((SimpleAction)Action(window, "ListViewShowObject")).DoExecute();
+                var node = application.ShowViewStrategy.Windows.Last();
+                Assert.Contains("подчинённые", Assert.Throws<UserFriendlyException>(() => ((SimpleAction)Action(node, "Delete")).DoExecute()).Message);
+                ((SimpleAction)Action(node, "Save")).DoExecute();
+            });
+            using (var objectSpace = application.CreateObjectSpace()) {
+                var child = objectSpace.GetObjects<Fentania.FeatureCenter.Editors.DCIHierarchyNodeObject>().Single(n => n.Name == "1_1");
+                Assert.NotNull(child.Parent0);
+                Assert.Equal("1", child.Parent0.Name);
+            }
+        }
+
         /// <summary>
         /// 028 as its Main sets it up: the entity factory on and its generated module added, the
         /// store in the test folder, and the user model given. Its arm (the program's model) names its lists by
@@ -841,6 +866,27 @@ namespace Fentania.Tests {
             });
             Assert.Equal(7, keys.Count);
             Assert.DoesNotContain(keys, File.ReadAllText(Path.Combine(folder, "Data.xml")).Contains);
+        }
+
+        /// <summary>028: a document made with New Document and saved is deleted with Delete in the documents list (its tasks'
+        /// computed lists are not read): no row of the data file names it.</summary>
+        [Fact]
+        public void BCDemoDeletesASavedDocument() {
+            var application = BCDemo();
+            string key = null;
+            Run(application, window => {
+                window.SetView(application.CreateListView(application.CreateObjectSpace(), typeof(Fentania.BCDemo.BusinessObjects.DocflowDocument), true));
+                ((SimpleAction)window.Controllers.SelectMany(c => c.Actions).Single(a => a.Id == "NewDocument" && a.Active)).DoExecute();
+                ((SimpleAction)Action(application.ShowViewStrategy.Windows.Last(), "SaveAndClose")).DoExecute();
+                var list = application.CreateListView(application.CreateObjectSpace(), typeof(Fentania.BCDemo.BusinessObjects.DocflowDocument), true);
+                window.SetView(list);
+                var document = list.CollectionSource.List.Cast<Fentania.BCDemo.BusinessObjects.DocflowDocument>().Single();
+                key = list.ObjectSpace.GetKeyValue(document).ToString();
+                list.SetSelectedObjects(new[] { document });
+                ((SimpleAction)Action(window, "Delete")).DoExecute();
+                Assert.Empty(messages);
+            });
+            Assert.DoesNotContain(key, File.ReadAllText(Path.Combine(folder, "Data.xml")));
         }
 
         /// <summary>028: a goods group made with New in the Goods list's Categories panel (a list in an object space of its

@@ -363,20 +363,25 @@ namespace DevExpress.Xpo {
                 baseObject.IsDeleted = true;
             }
             objectsToSave.Remove(theObject);
-            if (!newObjects.Remove(theObject)) objectsToDelete.Add(theObject);
-            // Its [Aggregated] parts go with it (a collection's objects, a reference's object), and so do its many-to-many links.
+            bool stored = !newObjects.Remove(theObject);
+            if (stored) objectsToDelete.Add(theObject);
+            // Its [Aggregated] parts go with it (a collection's objects, a reference's object), and so do its many-to-many links;
+            // a new object's one-to-many lists let their objects go at once (a stored object's at the commit of its delete).
             foreach (XPMemberInfo member in GetClassInfo(theObject).Members) {
                 bool aggregated = member.HasAttribute(typeof(DevExpress.ExpressApp.DC.AggregatedAttribute)) || member.HasAttribute(typeof(AggregatedAttribute));
                 XPBaseCollection collection = IsOwnedList(theObject, member) ? member.GetValue(theObject) as XPBaseCollection : null;
                 if (aggregated && collection != null) foreach (object part in collection.Cast<object>().ToList()) DeleteCore(part);
-                else if (collection != null && collection.IsManyToMany) ((IList)collection).Clear();
+                else if (collection != null && (collection.IsManyToMany || !stored && collection.Owner != null)) ((IList)collection).Clear();
                 else if (aggregated && member.ReferenceType != null) DeleteCore(member.GetValue(theObject));
             }
             if (baseObject != null) baseObject.RaiseDeleted();
         }
-        // An association list, or a list of a domain component's class (the back reference or link lists it makes).
+        // An association list, or a stored list of a domain component's class (the back reference or link lists it makes,
+        // not one its domain logic computes).
         bool IsOwnedList(object theObject, XPMemberInfo member) {
-            return member.IsAssociationListType() || member.IsCollection && DevExpress.ExpressApp.XafTypesInfo.Instance.FindTypeInfo(theObject.GetType()).Type.IsInterface;
+            Type entityInterface = DevExpress.ExpressApp.XafTypesInfo.Instance.FindTypeInfo(theObject.GetType()).Type;
+            return member.IsAssociationListType() || member.IsCollection && entityInterface.IsInterface
+                && !DevExpress.ExpressApp.DC.ClassGeneration.DomainLogicInvoker.HasLogic(entityInterface, "Get_" + member.Name);
         }
 
         public void BeginTransaction() {

@@ -1,6 +1,8 @@
 // Stand-in for the DevExpress framework, which is not available here.
 using System;
 using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
 using DevExpress.ExpressApp.Actions;
 using DevExpress.ExpressApp.Editors;
 using DevExpress.Persistent.Base;
@@ -38,7 +40,23 @@ namespace DevExpress.ExpressApp.SystemModule {
         protected virtual void Delete(SimpleActionExecuteEventArgs args) {
             DeletingEventArgs deletingArgs = new DeletingEventArgs(new ArrayList(args.SelectedObjects));
             if (Deleting != null) Deleting(this, deletingArgs);
-            foreach (object obj in deletingArgs.Objects) ObjectSpace.Delete(obj);
+            // A refused delete (an object's deleting logic throws) leaves nothing of it: what it changed or deleted is read again.
+            List<object> touched = new List<object>();
+            EventHandler<ObjectChangedEventArgs> changed = (sender, e) => touched.Add(e.Object);
+            EventHandler<ObjectsManipulatingEventArgs> deleted = (sender, e) => touched.AddRange(e.Objects.Cast<object>());
+            ObjectSpace.ObjectChanged += changed;
+            ObjectSpace.ObjectDeleted += deleted;
+            try {
+                foreach (object obj in deletingArgs.Objects) ObjectSpace.Delete(obj);
+            }
+            catch {
+                foreach (object obj in touched.Concat(deletingArgs.Objects.Cast<object>().Where(ObjectSpace.IsDeletedObject)).Distinct().ToList()) ObjectSpace.ReloadObject(obj);
+                throw;
+            }
+            finally {
+                ObjectSpace.ObjectChanged -= changed;
+                ObjectSpace.ObjectDeleted -= deleted;
+            }
             if (!View.IsRoot) return;
             try {
                 if (!View.InMasterObjectSpace) ObjectSpace.CommitChanges();
