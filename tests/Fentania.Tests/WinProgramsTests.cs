@@ -716,7 +716,9 @@ namespace Fentania.Tests {
         /// Save in that window then stores nothing of it: 1_1 keeps its Parent0.</summary>
         [Fact]
         public void FeatureCenterRefusedNodeDeleteLeavesNothingForTheNextSave() {
-            var application = FeatureCenter(true);
+            // Demo data of its own: the class's store holds domain components of the entity classes an earlier application made.
+            var application = FeatureCenter();
+            application.CreateDatabaseUpdater(application.ObjectSpaceProvider).Update();
             Run(application, window => {
                 var tree = ((Fentania.Editors.Win.WinHierarchyNodeListEditor)((ListView)Navigate(window, "DcHierarchy")).Editor).TreeList;
                 Func<System.Collections.IEnumerable, DevExpress.ExpressApp.TreeListEditors.Win.ObjectTreeListNode> find = null;
