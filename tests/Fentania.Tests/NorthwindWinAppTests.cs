@@ -463,6 +463,32 @@ namespace Fentania.Tests {
             }));
         }
 
+        /// <summary>An order's Employee (025's Employee names no default property; its own Title is listed before the Name it
+        /// inherits) is shown by its name in the Orders list and in the order's lookup box, also once it has a Title.</summary>
+        [Fact]
+        public void AnOrdersEmployeeIsShownByItsNameInTheOrdersListAndItsLookup() {
+            var application = SetUp();
+            Assert.True(WinProgramsTests.Run(application, window => {
+                using (var objectSpace = application.CreateObjectSpace()) {
+                    var ann = objectSpace.CreateObject<Employee>();
+                    ann.FirstName = "Ann14";
+                    ann.LastName = "Lee14";
+                    ann.Title = "Sales Representative";
+                    objectSpace.CreateObject<Fentania.Northwind.Documents.Order>().Employee = ann;
+                    objectSpace.CommitChanges();
+                }
+                var list = OpenArmItem(window, "Northwind/Orders");
+                Application.DoEvents();
+                ((Fentania.Actions.CheckAction)window.Controllers.SelectMany(c => c.Actions).Single(a => a.Id == "ShowCategories")).Checked = false;
+                var grid = (DataGridView)list.Editor.Control;
+                Assert.Equal("Ann14 Lee14", grid[grid.Columns.Cast<DataGridViewColumn>().Single(c => c.HeaderText == "Employee").Index, 0].FormattedValue);
+                list.Editor.FocusedObject = Assert.Single(list.CollectionSource.List);
+                Action<SimpleAction>(window, "ListViewShowObject").DoExecute();
+                Assert.Equal("Ann14 Lee14", Editor((DetailView)application.ShowViewStrategy.Windows.Last().View, "Employee").Text);
+                Assert.Empty(messages);
+            }));
+        }
+
         /// <summary>Two new orders saved one after the other get the numbers of 025's OrderNumerator.</summary>
         [Fact]
         public void TwoNewOrdersGetTheNextNumbers() {

@@ -110,7 +110,7 @@ namespace DevExpress.ExpressApp.DC {
                 DefaultPropertyAttribute defaultProperty = FindAttribute<DefaultPropertyAttribute>();
                 string name = xafDefaultProperty != null ? xafDefaultProperty.Name : defaultProperty != null ? defaultProperty.Name : null;
                 IMemberInfo result = name == null ? null : FindMember(name);
-                return result ?? GetMembers().FirstOrDefault(m => m.Name == "Name" || m.Name == "Title" || m.Name == "Caption");
+                return result ?? FindMember("Name") ?? FindMember("Title") ?? FindMember("Caption");
             }
         }
         public IEnumerable<ITypeInfo> Descendants {
