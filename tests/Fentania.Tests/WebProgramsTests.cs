@@ -395,6 +395,21 @@ namespace Fentania.Tests {
             Assert.Contains("&#39;)\">DR13</a>", browser.Page);
         }
 
+        /// <summary>087's Hierarchies (XPO), tree Hierarchy3 (1 > 1_1 > 2 > 2_2 > 3 > 3_3, Cascade): Delete of 2_2 takes it off the
+        /// tree with what it cascaded to.</summary>
+        [Fact]
+        public void FeatureCenterDrawsNoNodeDeletedThroughACascade() {
+            var browser = LoggedOn(FeatureCenter);
+            browser.Click("Hierarchies (XPO)");
+            browser.Click("Hierarchy3");
+            Func<string, string> node = name => Regex.Match(browser.Page, "focus:([^&]+)&#39;\\)\">" + name + "<").Groups[1].Value;
+            foreach (var name in new[] { "1", "1_1", "2" }) browser.Post("__EVENTTARGET", "Xaf$TreeList", "__EVENTARGUMENT", "expand:" + node(name));
+            browser.Post("__EVENTTARGET", "Xaf$TreeList", "__EVENTARGUMENT", "focus:" + node("2_2"));
+            browser.Click("Delete");
+            Assert.Contains("&#39;)\">2</a>", browser.Page);
+            Assert.DoesNotContain("&#39;)\">2_2</a>", browser.Page);
+        }
+
         /// <summary>A wrong password keeps the logon page with the refusal.</summary>
         [Fact]
         public void FeatureCenterRefusesAWrongPassword() {

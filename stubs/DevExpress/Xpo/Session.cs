@@ -352,11 +352,11 @@ namespace DevExpress.Xpo {
         public void Delete(ICollection objects) {
             Delete((object)objects);
         }
-        // Counts the deletions of every session, so lists know when to look for deleted objects.
+        // Counts the deletions of every session, so lists know when to look for deleted objects: counted once the object is
+        // marked deleted, since its deleting logic may read lists (e.g. its tree parent's) before.
         internal static int Deletions;
         void DeleteCore(object theObject) {
             if (theObject == null || IsObjectMarkedDeleted(theObject)) return;
-            System.Threading.Interlocked.Increment(ref Deletions);
             XPBaseObject baseObject = theObject as XPBaseObject;
             if (baseObject != null) {
                 baseObject.RaiseDeleting();
@@ -365,6 +365,7 @@ namespace DevExpress.Xpo {
             objectsToSave.Remove(theObject);
             bool stored = !newObjects.Remove(theObject);
             if (stored) objectsToDelete.Add(theObject);
+            System.Threading.Interlocked.Increment(ref Deletions);
             // Its [Aggregated] parts go with it (a collection's objects, a reference's object), and so do its many-to-many links;
             // a new object's one-to-many lists let their objects go at once (a stored object's at the commit of its delete).
             foreach (XPMemberInfo member in GetClassInfo(theObject).Members) {
