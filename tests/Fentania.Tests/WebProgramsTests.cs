@@ -685,8 +685,24 @@ namespace Fentania.Tests {
             New(browser, "Region");
             browser.Post("Xaf$Code$Editor", "S57", "Xaf$Name$Editor", "Sub57", "Xaf$ParentRegion$Editor",
                 Regex.Match(browser.Page, "<option value=\"([^\"]+)\">Top57</option>").Groups[1].Value, browser.Button("Save"), "Save");
-            Assert.Contains("<option selected=\"selected\" value=\"" + country + "\">Cland57</option>", browser.Page);
+            Assert.Contains("<span id=\"Xaf_Country_Editor\">Cland57</span>", browser.Page);
             Assert.Contains("value=\"Sub57\" name=\"Xaf$Name$Editor\"", browser.Page);
+        }
+
+        /// <summary>A region's Country is read-only while a Parent Region is set (068's rule written on the member) and editable
+        /// without one, also after the parent is taken off in the open view.</summary>
+        [Fact]
+        public void BCDemoShowsARegionsCountryReadOnlyWhileAParentRegionIsSet() {
+            var browser = LoggedOn(BCDemo);
+            // Top60 is saved with no parent (no Top60 is listed yet), Sub60 under Top60.
+            foreach (var name in new[] { "Top60", "Sub60" }) {
+                New(browser, "Region");
+                browser.Post("Xaf$Code$Editor", name.Substring(0, 3), "Xaf$Name$Editor", name, "Xaf$ParentRegion$Editor",
+                    Regex.Match(browser.Page, "<option value=\"([^\"]+)\">Top60</option>").Groups[1].Value, browser.Button("Save"), "Save");
+            }
+            Assert.Contains("<span id=\"Xaf_Country_Editor\">", browser.Page);
+            browser.Post("Xaf$ParentRegion$Editor", "", browser.Button("Save"), "Save");
+            Assert.Contains("<select name=\"Xaf$Country$Editor\"", browser.Page);
         }
 
         /// <summary>Save and Close of a new city returns to the cities' list, which lists it; Delete of its selected row takes

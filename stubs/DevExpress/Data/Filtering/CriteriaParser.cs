@@ -206,6 +206,7 @@ namespace DevExpress.Data.Filtering {
                 return value as CriteriaOperator ?? new OperandValue(value);
             }
             if (c == '\'') return new ConstantValue(ParseString());
+            if (c == '#' && string.CompareOrdinal(text, pos, "##Enum#", 0, 7) == 0) return new ConstantValue(ParseEnum());
             if (c == '#') return new ConstantValue(ParseDate());
             if (c == '{') return new ConstantValue(ParseGuid());
             if (char.IsDigit(c)) return new ConstantValue(ParseNumber());
@@ -329,6 +330,14 @@ namespace DevExpress.Data.Filtering {
             DateTime result;
             if (!DateTime.TryParse(value, CultureInfo.InvariantCulture, DateTimeStyles.None, out result)) throw Error("Invalid date");
             return result;
+        }
+        // ##Enum#<type's full name>,<member># names a member of an enumeration.
+        object ParseEnum() {
+            int end = text.IndexOf('#', pos + 7);
+            if (end < 0) throw Error("'#' expected");
+            string[] parts = text.Substring(pos + 7, end - pos - 7).Split(',');
+            pos = end + 1;
+            return Enum.Parse(DevExpress.Persistent.Base.ReflectionHelper.FindType(parts[0].Trim()), parts[1].Trim());
         }
         Guid ParseGuid() {
             int end = text.IndexOf('}', pos);

@@ -18,7 +18,9 @@ namespace DevExpress.ExpressApp.ConditionalAppearance {
         public string Criteria { get; set; }
         public string TargetItems { get; set; }
         public string Context { get; set; }
-        public bool Enabled { get; set; }
+        // Null while not set, so a rule that does not name Enabled leaves the items as they are.
+        internal bool? EnabledValue { get; private set; }
+        public bool Enabled { get { return EnabledValue ?? true; } set { EnabledValue = value; } }
         public string FontColor { get; set; }
         public string BackColor { get; set; }
         public int Priority { get; set; }

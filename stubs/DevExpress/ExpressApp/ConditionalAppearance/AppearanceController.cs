@@ -7,12 +7,13 @@ using DevExpress.Data.Filtering;
 using DevExpress.Data.Filtering.Helpers;
 using DevExpress.ExpressApp.Actions;
 using DevExpress.ExpressApp.Editors;
+using DevExpress.ExpressApp.Model;
 using DevExpress.ExpressApp.Utils;
 
 namespace DevExpress.ExpressApp.ConditionalAppearance {
-    // Collects appearance rules for the view (CollectAppearanceRules) and applies those that fit
-    // the current object: Enabled and Visibility to actions, Enabled to property editors. Higher
-    // Priority wins.
+    // Collects appearance rules for the view (the model's rules of its class, then CollectAppearanceRules)
+    // and applies those that fit the current object, again when a member of it changes: Enabled and
+    // Visibility to actions, Enabled to property editors. Higher Priority wins.
     public class AppearanceController : ViewController {
         private const string Key = "ConditionalAppearance";
         private readonly List<Action> resets = new List<Action>();
@@ -23,6 +24,7 @@ namespace DevExpress.ExpressApp.ConditionalAppearance {
             base.OnActivated();
             View.CurrentObjectChanged += View_CurrentObjectChanged;
             if (ObjectSpace != null) ObjectSpace.Committed += ObjectSpace_Committed;
+            if (ObjectSpace != null) ObjectSpace.ObjectChanged += ObjectSpace_ObjectChanged;
             if (View is ListView) ((ListView)View).Editor.CustomizeAppearance += Editor_CustomizeAppearance;
             Refresh();
         }
@@ -33,6 +35,7 @@ namespace DevExpress.ExpressApp.ConditionalAppearance {
         protected override void OnDeactivated() {
             View.CurrentObjectChanged -= View_CurrentObjectChanged;
             if (ObjectSpace != null) ObjectSpace.Committed -= ObjectSpace_Committed;
+            if (ObjectSpace != null) ObjectSpace.ObjectChanged -= ObjectSpace_ObjectChanged;
             if (View is ListView) ((ListView)View).Editor.CustomizeAppearance -= Editor_CustomizeAppearance;
             Reset();
             base.OnDeactivated();
@@ -42,6 +45,9 @@ namespace DevExpress.ExpressApp.ConditionalAppearance {
         }
         private void ObjectSpace_Committed(object sender, EventArgs e) {
             Refresh();
+        }
+        private void ObjectSpace_ObjectChanged(object sender, ObjectChangedEventArgs e) {
+            if (e.Object == View.CurrentObject) Refresh();
         }
         // A list cell takes the colours and font style of the view item rules that fit its row's
         // object and name its member.
@@ -62,6 +68,8 @@ namespace DevExpress.ExpressApp.ConditionalAppearance {
         }
         public IList<IAppearanceRuleProperties> GetAppearanceRules() {
             CollectAppearanceRulesEventArgs args = new CollectAppearanceRulesEventArgs();
+            IModelConditionalAppearance modelClass = View.Model is IModelObjectView ? ((IModelObjectView)View.Model).ModelClass as IModelConditionalAppearance : null;
+            if (modelClass != null) args.AppearanceRules.AddRange(modelClass.AppearanceRules);
             if (CollectAppearanceRules != null) CollectAppearanceRules(this, args);
             return args.AppearanceRules;
         }

@@ -1,20 +1,26 @@
 // Stand-in for the DevExpress framework, which is not available here.
+using System.Linq;
 using DevExpress.ExpressApp.Model;
 using DevExpress.ExpressApp.Model.Core;
 
 namespace DevExpress.ExpressApp.ConditionalAppearance {
-    // One rule node per [Appearance] attribute of the class.
+    // One rule node per [Appearance] attribute of the class and of its members (a member's rule with no
+    // TargetItems targets the member itself).
     public class AppearanceRulesModelNodesGenerator : ModelNodesGeneratorBase {
         protected override void GenerateNodesCore(ModelNode node) {
             IModelClass modelClass = node.Parent as IModelClass;
             if (modelClass == null || modelClass.TypeInfo == null) return;
-            foreach (AppearanceAttribute attribute in modelClass.TypeInfo.FindAttributes<AppearanceAttribute>()) {
+            var attributes = modelClass.TypeInfo.FindAttributes<AppearanceAttribute>().Select(a => new { Attribute = a, Member = (string)null })
+                .Concat(modelClass.TypeInfo.Members.SelectMany(m => m.FindAttributes<AppearanceAttribute>().Select(a => new { Attribute = a, Member = m.Name })));
+            foreach (var item in attributes) {
+                AppearanceAttribute attribute = item.Attribute;
                 if (node.GetNode(attribute.Id) != null) continue;
                 IModelAppearanceRule rule = node.AddNode<IModelAppearanceRule>(attribute.Id);
                 rule.Criteria = attribute.Criteria;
                 rule.AppearanceItemType = attribute.AppearanceItemType;
                 rule.Context = attribute.Context;
-                rule.TargetItems = attribute.TargetItems;
+                rule.TargetItems = attribute.TargetItems ?? item.Member;
+                rule.Enabled = attribute.EnabledValue;
             }
         }
     }

@@ -80,6 +80,16 @@ namespace DevExpress.ExpressApp.Web.Editors {
         // Makes the edit control follow AllowEdit.
         protected virtual void ApplyReadOnly() {
         }
+        // An edit mode that AllowEdit changes once the control is made (an appearance rule) puts the other control in the cell.
+        protected override void OnAllowEditChanged() {
+            base.OnAllowEditChanged();
+            Table table = Control as Table;
+            if (table == null || Editor == null || (InplaceViewModeEditor == null) == (ViewEditMode == ViewEditMode.Edit)) return;
+            table.Rows.Clear();
+            table.Rows.Add(((Table)CreateControlCore()).Rows[0]);
+            ApplyReadOnly();
+            ReadValue();
+        }
         protected virtual void SetImmediatePostDataScript(string script) {
         }
         protected virtual void SetImmediatePostDataCompanionScript(string script) {
