@@ -532,6 +532,16 @@ namespace Fentania.Tests {
             Assert.Matches("<td>" + name + "</td>\\s*<td>Published</td>", browser.Page);
         }
 
+        /// <summary>087's status demo: the Status items ask the action's confirmation in the browser before they post; Refresh, which
+        /// has none, asks nothing.</summary>
+        [Fact]
+        public void FeatureCenterStatusAsksItsConfirmationBeforeItPosts() {
+            var browser = LoggedOn(FeatureCenter);
+            browser.Click("Status");
+            Assert.Contains("value=\"Published\" onclick=\"return confirm(&#39;Status will be changed for selected objects. Are you sure?&#39;);\"", browser.Page);
+            Assert.Contains("value=\"Refresh\" id=", browser.Page);
+        }
+
         /// <summary>087's dynamic properties demo: Add Dynamic Parameter asks for the property in a popup; OK adds it to the object.</summary>
         [Fact]
         public void FeatureCenterAddsADynamicProperty() {

@@ -49,9 +49,14 @@ namespace DevExpress.ExpressApp.Web.Templates {
         }
         // confirmation is a script expression ('' for none); every call here posts back.
         public string GetScript(string handlerId, string parameters, string confirmation, bool usePostBack) {
+            ScriptCreatingEventArgs args = CreateScript(handlerId, parameters, confirmation);
+            return string.Format("if({0}=='' || confirm({0})) __doPostBack('{1}', {2} + ':' + {3});", args.Confirmation, UniqueID, args.HandlerId, args.Parameters);
+        }
+        // The parts of the script, as the ScriptCreating handlers leave them (a menu item's click asks their confirmation).
+        internal ScriptCreatingEventArgs CreateScript(string handlerId, string parameters, string confirmation) {
             ScriptCreatingEventArgs args = new ScriptCreatingEventArgs("'" + handlerId + "'", parameters, confirmation);
             if (ScriptCreating != null) ScriptCreating(this, args);
-            return string.Format("if({0}=='' || confirm({0})) __doPostBack('{1}', {2} + ':' + {3});", args.Confirmation, UniqueID, args.HandlerId, args.Parameters);
+            return args;
         }
         public void RaisePostBackEvent(string eventArgument) {
             int separator = (eventArgument ?? string.Empty).IndexOf(':');

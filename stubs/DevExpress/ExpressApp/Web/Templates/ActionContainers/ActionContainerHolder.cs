@@ -106,6 +106,12 @@ namespace DevExpress.ExpressApp.Web.Templates.ActionContainers {
                 errorInfo.Text = exception.Message;
             }
         }
+        // The items' clicks ask their confirmations, built through the page's callback manager as the items are drawn.
+        protected override void Render(HtmlTextWriter writer) {
+            ICallbackManagerHolder page = Page as ICallbackManagerHolder;
+            if (page != null) foreach (MenuActionItemBase item in items.Values) item.SetClientClickHandler(page.CallbackManager, UniqueID);
+            base.Render(writer);
+        }
         public override void Dispose() {
             foreach (MenuActionItemBase item in items.Values) item.Dispose();
             items.Clear();

@@ -1,6 +1,8 @@
 // Stand-in for the DevExpress framework, which is not available here.
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
+using System.Linq;
 using System.Web.UI;
 using WebControls = System.Web.UI.WebControls;
 using DevExpress.ExpressApp.Actions;
@@ -51,8 +53,20 @@ namespace DevExpress.ExpressApp.Web.Templates.ActionContainers.Menu {
             menuItem.Enabled = Action.Enabled;
         }
         public abstract void ProcessAction();
-        // Items that run on the server need no client handler.
+        // Each button of the item (and of its sub-items) first asks the confirmation that the callback manager's script for
+        // "controlID:indexPath" gets, then posts as it does: the action's own, or for a choice item of an action with none what
+        // the ScriptCreating handlers give (e.g. a grouped item its action's). None asks nothing.
         public virtual void SetClientClickHandler(DevExpress.ExpressApp.Web.Templates.XafCallbackManager callbackManager, string controlID) {
+            string own = ConfirmationsHelper.FormatConfirmationMessage(Action != null ? Action.GetFormattedConfirmationMessage() : null);
+            foreach (XafMenuItem item in new[] { MenuItem }.Concat(SubItems(MenuItem.Items))) {
+                WebControls.Button button = item.Menu != null ? item.Menu.FindItemControl(item) as WebControls.Button : null;
+                if (button == null) continue;
+                string confirmation = own != "''" || item.ActionProcessor is ChoiceActionItemWrapper ? callbackManager.CreateScript(controlID, "'" + item.IndexPath + "'", own).Confirmation : own;
+                button.OnClientClick = confirmation == "''" ? string.Empty : "return confirm(" + confirmation + ");";
+            }
+        }
+        private static IEnumerable<XafMenuItem> SubItems(MenuItemCollection items) {
+            return items.OfType<XafMenuItem>().SelectMany(i => new[] { i }.Concat(SubItems(i.Items)));
         }
         public override void Dispose() {
             if (Action != null) Action.Changed -= Action_Changed;
