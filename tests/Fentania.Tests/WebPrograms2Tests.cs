@@ -276,6 +276,13 @@ namespace Fentania.Tests {
             browser.Click("Order");
         }
 
+        /// <summary>The grouped Actions menu's SimpleMessage asks its action's confirmation (through 088's handler) before it posts.</summary>
+        [Fact]
+        public void NorthwindDCGroupedActionAsksItsActionsConfirmation() {
+            var browser = LoggedOn(NorthwindDC);
+            Assert.Matches("name=\"Xaf\\$Actions\\$Menu\\$b\\d+_\\d+\" value=\"SimpleMessage\" onclick=\"return confirm\\(&#39;Do you really want to perform this action\\?&#39;\\);\"", browser.Page);
+        }
+
         /// <summary>A row's Open opens that customer while two other rows are ticked.</summary>
         [Fact]
         public void NorthwindDCOpensARowWhileTwoOthersAreTicked() {

@@ -237,6 +237,7 @@ namespace Fentania.Actions {
             item.Caption = action.Caption;
             item.ImageName = action.ImageName;
             item.Id = action.Id;
+            item.Data = action;
             // Named keys let these values sit beside other reasons that may also turn the entry
             // off.
             item.Enabled.SetItemValue("ActionIsEnabled", (bool)action.Enabled);
