@@ -739,6 +739,36 @@ namespace Fentania.Tests {
             }
         }
 
+        /// <summary>058's Hierarchies (Domain Components): in node Z14's window, a child opened from its Children2 and given
+        /// Parent0 Z14 shows in Z14's Children0 tree at the child's Save and Close, before Z14's Save.</summary>
+        [Fact]
+        public void FeatureCenterChildGivenAParentInANestedWindowShowsInThatParentsChildrenAtOnce() {
+            var application = FeatureCenter();
+            application.CreateDatabaseUpdater(application.ObjectSpaceProvider).Update();
+            using (var objectSpace = application.CreateObjectSpace()) {
+                var parent = objectSpace.CreateObject<Fentania.FeatureCenter.Editors.DCIHierarchyNodeObject>();
+                parent.Name = "Z14";
+                var child = objectSpace.CreateObject<Fentania.FeatureCenter.Editors.DCIHierarchyNodeObject>();
+                child.Name = "C14";
+                child.Parent2 = parent;
+                objectSpace.CommitChanges();
+            }
+            Run(application, window => {
+                var tree = ((Fentania.Editors.Win.WinHierarchyNodeListEditor)((ListView)Navigate(window, "DcHierarchy")).Editor).TreeList;
+                tree.FocusedNode = tree.Nodes.OfType<DevExpress.ExpressApp.TreeListEditors.Win.ObjectTreeListNode>().Single(n => n.Text == "Z14");
+                ((SimpleAction)Action(window, "ListViewShowObject")).DoExecute();
+                var parent = (DetailView)application.ShowViewStrategy.Windows.Last().View;
+                Func<string, ListPropertyEditor> children = name => parent.GetItems<ListPropertyEditor>().Single(e => e.PropertyName == name);
+                children("Children2").ListView.SetSelectedObjects(children("Children2").ListView.CollectionSource.List.Cast<object>().ToArray());
+                ((SimpleAction)Action(children("Children2").Frame, "ListViewShowObject")).DoExecute();
+                var child = application.ShowViewStrategy.Windows.Last();
+                ((Fentania.FeatureCenter.Editors.DCIHierarchyNodeObject)child.View.CurrentObject).Parent0 = (Fentania.FeatureCenter.Editors.DCIHierarchyNodeObject)parent.CurrentObject;
+                ((SimpleAction)Action(child, "SaveAndClose")).DoExecute();
+                var shown = ((DevExpress.ExpressApp.TreeListEditors.Win.TreeListEditor)children("Children0").ListView.Editor).TreeList.Nodes;
+                Assert.Equal(new[] { "C14" }, shown.OfType<DevExpress.ExpressApp.TreeListEditors.Win.ObjectTreeListNode>().Select(n => n.Text));
+            });
+        }
+
         /// <summary>
         /// 028 as its Main sets it up: the entity factory on and its generated module added, the
         /// store in the test folder, and the user model given. Its arm (the program's model) names its lists by

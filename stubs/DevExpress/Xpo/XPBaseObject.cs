@@ -13,6 +13,8 @@ namespace DevExpress.Xpo {
     public abstract class XPBaseObject : IXPObject, IXPInvalidateableObject, INotifyPropertyChanged, IXPReceiveOnChangedFromXPPropertyDescriptor {
         readonly Dictionary<string, object> values = new Dictionary<string, object>();
         readonly Dictionary<string, XPBaseCollection> collections = new Dictionary<string, XPBaseCollection>();
+        // A domain component's back reference lists, made anew at each read: those still held follow their items' references too.
+        readonly List<WeakReference> backReferenceLists = new List<WeakReference>();
         readonly Session session;
 
         protected XPBaseObject(Session session) {
@@ -105,7 +107,11 @@ namespace DevExpress.Xpo {
             return held;
         }
         void FollowReference(object item, string referenceName, bool add) {
-            foreach (XPBaseCollection collection in collections.Values.ToList()) collection.FollowReference(item, referenceName, add);
+            foreach (XPBaseCollection collection in collections.Values.Concat(backReferenceLists.Select(r => r.Target).OfType<XPBaseCollection>()).ToList()) collection.FollowReference(item, referenceName, add);
+        }
+        internal void AddBackReferenceList(XPBaseCollection list) {
+            backReferenceLists.RemoveAll(r => !r.IsAlive);
+            backReferenceLists.Add(new WeakReference(list));
         }
         // An untyped association collection: its objects are of the association's element type.
         protected XPCollection GetCollection(string propertyName) {

@@ -39,7 +39,7 @@ namespace DevExpress.ExpressApp.DC.ClassGeneration {
             if (getter) {
                 string property = name.Substring(4);
                 if (!state.Values.TryGetValue(property, out result)) {
-                    // A back reference list is read anew each time, so it follows its items' references.
+                    // A back reference list is read anew each time, so it follows its items' references (one already read follows them too).
                     result = CreateBackReferenceList(instance, DeclaredProperty(instance, method.DeclaringType, property));
                     if (result != null) return result;
                     result = CreateManyToManyList(instance, DeclaredProperty(instance, method.DeclaringType, property)) ?? CreateDefault(method.ReturnType);
@@ -229,7 +229,9 @@ namespace DevExpress.ExpressApp.DC.ClassGeneration {
                 ?? typesInfo.EntityInterfaces.Where(itemType.IsAssignableFrom).Select(typesInfo.FindEntityClass).FirstOrDefault() : itemType;
             DevExpress.Xpo.Metadata.XPMemberInfo reference = itemClass == null ? null : provider.Session.GetClassInfo(itemClass).FindMember(backName);
             if (reference == null || reference.ReferenceType == null) return null;
-            return Activator.CreateInstance(typeof(DevExpress.Xpo.XPCollection<>).MakeGenericType(itemType), provider.Session, instance, reference);
+            DevExpress.Xpo.XPBaseCollection list = (DevExpress.Xpo.XPBaseCollection)Activator.CreateInstance(typeof(DevExpress.Xpo.XPCollection<>).MakeGenericType(itemType), provider.Session, instance, reference);
+            if (instance is DevExpress.Xpo.XPBaseObject) ((DevExpress.Xpo.XPBaseObject)instance).AddBackReferenceList(list);
+            return list;
         }
         // A read-only list of domain components with no attribute pairs with the item's only
         // reference to the list's interface (one to many).

@@ -14,7 +14,7 @@ namespace DevExpress.ExpressApp.TreeListEditors.Win {
     // A list view's objects as a tree (ObjectTreeList) read through an adapter (CreateAdapter;
     // ITreeNode objects by default): the children of the adapter's RootValue, else the listed objects
     // with no listed parent; a node's children are read when it is expanded. The selected node is the
-    // view's current object; a double click opens it. The adapter's Changed reads the tree again.
+    // view's current object; a double click opens it. The adapter's Changed and the list's ListChanged read the tree again.
     public class TreeListEditor : ListEditor {
         public TreeListEditor(IModelListView model) : base(model) {
         }
@@ -45,8 +45,16 @@ namespace DevExpress.ExpressApp.TreeListEditors.Win {
         private void adapter_Changed(object sender, EventArgs e) {
             AssignDataSourceToControl(DataSource);
         }
+        private IBindingList followedList;
+        private void followedList_ListChanged(object sender, ListChangedEventArgs e) {
+            if (!TreeList.IsDisposed) AssignDataSourceToControl(DataSource);
+        }
         protected override void AssignDataSourceToControl(object dataSource) {
             if (TreeList == null) return;
+            // The tree is read again when its list tells of a change (an object joined or left it), as the grid's rows are.
+            if (followedList != null) followedList.ListChanged -= followedList_ListChanged;
+            followedList = dataSource as IBindingList;
+            if (followedList != null) followedList.ListChanged += followedList_ListChanged;
             IList objects = dataSource as IList ?? new object[0];
             TreeList.BeginUpdate();
             TreeList.ClearNodes();
