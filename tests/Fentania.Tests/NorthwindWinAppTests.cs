@@ -216,6 +216,36 @@ namespace Fentania.Tests {
             }));
         }
 
+        /// <summary>A department's Children ▸ Link of the department itself ▸ OK: 025's setter refuses it with its own message (a
+        /// message box) and the popup stays; another department picked there and OK, the department's Save stores that one only.</summary>
+        [Fact]
+        public void LinkingADepartmentIntoItsOwnChildrenTellsTheRefusalAndAnotherIsStored() {
+            var application = SetUp();
+            Assert.True(WinProgramsTests.Run(application, window => {
+                Click(NewDepartment(application, window, "01"), "SaveAndClose");
+                ((ListView)window.View).Editor.FocusedObject = ((ListView)window.View).CollectionSource.List.Cast<Department>().Single(d => d.Code == "00");
+                Action<SimpleAction>(window, "ListViewShowObject").DoExecute();
+                var detail = application.ShowViewStrategy.Windows.Last();
+                var children = ((DetailView)detail.View).GetItems<ListPropertyEditor>().Single(e => e.PropertyName == "Children");
+                EventHandler idle = null;
+                idle = delegate {
+                    System.Windows.Forms.Application.Idle -= idle;
+                    var picker = application.ShowViewStrategy.Windows.Last();
+                    var all = (ListView)picker.View;
+                    foreach (var code in new[] { "00", "01" }) {
+                        all.SetSelectedObjects(all.CollectionSource.List.Cast<Department>().Where(d => d.Code == code).ToList());
+                        ((Button)((DetailViewForm)WinShowViewStrategy.GetForm(picker)).ButtonsContainer.Controls["DialogOK"]).PerformClick();
+                    }
+                };
+                System.Windows.Forms.Application.Idle += idle;
+                children.Frame.GetController<DevExpress.ExpressApp.SystemModule.LinkUnlinkController>().LinkAction.ShowPopupWindow();
+                Click(detail, "Save");
+                Assert.Equal("Нельзя выбрать самого себя в вышестоящие", Assert.Single(messages));
+                using (var objectSpace = application.CreateObjectSpace())
+                    Assert.Equal(new[] { null, "00" }, objectSpace.GetObjects<Department>().OrderBy(d => d.Code).Select(d => d.Parent == null ? null : d.Parent.Code));
+            }));
+        }
+
         /// <summary>The orders' list has the period filter that 025's model default names (Required Date): an order is
         /// listed only when its Required Date falls in the period chosen.</summary>
         [Fact]

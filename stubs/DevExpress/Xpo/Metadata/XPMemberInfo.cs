@@ -100,8 +100,14 @@ namespace DevExpress.Xpo.Metadata {
         }
         public void SetValue(object theObject, object newValue) {
             if (newValue == null && MemberType.IsValueType && Nullable.GetUnderlyingType(MemberType) == null) newValue = Activator.CreateInstance(MemberType);
-            if (property != null) property.SetValue(theObject, newValue, null);
-            else fieldInfo.SetValue(theObject, newValue);
+            // What the setter throws (e.g. a refusal of its own), as a direct call throws it.
+            try {
+                if (property != null) property.SetValue(theObject, newValue, null);
+                else fieldInfo.SetValue(theObject, newValue);
+            }
+            catch (TargetInvocationException e) {
+                throw e.InnerException;
+            }
         }
         public Attribute FindAttributeInfo(Type attributeType) {
             return attributes.FirstOrDefault(attributeType.IsInstanceOfType);
