@@ -217,7 +217,7 @@ namespace Fentania.Tests {
         }
 
         /// <summary>A department's Children ▸ Link of the department itself ▸ OK: 025's setter refuses it with its own message (a
-        /// message box) and the popup stays; another department picked there and OK, the department's Save stores that one only.</summary>
+        /// message box), the popup stays and the Children list leaves it out; another department picked there and OK, the department's Save stores that one only.</summary>
         [Fact]
         public void LinkingADepartmentIntoItsOwnChildrenTellsTheRefusalAndAnotherIsStored() {
             var application = SetUp();
@@ -239,6 +239,7 @@ namespace Fentania.Tests {
                 };
                 System.Windows.Forms.Application.Idle += idle;
                 children.Frame.GetController<DevExpress.ExpressApp.SystemModule.LinkUnlinkController>().LinkAction.ShowPopupWindow();
+                Assert.Equal(new[] { "01" }, ((ListView)children.ListView).CollectionSource.List.Cast<Department>().Select(d => d.Code));
                 Click(detail, "Save");
                 Assert.Equal("Нельзя выбрать самого себя в вышестоящие", Assert.Single(messages));
                 using (var objectSpace = application.CreateObjectSpace())

@@ -219,7 +219,11 @@ namespace DevExpress.Xpo {
             items.Add(newObject);
             sweptDeletions = -1;
             if (manyToManyAssociation != null) Helpers.IntermediateObject.Link(Session, manyToManyAssociation, owner, ownerIsLeft, newObject);
-            else if (owner != null) OwnerReferenceOf(newObject).SetValue(newObject, owner);
+            else if (owner != null) {
+                // A reference its setter refuses leaves the object out of the list.
+                try { OwnerReferenceOf(newObject).SetValue(newObject, owner); }
+                catch { items.Remove(newObject); throw; }
+            }
             index = items.Count - 1;
             OnListChanged(new ListChangedEventArgs(ListChangedType.ItemAdded, index));
             return index;
