@@ -410,6 +410,27 @@ namespace Fentania.Tests {
             Assert.DoesNotContain("&#39;)\">2_2</a>", browser.Page);
         }
 
+        /// <summary>087's Hierarchy3 drawn anew with 1 expanded: after a Delete leaves no node focused, the first click on a node
+        /// focuses it and keeps 1 expanded.</summary>
+        [Fact]
+        public void FeatureCenterFocusesTheFirstNodeClickedWhenNoneIsFocused() {
+            var browser = LoggedOn(FeatureCenter);
+            browser.Click("Hierarchies (XPO)");
+            browser.Click("Hierarchy3");
+            Func<string, string> node = name => Regex.Match(browser.Page, "focus:([^&]+)&#39;\\)\">" + name + "<").Groups[1].Value;
+            var one = node("1");
+            browser.Post("__EVENTTARGET", "Xaf$TreeList", "__EVENTARGUMENT", "expand:" + one);
+            browser.Click("XPOIHierarchyNodeObject");
+            browser.Post("Xaf$Name$Editor", "X63", "Xaf$Parent3$Editor", one, browser.Button("SaveAndClose"), "SaveAndClose");
+            browser.Click("Status");
+            browser.Click("Hierarchies (XPO)");
+            browser.Post("__EVENTTARGET", "Xaf$TreeList", "__EVENTARGUMENT", "focus:" + node("X63"));
+            browser.Click("Delete");
+            var key = node("1_1");
+            browser.Post("__EVENTTARGET", "Xaf$TreeList", "__EVENTARGUMENT", "focus:" + key);
+            Assert.Contains("name=\"Xaf$TreeList\" value=\"" + key + "\"", browser.Page);
+        }
+
         /// <summary>A wrong password keeps the logon page with the refusal.</summary>
         [Fact]
         public void FeatureCenterRefusesAWrongPassword() {

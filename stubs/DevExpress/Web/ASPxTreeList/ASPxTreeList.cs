@@ -15,9 +15,9 @@ namespace DevExpress.Web.ASPxTreeList {
     // VirtualModeCreateChildren hands out (VirtualModeNodeCreating gives the key, VirtualModeNodeCreated
     // fills the node). A postback "focus:<key>" focuses a node, "expand:<key>"/"collapse:<key>" toggle it:
     // each node's text is a link that posts the first, a node with children has a [+]/[-] link for the others.
-    // The keys of the focused node and of the expanded ones go back with every postback (hidden fields), so
-    // the tree made for it has them focused and expanded; with AllowFocusedNode the first node is focused
-    // while no other is.
+    // The keys of the focused node (empty while none is) and of the expanded ones go back with every postback
+    // (hidden fields), so the tree made for it has them focused and expanded; with AllowFocusedNode the first
+    // node is focused while no other is.
     public class ASPxTreeList : ASPxWebControl, INamingContainer, IPostBackEventHandler, IPostBackDataHandler {
         private readonly TreeListNode root;
         private readonly Collection<TreeListColumn> columns = new Collection<TreeListColumn>();
@@ -190,13 +190,11 @@ namespace DevExpress.Web.ASPxTreeList {
             base.Render(writer);
         }
         protected override void RenderContents(HtmlTextWriter writer) {
-            if (FocusedNode != null) {
-                writer.AddAttribute(HtmlTextWriterAttribute.Type, "hidden");
-                writer.AddAttribute(HtmlTextWriterAttribute.Name, UniqueID);
-                writer.AddAttribute(HtmlTextWriterAttribute.Value, FocusedNode.Key);
-                writer.RenderBeginTag(HtmlTextWriterTag.Input);
-                writer.RenderEndTag();
-            }
+            writer.AddAttribute(HtmlTextWriterAttribute.Type, "hidden");
+            writer.AddAttribute(HtmlTextWriterAttribute.Name, UniqueID);
+            writer.AddAttribute(HtmlTextWriterAttribute.Value, FocusedNode != null ? FocusedNode.Key : string.Empty);
+            writer.RenderBeginTag(HtmlTextWriterTag.Input);
+            writer.RenderEndTag();
             writer.AddAttribute(HtmlTextWriterAttribute.Type, "hidden");
             writer.AddAttribute(HtmlTextWriterAttribute.Name, UniqueID + "$Expanded");
             writer.AddAttribute(HtmlTextWriterAttribute.Value, string.Join("\n", All(Nodes).Where(n => n.Expanded).Select(n => n.Key)));
