@@ -766,6 +766,19 @@ namespace Fentania.Tests {
             Assert.DoesNotContain("value=\"SaveAndNew\"", form);
         }
 
+        /// <summary>A new document's Status is disabled (069: an unsaved object cannot change status), and so are its items: Archive
+        /// is drawn disabled, posted it changes nothing, and the document saved after it is a draft, listed.</summary>
+        [Fact]
+        public void BCDemoRunsNoItemOfTheDisabledStatusOfANewDocument() {
+            var browser = LoggedOn(BCDemo);
+            browser.Click("Documents");
+            Assert.Matches("value=\"Archive\"[^>]*disabled=\"disabled\"", browser.Click("New Document"));
+            browser.Post("Xaf$Name$Editor", "Memo63", browser.Button("Archive"), "Archive");
+            browser.Click("Save");
+            browser.Click("Documents");
+            Assert.Contains("<td>Memo63</td>", browser.Page);
+        }
+
         /// <summary>Cancel in a person's Contacts popup (New > Mail, filled) leaves the contacts as they were: the person's Save
         /// stores no mail.</summary>
         [Fact]

@@ -82,7 +82,7 @@ namespace DevExpress.Web.ASPxMenu {
                 if (button != null) button.Text = text;
                 HyperLink link = pair.Value as HyperLink;
                 if (link != null) link.Text = text;
-                pair.Value.Enabled = item.Enabled;
+                pair.Value.Enabled = Usable(item);
                 pair.Value.ToolTip = item.ToolTip;
                 pair.Value.Visible = Shown(item);
             }
@@ -92,6 +92,10 @@ namespace DevExpress.Web.ASPxMenu {
         // An item shows while it and the items above it are visible (an inactive action's items stay hidden).
         private static bool Shown(MenuItem item) {
             return item.Visible && (item.Parent == null || Shown(item.Parent));
+        }
+        // An item can be pressed while it and the items above it are enabled (a disabled action's items are disabled with it).
+        internal static bool Usable(MenuItem item) {
+            return item.Enabled && (item.Parent == null || Usable(item.Parent));
         }
         // The control that shows an item (after the child controls are made).
         public Control FindItemControl(MenuItem item) {

@@ -94,8 +94,8 @@ namespace DevExpress.ExpressApp.Web.Templates.ActionContainers {
         }
         private void Menu_ItemClick(object sender, MenuItemEventArgs e) {
             XafMenuItem item = e.Item as XafMenuItem;
-            // An item disabled by what the postback changed (e.g. the rows ticked) does not run.
-            if (item == null || item.ActionProcessor == null || !item.Enabled) return;
+            // An item disabled by what the postback changed (e.g. the rows ticked), or under a disabled one, does not run.
+            if (item == null || item.ActionProcessor == null || !ASPxMenu.Usable(item)) return;
             // A broken rule, or a refusal meant for the user, is told on the page, which keeps the view as it was.
             try {
                 item.ActionProcessor.ProcessAction();
