@@ -712,6 +712,28 @@ namespace Fentania.Tests {
             }
         }
 
+        /// <summary>058's Hierarchies (XPO): with the tree expanded down to 1_1 and 1_1 focused, 1_1 renamed in its own window and
+        /// saved (the tree is read again) stays focused and the list's current object, its parents still expanded.</summary>
+        [Fact]
+        public void FeatureCenterHierarchyTreeReadAgainKeepsTheFocusedNodeAndTheExpandedOnes() {
+            var application = FeatureCenter(true);
+            Run(application, window => {
+                var list = (ListView)Navigate(window, "XpoHierarchy");
+                var tree = ((Fentania.Editors.Win.WinHierarchyNodeListEditor)list.Editor).TreeList;
+                var node = tree.Nodes.OfType<DevExpress.ExpressApp.TreeListEditors.Win.ObjectTreeListNode>().Single();
+                for (; node.Text != "1_1"; node = node.Nodes.OfType<DevExpress.ExpressApp.TreeListEditors.Win.ObjectTreeListNode>().Single()) node.Expanded = true;
+                tree.FocusedNode = node;
+                ((SimpleAction)Action(window, "ListViewShowObject")).DoExecute();
+                var opened = application.ShowViewStrategy.Windows.Last();
+                ((Fentania.FeatureCenter.Editors.XPOIHierarchyNodeObject)opened.View.CurrentObject).Name = "1_1x";
+                ((SimpleAction)Action(opened, "Save")).DoExecute();
+                var focused = (DevExpress.ExpressApp.TreeListEditors.Win.ObjectTreeListNode)tree.FocusedNode;
+                Assert.Equal("1_1x", focused != null ? focused.Text : null);
+                Assert.Same(focused.Object, list.CurrentObject);
+                for (var parent = focused.ParentNode; parent != null; parent = parent.ParentNode) Assert.True(parent.Expanded);
+            });
+        }
+
         /// <summary>058's Hierarchies (Domain Components): Delete in node 1's window is refused (its Hierarchy1 child), and
         /// Save in that window then stores nothing of it: 1_1 keeps its Parent0.</summary>
         [Fact]

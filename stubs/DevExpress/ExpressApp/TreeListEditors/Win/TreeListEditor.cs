@@ -14,7 +14,9 @@ namespace DevExpress.ExpressApp.TreeListEditors.Win {
     // A list view's objects as a tree (ObjectTreeList) read through an adapter (CreateAdapter;
     // ITreeNode objects by default): the children of the adapter's RootValue, else the listed objects
     // with no listed parent; a node's children are read when it is expanded. The selected node is the
-    // view's current object; a double click opens it. The adapter's Changed and the list's ListChanged read the tree again.
+    // view's current object; a double click opens it. The adapter's Changed and the list's ListChanged read the tree again,
+    // keeping the expanded nodes expanded and the focused one focused where they are still shown; a focused object no longer
+    // shown is focused no more, and the view's current and selected objects follow.
     public class TreeListEditor : ListEditor {
         public TreeListEditor(IModelListView model) : base(model) {
         }
@@ -32,6 +34,7 @@ namespace DevExpress.ExpressApp.TreeListEditors.Win {
             TreeList = new ObjectTreeList { HideSelection = false };
             TreeList.Columns.Add().FieldName = Adapter.DisplayPropertyName;
             TreeList.AfterSelect += delegate {
+                if (reading) return;
                 OnSelectionChanged();
                 OnFocusedObjectChanged();
             };
@@ -46,6 +49,7 @@ namespace DevExpress.ExpressApp.TreeListEditors.Win {
             AssignDataSourceToControl(DataSource);
         }
         private IBindingList followedList;
+        private bool reading;
         private void followedList_ListChanged(object sender, ListChangedEventArgs e) {
             if (!TreeList.IsDisposed) AssignDataSourceToControl(DataSource);
         }
@@ -56,6 +60,9 @@ namespace DevExpress.ExpressApp.TreeListEditors.Win {
             followedList = dataSource as IBindingList;
             if (followedList != null) followedList.ListChanged += followedList_ListChanged;
             IList objects = dataSource as IList ?? new object[0];
+            object focused = FocusedObject;
+            HashSet<object> expanded = new HashSet<object>(TreeList.AllNodes().Where(n => n.IsExpanded).Select(n => n.Object));
+            reading = true;
             TreeList.BeginUpdate();
             TreeList.ClearNodes();
             if (Adapter.RootValue != null) AddNodes(null, Adapter.GetChildren(Adapter.RootValue));
@@ -63,7 +70,14 @@ namespace DevExpress.ExpressApp.TreeListEditors.Win {
                 object parent = Adapter.GetParent(obj);
                 return parent == null || !objects.Contains(parent);
             }));
+            foreach (ObjectTreeListNode node in TreeList.AllNodes().Where(n => expanded.Contains(n.Object))) node.Expanded = true;
+            TreeList.FocusedNode = TreeList.FindNode(focused);
             TreeList.EndUpdate();
+            reading = false;
+            if (FocusedObject != focused) {
+                OnSelectionChanged();
+                OnFocusedObjectChanged();
+            }
             TreeList.RaiseNodesReloaded();
         }
         private void AddNodes(ObjectTreeListNode parent, IEnumerable objects) {
@@ -108,16 +122,14 @@ namespace DevExpress.ExpressApp.TreeListEditors.Win {
             if (NodesReloaded != null) NodesReloaded(this, EventArgs.Empty);
         }
         internal ObjectTreeListNode FindNode(object obj) {
-            return Find(((TreeView)this).Nodes, obj);
+            return obj == null ? null : AllNodes().FirstOrDefault(n => n.Object == obj);
         }
-        private static ObjectTreeListNode Find(TreeNodeCollection nodes, object obj) {
-            foreach (TreeNode node in nodes) {
-                ObjectTreeListNode objectNode = node as ObjectTreeListNode;
-                if (objectNode != null && objectNode.Object == obj) return objectNode;
-                ObjectTreeListNode found = Find(node.Nodes, obj);
-                if (found != null) return found;
+        // Every node read, parents first; a node expanded while they are walked has its children walked too.
+        internal IEnumerable<ObjectTreeListNode> AllNodes(TreeNodeCollection nodes = null) {
+            foreach (ObjectTreeListNode node in (nodes ?? ((TreeView)this).Nodes).OfType<ObjectTreeListNode>()) {
+                yield return node;
+                foreach (ObjectTreeListNode child in AllNodes(node.ChildNodes)) yield return child;
             }
-            return null;
         }
         protected override void OnItemDrag(ItemDragEventArgs e) {
             base.OnItemDrag(e);
