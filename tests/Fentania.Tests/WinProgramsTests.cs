@@ -690,6 +690,20 @@ namespace Fentania.Tests {
             });
         }
 
+        /// <summary>058 started again with Hierarchy3 stored as the XPO list's current hierarchy (as its Change Current Hierarchy
+        /// stores it): the button names the hierarchy each list draws, Hierarchy3 there and then the unnamed one in the DC list.</summary>
+        [Fact]
+        public void FeatureCenterHierarchyButtonNamesTheHierarchyDrawnAfterARestart() {
+            File.WriteAllText(Path.Combine(folder, "Model.User.xafml"), "<Application><Views><ListView Id=\"XPOIHierarchyNodeObject_ListView\" CurrentHierarchy=\"Hierarchy3\" /></Views></Application>");
+            var application = FeatureCenter(true);
+            Assert.True(Run(application, window => {
+                Assert.Equal("Hierarchy3", ((Fentania.Base.ICurrentHierarchyProvider)((ListView)Navigate(window, "XpoHierarchy")).Editor).CurrentHierarchyName);
+                Assert.Equal("Change Current Hierarchy: Hierarchy3", Item(window, "ChangeCurrentHierarchy").Caption);
+                Assert.Null(((Fentania.Base.ICurrentHierarchyProvider)((ListView)Navigate(window, "DcHierarchy")).Editor).CurrentHierarchyName);
+                Assert.Equal("Change Current Hierarchy: ", Item(window, "ChangeCurrentHierarchy").Caption);
+            }));
+        }
+
         /// <summary>058's Hierarchies (XPO): Delete of the demo's node 2_2 (its Cascade children go with it, its child 1 of the
         /// unnamed hierarchy is left a root) stores 1 and 1_1 with the full names of their new place.</summary>
         [Fact]

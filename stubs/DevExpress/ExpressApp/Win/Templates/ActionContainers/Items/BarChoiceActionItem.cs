@@ -63,13 +63,15 @@ namespace DevExpress.ExpressApp.Win.Templates.ActionContainers.Items {
     }
 
     // A single choice action as a drop-down of its active items, made again when they change; an
-    // item-is-mode action shows the chosen item in its caption.
+    // item-is-mode action shows the chosen item in its caption whenever that item changes.
     public class BarSingleChoiceActionItem : BarActionBaseItem {
         private readonly List<BarChoiceActionItem> items = new List<BarChoiceActionItem>();
 
         public BarSingleChoiceActionItem(SingleChoiceAction action, BarManager manager) : base(action, manager) {
             action.ItemsChanged += Action_ItemsChanged;
             action.Executed += Action_ItemsChanged;
+            action.SelectedItemChanged += Action_SelectedItemChanged;
+            action.Changed += Action_SelectedItemChanged;
             FillItems();
         }
         public new SingleChoiceAction Action {
@@ -87,7 +89,11 @@ namespace DevExpress.ExpressApp.Win.Templates.ActionContainers.Items {
             items.Clear();
             menu.ItemLinks.Clear();
             AddItems(menu, Action.Items);
-            if (Action.ItemType == SingleChoiceActionItemType.ItemIsMode && Action.SelectedItem != null) menu.Caption = Action.Caption + ": " + Action.SelectedItem.Caption;
+            Action_SelectedItemChanged(this, EventArgs.Empty);
+        }
+        // The caption follows the chosen item (also after the action's own caption was drawn again).
+        private void Action_SelectedItemChanged(object sender, EventArgs e) {
+            Control.Caption = Action.ItemType == SingleChoiceActionItemType.ItemIsMode && Action.SelectedItem != null ? Action.Caption + ": " + Action.SelectedItem.Caption : Action.Caption;
         }
         private void AddItems(BarCustomContainerItem parent, ChoiceActionItemCollection actionItems) {
             foreach (ChoiceActionItem actionItem in actionItems) {
@@ -101,6 +107,8 @@ namespace DevExpress.ExpressApp.Win.Templates.ActionContainers.Items {
         public override void Dispose() {
             Action.ItemsChanged -= Action_ItemsChanged;
             Action.Executed -= Action_ItemsChanged;
+            Action.SelectedItemChanged -= Action_SelectedItemChanged;
+            Action.Changed -= Action_SelectedItemChanged;
             foreach (BarChoiceActionItem item in items) item.Dispose();
             base.Dispose();
         }
