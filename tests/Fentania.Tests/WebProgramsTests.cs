@@ -557,6 +557,29 @@ namespace Fentania.Tests {
             Assert.Contains("value=\"Refresh\" id=", browser.Page);
         }
 
+        /// <summary>087's status demo: a rule made by Apperance Rules draws its colours and font on the cells of the list's row and
+        /// on the editors of the page of an object it fits, and no longer once the object is renamed so that it does not fit.</summary>
+        [Fact]
+        public void FeatureCenterDrawsAnAppearanceRuleInTheListAndOnThePage() {
+            var browser = LoggedOn(FeatureCenter);
+            browser.Click("Status");
+            browser.Post(ButtonIn(browser, "Xaf$TB", "Apperance Rules"), "Apperance Rules");
+            browser.Click("CustomAppearanceRule");
+            browser.Post("Xaf$Criteria$Editor", "[Name] Like 'Ruled15%'", "Xaf$FontStyle$Editor", "Bold", "Xaf$FontColor$Editor", "Red", "Xaf$BackColor$Editor", "Yellow", browser.Button("Save"), "Save");
+            browser.Click("Status");
+            browser.Click("StatusObject");
+            const string style = "style=\"background-color:#FFFF00;color:#FF0000;font-weight:bold;\"";
+            browser.Post("Xaf$Name$Editor", "Ruled15", browser.Button("Save"), "Save");
+            Assert.Contains("name=\"Xaf$Name$Editor\" id=\"Xaf_Name_Editor\" " + style, browser.Page);
+            browser.Click("Status");
+            var row = Regex.Match(browser.Page, "<td " + style + ">Ruled15</td><td " + style + ">Draft</td><td><input type=\"submit\" name=\"(Xaf\\$o\\d+)\"");
+            Assert.True(row.Success);
+            browser.Post(row.Groups[1].Value, "Open");
+            browser.Post("Xaf$Name$Editor", "Plain15", browser.Button("Save"), "Save");
+            Assert.Contains("value=\"Plain15\" name=\"Xaf$Name$Editor\"", browser.Page);
+            Assert.DoesNotContain(style, browser.Page);
+        }
+
         /// <summary>087's dynamic properties demo: Add Dynamic Parameter asks for the property in a popup; OK adds it to the object.</summary>
         [Fact]
         public void FeatureCenterAddsADynamicProperty() {

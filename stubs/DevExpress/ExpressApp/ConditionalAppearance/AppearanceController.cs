@@ -13,7 +13,7 @@ using DevExpress.ExpressApp.Utils;
 namespace DevExpress.ExpressApp.ConditionalAppearance {
     // Collects appearance rules for the view (the model's rules of its class, then CollectAppearanceRules)
     // and applies those that fit the current object, again when a member of it changes: Enabled and
-    // Visibility to actions, Enabled to property editors. Higher Priority wins.
+    // Visibility to actions, Enabled, colours and font style to property editors. Higher Priority wins.
     public class AppearanceController : ViewController {
         private const string Key = "ConditionalAppearance";
         private readonly List<Action> resets = new List<Action>();
@@ -55,12 +55,17 @@ namespace DevExpress.ExpressApp.ConditionalAppearance {
             IAppearanceFormat format = e.Item as IAppearanceFormat;
             if (format == null) return;
             foreach (IAppearanceRuleProperties rule in GetAppearanceRules().OrderBy(r => r.Priority)) {
-                bool viewItem = string.IsNullOrEmpty(rule.AppearanceItemType) || rule.AppearanceItemType == AppearanceItemType.ViewItem.ToString();
-                if (!viewItem || !FitsView(rule) || !IsTarget(rule, e.Name) || !Fits(rule, e.ContextObject)) continue;
-                if (rule.BackColor.HasValue) format.BackColor = rule.BackColor.Value;
-                if (rule.FontColor.HasValue) format.FontColor = rule.FontColor.Value;
-                if (rule.FontStyle.HasValue) format.FontStyle = rule.FontStyle.Value;
+                if (IsViewItemRule(rule) && FitsView(rule) && IsTarget(rule, e.Name) && Fits(rule, e.ContextObject)) SetFormat(rule, format, null);
             }
+        }
+        private static bool IsViewItemRule(IAppearanceRuleProperties rule) {
+            return string.IsNullOrEmpty(rule.AppearanceItemType) || rule.AppearanceItemType == AppearanceItemType.ViewItem.ToString();
+        }
+        // Gives the item the rule's colours and font style; with resets, also how to take them away.
+        private static void SetFormat(IAppearanceRuleProperties rule, IAppearanceFormat format, List<Action> resets) {
+            if (rule.BackColor.HasValue) { format.BackColor = rule.BackColor.Value; if (resets != null) resets.Add(format.ResetBackColor); }
+            if (rule.FontColor.HasValue) { format.FontColor = rule.FontColor.Value; if (resets != null) resets.Add(format.ResetFontColor); }
+            if (rule.FontStyle.HasValue) { format.FontStyle = rule.FontStyle.Value; if (resets != null) resets.Add(format.ResetFontStyle); }
         }
 
         // Rules are collected anew on every Refresh, so there is no cache to drop.
@@ -78,8 +83,14 @@ namespace DevExpress.ExpressApp.ConditionalAppearance {
             Reset();
             if (View == null || !IsActivated) return;
             object target = View.CurrentObject;
-            foreach (IAppearanceRuleProperties rule in GetAppearanceRules().OrderBy(r => r.Priority)) {
-                if (FitsView(rule) && Fits(rule, target)) Apply(rule);
+            List<IAppearanceRuleProperties> rules = GetAppearanceRules().OrderBy(r => r.Priority).Where(r => FitsView(r) && Fits(r, target)).ToList();
+            foreach (IAppearanceRuleProperties rule in rules) Apply(rule);
+            CompositeView view = View as CompositeView;
+            if (view == null) return;
+            // Colours and font after every Enabled, which may put another control in a web editor's cell.
+            foreach (IAppearanceRuleProperties rule in rules.Where(IsViewItemRule)) {
+                foreach (IAppearanceFormat format in view.GetItems<PropertyEditor>().Where(e => IsTarget(rule, e.Id)).OfType<IAppearanceFormat>().ToList())
+                    SetFormat(rule, format, resets);
             }
         }
 

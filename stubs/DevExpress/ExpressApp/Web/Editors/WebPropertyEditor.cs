@@ -20,8 +20,8 @@ namespace DevExpress.ExpressApp.Web.Editors {
             set { if (Editor != null) Editor.ForeColor = value; }
         }
         System.Drawing.FontStyle IAppearanceFormat.FontStyle {
-            get { return Editor != null && Editor.Font.Bold ? System.Drawing.FontStyle.Bold : System.Drawing.FontStyle.Regular; }
-            set { if (Editor != null) Editor.Font.Bold = (value & System.Drawing.FontStyle.Bold) != 0; }
+            get { return Editor != null ? WebControlAppearanceAdapter.GetFontStyle(Editor.Font) : System.Drawing.FontStyle.Regular; }
+            set { if (Editor != null) WebControlAppearanceAdapter.SetFontStyle(Editor.Font, value); }
         }
         void IAppearanceFormat.ResetBackColor() { ((IAppearanceFormat)this).BackColor = System.Drawing.Color.Empty; }
         void IAppearanceFormat.ResetFontColor() { ((IAppearanceFormat)this).FontColor = System.Drawing.Color.Empty; }

@@ -9,10 +9,31 @@ namespace DevExpress.ExpressApp.Win.Editors {
     // A property editor on a Windows Forms control: the control shows the property's value, and
     // what the user enters goes to the property at once (a value that cannot be read marks the
     // control and is not written: the value read before the typing stays). The control is enabled
-    // while the property may be edited.
-    public class WinPropertyEditor : PropertyEditor {
+    // while the property may be edited, and takes the colours and font style of appearance rules.
+    public class WinPropertyEditor : PropertyEditor, IAppearanceFormat {
         private bool reading;
         private object valueRead;
+        // An appearance rule's back colour, kept when a value is read or written.
+        private Color backColor = Color.Empty;
+        Color IAppearanceFormat.BackColor {
+            get { return backColor; }
+            set { backColor = value; if (Control != null) Control.BackColor = ValueBackColor; }
+        }
+        Color IAppearanceFormat.FontColor {
+            get { return Control != null ? Control.ForeColor : Color.Empty; }
+            set { if (Control != null) Control.ForeColor = value; }
+        }
+        FontStyle IAppearanceFormat.FontStyle {
+            get { return Control != null ? Control.Font.Style : FontStyle.Regular; }
+            set { if (Control != null) Control.Font = new Font(Control.Font, value); }
+        }
+        void IAppearanceFormat.ResetBackColor() { ((IAppearanceFormat)this).BackColor = Color.Empty; }
+        // Set, not Reset: Mono's ResetForeColor and ResetFont draw nothing again.
+        void IAppearanceFormat.ResetFontColor() { if (Control != null) Control.ForeColor = Color.Empty; }
+        void IAppearanceFormat.ResetFontStyle() { if (Control != null) Control.Font = null; }
+        private Color ValueBackColor {
+            get { return backColor.IsEmpty ? SystemColors.Window : backColor; }
+        }
         // True while the property's value is being shown in the control.
         protected bool inReadValue {
             get { return reading; }
@@ -40,7 +61,7 @@ namespace DevExpress.ExpressApp.Win.Editors {
             reading = true;
             try {
                 SetControlValue(PropertyValue);
-                Control.BackColor = SystemColors.Window;
+                Control.BackColor = ValueBackColor;
             }
             finally {
                 reading = false;
@@ -70,7 +91,7 @@ namespace DevExpress.ExpressApp.Win.Editors {
             if (reading) return;
             try {
                 WriteValue();
-                Control.BackColor = SystemColors.Window;
+                Control.BackColor = ValueBackColor;
             }
             catch (Exception e) when (e is FormatException || e is ArgumentException || e is NotSupportedException || e is OverflowException || e.InnerException is FormatException) {
                 Control.BackColor = Color.MistyRose;

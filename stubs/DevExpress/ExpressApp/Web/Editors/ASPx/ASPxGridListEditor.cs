@@ -16,7 +16,8 @@ namespace DevExpress.ExpressApp.Web.Editors.ASPx {
     // selects it (a click posts back, so actions needing a selection show enabled; the ticked rows are the
     // selection) and an Open button that opens it (ProcessSelectedItem) as the only selection whatever is ticked,
     // then ticks the rows again and focuses the first ticked row, none when none is ticked. It shows one page of the
-    // model's PageSize rows (IModelListViewWeb), with buttons to the previous and next pages.
+    // model's PageSize rows (IModelListViewWeb), with buttons to the previous and next pages. Cells take the colours and font
+    // that CustomizeAppearance handlers (appearance rules) give them.
     public class ASPxGridListEditor : ComplexWebListEditor {
         private readonly List<object> selected = new List<object>();
         private readonly DevExpress.ExpressApp.Templates.RowContextMenuTemplate contextMenu = new DevExpress.ExpressApp.Templates.RowContextMenuTemplate();
@@ -96,7 +97,9 @@ namespace DevExpress.ExpressApp.Web.Editors.ASPx {
                 foreach (IModelColumn column in columns) {
                     IMemberInfo member = typeInfo != null ? typeInfo.FindMember(column.PropertyName) : null;
                     object value = member != null ? member.GetValue(obj) : null;
-                    row.Cells.Add(new TableCell { Text = HttpUtility.HtmlEncode(value == null ? string.Empty : Format(value, column.DisplayFormat)) });
+                    TableCell cell = new TableCell { Text = HttpUtility.HtmlEncode(value == null ? string.Empty : Format(value, column.DisplayFormat)) };
+                    OnCustomizeAppearance(new CustomizeAppearanceEventArgs(column.PropertyName, new WebControlAppearanceAdapter(cell), obj));
+                    row.Cells.Add(cell);
                 }
                 if (Grid != null) {
                     Grid.VisibleRows.Add(obj);
