@@ -104,6 +104,8 @@ namespace Fentania.Docflow {
         #region Domain Logic
         public void AfterConstruction() {
             Instance.Creator = ObjectSpace.GetObject<DCWorkflowParticipant>(SecuritySystem.CurrentUser as DCWorkflowParticipant);
+            // A new document starts as Draft, the status in which it may be edited.
+            Instance.CurrentStatus = StatusTypes.Draft;
             if(Instance.Model != null) {
                 // The default schema expression wins only when it evaluates to a string that
                 // matches an existing schema Id. Any other result falls through to DefaultSchema,

@@ -730,6 +730,24 @@ namespace Fentania.Tests {
             Assert.Contains("<select name=\"Xaf$Country$Editor\"", browser.Page);
         }
 
+        /// <summary>Cancel after a region's Parent Region was taken off (Country editable) shows the parent and Country read-only
+        /// again, and the next Save works.</summary>
+        [Fact]
+        public void BCDemoCancelOfATakenOffParentRegionShowsTheCountryReadOnlyAgain() {
+            var browser = LoggedOn(BCDemo);
+            foreach (var name in new[] { "Top63", "Sub63" }) {
+                New(browser, "Region");
+                browser.Post("Xaf$Code$Editor", name.Substring(0, 3), "Xaf$Name$Editor", name, "Xaf$ParentRegion$Editor",
+                    Regex.Match(browser.Page, "<option value=\"([^\"]+)\">Top63</option>").Groups[1].Value, browser.Button("Save"), "Save");
+            }
+            browser.Post("Xaf$ParentRegion$Editor", "");
+            Assert.Contains("<select name=\"Xaf$Country$Editor\"", browser.Page);
+            browser.Click("Cancel");
+            Assert.Contains("<span id=\"Xaf_Country_Editor\">", browser.Page);
+            browser.Click("Save");
+            Assert.Contains("<span id=\"Xaf_Country_Editor\">", browser.Page);
+        }
+
         /// <summary>Save and Close of a new city returns to the cities' list, which lists it; Delete of its selected row takes
         /// it off the list at once, and Delete is disabled then (no row is ticked).</summary>
         [Fact]
@@ -948,6 +966,22 @@ namespace Fentania.Tests {
             Assert.Contains("value=\"Execute Task\" disabled=\"disabled\"", browser.Page);
             browser.Click("Documents");
             Assert.Matches("<td>Contract 7</td>.*<td>Done</td>", browser.Page);
+        }
+
+        /// <summary>A published document's page shows its values read-only, and Save stores no change (069 lets only a draft
+        /// be edited; a new document is a draft).</summary>
+        [Fact]
+        public void BCDemoShowsAPublishedDocumentReadOnly() {
+            var browser = LoggedOn(BCDemo);
+            browser.Click("Documents");
+            browser.Click("New Document");
+            browser.Post("Xaf$Name$Editor", "Brief63", browser.Button("Save"), "Save");
+            browser.Click("Published");
+            Assert.Contains("<span id=\"Xaf_Name_Editor\">Brief63</span>", browser.Page);
+            browser.Post("Xaf$Name$Editor", "Brief63-edited", browser.Button("Save"), "Save");
+            browser.Click("Documents");
+            Assert.Contains("<td>Brief63</td>", browser.Page);
+            Assert.DoesNotContain("Brief63-edited", browser.Page);
         }
 
         // The index of the document list's row of the document named.

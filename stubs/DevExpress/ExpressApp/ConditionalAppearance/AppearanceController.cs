@@ -12,7 +12,8 @@ using DevExpress.ExpressApp.Utils;
 
 namespace DevExpress.ExpressApp.ConditionalAppearance {
     // Collects appearance rules for the view (the model's rules of its class, then CollectAppearanceRules)
-    // and applies those that fit the current object, again when a member of it changes: Enabled and
+    // and applies those that fit the current object, again when a member of it changes or its changes are
+    // rolled back (Cancel): Enabled and
     // Visibility to actions, Enabled to property editors. Higher Priority wins.
     public class AppearanceController : ViewController {
         private const string Key = "ConditionalAppearance";
@@ -24,6 +25,7 @@ namespace DevExpress.ExpressApp.ConditionalAppearance {
             base.OnActivated();
             View.CurrentObjectChanged += View_CurrentObjectChanged;
             if (ObjectSpace != null) ObjectSpace.Committed += ObjectSpace_Committed;
+            if (ObjectSpace is Xpo.XPObjectSpace) ((Xpo.XPObjectSpace)ObjectSpace).RolledBack += ObjectSpace_Committed;
             if (ObjectSpace != null) ObjectSpace.ObjectChanged += ObjectSpace_ObjectChanged;
             if (View is ListView) ((ListView)View).Editor.CustomizeAppearance += Editor_CustomizeAppearance;
             Refresh();
@@ -35,6 +37,7 @@ namespace DevExpress.ExpressApp.ConditionalAppearance {
         protected override void OnDeactivated() {
             View.CurrentObjectChanged -= View_CurrentObjectChanged;
             if (ObjectSpace != null) ObjectSpace.Committed -= ObjectSpace_Committed;
+            if (ObjectSpace is Xpo.XPObjectSpace) ((Xpo.XPObjectSpace)ObjectSpace).RolledBack -= ObjectSpace_Committed;
             if (ObjectSpace != null) ObjectSpace.ObjectChanged -= ObjectSpace_ObjectChanged;
             if (View is ListView) ((ListView)View).Editor.CustomizeAppearance -= Editor_CustomizeAppearance;
             Reset();

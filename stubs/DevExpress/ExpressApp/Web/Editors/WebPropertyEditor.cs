@@ -37,7 +37,7 @@ namespace DevExpress.ExpressApp.Web.Editors {
         public ViewEditMode ViewEditMode {
             get {
                 DetailView view = View as DetailView;
-                return (view == null || view.ViewEditMode == ViewEditMode.Edit) && AllowEdit && Model.AllowEdit && CanEditValueType ? ViewEditMode.Edit : ViewEditMode.View;
+                return (view == null || view.ViewEditMode == ViewEditMode.Edit && view.AllowEdit) && AllowEdit && Model.AllowEdit && CanEditValueType ? ViewEditMode.Edit : ViewEditMode.View;
             }
         }
         // Whether the edit control can take a value of the member's type.
@@ -64,6 +64,10 @@ namespace DevExpress.ExpressApp.Web.Editors {
             return table;
         }
         protected override void OnControlCreated() {
+            if (View != null) {
+                View.AllowEdit.ResultValueChanged -= View_AllowEditChanged;
+                View.AllowEdit.ResultValueChanged += View_AllowEditChanged;
+            }
             ApplyReadOnly();
             ReadValue();
             base.OnControlCreated();
@@ -80,7 +84,11 @@ namespace DevExpress.ExpressApp.Web.Editors {
         // Makes the edit control follow AllowEdit.
         protected virtual void ApplyReadOnly() {
         }
-        // An edit mode that AllowEdit changes once the control is made (an appearance rule) puts the other control in the cell.
+        // An edit mode that AllowEdit (the editor's or its view's) changes once the control is made (an appearance rule, a
+        // document's status) puts the other control in the cell.
+        private void View_AllowEditChanged(object sender, DevExpress.ExpressApp.Utils.BoolValueChangedEventArgs e) {
+            OnAllowEditChanged();
+        }
         protected override void OnAllowEditChanged() {
             base.OnAllowEditChanged();
             Table table = Control as Table;
