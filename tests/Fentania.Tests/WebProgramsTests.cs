@@ -950,6 +950,27 @@ namespace Fentania.Tests {
             Assert.Matches("<td>Contract 7</td>.*<td>Done</td>", browser.Page);
         }
 
+        /// <summary>Succeeded Task, disabled on the task Read (not required), is enabled once Is Required is ticked and saved; it
+        /// asks its confirmation and succeeds the task.</summary>
+        [Fact]
+        public void BCDemoSucceedsATaskMadeRequired() {
+            var browser = LoggedOn(BCDemo);
+            browser.Click("Documents");
+            browser.Click("New Document");
+            browser.Post("Xaf$Name$Editor", "Contract 63", browser.Button("Save"), "Save");
+            browser.Click("Tasks");
+            Func<string> read = () => Regex.Match(browser.Page, "<tr>\\s*<td><input id=\"Xaf_s(\\d+)\"(?:(?!</tr>).)*<td>Read</td><td>Contract 63</td>", RegexOptions.Singleline).Groups[1].Value;
+            browser.Post("Xaf$s" + read(), "on");
+            Assert.Matches("value=\"Succeeded Task\"[^>]* disabled=\"disabled\"", browser.Page);
+            browser.Post("Xaf$o" + read(), "Open");
+            browser.Post("Xaf$IsRequired$Editor", "on", browser.Button("Save"), "Save");
+            browser.Click("Tasks");
+            browser.Post("Xaf$s" + read(), "on");
+            Assert.Contains("value=\"Succeeded Task\" onclick=\"return confirm(&#39;Are you sure?&#39;);\" id=", browser.Page);
+            browser.Post("Xaf$s" + read(), "on", browser.Button("Succeeded Task"), "Succeeded Task");
+            Assert.Contains("<td>Performed</td><td>True</td><td>Read</td><td>Contract 63</td>", browser.Page);
+        }
+
         // The index of the document list's row of the document named.
         static int DocumentRow(Browser browser, string name) {
             return Regex.Matches(browser.Page, "<tr>\\s*<td><input id=\"Xaf_ViewControl_s\\d+\".*?</tr>", RegexOptions.Singleline).Cast<Match>().ToList().FindIndex(r => r.Value.Contains("<td>" + name + "</td>"));

@@ -172,7 +172,7 @@ namespace DevExpress.ExpressApp.Actions {
             int count = context != null && context.SelectedObjects != null ? context.SelectedObjects.Count : 0;
             if (count == 0 && context != null && context.CurrentObject != null) count = 1;
             Enabled["SelectionDependency"] = SelectionDependencyType == SelectionDependencyType.RequireSingleObject ? count == 1 : count > 0;
-            // A list's row context menu may disable a shown action on a selected row (BoundItemCreating).
+            // A list's row context menu may disable an action it holds (of its categories) on a selected row (BoundItemCreating).
             ListView list = context as ListView;
             RowContextMenuTemplate menu = list != null && list.Editor != null ? list.Editor.ContextMenuTemplate as RowContextMenuTemplate : null;
             Enabled["ContextMenu"] = menu == null || !Active || list.SelectedObjects.Cast<object>().All(o => menu.IsEnabled(this, o));

@@ -8,10 +8,13 @@ namespace DevExpress.ExpressApp.Templates {
         event EventHandler<BoundItemCreatingEventArgs> BoundItemCreating;
     }
 
-    // The web grid's row context menu: its handlers say whether an action's item is enabled on a row.
+    // The web grid's row context menu: it holds the actions of a page's context menu categories (BaseXafPage's), and its
+    // handlers say whether such an action's item is enabled on a row; an action of another category has no item there.
     public class RowContextMenuTemplate : IContextMenuTemplate {
+        public static readonly string[] Categories = { "Edit", "RecordEdit", "ListView" };
         public event EventHandler<BoundItemCreatingEventArgs> BoundItemCreating;
         public bool IsEnabled(ActionBase action, object obj) {
+            if (Array.IndexOf(Categories, action.Category) < 0) return true;
             BoundItemCreatingEventArgs args = new BoundItemCreatingEventArgs(action, obj, true);
             if (BoundItemCreating != null) BoundItemCreating(this, args);
             return args.Enabled;

@@ -57,7 +57,7 @@ namespace DevExpress.ExpressApp.Web.Templates {
             get { return window; }
         }
         protected virtual ContextActionsMenu CreateContextActionsMenu() {
-            return new ContextActionsMenu(this, "Edit", "RecordEdit", "ListView");
+            return new ContextActionsMenu(this, RowContextMenuTemplate.Categories);
         }
         protected override void OnInit(EventArgs e) {
             base.OnInit(e);
