@@ -6,6 +6,7 @@ void Session_Start(object sender, EventArgs e) {
     DevExpress.ExpressApp.Web.WebApplication.SetInstance(Session, new Fentania.BCDemo.Web.BCDemoAspNetApplication());
     DevExpress.ExpressApp.Web.WebApplication.Instance.Setup();
     DevExpress.ExpressApp.Web.WebApplication.Instance.Start();
+    DevExpress.ExpressApp.Web.WebApplication.Instance.Settings.DefaultTemplateContentPath = "~/DefaultTemplateContent.ascx";
 }
 void Session_End(object sender, EventArgs e) {
     DevExpress.ExpressApp.Web.WebApplication.LogOff(Session);

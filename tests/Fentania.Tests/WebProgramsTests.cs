@@ -1041,6 +1041,29 @@ namespace Fentania.Tests {
             Assert.DoesNotContain("Brief63-edited", browser.Page);
         }
 
+        /// <summary>Show archive and Show draft are check items of the Documents list (the program's template draws its actions
+        /// through 088's holder): an archived document is listed while Show archive is checked, a draft hidden while Show draft is not.</summary>
+        [Fact]
+        public void BCDemoShowArchiveAndShowDraftToggleTheDocumentsListed() {
+            var browser = LoggedOn(BCDemo);
+            foreach (var name in new[] { "Drafted66", "Shelved66" }) {
+                browser.Click("Documents");
+                browser.Click("New Document");
+                browser.Post("Xaf$Name$Editor", name, browser.Button("Save"), "Save");
+            }
+            browser.Click("Archive");
+            browser.Click("Documents");
+            Assert.DoesNotContain(">Shelved66</td>", browser.Page);
+            browser.Click("Show archive");
+            Assert.Contains(">Shelved66</td>", browser.Page);
+            browser.Click("[x] Show archive");
+            Assert.DoesNotContain(">Shelved66</td>", browser.Page);
+            browser.Click("[x] Show draft");
+            Assert.DoesNotContain(">Drafted66</td>", browser.Page);
+            browser.Click("Show draft");
+            Assert.Contains(">Drafted66</td>", browser.Page);
+        }
+
         /// <summary>Succeeded Task, disabled on the task Read (not required), is enabled once Is Required is ticked and saved; it
         /// asks its confirmation and succeeds the task.</summary>
         [Fact]
