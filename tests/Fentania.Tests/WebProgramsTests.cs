@@ -431,6 +431,23 @@ namespace Fentania.Tests {
             Assert.Contains("name=\"Xaf$TreeList\" value=\"" + key + "\"", browser.Page);
         }
 
+        /// <summary>087's Hierarchies (Domain Components): a node focused and deleted is the view's current object no more, so
+        /// ListViewShowObject, Delete and Edit are drawn disabled and a post of Edit opens nothing.</summary>
+        [Fact]
+        public void FeatureCenterKeepsNoDeletedNodeCurrent() {
+            var browser = LoggedOn(FeatureCenter);
+            browser.Click("Hierarchies (Domain Components)");
+            browser.Click("DCIHierarchyNodeObject");
+            browser.Post("Xaf$Name$Editor", "DR66", browser.Button("Save"), "Save");
+            browser.Click("Hierarchies (Domain Components)");
+            browser.Post("__EVENTTARGET", "Xaf$TreeList", "__EVENTARGUMENT", "focus:" + Regex.Match(browser.Page, "focus:([^&]+)&#39;\\)\">DR66<").Groups[1].Value);
+            var edit = browser.Button("Edit");
+            browser.Click("Delete");
+            foreach (var action in new[] { "ListViewShowObject", "Delete", "Edit" }) Assert.Contains("value=\"" + action + "\" disabled=\"disabled\"", browser.Page);
+            browser.Post(edit, "Edit");
+            Assert.DoesNotContain("DR66", browser.Page);
+        }
+
         /// <summary>A wrong password keeps the logon page with the refusal.</summary>
         [Fact]
         public void FeatureCenterRefusesAWrongPassword() {

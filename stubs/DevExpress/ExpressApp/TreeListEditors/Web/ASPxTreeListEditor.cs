@@ -38,6 +38,13 @@ namespace DevExpress.ExpressApp.TreeListEditors.Web {
                 OnSelectionChanged();
                 OnFocusedObjectChanged();
             };
+            // A focused object whose node is no longer shown (e.g. deleted) is focused no more, and the view follows.
+            TreeList.PreRender += delegate {
+                if (focusedObject == null || TreeList.GetVisibleNodes().Any(n => n[RowObjectColumn] == focusedObject)) return;
+                focusedObject = null;
+                OnSelectionChanged();
+                OnFocusedObjectChanged();
+            };
             return TreeList;
         }
         // Reads the tree of an object space's objects; a subclass may give its own adapter.
