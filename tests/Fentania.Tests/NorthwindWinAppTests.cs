@@ -494,6 +494,34 @@ namespace Fentania.Tests {
             }));
         }
 
+        /// <summary>A new order alone in the orders' list is not drawn selected, so it is not the list's current object and
+        /// Delete is disabled; once its row is drawn selected it is, and Delete deletes it.</summary>
+        [Fact]
+        public void ANewOrderAloneInItsListIsTheCurrentObjectOnlyOnceItsRowIsSelected() {
+            var application = SetUp();
+            Assert.True(WinProgramsTests.Run(application, window => {
+                var list = OpenArmItem(window, "Northwind/Orders");
+                Application.DoEvents();
+                Action<Fentania.Actions.CheckAction>(window, "ShowCategories").Checked = false;
+                Action<Fentania.Actions.PopupContainerShowAction>(window, "PeriodFilterAction").Value = new PeriodStruct(new DateTime(2023, 1, 1), new DateTime(2023, 12, 31));
+                WinProgramsTests.SaveNew(application, window, view => {
+                    var customer = view.ObjectSpace.CreateObject<Customer>();
+                    customer.Code = "C16";
+                    ((Fentania.Northwind.Documents.Order)view.CurrentObject).Customer = customer;
+                });
+                Application.DoEvents();
+                var grid = ((DevExpress.ExpressApp.Win.Editors.GridListEditor)list.Editor).GridView;
+                Assert.Empty(grid.GetSelectedRows());
+                Assert.Null(list.CurrentObject);
+                Assert.False(Action<SimpleAction>(window, "Delete").Enabled);
+                grid.FocusedRowHandle = 0;
+                Assert.Same(list.CollectionSource.List[0], list.CurrentObject);
+                Click(window, "Delete");
+                Assert.Empty(application.CreateObjectSpace().GetObjects<Fentania.Northwind.Documents.Order>());
+                Assert.Empty(messages);
+            }));
+        }
+
         /// <summary>An order's Employee (025's Employee names no default property; its own Title is listed before the Name it
         /// inherits) is shown by its name in the Orders list and in the order's lookup box, also once it has a Title.</summary>
         [Fact]

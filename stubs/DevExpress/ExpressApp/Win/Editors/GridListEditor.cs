@@ -13,7 +13,7 @@ using DevExpress.XtraGrid.Columns;
 
 namespace DevExpress.ExpressApp.Win.Editors {
     // A list view's grid: a column per model column (in Index order, sorted by SortIndex), a row
-    // per object. The focused row is the view's current object; a double click or Enter opens it. The
+    // per object. The focused row drawn selected is the view's current object; a double click or Enter opens it. The
     // selection is the rows selected (a click selects a row, Ctrl+click unselects it), not the focused row alone.
     // Cells take the colours and font that CustomizeAppearance handlers (appearance rules) give them.
     public partial class GridListEditor : ListEditor {
@@ -66,7 +66,7 @@ namespace DevExpress.ExpressApp.Win.Editors {
             if (GridView != null && !Grid.IsDisposed) Grid.MainView.RefreshData();
         }
         public override object FocusedObject {
-            get { return GridView != null ? GridView.GetRow(GridView.FocusedRowHandle) : null; }
+            get { return GridView != null && GridView.GetSelectedRows().Contains(GridView.FocusedRowHandle) ? GridView.GetRow(GridView.FocusedRowHandle) : null; }
             set {
                 if (GridView != null) GridView.FocusedRowHandle = GridView.GetRowHandle(value);
             }

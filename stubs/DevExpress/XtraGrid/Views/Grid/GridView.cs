@@ -170,9 +170,10 @@ namespace DevExpress.XtraGrid.Views.Grid {
         }
         // Reads the data source again, in the order of the sorted column; unsorted rows are read as
         // they are shown. The selection is of objects: a row whose object left the list is selected no
-        // more, nor is the row put in its place, and a selection changed so raises SelectionChanged.
+        // more, nor is the row put in its place, and a selection changed so raises SelectionChanged. The
+        // focused row drawn selected is focused again where its object is; one not drawn selected is not.
         public void RefreshData() {
-            object focused = GetRow(FocusedRowHandle);
+            object focused = GetSelectedRows().Contains(FocusedRowHandle) ? GetRow(FocusedRowHandle) : null;
             object[] selected = GetSelectedRows().Select(GetRow).ToArray();
             selectionLockCount++;
             rows.Clear();
