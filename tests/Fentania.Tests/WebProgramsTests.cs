@@ -601,6 +601,21 @@ namespace Fentania.Tests {
             Assert.DoesNotContain(style, browser.Page);
         }
 
+        /// <summary>087's Hierarchies (XPO): a rule made by Apperance Rules for a node's name draws its colours and font on that node
+        /// in the tree, as on a list's cells.</summary>
+        [Fact]
+        public void FeatureCenterDrawsAnAppearanceRuleOnATreeNode() {
+            var browser = LoggedOn(FeatureCenter);
+            browser.Click("Hierarchies (XPO)");
+            browser.Click("XPOIHierarchyNodeObject");
+            browser.Post("Xaf$Name$Editor", "W66", browser.Button("SaveAndClose"), "SaveAndClose");
+            browser.Post(ButtonIn(browser, "Xaf$TB", "Apperance Rules"), "Apperance Rules");
+            browser.Click("CustomAppearanceRule");
+            browser.Post("Xaf$Criteria$Editor", "[Name] = 'W66'", "Xaf$FontStyle$Editor", "Bold", "Xaf$BackColor$Editor", "Yellow", browser.Button("Save"), "Save");
+            browser.Click("Hierarchies (XPO)");
+            Assert.Contains("&#39;)\"><span style=\"background-color:#FFFF00;font-weight:bold;\">W66</span></a>", browser.Page);
+        }
+
         /// <summary>087's dynamic properties demo: Add Dynamic Parameter asks for the property in a popup; OK adds it to the object.</summary>
         [Fact]
         public void FeatureCenterAddsADynamicProperty() {
@@ -1039,6 +1054,20 @@ namespace Fentania.Tests {
             browser.Click("Documents");
             Assert.Contains("<td>Brief63</td>", browser.Page);
             Assert.DoesNotContain("Brief63-edited", browser.Page);
+        }
+
+        /// <summary>019's plan rule declared in code (DateFail: a plan started later than expected draws its start date red) draws
+        /// its colour in the plans' list and on a plan's page; a new document's plan starts after its expected start.</summary>
+        [Fact]
+        public void BCDemoDrawsAPlansRuleDeclaredInCode() {
+            var browser = LoggedOn(BCDemo);
+            browser.Click("Documents");
+            browser.Click("New Document");
+            browser.Post("Xaf$Name$Editor", "Plan66", browser.Button("Save"), "Save");
+            browser.Get("Default.aspx?ViewID=IDocflowPlan_ListView");
+            Assert.Matches("<td><input id=\"Xaf_s0\"[^>]*/></td><td style=\"color:Red;\">", browser.Page);
+            browser.Post("Xaf$o0", "Open");
+            Assert.Contains("<span id=\"Xaf_ExpectedStartDate_Editor\" style=\"color:Red;\">", browser.Page);
         }
 
         /// <summary>Succeeded Task, disabled on the task Read (not required), is enabled once Is Required is ticked and saved; it

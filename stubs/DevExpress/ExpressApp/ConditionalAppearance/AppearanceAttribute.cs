@@ -23,6 +23,8 @@ namespace DevExpress.ExpressApp.ConditionalAppearance {
         public bool Enabled { get { return EnabledValue ?? true; } set { EnabledValue = value; } }
         public string FontColor { get; set; }
         public string BackColor { get; set; }
+        internal System.Drawing.FontStyle? FontStyleValue { get; private set; }
+        public System.Drawing.FontStyle FontStyle { get { return FontStyleValue ?? System.Drawing.FontStyle.Regular; } set { FontStyleValue = value; } }
         public int Priority { get; set; }
         public ViewItemVisibility Visibility { get; set; }
     }

@@ -11,6 +11,7 @@ using DevExpress.Web.ASPxClasses;
 
 namespace DevExpress.Web.ASPxTreeList {
     // A tree of nodes rendered as nested lists (a node's text: the first data column's value, else its key).
+    // A data cell's colours and font (HtmlDataCellPrepared) are drawn on its text.
     // Nodes are appended by code (AppendNode) or, in virtual mode, made from the objects that
     // VirtualModeCreateChildren hands out (VirtualModeNodeCreating gives the key, VirtualModeNodeCreated
     // fills the node). A postback "focus:<key>" focuses a node, "expand:<key>"/"collapse:<key>" toggle it:
@@ -231,8 +232,11 @@ namespace DevExpress.Web.ASPxTreeList {
                     else cell.Text = HttpUtility.HtmlEncode(Convert.ToString(node[column.FieldName] ?? node.Key));
                     node.Cells[column] = cell;
                     if (HtmlDataCellPrepared != null) HtmlDataCellPrepared(this, new TreeListHtmlDataCellEventArgs(node, column, cell));
+                    // The cell's colours and font, as its handlers gave them, on a span around its text.
+                    if (!cell.ControlStyle.IsEmpty) { cell.ControlStyle.AddAttributesToRender(writer); writer.RenderBeginTag(HtmlTextWriterTag.Span); }
                     foreach (Control control in cell.Controls) control.RenderControl(writer);
                     if (cell.Controls.Count == 0) writer.Write(cell.Text);
+                    if (!cell.ControlStyle.IsEmpty) writer.RenderEndTag();
                 }
                 else writer.WriteEncodedText(node.Key ?? string.Empty);
                 writer.RenderEndTag();

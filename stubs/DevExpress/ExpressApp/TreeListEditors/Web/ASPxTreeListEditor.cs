@@ -31,6 +31,8 @@ namespace DevExpress.ExpressApp.TreeListEditors.Web {
             TreeList.VirtualModeCreateChildren += TreeList_VirtualModeCreateChildren;
             TreeList.VirtualModeNodeCreating += TreeList_VirtualModeNodeCreating;
             TreeList.VirtualModeNodeCreated += TreeList_VirtualModeNodeCreated;
+            // A node's cell takes the colours and font that the CustomizeAppearance handlers give it, as a grid's cells do.
+            TreeList.HtmlDataCellPrepared += (sender, e) => OnCustomizeAppearance(new CustomizeAppearanceEventArgs(Adapter.DisplayPropertyName, new DevExpress.ExpressApp.Web.Editors.WebControlAppearanceAdapter(e.Cell), e.Node[RowObjectColumn]));
             TreeList.NodeExpanded += (sender, e) => expanded.Add(e.Node[RowObjectColumn]);
             TreeList.NodeCollapsed += (sender, e) => expanded.Remove(e.Node[RowObjectColumn]);
             TreeList.SelectionChanged += delegate {

@@ -87,13 +87,23 @@ namespace DevExpress.ExpressApp.TreeListEditors.Win {
                 if (parent == null) TreeList.Nodes.Add(node);
                 else parent.AddChild(node);
                 node.HasChildren = Adapter.HasChildren(obj);
+                CustomizeNodeAppearance(node);
                 // A shown object that tells of its changes has its node's text read again when one of its values changes.
                 INotifyPropertyChanged notifying = obj as INotifyPropertyChanged;
                 if (notifying != null && notifyingObjects.Add(notifying)) notifying.PropertyChanged += (sender, e) => {
                     ObjectTreeListNode shown = TreeList.IsDisposed ? null : TreeList.FindNode(sender);
                     if (shown != null) shown.SetValue(0, Adapter.GetDisplayPropertyValue(sender));
+                    if (shown != null) CustomizeNodeAppearance(shown);
                 };
             }
+        }
+        // A node takes the colours and font that the CustomizeAppearance handlers give its object, as a grid's cells do.
+        private void CustomizeNodeAppearance(ObjectTreeListNode node) {
+            DevExpress.Utils.AppearanceObject appearance = new DevExpress.Utils.AppearanceObject { Font = TreeList.Font };
+            OnCustomizeAppearance(new CustomizeAppearanceEventArgs(Adapter.DisplayPropertyName, new DevExpress.ExpressApp.Win.Editors.AppearanceObjectAdapter(appearance), node.Object));
+            node.BackColor = appearance.BackColor;
+            node.ForeColor = appearance.ForeColor;
+            node.NodeFont = appearance.Options.UseFont ? appearance.Font : null;
         }
         public override object FocusedObject {
             get {
