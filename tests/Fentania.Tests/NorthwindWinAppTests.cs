@@ -494,6 +494,24 @@ namespace Fentania.Tests {
             }));
         }
 
+        /// <summary>A saved employee's window ▸ Status ▸ Published: its editors turn read-only at once (069 makes the view
+        /// not editable), and Draft makes them editable again, with no reopening.</summary>
+        [Fact]
+        public void AnEmployeesWindowTurnsReadOnlyWhenPublishedAndEditableAgainAtDraft() {
+            var application = SetUp();
+            Assert.True(WinProgramsTests.Run(application, window => {
+                OpenArmItem(window, "Northwind/Classifiers/Employees");
+                var detail = WinProgramsTests.SaveNew(application, window, view => Editor(view, "Code").Text = "E16");
+                var title = Editor((DetailView)detail.View, "Title");
+                var status = Action<SingleChoiceAction>(detail, "ChangeStatusAction");
+                status.DoExecute(status.Items.Single(i => (Fentania.BC.StatusTypes)i.Data == Fentania.BC.StatusTypes.Published));
+                Assert.False(title.Enabled);
+                status.DoExecute(status.Items.Single(i => (Fentania.BC.StatusTypes)i.Data == Fentania.BC.StatusTypes.Draft));
+                Assert.True(title.Enabled);
+                Assert.Empty(messages);
+            }));
+        }
+
         /// <summary>An order's Employee (025's Employee names no default property; its own Title is listed before the Name it
         /// inherits) is shown by its name in the Orders list and in the order's lookup box, also once it has a Title.</summary>
         [Fact]

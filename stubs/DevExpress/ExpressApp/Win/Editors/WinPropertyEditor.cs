@@ -9,7 +9,8 @@ namespace DevExpress.ExpressApp.Win.Editors {
     // A property editor on a Windows Forms control: the control shows the property's value, and
     // what the user enters goes to the property at once (a value that cannot be read marks the
     // control and is not written: the value read before the typing stays). The control is enabled
-    // while the property may be edited, and takes the colours and font style of appearance rules.
+    // while the property may be edited (also when its view's AllowEdit changes once it is made, e.g.
+    // a document's status), and takes the colours and font style of appearance rules.
     public class WinPropertyEditor : PropertyEditor, IAppearanceFormat {
         private bool reading;
         private object valueRead;
@@ -52,6 +53,10 @@ namespace DevExpress.ExpressApp.Win.Editors {
         }
         protected override void OnControlCreated() {
             if (BindingDescriptor != null) BindingDescriptor.AddValueChanged(Control, delegate { OnUserChange(); });
+            if (View != null) {
+                View.AllowEdit.ResultValueChanged -= View_AllowEditChanged;
+                View.AllowEdit.ResultValueChanged += View_AllowEditChanged;
+            }
             base.OnControlCreated();
             ReadValue();
             UpdateControlEnabled();
@@ -98,6 +103,9 @@ namespace DevExpress.ExpressApp.Win.Editors {
                 return;
             }
             OnControlValueChanged();
+        }
+        private void View_AllowEditChanged(object sender, DevExpress.ExpressApp.Utils.BoolValueChangedEventArgs e) {
+            OnAllowEditChanged();
         }
         protected override void OnAllowEditChanged() {
             UpdateControlEnabled();
