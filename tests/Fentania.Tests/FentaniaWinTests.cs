@@ -293,6 +293,22 @@ namespace Fentania.Tests {
             });
         }
 
+        /// <summary>The partial-load button names the limit that applies: 250 ▸ All ▸ another list and back shows the model's 250
+        /// records and reads "Top 250", not the All chosen before.</summary>
+        [Fact]
+        public void PartialLoadButtonNamesTheLimitShownAfterReturningToTheList() {
+            var application = SetUp("<ListView Id=\"CustomAppearanceRule_ListView\" TopReturnedObjects=\"100\" TopReturnedObjectsChangingEnabled=\"True\" />");
+            AddRules(application, 300);
+            Run(application, window => {
+                Navigate(window, "Rules");
+                Click(window, "partLoadAction", "250");
+                Click(window, "partLoadAction", "All");
+                Navigate(window, "Sets");
+                Assert.Equal(250, ((GridListEditor)Navigate(window, "Rules").Editor).GridView.RowCount);
+                Assert.Equal("Top 250 ", Form(window).GetContainers().OfType<BarActionContainer>().SelectMany(c => c.Items).First(i => i.Action.Id == "partLoadAction").Control.Caption);
+            });
+        }
+
         [Fact]
         public void AppearanceRulesActionShowsTheRulesOfTheViewsTypeWhereNewRulesGetThatType() {
             var application = SetUp();

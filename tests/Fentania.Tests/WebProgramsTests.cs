@@ -601,6 +601,20 @@ namespace Fentania.Tests {
             Assert.DoesNotContain(style, browser.Page);
         }
 
+        /// <summary>087's Apperance Rules: a font color typed that is no color ("Blau16") is not written, and Save ends on no error
+        /// page: the box shows the stored color again.</summary>
+        [Fact]
+        public void FeatureCenterSaveKeepsTheStoredColorForTextThatIsNoColor() {
+            var browser = LoggedOn(FeatureCenter);
+            browser.Click("Status");
+            browser.Post(ButtonIn(browser, "Xaf$TB", "Apperance Rules"), "Apperance Rules");
+            browser.Click("CustomAppearanceRule");
+            browser.Post("Xaf$FontColor$Editor", "Red", browser.Button("Save"), "Save");
+            browser.Post("Xaf$FontColor$Editor", "Blau16", browser.Button("Save"), "Save");
+            Assert.DoesNotContain("Application Error", browser.Page);
+            Assert.Contains("value=\"Color [Red]\" name=\"Xaf$FontColor$Editor\"", browser.Page);
+        }
+
         /// <summary>087's dynamic properties demo: Add Dynamic Parameter asks for the property in a popup; OK adds it to the object.</summary>
         [Fact]
         public void FeatureCenterAddsADynamicProperty() {

@@ -130,15 +130,15 @@ namespace DevExpress.ExpressApp.Web.Editors {
             return string.IsNullOrEmpty(format) ? Convert.ToString(value) : string.Format(format.Contains("{") ? format : "{0:" + format + "}", value);
         }
         // Edit controls raise this when the user changed their value. No value (text that did not parse, or none) is not
-        // written to a member that cannot hold null, and a number too big for its member (e.g. 99999999999 for an int) is not
-        // written at all: the control shows the stored value again.
+        // written to a member that cannot hold null, and a number too big for its member (e.g. 99999999999 for an int) or text
+        // its type's converter refuses (e.g. "Blau16" for a color) is not written at all: the control shows the stored value again.
         protected void EditValueChangedHandler(object sender, EventArgs e) {
             if (reading) return;
             object value;
             try {
                 value = ControlValue;
             }
-            catch (OverflowException) {
+            catch (Exception exception) when (exception is OverflowException || exception is ArgumentException) {
                 ReadValue();
                 return;
             }

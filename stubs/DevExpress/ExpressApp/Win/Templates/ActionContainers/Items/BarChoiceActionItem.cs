@@ -63,7 +63,8 @@ namespace DevExpress.ExpressApp.Win.Templates.ActionContainers.Items {
     }
 
     // A single choice action as a drop-down of its active items, made again when they change; an
-    // item-is-mode action shows the chosen item in its caption whenever that item changes.
+    // item-is-mode action shows the chosen item in its caption whenever that item changes, unless it
+    // shows its items on click (then its caption is its own, e.g. one it sets for the mode itself).
     public class BarSingleChoiceActionItem : BarActionBaseItem {
         private readonly List<BarChoiceActionItem> items = new List<BarChoiceActionItem>();
 
@@ -93,7 +94,7 @@ namespace DevExpress.ExpressApp.Win.Templates.ActionContainers.Items {
         }
         // The caption follows the chosen item (also after the action's own caption was drawn again).
         private void Action_SelectedItemChanged(object sender, EventArgs e) {
-            Control.Caption = Action.ItemType == SingleChoiceActionItemType.ItemIsMode && Action.SelectedItem != null ? Action.Caption + ": " + Action.SelectedItem.Caption : Action.Caption;
+            Control.Caption = Action.ItemType == SingleChoiceActionItemType.ItemIsMode && !Action.ShowItemsOnClick && Action.SelectedItem != null ? Action.Caption + ": " + Action.SelectedItem.Caption : Action.Caption;
         }
         private void AddItems(BarCustomContainerItem parent, ChoiceActionItemCollection actionItems) {
             foreach (ChoiceActionItem actionItem in actionItems) {
