@@ -609,7 +609,7 @@ namespace Fentania.Tests {
             browser.Click("Status");
             browser.Post(ButtonIn(browser, "Xaf$TB", "Apperance Rules"), "Apperance Rules");
             browser.Click("CustomAppearanceRule");
-            browser.Post("Xaf$FontColor$Editor", "Red", browser.Button("Save"), "Save");
+            browser.Post("Xaf$Criteria$Editor", "[Name] = 'Blau16'", "Xaf$FontColor$Editor", "Red", browser.Button("Save"), "Save");
             browser.Post("Xaf$FontColor$Editor", "Blau16", browser.Button("Save"), "Save");
             Assert.DoesNotContain("Application Error", browser.Page);
             Assert.Contains("value=\"Color [Red]\" name=\"Xaf$FontColor$Editor\"", browser.Page);
