@@ -114,6 +114,24 @@ namespace Fentania.Tests {
             Assert.Contains("Freight\">15<", File.ReadAllText(data));
         }
 
+        /// <summary>Northwind: a published order (read-only) offers no New in its lines, and a New posted there opens no line;
+        /// Draft again offers it.</summary>
+        [Fact]
+        public void NorthwindPublishedOrdersLinesTakeNoNewLine() {
+            var browser = LoggedOn(Northwind);
+            New(browser, "Customer");
+            browser.Post("Xaf$Code$Editor", "PUB66", "Xaf$Name$Editor", "Published 66", browser.Button("Save"), "Save");
+            New(browser, "Order");
+            browser.Post("Xaf$Customer$Editor", Option(browser, "Published 66"), browser.Button("Save"), "Save");
+            browser.Click("Published");
+            const string newLine = "name=\"(Xaf\\$OrderDetails\\$ctl00\\$Actions\\$Menu\\$b\\d+_\\d+)\" value=\"OrderDetails\"";
+            Assert.Matches(newLine + " disabled=\"disabled\"", browser.Page);
+            browser.Post(Regex.Match(browser.Page, newLine).Groups[1].Value, "OrderDetails");
+            Assert.DoesNotContain("ActionID=New", browser.Page);
+            browser.Click("Draft");
+            Assert.Matches(newLine + " id=", browser.Page);
+        }
+
         /// <summary>Log Off returns to the logon page; logging on again shows the program.</summary>
         [Fact]
         public void NorthwindLogsOffAndOnAgain() {

@@ -49,10 +49,24 @@ namespace DevExpress.ExpressApp.Editors {
                 string listViewId = Model.View != null ? Model.View.Id : application.FindListViewId(MemberInfo.ListElementType);
                 CollectionSourceBase collectionSource = application.CreatePropertyCollectionSource(objectSpace, ObjectType, CurrentObject, MemberInfo, listViewId, false, CollectionSourceMode.Normal);
                 ListView = application.CreateListView(listViewId, collectionSource, false);
+                if (View != null) View.AllowEdit.ResultValueChanged += View_AllowEditChanged;
+                OnAllowEditChanged();
             }
             Frame.SetView(ListView);
             templateGiven = true;
             return Frame.Template;
+        }
+        // The nested list takes new, deleted, linked and unlinked objects only while the editor and its view are editable.
+        private void View_AllowEditChanged(object sender, DevExpress.ExpressApp.Utils.BoolValueChangedEventArgs e) {
+            OnAllowEditChanged();
+        }
+        protected override void OnAllowEditChanged() {
+            base.OnAllowEditChanged();
+            if (ListView == null) return;
+            bool allowEdit = AllowEdit && (View == null || View.AllowEdit);
+            ListView.AllowEdit["MasterAllowEdit"] = allowEdit;
+            ListView.AllowNew["MasterAllowEdit"] = allowEdit;
+            ListView.AllowDelete["MasterAllowEdit"] = allowEdit;
         }
         // The list is read again with the view's values (e.g. after the master's Cancel).
         public override void Refresh() {
@@ -66,6 +80,7 @@ namespace DevExpress.ExpressApp.Editors {
             if (collectionSource != null) collectionSource.SetMasterObject(CurrentObject);
         }
         protected override void Dispose(bool disposing) {
+            if (disposing && View != null) View.AllowEdit.ResultValueChanged -= View_AllowEditChanged;
             if (disposing && Frame != null) {
                 Frame.Dispose();
                 Frame = null;

@@ -35,6 +35,20 @@ namespace DevExpress.ExpressApp.SystemModule {
             DeleteAction.Active["CanDelete"] = View.ObjectTypeInfo == null || !Xpo.XPObjectSpace.IsSecured(ObjectSpace) || DataManipulationRight.CanDelete(View.ObjectTypeInfo.Type, View is DetailView ? View.CurrentObject : null, null, ObjectSpace);
         }
 
+        // Enabled while the view allows deleting (not in the nested list of a view that is not editable).
+        protected override void OnActivated() {
+            base.OnActivated();
+            DeleteAction.Enabled["AllowDelete"] = View.AllowDelete;
+            View.AllowDelete.ResultValueChanged += View_AllowDeleteChanged;
+        }
+        protected override void OnDeactivated() {
+            View.AllowDelete.ResultValueChanged -= View_AllowDeleteChanged;
+            base.OnDeactivated();
+        }
+        private void View_AllowDeleteChanged(object sender, Utils.BoolValueChangedEventArgs e) {
+            DeleteAction.Enabled["AllowDelete"] = e.NewValue;
+        }
+
         public SimpleAction DeleteAction { get; private set; }
 
         protected virtual void Delete(SimpleActionExecuteEventArgs args) {

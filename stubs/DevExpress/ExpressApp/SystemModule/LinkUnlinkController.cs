@@ -30,6 +30,19 @@ namespace DevExpress.ExpressApp.SystemModule {
             PropertyCollectionSource source = View != null ? View.CollectionSource as PropertyCollectionSource : null;
             Active["Aggregated"] = source == null || source.MemberInfo == null || !source.MemberInfo.IsAggregated;
         }
+        // Both are enabled while the list is editable (not while its master's view is not).
+        protected override void OnActivated() {
+            base.OnActivated();
+            LinkAction.Enabled["AllowEdit"] = UnlinkAction.Enabled["AllowEdit"] = View.AllowEdit;
+            View.AllowEdit.ResultValueChanged += View_AllowEditChanged;
+        }
+        protected override void OnDeactivated() {
+            View.AllowEdit.ResultValueChanged -= View_AllowEditChanged;
+            base.OnDeactivated();
+        }
+        private void View_AllowEditChanged(object sender, Utils.BoolValueChangedEventArgs e) {
+            LinkAction.Enabled["AllowEdit"] = UnlinkAction.Enabled["AllowEdit"] = e.NewValue;
+        }
         public PopupWindowShowAction LinkAction { get; private set; }
         public SimpleAction UnlinkAction { get; private set; }
     }

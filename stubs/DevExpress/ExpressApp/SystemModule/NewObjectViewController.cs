@@ -37,6 +37,16 @@ namespace DevExpress.ExpressApp.SystemModule {
             }
             // New is offered only where a type can be created.
             NewObjectAction.Active["CanCreate"] = NewObjectAction.Items.Count > 0;
+            // and enabled while the view allows new objects (not in the nested list of a view that is not editable).
+            NewObjectAction.Enabled["AllowNew"] = View.AllowNew;
+            View.AllowNew.ResultValueChanged += View_AllowNewChanged;
+        }
+        protected override void OnDeactivated() {
+            View.AllowNew.ResultValueChanged -= View_AllowNewChanged;
+            base.OnDeactivated();
+        }
+        private void View_AllowNewChanged(object sender, Utils.BoolValueChangedEventArgs e) {
+            NewObjectAction.Enabled["AllowNew"] = e.NewValue;
         }
         // A registered domain component, or a class that is not abstract with the constructor its
         // object space calls (a persistent class's one taking a Session, else one with no arguments).
