@@ -1038,6 +1038,28 @@ namespace Fentania.Tests {
             Assert.DoesNotContain(key, File.ReadAllText(Path.Combine(folder, "Data.xml")));
         }
 
+        /// <summary>028: a document focused in the documents list, opened and made Published in its window, then saved and
+        /// closed: the list's actions take it as stored, Delete disabled and Status's Published item disabled.</summary>
+        [Fact]
+        public void BCDemoListActionsTakeADocumentPublishedInItsWindow() {
+            var application = BCDemo();
+            Run(application, window => {
+                var list = application.CreateListView(application.CreateObjectSpace(), typeof(Fentania.BCDemo.BusinessObjects.DocflowDocument), true);
+                window.SetView(list);
+                ((SimpleAction)window.Controllers.SelectMany(c => c.Actions).Single(a => a.Id == "NewDocument" && a.Active)).DoExecute();
+                ((SimpleAction)Action(application.ShowViewStrategy.Windows.Last(), "SaveAndClose")).DoExecute();
+                list.Editor.FocusedObject = list.CollectionSource.List.Cast<object>().Single();
+                ((SimpleAction)Action(window, "ListViewShowObject")).DoExecute();
+                var detail = application.ShowViewStrategy.Windows.Last();
+                var status = (SingleChoiceAction)Action(detail, "ChangeStatusAction");
+                ((RecordingMessaging)WinApplication.Messaging).Answer = DialogResult.Yes;
+                status.DoExecute(status.Items.Single(i => i.Caption == "Published"));
+                ((SimpleAction)Action(detail, "SaveAndClose")).DoExecute();
+                Assert.False((bool)Action(window, "Delete").Enabled);
+                Assert.False((bool)((SingleChoiceAction)Action(window, "ChangeStatusAction")).Items.Single(i => i.Caption == "Published").Enabled);
+            });
+        }
+
         /// <summary>028: a goods group made with New in the Goods list's Categories panel (a list in an object space of its
         /// own, no master's nested list) and saved with its window's Save and Close is stored, and the panel lists it.</summary>
         [Fact]

@@ -31,13 +31,15 @@ namespace DevExpress.ExpressApp {
         }
         // Raised when the editor asks to open its selected item.
         public event EventHandler ProcessSelectedItem;
-        // The editor's control shows the collection source's objects, again whenever they change.
+        // The editor's control shows the collection source's objects, again whenever they change; the selection is
+        // told again then, since its objects may have been read again with other values (e.g. saved in a window, Refresh).
         protected override object CreateControlsCore() {
             Editor.DataSource = CollectionSource.Collection;
             return Editor.CreateControls() ?? base.CreateControlsCore();
         }
         private void CollectionSource_CollectionChanged(object sender, EventArgs e) {
             if (IsControlCreated && !CollectionSource.IsDisposed) Editor.DataSource = CollectionSource.Collection;
+            if (IsControlCreated && !CollectionSource.IsDisposed) OnSelectionChanged();
         }
 
         // The editor writes its settings (e.g. its layout) into the model.
