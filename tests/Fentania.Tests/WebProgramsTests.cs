@@ -448,6 +448,26 @@ namespace Fentania.Tests {
             Assert.DoesNotContain("DR66", browser.Page);
         }
 
+        /// <summary>087's Hierarchies (XPO): a node made in a node's nested Children1 and deleted there is deleted by the next Save,
+        /// though the page's Parent lookups drew it before.</summary>
+        [Fact]
+        public void FeatureCenterSavesTheDeleteOfANodeMadeInANestedTree() {
+            var browser = LoggedOn(FeatureCenter);
+            browser.Click("Hierarchies (XPO)");
+            browser.Click("XPOIHierarchyNodeObject");
+            browser.Post("Xaf$Name$Editor", "W69", browser.Button("Save"), "Save");
+            browser.Post(ButtonIn(browser, "Xaf$Children1$", "XPOIHierarchyNodeObject"), "XPOIHierarchyNodeObject");
+            OpenPopup(browser, "New");
+            browser.Post("Xaf$Name$Editor", "N69", ButtonIn(browser, "Xaf$EditModeActions2", "OK"), "OK");
+            browser.Get("Default.aspx");
+            browser.Click("Save");
+            browser.Post("__EVENTTARGET", "Xaf$Children1$ctl00$TreeList", "__EVENTARGUMENT", "focus:" + Regex.Match(browser.Page, "focus:([^&]+)&#39;\\)\">N69<").Groups[1].Value);
+            browser.Post(ButtonIn(browser, "Xaf$Children1$", "Delete"), "Delete");
+            browser.Click("Save");
+            Assert.DoesNotContain("Application Error", browser.Page);
+            Assert.DoesNotContain("N69", browser.Page);
+        }
+
         /// <summary>A wrong password keeps the logon page with the refusal.</summary>
         [Fact]
         public void FeatureCenterRefusesAWrongPassword() {

@@ -60,5 +60,12 @@ namespace DevExpress.ExpressApp.Web.Editors.ASPx {
         protected override bool LoadPostData(string postDataKey, System.Collections.Specialized.NameValueCollection postCollection) {
             return !DevExpress.Web.ASPxEditors.DrawnValue.IsPosted(ViewState, postCollection[postDataKey]) && base.LoadPostData(postDataKey, postCollection);
         }
+        // Its editor makes the items anew at each request (a lookup's from the object space, whose objects may have changed since), so
+        // the view state keeps none of the items drawn before.
+        protected override object SaveViewState() {
+            Pair state = (Pair)base.SaveViewState();
+            state.Second = null;
+            return state;
+        }
     }
 }
