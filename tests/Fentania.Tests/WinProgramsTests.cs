@@ -832,8 +832,9 @@ namespace Fentania.Tests {
             Run(application, window => {
                 var form = Assert.IsType<ArmsMainForm>(WinShowViewStrategy.GetForm(window));
                 var arm = application.Model.Fentania().Arms().ArmDesign["Demo"];
-                Assert.Equal(new[] { "Currency_ListView", "Goods_ListView", "GoodsGroup_ListView", "Contractor_ListView", "Company_ListView", "MeasureUnit_ListView",
-                    "DocflowDocument_ListView", "DCWorkflowTask_ListView", "DCBusinessProcess_ListView", "TreeListBusinessOperations_ListView", "DCWorkflowProcess_ListView" },
+                Assert.Equal(new[] { "Currency_ListView", "Goods_ListView", "GoodsGroup_ListView", "Contractor_ListView", "ContractorGroup_ListView", "Company_ListView",
+                    "Country_ListView", "MeasureUnit_ListView", "MeasureUnitGroup_ListView", "DocflowDocument_ListView", "DCWorkflowTask_ListView", "DCBusinessProcess_ListView",
+                    "TreeListBusinessOperations_ListView", "DCWorkflowProcessGroup_ListView", "DCWorkflowProcess_ListView" },
                     arm.Concat(arm.OfType<IModelArmFolder>().SelectMany(f => f)).OfType<IModelArmViewItem>().Select(i => i.View == null ? null : i.View.Id));
                 var arms = form.ArmsContainer.Controls.OfType<TreeListArmsControl>().Single();
                 arms.Execute(arms.TreeList.Nodes.Single().Nodes.First());
@@ -1078,6 +1079,27 @@ namespace Fentania.Tests {
                 ((SimpleAction)Action(detail, "SaveAndClose")).DoExecute();
                 Assert.Equal(new[] { "Panel9" }, application.CreateObjectSpace().GetObjects<Fentania.BCDemo.BusinessObjects.CD.GoodsGroup>().Select(g => g.Name));
                 Assert.Equal(new[] { "Panel9" }, ((ListView)template.View).CollectionSource.List.Cast<Fentania.BCDemo.BusinessObjects.CD.GoodsGroup>().Select(g => g.Name));
+                Assert.Empty(messages);
+            });
+        }
+
+        /// <summary>028: the categories whose panels offer no New (069's default) are made in the program's arm: New in its
+        /// Country, Contractor Group, Measure Unit Group and (Docflow) DC Workflow Process Group lists stores each one saved.</summary>
+        [Fact]
+        public void BCDemoArmMakesCountriesContractorGroupsMeasureUnitGroupsAndWorkflowProcessGroups() {
+            var application = BCDemo();
+            Run(application, window => {
+                var arms = ((ArmsMainForm)WinShowViewStrategy.GetForm(window)).ArmsContainer.Controls.OfType<TreeListArmsControl>().Single();
+                var nodes = arms.TreeList.Nodes.Single().Nodes.Cast<DevExpress.XtraTreeList.Nodes.TreeListNode>();
+                foreach (var item in new[] { "Country", "Contractor Group", "Measure Unit Group", "DC Workflow Process Group" }) {
+                    arms.Execute(nodes.Concat(nodes.SelectMany(n => n.Nodes.Cast<DevExpress.XtraTreeList.Nodes.TreeListNode>())).Single(n => n.Text == item));
+                    SaveNew(application, window, view => ((Fentania.BC.DC.ClassifierItem)view.CurrentObject).Name = item + "17");
+                }
+                var objectSpace = application.CreateObjectSpace();
+                Assert.Equal(new[] { "Country17", "Contractor Group17", "Measure Unit Group17", "DC Workflow Process Group17" },
+                    new[] { objectSpace.GetObjects<Fentania.BC.CD.Country>().Cast<Fentania.BC.DC.ClassifierItem>(), objectSpace.GetObjects<Fentania.BCDemo.BusinessObjects.CD.ContractorGroup>(),
+                        objectSpace.GetObjects<Fentania.BCDemo.BusinessObjects.CD.MeasureUnitGroup>(), objectSpace.GetObjects<Fentania.Workflow.DC.DCWorkflowProcessGroup>() }
+                    .Select(objects => objects.Single().Name));
                 Assert.Empty(messages);
             });
         }
