@@ -628,5 +628,34 @@ namespace Fentania.Tests {
             Assert.True(WinProgramsTests.Run(second, window => check(second, false), "clerk13"));
             Assert.Empty(messages);
         }
+
+        /// <summary>Orders: the order clicked ▸ Status ▸ Published moves to the other row when the list is read again;
+        /// drawn selected there, it is the current object, and ListViewShowObject opens it.</summary>
+        [Fact]
+        public void AnOrderThatTheListsReReadMovesToAnotherRowIsStillTheCurrentObject() {
+            var application = SetUp();
+            Assert.True(WinProgramsTests.Run(application, window => {
+                var store = application.CreateObjectSpace();
+                for (int i = 0; i < 2; i++) {
+                    var order = store.CreateObject<Order>();
+                    order.Name = "Order " + i;
+                    order.Customer = store.CreateObject<Customer>();
+                    order.Customer.Code = order.Customer.Name = "C" + i;
+                }
+                store.CommitChanges();
+                OpenArmItem(window, "Northwind/Orders");
+                var list = (DevExpress.ExpressApp.ListView)window.View;
+                var grid = ((DevExpress.ExpressApp.Win.Editors.GridListEditor)list.Editor).GridView;
+                grid.FocusedRowHandle = 0;
+                string name = ((Order)list.CurrentObject).Name;
+                var status = Action<SingleChoiceAction>(window, "ChangeStatusAction");
+                status.DoExecute(status.Items.Single(i => i.Caption == "Published"));
+                Assert.Equal(name, ((Order)grid.GetRow(1)).Name);
+                Assert.Same(grid.GetRow(1), list.CurrentObject);
+                Action<SimpleAction>(window, "ListViewShowObject").DoExecute();
+                Assert.Equal(name, ((Order)application.ShowViewStrategy.Windows.Last().View.CurrentObject).Name);
+            }));
+            Assert.Empty(messages);
+        }
     }
 }

@@ -125,8 +125,8 @@ namespace DevExpress.XtraGrid.Views.Grid {
                     return;
                 }
                 DataGridViewColumn column = GridControl.Columns.Cast<DataGridViewColumn>().FirstOrDefault(c => c.Visible);
-                if (column != null) GridControl.CurrentCell = GridControl.Rows[value].Cells[column.Index];
                 GridControl.Rows[value].Selected = true;
+                if (column != null) GridControl.CurrentCell = GridControl.Rows[value].Cells[column.Index];
             }
         }
         // True while the user drags a column border.
