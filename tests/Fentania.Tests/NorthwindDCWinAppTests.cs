@@ -593,6 +593,18 @@ namespace Fentania.Tests {
             Assert.Empty(opened);
         }
 
+        /// <summary>As the administrator: the role Managers gets Read and Navigate on orders, and a new user of that role.</summary>
+        static void ReadOnlyOrdersUser(IObjectSpace objectSpace, string userName) {
+            var orders = objectSpace.CreateObject<Fentania.Security.Strategy.DC.IDCSecuritySystemTypePermissionObject>();
+            orders.TargetType = typeof(Order);
+            orders.AllowRead = orders.AllowNavigate = true;
+            var role = objectSpace.GetObjects<IDCInheritedRole>().Single(r => r.Name == "Managers");
+            role.TypePermissions.Add(orders);
+            var user = objectSpace.CreateObject<IDCInheritedUser>();
+            user.UserName = userName;
+            user.DCRoles.Add(role);
+        }
+
         /// <summary>A user whose role has only Read and Navigate on orders gets no Save and New and no CloneObject on an order
         /// (the administrator gets both), so neither stores a new order.</summary>
         [Fact]
@@ -610,14 +622,7 @@ namespace Fentania.Tests {
             WinProgramsTests.Run(first, window => {
                 var objectSpace = first.CreateObjectSpace();
                 objectSpace.CreateObject<Order>().Customer = objectSpace.CreateObject<Customer>();
-                var orders = objectSpace.CreateObject<Fentania.Security.Strategy.DC.IDCSecuritySystemTypePermissionObject>();
-                orders.TargetType = typeof(Order);
-                orders.AllowRead = orders.AllowNavigate = true;
-                var role = objectSpace.GetObjects<IDCInheritedRole>().Single(r => r.Name == "Managers");
-                role.TypePermissions.Add(orders);
-                var user = objectSpace.CreateObject<IDCInheritedUser>();
-                user.UserName = "clerk13";
-                user.DCRoles.Add(role);
+                ReadOnlyOrdersUser(objectSpace, "clerk13");
                 objectSpace.CommitChanges();
                 check(first, true);
             });
@@ -627,6 +632,34 @@ namespace Fentania.Tests {
             var second = SetUp();
             Assert.True(WinProgramsTests.Run(second, window => check(second, false), "clerk13"));
             Assert.Empty(messages);
+        }
+
+        /// <summary>A user whose role has only Read and Navigate on orders is told that Status ▸ Published ▸ Yes on an order may
+        /// not be saved, and the order stays stored a draft.</summary>
+        [Fact]
+        public void StatusIsRefusedToAUserWithNoRightToWriteTheOrder() {
+            UserModel();
+            var first = SetUp();
+            WinProgramsTests.Run(first, window => {
+                var objectSpace = first.CreateObjectSpace();
+                var order = objectSpace.CreateObject<Order>();
+                order.Name = "Order17";
+                order.Customer = objectSpace.CreateObject<Customer>();
+                ReadOnlyOrdersUser(objectSpace, "clerk17");
+                objectSpace.CommitChanges();
+            });
+            WinTestStatics.Reset();
+            WinApplication.Messaging = new WinProgramsTests.RecordingMessaging(messages) { Answer = DialogResult.Yes };
+            FentaniaBCModelTests.NewProjectLoader();
+            var second = SetUp();
+            Assert.True(WinProgramsTests.Run(second, window => {
+                var list = second.CreateListView(second.CreateObjectSpace(), typeof(Order), true);
+                window.SetView(list);
+                list.SetSelectedObjects(list.CollectionSource.List.Cast<Order>().ToList());
+                NorthwindWinAppTests.Click(window, "ChangeStatusAction", "Published");
+                Assert.Equal(Fentania.BC.StatusTypes.Draft, second.CreateObjectSpace().GetObjects<Order>().Single().CurrentStatus);
+            }, "clerk17"));
+            Assert.Equal(new[] { "Status will be changed for selected objects. Are you sure?", "Access is denied: your changes to this Order may not be saved." }, messages);
         }
     }
 }

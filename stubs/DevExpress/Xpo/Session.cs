@@ -508,6 +508,12 @@ namespace DevExpress.Xpo {
             foreach (object theObject in deleted) statements.Add(new DeleteStatement(ClassName(theObject.GetType()), new[] { KeyText(theObject) }));
             if (statements.Count > 0) dataLayer.ModifyData(statements.ToArray());
         }
+        // The persistent members whose values differ from those read (a struct's by its own name; every one of an object not read).
+        internal IEnumerable<string> ChangedMembers(object theObject) {
+            DataRecord record = BuildRecord(theObject, GetClassInfo(theObject).PersistentProperties), original;
+            string value;
+            return record.Values.Keys.Where(name => !originals.TryGetValue(theObject, out original) || !original.Values.TryGetValue(name, out value) || value != record.Values[name]).Select(name => name.Split('.')[0]).Distinct();
+        }
         // A loaded object writes the members this session changed; the others keep what the store
         // holds now, so changes another session made to them meanwhile stay.
         DataRecord RecordToWrite(object theObject) {

@@ -224,6 +224,10 @@ namespace DevExpress.ExpressApp.Xpo {
             if (committing.Cancel) return;
             object[] saved = session.ObjectsToSave.Cast<object>().ToArray();
             if (ObjectSaving != null) foreach (object obj in session.ObjectsToSave) ObjectSaving(this, new ObjectManipulatingEventArgs(obj));
+            // A secured space stores only what its user may create, write (each member changed) and delete; else nothing.
+            object refused = selectDataSecurity == null ? null : session.ObjectsToSave.FirstOrDefault(o => session.IsNewObject(o) ? !Editors.DataManipulationRight.CanCreate(o.GetType(), null, this)
+                : session.ChangedMembers(o).Any(m => !Editors.DataManipulationRight.CanEdit(o.GetType(), m, o, null, this))) ?? session.ObjectsToDelete.FirstOrDefault(o => !Editors.DataManipulationRight.CanDelete(o.GetType(), o, null, this));
+            if (refused != null) throw new UserFriendlyException(string.Format("Access is denied: your changes to this {0} may not be saved.", XafTypesInfo.Instance.FindTypeInfo(refused.GetType()).Name));
             session.CommitChanges();
             isModified = false;
             if (ObjectSaved != null) foreach (object obj in saved) ObjectSaved(this, new ObjectManipulatingEventArgs(obj));
