@@ -132,6 +132,30 @@ namespace Fentania.Tests {
             Assert.Matches(newLine + " id=", browser.Page);
         }
 
+        /// <summary>Northwind: a published order's ticked line offers no CloneObject (its lines take no new line), and a
+        /// CloneObject posted there by hand stores no copy; Draft offers it again.</summary>
+        [Fact]
+        public void NorthwindPublishedOrdersLinesTakeNoClonedLine() {
+            var browser = LoggedOn(Northwind);
+            NewOrderLine(browser, "CLN69", "Clone 69");
+            browser.Post("Xaf$Quantity$Editor", "69", browser.Button("SaveAndClose"), "SaveAndClose");
+            browser.Get("Default.aspx");
+            browser.Click("Save");
+            browser.Click("Published");
+            var data = Path.Combine(servers.Get(Northwind).AppFolder, "App_Data", "Northwind.Data.xml");
+            Func<int> lines = () => Regex.Matches(File.ReadAllText(data), "OrderDetails, Fentania.Northwind\" Key=").Count;
+            int stored = lines();
+            const string tick = "Xaf$OrderDetails$ctl00$s0", clone = "name=\"(Xaf\\$OrderDetails\\$ctl00\\$Actions\\$Menu\\$b\\d+)\" value=\"CloneObject\"";
+            browser.Post("__EVENTTARGET", tick, tick, "on");
+            Assert.Matches(clone + " disabled=\"disabled\"", browser.Page);
+            browser.Post(tick, "on", Regex.Match(browser.Page, clone).Groups[1].Value, "CloneObject");
+            browser.Click("Save");
+            Assert.Equal(stored, lines());
+            browser.Click("Draft");
+            browser.Post("__EVENTTARGET", tick, tick, "on");
+            Assert.Matches(clone + " id=", browser.Page);
+        }
+
         /// <summary>Log Off returns to the logon page; logging on again shows the program.</summary>
         [Fact]
         public void NorthwindLogsOffAndOnAgain() {
@@ -498,6 +522,18 @@ namespace Fentania.Tests {
             Assert.DoesNotContain("value=\"Sales\"", browser.Page);
             browser.Click("Administrator");
             Assert.Contains("value=\"Sales\"", browser.Page);
+        }
+
+        /// <summary>Reports ▸ Fentania Report Info offers no Edit on its list; the lists shown after it offer Edit again.</summary>
+        [Fact]
+        public void NorthwindDCOffersEditAgainAfterTheReportInfoList() {
+            var browser = LoggedOn(NorthwindDC);
+            browser.Click("Fentania Report Info");
+            Assert.DoesNotContain("value=\"Edit\"", browser.Page);
+            foreach (var list in new[] { "Customer", "Department" }) {
+                browser.Click(list);
+                Assert.Contains("value=\"Edit\"", browser.Page);
+            }
         }
 
         /// <summary>A wrong password is refused.</summary>

@@ -8,7 +8,7 @@ namespace DevExpress.ExpressApp.CloneObject {
     // Copies the current object into a new one and shows it. A CustomCloneObject handler may make the
     // copy its own way; otherwise the Cloner copies it into a new object space. Not offered in a detail view of
     // an object that is not stored (e.g. a settings window): there is nothing to copy. Off while the current object is new
-    // (the new object space cannot find it), on again once it is saved.
+    // (the new object space cannot find it), on again once it is saved; off, as New, while the view allows no new objects.
     public class CloneObjectViewController : ViewController {
         public CloneObjectViewController() {
             CloneObjectAction = new SimpleAction(this, "CloneObject", PredefinedCategory.RecordEdit);
@@ -28,14 +28,21 @@ namespace DevExpress.ExpressApp.CloneObject {
             View.CurrentObjectChanged += UpdateStoredState;
             if (ObjectSpace != null) ObjectSpace.Committed += UpdateStoredState;
             UpdateStoredState(this, EventArgs.Empty);
+            CloneObjectAction.Enabled["AllowNew"] = View.AllowNew;
+            View.AllowNew.ResultValueChanged += View_AllowNewChanged;
         }
         protected override void OnDeactivated() {
+            View.AllowNew.ResultValueChanged -= View_AllowNewChanged;
             View.CurrentObjectChanged -= UpdateStoredState;
             if (ObjectSpace != null) ObjectSpace.Committed -= UpdateStoredState;
             base.OnDeactivated();
         }
         private void UpdateStoredState(object sender, EventArgs e) {
             CloneObjectAction.Enabled["ObjectIsStored"] = View.CurrentObject == null || ObjectSpace == null || !ObjectSpace.IsNewObject(View.CurrentObject);
+        }
+
+        private void View_AllowNewChanged(object sender, Utils.BoolValueChangedEventArgs e) {
+            CloneObjectAction.Enabled["AllowNew"] = e.NewValue;
         }
 
         public SimpleAction CloneObjectAction { get; private set; }

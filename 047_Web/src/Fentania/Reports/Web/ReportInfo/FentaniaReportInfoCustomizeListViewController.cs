@@ -24,5 +24,13 @@ namespace Fentania.Reports.Web.ReportInfo
                 _listViewController.Active["FentaniaReportInfoCustomizeListViewController"] = false;
             }            
         }
+        protected override void OnDeactivated()
+        {
+            if (_listViewController != null)
+            {
+                _listViewController.Active.RemoveItem("FentaniaReportInfoCustomizeListViewController");
+            }
+            base.OnDeactivated();
+        }
     }
 }
