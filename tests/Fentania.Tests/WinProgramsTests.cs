@@ -1446,6 +1446,33 @@ namespace Fentania.Tests {
             });
         }
 
+        /// <summary>028: Create Tasks ▸ CreateTask on the task Read opens 019's wizard; AddToTask chosen, Next, a name typed and
+        /// OK store the new task under Read with that name.</summary>
+        [Fact]
+        public void BCDemoCreateTaskAddsTheTaskTypedUnderTheFocusedTask() {
+            var application = BCDemo();
+            Run(application, window => {
+                Func<Window> last = () => application.ShowViewStrategy.Windows.Last();
+                window.SetView(application.CreateListView(application.CreateObjectSpace(), typeof(Fentania.BCDemo.BusinessObjects.DocflowDocument), true));
+                ((SimpleAction)Action(window, "NewDocument")).DoExecute();
+                var document = last();
+                ((SimpleAction)Action(document, "Save")).DoExecute();
+                var todo = ((DetailView)document.View).GetItems<ListPropertyEditor>().Single(e => e.Caption == "To Do List");
+                todo.ListView.Editor.FocusedObject = todo.ListView.CollectionSource.List.Cast<Fentania.Docflow.DC.IDocflowTask>().Single();
+                var create = (SingleChoiceAction)Action(todo.Frame, "CreateTasks");
+                create.DoExecute(create.Items.Single(i => i.Caption == "CreateTask"));
+                var wizard = last().GetController<Fentania.WizardDialogController>();
+                var helper = (Fentania.Docflow.Controllers.TaskCreationHelper)wizard.CurrentObject;
+                helper.TaskCreationType = Fentania.Docflow.Controllers.TaskCreationParameters.AddToTask;
+                ((SimpleAction)wizard.Actions["WizardNext"]).DoExecute();
+                helper.NewTaskName = "Sub17";
+                wizard.AcceptAction.DoExecute();
+                var sub = application.CreateObjectSpace().GetObjects<Fentania.BC.ToDoList.DC.DCWorkflowTask>().Single(t => t.Name == "Sub17");
+                Assert.Equal("Read", ((Fentania.BC.ToDoList.DC.DCWorkflowTask)((Fentania.Docflow.DC.IDocflowTask)sub).ParentTask).Name);
+                Assert.Empty(messages);
+            });
+        }
+
         /// <summary>058's Check Action demo: each click of CheckAction flips its caption and puts its line at the top of the
         /// Log shown in the nested detail view (a non-persistent object that tells its changes itself).</summary>
         [Fact]

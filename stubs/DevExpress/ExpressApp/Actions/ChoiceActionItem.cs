@@ -4,6 +4,7 @@ using DevExpress.ExpressApp.Utils;
 
 namespace DevExpress.ExpressApp.Actions {
     public class ChoiceActionItem {
+        private string id;
         private string caption;
         private string imageName;
 
@@ -23,7 +24,12 @@ namespace DevExpress.ExpressApp.Actions {
         }
         internal event EventHandler<ItemsChangedEventArgs> Changed;
 
-        public string Id { get; set; }
+        // An item given no id (made by the designer with a caption only) takes its caption as its id,
+        // as the caption-and-data constructor does.
+        public string Id {
+            get { return id ?? caption; }
+            set { id = value; }
+        }
         public string Caption {
             get { return caption; }
             set {
