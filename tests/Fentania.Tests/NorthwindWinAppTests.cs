@@ -682,5 +682,33 @@ namespace Fentania.Tests {
                 Assert.Empty(messages);
             }));
         }
+
+        /// <summary>The Orders list under the categories panel (its first customer chosen) draws its first row selected once the
+        /// panel has narrowed it; that order is the list's current object, so ListViewShowObject opens it without a click.</summary>
+        [Fact]
+        public void TheOrderDrawnSelectedUnderTheCategoriesPanelIsTheCurrentObject() {
+            var application = SetUp();
+            Assert.True(WinProgramsTests.Run(application, window => {
+                using (var objectSpace = application.CreateObjectSpace()) {
+                    foreach (var code in new[] { "Kite18", "Lark18" }) {
+                        var customer = objectSpace.CreateObject<Customer>();
+                        customer.Code = code;
+                        for (int i = 0; i < 2; i++) objectSpace.CreateObject<Fentania.Northwind.Documents.Order>().Customer = customer;
+                    }
+                    objectSpace.CommitChanges();
+                }
+                var list = OpenArmItem(window, "Northwind/Orders");
+                for (int i = 0; i < 100 && list.CollectionSource.List.Count != 2; i++) {
+                    Application.DoEvents();
+                    System.Threading.Thread.Sleep(50);
+                }
+                var grid = ((DevExpress.ExpressApp.Win.Editors.GridListEditor)list.Editor).GridView;
+                Assert.Equal(new[] { 0 }, grid.GetSelectedRows());
+                Assert.Same(grid.GetRow(0), list.CurrentObject);
+                Action<SimpleAction>(window, "ListViewShowObject").DoExecute();
+                Assert.Equal(((Fentania.Northwind.Documents.Order)grid.GetRow(0)).Oid, ((Fentania.Northwind.Documents.Order)application.ShowViewStrategy.Windows.Last().View.CurrentObject).Oid);
+                Assert.Empty(messages);
+            }));
+        }
     }
 }

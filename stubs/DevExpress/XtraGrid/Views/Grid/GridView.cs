@@ -171,7 +171,8 @@ namespace DevExpress.XtraGrid.Views.Grid {
         // Reads the data source again, in the order of the sorted column; unsorted rows are read as
         // they are shown. The selection is of objects: a row whose object left the list is selected no
         // more, nor is the row put in its place, and a selection changed so raises SelectionChanged. The
-        // focused row drawn selected is focused again where its object is; one not drawn selected is not.
+        // focused row drawn selected is focused again where its object is, and stays the focused object; one not drawn
+        // selected is not.
         public void RefreshData() {
             object focused = GetSelectedRows().Contains(FocusedRowHandle) ? GetRow(FocusedRowHandle) : null;
             object[] selected = GetSelectedRows().Select(GetRow).ToArray();
@@ -202,6 +203,9 @@ namespace DevExpress.XtraGrid.Views.Grid {
             foreach (int handle in selected.Select(GetRowHandle).Where(h => h >= 0)) GridControl.Rows[handle].Selected = true;
             selectionLockCount--;
             if (SelectionChanged != null && selectionLockCount == 0 && !GridControl.IsBeingDisposed && !selected.SequenceEqual(GetSelectedRows().Select(GetRow))) SelectionChanged(this, new SelectionChangedEventArgs());
+            // Mono's grid moves its current cell off while rows go (none drawn selected then), and focusing the row again where
+            // that cell already is raises nothing: the row focused again is told.
+            if (index >= 0 && FocusedRowChanged != null) FocusedRowChanged(this, new FocusedRowChangedEventArgs(focusedRowHandle, FocusedRowHandle));
         }
         // The value of the column's field (a property path) of a row object.
         protected virtual object GetCellValue(object row, GridColumn column) {
