@@ -1091,6 +1091,23 @@ namespace Fentania.Tests {
             Assert.Matches("<td>Contract 7</td>.*<td>Done</td>", browser.Page);
         }
 
+        /// <summary>A task group's Executor, a docflow participant, takes the participant user Clerk (019's component derived
+        /// from it) chosen on its page: Save stores it, and the Tasks list shows it.</summary>
+        [Fact]
+        public void BCDemoStoresAParticipantUserChosenAsATaskGroupsExecutor() {
+            var browser = LoggedOn(BCDemo);
+            browser.Click("Documents");
+            browser.Click("New Document");
+            browser.Post("Xaf$Name$Editor", "Contract 72", browser.Button("Save"), "Save");
+            browser.Click("Tasks");
+            var rows = Regex.Matches(browser.Page, "<tr>\\s*<td><input id=\"Xaf_s(\\d+)\".*?</tr>", RegexOptions.Singleline).Cast<Match>();
+            var review = rows.Single(r => r.Value.Contains("<td>Review</td>") && r.Value.Contains("<td>Contract 72</td>")).Groups[1].Value;
+            browser.Post("Xaf$o" + review, "Open");
+            browser.Post("Xaf$Executor$Editor", Regex.Match(browser.Page, "<option value=\"([^\"]+)\">Clerk</option>").Groups[1].Value, browser.Button("Save"), "Save");
+            browser.Click("Tasks");
+            Assert.Matches("<td>Clerk</td>(?:(?!</tr>).)*<td>Review</td>\\s*<td>Contract 72</td>", browser.Page.Replace("\n", " "));
+        }
+
         /// <summary>A published document's page shows its values read-only, and Save stores no change (069 lets only a draft
         /// be edited; a new document is a draft).</summary>
         [Fact]

@@ -156,12 +156,11 @@ namespace DevExpress.ExpressApp.Xpo {
             CriteriaOperator readable = obj != null ? SecureCriteria(obj.GetType(), null) : null;
             return ReferenceEquals(readable, null) || IsObjectFitForCriteria(obj, readable) == true ? obj : null;
         }
-        // The classes that hold a domain component's objects: its entity class, or for a shared part that is no entity
-        // itself, the entity classes of the components that have it.
+        // The classes that hold a domain component's objects: its entity class first, then the entity classes of the
+        // components derived from it (for a shared part that is no entity itself, those of the components that have it).
         private static IEnumerable<Type> EntityClasses(DC.TypesInfo typesInfo, Type type) {
-            Type entityClass = typesInfo.FindEntityClass(type);
-            return entityClass != null ? new[] { entityClass }
-                : typesInfo.EntityInterfaces.Where(type.IsAssignableFrom).Select(typesInfo.FindEntityClass).Where(c => c != null);
+            return new[] { type }.Concat(typesInfo.EntityInterfaces.Where(i => i != type && type.IsAssignableFrom(i)))
+                .Select(typesInfo.FindEntityClass).Where(c => c != null);
         }
         public T GetObjectByKey<T>(object key) {
             return (T)GetObjectByKey(typeof(T), key);
