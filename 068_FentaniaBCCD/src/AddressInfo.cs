@@ -21,10 +21,10 @@ namespace Fentania.BC.CD
         Country Country { get; set; }
 
         /// <summary>
-        /// The region list is limited to the selected country's ChildrenRegions, and the city list
+        /// The region list is limited to the selected country's Regions, and the city list
         /// to the selected region's Cities.
         /// </summary>
-        [DataSourceProperty("Country.ChildrenRegions")]
+        [DataSourceProperty("Country.Regions")]
         Region Region { get; set; }
 
         [DataSourceProperty("Region.Cities")]

@@ -927,6 +927,34 @@ namespace Fentania.Tests {
             });
         }
 
+        /// <summary>028: a company's Legal Address offers as Region the regions of its Country only (068's
+        /// [DataSourceProperty] on the member), in the Region's pick list.</summary>
+        [Fact]
+        public void BCDemoAddressOffersTheRegionsOfItsCountry() {
+            var application = BCDemo();
+            Run(application, window => {
+                var objectSpace = application.CreateObjectSpace();
+                var countries = new[] { "Nordia31", "Sud31" }.Select(name => { var c = objectSpace.CreateObject<Fentania.BC.CD.Country>(); c.Name = name; return c; }).ToArray();
+                foreach (var name in new[] { "Fjord31", "Pampa31" }) {
+                    var region = objectSpace.CreateObject<Fentania.BC.CD.Region>();
+                    region.Name = name;
+                    region.Country = countries[name == "Pampa31" ? 1 : 0];
+                }
+                objectSpace.CommitChanges();
+                window.SetView(application.CreateListView(application.CreateObjectSpace(), typeof(Fentania.BCDemo.BusinessObjects.CD.Company), true));
+                var detail = SaveNew(application, window, view => ((Fentania.BCDemo.BusinessObjects.CD.Company)view.CurrentObject).Name = "Sudco31");
+                var edit = (DevExpress.XtraEditors.ButtonEdit)Editor((DetailView)detail.View, "LegalAddress");
+                edit.PerformClick(edit.Properties.Buttons.Single(b => b.Kind == DevExpress.XtraEditors.Controls.ButtonPredefines.Glyph));
+                var address = (DetailView)application.ShowViewStrategy.Windows.Last().View;
+                ((Fentania.BC.CD.AddressInfo)address.CurrentObject).Country = address.ObjectSpace.GetObject(countries[1]);
+                edit = (DevExpress.XtraEditors.ButtonEdit)Editor(address, "Region");
+                edit.PerformClick(edit.Properties.Buttons.Single(b => b.Kind == DevExpress.XtraEditors.Controls.ButtonPredefines.Close));
+                var list = (ListView)application.ShowViewStrategy.Windows.Last().View;
+                Assert.Equal(new[] { "Pampa31" }, list.CollectionSource.List.Cast<Fentania.BC.CD.Region>().Select(r => r.Name));
+                Assert.Empty(messages);
+            });
+        }
+
         /// <summary>028: a city's Region picked with PickObjects in its pick list is set, and the pick list's window (061's
         /// lookup template, a control in a form of its own) leaves the screen with it.</summary>
         [Fact]

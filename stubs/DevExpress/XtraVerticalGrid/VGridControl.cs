@@ -86,7 +86,7 @@ namespace DevExpress.XtraVerticalGrid {
             object owner = FindOwner(Record, row.Properties.FieldName, out descriptor);
             if (descriptor == null || owner == null) return;
             DevExpress.ExpressApp.Win.Editors.LookupEditorHelper lookup = Lookup(row);
-            if (lookup != null && value is string) value = lookup.GetObjects().Cast<object>().FirstOrDefault(o => lookup.GetDisplayText(o) == (string)value);
+            if (lookup != null && value is string) value = lookup.GetObjects(Record).Cast<object>().FirstOrDefault(o => lookup.GetDisplayText(o) == (string)value);
             if (value is string && descriptor.PropertyType != typeof(string)) value = ((string)value).Length == 0 ? null : descriptor.Converter.ConvertFromString((string)value);
             descriptor.SetValue(owner, value);
             if (CellValueChanged != null) CellValueChanged(this, new Events.CellValueChangedEventArgs(row, 0, value));
@@ -129,7 +129,7 @@ namespace DevExpress.XtraVerticalGrid {
                 if (lookup != null) {
                     DataGridViewComboBoxCell picker = new DataGridViewComboBoxCell();
                     picker.Items.Add(string.Empty);
-                    foreach (object obj in lookup.GetObjects()) picker.Items.Add(lookup.GetDisplayText(obj));
+                    foreach (object obj in lookup.GetObjects(Record)) picker.Items.Add(lookup.GetDisplayText(obj));
                     picker.Value = FormatValue(row);
                     view.Rows[i].Cells[1] = picker;
                 }

@@ -2,6 +2,7 @@
 namespace DevExpress.Persistent.Base {
     // What a lookup offers when its data source property gives null.
     public enum DataSourcePropertyIsNullMode {
+        SelectAll,
         SelectNothing
     }
 }

@@ -95,6 +95,14 @@ namespace DevExpress.ExpressApp.Model.Core {
             DevExpress.Persistent.Base.DataSourceCriteriaAttribute attribute = member.MemberInfo == null ? null : member.MemberInfo.FindAttribute<DevExpress.Persistent.Base.DataSourceCriteriaAttribute>();
             return attribute == null ? null : attribute.DataSourceCriteria;
         }
+        public static string Get_DataSourceProperty(IModelMember member) {
+            DataSourcePropertyAttribute attribute = member.MemberInfo == null ? null : member.MemberInfo.FindAttribute<DataSourcePropertyAttribute>();
+            return attribute == null ? null : attribute.DataSourceProperty;
+        }
+        public static DataSourcePropertyIsNullMode Get_DataSourcePropertyIsNullMode(IModelMember member) {
+            DataSourcePropertyAttribute attribute = member.MemberInfo == null ? null : member.MemberInfo.FindAttribute<DataSourcePropertyAttribute>();
+            return (attribute == null ? null : attribute.DataSourcePropertyIsNullMode) ?? DataSourcePropertyIsNullMode.SelectAll;
+        }
     }
 
     [DomainLogic(typeof(IModelView))]
@@ -131,6 +139,12 @@ namespace DevExpress.ExpressApp.Model.Core {
         }
         public static string Get_DataSourceCriteria(IModelMemberViewItem item) {
             return item.ModelMember != null ? item.ModelMember.DataSourceCriteria : null;
+        }
+        public static string Get_DataSourceProperty(IModelMemberViewItem item) {
+            return item.ModelMember != null ? item.ModelMember.DataSourceProperty : null;
+        }
+        public static DataSourcePropertyIsNullMode Get_DataSourcePropertyIsNullMode(IModelMemberViewItem item) {
+            return item.ModelMember != null ? item.ModelMember.DataSourcePropertyIsNullMode : DataSourcePropertyIsNullMode.SelectAll;
         }
         // A collection shows in its class's nested list view, <Class>_<Collection>_ListView.
         public static IModelView Get_View(IModelMemberViewItem item) {

@@ -12,7 +12,8 @@ using DevExpress.XtraEditors.Repository;
 namespace DevExpress.ExpressApp.Win.Editors {
     // What a lookup editor needs: the application, the object space, the objects' type and their
     // display text (the default member of the object's own type, as in the grid); CreateListView
-    // makes the list view of those objects.
+    // makes the list view of those objects (those the member's DataSourceProperty gives on the
+    // editing object, where it has one).
     public class LookupEditorHelper {
         public LookupEditorHelper(XafApplication application, IObjectSpace objectSpace, ITypeInfo lookupObjectTypeInfo, IModelMemberViewItem model) {
             Application = application;
@@ -29,10 +30,13 @@ namespace DevExpress.ExpressApp.Win.Editors {
         public IModelMemberViewItem Model { get; private set; }
         public ListView CreateListView(object editingObject) {
             string id = Application.FindLookupListViewId(LookupObjectType);
-            return Application.CreateListView(id, Application.CreateCollectionSource(ObjectSpace, LookupObjectType, id), false);
+            CollectionSourceBase collectionSource = Application.CreateCollectionSource(ObjectSpace, LookupObjectType, id);
+            DevExpress.Data.Filtering.CriteriaOperator criteria = DevExpress.ExpressApp.Editors.LookupEditorHelper.GetDataSourcePropertyCriteria(Model, editingObject);
+            if (!ReferenceEquals(criteria, null)) collectionSource.Criteria["DataSourceProperty"] = criteria;
+            return Application.CreateListView(id, collectionSource, false);
         }
-        public IList GetObjects() {
-            return ObjectSpace.GetObjects(LookupObjectType).Cast<object>().ToList();
+        public IList GetObjects(object editingObject) {
+            return ObjectSpace.GetObjects(LookupObjectType, DevExpress.ExpressApp.Editors.LookupEditorHelper.GetDataSourcePropertyCriteria(Model, editingObject)).Cast<object>().ToList();
         }
         public string GetDisplayText(object obj) {
             return DevExpress.ExpressApp.Utils.CaptionHelper.GetDisplayText(obj) ?? string.Empty;
@@ -82,7 +86,7 @@ namespace DevExpress.ExpressApp.Win.Editors {
             if (Properties.Helper == null) return;
             ContextMenuStrip menu = new ContextMenuStrip();
             menu.Items.Add(string.Empty, null, delegate { EditValue = null; });
-            foreach (object obj in Properties.Helper.GetObjects()) {
+            foreach (object obj in Properties.Helper.GetObjects(EditingObject)) {
                 object o = obj;
                 menu.Items.Add(Properties.Helper.GetDisplayText(o), null, delegate { EditValue = o; });
             }

@@ -139,7 +139,8 @@ namespace DevExpress.ExpressApp.Web.Editors.ASPx {
         }
     }
 
-    // A list of the objects of the member's class (by key) in the view's object space.
+    // A list of the objects of the member's class (by key) in the view's object space (those the member's
+    // DataSourceProperty gives on the edited object, where it has one).
     public class ASPxLookupPropertyEditor : ASPxObjectPropertyEditorBase {
         public ASPxLookupPropertyEditor(Type objectType, IModelMemberViewItem model) : base(objectType, model) {
         }
@@ -150,14 +151,18 @@ namespace DevExpress.ExpressApp.Web.Editors.ASPx {
             DropDownList list = new ASPxPropertyComboBox();
             list.Items.Add(new ListItem(string.Empty, string.Empty));
             if (ObjectSpace != null) {
-                foreach (object obj in ObjectSpace.GetObjects(ValueType).Cast<object>()) list.Items.Add(new ListItem(DevExpress.ExpressApp.Utils.CaptionHelper.GetDisplayText(obj), ObjectSpace.GetKeyValueAsString(obj)));
+                foreach (object obj in ObjectSpace.GetObjects(ValueType, LookupEditorHelper.GetDataSourcePropertyCriteria(Model, CurrentObject)).Cast<object>()) list.Items.Add(new ListItem(DevExpress.ExpressApp.Utils.CaptionHelper.GetDisplayText(obj), ObjectSpace.GetKeyValueAsString(obj)));
             }
             list.SelectedIndexChanged += EditValueChangedHandler;
             return list;
         }
+        // A value that the list does not offer (no longer on the DataSourceProperty's path) is shown beside it.
         protected override void ReadEditModeValueCore() {
             object value = PropertyValue;
-            ((DropDownList)Editor).SelectedValue = value != null && ObjectSpace != null ? ObjectSpace.GetKeyValueAsString(value) : string.Empty;
+            DropDownList list = (DropDownList)Editor;
+            string key = value != null && ObjectSpace != null ? ObjectSpace.GetKeyValueAsString(value) : string.Empty;
+            if (list.Items.FindByValue(key) == null) list.Items.Add(new ListItem(DevExpress.ExpressApp.Utils.CaptionHelper.GetDisplayText(value), key));
+            list.SelectedValue = key;
         }
         protected override object GetControlValueCore() {
             DropDownList list = Editor as DropDownList;
