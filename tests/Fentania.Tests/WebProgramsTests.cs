@@ -858,6 +858,30 @@ namespace Fentania.Tests {
             Assert.Contains("<span id=\"Xaf_Country_Editor\">", browser.Page);
         }
 
+        /// <summary>The page drawn after an address's Country ▸ Save offers as Region the regions of the country that post stored
+        /// (068's [DataSourceProperty] path), not those of the country before.</summary>
+        [Fact]
+        public void BCDemoOffersTheRegionsOfTheCountryJustSavedInAnAddress() {
+            var browser = LoggedOn(BCDemo);
+            Func<string, string> option = name => Regex.Match(browser.Page, "<option value=\"([^\"]+)\">" + name + "</option>").Groups[1].Value;
+            foreach (var name in new[] { "Nordia75", "Sudia75" }) {
+                New(browser, "Country");
+                browser.Post("Xaf$Code$Editor", name.Substring(0, 1) + "75", "Xaf$Name$Editor", name, browser.Button("Save"), "Save");
+            }
+            foreach (var name in new[] { "Fjord75", "Pampa75" }) {
+                New(browser, "Region");
+                browser.Post("Xaf$Code$Editor", name.Substring(0, 1) + "75", "Xaf$Name$Editor", name, "Xaf$Country$Editor", option(name == "Fjord75" ? "Nordia75" : "Sudia75"),
+                    browser.Button("Save"), "Save");
+            }
+            New(browser, "Company");
+            var address = Regex.Match(browser.Page, "<option selected=\"selected\" value=\"([^\"]+)\"").Groups[1].Value;
+            browser.Post("Xaf$Code$Editor", "C75", "Xaf$Name$Editor", "Company75", browser.Button("Save"), "Save");
+            browser.Get("Default.aspx?ViewID=AddressInfo_DetailView&ObjectKey=" + address);
+            foreach (var country in new[] { "Sudia75", "Nordia75" }) browser.Post("Xaf$Country$Editor", option(country), browser.Button("Save"), "Save");
+            Assert.Contains(">Fjord75</option>", browser.Page);
+            Assert.DoesNotContain(">Pampa75</option>", browser.Page);
+        }
+
         /// <summary>Save and Close of a new city returns to the cities' list, which lists it; Delete of its selected row takes
         /// it off the list at once, and Delete is disabled then (no row is ticked).</summary>
         [Fact]

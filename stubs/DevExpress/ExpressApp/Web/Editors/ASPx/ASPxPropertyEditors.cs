@@ -147,22 +147,29 @@ namespace DevExpress.ExpressApp.Web.Editors.ASPx {
         private IObjectSpace ObjectSpace {
             get { return View != null ? View.ObjectSpace : null; }
         }
-        protected override WebControl CreateEditModeControlCore() {
-            DropDownList list = new ASPxPropertyComboBox();
+        // The empty item and the objects; a value that the list does not offer (no longer on the DataSourceProperty's path) is
+        // shown beside them.
+        private void FillItems(DropDownList list) {
+            list.Items.Clear();
             list.Items.Add(new ListItem(string.Empty, string.Empty));
             if (ObjectSpace != null) {
                 foreach (object obj in ObjectSpace.GetObjects(ValueType, LookupEditorHelper.GetDataSourcePropertyCriteria(Model, CurrentObject)).Cast<object>()) list.Items.Add(new ListItem(DevExpress.ExpressApp.Utils.CaptionHelper.GetDisplayText(obj), ObjectSpace.GetKeyValueAsString(obj)));
             }
-            list.SelectedIndexChanged += EditValueChangedHandler;
-            return list;
-        }
-        // A value that the list does not offer (no longer on the DataSourceProperty's path) is shown beside it.
-        protected override void ReadEditModeValueCore() {
             object value = PropertyValue;
-            DropDownList list = (DropDownList)Editor;
             string key = value != null && ObjectSpace != null ? ObjectSpace.GetKeyValueAsString(value) : string.Empty;
             if (list.Items.FindByValue(key) == null) list.Items.Add(new ListItem(DevExpress.ExpressApp.Utils.CaptionHelper.GetDisplayText(value), key));
             list.SelectedValue = key;
+        }
+        // Filled again as it is drawn, so that it offers what the path gives on the values the post stored, by their names as
+        // they now are.
+        protected override WebControl CreateEditModeControlCore() {
+            DropDownList list = new ASPxPropertyComboBox();
+            list.SelectedIndexChanged += EditValueChangedHandler;
+            list.PreRender += (sender, e) => FillItems(list);
+            return list;
+        }
+        protected override void ReadEditModeValueCore() {
+            FillItems((DropDownList)Editor);
         }
         protected override object GetControlValueCore() {
             DropDownList list = Editor as DropDownList;
