@@ -1,4 +1,5 @@
 // Stand-in for the DevExpress framework, which is not available here.
+using System;
 using System.Collections;
 using DevExpress.Data.Filtering;
 using DevExpress.ExpressApp.DC;
@@ -29,14 +30,18 @@ namespace DevExpress.ExpressApp.Editors {
             }
             set { lookupView = value; }
         }
-        // The objects that the member's DataSourceProperty path gives on the editing object, as a criteria; while the path
-        // gives null, none with SelectNothing, else (and without a path) null: all objects of the lookup type.
-        public static CriteriaOperator GetDataSourcePropertyCriteria(IModelMemberViewItem model, object editingObject) {
-            if (model == null || string.IsNullOrEmpty(model.DataSourceProperty) || editingObject == null) return null;
-            IMemberInfo member = XafTypesInfo.Instance.FindTypeInfo(editingObject.GetType()).FindMember(model.DataSourceProperty);
-            IEnumerable objects = member == null ? null : member.GetValue(editingObject) as IEnumerable;
-            if (objects != null) return new InOperator("This", objects);
-            return model.DataSourcePropertyIsNullMode == DataSourcePropertyIsNullMode.SelectNothing ? CollectionSourceBase.EmptyCollectionCriteria : null;
+        // The objects a lookup offers on the editing object: those that the member's DataSourceProperty path gives, stored or not
+        // (while it gives null, none with SelectNothing, else all of the lookup type), without a path all of the lookup type in the
+        // object space (the application's collection source where one is given); of them, those that fit the member's
+        // DataSourceCriteria, each '@This.<member>' in it read from the editing object.
+        public static CollectionSourceBase CreateCollectionSource(XafApplication application, IObjectSpace objectSpace, Type lookupObjectType, string listViewId, IModelMemberViewItem model, object editingObject) {
+            IMemberInfo member = model == null || string.IsNullOrEmpty(model.DataSourceProperty) || editingObject == null ? null : XafTypesInfo.Instance.FindTypeInfo(editingObject.GetType()).FindMember(model.DataSourceProperty);
+            bool pathGivesObjects = member != null && member.GetValue(editingObject) is IEnumerable;
+            CollectionSourceBase source = pathGivesObjects ? new PropertyCollectionSource(objectSpace, editingObject.GetType(), editingObject, member)
+                : application != null ? application.CreateCollectionSource(objectSpace, lookupObjectType, listViewId) : new CollectionSource(objectSpace, lookupObjectType);
+            if (member != null && !pathGivesObjects && model.DataSourcePropertyIsNullMode == DataSourcePropertyIsNullMode.SelectNothing) source.Criteria["DataSourceProperty"] = CollectionSourceBase.EmptyCollectionCriteria;
+            if (model != null && !string.IsNullOrEmpty(model.DataSourceCriteria)) source.Criteria["DataSourceCriteria"] = CriteriaWrapper.ParseCriteriaWithReadOnlyParameters(model.DataSourceCriteria, lookupObjectType, editingObject);
+            return source;
         }
         public CollectionSourceBase CreateCollectionSource() {
             return Application.CreateCollectionSource(ObjectSpace, LookupObjectTypeInfo.Type, LookupView != null ? LookupView.Id : null);

@@ -21,14 +21,21 @@ namespace DevExpress.Persistent.Base {
             return value;
         }
 
-        // Parses the criteria and puts the current values of the "@Name" read-only parameters in.
-        public static CriteriaOperator ParseCriteriaWithReadOnlyParameters(string criteria, Type objectType) {
+        // Parses the criteria and puts the current values of the "@Name" read-only parameters in, and those of "@This.<member>"
+        // read from the given object (a lookup's editing object).
+        public static CriteriaOperator ParseCriteriaWithReadOnlyParameters(string criteria, Type objectType, object thisObject = null) {
             CriteriaOperator result = CriteriaOperator.Parse(criteria);
-            PutReadOnlyParameterValues(result);
+            PutReadOnlyParameterValues(result, thisObject);
             return result;
         }
-        static void PutReadOnlyParameterValues(CriteriaOperator op) {
+        static void PutReadOnlyParameterValues(CriteriaOperator op, object thisObject) {
             OperandValue value = op as OperandValue;
+            string text = value != null ? value.Value as string : null;
+            if (thisObject != null && text != null && text.StartsWith("@This.")) {
+                DevExpress.ExpressApp.DC.IMemberInfo member = XafTypesInfo.Instance.FindTypeInfo(thisObject.GetType()).FindMember(text.Substring(6));
+                value.Value = member != null ? member.GetValue(thisObject) : null;
+                return;
+            }
             if (value != null) {
                 value.Value = TryGetReadOnlyParameterValue(value.Value);
                 return;
@@ -37,9 +44,9 @@ namespace DevExpress.Persistent.Base {
             foreach (PropertyInfo property in op.GetType().GetProperties()) {
                 if (property.GetIndexParameters().Length > 0) continue;
                 if (typeof(CriteriaOperator).IsAssignableFrom(property.PropertyType))
-                    PutReadOnlyParameterValues((CriteriaOperator)property.GetValue(op, null));
+                    PutReadOnlyParameterValues((CriteriaOperator)property.GetValue(op, null), thisObject);
                 else if (typeof(IEnumerable<CriteriaOperator>).IsAssignableFrom(property.PropertyType))
-                    foreach (CriteriaOperator operand in (IEnumerable<CriteriaOperator>)property.GetValue(op, null)) PutReadOnlyParameterValues(operand);
+                    foreach (CriteriaOperator operand in (IEnumerable<CriteriaOperator>)property.GetValue(op, null)) PutReadOnlyParameterValues(operand, thisObject);
             }
         }
     }

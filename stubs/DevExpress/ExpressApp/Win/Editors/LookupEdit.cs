@@ -12,8 +12,8 @@ using DevExpress.XtraEditors.Repository;
 namespace DevExpress.ExpressApp.Win.Editors {
     // What a lookup editor needs: the application, the object space, the objects' type and their
     // display text (the default member of the object's own type, as in the grid); CreateListView
-    // makes the list view of those objects (those the member's DataSourceProperty gives on the
-    // editing object, where it has one).
+    // makes the list view of those objects (those the member's DataSourceProperty and DataSourceCriteria
+    // give on the editing object, where it has them).
     public class LookupEditorHelper {
         public LookupEditorHelper(XafApplication application, IObjectSpace objectSpace, ITypeInfo lookupObjectTypeInfo, IModelMemberViewItem model) {
             Application = application;
@@ -30,13 +30,10 @@ namespace DevExpress.ExpressApp.Win.Editors {
         public IModelMemberViewItem Model { get; private set; }
         public ListView CreateListView(object editingObject) {
             string id = Application.FindLookupListViewId(LookupObjectType);
-            CollectionSourceBase collectionSource = Application.CreateCollectionSource(ObjectSpace, LookupObjectType, id);
-            DevExpress.Data.Filtering.CriteriaOperator criteria = DevExpress.ExpressApp.Editors.LookupEditorHelper.GetDataSourcePropertyCriteria(Model, editingObject);
-            if (!ReferenceEquals(criteria, null)) collectionSource.Criteria["DataSourceProperty"] = criteria;
-            return Application.CreateListView(id, collectionSource, false);
+            return Application.CreateListView(id, DevExpress.ExpressApp.Editors.LookupEditorHelper.CreateCollectionSource(Application, ObjectSpace, LookupObjectType, id, Model, editingObject), false);
         }
         public IList GetObjects(object editingObject) {
-            return ObjectSpace.GetObjects(LookupObjectType, DevExpress.ExpressApp.Editors.LookupEditorHelper.GetDataSourcePropertyCriteria(Model, editingObject)).Cast<object>().ToList();
+            return DevExpress.ExpressApp.Editors.LookupEditorHelper.CreateCollectionSource(null, ObjectSpace, LookupObjectType, null, Model, editingObject).List;
         }
         public string GetDisplayText(object obj) {
             return DevExpress.ExpressApp.Utils.CaptionHelper.GetDisplayText(obj) ?? string.Empty;

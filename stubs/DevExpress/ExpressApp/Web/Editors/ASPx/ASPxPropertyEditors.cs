@@ -140,7 +140,7 @@ namespace DevExpress.ExpressApp.Web.Editors.ASPx {
     }
 
     // A list of the objects of the member's class (by key) in the view's object space (those the member's
-    // DataSourceProperty gives on the edited object, where it has one).
+    // DataSourceProperty, stored or not, and DataSourceCriteria give on the edited object, where it has them).
     public class ASPxLookupPropertyEditor : ASPxObjectPropertyEditorBase {
         public ASPxLookupPropertyEditor(Type objectType, IModelMemberViewItem model) : base(objectType, model) {
         }
@@ -151,23 +151,33 @@ namespace DevExpress.ExpressApp.Web.Editors.ASPx {
             DropDownList list = new ASPxPropertyComboBox();
             list.Items.Add(new ListItem(string.Empty, string.Empty));
             if (ObjectSpace != null) {
-                foreach (object obj in ObjectSpace.GetObjects(ValueType, LookupEditorHelper.GetDataSourcePropertyCriteria(Model, CurrentObject)).Cast<object>()) list.Items.Add(new ListItem(DevExpress.ExpressApp.Utils.CaptionHelper.GetDisplayText(obj), ObjectSpace.GetKeyValueAsString(obj)));
+                foreach (object obj in OfferedObjects) list.Items.Add(new ListItem(DevExpress.ExpressApp.Utils.CaptionHelper.GetDisplayText(obj), GetItemValue(obj)));
             }
             list.SelectedIndexChanged += EditValueChangedHandler;
             return list;
+        }
+        // The objects offered (those the member's DataSourceProperty and DataSourceCriteria give on the edited object, where it has them).
+        private System.Collections.IList OfferedObjects {
+            get { return LookupEditorHelper.CreateCollectionSource(null, ObjectSpace, ValueType, null, Model, CurrentObject).List; }
+        }
+        // An item's value: the object's key, or its text where the object space does not store it (an object of a DataSourceProperty).
+        private string GetItemValue(object obj) {
+            string key = ObjectSpace.GetKeyValueAsString(obj);
+            return string.IsNullOrEmpty(key) ? DevExpress.ExpressApp.Utils.CaptionHelper.GetDisplayText(obj) : key;
         }
         // A value that the list does not offer (no longer on the DataSourceProperty's path) is shown beside it.
         protected override void ReadEditModeValueCore() {
             object value = PropertyValue;
             DropDownList list = (DropDownList)Editor;
-            string key = value != null && ObjectSpace != null ? ObjectSpace.GetKeyValueAsString(value) : string.Empty;
+            string key = value != null && ObjectSpace != null ? GetItemValue(value) : string.Empty;
             if (list.Items.FindByValue(key) == null) list.Items.Add(new ListItem(DevExpress.ExpressApp.Utils.CaptionHelper.GetDisplayText(value), key));
             list.SelectedValue = key;
         }
         protected override object GetControlValueCore() {
             DropDownList list = Editor as DropDownList;
             if (list == null || ObjectSpace == null) return PropertyValue;
-            return string.IsNullOrEmpty(list.SelectedValue) ? null : ObjectSpace.GetObjectByKey(ValueType, ObjectSpace.GetObjectKey(ValueType, list.SelectedValue));
+            if (string.IsNullOrEmpty(list.SelectedValue)) return null;
+            return OfferedObjects.Cast<object>().FirstOrDefault(obj => GetItemValue(obj) == list.SelectedValue) ?? ObjectSpace.GetObjectByKey(ValueType, ObjectSpace.GetObjectKey(ValueType, list.SelectedValue));
         }
     }
 }
