@@ -514,6 +514,48 @@ namespace Fentania.Tests {
             }
         }
 
+        // Deploys the demo reports and saves a new order parameter set (the OrderXaf report's) of the name; its page is shown.
+        static void NewOrderXafParameters(Browser browser, string name) {
+            browser.Click("CreateReportsDemoData");
+            browser.Click("I Order Xaf Parameters");
+            browser.Click("New");
+            browser.Post("Xaf$Name$Editor", name, browser.Button("Save"), "Save");
+        }
+
+        // Saves the parameter set's Default template, then its Template action (saved once more between them, as the action's
+        // items are drawn before a post's values apply), and runs sa Create Report.
+        static void CreateReportBy(Browser browser, string template, string action) {
+            browser.Post("Xaf$DefaultTemplate$Editor", Option(browser, Regex.Escape(template)), browser.Button("Save"), "Save");
+            browser.Click("Save");
+            browser.Post("Xaf$TemplateActionSelectable$Editor", action, browser.Button("Save"), "Save");
+            browser.Click("sa Create Report");
+        }
+
+        /// <summary>A parameter set with the Default template List (Persistent) offers that template's actions as Template action
+        /// (080's [DataSourceProperty] AvailableActions, objects not stored); PreviewReport chosen is kept, and sa Create Report
+        /// opens the preview.</summary>
+        [Fact]
+        public void NorthwindDCCreatesTheReportByTheDefaultTemplatesChosenAction() {
+            var browser = LoggedOn(NorthwindDC);
+            NewOrderXafParameters(browser, "Preview75");
+            CreateReportBy(browser, "List (Persistent)", "PreviewReport");
+            browser.Get("Default.aspx?" + Regex.Match(browser.Page, "\\?(PopupWindowId=[0-9a-f]+)").Groups[1].Value);
+            Assert.Contains("class=\"ReportViewer\"", browser.Page);
+        }
+
+        /// <summary>A parameter set's Default template offers its own report's templates only (080's [DataSourceCriteria]
+        /// "ReportId = '@This.ReportId'"), not the Product or Orders report's; with the file report chosen, sa Create Report
+        /// downloads it.</summary>
+        [Fact]
+        public void NorthwindDCOffersTheReportsOwnTemplatesAsDefaultTemplate() {
+            var browser = LoggedOn(NorthwindDC);
+            NewOrderXafParameters(browser, "Own75");
+            var offered = Regex.Matches(Regex.Match(browser.Page, "name=\"Xaf\\$DefaultTemplate\\$Editor\".*?</select>", RegexOptions.Singleline).Value, "\">([^<]+)</option>");
+            Assert.Equal(new[] { "Excel report", "List (Persistent)", "Файловый отчет" }.OrderBy(t => t), offered.Cast<Match>().Select(m => m.Groups[1].Value).OrderBy(t => t));
+            CreateReportBy(browser, "Файловый отчет", "Download");
+            Assert.EndsWith(".zip\"", browser.Disposition);
+        }
+
         /// <summary>With a workplace file for the Administrator role beside the program, the Workplace action lists it;
         /// choosing it puts its model under the user's (here an arm of its own).</summary>
         [Fact]
