@@ -522,11 +522,9 @@ namespace Fentania.Tests {
             browser.Post("Xaf$Name$Editor", name, browser.Button("Save"), "Save");
         }
 
-        // Saves the parameter set's Default template, then its Template action (saved once more between them, as the action's
-        // items are drawn before a post's values apply), and runs sa Create Report.
+        // Saves the parameter set's Default template, then its Template action, and runs sa Create Report.
         static void CreateReportBy(Browser browser, string template, string action) {
             browser.Post("Xaf$DefaultTemplate$Editor", Option(browser, Regex.Escape(template)), browser.Button("Save"), "Save");
-            browser.Click("Save");
             browser.Post("Xaf$TemplateActionSelectable$Editor", action, browser.Button("Save"), "Save");
             browser.Click("sa Create Report");
         }
