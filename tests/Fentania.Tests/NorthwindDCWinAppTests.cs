@@ -39,6 +39,7 @@ using Fentania.Reports;
 using Fentania.Reports.Arm.Model;
 using Fentania.Reports.Excel;
 using Fentania.Reports.Excel.Win;
+using Fentania.Reports.UI;
 using Fentania.Workplace;
 using DevExpress.XtraTreeList.Nodes;
 using Xunit;
@@ -465,6 +466,67 @@ namespace Fentania.Tests {
             Assert.Equal(new[] {
                 "OrdersXaf: Excel report OrderXafReport, List (Persistent) OrderXafReport, Файловый отчет OrderXafReport; OrderXafReport; new OrderXafReport",
                 "Orders: List1 OrderReport; OrderReport; new OrderReport" }, shown);
+            Assert.Empty(messages);
+        }
+
+        /// <summary>After CreateReportsDemoData, Reports > Заказы, Parameters > New: act gets the new set's window (Name "Set"), then its Cancel.</summary>
+        void InANewOrderXafSet(WinApplication application, Action<Window> act) {
+            WinProgramsTests.Run(application, window => {
+                Action<SimpleAction>(window, "DeployTestReports").DoExecute();
+                Answer(() => OpenArmItem(window, "Northwind/Reports/OrdersXaf"), report => {
+                    var parameters = ((DetailView)report.View).GetItems<ListPropertyEditor>().Single(e => e.PropertyName == "Parameters");
+                    var newAction = (SingleChoiceAction)parameters.Frame.Controllers.SelectMany(c => c.Actions).Single(a => a.Id == "New" && a.Active);
+                    newAction.DoExecute(newAction.Items.First());
+                    var set = application.ShowViewStrategy.Windows.Last();
+                    ((FentaniaReportParametersBase)set.View.CurrentObject).Name = "Set";
+                    act(set);
+                    Press(set, "FentaniaReportParametersDialogCancel");
+                    Press(report, "DialogOK");
+                }, application);
+            });
+        }
+
+        /// <summary>The lookup of the property on the view: what its drop-down lists (after its empty entry).</summary>
+        static DevExpress.ExpressApp.Win.Editors.LookupEdit Lookup(DetailView view, string propertyName, out IEnumerable<object> offered) {
+            var edit = (DevExpress.ExpressApp.Win.Editors.LookupEdit)Editor(view, propertyName);
+            offered = edit.Properties.Helper.GetObjects(edit.FindEditingObject()).Cast<object>().ToList();
+            return edit;
+        }
+
+        /// <summary>A parameter set's Default template ([DataSourceCriteria] "ReportId = '@This.ReportId'") offers in its
+        /// drop-down the templates of the set's own report only, not those of Заказы (кастомный источник) or Продукты.</summary>
+        [Fact]
+        public void ASetsDefaultTemplateOffersItsOwnReportsTemplatesOnly() {
+            var application = SetUp();
+            var offered = new List<string>();
+            InANewOrderXafSet(application, set => {
+                IEnumerable<object> templates;
+                Lookup((DetailView)set.View, "DefaultTemplate", out templates);
+                offered.AddRange(templates.Cast<FentaniaReportTemplateBase>().Select(t => t.Name).OrderBy(n => n));
+            });
+            Assert.Equal(new[] { "Excel report", "List (Persistent)", "Файловый отчет" }, offered);
+            Assert.Empty(messages);
+        }
+
+        /// <summary>A parameter set's Template action ([DataSourceProperty] "AvailableActions", items that are not stored)
+        /// offers in its drop-down the actions its Default template allows; Preview chosen is taken, and Create Report
+        /// previews the report.</summary>
+        [Fact]
+        public void ASetsTemplateActionOffersItsTemplatesActionsAndCreateReportRunsTheOneChosen() {
+            var application = SetUp();
+            var offered = new List<FentaniaReportUIServiceFeatures>();
+            InANewOrderXafSet(application, set => {
+                var parameters = (FentaniaReportParametersBase)set.View.CurrentObject;
+                parameters.DefaultTemplate = set.View.ObjectSpace.GetObjects<FentaniaReportTemplateBase>().Single(t => t.Name == "List (Persistent)");
+                IEnumerable<object> actions;
+                var edit = Lookup((DetailView)set.View, "TemplateActionSelectable", out actions);
+                offered.AddRange(actions.Cast<TemplateActionUIItem>().Select(i => i.Feature));
+                edit.EditValue = actions.Cast<TemplateActionUIItem>().Single(i => i.Feature == FentaniaReportUIServiceFeatures.Preview);
+                Assert.Equal(FentaniaReportUIServiceFeatures.Preview, parameters.TemplateAction);
+                Press(set, "FentaniaReportParametersDialogCreate");
+                Assert.Contains(Application.OpenForms.Cast<Form>(), f => f.Name == "ReportPreview");
+            });
+            Assert.Equal(new[] { FentaniaReportUIServiceFeatures.None, FentaniaReportUIServiceFeatures.Preview, FentaniaReportUIServiceFeatures.SaveToFile }, offered.ToArray());
             Assert.Empty(messages);
         }
 
