@@ -45,6 +45,7 @@ namespace Fentania.FeatureCenter.Win.App {
             Modules.Add(new Fentania.DockPanels.FentaniaDockPanelsModule());
             Modules.Add(new Fentania.DockPanels.Win.FentaniaDockPanelsWinModule());
             Modules.Add(new Fentania.Filters.Win.FentaniaFiltersWindowsModule());
+            Modules.Add(new FeatureCenterWinModule());
 
             var authentication = new FentaniaAuthentication();
             authentication.AuthenticationActiveDirectory.CreateUserAutomatically = true;
