@@ -727,5 +727,78 @@ namespace Fentania.Tests {
                 Assert.Empty(messages);
             });
         }
+
+        /// <summary>A Produto Kiwi20p with the Categoria Verdura20 (made before the program starts); gives Kiwi20p's window
+        /// (opened from the Produto list) and its Categoria lookup.</summary>
+        static Window OpenKiwi(XafApplication application, Window window, out Fentania.Editors.Win.FentaniaLookupEditor categoria) {
+            var kiwi = Open(application, window, "Produto", p => ((TesteSegurancaFentania.Module.BusinessObjects.IProduto)p).Descricao == "Kiwi20p");
+            categoria = Editor<Fentania.Editors.Win.FentaniaLookupEditor>((DetailView)kiwi.View, "Categoria");
+            return kiwi;
+        }
+        NorthwindWindowsFormsApplication SetUpKiwi() {
+            var application = SetUp();
+            using (var objectSpace = application.CreateObjectSpace()) {
+                var verdura = objectSpace.CreateObject<TesteSegurancaFentania.Module.BusinessObjects.ICategoria>();
+                verdura.Descricao = "Verdura20";
+                var kiwi = objectSpace.CreateObject<TesteSegurancaFentania.Module.BusinessObjects.IProduto>();
+                kiwi.Descricao = "Kiwi20p";
+                kiwi.Categoria = verdura;
+                objectSpace.CommitChanges();
+            }
+            return application;
+        }
+
+        /// <summary>F3 typed in a Produto's Categoria box (043 gives its pick button that shortcut) opens the pick list as
+        /// the button does; with the button disabled (the editor not editable) F3 opens nothing.</summary>
+        [Fact]
+        public void F3InACategoriaLookupOpensThePickListUnlessItsButtonIsDisabled() {
+            var application = SetUpKiwi();
+            Run(application, window => {
+                Fentania.Editors.Win.FentaniaLookupEditor categoria;
+                var kiwi = OpenKiwi(application, window, out categoria);
+                var box = categoria.Control.Controls.OfType<TextBox>().Single();
+                Action f3 = () => typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(box, new object[] { new KeyEventArgs(Keys.F3) });
+                f3();
+                var pick = application.ShowViewStrategy.Windows.Last();
+                Assert.Equal(typeof(TesteSegurancaFentania.Module.BusinessObjects.ICategoria), Assert.IsType<ListView>(pick.View).ObjectTypeInfo.Type);
+                pick.Close();
+                categoria.AllowEdit["ReadOnly20"] = false;
+                int windows = application.ShowViewStrategy.Windows.Count();
+                f3();
+                Assert.Equal(windows, application.ShowViewStrategy.Windows.Count());
+                Assert.Same(kiwi, application.ShowViewStrategy.Windows.Last());
+                Assert.Empty(messages);
+            });
+        }
+
+        /// <summary>Kiwi20p's window open with the Categoria Verdura20; Verdura20 renamed Abobora20 and saved in its own window:
+        /// in Kiwi20p's window, the box reads Abobora20 after choosing it in the pick list, and, renamed again, after Refresh.</summary>
+        [Fact]
+        public void ALookupShowsTheNewNameOfItsRenamedObjectAfterAPickAndAfterRefresh() {
+            var application = SetUpKiwi();
+            Run(application, window => {
+                Fentania.Editors.Win.FentaniaLookupEditor categoria;
+                var kiwi = OpenKiwi(application, window, out categoria);
+                Assert.Equal("Verdura20", categoria.Control.Text);
+                Action<string> rename = name => {
+                    var verdura = Open(application, window, "Categoria", c => true);
+                    ((TesteSegurancaFentania.Module.BusinessObjects.ICategoria)verdura.View.CurrentObject).Descricao = name;
+                    Click(verdura, "SaveAndClose");
+                };
+                rename("Abobora20");
+                var edit = categoria.Control;
+                edit.PerformClick(edit.Properties.Buttons.Last());
+                var pick = application.ShowViewStrategy.Windows.Last();
+                var list = (ListView)pick.View;
+                list.CurrentObject = list.CollectionSource.List.Cast<TesteSegurancaFentania.Module.BusinessObjects.ICategoria>().Single();
+                pick.GetController<Fentania.Editors.Win.PickObjectsViewController>().PickObjectsAction.DoExecute();
+                Assert.Equal("Abobora20", edit.Text);
+                Click(kiwi, "Save");
+                rename("Cenoura20");
+                Click(kiwi, "Refresh");
+                Assert.Equal("Cenoura20", edit.Text);
+                Assert.Empty(messages);
+            });
+        }
     }
 }

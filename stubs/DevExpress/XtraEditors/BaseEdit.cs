@@ -162,6 +162,10 @@ namespace DevExpress.XtraEditors {
         private readonly FlowLayoutPanel buttonsPanel = new FlowLayoutPanel { Dock = DockStyle.Right, AutoSize = true, WrapContents = false, Margin = Padding.Empty };
         public ButtonEdit() {
             Controls.Add(buttonsPanel);
+            // A key typed in the box that is a visible button's shortcut presses that button.
+            TextBox.KeyDown += (s, e) => {
+                foreach (EditorButton b in Properties.Buttons) if (b.Visible && b.Shortcut != null && b.Shortcut.Key == e.KeyData) { PerformClick(b); e.Handled = true; break; }
+            };
         }
         public override string EditorTypeName {
             get { return "ButtonEdit"; }

@@ -89,6 +89,11 @@ namespace DevExpress.ExpressApp.Win.Editors {
             }
             menu.Show(this, 0, Height);
         }
+        // The same object set again (a pick, a value read again) shows its display text as it now is.
+        public override object EditValue {
+            get { return base.EditValue; }
+            set { base.EditValue = value; TextBox.Text = FormatValue(EditValue); }
+        }
         protected override string FormatValue(object value) {
             return Properties.Helper != null ? Properties.Helper.GetDisplayText(value) : base.FormatValue(value);
         }
