@@ -364,14 +364,13 @@ namespace Fentania.Tests {
             Assert.Contains("\">Простой процесс</a>", browser.Page);
         }
 
-        /// <summary>The employees' tree: a node expanded shows its children; one of them focused opens in its detail view.</summary>
+        /// <summary>The employees' explorer list: a folder opened shows its children; one of them opens in its detail view.</summary>
         [Fact]
-        public void FeatureCenterOpensAnEmployeeChosenInTheTree() {
+        public void FeatureCenterOpensAnEmployeeChosenInTheExplorerList() {
             var browser = LoggedOn(FeatureCenter);
             browser.Click("Asp Explorer List Editor Objects");
-            browser.Post("__EVENTTARGET", "Xaf$TreeList", "__EVENTARGUMENT", "expand:" + Regex.Match(browser.Page, "focus:([^&]+)&#39;\\)\">Employee_0 <").Groups[1].Value);
-            browser.Post("__EVENTTARGET", "Xaf$TreeList", "__EVENTARGUMENT", "focus:" + Regex.Match(browser.Page, "focus:([^&]+)&#39;\\)\">Employee_1 <").Groups[1].Value);
-            browser.Click("ListViewShowObject");
+            browser.Post("__EVENTTARGET", "CallbackManager", "__EVENTARGUMENT", "Xaf_ELEUP:" + Regex.Match(browser.Page, "(Open:[0-9a-f-]+)&#39;\\);\"><a>Open</a></td><td>[^<]*<input[^>]*name=\"Xaf\\$o0\"").Groups[1].Value);
+            browser.Click("Open");
             Assert.Contains("value=\"Employee_1\" name=\"Xaf$FirstName$Editor\"", browser.Page);
         }
 
@@ -1367,6 +1366,54 @@ namespace Fentania.Tests {
             Assert.Contains("value=\"Settings slice &#39;FeatureCenter&#39;.\"", browser.Page);
             ChooseSettings(browser, "GroupsTreeList", "OtherSettings");
             Assert.Contains("$ctl00$Date$Editor\"", browser.Page);
+        }
+
+        /// <summary>087's explorer demo shows its nodes in the explorer list: a node with children has a folder cell whose click
+        /// opens it, listing its children under the path bar.</summary>
+        [Fact]
+        public void FeatureCenterOpensAFolderOfTheExplorerList() {
+            var browser = LoggedOn(FeatureCenter);
+            browser.Click("Asp Explorer List Editor Objects");
+            Assert.Contains("value=\"Root\"", browser.Page);
+            var open = Regex.Match(browser.Page, "__doPostBack\\(&#39;CallbackManager&#39;, &#39;(\\w+)&#39; \\+ &#39;:&#39; \\+ &#39;(Open:[0-9a-f-]+)&#39;\\);\"><a>Open</a></td><td>[^<]*<input[^>]*name=\"Xaf\\$o0\"");
+            Assert.True(open.Success, "No folder cell on the first row");
+            browser.Post("__EVENTTARGET", "CallbackManager", "__EVENTARGUMENT", open.Groups[1].Value + ":" + open.Groups[2].Value);
+            Assert.Contains("<td>Employee_1 </td>", browser.Page);
+            Assert.DoesNotContain("<td>Employee_4 </td>", browser.Page);
+        }
+
+        /// <summary>087's quick choice demo: each reference is a combo box offering the objects by name; the one chosen is stored.</summary>
+        [Fact]
+        public void FeatureCenterStoresTheObjectChosenInAQuickChoiceCombo() {
+            var browser = LoggedOn(FeatureCenter);
+            browser.Click("Quick Choice Property Editor");
+            browser.Click("New");
+            var key = Regex.Match(browser.Page, "<select name=\"Xaf\\$DemoDropDownRows\\$ctl02\"[^>]*>.*?<option value=\"([^\"]+)\">\\s*DropDownRows\\s*</option>", RegexOptions.Singleline).Groups[1].Value;
+            Assert.NotEmpty(key);
+            browser.Post("Xaf$DemoDropDownRows$ctl02", key, browser.Button("Save"), "Save");
+            Assert.Matches("<option value=\"" + key + "\" selected=\"selected\">\\s*DropDownRows\\s*</option>", browser.Page);
+            Assert.Contains("<Value Name=\"DemoDropDownRows\">" + key + "</Value>", File.ReadAllText(Path.Combine(servers.Get(FeatureCenter).AppFolder, "App_Data", "FeatureCenter.Data.xml")));
+        }
+
+        /// <summary>087's geo point demo draws each point as a map centred on it with its marker (the map's script is the page's:
+        /// no map service is reached here).</summary>
+        [Fact]
+        public void FeatureCenterDrawsAGeoPointOnAMap() {
+            var browser = LoggedOn(FeatureCenter);
+            browser.Click("Geo Points");
+            browser.Click("Open");
+            Assert.Contains("new google.maps.LatLng(53.926292, 27.597275);var options = {zoom: 15,", browser.Page);
+            Assert.Contains("map: map, title: &#39;ИП Образец&#39;", browser.Page);
+        }
+
+        /// <summary>087's period demo: its detail view opened with no object (a hand-typed address naming the view only) shows the
+        /// period editor empty, not the error page.</summary>
+        [Fact]
+        public void FeatureCenterShowsThePeriodDetailViewOpenedWithNoObject() {
+            var browser = LoggedOn(FeatureCenter);
+            browser.Get("Default.aspx?ViewID=PeriodStructEditorObject_DetailView");
+            Assert.DoesNotContain("Application Error", browser.Page);
+            Assert.Contains("Период не задан", browser.Page);
         }
 
         /// <summary>A logon's settings, with another logon's shown just before: a value typed and the user's slice chosen shows

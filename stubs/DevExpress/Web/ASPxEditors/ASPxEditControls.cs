@@ -304,11 +304,16 @@ namespace DevExpress.Web.ASPxEditors {
             items.Clear();
             foreach (object obj in source) {
                 object itemValue = string.IsNullOrEmpty(ValueField) ? obj : DataBinder.Eval(obj, ValueField);
-                string text = string.IsNullOrEmpty(TextField) ? Convert.ToString(obj) : Convert.ToString(DataBinder.Eval(obj, TextField));
+                string text = !string.IsNullOrEmpty(TextField) ? Convert.ToString(DataBinder.Eval(obj, TextField)) : columns.Count > 0 ? ColumnsText(obj) : Convert.ToString(obj);
                 string image = string.IsNullOrEmpty(ImageUrlField) ? null : Convert.ToString(DataBinder.Eval(obj, ImageUrlField));
                 items.Add(new ListEditItem(text, itemValue, image));
             }
             if (value != null) Value = value;
+        }
+        // An item's text from its columns' values: by TextFormatString, else the values joined by "; ".
+        string ColumnsText(object obj) {
+            string format = string.IsNullOrEmpty(TextFormatString) ? string.Join("; ", columns.Select((c, i) => "{" + i + "}")) : TextFormatString;
+            return string.Format(format, columns.Select(c => DataBinder.Eval(obj, c.FieldName)).ToArray());
         }
         public void UnselectAll() {
             foreach (ListEditItem item in items) item.Selected = false;

@@ -79,8 +79,9 @@ namespace Fentania.Filters.Web
         }
         protected override void ReadEditModeValueCore()
         {
-            // The value is only pushed once the edit control has been created.
-            if (_controlTemplate != null)
+            // The value is only pushed once the edit control has been created, and only when the
+            // view shows an object (a page of the detail view opened with no object has none).
+            if (_controlTemplate != null && PropertyValue != null)
                 
                 _controlTemplate.Value = (PeriodStruct)PropertyValue;
         }

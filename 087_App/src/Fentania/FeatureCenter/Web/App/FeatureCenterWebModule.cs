@@ -24,10 +24,35 @@ namespace Fentania.FeatureCenter.Web.App {
 
         private class CardListViewsUpdater : ModelNodesGeneratorUpdater<ModelViewsNodesGenerator> {
             public override void UpdateNode(ModelNode node) {
+                SetExplorerList((IModelViews)node);
+                SetQuickChoice((IModelViews)node);
+                SetMaps((IModelViews)node);
                 IModelListView view = ((IModelViews)node)["CardListEditorObject_ListView"] as IModelListView;
                 if (view == null) return;
                 view.EditorType = typeof(ASPxCardListEditor);
                 ((IModelCardListEditor)view).CardTemplatePath = "~/Templates/CardListEditorObject_ListView/Default.ascx";
+            }
+
+            // The explorer list of AspExplorerListEditorObjects (its ITreeNode takes the tree by default).
+            static void SetExplorerList(IModelViews views) {
+                IModelListView view = views["AspExplorerListEditorObjects_ListView"] as IModelListView;
+                if (view != null) view.EditorType = typeof(ASPxExplorerListEditor);
+            }
+
+            // The quick choice combo for the four references of QuickChoicePropertyEditorObjectsContainer.
+            static void SetQuickChoice(IModelViews views) {
+                SetPropertyEditor(views["QuickChoicePropertyEditorObjectsContainer_DetailView"] as IModelDetailView, typeof(ASPxQuickChoicePropertyEditor),
+                    "DemoTextFormatString", "DemoIncrementalFilteringMode", "DemoCallbackPageSize", "DemoDropDownRows");
+            }
+
+            // The map of GeoPointContainer's three points.
+            static void SetMaps(IModelViews views) {
+                SetPropertyEditor(views["GeoPointContainer_DetailView"] as IModelDetailView, typeof(ASPxGoogleMapsPropertyEditor), "Point", "DemoZoomPoint", "DemoMapTypeIdPoint");
+            }
+
+            static void SetPropertyEditor(IModelDetailView view, System.Type editorType, params string[] members) {
+                if (view == null) return;
+                foreach (string member in members) ((IModelPropertyEditor)view.Items[member]).PropertyEditorType = editorType;
             }
         }
     }

@@ -53,6 +53,8 @@ namespace DevExpress.ExpressApp.Web.Editors.ASPx {
         protected override object CreateControlsCore() {
             table = CreateGridControl();
             if (Grid != null) Grid.Selection.Rows = selected;
+            // Columns that code adds when the grid starts (its Init) get their cells: the rows are written again then.
+            if (Grid != null) Grid.Init += delegate { if (Grid.Columns.Count > 0) AssignDataSourceToControl(DataSource); };
             return table;
         }
         // The table is an ASPxGridView; code may add columns of its own (see ASPxGridView).
@@ -69,6 +71,7 @@ namespace DevExpress.ExpressApp.Web.Editors.ASPx {
             TableHeaderRow header = new TableHeaderRow();
             header.Cells.Add(new TableHeaderCell());
             foreach (IModelColumn column in columns) header.Cells.Add(new TableHeaderCell { Text = HttpUtility.HtmlEncode(column.Caption ?? column.PropertyName) });
+            if (Grid != null) foreach (DevExpress.Web.ASPxGridView.GridViewDataColumn extra in Grid.Columns.OfType<DevExpress.Web.ASPxGridView.GridViewDataColumn>()) header.Cells.Add(new TableHeaderCell { Text = HttpUtility.HtmlEncode(extra.Caption) });
             header.Cells.Add(new TableHeaderCell());
             table.Rows.Add(header);
             IList objects = dataSource as IList ?? (dataSource as IEnumerable ?? new object[0]).Cast<object>().ToList();
