@@ -530,6 +530,29 @@ namespace Fentania.Tests {
             Assert.Empty(messages);
         }
 
+        /// <summary>A parameter set with List (Persistent) and PreviewReport: Default template Файловый отчет chosen in its
+        /// box, 080's logic sets the Template action to None (that template cannot preview), and its box shows None at once.</summary>
+        [Fact]
+        public void ATemplateActionTheLogicSetsShowsAtOnceInItsBox() {
+            var application = SetUp();
+            var shown = new List<object>();
+            InANewOrderXafSet(application, set => {
+                IEnumerable<object> templates, actions;
+                var template = Lookup((DetailView)set.View, "DefaultTemplate", out templates);
+                template.EditValue = templates.Cast<FentaniaReportTemplateBase>().Single(t => t.Name == "List (Persistent)");
+                var action = Lookup((DetailView)set.View, "TemplateActionSelectable", out actions);
+                action.EditValue = actions.Cast<TemplateActionUIItem>().Single(i => i.Feature == FentaniaReportUIServiceFeatures.PreviewReport);
+                shown.Add(action.EditValue);
+                template.EditValue = templates.Cast<FentaniaReportTemplateBase>().Single(t => t.Name == "Файловый отчет");
+                shown.Add(((FentaniaReportParametersBase)set.View.CurrentObject).TemplateAction);
+                shown.Add(action.EditValue);
+                shown.Add(action.Text);
+            });
+            Assert.Equal(new object[] { FentaniaReportUIServiceFeatures.Preview, FentaniaReportUIServiceFeatures.None, FentaniaReportUIServiceFeatures.None, "None" },
+                shown.Select(v => v is TemplateActionUIItem ? ((TemplateActionUIItem)v).Feature : v).ToArray());
+            Assert.Empty(messages);
+        }
+
         /// <summary>Runs show, which opens a modal window; once that window is idle, answer gets it.</summary>
         static void Answer(Action show, Action<Window> answer, WinApplication application) {
             Exception failure = null;

@@ -33,6 +33,9 @@ namespace DevExpress.ExpressApp.DC.ClassGeneration {
             object result;
             if (TryCallLogic(instance, method.DeclaringType, logicName, parameterTypes, args, out result)
                 || (getter || setter) && TryCallLogic(instance, method.DeclaringType, name, parameterTypes, args, out result)) {
+                // A member that the logic sets tells of its change as a stored one does (its old value is the logic's own), so its editors show the value set.
+                MethodInfo onChanged = setter ? instance.GetType().GetMethod("OnChanged", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, new[] { typeof(string), typeof(object), typeof(object) }, null) : null;
+                if (onChanged != null) onChanged.Invoke(instance, new[] { name.Substring(4), null, args[0] });
                 return result;
             }
             ObjectState state = states.GetOrCreateValue(instance);
