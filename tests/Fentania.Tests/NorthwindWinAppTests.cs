@@ -710,5 +710,51 @@ namespace Fentania.Tests {
                 Assert.Empty(messages);
             }));
         }
+
+        /// <summary>An order line's Product Thyme20 ▸ its pick list (043's lookup sets the list's current object to the value):
+        /// the grid opens with Thyme20's row focused and drawn selected, not the first row (Ginger20), and PickObjects with no
+        /// click keeps Thyme20, which the order's Save stores.</summary>
+        [Fact]
+        public void ALinesProductPickListOpensOnTheProductAndPickObjectsKeepsIt() {
+            var application = SetUp();
+            Assert.True(WinProgramsTests.Run(application, window => {
+                using (var objectSpace = application.CreateObjectSpace()) {
+                    foreach (var name in new[] { "Ginger20", "Sage20" }) objectSpace.CreateObject<Product>().Name = name;
+                    var thyme = objectSpace.CreateObject<Product>();
+                    thyme.Name = "Thyme20";
+                    var order = objectSpace.CreateObject<Fentania.Northwind.Documents.Order>();
+                    order.Customer = objectSpace.CreateObject<Customer>();
+                    order.Customer.Code = "C20";
+                    objectSpace.CreateObject<Fentania.Northwind.Documents.OrderDetails>().Order = order;
+                    order.OrderDetails.Single().Product = thyme;
+                    objectSpace.CommitChanges();
+                }
+                var list = OpenArmItem(window, "Northwind/Orders");
+                Application.DoEvents();
+                Action<Fentania.Actions.CheckAction>(window, "ShowCategories").Checked = false;
+                list.Editor.FocusedObject = Assert.Single(list.CollectionSource.List);
+                Action<SimpleAction>(window, "ListViewShowObject").DoExecute();
+                var detail = application.ShowViewStrategy.Windows.Last();
+                var lines = ((DetailView)detail.View).GetItems<ListPropertyEditor>().Single(e => e.PropertyName == "OrderDetails");
+                lines.ListView.Editor.FocusedObject = Assert.Single(lines.ListView.CollectionSource.List);
+                Action<SimpleAction>(lines.Frame, "ListViewShowObject").DoExecute();
+                var line = application.ShowViewStrategy.Windows.Last();
+                var edit = (DevExpress.XtraEditors.ButtonEdit)Editor((DetailView)line.View, "Product");
+                edit.PerformClick(edit.Properties.Buttons.Single(b => b.Kind == DevExpress.XtraEditors.Controls.ButtonPredefines.Close));
+                var pick = application.ShowViewStrategy.Windows.Last();
+                Application.DoEvents();
+                var grid = ((DevExpress.ExpressApp.Win.Editors.GridListEditor)((ListView)pick.View).Editor).GridView;
+                Assert.Equal("Ginger20", ((Product)grid.GetRow(0)).Name);
+                Assert.Equal("Thyme20", ((Product)grid.GetRow(grid.FocusedRowHandle)).Name);
+                Assert.Equal(new[] { grid.FocusedRowHandle }, grid.GetSelectedRows());
+                pick.GetController<Fentania.Editors.Win.PickObjectsViewController>().PickObjectsAction.DoExecute();
+                Assert.Equal("Thyme20", ((Fentania.Northwind.Documents.OrderDetails)line.View.CurrentObject).Product.Name);
+                Click(line, "Save");
+                Click(detail, "Save");
+                using (var objectSpace = application.CreateObjectSpace())
+                    Assert.Equal("Thyme20", objectSpace.GetObjects<Fentania.Northwind.Documents.OrderDetails>().Single().Product.Name);
+                Assert.Empty(messages);
+            }));
+        }
     }
 }

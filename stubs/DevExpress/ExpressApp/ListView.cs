@@ -67,6 +67,8 @@ namespace DevExpress.ExpressApp {
             set {
                 if (currentObject == value) return;
                 currentObject = value;
+                // One set from outside the editor's selection (e.g. a pick list's, to the lookup's value) is focused there too.
+                if (value != null && !selectedObjects.Contains(value)) Editor.FocusedObject = value;
                 OnCurrentObjectChanged();
             }
         }

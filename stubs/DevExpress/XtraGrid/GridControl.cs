@@ -39,5 +39,23 @@ namespace DevExpress.XtraGrid {
         public void RefreshDataSource() {
             if (MainView != null) MainView.RefreshData();
         }
+        // Mono's grid binds its rows again when its handle or binding context comes, making the first row current and
+        // selected: the row focused and drawn selected before, or focused while it binds, is focused again after.
+        internal bool IsBinding { get; private set; }
+        internal object FocusAfterBinding { get; set; }
+        protected override void OnHandleCreated(System.EventArgs e) {
+            Bind(() => base.OnHandleCreated(e));
+        }
+        protected override void OnBindingContextChanged(System.EventArgs e) {
+            Bind(() => base.OnBindingContextChanged(e));
+        }
+        private void Bind(System.Action bind) {
+            if (MainView == null || IsBinding) { bind(); return; }
+            FocusAfterBinding = System.Array.IndexOf(MainView.GetSelectedRows(), MainView.FocusedRowHandle) >= 0 ? MainView.GetRow(MainView.FocusedRowHandle) : null;
+            IsBinding = true;
+            try { bind(); } finally { IsBinding = false; }
+            int handle = FocusAfterBinding != null ? MainView.GetRowHandle(FocusAfterBinding) : -1;
+            if (handle >= 0 && handle != MainView.FocusedRowHandle) MainView.FocusedRowHandle = handle;
+        }
     }
 }

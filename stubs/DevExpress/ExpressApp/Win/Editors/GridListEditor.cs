@@ -68,7 +68,8 @@ namespace DevExpress.ExpressApp.Win.Editors {
         public override object FocusedObject {
             get { return GridView != null && GridView.GetSelectedRows().Contains(GridView.FocusedRowHandle) ? GridView.GetRow(GridView.FocusedRowHandle) : null; }
             set {
-                if (GridView != null) GridView.FocusedRowHandle = GridView.GetRowHandle(value);
+                if (GridView != null && Grid.IsBinding) Grid.FocusAfterBinding = value;
+                else if (GridView != null) GridView.FocusedRowHandle = GridView.GetRowHandle(value);
             }
         }
         public override IList GetSelectedObjects() {
