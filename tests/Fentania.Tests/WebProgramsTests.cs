@@ -765,6 +765,27 @@ namespace Fentania.Tests {
             Assert.Equal(3, Regex.Matches(browser.Page, "<td>(Add|Edit)</td>").Count);
         }
 
+        /// <summary>A Data Showing object's ReferencedObject (a lookup of 100,000 objects) takes the list's last object about as
+        /// quickly as its first, and stores it (the object is the list's last, which a save leaves in its place).</summary>
+        [Fact]
+        public void FeatureCenterTakesTheLastObjectOfALongLookupAboutAsQuicklyAsTheFirst() {
+            var browser = LoggedOn(FeatureCenter);
+            var data = Path.Combine(servers.Get(FeatureCenter).AppFolder, "App_Data", "FeatureCenter.Data.xml");
+            var url = "Default.aspx?ViewID=DataShowingObject_DetailView&ObjectKey=" + Regex.Match(File.ReadAllText(data), "Key=\"([^\"]+)\">\\s*<Value Name=\"Name\">Object_99999<").Groups[1].Value;
+            string key = null;
+            Func<string, TimeSpan> choose = caption => {
+                browser.Get(url);
+                key = Regex.Match(browser.Page, "<option value=\"([^\"]+)\">" + caption + "</option>").Groups[1].Value;
+                var watch = Stopwatch.StartNew();
+                browser.Post("Xaf$ReferencedObject$Editor", key, browser.Button("Save"), "Save");
+                return watch.Elapsed;
+            };
+            var first = choose("RefObject_0");
+            var last = choose("RefObject_99999");
+            Assert.True(last.TotalSeconds <= 2 * first.TotalSeconds + 5, "first " + first + ", last " + last);
+            Assert.Matches("<Value Name=\"Name\">Object_99999</Value>\\s*<Value Name=\"Index\">\\d+</Value>\\s*<Value Name=\"ReferencedObject\">" + key + "<", File.ReadAllText(data));
+        }
+
         /// <summary>The BC demo's start page is its logon page.</summary>
         [Fact]
         public void BCDemoServesItsLogonPage() {

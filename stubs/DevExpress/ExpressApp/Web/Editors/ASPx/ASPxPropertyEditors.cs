@@ -147,13 +147,15 @@ namespace DevExpress.ExpressApp.Web.Editors.ASPx {
         private IObjectSpace ObjectSpace {
             get { return View != null ? View.ObjectSpace : null; }
         }
+        // The objects the list was last filled with (those its items stand for).
+        private System.Collections.IList offered;
         // The empty item and the objects; a value that the list does not offer (no longer on the DataSourceProperty's path) is
         // shown beside them.
         private void FillItems(DropDownList list) {
             list.Items.Clear();
             list.Items.Add(new ListItem(string.Empty, string.Empty));
             if (ObjectSpace != null) {
-                foreach (object obj in OfferedObjects) list.Items.Add(new ListItem(DevExpress.ExpressApp.Utils.CaptionHelper.GetDisplayText(obj), GetItemValue(obj)));
+                foreach (object obj in offered = OfferedObjects) list.Items.Add(new ListItem(DevExpress.ExpressApp.Utils.CaptionHelper.GetDisplayText(obj), GetItemValue(obj)));
             }
             object value = PropertyValue;
             string key = value != null && ObjectSpace != null ? GetItemValue(value) : string.Empty;
@@ -183,8 +185,13 @@ namespace DevExpress.ExpressApp.Web.Editors.ASPx {
         protected override object GetControlValueCore() {
             DropDownList list = Editor as DropDownList;
             if (list == null || ObjectSpace == null) return PropertyValue;
-            if (string.IsNullOrEmpty(list.SelectedValue)) return null;
-            return OfferedObjects.Cast<object>().FirstOrDefault(obj => GetItemValue(obj) == list.SelectedValue) ?? ObjectSpace.GetObjectByKey(ValueType, ObjectSpace.GetObjectKey(ValueType, list.SelectedValue));
+            string selected = list.SelectedValue;
+            if (string.IsNullOrEmpty(selected)) return null;
+            Func<System.Collections.IList, object> find = objects => objects.Cast<object>().FirstOrDefault(obj => GetItemValue(obj) == selected);
+            // A stored object (its key the item's value) is taken from the objects the list was filled with; one that is not
+            // stored, from those the path gives now.
+            object chosen = offered != null ? find(offered) : null;
+            return chosen != null && ObjectSpace.GetKeyValueAsString(chosen) == selected ? chosen : find(OfferedObjects) ?? ObjectSpace.GetObjectByKey(ValueType, ObjectSpace.GetObjectKey(ValueType, selected));
         }
     }
 }
