@@ -1369,6 +1369,34 @@ namespace Fentania.Tests {
             Assert.Contains("$ctl00$Date$Editor\"", browser.Page);
         }
 
+        /// <summary>The view id demo's View (of [DataSourceCriteria("DetailView")]) offers the model's detail views only on a new
+        /// object's page; the one chosen is stored.</summary>
+        [Fact]
+        public void FeatureCenterViewIdDemoOffersTheDetailViewsAndStoresTheIdChosen() {
+            var browser = LoggedOn(FeatureCenter);
+            browser.Click("View Id Property Editor Object");
+            browser.Click("New");
+            var offered = Regex.Matches(Regex.Match(browser.Page, "<select[^>]*name=\"Xaf\\$View\\$Editor\"[^>]*>(.*?)</select>", RegexOptions.Singleline).Groups[1].Value, "value=\"([^\"]+)\"")
+                .Cast<Match>().Select(m => m.Groups[1].Value).ToList();
+            Assert.Contains("DateTimeProperties_DetailView", offered);
+            Assert.DoesNotContain("ViewIdPropertyEditorObject_ListView", offered);
+            browser.Post("Xaf$Name$Editor", "Chosen view", "Xaf$View$Editor", "DateTimeProperties_DetailView", browser.Button("Save"), "Save");
+            Assert.Matches("<Value Name=\"Name\">Chosen view</Value>\\s*<Value Name=\"View\">DateTimeProperties_DetailView</Value>",
+                File.ReadAllText(Path.Combine(servers.Get(FeatureCenter).AppFolder, "App_Data", "FeatureCenter.Data.xml")));
+        }
+
+        /// <summary>The date demo's two dates differ in the date editor's SkipSeparator only: the second one's box carries the
+        /// script that skips the separators, the first one's does not.</summary>
+        [Fact]
+        public void FeatureCenterDateDemoSkipsTheSeparatorsInItsSecondDateOnly() {
+            var browser = LoggedOn(FeatureCenter);
+            browser.Click("Date and Time Properties");
+            browser.Click("New");
+            Func<string, string> box = name => Regex.Match(browser.Page, "<input [^>]*name=\"Xaf\\$" + name + "\\$Editor\"[^>]*>").Value;
+            Assert.DoesNotContain("data-client-init", box("DateTimeProperty"));
+            Assert.Contains("DateEdit.separator", box("DateTimeSkipSeparatorProperty"));
+        }
+
         /// <summary>A logon's settings, with another logon's shown just before: a value typed and the user's slice chosen shows
         /// the group in that slice, and the slice typed in keeps the value (each session's settings are its own, and the groups'
         /// keys carry their slice's id).</summary>

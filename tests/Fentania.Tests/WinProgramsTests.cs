@@ -1539,6 +1539,27 @@ namespace Fentania.Tests {
             });
         }
 
+        /// <summary>058's view id demo: a new object's View is a lookup of the model's detail views (its [DataSourceCriteria]);
+        /// the one chosen is stored.</summary>
+        [Fact]
+        public void FeatureCenterViewIdDemoOffersTheDetailViewsAndStoresTheIdChosen() {
+            var application = FeatureCenter(true);
+            Run(application, window => {
+                window.SetView(application.CreateListView(application.CreateObjectSpace(), typeof(Fentania.FeatureCenter.Editors.ViewIdPropertyEditorObject), true));
+                var newAction = (SingleChoiceAction)Action(window, "New");
+                newAction.DoExecute(newAction.Items.First());
+                var detail = application.ShowViewStrategy.Windows.Last();
+                var edit = (DevExpress.XtraEditors.LookUpEdit)Editor((DetailView)detail.View, "View");
+                var offered = ((System.Collections.IEnumerable)edit.Properties.DataSource).Cast<Fentania.Editors.Win.ViewIdPropertyEditorHelper.ViewsDataSource>().Select(v => v.Id).ToList();
+                Assert.Contains("DateTimeProperties_DetailView", offered);
+                Assert.DoesNotContain("ViewIdPropertyEditorObject_ListView", offered);
+                Editor((DetailView)detail.View, "Name").Text = "Chosen view";
+                edit.EditValue = "DateTimeProperties_DetailView";
+                ((SimpleAction)Action(detail, "Save")).DoExecute();
+                Assert.Equal("DateTimeProperties_DetailView", application.CreateObjectSpace().GetObjects<Fentania.FeatureCenter.Editors.ViewIdPropertyEditorObject>().Single(o => o.Name == "Chosen view").View);
+            });
+        }
+
         /// <summary>028: New on a list of workflow definitions (020's DCWorkflowProcess, the workflow module's definition type)
         /// opens the new definition's window; Save saves it or shows why not.</summary>
         static Fentania.Workflow.DC.DCWorkflowProcess NewWorkflowDefinition(WinApplication application, Window window, out Action save) {

@@ -2,6 +2,7 @@ using DevExpress.ExpressApp;
 using DevExpress.ExpressApp.Model;
 using DevExpress.ExpressApp.Model.Core;
 using DevExpress.ExpressApp.Model.NodeGenerators;
+using Fentania.Editors.Model;
 using Fentania.Editors.Win;
 
 namespace Fentania.FeatureCenter.Win.App {
@@ -22,6 +23,22 @@ namespace Fentania.FeatureCenter.Win.App {
         private class EditorDemoViewsUpdater : ModelNodesGeneratorUpdater<ModelViewsNodesGenerator> {
             public override void UpdateNode(ModelNode node) {
                 IModelViews views = (IModelViews)node;
+                ShowViewIdEditor(views);
+                ShowDatesWithAndWithoutSkipSeparator(views);
+            }
+
+            // ViewIdPropertyEditorObject.View: the view id lookup, offering the model's views of its [DataSourceCriteria] type.
+            private static void ShowViewIdEditor(IModelViews views) {
+                IModelDetailView view = views["ViewIdPropertyEditorObject_DetailView"] as IModelDetailView;
+                if (view == null) return;
+                ((IModelPropertyEditor)view.Items["View"]).PropertyEditorType = typeof(WinViewIdPropertyEditor);
+            }
+
+            // DateTimeProperties: DateTimeProperty without SkipSeparator (on by default), DateTimeSkipSeparatorProperty with it.
+            private static void ShowDatesWithAndWithoutSkipSeparator(IModelViews views) {
+                IModelDetailView view = views["DateTimeProperties_DetailView"] as IModelDetailView;
+                if (view == null) return;
+                ((IModelCommonMemberViewItem)view.Items["DateTimeProperty"]).DateTimeViewItem().SkipSeparator = false;
             }
         }
     }

@@ -4,6 +4,7 @@ using DevExpress.ExpressApp.Model.Core;
 using DevExpress.ExpressApp.Model.NodeGenerators;
 using DevExpress.ExpressApp.Web.SystemModule;
 using Fentania.Editors.Web;
+using Fentania.Editors.Model;
 using Fentania.Editors.Web.Model;
 
 namespace Fentania.FeatureCenter.Web.App {
@@ -24,10 +25,26 @@ namespace Fentania.FeatureCenter.Web.App {
 
         private class CardListViewsUpdater : ModelNodesGeneratorUpdater<ModelViewsNodesGenerator> {
             public override void UpdateNode(ModelNode node) {
+                ShowViewIdEditor((IModelViews)node);
+                ShowDatesWithAndWithoutSkipSeparator((IModelViews)node);
                 IModelListView view = ((IModelViews)node)["CardListEditorObject_ListView"] as IModelListView;
                 if (view == null) return;
                 view.EditorType = typeof(ASPxCardListEditor);
                 ((IModelCardListEditor)view).CardTemplatePath = "~/Templates/CardListEditorObject_ListView/Default.ascx";
+            }
+
+            // ViewIdPropertyEditorObject.View: the view id combo box, offering the model's views of its [DataSourceCriteria] type.
+            private static void ShowViewIdEditor(IModelViews views) {
+                IModelDetailView view = views["ViewIdPropertyEditorObject_DetailView"] as IModelDetailView;
+                if (view == null) return;
+                ((IModelPropertyEditor)view.Items["View"]).PropertyEditorType = typeof(WebViewIdPropertyEditor);
+            }
+
+            // DateTimeProperties: DateTimeProperty without SkipSeparator (on by default), DateTimeSkipSeparatorProperty with it.
+            private static void ShowDatesWithAndWithoutSkipSeparator(IModelViews views) {
+                IModelDetailView view = views["DateTimeProperties_DetailView"] as IModelDetailView;
+                if (view == null) return;
+                ((IModelCommonMemberViewItem)view.Items["DateTimeProperty"]).DateTimeViewItem().SkipSeparator = false;
             }
         }
     }
