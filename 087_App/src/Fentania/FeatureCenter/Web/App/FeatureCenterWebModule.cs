@@ -4,6 +4,7 @@ using DevExpress.ExpressApp.Model.Core;
 using DevExpress.ExpressApp.Model.NodeGenerators;
 using DevExpress.ExpressApp.Web.SystemModule;
 using Fentania.Editors.Web;
+using Fentania.Editors.Model;
 using Fentania.Editors.Web.Model;
 
 namespace Fentania.FeatureCenter.Web.App {
@@ -27,6 +28,8 @@ namespace Fentania.FeatureCenter.Web.App {
                 SetExplorerList((IModelViews)node);
                 SetQuickChoice((IModelViews)node);
                 SetMaps((IModelViews)node);
+                ShowViewIdEditor((IModelViews)node);
+                ShowDatesWithAndWithoutSkipSeparator((IModelViews)node);
                 IModelListView view = ((IModelViews)node)["CardListEditorObject_ListView"] as IModelListView;
                 if (view == null) return;
                 view.EditorType = typeof(ASPxCardListEditor);
@@ -53,6 +56,18 @@ namespace Fentania.FeatureCenter.Web.App {
             static void SetPropertyEditor(IModelDetailView view, System.Type editorType, params string[] members) {
                 if (view == null) return;
                 foreach (string member in members) ((IModelPropertyEditor)view.Items[member]).PropertyEditorType = editorType;
+            }
+
+            // ViewIdPropertyEditorObject.View: the view id combo box, offering the model's views of its [DataSourceCriteria] type.
+            private static void ShowViewIdEditor(IModelViews views) {
+                SetPropertyEditor(views["ViewIdPropertyEditorObject_DetailView"] as IModelDetailView, typeof(WebViewIdPropertyEditor), "View");
+            }
+
+            // DateTimeProperties: DateTimeProperty without SkipSeparator (on by default), DateTimeSkipSeparatorProperty with it.
+            private static void ShowDatesWithAndWithoutSkipSeparator(IModelViews views) {
+                IModelDetailView view = views["DateTimeProperties_DetailView"] as IModelDetailView;
+                if (view == null) return;
+                ((IModelCommonMemberViewItem)view.Items["DateTimeProperty"]).DateTimeViewItem().SkipSeparator = false;
             }
         }
     }
