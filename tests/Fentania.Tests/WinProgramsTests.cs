@@ -1539,6 +1539,61 @@ namespace Fentania.Tests {
             });
         }
 
+        /// <summary>058's spin editors demo: a new object shows each number in 043's spin editor of its type. The demo's
+        /// members set no limits, so their spin buttons are hidden and a spin takes no step; a limit set in the model
+        /// (Byte's MaxValue) shows the buttons and holds the spin. The numbers typed and spun are stored.</summary>
+        [Fact]
+        public void FeatureCenterSpinEditorsDemoShowsEachNumberInItsSpinEditor() {
+            var application = FeatureCenter(true);
+            Run(application, window => {
+                var model = (DevExpress.ExpressApp.Model.IModelDetailView)application.Model.Views["FentaniaSpinEditorsObject_DetailView"];
+                ((Fentania.Editors.Model.IModelMemberSpinEdit)model.Items["Byte"]).MaxValue = "10";
+                Navigate(window, "FentaniaSpinEditorsObject_ListView");
+                var newAction = (SingleChoiceAction)Action(window, "New");
+                newAction.DoExecute(newAction.Items.First());
+                var detail = application.ShowViewStrategy.Windows.Last();
+                var view = (DetailView)detail.View;
+                var editors = new Dictionary<string, Type> {
+                    { "Byte", typeof(Fentania.Editors.Win.NumericPropertyEditors.FentaniaBytePropertyEditor) },
+                    { "Decimal", typeof(Fentania.Editors.Win.NumericPropertyEditors.FentaniaDecimalPropertyEditor) },
+                    { "Double", typeof(Fentania.Editors.Win.NumericPropertyEditors.FentaniaDoublePropertyEditor) },
+                    { "Float", typeof(Fentania.Editors.Win.NumericPropertyEditors.FentaniaFloatPropertyEditor) },
+                    { "Integer", typeof(Fentania.Editors.Win.NumericPropertyEditors.FentaniaIntegerPropertyEditor) },
+                    { "Long", typeof(Fentania.Editors.Win.NumericPropertyEditors.FentaniaLongPropertyEditor) } };
+                foreach (var pair in editors) Assert.IsType(pair.Value, view.GetItems<PropertyEditor>().Single(e => e.PropertyName == pair.Key));
+                var spinByte = (DevExpress.XtraEditors.SpinEdit)Editor(view, "Byte");
+                Assert.True(spinByte.Properties.Buttons.All(b => b.Visible));
+                for (int i = 0; i < 12; i++) spinByte.DoSpin(true);
+                var integer = (DevExpress.XtraEditors.SpinEdit)Editor(view, "Integer");
+                Assert.True(integer.Properties.Buttons.All(b => !b.Visible));
+                integer.DoSpin(true);
+                Assert.Equal(0, ((Fentania.FeatureCenter.Editors.FentaniaSpinEditorsObject)view.CurrentObject).Integer);
+                integer.Text = "42";
+                Editor(view, "Long").Text = "-9000000000";
+                ((SimpleAction)Action(detail, "Save")).DoExecute();
+                var stored = application.CreateObjectSpace().GetObject((Fentania.FeatureCenter.Editors.FentaniaSpinEditorsObject)view.CurrentObject);
+                Assert.Equal(new object[] { (byte)10, 42, -9000000000L }, new object[] { stored.Byte, stored.Integer, stored.Long });
+                Assert.Empty(messages);
+            });
+        }
+
+        /// <summary>058's banded list demo: its list shows its rows in 043's banded grid, each member under the band it names
+        /// (a header two lines high: the band's caption over the column's). Leaving the list closes it with no error.</summary>
+        [Fact]
+        public void FeatureCenterBandedListShowsEachMemberInItsBand() {
+            var application = FeatureCenter(true);
+            Run(application, window => {
+                var listView = (ListView)Navigate(window, "AdvancedBandedListEditor");
+                var grid = ((Fentania.Editors.Win.AdvancedBandedListEditor)listView.Editor).GridView;
+                Assert.Equal(new[] { "Band_1", "Band_2", "Band_3" }, grid.Bands.Select(b => b.Caption).ToArray());
+                Assert.Equal(new[] { "Name3", "Name4" }, grid.Bands.Single(b => b.Caption == "Band_2").Columns.Select(c => c.FieldName).ToArray());
+                Assert.Equal(26, grid.RowCount);
+                Assert.Equal("Band_2" + Environment.NewLine + "Name3", grid.Columns.ColumnByName("Name3").GridColumnCore.HeaderText);
+                Assert.True(grid.GridControl.ColumnHeadersHeight >= 2 * grid.GridControl.Font.Height);
+                Assert.Empty(messages);
+            });
+        }
+
         /// <summary>028: New on a list of workflow definitions (020's DCWorkflowProcess, the workflow module's definition type)
         /// opens the new definition's window; Save saves it or shows why not.</summary>
         static Fentania.Workflow.DC.DCWorkflowProcess NewWorkflowDefinition(WinApplication application, Window window, out Action save) {

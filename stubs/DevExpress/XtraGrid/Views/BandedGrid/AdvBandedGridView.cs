@@ -54,7 +54,9 @@ namespace DevExpress.XtraGrid.Views.BandedGrid {
             }
             foreach (BandedGridColumn column in Columns.OfType<BandedGridColumn>().Where(c => c.OwnerBand == null)) column.GridColumnCore.Visible = false;
             GridControl.ColumnHeadersDefaultCellStyle.WrapMode = DataGridViewTriState.True;
-            GridControl.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            // Mono's grid sizes no header to its text: the headers are made two lines high.
+            GridControl.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.EnableResizing;
+            GridControl.ColumnHeadersHeight = GridControl.Font.Height * 2 + 10;
         }
     }
 

@@ -51,8 +51,9 @@ namespace DevExpress.XtraGrid.Views.Grid {
             gridControl.KeyDown += (sender, e) => {
                 if (KeyDown != null) KeyDown(this, e);
             };
+            // A view that another view has replaced as the control's MainView tells of its selection no more.
             gridControl.SelectionChanged += (sender, e) => {
-                if (SelectionChanged != null && selectionLockCount == 0 && !gridControl.IsBeingDisposed) SelectionChanged(this, new SelectionChangedEventArgs());
+                if (SelectionChanged != null && selectionLockCount == 0 && !gridControl.IsBeingDisposed && gridControl.MainView == this) SelectionChanged(this, new SelectionChangedEventArgs());
             };
             gridControl.CurrentCellChanged += (sender, e) => {
                 int previous = focusedRowHandle;

@@ -3,6 +3,8 @@ using DevExpress.ExpressApp.Model;
 using DevExpress.ExpressApp.Model.Core;
 using DevExpress.ExpressApp.Model.NodeGenerators;
 using Fentania.Editors.Win;
+using Fentania.Editors.Win.NumericPropertyEditors;
+using Fentania.FeatureCenter.Editors;
 
 namespace Fentania.FeatureCenter.Win.App {
     /// <summary>
@@ -22,6 +24,28 @@ namespace Fentania.FeatureCenter.Win.App {
         private class EditorDemoViewsUpdater : ModelNodesGeneratorUpdater<ModelViewsNodesGenerator> {
             public override void UpdateNode(ModelNode node) {
                 IModelViews views = (IModelViews)node;
+                SpinEditors(node.Application);
+                AdvancedBandedList(views);
+            }
+
+            // FentaniaSpinEditorsObject: each number in 043's spin editor of its type (the limits, step and spin setting of
+            // the view's item), in the detail view and the list's cells.
+            private static void SpinEditors(IModelApplication application) {
+                IModelClass modelClass = application.BOModel.GetClass(typeof(FentaniaSpinEditorsObject));
+                if (modelClass == null) return;
+                modelClass.OwnMembers["Byte"].PropertyEditorType = typeof(FentaniaBytePropertyEditor);
+                modelClass.OwnMembers["Decimal"].PropertyEditorType = typeof(FentaniaDecimalPropertyEditor);
+                modelClass.OwnMembers["Double"].PropertyEditorType = typeof(FentaniaDoublePropertyEditor);
+                modelClass.OwnMembers["Float"].PropertyEditorType = typeof(FentaniaFloatPropertyEditor);
+                modelClass.OwnMembers["Integer"].PropertyEditorType = typeof(FentaniaIntegerPropertyEditor);
+                modelClass.OwnMembers["Long"].PropertyEditorType = typeof(FentaniaLongPropertyEditor);
+            }
+
+            // AdvancedBandedListEditorObject: its list in 043's banded grid, a band for each Band its members name.
+            private static void AdvancedBandedList(IModelViews views) {
+                IModelListView view = views["AdvancedBandedListEditorObject_ListView"] as IModelListView;
+                if (view == null) return;
+                view.EditorType = typeof(AdvancedBandedListEditor);
             }
         }
     }
