@@ -4,6 +4,8 @@ using DevExpress.ExpressApp.Model.Core;
 using DevExpress.ExpressApp.Model.NodeGenerators;
 using Fentania.Editors.Model;
 using Fentania.Editors.Win;
+using Fentania.Editors.Win.NumericPropertyEditors;
+using Fentania.FeatureCenter.Editors;
 
 namespace Fentania.FeatureCenter.Win.App {
     /// <summary>
@@ -25,6 +27,8 @@ namespace Fentania.FeatureCenter.Win.App {
                 IModelViews views = (IModelViews)node;
                 ShowViewIdEditor(views);
                 ShowDatesWithAndWithoutSkipSeparator(views);
+                SpinEditors(node.Application);
+                AdvancedBandedList(views);
             }
 
             // ViewIdPropertyEditorObject.View: the view id lookup, offering the model's views of its [DataSourceCriteria] type.
@@ -39,6 +43,26 @@ namespace Fentania.FeatureCenter.Win.App {
                 IModelDetailView view = views["DateTimeProperties_DetailView"] as IModelDetailView;
                 if (view == null) return;
                 ((IModelCommonMemberViewItem)view.Items["DateTimeProperty"]).DateTimeViewItem().SkipSeparator = false;
+            }
+
+            // FentaniaSpinEditorsObject: each number in 043's spin editor of its type (the limits, step and spin setting of
+            // the view's item), in the detail view and the list's cells.
+            private static void SpinEditors(IModelApplication application) {
+                IModelClass modelClass = application.BOModel.GetClass(typeof(FentaniaSpinEditorsObject));
+                if (modelClass == null) return;
+                modelClass.OwnMembers["Byte"].PropertyEditorType = typeof(FentaniaBytePropertyEditor);
+                modelClass.OwnMembers["Decimal"].PropertyEditorType = typeof(FentaniaDecimalPropertyEditor);
+                modelClass.OwnMembers["Double"].PropertyEditorType = typeof(FentaniaDoublePropertyEditor);
+                modelClass.OwnMembers["Float"].PropertyEditorType = typeof(FentaniaFloatPropertyEditor);
+                modelClass.OwnMembers["Integer"].PropertyEditorType = typeof(FentaniaIntegerPropertyEditor);
+                modelClass.OwnMembers["Long"].PropertyEditorType = typeof(FentaniaLongPropertyEditor);
+            }
+
+            // AdvancedBandedListEditorObject: its list in 043's banded grid, a band for each Band its members name.
+            private static void AdvancedBandedList(IModelViews views) {
+                IModelListView view = views["AdvancedBandedListEditorObject_ListView"] as IModelListView;
+                if (view == null) return;
+                view.EditorType = typeof(AdvancedBandedListEditor);
             }
         }
     }
