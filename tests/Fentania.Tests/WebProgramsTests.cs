@@ -765,6 +765,61 @@ namespace Fentania.Tests {
             Assert.Equal(3, Regex.Matches(browser.Page, "<td>(Add|Edit)</td>").Count);
         }
 
+        // A new object's page from the navigation item's list, as New (its first item) does there.
+        static void NewDemoObject(Browser browser, string item) {
+            browser.Click(item);
+            browser.Post(Regex.Match(browser.Page, "name=\"(Xaf\\$TB\\$Menu\\$b0_0)\"").Groups[1].Value, "New");
+        }
+
+        // The data file of the served Feature Center.
+        string FeatureCenterData() {
+            return File.ReadAllText(Path.Combine(servers.Get(FeatureCenter).AppFolder, "App_Data", "FeatureCenter.Data.xml"));
+        }
+
+        /// <summary>087's tabbed editor demo: a new object's page is its tabs Person and Contacts, the first tab's form shown;
+        /// what is typed there is stored by Save.</summary>
+        [Fact]
+        public void FeatureCenterTabbedDemoShowsTheObjectOnItsTabs() {
+            var browser = LoggedOn(FeatureCenter);
+            NewDemoObject(browser, "Tabbed Detail Property Editor Object");
+            Assert.Contains("Xaf$ThisObject$ctl00$ThisObject_splitter$TabsPanel", browser.Page);
+            browser.Post("Xaf$ThisObject$ctl00$ThisObject_splitter$ViewPanel$ctl00$FirstName$Editor", "Tab18w", browser.Button("Save"), "Save");
+            Assert.Contains("Tab18w", FeatureCenterData());
+        }
+
+        /// <summary>087's vertical grid demo: a new object's page shows its members (but ThisObject) in the grid's rows; what is
+        /// typed there is stored by Save.</summary>
+        [Fact]
+        public void FeatureCenterVerticalGridDemoShowsTheObjectInAGrid() {
+            var browser = LoggedOn(FeatureCenter);
+            NewDemoObject(browser, "Vertical Grid Property Editor Object");
+            Assert.DoesNotContain("Xaf$ThisObject$ctl00$ThisObject$Editor", browser.Page);
+            browser.Post("Xaf$ThisObject$ctl00$Name$Editor", "Grid18w", browser.Button("Save"), "Save");
+            Assert.Contains("Grid18w", FeatureCenterData());
+        }
+
+        /// <summary>087's detail view property editor demo: a new object's ThisObject is its form nested in its page; what is
+        /// typed there is stored by Save.</summary>
+        [Fact]
+        public void FeatureCenterDetailViewDemoShowsTheObjectInANestedForm() {
+            var browser = LoggedOn(FeatureCenter);
+            NewDemoObject(browser, "Detail View Property Editor");
+            browser.Post("Xaf$ThisObject$ctl00$City$Editor", "Nested18w", browser.Button("Save"), "Save");
+            Assert.Contains("Nested18w", FeatureCenterData());
+        }
+
+        /// <summary>087's group property editor demo: a new object's page shows beside its Name a closed group per kind of its
+        /// slots; the group opened shows its slots, and what is typed there is stored by Save.</summary>
+        [Fact]
+        public void FeatureCenterGroupDemoShowsTheSlotsOfAGroupOpened() {
+            var browser = LoggedOn(FeatureCenter);
+            NewDemoObject(browser, "Group Property Editor");
+            Assert.DoesNotContain("StringProperty3$Editor", browser.Page);
+            browser.Post("__EVENTTARGET", "CallbackManager", "__EVENTARGUMENT", "Xaf_StringProperties_ctl00:True");
+            browser.Post("Xaf$Name$Editor", "Group18w", "Xaf$StringProperties$ctl00$StringProperty3$Editor", "Slot18w", browser.Button("Save"), "Save");
+            Assert.Contains("Slot18w", FeatureCenterData());
+        }
+
         /// <summary>The BC demo's start page is its logon page.</summary>
         [Fact]
         public void BCDemoServesItsLogonPage() {

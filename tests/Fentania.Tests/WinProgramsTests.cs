@@ -1539,6 +1539,65 @@ namespace Fentania.Tests {
             });
         }
 
+        // A new object's window from the navigation item's list, as New does there.
+        static Window NewDemoObject(XafApplication application, Window window, string item) {
+            Navigate(window, item);
+            ((SingleChoiceAction)Action(window, "New")).DoExecute(((SingleChoiceAction)Action(window, "New")).Items.First());
+            return application.ShowViewStrategy.Windows.Last();
+        }
+
+        /// <summary>058's tabbed editor demo: a new object's form is its tabs Person and Contacts, each the object's form of
+        /// its own members; what is typed on both is stored by Save.</summary>
+        [Fact]
+        public void FeatureCenterTabbedDemoShowsTheObjectOnItsTabs() {
+            var application = FeatureCenter(true);
+            Run(application, window => {
+                var detail = NewDemoObject(application, window, "TabbedDetailPropertyEditorObject_ListView");
+                var tabs = ((DetailView)detail.View).GetItems<Fentania.Editors.Win.WinTabbedDetailPropertyEditor>().Single();
+                Assert.Equal(new[] { "Person", "Contacts" }, tabs.Control.TabsPanel.Nodes.Cast<System.Windows.Forms.TreeNode>().Select(n => n.Text));
+                Editor(tabs.DetailView, "FirstName").Text = "Tab18";
+                tabs.Control.TabsPanel.SelectedNode = tabs.Control.TabsPanel.Nodes[1];
+                Editor(tabs.DetailView, "Phone").Text = "618";
+                ((SimpleAction)Action(detail, "SaveAndClose")).DoExecute();
+                var stored = application.CreateObjectSpace().GetObjects<Fentania.FeatureCenter.Editors.TabbedDetailPropertyEditorObject>().Single(o => o.FirstName == "Tab18");
+                Assert.Equal("618", stored.Phone);
+            });
+        }
+
+        /// <summary>058's vertical grid demo: a new object's form is a vertical grid of its members under their categories;
+        /// a value typed in its row is stored by Save.</summary>
+        [Fact]
+        public void FeatureCenterVerticalGridDemoShowsTheObjectInAGrid() {
+            var application = FeatureCenter(true);
+            Run(application, window => {
+                var detail = NewDemoObject(application, window, "VerticalGridPropertyEditorObject_ListView");
+                var editor = ((DetailView)detail.View).GetItems<Fentania.Editors.Win.VerticalGridPropertyEditor>().Single();
+                var grid = (DevExpress.XtraVerticalGrid.VGridControl)editor.Control;
+                var rows = grid.Rows.Cast<DevExpress.XtraVerticalGrid.Rows.BaseRow>().SelectMany(r => new[] { r }.Concat(r.ChildRows.Cast<DevExpress.XtraVerticalGrid.Rows.BaseRow>())).ToList();
+                Assert.Contains(rows, r => r is DevExpress.XtraVerticalGrid.Rows.CategoryRow && r.Properties.Caption == "Main");
+                Assert.DoesNotContain(rows, r => r.Properties.FieldName == "ThisObject");
+                ((Fentania.FeatureCenter.Editors.VerticalGridPropertyEditorObject)detail.View.CurrentObject).Name = "Grid18";
+                grid.SetCellValue(rows.Single(r => r.Properties.FieldName == "Count"), 0, 18);
+                ((SimpleAction)Action(detail, "SaveAndClose")).DoExecute();
+                Assert.Equal(18, application.CreateObjectSpace().GetObjects<Fentania.FeatureCenter.Editors.VerticalGridPropertyEditorObject>().Single(o => o.Name == "Grid18").Count);
+            });
+        }
+
+        /// <summary>058's detail view property editor demo: a new object's ThisObject is its form nested in its own; what is
+        /// typed there is stored by Save.</summary>
+        [Fact]
+        public void FeatureCenterDetailViewDemoShowsTheObjectInANestedForm() {
+            var application = FeatureCenter(true);
+            Run(application, window => {
+                var detail = NewDemoObject(application, window, "DetailViewPropertyEditor");
+                var nested = ((DetailView)detail.View).GetItems<DetailPropertyEditor>().Single(e => e.PropertyName == "ThisObject");
+                Assert.Same(detail.View.CurrentObject, nested.DetailView.CurrentObject);
+                Editor(nested.DetailView, "City").Text = "Nested18";
+                ((SimpleAction)Action(detail, "SaveAndClose")).DoExecute();
+                Assert.Single(application.CreateObjectSpace().GetObjects<Fentania.FeatureCenter.Editors.DetailViewPropertyEditorObject>().Where(o => o.City == "Nested18"));
+            });
+        }
+
         /// <summary>028: New on a list of workflow definitions (020's DCWorkflowProcess, the workflow module's definition type)
         /// opens the new definition's window; Save saves it or shows why not.</summary>
         static Fentania.Workflow.DC.DCWorkflowProcess NewWorkflowDefinition(WinApplication application, Window window, out Action save) {

@@ -114,6 +114,7 @@ namespace Fentania.FeatureCenter.Editors
 		/// </summary>
 		[VisibleInListView(false)]
 		[VisibleInDetailView(false)]
+		[EditorAlias("TabbedDetailPropertyEditor")]
 		public TabbedDetailPropertyEditorObject ThisObject
 		{
 			get

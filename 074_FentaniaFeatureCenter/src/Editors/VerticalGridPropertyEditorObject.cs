@@ -16,7 +16,7 @@ namespace Fentania.FeatureCenter.Editors
     /// Demo object whose properties are split by Category into "Main" and "Additional" groups, so a
     /// grid editor can show them as separate sections.
     /// </summary>
-    [Hint(Hints.UseDefaultValueHint)]
+    [Hint(Hints.VerticalGridPropertyEditorHint)]
     [DefaultClassOptions]
     public class VerticalGridPropertyEditorObject : BaseObject
     {

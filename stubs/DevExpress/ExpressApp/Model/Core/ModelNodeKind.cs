@@ -134,7 +134,8 @@ namespace DevExpress.ExpressApp.Model.Core {
                 if (property != null && property.GetIndexParameters().Length != 0) {
                     property = null;
                 }
-                bool inherited = property == null && type.GetInterfaces().Any(i => i.GetProperty(name, BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly) != null);
+                // An inherited indexer (a list's Item) is no property of the node.
+                bool inherited = property == null && type.GetInterfaces().Any(i => i.GetProperties(BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly).Any(p => p.Name == name && p.GetIndexParameters().Length == 0));
                 if (property == null && !inherited) {
                     continue;
                 }

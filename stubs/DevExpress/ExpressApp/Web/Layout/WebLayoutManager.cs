@@ -31,7 +31,7 @@ namespace DevExpress.ExpressApp.Web.Layout {
     }
 
     // A detail view's items as rows of a table (caption, editor or static text) in the order of the view's layout;
-    // ItemCreated is raised for each item before its editor goes into its row.
+    // ItemCreated is raised for each item of the layout before its editor goes into its row.
     public class WebLayoutManager : LayoutManager {
         public event EventHandler<ItemCreatedEventArgs> ItemCreated;
 
@@ -45,7 +45,7 @@ namespace DevExpress.ExpressApp.Web.Layout {
             Table table = new Table { CssClass = "Layout" };
             foreach (KeyValuePair<IModelViewLayoutElement, ViewItem> pair in order) {
                 LayoutItemTemplateContainer container = new LayoutItemTemplateContainer(pair.Key, pair.Value) { ID = pair.Value.Id };
-                if (ItemCreated != null) ItemCreated(this, new ItemCreatedEventArgs(pair.Key, pair.Value, container));
+                if (ItemCreated != null && pair.Key != null) ItemCreated(this, new ItemCreatedEventArgs(pair.Key, pair.Value, container));
                 pair.Value.CreateControl();
                 if (pair.Value.Control is Control) container.Controls.Add((Control)pair.Value.Control);
                 else if (pair.Value is StaticText) container.Controls.Add(new Label { Text = System.Web.HttpUtility.HtmlEncode(((StaticText)pair.Value).Text ?? string.Empty).Replace("\n", "<br />") });

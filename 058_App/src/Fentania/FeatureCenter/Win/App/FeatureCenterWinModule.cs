@@ -1,8 +1,10 @@
 using DevExpress.ExpressApp;
+using DevExpress.ExpressApp.Editors;
 using DevExpress.ExpressApp.Model;
 using DevExpress.ExpressApp.Model.Core;
 using DevExpress.ExpressApp.Model.NodeGenerators;
 using Fentania.Editors.Win;
+using Fentania.FeatureCenter.Editors;
 
 namespace Fentania.FeatureCenter.Win.App {
     /// <summary>
@@ -22,6 +24,9 @@ namespace Fentania.FeatureCenter.Win.App {
         private class EditorDemoViewsUpdater : ModelNodesGeneratorUpdater<ModelViewsNodesGenerator> {
             public override void UpdateNode(ModelNode node) {
                 IModelViews views = (IModelViews)node;
+                EditorDemoViews.ShowTabs(views);
+                EditorDemoViews.ShowVerticalGrid(views, typeof(VerticalGridPropertyEditor));
+                EditorDemoViews.ShowNestedDetailView(views, typeof(DetailPropertyEditor));
             }
         }
     }

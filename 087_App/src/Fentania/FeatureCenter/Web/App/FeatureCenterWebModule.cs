@@ -1,3 +1,4 @@
+using System.Linq;
 using DevExpress.ExpressApp;
 using DevExpress.ExpressApp.Model;
 using DevExpress.ExpressApp.Model.Core;
@@ -5,6 +6,7 @@ using DevExpress.ExpressApp.Model.NodeGenerators;
 using DevExpress.ExpressApp.Web.SystemModule;
 using Fentania.Editors.Web;
 using Fentania.Editors.Web.Model;
+using Fentania.FeatureCenter.Editors;
 
 namespace Fentania.FeatureCenter.Web.App {
     /// <summary>
@@ -24,10 +26,29 @@ namespace Fentania.FeatureCenter.Web.App {
 
         private class CardListViewsUpdater : ModelNodesGeneratorUpdater<ModelViewsNodesGenerator> {
             public override void UpdateNode(ModelNode node) {
+                IModelViews views = (IModelViews)node;
+                EditorDemoViews.ShowTabs(views);
+                EditorDemoViews.ShowVerticalGrid(views, typeof(WebVerticalGridPropertyEditor));
+                EditorDemoViews.ShowNestedDetailView(views, typeof(ASPxFentaniaDetailPropertyEditor));
+                ShowGroups(views);
                 IModelListView view = ((IModelViews)node)["CardListEditorObject_ListView"] as IModelListView;
                 if (view == null) return;
                 view.EditorType = typeof(ASPxCardListEditor);
                 ((IModelCardListEditor)view).CardTemplatePath = "~/Templates/CardListEditorObject_ListView/Default.ascx";
+            }
+
+            // GroupPropertyEditorObject: beside its Name, the object itself (ThisObject) in a group per kind of its ten slots.
+            private static void ShowGroups(IModelViews views) {
+                IModelDetailView view = views["GroupPropertyEditorObject_DetailView"] as IModelDetailView;
+                if (view == null) return;
+                foreach (IModelViewItem other in view.Items.Where(i => i.Id != "Name").ToList()) other.Remove();
+                foreach (string kind in new[] { "String", "Int", "DateTime", "Object", "List" }) {
+                    IModelPropertyEditor item = view.Items.AddNode<IModelPropertyEditor>(kind + "Properties");
+                    item.PropertyName = "ThisObject";
+                    item.Caption = kind + " Properties";
+                    item.PropertyEditorType = typeof(ASPxGroupPropertyEditor);
+                    item.View = EditorDemoViews.AddView(views, view.ModelClass, item.Id, Enumerable.Range(1, 10).Select(i => kind + "Property" + i).ToArray());
+                }
             }
         }
     }
