@@ -1,4 +1,5 @@
 using DevExpress.ExpressApp;
+using DevExpress.ExpressApp.Editors;
 using DevExpress.ExpressApp.Model;
 using DevExpress.ExpressApp.Model.Core;
 using DevExpress.ExpressApp.Model.NodeGenerators;
@@ -29,6 +30,9 @@ namespace Fentania.FeatureCenter.Win.App {
                 ShowDatesWithAndWithoutSkipSeparator(views);
                 SpinEditors(node.Application);
                 AdvancedBandedList(views);
+                EditorDemoViews.ShowTabs(views);
+                EditorDemoViews.ShowVerticalGrid(views, typeof(VerticalGridPropertyEditor));
+                EditorDemoViews.ShowNestedDetailView(views, typeof(DetailPropertyEditor));
             }
 
             // ViewIdPropertyEditorObject.View: the view id lookup, offering the model's views of its [DataSourceCriteria] type.
