@@ -51,6 +51,15 @@ namespace Fentania.FeatureCenter.Editors {
         }
 
         /// <summary>
+        /// DateTimeProperties: DateTimeProperty without SkipSeparator (on by default), DateTimeSkipSeparatorProperty with it.
+        /// </summary>
+        public static void ShowDatesWithAndWithoutSkipSeparator(IModelViews views) {
+            IModelDetailView view = views["DateTimeProperties_DetailView"] as IModelDetailView;
+            if (view == null) return;
+            ((IModelCommonMemberViewItem)view.Items["DateTimeProperty"]).DateTimeViewItem().SkipSeparator = false;
+        }
+
+        /// <summary>
         /// A detail view &lt;Class&gt;_&lt;name&gt;_DetailView of the class with the given members only, captioned name.
         /// </summary>
         public static IModelDetailView AddView(IModelViews views, IModelClass modelClass, string name, params string[] members) {

@@ -27,7 +27,7 @@ namespace Fentania.FeatureCenter.Win.App {
             public override void UpdateNode(ModelNode node) {
                 IModelViews views = (IModelViews)node;
                 ShowViewIdEditor(views);
-                ShowDatesWithAndWithoutSkipSeparator(views);
+                EditorDemoViews.ShowDatesWithAndWithoutSkipSeparator(views);
                 SpinEditors(node.Application);
                 AdvancedBandedList(views);
                 EditorDemoViews.ShowTabs(views);
@@ -40,13 +40,6 @@ namespace Fentania.FeatureCenter.Win.App {
                 IModelDetailView view = views["ViewIdPropertyEditorObject_DetailView"] as IModelDetailView;
                 if (view == null) return;
                 ((IModelPropertyEditor)view.Items["View"]).PropertyEditorType = typeof(WinViewIdPropertyEditor);
-            }
-
-            // DateTimeProperties: DateTimeProperty without SkipSeparator (on by default), DateTimeSkipSeparatorProperty with it.
-            private static void ShowDatesWithAndWithoutSkipSeparator(IModelViews views) {
-                IModelDetailView view = views["DateTimeProperties_DetailView"] as IModelDetailView;
-                if (view == null) return;
-                ((IModelCommonMemberViewItem)view.Items["DateTimeProperty"]).DateTimeViewItem().SkipSeparator = false;
             }
 
             // FentaniaSpinEditorsObject: each number in 043's spin editor of its type (the limits, step and spin setting of

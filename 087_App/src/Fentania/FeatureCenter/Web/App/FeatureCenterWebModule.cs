@@ -32,7 +32,7 @@ namespace Fentania.FeatureCenter.Web.App {
                 SetQuickChoice(views);
                 SetMaps(views);
                 ShowViewIdEditor(views);
-                ShowDatesWithAndWithoutSkipSeparator(views);
+                EditorDemoViews.ShowDatesWithAndWithoutSkipSeparator(views);
                 EditorDemoViews.ShowTabs(views);
                 EditorDemoViews.ShowVerticalGrid(views, typeof(WebVerticalGridPropertyEditor));
                 EditorDemoViews.ShowNestedDetailView(views, typeof(ASPxFentaniaDetailPropertyEditor));
@@ -68,13 +68,6 @@ namespace Fentania.FeatureCenter.Web.App {
             // ViewIdPropertyEditorObject.View: the view id combo box, offering the model's views of its [DataSourceCriteria] type.
             private static void ShowViewIdEditor(IModelViews views) {
                 SetPropertyEditor(views["ViewIdPropertyEditorObject_DetailView"] as IModelDetailView, typeof(WebViewIdPropertyEditor), "View");
-            }
-
-            // DateTimeProperties: DateTimeProperty without SkipSeparator (on by default), DateTimeSkipSeparatorProperty with it.
-            private static void ShowDatesWithAndWithoutSkipSeparator(IModelViews views) {
-                IModelDetailView view = views["DateTimeProperties_DetailView"] as IModelDetailView;
-                if (view == null) return;
-                ((IModelCommonMemberViewItem)view.Items["DateTimeProperty"]).DateTimeViewItem().SkipSeparator = false;
             }
 
             // GroupPropertyEditorObject: beside its Name, the object itself (ThisObject) in a group per kind of its ten slots.
