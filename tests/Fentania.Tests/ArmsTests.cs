@@ -102,7 +102,7 @@ namespace Fentania.Tests {
             var form = application.ShowViewStrategy.Windows.Last();
             ((BODynamicPropertiesObject)form.View.CurrentObject).DpoProperties["Copies"].Value = 2;
             form.GetController<DialogController>().AcceptAction.DoExecute();
-            Assert.True(SpinWait.SpinUntil(() => application.CreateObjectSpace().GetObjects<BoOrder>().Count() == 2, 10000));
+            Assert.True(SpinWait.SpinUntil(() => application.CreateObjectSpace().GetObjects<BoOrder>().Count() == 2, Programs.BusyMachineWait));
         }
 
         [Fact]

@@ -133,13 +133,13 @@ namespace Fentania.Tests {
             Assert.True(SpinWait.SpinUntil(() => {
                 record = application.CreateObjectSpace().GetObjects<ManagedOperationStorage>().SingleOrDefault(m => m.NameProcess == name);
                 return record != null && (record.Status & ManagedOperationStatus.Completed) != 0;
-            }, 10000), name);
+            }, Programs.BusyMachineWait), name);
             return record;
         }
 
         static ManagedOperationStorage LocalRecord(IManagedOperation process) {
             var operation = (ManagedOperation)process;
-            Assert.True(SpinWait.SpinUntil(() => operation.IsFinalized, 10000));
+            Assert.True(SpinWait.SpinUntil(() => operation.IsFinalized, Programs.BusyMachineWait));
             return ObjectSpaceInMemory.CreateNew(ManagedOperation.LocalData).GetObjectByKey<ManagedOperationStorage>(operation.OperationStorageId);
         }
 

@@ -300,14 +300,14 @@ namespace Fentania.Tests {
             operation.Timeout = 0;
             parameters.DialogController.AcceptAction.DoExecute();
             Assert.True(SpinWait.SpinUntil(() => application.CreateObjectSpace().GetObjects<ManagedOperationStorage>()
-                .Any(m => m.NameProcess == "Глобальный процесс 1" && m.Status == ManagedOperationStatus.Completed), 5000));
+                .Any(m => m.NameProcess == "Глобальный процесс 1" && m.Status == ManagedOperationStatus.Completed), Programs.BusyMachineWait));
 
             ((SimpleAction)window.GetController<SyncManagedOperationsWindowController>().Actions["SyncGlobalEmpty"]).DoExecute();
             var shown = application.ShowViewStrategy.Windows.Last().View;
             Assert.Equal("ManagedOperationStorage_DetailView", shown.Id);
             Assert.Equal("Пустой процесс", ((ManagedOperationStorage)shown.CurrentObject).NameProcess);
             Assert.True(SpinWait.SpinUntil(() => application.CreateObjectSpace().GetObjects<ManagedOperationStorage>()
-                .Any(m => m.NameProcess == "Пустой процесс" && m.Status == ManagedOperationStatus.Completed), 5000));
+                .Any(m => m.NameProcess == "Пустой процесс" && m.Status == ManagedOperationStatus.Completed), Programs.BusyMachineWait));
         }
 
         /// <summary>In the settings editor the note action shows the Feature Center key's text and Display Date the

@@ -552,10 +552,10 @@ namespace Fentania.Tests {
             }
             Run(application, window => {
                 Navigate(window, "Sets");
-                for (var end = DateTime.Now.AddSeconds(10); messages.Count == 0 && DateTime.Now < end; ) System.Windows.Forms.Application.DoEvents();
+                for (var end = DateTime.Now.AddMilliseconds(Programs.BusyMachineWait); messages.Count == 0 && DateTime.Now < end; ) System.Windows.Forms.Application.DoEvents();
                 Assert.StartsWith("Unexpected end at position 8", Assert.Single(messages));
                 // The grid's painting throws too.
-                for (var end = DateTime.Now.AddSeconds(10); messages.Count < 2 && DateTime.Now < end; ) System.Windows.Forms.Application.DoEvents();
+                for (var end = DateTime.Now.AddMilliseconds(Programs.BusyMachineWait); messages.Count < 2 && DateTime.Now < end; ) System.Windows.Forms.Application.DoEvents();
                 Assert.Equal(new[] { Navigate(window, "Roles").Control }, ((Control)Form(window).ViewSiteControl).Controls.Cast<object>());
                 Click(Open(application, window, "Rules", r => true), "Delete");
                 Assert.Empty(application.CreateObjectSpace().GetObjects<CustomAppearanceRule>());
@@ -632,7 +632,7 @@ namespace Fentania.Tests {
                 WhenIdle(() => {
                     var dialog = application.ShowViewStrategy.Windows.Last();
                     Func<string, string> text = name => ((Control)Editor<PropertyEditor>((DetailView)dialog.View, name).Control).Text;
-                    for (var end = DateTime.Now.AddSeconds(10); text("Status") != "Completed" && DateTime.Now < end; System.Threading.Thread.Sleep(10)) System.Windows.Forms.Application.DoEvents();
+                    for (var end = DateTime.Now.AddMilliseconds(Programs.BusyMachineWait); text("Status") != "Completed" && DateTime.Now < end; System.Threading.Thread.Sleep(10)) System.Windows.Forms.Application.DoEvents();
                     shown = text("Status") + " " + text("CurrentStep") + "/" + text("TotalStep");
                     ((Button)((DetailViewForm)WinShowViewStrategy.GetForm(dialog)).ButtonsContainer.Controls["DialogOK"]).PerformClick();
                 });

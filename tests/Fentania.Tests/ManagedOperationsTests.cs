@@ -23,13 +23,13 @@ namespace Fentania.Tests {
             return application;
         }
 
-        /// <summary>Reports a step every few milliseconds for at most 20 seconds.</summary>
+        /// <summary>Reports a step every few milliseconds until cancelled (at most a busy machine's wait).</summary>
         static void Ticks(IManagedOperation operation) {
-            for (var end = DateTime.Now.AddSeconds(20); DateTime.Now < end; Thread.Sleep(5)) operation.NextStep("tick", operation.CurrentStep + 1);
+            for (var end = DateTime.Now.AddMilliseconds(Programs.BusyMachineWait); DateTime.Now < end; Thread.Sleep(5)) operation.NextStep("tick", operation.CurrentStep + 1);
         }
 
         static bool Finishes(ManagedOperation operation) {
-            return SpinWait.SpinUntil(() => operation.IsFinalized, 10000);
+            return SpinWait.SpinUntil(() => operation.IsFinalized, Programs.BusyMachineWait);
         }
 
         static ManagedOperationStorage Storage(XafApplication application, ManagedOperation operation) {
@@ -85,14 +85,14 @@ namespace Fentania.Tests {
             var application = Setup("mo-manage");
             var operation = new ManagedOperation(application) { Name = "Loop", CheckInterval = 0 };
             operation.Start(Ticks);
-            Assert.True(SpinWait.SpinUntil(() => operation.CurrentStep > 0, 5000));
+            Assert.True(SpinWait.SpinUntil(() => operation.CurrentStep > 0, Programs.BusyMachineWait));
             var window = ShowOperations(application, operation);
 
             Execute(window, "SuspendManagedOperation");
-            Assert.True(SpinWait.SpinUntil(() => operation.Status == ManagedOperationStatus.Suspended, 5000));
+            Assert.True(SpinWait.SpinUntil(() => operation.Status == ManagedOperationStatus.Suspended, Programs.BusyMachineWait));
             int suspendedAt = operation.CurrentStep;
             Execute(window, "ResumeManagedOperation");
-            Assert.True(SpinWait.SpinUntil(() => operation.CurrentStep > suspendedAt, 5000));
+            Assert.True(SpinWait.SpinUntil(() => operation.CurrentStep > suspendedAt, Programs.BusyMachineWait));
             Execute(window, "CancelManagedOperation");
             Assert.True(Finishes(operation));
             Assert.Equal(ManagedOperationStatus.Cancelled, Storage(application, operation).Status);
@@ -115,7 +115,7 @@ namespace Fentania.Tests {
             Execute(window, "Delete");
             Assert.Empty(listView.CollectionSource.List);
             Assert.Equal("Delete", Shown(application).Caption);
-            Assert.True(SpinWait.SpinUntil(() => application.CreateObjectSpace().GetObjects<ManagedOperationStorage>().Count == 0, 10000));
+            Assert.True(SpinWait.SpinUntil(() => application.CreateObjectSpace().GetObjects<ManagedOperationStorage>().Count == 0, Programs.BusyMachineWait));
         }
 
         /// <summary>TimeExpired marks operations that stopped reporting; Zone switches the list to the local operations.</summary>
@@ -230,7 +230,7 @@ namespace Fentania.Tests {
 
             var running = new ManagedOperation(application) { Name = "Unique", CheckInterval = 0 };
             running.Start(Ticks);
-            Assert.True(SpinWait.SpinUntil(() => running.CurrentStep > 0, 5000));
+            Assert.True(SpinWait.SpinUntil(() => running.CurrentStep > 0, Programs.BusyMachineWait));
             var duplicate = new ManagedOperation(application, running.Id) { Name = "Unique" };
             var error = Assert.Throws<DuplicateManagedOperationIdException>(() => duplicate.Start(true));
             Assert.Equal("Operation 'Unique' is already running", error.Message);

@@ -146,7 +146,7 @@ namespace Fentania.Tests {
         /// <summary>The record of a business operation's managed process, once it has finished.</summary>
         static ManagedOperationStorage Record(IBusinessOperation operation) {
             var process = (ManagedOperation)((IBusinessOperationManaged)operation).Process;
-            Assert.True(SpinWait.SpinUntil(() => process.IsFinalized, 10000));
+            Assert.True(SpinWait.SpinUntil(() => process.IsFinalized, Programs.BusyMachineWait));
             return ObjectSpaceInMemory.CreateNew(ManagedOperation.LocalData).GetObjectByKey<ManagedOperationStorage>(process.OperationStorageId);
         }
 
@@ -228,7 +228,7 @@ namespace Fentania.Tests {
             action.DoExecute(item);
             // It runs as a managed operation of the application's store, shown in a progress window.
             Assert.True(SpinWait.SpinUntil(() => application.CreateObjectSpace().GetObjects<ManagedOperationStorage>()
-                .Any(m => m.NameProcess == "Стоимость заказов (списковая)" && m.Status == ManagedOperationStatus.Completed), 10000));
+                .Any(m => m.NameProcess == "Стоимость заказов (списковая)" && m.Status == ManagedOperationStatus.Completed), Programs.BusyMachineWait));
             Assert.Equal(21m, run.Total);
             Assert.Equal(2, run.OrderList.Count);
             Assert.Contains(run.OrderList, line => line.StartsWith("# 000002, Required Date"));

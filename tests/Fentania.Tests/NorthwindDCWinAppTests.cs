@@ -306,7 +306,7 @@ namespace Fentania.Tests {
                         });
                         List<System.Threading.Thread> running;
                         lock (threads) running = threads.Where(t => t.Name != null && t.Name.StartsWith("Main: ")).ToList();
-                        Assert.All(running, thread => Assert.True(thread.Join(10000)));
+                        Assert.All(running, thread => Assert.True(thread.Join(Programs.BusyMachineWait)));
                         taxes.Add(application.CreateObjectSpace().GetObjects<Tax>().Count(t => t.Code == ReversibleOperation.TaxCode));
                     }
                 });

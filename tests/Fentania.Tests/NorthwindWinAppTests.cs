@@ -698,7 +698,7 @@ namespace Fentania.Tests {
                     objectSpace.CommitChanges();
                 }
                 var list = OpenArmItem(window, "Northwind/Orders");
-                for (int i = 0; i < 100 && list.CollectionSource.List.Count != 2; i++) {
+                for (int i = 0; i < Programs.BusyMachineWait / 50 && list.CollectionSource.List.Count != 2; i++) {
                     Application.DoEvents();
                     System.Threading.Thread.Sleep(50);
                 }

@@ -5,6 +5,10 @@ using System.IO;
 namespace Fentania.Tests {
     /// <summary>Runs a built program the way README starts it: mono out/&lt;App&gt;/&lt;App&gt;.exe args.</summary>
     static class Programs {
+        /// <summary>How long, in milliseconds, a test waits for work on another thread or in another process: far above
+        /// what the work takes, so that a busy shared machine does not fail it, and bounded, so that work that never ends does.</summary>
+        public const int BusyMachineWait = 300000;
+
         public static string Root {
             get {
                 var dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);

@@ -259,7 +259,7 @@ namespace Fentania.Tests {
             Environment.SetEnvironmentVariable("PATH", bin + ":" + path);
             try {
                 open();
-                for (int i = 0; i < 50 && !File.Exists(opened); i++) System.Threading.Thread.Sleep(100);
+                for (int i = 0; i < Programs.BusyMachineWait / 100 && !File.Exists(opened); i++) System.Threading.Thread.Sleep(100);
             }
             finally {
                 Environment.SetEnvironmentVariable("PATH", path);

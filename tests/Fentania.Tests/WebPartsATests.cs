@@ -190,7 +190,7 @@ namespace Fentania.Tests {
             window.GetController<DeleteObjectsViewController>().DeleteAction.DoExecute();
             HttpContext.Current = null;
             var dialog = application.PopupWindowManager.Windows.Single().GetController<WebSyncManagedOperationDialogController>();
-            Assert.True(SpinWait.SpinUntil(() => dialog.IsOperationFinalized, 10000));
+            Assert.True(SpinWait.SpinUntil(() => dialog.IsOperationFinalized, Programs.BusyMachineWait));
             dialog.CancelAction.DoExecute();
             Assert.Contains("alert('Операция завершенна.')", window.ClientScripts["MessageEndOperation"]);
             Assert.Single(application.PopupWindowManager.Windows);

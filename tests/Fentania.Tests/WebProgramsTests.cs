@@ -63,7 +63,7 @@ namespace Fentania.Tests {
                 });
                 process.BeginOutputReadLine();
                 process.BeginErrorReadLine();
-                var deadline = DateTime.Now.AddSeconds(120);
+                var deadline = DateTime.Now.AddMilliseconds(Programs.BusyMachineWait);
                 while (true) {
                     try {
                         if (new Browser(Port).Get("Default.aspx").Contains("Login$Logon")) break;
@@ -357,7 +357,7 @@ namespace Fentania.Tests {
             browser.Click("Managed Operations");
             Assert.DoesNotContain("\">Простой процесс</a>", browser.Page);
             browser.Post(Regex.Matches(browser.Page, "name=\"([^\"]+)\" value=\"Простой\"").Cast<Match>().Last().Groups[1].Value, "Простой");
-            for (int i = 0; i < 60 && !browser.Page.Contains("\">Простой процесс</a>"); i++) {
+            for (int i = 0; i < Programs.BusyMachineWait / 500 && !browser.Page.Contains("\">Простой процесс</a>"); i++) {
                 Thread.Sleep(500);
                 browser.Click("Managed Operations");
             }

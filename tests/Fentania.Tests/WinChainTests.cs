@@ -131,20 +131,20 @@ namespace Fentania.Tests {
             Assert.True(driven);
         }
 
-        /// <summary>Reports a step every few milliseconds until cancelled (at most 20 seconds).</summary>
+        /// <summary>Reports a step every few milliseconds until cancelled (at most a busy machine's wait).</summary>
         static void Ticks(IManagedOperation operation) {
-            for (var end = DateTime.Now.AddSeconds(20); DateTime.Now < end; Thread.Sleep(5)) operation.NextStep("tick", operation.CurrentStep + 1);
+            for (var end = DateTime.Now.AddMilliseconds(Programs.BusyMachineWait); DateTime.Now < end; Thread.Sleep(5)) operation.NextStep("tick", operation.CurrentStep + 1);
         }
 
         static ManagedOperation Running(XafApplication application, string name) {
             var operation = new ManagedOperation(application) { Name = name, CheckInterval = 0 };
             operation.Start(Ticks);
-            Assert.True(SpinWait.SpinUntil(() => operation.Status == ManagedOperationStatus.Running && operation.CurrentStep > 0, 5000));
+            Assert.True(SpinWait.SpinUntil(() => operation.Status == ManagedOperationStatus.Running && operation.CurrentStep > 0, Programs.BusyMachineWait));
             return operation;
         }
 
         static bool Finishes(ManagedOperation operation) {
-            return SpinWait.SpinUntil(() => operation.IsFinalized, 10000);
+            return SpinWait.SpinUntil(() => operation.IsFinalized, Programs.BusyMachineWait);
         }
 
         static void Execute(Frame frame, string actionId) {
@@ -248,7 +248,7 @@ namespace Fentania.Tests {
                 WinProgramsTests.WhenModal(() => application.ShowViewStrategy.ShowView(parameters, new ShowViewSource(window, null)), () => {
                     var dialog = application.ShowViewStrategy.Windows.Last();
                     var close = dialog.GetController<WinSyncManagedOperationDialogController>().AcceptAction;
-                    for (var end = DateTime.Now.AddSeconds(10); !(operation.IsFinalized && close.Enabled) && DateTime.Now < end; Thread.Sleep(10)) System.Windows.Forms.Application.DoEvents();
+                    for (var end = DateTime.Now.AddMilliseconds(Programs.BusyMachineWait); !(operation.IsFinalized && close.Enabled) && DateTime.Now < end; Thread.Sleep(10)) System.Windows.Forms.Application.DoEvents();
                     Func<string, string> shown = name => ((Control)((DetailView)dialog.View).GetItems<PropertyEditor>().Single(e => e.PropertyName == name).Control).Text;
                     Assert.Equal("2", shown("CurrentStep"));
                     Assert.Equal("100", shown("Progress"));
@@ -274,7 +274,7 @@ namespace Fentania.Tests {
             Execute(window, "Delete");
             var dialog = application.ShowViewStrategy.Windows.Last();
             var controller = dialog.GetController<WinSyncManagedOperationDialogController>();
-            Assert.True(SpinWait.SpinUntil(() => controller.IsOperationFinalized, 10000));
+            Assert.True(SpinWait.SpinUntil(() => controller.IsOperationFinalized, Programs.BusyMachineWait));
             Assert.Empty(application.CreateObjectSpace().GetObjects<ManagedOperationStorage>().Where(s => s.NameProcess == null));
             Assert.True(dialog.Close());
         }

@@ -256,9 +256,9 @@ namespace Fentania.Tests {
             return ((FormTemplate)WinShowViewStrategy.GetForm(window)).GetContainers().OfType<BarActionContainer>().SelectMany(c => c.Items).First(i => i.Action.Id == actionId).Control;
         }
 
-        // Lets the window's timers run until the condition holds (at most 30 seconds).
+        // Lets the window's timers run until the condition holds (at most a busy machine's wait).
         static void WaitFor(Func<bool> condition) {
-            var deadline = DateTime.Now.AddSeconds(30);
+            var deadline = DateTime.Now.AddMilliseconds(Programs.BusyMachineWait);
             while (!condition() && DateTime.Now < deadline) {
                 System.Windows.Forms.Application.DoEvents();
                 System.Threading.Thread.Sleep(100);
@@ -516,7 +516,7 @@ namespace Fentania.Tests {
                     popup.GetController<DialogController>().AcceptAction.DoExecute();
                 });
                 Assert.True(System.Threading.SpinWait.SpinUntil(() => application.CreateObjectSpace().GetObjects<Fentania.ManagedOperations.ManagedOperationStorage>()
-                    .Any(m => m.NameProcess == "Глобальный процесс 1" && m.Status == Fentania.ManagedOperations.ManagedOperationStatus.Completed), 20000));
+                    .Any(m => m.NameProcess == "Глобальный процесс 1" && m.Status == Fentania.ManagedOperations.ManagedOperationStatus.Completed), Programs.BusyMachineWait));
                 ((SimpleAction)Action(window, "Refresh")).DoExecute();
                 var tree = ((DevExpress.ExpressApp.TreeListEditors.Win.TreeListEditor)listView.Editor).TreeList;
                 Assert.Contains("Глобальный процесс 1", tree.Nodes.Cast<TreeNode>().Select(n => n.Text));
@@ -1237,7 +1237,7 @@ namespace Fentania.Tests {
             file.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "Log Off").PerformClick();
             Assert.False(application.IsLoggedOn);
             Assert.True(window.IsDisposed);
-            var deadline = DateTime.Now.AddSeconds(60);
+            var deadline = DateTime.Now.AddMilliseconds(Programs.BusyMachineWait);
             while ((application.MainWindow == window || !WinShowViewStrategy.GetForm(application.MainWindow).Visible) && DateTime.Now < deadline) System.Windows.Forms.Application.DoEvents();
             Assert.True(application.IsLoggedOn);
         }

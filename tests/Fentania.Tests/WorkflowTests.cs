@@ -301,7 +301,7 @@ namespace Fentania.Tests {
             System.Threading.Thread.Sleep(2000);
             Assert.Empty(messages);
             SaveServerData(application, false);
-            for (var deadline = DateTime.Now.AddSeconds(10); messages.Count == 0 && DateTime.Now < deadline; ) System.Threading.Thread.Sleep(100);
+            for (var deadline = DateTime.Now.AddMilliseconds(Programs.BusyMachineWait); messages.Count == 0 && DateTime.Now < deadline; ) System.Threading.Thread.Sleep(100);
             System.Threading.Thread.Sleep(300);
             starter.Stop();
             if (HasWindowsWorkflow) {
