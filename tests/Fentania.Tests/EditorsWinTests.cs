@@ -295,24 +295,47 @@ namespace Fentania.Tests {
             Assert.Equal(string.Empty, edit.Text);
         }
 
-        [Fact]
-        public void AnInvalidExpressionKeepsTheFullEditorOpenAndTheOldExpression() {
+        /// <summary>An expression object over the spin editors' object, its full editor opened by the expression editor's button.</summary>
+        Fentania.Editors.Win.Expression.FullExpressionPropertyEditor OpenFullExpression(string expression, out ExpressionObject obj, out Window dialog) {
             SetUp();
             var objectSpace = application.CreateObjectSpace();
-            var obj = objectSpace.CreateObject<ExpressionObject>();
+            obj = objectSpace.CreateObject<ExpressionObject>();
             obj.Type = typeof(FentaniaSpinEditorsObject);
-            obj.Expression = "[Integer] + 1";
+            obj.Expression = expression;
             var view = Open(objectSpace, obj, "Expression", null);
             var edit = (Control)((PropertyEditor)view.FindItem("Expression")).Control;
             ClickAt(edit, edit.Width - 5);
-            var dialog = application.ShowViewStrategy.Windows.Last();
+            dialog = application.ShowViewStrategy.Windows.Last();
             var full = (Fentania.Editors.Win.Expression.FullExpressionPropertyEditor)((DetailView)dialog.View).FindItem("Expression");
             ((DetailView)dialog.View).CreateControls();
+            return full;
+        }
+
+        [Fact]
+        public void AnInvalidExpressionKeepsTheFullEditorOpenAndTheOldExpression() {
+            ExpressionObject obj;
+            Window dialog;
+            var full = OpenFullExpression("[Integer] + 1", out obj, out dialog);
 
             full.ExpressionMemoEdit.Text = "[Integer] + + (";
             dialog.GetController<DevExpress.ExpressApp.SystemModule.DialogController>().AcceptAction.DoExecute();
             Assert.NotNull(dialog.View);
             Assert.Equal("[Integer] + 1", obj.Expression);
+        }
+
+        [Fact]
+        public void TheFullEditorsGreaterOrEqualButtonPastesAnOperatorThatIsAccepted() {
+            ExpressionObject obj;
+            Window dialog;
+            var full = OpenFullExpression("[Integer]", out obj, out dialog);
+
+            full.ExpressionMemoEdit.SelectionStart = full.ExpressionMemoEdit.Text.Length;
+            var button = (Button)typeof(Fentania.Editors.Win.Expression.FullExpressionPropertyEditor).GetField("_largerEqualButton", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(full);
+            button.PerformClick();
+            full.ExpressionMemoEdit.Paste("21");
+            Assert.Equal("[Integer] >= 21", full.ExpressionMemoEdit.Text);
+            dialog.GetController<DevExpress.ExpressApp.SystemModule.DialogController>().AcceptAction.DoExecute();
+            Assert.Equal("[Integer] >= 21", obj.Expression);
         }
 
         [Fact]

@@ -534,7 +534,7 @@ namespace Fentania.Editors.Win.Expression
                                          Margin = new Padding(0),
                                          Padding = new Padding(0)
                                      };
-            _largerEqualButton.Click += delegate { ExpressionMemoEdit.Paste(" => "); };
+            _largerEqualButton.Click += delegate { ExpressionMemoEdit.Paste(" >= "); };
 
             _largerButton = new LayoutItemButton
                                 {
