@@ -957,6 +957,23 @@ namespace Fentania.Tests {
             Assert.DoesNotContain(">Pampa75</option>", browser.Page);
         }
 
+        /// <summary>After an address that names a country's view, Currency ▸ New ▸ Save stores a new currency and leaves the
+        /// country as it was: the posts act on the view their page shows, not on the one the address names.</summary>
+        [Fact]
+        public void BCDemoStoresANewCurrencyAfterAnAddressNamingACountry() {
+            var browser = LoggedOn(BCDemo);
+            var data = Path.Combine(servers.Get(BCDemo).AppFolder, "App_Data", "BCDemo.Data.xml");
+            New(browser, "Country");
+            browser.Post("Xaf$Code$Editor", "C81", "Xaf$Name$Editor", "Cala81", browser.Button("Save"), "Save");
+            browser.Get("Default.aspx?ViewID=Country_DetailView&ObjectKey=" + Regex.Match(File.ReadAllText(data),
+                "Key=\"([^\"]+)\">(?:(?!</Object>).)*<Value Name=\"Name\">Cala81<", RegexOptions.Singleline).Groups[1].Value);
+            New(browser, "Currency");
+            browser.Post("Xaf$Code$Editor", "PE81", "Xaf$Name$Editor", "Peso81", browser.Button("Save"), "Save");
+            var stored = File.ReadAllText(data);
+            Assert.Matches(new Regex("Class=\"CD_Country,(?:(?!</Object>).)*<Value Name=\"Name\">Cala81<", RegexOptions.Singleline), stored);
+            Assert.Matches(new Regex("Class=\"CD_Currency,(?:(?!</Object>).)*<Value Name=\"Name\">Peso81<", RegexOptions.Singleline), stored);
+        }
+
         /// <summary>Save and Close of a new city returns to the cities' list, which lists it; Delete of its selected row takes
         /// it off the list at once, and Delete is disabled then (no row is ticked).</summary>
         [Fact]

@@ -147,7 +147,8 @@ namespace DevExpress.ExpressApp.Web {
             return new PopupWindow(this, context, list);
         }
         // The window a request shows: the popup its query names, else the main window, after opening
-        // the view its query names; null before logon.
+        // the view a GET's query names (typed, reloaded, a link); a post acts on the view its page shows,
+        // though the page's form posts to the address it was drawn for; null before logon.
         public WebWindow GetRequestWindow() {
             if (!IsLoggedOn) return null;
             string popupId = HttpContext.Current != null ? HttpContext.Current.Request.QueryString[DefaultHttpRequestManager.PopupWindowIdParamName] : null;
@@ -160,7 +161,7 @@ namespace DevExpress.ExpressApp.Web {
                 MainWindow.SetView(null);
                 ShowStartupView(MainWindow);
             }
-            ViewShortcut shortcut = HttpContext.Current != null ? RequestManager.GetViewShortcut() : null;
+            ViewShortcut shortcut = HttpContext.Current != null && HttpContext.Current.Request.HttpMethod == "GET" ? RequestManager.GetViewShortcut() : null;
             View view = MainWindow.View;
             if (shortcut != null && !string.IsNullOrEmpty(shortcut.ViewId) && (view == null || view.Id != shortcut.ViewId
                 || (shortcut.ObjectKey != null && view.ObjectSpace != null && view.CurrentObject != null && view.ObjectSpace.GetKeyValueAsString(view.CurrentObject) != shortcut.ObjectKey))) {
