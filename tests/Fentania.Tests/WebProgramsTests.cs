@@ -467,6 +467,24 @@ namespace Fentania.Tests {
             Assert.DoesNotContain("N69", browser.Page);
         }
 
+        /// <summary>087's Hierarchies (XPO) list, over the large demo data of the first logon, is drawn in about the time of the
+        /// Hierarchies (Domain Components) list (each drawn once before it is timed).</summary>
+        [Fact]
+        public void FeatureCenterDrawsTheXpoHierarchiesAboutAsQuicklyAsTheDomainComponentOnes() {
+            var browser = LoggedOn(FeatureCenter);
+            Func<string, TimeSpan> draw = item => {
+                var watch = Stopwatch.StartNew();
+                browser.Click(item);
+                Assert.Contains("expand:", browser.Page);
+                return watch.Elapsed;
+            };
+            draw("Hierarchies (Domain Components)");
+            draw("Hierarchies (XPO)");
+            var dc = draw("Hierarchies (Domain Components)");
+            var xpo = draw("Hierarchies (XPO)");
+            Assert.True(xpo.TotalSeconds <= 3 * dc.TotalSeconds + 3, "Domain Components " + dc + ", XPO " + xpo);
+        }
+
         /// <summary>A wrong password keeps the logon page with the refusal.</summary>
         [Fact]
         public void FeatureCenterRefusesAWrongPassword() {

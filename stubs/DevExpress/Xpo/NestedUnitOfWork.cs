@@ -28,7 +28,7 @@ namespace DevExpress.Xpo {
             return (T)Parent.GetObjectByKey(Parent.GetClassInfo(obj), GetKeyValue(obj));
         }
 
-        protected override IEnumerable<DataRecord> SelectRecords() {
+        protected override IEnumerable<DataRecord> SelectRecords(System.Func<string, bool> ofClass) {
             foreach (object theObject in Parent.Select(Dictionary.GetClassInfo(typeof(object)), null, PersistentCriteriaEvaluationBehavior.InTransaction)) {
                 yield return Parent.BuildRecord(theObject, Parent.GetClassInfo(theObject).PersistentProperties);
             }

@@ -184,7 +184,7 @@ namespace DevExpress.Xpo {
             bool inTransaction = behavior == PersistentCriteriaEvaluationBehavior.InTransaction;
             lazily = lazily && ReferenceEquals(criteria, null);
             List<object> result = new List<object>();
-            foreach (DataRecord record in SelectRecords()) {
+            foreach (DataRecord record in SelectRecords(name => IsOfClass(name, classInfo.ClassType))) {
                 Type type = Dictionary.FindType(record.ClassName);
                 if (type == null || !classInfo.ClassType.IsAssignableFrom(type)) continue;
                 object theObject = lazily && !loaded.ContainsKey(IdentityKey(Dictionary.GetClassInfo(type), record.Key)) ? record : Materialize(record);
@@ -196,15 +196,17 @@ namespace DevExpress.Xpo {
             return result.Where(evaluator.Fit).ToList();
         }
 
-        // The records this session reads; a nested unit of work reads its parent's objects instead.
-        protected virtual IEnumerable<DataRecord> SelectRecords() {
-            return dataLayer.DataStore.GetRecords();
+        // The records of the classes ofClass accepts that this session reads; a nested unit of work reads its parent's objects instead.
+        protected virtual IEnumerable<DataRecord> SelectRecords(Func<string, bool> ofClass) {
+            return dataLayer.DataStore.GetRecords(ofClass);
         }
         protected virtual DataRecord FindRecord(XPClassInfo classInfo, string keyText) {
-            return dataLayer.DataStore.FindRecords(keyText).FirstOrDefault(r => {
-                Type type = Dictionary.FindType(r.ClassName);
-                return type != null && classInfo.ClassType.IsAssignableFrom(type);
-            });
+            return dataLayer.DataStore.FindRecords(keyText).FirstOrDefault(r => IsOfClass(r.ClassName, classInfo.ClassType));
+        }
+        // A stored class name names a class of classType or derived from it.
+        bool IsOfClass(string className, Type classType) {
+            Type type = Dictionary.FindType(className);
+            return type != null && classType.IsAssignableFrom(type);
         }
 
         // The object of this session for a record, created (without AfterConstruction) when not yet loaded.
@@ -552,9 +554,8 @@ namespace DevExpress.Xpo {
         }
         long LastNumber(Type keySpace) {
             long last = 0, number;
-            foreach (DataRecord record in dataLayer.DataStore.GetRecords()) {
-                Type type = Dictionary.FindType(record.ClassName);
-                if (type != null && keySpace.IsAssignableFrom(type) && long.TryParse(record.Key, out number)) last = Math.Max(last, number);
+            foreach (DataRecord record in dataLayer.DataStore.GetRecords(name => IsOfClass(name, keySpace))) {
+                if (long.TryParse(record.Key, out number)) last = Math.Max(last, number);
             }
             return last;
         }

@@ -1,4 +1,5 @@
 // Stand-in for the DevExpress framework, which is not available here.
+using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
@@ -17,6 +18,9 @@ namespace DevExpress.Xpo.DB {
 
         public IList<DataRecord> GetRecords() {
             lock (Data) return Rows(null).Select(ToRecord).ToList();
+        }
+        public IList<DataRecord> GetRecords(Func<string, bool> ofClass) {
+            lock (Data) return Rows(null).Where(r => ofClass(r.Table.TableName)).Select(ToRecord).ToList();
         }
         public IList<DataRecord> FindRecords(string key) {
             lock (Data) return Rows(key).Select(ToRecord).ToList();

@@ -15,6 +15,10 @@ namespace DevExpress.Xpo.DB {
         readonly object sync = new object();
         readonly List<DataRecord> records = new List<DataRecord>();
         readonly Dictionary<string, List<DataRecord>> byKey = new Dictionary<string, List<DataRecord>>();
+        // Each class's records, and each record's place in the store's order, so a read of some classes walks only theirs.
+        readonly Dictionary<string, List<DataRecord>> byClass = new Dictionary<string, List<DataRecord>>();
+        readonly Dictionary<DataRecord, long> places = new Dictionary<DataRecord, long>();
+        long lastPlace;
         bool loaded;
         DateTime fileTime;
 
@@ -54,6 +58,13 @@ namespace DevExpress.Xpo.DB {
                 return records.ToList();
             }
         }
+        public IList<DataRecord> GetRecords(Func<string, bool> ofClass) {
+            lock (sync) {
+                EnsureLoaded();
+                List<List<DataRecord>> lists = byClass.Where(c => ofClass(c.Key)).Select(c => c.Value).ToList();
+                return lists.Count == 1 ? lists[0].ToList() : lists.SelectMany(l => l).OrderBy(r => places[r]).ToList();
+            }
+        }
         public IList<DataRecord> FindRecords(string key) {
             lock (sync) {
                 EnsureLoaded();
@@ -89,6 +100,9 @@ namespace DevExpress.Xpo.DB {
             List<DataRecord> list;
             if (!byKey.TryGetValue(record.Key, out list)) byKey.Add(record.Key, list = new List<DataRecord>());
             list.Add(record);
+            if (!byClass.TryGetValue(record.ClassName, out list)) byClass.Add(record.ClassName, list = new List<DataRecord>());
+            list.Add(record);
+            places[record] = ++lastPlace;
         }
         bool Remove(string className, string key) {
             List<DataRecord> list;
@@ -97,6 +111,8 @@ namespace DevExpress.Xpo.DB {
             if (record == null) return false;
             list.Remove(record);
             records.Remove(record);
+            byClass[className].Remove(record);
+            places.Remove(record);
             return true;
         }
 
@@ -107,6 +123,8 @@ namespace DevExpress.Xpo.DB {
             if (FileName == null || !File.Exists(FileName)) return;
             records.Clear();
             byKey.Clear();
+            byClass.Clear();
+            places.Clear();
             fileTime = File.GetLastWriteTimeUtc(FileName);
             foreach (XElement element in XDocument.Load(FileName, LoadOptions.PreserveWhitespace).Root.Elements("Object")) {
                 DataRecord record = new DataRecord((string)element.Attribute("Class"), (string)element.Attribute("Key"));

@@ -9,6 +9,7 @@ namespace DevExpress.ExpressApp.Security.ClientServer.Remoting {
     public abstract class RemoteSecuredDataServer : MarshalByRefObject, IDataServer {
         public abstract AutoCreateOption AutoCreateOption { get; }
         public abstract IList<DataRecord> GetRecords();
+        public abstract IList<DataRecord> GetRecords(Func<string, bool> ofClass);
         public abstract IList<DataRecord> FindRecords(string key);
         public abstract ModificationResult ModifyData(params ModificationStatement[] dmlStatements);
         public abstract string Logon(ClientInfo clientInfo);
