@@ -828,6 +828,20 @@ namespace Fentania.Tests {
             Assert.Contains("Nested18w", FeatureCenterData());
         }
 
+        /// <summary>087's Tool Tips: a new object left by New again with nothing typed is not stored by the next one's Save, which
+        /// stores exactly the one object typed.</summary>
+        [Fact]
+        public void FeatureCenterStoresNoNewObjectLeftByNewAgain() {
+            var browser = LoggedOn(FeatureCenter);
+            Func<int> count = () => Regex.Matches(FeatureCenterData(), "Class=\"Fentania.FeatureCenter.Editors.ToolTipProperty,").Count;
+            int before = count();
+            NewDemoObject(browser, "Tool Tips");
+            browser.Post("Xaf$TB$Menu$b0_0", "New");
+            browser.Post("Xaf$Name$Editor", "Tip81w", browser.Button("Save"), "Save");
+            Assert.Contains("Tip81w", FeatureCenterData());
+            Assert.Equal(before + 1, count());
+        }
+
         /// <summary>087's group property editor demo: a new object's page shows beside its Name a closed group per kind of its
         /// slots; the group opened shows its slots, and what is typed there is stored by Save.</summary>
         [Fact]
