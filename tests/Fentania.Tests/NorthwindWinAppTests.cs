@@ -729,20 +729,12 @@ namespace Fentania.Tests {
                     order.OrderDetails.Single().Product = thyme;
                     objectSpace.CommitChanges();
                 }
-                var list = OpenArmItem(window, "Northwind/Orders");
-                Application.DoEvents();
-                Action<Fentania.Actions.CheckAction>(window, "ShowCategories").Checked = false;
-                list.Editor.FocusedObject = Assert.Single(list.CollectionSource.List);
-                Action<SimpleAction>(window, "ListViewShowObject").DoExecute();
-                var detail = application.ShowViewStrategy.Windows.Last();
+                var detail = OpenTheOrder(application, window);
                 var lines = ((DetailView)detail.View).GetItems<ListPropertyEditor>().Single(e => e.PropertyName == "OrderDetails");
                 lines.ListView.Editor.FocusedObject = Assert.Single(lines.ListView.CollectionSource.List);
                 Action<SimpleAction>(lines.Frame, "ListViewShowObject").DoExecute();
                 var line = application.ShowViewStrategy.Windows.Last();
-                var edit = (DevExpress.XtraEditors.ButtonEdit)Editor((DetailView)line.View, "Product");
-                edit.PerformClick(edit.Properties.Buttons.Single(b => b.Kind == DevExpress.XtraEditors.Controls.ButtonPredefines.Close));
-                var pick = application.ShowViewStrategy.Windows.Last();
-                Application.DoEvents();
+                var pick = OpenPickList(application, (DetailView)line.View, "Product");
                 var grid = ((DevExpress.ExpressApp.Win.Editors.GridListEditor)((ListView)pick.View).Editor).GridView;
                 Assert.Equal("Ginger20", ((Product)grid.GetRow(0)).Name);
                 Assert.Equal("Thyme20", ((Product)grid.GetRow(grid.FocusedRowHandle)).Name);
@@ -755,6 +747,62 @@ namespace Fentania.Tests {
                     Assert.Equal("Thyme20", objectSpace.GetObjects<Fentania.Northwind.Documents.OrderDetails>().Single().Product.Name);
                 Assert.Empty(messages);
             }));
+        }
+
+        /// <summary>An order's Employee Ned22 two levels down (Hal22 ▸ Max22 ▸ Ned22) ▸ its pick list, a tree: it opens with
+        /// Hal22 and Max22 expanded and Ned22's node focused and selected, and PickObjects with no click keeps Ned22, which the
+        /// order's Save stores.</summary>
+        [Fact]
+        public void AnOrdersEmployeePickListOpensOnANodeBelowTheTopAndPickObjectsKeepsIt() {
+            var application = SetUp();
+            Assert.True(WinProgramsTests.Run(application, window => {
+                using (var objectSpace = application.CreateObjectSpace()) {
+                    Employee parent = null;
+                    foreach (var name in new[] { "Hal22", "Max22", "Ned22" }) {
+                        var employee = objectSpace.CreateObject<Employee>();
+                        employee.FirstName = name;
+                        employee.Parent = parent;
+                        parent = employee;
+                    }
+                    var order = objectSpace.CreateObject<Fentania.Northwind.Documents.Order>();
+                    order.Customer = objectSpace.CreateObject<Customer>();
+                    order.Customer.Code = "C22";
+                    order.Employee = parent;
+                    objectSpace.CommitChanges();
+                }
+                var detail = OpenTheOrder(application, window);
+                var pick = OpenPickList(application, (DetailView)detail.View, "Employee");
+                var tree = ((DevExpress.ExpressApp.TreeListEditors.Win.TreeListEditor)((ListView)pick.View).Editor).TreeList;
+                var node = Assert.IsType<DevExpress.ExpressApp.TreeListEditors.Win.ObjectTreeListNode>(tree.FocusedNode);
+                Assert.Equal("Ned22", ((Employee)node.Object).FirstName);
+                Assert.Same(node, Assert.Single(tree.Selection));
+                Assert.True(node.ParentNode.Expanded && node.ParentNode.ParentNode.Expanded);
+                pick.GetController<Fentania.Editors.Win.PickObjectsViewController>().PickObjectsAction.DoExecute();
+                Assert.Equal("Ned22", ((Fentania.Northwind.Documents.Order)detail.View.CurrentObject).Employee.FirstName);
+                Click(detail, "Save");
+                using (var objectSpace = application.CreateObjectSpace())
+                    Assert.Equal("Ned22", objectSpace.GetObjects<Fentania.Northwind.Documents.Order>().Single().Employee.FirstName);
+                Assert.Empty(messages);
+            }));
+        }
+
+        // The Orders list's single order opened in its window (the Categories panel off).
+        private static Window OpenTheOrder(NorthwindApplication application, Window window) {
+            var list = OpenArmItem(window, "Northwind/Orders");
+            Application.DoEvents();
+            Action<Fentania.Actions.CheckAction>(window, "ShowCategories").Checked = false;
+            list.Editor.FocusedObject = Assert.Single(list.CollectionSource.List);
+            Action<SimpleAction>(window, "ListViewShowObject").DoExecute();
+            return application.ShowViewStrategy.Windows.Last();
+        }
+
+        // A lookup's pick list, opened by its Close button as F3 opens it.
+        private static Window OpenPickList(NorthwindApplication application, DetailView view, string property) {
+            var edit = (DevExpress.XtraEditors.ButtonEdit)Editor(view, property);
+            edit.PerformClick(edit.Properties.Buttons.Single(b => b.Kind == DevExpress.XtraEditors.Controls.ButtonPredefines.Close));
+            var pick = application.ShowViewStrategy.Windows.Last();
+            Application.DoEvents();
+            return pick;
         }
     }
 }

@@ -99,7 +99,8 @@ namespace DevExpress.XtraTreeList {
         }
         protected override void OnAfterSelect(TreeViewEventArgs e) {
             base.OnAfterSelect(e);
-            TreeListNode node = e.Node as TreeListNode;
+            // The node selected now: a handler may have selected another (e.g. a pick list's value) inside this one's.
+            TreeListNode node = SelectedNode as TreeListNode;
             Selection.Clear();
             if (node != null) Selection.Add(node);
             if (FocusedNodeChanged != null) FocusedNodeChanged(this, new FocusedNodeChangedEventArgs(node));

@@ -14,7 +14,7 @@ namespace DevExpress.ExpressApp.TreeListEditors.Win {
     // A list view's objects as a tree (ObjectTreeList) read through an adapter (CreateAdapter;
     // ITreeNode objects by default): the children of the adapter's RootValue, else the listed objects
     // with no listed parent; a node's children are read when it is expanded. The selected node is the
-    // view's current object; a double click opens it. The adapter's Changed and the list's ListChanged read the tree again,
+    // view's current object (one set whose node is not read yet has the nodes above it expanded); a double click opens it. The adapter's Changed and the list's ListChanged read the tree again,
     // keeping the expanded nodes expanded and the focused one focused where they are still shown; a focused object no longer
     // shown is focused no more, and the view's current and selected objects follow.
     public class TreeListEditor : ListEditor {
@@ -111,7 +111,12 @@ namespace DevExpress.ExpressApp.TreeListEditors.Win {
                 return node != null ? node.Object : null;
             }
             set {
-                if (TreeList != null) TreeList.FocusedNode = TreeList.FindNode(value);
+                if (TreeList == null) return;
+                // An object whose node is not read yet (e.g. a pick list's value below the top level) has the nodes above it expanded.
+                List<object> parents = new List<object>();
+                for (object parent = value != null && TreeList.FindNode(value) == null ? Adapter.GetParent(value) : null; parent != null && !parents.Contains(parent); parent = Adapter.GetParent(parent)) parents.Insert(0, parent);
+                foreach (ObjectTreeListNode node in parents.Select(TreeList.FindNode).Where(n => n != null)) node.Expanded = true;
+                TreeList.FocusedNode = TreeList.FindNode(value);
             }
         }
         public override void Dispose() {
