@@ -1541,6 +1541,20 @@ namespace Fentania.Tests {
             Assert.Contains("Период не задан", browser.Page);
         }
 
+        /// <summary>087's period demo: an address naming a stored period, typed on the page of its detail view opened with no
+        /// object, opens that period, and a Save there stores on it.</summary>
+        [Fact]
+        public void FeatureCenterOpensAPeriodByItsAddressOverItsEmptyDetailView() {
+            var browser = LoggedOn(FeatureCenter);
+            var data = Path.Combine(servers.Get(FeatureCenter).AppFolder, "App_Data", "FeatureCenter.Data.xml");
+            var key = Regex.Match(File.ReadAllText(data), "Class=\"Fentania.FeatureCenter.Editors.PeriodStructEditorObject,[^\"]*\" Key=\"([^\"]+)\"").Groups[1].Value;
+            Assert.NotEmpty(key);
+            browser.Get("Default.aspx?ViewID=PeriodStructEditorObject_DetailView");
+            browser.Get("Default.aspx?ViewID=PeriodStructEditorObject_DetailView&ObjectKey=" + key);
+            browser.Post("Xaf$Name$Editor", "PerK84", browser.Button("Save"), "Save");
+            Assert.Matches(new Regex("Key=\"" + key + "\">(?:(?!</Object>).)*<Value Name=\"Name\">PerK84<", RegexOptions.Singleline), File.ReadAllText(data));
+        }
+
         /// <summary>The view id demo's View (of [DataSourceCriteria("DetailView")]) offers the model's detail views only on a new
         /// object's page; the one chosen is stored.</summary>
         [Fact]

@@ -164,7 +164,7 @@ namespace DevExpress.ExpressApp.Web {
             ViewShortcut shortcut = HttpContext.Current != null && HttpContext.Current.Request.HttpMethod == "GET" ? RequestManager.GetViewShortcut() : null;
             View view = MainWindow.View;
             if (shortcut != null && !string.IsNullOrEmpty(shortcut.ViewId) && (view == null || view.Id != shortcut.ViewId
-                || (shortcut.ObjectKey != null && view.ObjectSpace != null && view.CurrentObject != null && view.ObjectSpace.GetKeyValueAsString(view.CurrentObject) != shortcut.ObjectKey))) {
+                || (shortcut.ObjectKey != null && view.ObjectSpace != null && (view.CurrentObject == null || view.ObjectSpace.GetKeyValueAsString(view.CurrentObject) != shortcut.ObjectKey)))) {
                 View requested = ProcessShortcut(shortcut);
                 if (requested != null) ShowViewInMainWindow(requested, null);
             }
