@@ -553,6 +553,35 @@ namespace Fentania.Tests {
             Assert.Empty(messages);
         }
 
+        /// <summary>Reports > the report parameters > New IOrderXafParameters (Par22a) > Customers > New > Out 22 > Cancel, then
+        /// New > In 22 > Save and Close, then the set's Save: the data file holds one link of the set's Customers, to In 22, and
+        /// none to a customer that no record has.</summary>
+        [Fact]
+        public void ACancelledNewInASetsCustomersLeavesNoLinkInTheDataFile() {
+            var application = SetUp();
+            WinProgramsTests.Run(application, window => {
+                OpenArmItem(window, "Northwind/Reports/ReportParameters");
+                NorthwindWinAppTests.Click(window, "New", "IOrderXafParameters");
+                var set = application.ShowViewStrategy.Windows.Last();
+                Editor((DetailView)set.View, "Name").Text = "Par22a";
+                var customers = ((DetailView)set.View).GetItems<ListPropertyEditor>().Single(e => e.PropertyName == "Customers");
+                var newAction = (SingleChoiceAction)customers.Frame.Controllers.SelectMany(c => c.Actions).Single(a => a.Id == "New" && a.Active);
+                foreach (var code in new[] { "Out 22", "In 22" }) {
+                    newAction.DoExecute(newAction.Items.First());
+                    var customer = application.ShowViewStrategy.Windows.Last();
+                    Editor((DetailView)customer.View, "Code").Text = code;
+                    NorthwindWinAppTests.Click(customer, code == "Out 22" ? "Cancel" : "SaveAndClose");
+                }
+                NorthwindWinAppTests.Click(set, "Save");
+            });
+            var records = XDocument.Load(Path.Combine(folder, "Data.xml")).Root.Elements("Object").ToList();
+            var links = records.Where(o => o.Elements("Value").Any(v => (string)v.Attribute("Name") == "AssociationName" && v.Value.EndsWith("IOrderXafParameters.Customers"))).ToList();
+            var keys = links.SelectMany(l => l.Elements("Value").Where(v => ((string)v.Attribute("Name")).EndsWith("Key")).Select(v => v.Value)).ToList();
+            Assert.Equal(new[] { "In 22", "Par22a" }, keys.Select(k => records.SingleOrDefault(o => (string)o.Attribute("Key") == k)).Select(o => o == null ? "no record" : o.Elements("Value")
+                .Single(v => (string)v.Attribute("Name") == (((string)o.Attribute("Class")).StartsWith("Customer") ? "Code" : "Name")).Value).OrderBy(n => n));
+            Assert.Empty(messages);
+        }
+
         /// <summary>Runs show, which opens a modal window; once that window is idle, answer gets it.</summary>
         static void Answer(Action show, Action<Window> answer, WinApplication application) {
             Exception failure = null;

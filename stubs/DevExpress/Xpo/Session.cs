@@ -377,6 +377,8 @@ namespace DevExpress.Xpo {
                 else if (collection != null && (collection.IsManyToMany || !stored && collection.Owner != null)) ((IList)collection).Clear();
                 else if (aggregated && member.ReferenceType != null) DeleteCore(member.GetValue(theObject));
             }
+            // So do the links that other objects' many-to-many lists (a one-way list too) made to it in this session.
+            foreach (Helpers.IntermediateObject link in newObjects.OfType<Helpers.IntermediateObject>().Where(l => l.Holds(theObject)).ToList()) DeleteCore(link);
             if (baseObject != null) baseObject.RaiseDeleted();
         }
         // An association list, or a stored list of a domain component's class (the back reference or link lists it makes,

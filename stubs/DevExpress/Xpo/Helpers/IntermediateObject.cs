@@ -40,6 +40,10 @@ namespace DevExpress.Xpo.Helpers {
             link.left = ownerIsLeft ? owner : item;
             link.right = ownerIsLeft ? item : owner;
         }
+        // Whether the link was made to the object itself (in its session), not only read with its key.
+        internal bool Holds(object theObject) {
+            return ReferenceEquals(left, theObject) || ReferenceEquals(right, theObject);
+        }
         internal object GetOther(XPClassInfo otherClass, bool ownerIsLeft, Type itemInterface) {
             string key = ownerIsLeft ? RightKey : LeftKey;
             if (key == null || otherClass.KeyProperty == null) return null;
