@@ -786,6 +786,39 @@ namespace Fentania.Tests {
             }));
         }
 
+        /// <summary>Order ▸ its line L22a's window (which works in the order's object space) ▸ New ▸ OrderDetails ▸ L22v ▸
+        /// Save stores the new line alone: the order's Comments o22u, changed and not saved, are stored only by the order's Save.</summary>
+        [Fact]
+        public void NewInALinesWindowStoresTheNewLineAloneAndNotTheOrdersUnsavedEdits() {
+            var application = SetUp();
+            Assert.True(WinProgramsTests.Run(application, window => {
+                using (var objectSpace = application.CreateObjectSpace()) {
+                    var order = objectSpace.CreateObject<Fentania.Northwind.Documents.Order>();
+                    order.Customer = objectSpace.CreateObject<Customer>();
+                    order.Customer.Code = "C22";
+                    objectSpace.CreateObject<Fentania.Northwind.Documents.OrderDetails>().Order = order;
+                    order.OrderDetails.Single().Note = "L22a";
+                    objectSpace.CommitChanges();
+                }
+                var detail = OpenTheOrder(application, window);
+                Editor((DetailView)detail.View, "Comments").Text = "o22u";
+                var lines = ((DetailView)detail.View).GetItems<ListPropertyEditor>().Single(e => e.PropertyName == "OrderDetails");
+                lines.ListView.Editor.FocusedObject = Assert.Single(lines.ListView.CollectionSource.List);
+                Action<SimpleAction>(lines.Frame, "ListViewShowObject").DoExecute();
+                var line = application.ShowViewStrategy.Windows.Last();
+                Click(line, "New", "OrderDetails");
+                var added = application.ShowViewStrategy.Windows.Last();
+                Editor((DetailView)added.View, "Note").Text = "L22v";
+                Click(added, "Save");
+                Func<Fentania.Northwind.Documents.Order> stored = () => application.CreateObjectSpace().GetObjects<Fentania.Northwind.Documents.Order>().Single();
+                Assert.Contains("L22v", application.CreateObjectSpace().GetObjects<Fentania.Northwind.Documents.OrderDetails>().Select(d => d.Note));
+                Assert.Null(stored().Comments);
+                Click(detail, "Save");
+                Assert.Equal("o22u", stored().Comments);
+                Assert.Empty(messages);
+            }));
+        }
+
         // The Orders list's single order opened in its window (the Categories panel off).
         private static Window OpenTheOrder(NorthwindApplication application, Window window) {
             var list = OpenArmItem(window, "Northwind/Orders");

@@ -62,10 +62,10 @@ namespace DevExpress.ExpressApp.SystemModule {
             Type objectType = e.SelectedChoiceActionItem != null ? e.SelectedChoiceActionItem.Data as Type : null;
             New(objectType ?? View.ObjectTypeInfo.Type, e.ShowViewParameters);
         }
-        // The new object of a root list view, or of a detail view that works in no master's space (in any window, nested or
-        // not), gets its own object space, so nothing stores it but its own view's Save; a nested list's object joins its master's.
+        // The new object of a root list view, or of any detail view (nested or not, also one a nested list opened in its master's
+        // space), gets its own object space, so nothing stores it but its own view's Save; a nested list's object joins its master's.
         protected virtual void New(Type objectType, ShowViewParameters showViewParameters) {
-            IObjectSpace objectSpace = (View is ListView ? View.IsRoot : !View.InMasterObjectSpace) ? Application.CreateObjectSpace() : ObjectSpace;
+            IObjectSpace objectSpace = !(View is ListView) || View.IsRoot ? Application.CreateObjectSpace() : ObjectSpace;
             ObjectCreatingEventArgs creatingArgs = new ObjectCreatingEventArgs(objectType, objectSpace);
             if (ObjectCreating != null) ObjectCreating(this, creatingArgs);
             if (creatingArgs.Cancel) return;
