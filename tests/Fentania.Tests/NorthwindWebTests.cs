@@ -149,10 +149,10 @@ namespace Fentania.Tests {
         /// <summary>The popup the Find button of the member's OLAP editor opens: its click script posts back to the callback
         /// manager, which shows the editor's popup.</summary>
         static PopupWindow Find(WebApplication application, HttpSessionStateContainer session, string query, string html, string member) {
-            var find = Regex.Match(HttpUtility.HtmlDecode(html), "__doPostBack\\('([^']+)', '(" + member + "_ASPxOlapPropertyEditor_ShowFindWindow)' \\+ ':' \\+ ''\\)");
+            var find = Regex.Match(HttpUtility.HtmlDecode(html), "__doPostBack\\('([^']+)', '(\\w+)' \\+ ':' \\+ '(" + member + "_ASPxOlapPropertyEditor_ShowFindWindow)'\\)");
             Assert.True(find.Success, html);
-            Serve(session, query, html, "__EVENTTARGET", find.Groups[1].Value, "__EVENTARGUMENT", find.Groups[2].Value + ":");
-            return application.PopupWindowManager.Windows.Single(w => w.SourceActionId == find.Groups[2].Value);
+            Serve(session, query, html, "__EVENTTARGET", find.Groups[1].Value, "__EVENTARGUMENT", find.Groups[2].Value + ":" + find.Groups[3].Value);
+            return application.PopupWindowManager.Windows.Single(w => w.SourceActionId == find.Groups[3].Value);
         }
 
         /// <summary>Picks the item in the chooser as the plug-in does (the item's XML, HTML-encoded, into the SelectedItem

@@ -872,6 +872,36 @@ namespace Fentania.Tests {
             Assert.Contains("Slot18w", FeatureCenterData());
         }
 
+        /// <summary>087's expression demo: the button beside an object's Expression box posts the callback that opens the full
+        /// expression editor on the box's text in a popup, whose find button opens its lookup list; an invalid expression's OK
+        /// is refused with its message and the popup stays, Cancel leaves the box, a valid one's OK writes it into the box
+        /// and Save stores it.</summary>
+        [Fact]
+        public void FeatureCenterExpressionButtonOpensTheFullEditorWhoseOKWritesTheBox() {
+            var browser = LoggedOn(FeatureCenter);
+            browser.Click("Expression Object");
+            browser.Post(Regex.Match(browser.Page, "<td>\\[Helper.Name\\]</td>.*?name=\"(Xaf\\$o\\d+)\"").Groups[1].Value, "Open");
+            Func<string, string> callback = script => {
+                var posted = Regex.Match(browser.Page, Regex.Escape(script) + "[^\"]*__doPostBack\\(&#39;CallbackManager&#39;, &#39;(\\w+)&#39; \\+ &#39;:&#39; \\+ &#39;([\\w-]+)&#39;\\);");
+                browser.Post("__EVENTTARGET", "CallbackManager", "__EVENTARGUMENT", posted.Groups[1].Value + ":" + posted.Groups[2].Value);
+                return browser.Get("Default.aspx?" + Regex.Matches(browser.Page, "PopupWindowId=[0-9a-f]+").Cast<Match>().Last().Value);
+            };
+            var editor = callback("data-client-click=\"function(sender, e) {window.setTimeout(function(){");
+            Assert.Contains("id=\"Xaf_Expression_ctl03\" style=\"height:40px;width:638px;\">[Helper.Name]</textarea>", editor);
+            var popup = Regex.Match(editor, "<form [^>]*action=\"(?:\\./)?([^\"]*)\"").Groups[1].Value;
+            Assert.Contains("<td>CategoriesObject_1</td>", callback("name=\"Xaf$Expression$findEdit$F\" value=\"...\" onclick=\""));
+            browser.Get(HttpUtility.HtmlDecode(popup));
+            browser.Post("Xaf$Expression$ctl03", "[Name] == (", ButtonIn(browser, "Xaf$EditModeActions2", "OK"), "OK");
+            Assert.Contains("Syntax error at line 1, column 11", browser.Page);
+            browser.Post(ButtonIn(browser, "Xaf$EditModeActions2", "Cancel"), "Cancel");
+            Assert.Contains("value=\"[Helper.Name]\" name=\"Xaf$Expression$ctl00$Editor\"", browser.Get("Default.aspx"));
+            callback("data-client-click=\"function(sender, e) {window.setTimeout(function(){");
+            browser.Post("Xaf$Expression$ctl03", "[Name] + 'r84'", ButtonIn(browser, "Xaf$EditModeActions2", "OK"), "OK");
+            Assert.Contains("value=\"[Name] + &#39;r84&#39;\" name=\"Xaf$Expression$ctl00$Editor\"", browser.Get("Default.aspx"));
+            browser.Click("Save");
+            Assert.Contains("<Value Name=\"Expression\">[Name] + 'r84'</Value>", FeatureCenterData());
+        }
+
         /// <summary>The BC demo's start page is its logon page.</summary>
         [Fact]
         public void BCDemoServesItsLogonPage() {

@@ -30,20 +30,28 @@ namespace DevExpress.ExpressApp.Web {
         public Dictionary<string, DevExpress.ExpressApp.Actions.PopupWindowShowAction> ActivePopupWindowActions { get; } = new Dictionary<string, DevExpress.ExpressApp.Actions.PopupWindowShowAction>();
         // A script that posts back through the page's callback manager and shows the action's popup;
         // the popup's Execute (on accept) runs the action; the callback script is kept for the popup's closure.
+        // The editors make their actions anew with their controls on each request: one handler of the manager
+        // finds the action a page's script names among the session's.
         public string GenerateModalOpeningScript(System.Web.UI.Control control, DevExpress.ExpressApp.Actions.PopupWindowShowAction action, int width, int height, bool isSizeable, string callbackScript) {
             string id = action.Id ?? "PopupAction" + action.GetHashCode();
             ActivePopupWindowActions[id] = action;
-            DevExpress.ExpressApp.Web.Templates.ICallbackManagerHolder holder = control != null ? control.Page as DevExpress.ExpressApp.Web.Templates.ICallbackManagerHolder : null;
+            // A control not yet on its page (an editor's CreateControlCore) posts through the page serving the request.
+            DevExpress.ExpressApp.Web.Templates.ICallbackManagerHolder holder = (control != null && control.Page != null ? control.Page : WebWindow.CurrentRequestPage) as DevExpress.ExpressApp.Web.Templates.ICallbackManagerHolder;
             if (holder == null) return string.Empty;
-            holder.CallbackManager.RegisterHandler(id, new ShowPopupHandler(action));
-            return holder.CallbackManager.GetScript(id, "''");
+            if (showPopupHandler == null) showPopupHandler = new ShowPopupHandler(this);
+            holder.CallbackManager.RegisterHandler("PopupWindowManager", showPopupHandler);
+            return holder.CallbackManager.GetScript("PopupWindowManager", "'" + id + "'");
         }
+        private ShowPopupHandler showPopupHandler;
         private class ShowPopupHandler : DevExpress.ExpressApp.Web.Templates.IXafCallbackHandler {
-            private readonly DevExpress.ExpressApp.Actions.PopupWindowShowAction action;
-            public ShowPopupHandler(DevExpress.ExpressApp.Actions.PopupWindowShowAction action) {
-                this.action = action;
+            private readonly PopupWindowManager manager;
+            public ShowPopupHandler(PopupWindowManager manager) {
+                this.manager = manager;
             }
             public void ProcessAction(string parameter) {
+                DevExpress.ExpressApp.Actions.PopupWindowShowAction action;
+                if (!manager.ActivePopupWindowActions.TryGetValue(parameter, out action)) return;
+                if (action.Application == null) action.Application = WebApplication.Instance;
                 action.ShowPopupWindow();
             }
         }
