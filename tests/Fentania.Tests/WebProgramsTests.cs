@@ -192,6 +192,55 @@ namespace Fentania.Tests {
             public string Click(string text) {
                 return Post(Button(text), text);
             }
+            // Clicks the input of that name as a browser does: its onclick runs; a false return keeps the page, else the
+            // form posts (by the script's __doPostBack, or as the button's submit).
+            public string ClickScripted(string name) {
+                var button = Regex.Match(Page, "<input [^>]*name=\"" + Regex.Escape(name) + "\"[^>]*>").Value;
+                string[] post;
+                bool submits = RunScripts(out post, "(function() {" + Attribute(button, "onclick") + "\n}).call(document.getElementsByName('" + name + "')[0]) !== false");
+                if (post != null) return Post(post);
+                return submits && Attribute(button, "type") == "submit" ? Post(name, Attribute(button, "value")) : Page;
+            }
+            // Runs the page's script blocks in order, as a browser does when the page loads; the last postback they make is posted.
+            public string RunPageScripts() {
+                string[] post;
+                RunScripts(out post, Regex.Matches(Page, "<script type=\"text/javascript\">(.*?)</script>", RegexOptions.Singleline).Cast<Match>()
+                    .Select(m => m.Groups[1].Value).Where(script => !script.Contains("function __doPostBack")).ToArray());
+                return post != null ? Post(post) : Page;
+            }
+            // Runs scripts in a script engine over the page's fields (by id or name; a value set is posted back), timers after
+            // them; __doPostBack gives the post to make (the last one, as a browser's form submits once). An error ends only its
+            // script. Returns whether each script's value was true.
+            bool RunScripts(out string[] post, params string[] scripts) {
+                var engine = new Jint.Engine();
+                string[] postBack = null;
+                engine.SetValue("__doPostBack", new Action<string, string>((target, argument) => postBack = new[] { "__EVENTTARGET", target, "__EVENTARGUMENT", argument }));
+                engine.Execute("var window = this, event = {}, __timers = [], __fields = []; window.setTimeout = function(f) { __timers.push(f); };"
+                    + "function __field(id, name, value) { __fields.push({ id: id, name: name, value: value }); }"
+                    + "var document = { getElementById: function(id) { for (var i = 0; i < __fields.length; i++) if (__fields[i].id == id) return __fields[i]; return null; },"
+                    + " getElementsByName: function(name) { return __fields.filter(function(f) { return f.name == name; }); } };");
+                var fields = Regex.Matches(Page, "<(?:input|select|textarea)\\b[^>]*>").Cast<Match>().Select(m => new[] { Attribute(m.Value, "id"), Attribute(m.Value, "name"), Attribute(m.Value, "value") ?? "" }).ToList();
+                foreach (var field in fields) engine.Invoke("__field", field[0], field[1], field[2]);
+                bool result = true;
+                foreach (var script in scripts.Concat(new[] { "while (__timers.length) __timers.shift()(); true" })) {
+                    try {
+                        var value = engine.Execute(script).GetCompletionValue();
+                        result &= value.IsBoolean() && value.AsBoolean();
+                    }
+                    catch (Jint.Runtime.JavaScriptException) { }
+                }
+                var values = new List<string>();
+                for (int i = 0; i < fields.Count; i++) {
+                    var value = engine.Execute("__fields[" + i + "].value").GetCompletionValue().ToString();
+                    if (value != fields[i][2] && fields[i][1] != null) values.AddRange(new[] { fields[i][1], value });
+                }
+                post = postBack == null ? null : postBack.Concat(values).ToArray();
+                return result;
+            }
+            static string Attribute(string tag, string name) {
+                var value = Regex.Match(tag, "\\s" + name + "=\"([^\"]*)\"");
+                return value.Success ? HttpUtility.HtmlDecode(value.Groups[1].Value) : null;
+            }
             public string LogOn(string user, string password) {
                 Get("Default.aspx");
                 return Post("Login$AuthenticationType$Editor", "None", "Login$UserName$Editor", user, "Login$Password$Editor", password, "Login$Logon", "Log On");
