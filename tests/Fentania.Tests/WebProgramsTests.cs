@@ -197,25 +197,28 @@ namespace Fentania.Tests {
             public string ClickScripted(string name) {
                 var button = Regex.Match(Page, "<input [^>]*name=\"" + Regex.Escape(name) + "\"[^>]*>").Value;
                 string[] post;
-                bool submits = RunScripts(out post, "(function() {" + Attribute(button, "onclick") + "\n}).call(document.getElementsByName('" + name + "')[0]) !== false");
+                string location;
+                bool submits = RunScripts(out post, out location, "(function() {" + Attribute(button, "onclick") + "\n}).call(document.getElementsByName('" + name + "')[0]) !== false");
                 if (post != null) return Post(post);
                 return submits && Attribute(button, "type") == "submit" ? Post(name, Attribute(button, "value")) : Page;
             }
-            // Runs the page's script blocks in order, as a browser does when the page loads; the last postback they make is posted.
+            // Runs the page's script blocks in order, as a browser does when the page loads; the last postback they make is
+            // posted, else the address they send the browser to (this page's own query, as the pages write it) is opened.
             public string RunPageScripts() {
                 string[] post;
-                RunScripts(out post, Regex.Matches(Page, "<script type=\"text/javascript\">(.*?)</script>", RegexOptions.Singleline).Cast<Match>()
+                string location;
+                RunScripts(out post, out location, Regex.Matches(Page, "<script type=\"text/javascript\">(.*?)</script>", RegexOptions.Singleline).Cast<Match>()
                     .Select(m => m.Groups[1].Value).Where(script => !script.Contains("function __doPostBack")).ToArray());
-                return post != null ? Post(post) : Page;
+                return post != null ? Post(post) : location != null ? Get("Default.aspx" + location) : Page;
             }
             // Runs scripts in a script engine over the page's fields (by id or name; a value set is posted back), timers after
             // them; __doPostBack gives the post to make (the last one, as a browser's form submits once). An error ends only its
             // script. Returns whether each script's value was true.
-            bool RunScripts(out string[] post, params string[] scripts) {
+            bool RunScripts(out string[] post, out string location, params string[] scripts) {
                 var engine = new Jint.Engine();
                 string[] postBack = null;
                 engine.SetValue("__doPostBack", new Action<string, string>((target, argument) => postBack = new[] { "__EVENTTARGET", target, "__EVENTARGUMENT", argument }));
-                engine.Execute("var window = this, event = {}, __timers = [], __fields = []; window.setTimeout = function(f) { __timers.push(f); };"
+                engine.Execute("var window = this, event = {}, __timers = [], __fields = []; window.setTimeout = function(f) { __timers.push(f); }; window.location = {};"
                     + "function __field(id, name, value) { __fields.push({ id: id, name: name, value: value }); }"
                     + "var document = { getElementById: function(id) { for (var i = 0; i < __fields.length; i++) if (__fields[i].id == id) return __fields[i]; return null; },"
                     + " getElementsByName: function(name) { return __fields.filter(function(f) { return f.name == name; }); } };");
@@ -235,6 +238,8 @@ namespace Fentania.Tests {
                     if (value != fields[i][2] && fields[i][1] != null) values.AddRange(new[] { fields[i][1], value });
                 }
                 post = postBack == null ? null : postBack.Concat(values).ToArray();
+                var href = engine.Execute("window.location.href").GetCompletionValue();
+                location = href.IsString() ? href.AsString() : null;
                 return result;
             }
             static string Attribute(string tag, string name) {
