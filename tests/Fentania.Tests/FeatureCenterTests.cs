@@ -67,8 +67,10 @@ namespace Fentania.Tests {
             return application;
         }
 
-        /// <summary>Answers every request with one PNG, as the cover hosts would; the proxy setting sends the downloads here.</summary>
-        static TcpListener ServeCovers(byte[] png) {
+        /// <summary>Answers every request with one PNG, as the cover hosts would; the proxy setting sends the downloads here.
+        /// The answer is HTTP/1.0, which Mono never keeps open: it keeps an HTTP/1.1 answer from a proxy open unless
+        /// Proxy-Connection says close, and sends the next download on it even after this server has closed it.</summary>
+        internal static TcpListener ServeCovers(byte[] png) {
             var listener = new TcpListener(IPAddress.Loopback, 0);
             listener.Start();
             new Thread(() => {
@@ -78,7 +80,7 @@ namespace Fentania.Tests {
                             var stream = client.GetStream();
                             var reader = new StreamReader(stream, Encoding.ASCII);
                             while (!string.IsNullOrEmpty(reader.ReadLine())) { }
-                            var header = Encoding.ASCII.GetBytes("HTTP/1.1 200 OK\r\nContent-Type: image/png\r\nContent-Length: " + png.Length + "\r\nConnection: close\r\n\r\n");
+                            var header = Encoding.ASCII.GetBytes("HTTP/1.0 200 OK\r\nContent-Type: image/png\r\nContent-Length: " + png.Length + "\r\nConnection: close\r\n\r\n");
                             stream.Write(header, 0, header.Length);
                             stream.Write(png, 0, png.Length);
                         }

@@ -52,7 +52,7 @@ namespace Fentania.Tests {
                 CopyFolder(Path.Combine(Programs.Root, "out", app), AppFolder);
                 if (app == FeatureCenter) {
                     // The Feature Center's first update downloads film covers from the web: a local host answers for them.
-                    covers = ServeCovers();
+                    covers = FeatureCenterTests.ServeCovers(Convert.FromBase64String("iVBORw0KGgoAAAANSUhEUgAAAAEAAAABCAIAAACQd1PeAAAADElEQVR4nGP4z8AAAAMBAQDJ/pLvAAAAAElFTkSuQmCC"));
                     var config = Path.Combine(folder, app, "Web.config");
                     File.WriteAllText(config, File.ReadAllText(config).Replace("</configuration>", "<system.net><defaultProxy><proxy proxyaddress=\"http://127.0.0.1:"
                         + ((IPEndPoint)covers.LocalEndpoint).Port + "\" bypassonlocal=\"False\" usesystemdefault=\"False\" /></defaultProxy></system.net></configuration>"));
@@ -100,30 +100,6 @@ namespace Fentania.Tests {
                         first.Stop();
                     }
                 }
-            }
-
-            // Answers every request (as a proxy for the cover hosts) with one small PNG.
-            static TcpListener ServeCovers() {
-                var png = Convert.FromBase64String("iVBORw0KGgoAAAANSUhEUgAAAAEAAAABCAIAAACQd1PeAAAADElEQVR4nGP4z8AAAAMBAQDJ/pLvAAAAAElFTkSuQmCC");
-                var listener = new TcpListener(IPAddress.Loopback, 0);
-                listener.Start();
-                new Thread(() => {
-                    try {
-                        while (true) {
-                            using (var client = listener.AcceptTcpClient()) {
-                                var stream = client.GetStream();
-                                var reader = new StreamReader(stream, Encoding.ASCII);
-                                while (!string.IsNullOrEmpty(reader.ReadLine())) { }
-                                var head = Encoding.ASCII.GetBytes("HTTP/1.0 200 OK\r\nContent-Type: image/png\r\nContent-Length: " + png.Length + "\r\nConnection: close\r\n\r\n");
-                                stream.Write(head, 0, head.Length);
-                                stream.Write(png, 0, png.Length);
-                            }
-                        }
-                    }
-                    catch (SocketException) { }
-                    catch (ObjectDisposedException) { }
-                }) { IsBackground = true }.Start();
-                return listener;
             }
 
             public void Dispose() {

@@ -180,25 +180,7 @@ namespace Fentania.Tests {
         /// </summary>
         FeatureCenterWindowsFormsApplication FeatureCenter(bool updated = false) {
             if (updated && File.Exists(store.File)) File.Copy(store.File, Path.Combine(folder, "Data.xml"));
-            covers = new TcpListener(IPAddress.Loopback, 0);
-            covers.Start();
-            new System.Threading.Thread(() => {
-                var png = Convert.FromBase64String("iVBORw0KGgoAAAANSUhEUgAAAAEAAAABCAYAAAAfFcSJAAAADUlEQVR42mNk+M9QDwADhgGAWjR9awAAAABJRU5ErkJggg==");
-                try {
-                    while (true) {
-                        using (var client = covers.AcceptTcpClient()) {
-                            var stream = client.GetStream();
-                            var reader = new StreamReader(stream, System.Text.Encoding.ASCII);
-                            while (!string.IsNullOrEmpty(reader.ReadLine())) { }
-                            var header = System.Text.Encoding.ASCII.GetBytes("HTTP/1.1 200 OK\r\nContent-Type: image/png\r\nContent-Length: " + png.Length + "\r\nConnection: close\r\n\r\n");
-                            stream.Write(header, 0, header.Length);
-                            stream.Write(png, 0, png.Length);
-                        }
-                    }
-                }
-                catch (SocketException) { }
-                catch (ObjectDisposedException) { }
-            }) { IsBackground = true }.Start();
+            covers = FeatureCenterTests.ServeCovers(Convert.FromBase64String("iVBORw0KGgoAAAANSUhEUgAAAAEAAAABCAYAAAAfFcSJAAAADUlEQVR42mNk+M9QDwADhgGAWjR9awAAAABJRU5ErkJggg=="));
             WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:" + ((IPEndPoint)covers.LocalEndpoint).Port);
             FentaniaSecuritySystem.SinchronizeWithModel = true;
             var application = new FeatureCenterWindowsFormsApplication();
