@@ -1585,6 +1585,17 @@ namespace Fentania.Tests {
             Assert.Matches(new Regex("Key=\"" + key + "\">(?:(?!</Object>).)*<Value Name=\"Name\">PerK84<", RegexOptions.Singleline), File.ReadAllText(data));
         }
 
+        /// <summary>An address whose key names no period answers at once with the period's view empty (not the server's time-out
+        /// after the view is opened again and again), and the session goes on.</summary>
+        [Fact]
+        public void FeatureCenterAnswersAnAddressWithAnUnknownKeyWithItsEmptyDetailView() {
+            var browser = LoggedOn(FeatureCenter);
+            browser.Get("Default.aspx?ViewID=PeriodStructEditorObject_DetailView&ObjectKey=00000000-0000-0000-0000-000000002323");
+            Assert.Contains("<input type=\"text\" name=\"Xaf$Name$Editor\"", browser.Page);
+            browser.Click("Card List Editor Object");
+            Assert.Contains("Крёстный отец", browser.Page);
+        }
+
         /// <summary>The view id demo's View (of [DataSourceCriteria("DetailView")]) offers the model's detail views only on a new
         /// object's page; the one chosen is stored.</summary>
         [Fact]

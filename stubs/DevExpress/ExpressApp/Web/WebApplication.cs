@@ -17,6 +17,7 @@ namespace DevExpress.ExpressApp.Web {
     public class WebApplication : XafApplication {
         public const string DefaultPage = "Default.aspx";
         private const string InstanceKey = "DevExpress.ExpressApp.Web.WebApplication";
+        private const string ShortcutShownKey = "DevExpress.ExpressApp.Web.ShortcutShown";
         private static WebApplication instanceWithoutSession;
         private IHttpRequestManager requestManager;
         private Window logonWindow;
@@ -147,8 +148,9 @@ namespace DevExpress.ExpressApp.Web {
             return new PopupWindow(this, context, list);
         }
         // The window a request shows: the popup its query names, else the main window, after opening
-        // the view a GET's query names (typed, reloaded, a link); a post acts on the view its page shows,
-        // though the page's form posts to the address it was drawn for; null before logon.
+        // the view a GET's query names (typed, reloaded, a link) once a request (a key that names no object
+        // leaves the view empty); a post acts on the view its page shows, though the page's form posts to
+        // the address it was drawn for; null before logon.
         public WebWindow GetRequestWindow() {
             if (!IsLoggedOn) return null;
             string popupId = HttpContext.Current != null ? HttpContext.Current.Request.QueryString[DefaultHttpRequestManager.PopupWindowIdParamName] : null;
@@ -161,10 +163,11 @@ namespace DevExpress.ExpressApp.Web {
                 MainWindow.SetView(null);
                 ShowStartupView(MainWindow);
             }
-            ViewShortcut shortcut = HttpContext.Current != null && HttpContext.Current.Request.HttpMethod == "GET" ? RequestManager.GetViewShortcut() : null;
+            ViewShortcut shortcut = HttpContext.Current != null && HttpContext.Current.Request.HttpMethod == "GET" && HttpContext.Current.Items[ShortcutShownKey] == null ? RequestManager.GetViewShortcut() : null;
             View view = MainWindow.View;
             if (shortcut != null && !string.IsNullOrEmpty(shortcut.ViewId) && (view == null || view.Id != shortcut.ViewId
                 || (shortcut.ObjectKey != null && view.ObjectSpace != null && (view.CurrentObject == null || view.ObjectSpace.GetKeyValueAsString(view.CurrentObject) != shortcut.ObjectKey)))) {
+                HttpContext.Current.Items[ShortcutShownKey] = shortcut;
                 View requested = ProcessShortcut(shortcut);
                 if (requested != null) ShowViewInMainWindow(requested, null);
             }
