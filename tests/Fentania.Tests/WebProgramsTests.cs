@@ -926,8 +926,8 @@ namespace Fentania.Tests {
             Assert.Contains("Slot18w", FeatureCenterData());
         }
 
-        /// <summary>087's expression demo: the button beside an object's Expression box posts the callback that opens the full
-        /// expression editor on the box's text in a popup, whose find button opens its lookup list; an invalid expression's OK
+        /// <summary>087's expression demo: a click on the button beside an object's Expression box runs its script, which opens
+        /// the full expression editor on the box's text in a popup, whose find button's click opens its lookup list; an invalid expression's OK
         /// is refused with its message and the popup stays, Cancel leaves the box, a valid one's OK writes it into the box
         /// and Save stores it.</summary>
         [Fact]
@@ -935,21 +935,20 @@ namespace Fentania.Tests {
             var browser = LoggedOn(FeatureCenter);
             browser.Click("Expression Object");
             browser.Post(Regex.Match(browser.Page, "<td>\\[Helper.Name\\]</td>.*?name=\"(Xaf\\$o\\d+)\"").Groups[1].Value, "Open");
-            Func<string, string> callback = script => {
-                var posted = Regex.Match(browser.Page, Regex.Escape(script) + "[^\"]*__doPostBack\\(&#39;CallbackManager&#39;, &#39;(\\w+)&#39; \\+ &#39;:&#39; \\+ &#39;([\\w-]+)&#39;\\);");
-                browser.Post("__EVENTTARGET", "CallbackManager", "__EVENTARGUMENT", posted.Groups[1].Value + ":" + posted.Groups[2].Value);
+            Func<string, string> click = name => {
+                browser.ClickScripted(name);
                 return browser.Get("Default.aspx?" + Regex.Matches(browser.Page, "PopupWindowId=[0-9a-f]+").Cast<Match>().Last().Value);
             };
-            var editor = callback("data-client-click=\"function(sender, e) {window.setTimeout(function(){");
+            var editor = click("Xaf$Expression$ctl00$ctl02");
             Assert.Contains("id=\"Xaf_Expression_ctl03\" style=\"height:40px;width:638px;\">[Helper.Name]</textarea>", editor);
             var popup = Regex.Match(editor, "<form [^>]*action=\"(?:\\./)?([^\"]*)\"").Groups[1].Value;
-            Assert.Contains("<td>CategoriesObject_1</td>", callback("name=\"Xaf$Expression$findEdit$F\" value=\"...\" onclick=\""));
+            Assert.Contains("<td>CategoriesObject_1</td>", click("Xaf$Expression$findEdit$F"));
             browser.Get(HttpUtility.HtmlDecode(popup));
             browser.Post("Xaf$Expression$ctl03", "[Name] == (", ButtonIn(browser, "Xaf$EditModeActions2", "OK"), "OK");
             Assert.Contains("Syntax error at line 1, column 11", browser.Page);
             browser.Post(ButtonIn(browser, "Xaf$EditModeActions2", "Cancel"), "Cancel");
             Assert.Contains("value=\"[Helper.Name]\" name=\"Xaf$Expression$ctl00$Editor\"", browser.Get("Default.aspx"));
-            callback("data-client-click=\"function(sender, e) {window.setTimeout(function(){");
+            click("Xaf$Expression$ctl00$ctl02");
             browser.Post("Xaf$Expression$ctl03", "[Name] + 'r84'", ButtonIn(browser, "Xaf$EditModeActions2", "OK"), "OK");
             Assert.Contains("value=\"[Name] + &#39;r84&#39;\" name=\"Xaf$Expression$ctl00$Editor\"", browser.Get("Default.aspx"));
             browser.Click("Save");
@@ -1602,6 +1601,17 @@ namespace Fentania.Tests {
             browser.Post("Xaf$DemoDropDownRows$ctl02", key, browser.Button("Save"), "Save");
             Assert.Matches("<option value=\"" + key + "\" selected=\"selected\">\\s*DropDownRows\\s*</option>", browser.Page);
             Assert.Contains("<Value Name=\"DemoDropDownRows\">" + key + "</Value>", File.ReadAllText(Path.Combine(servers.Get(FeatureCenter).AppFolder, "App_Data", "FeatureCenter.Data.xml")));
+        }
+
+        /// <summary>087's quick choice demo: a click on a combo's New button runs its script, which opens a new item's popup.</summary>
+        [Fact]
+        public void FeatureCenterQuickChoiceNewButtonOpensANewItemPopup() {
+            var browser = LoggedOn(FeatureCenter);
+            browser.Click("Quick Choice Property Editor");
+            browser.Click("New");
+            browser.ClickScripted("Xaf$DemoDropDownRows$ctl03");
+            browser.Get("Default.aspx?" + Regex.Match(browser.Page, "PopupWindowId=[0-9a-f]+").Value);
+            Assert.Contains("name=\"Xaf$Position$Editor\"", browser.Page);
         }
 
         /// <summary>087's geo point demo draws each point as a map centred on it with its marker (the map's script is the page's:

@@ -32,9 +32,10 @@ namespace DevExpress.Web.ASPxClasses {
         public string PaneResized { get { return this["PaneResized"]; } set { this["PaneResized"] = value; } }
         public string PaneExpanded { get { return this["PaneExpanded"]; } set { this["PaneExpanded"] = value; } }
         public string PaneCollapsed { get { return this["PaneCollapsed"]; } set { this["PaneCollapsed"] = value; } }
-        public void AddTo(HtmlTextWriter writer) {
+        // The handler of the event excepted is written by the control itself (a button's Click as its onclick).
+        public void AddTo(HtmlTextWriter writer, string except = null) {
             foreach (KeyValuePair<string, string> pair in handlers) {
-                if (!string.IsNullOrEmpty(pair.Value)) writer.AddAttribute("data-client-" + pair.Key.ToLowerInvariant(), pair.Value);
+                if (!string.IsNullOrEmpty(pair.Value) && pair.Key != except) writer.AddAttribute("data-client-" + pair.Key.ToLowerInvariant(), pair.Value);
             }
         }
     }

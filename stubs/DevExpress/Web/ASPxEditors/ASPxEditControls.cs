@@ -13,7 +13,8 @@ using System.Web.UI.WebControls;
 using DevExpress.Web.ASPxClasses;
 
 namespace DevExpress.Web.ASPxEditors {
-    // A submit button: its postback raises Click.
+    // A submit button: its postback raises Click. Its client Click handler runs first on a click, with the element and
+    // { processOnServer: true }; processOnServer cleared keeps the page (no OnClientClick, postback or submit after it).
     public class ASPxButton : Button {
         private readonly ImageProperties image = new ImageProperties();
         private readonly ClientSideEvents clientSideEvents = new ClientSideEvents();
@@ -29,8 +30,12 @@ namespace DevExpress.Web.ASPxEditors {
         public string ClientInstanceName { get; set; }
         public bool AutoPostBack { get; set; }
         public bool EnableClientSideAPI { get; set; }
+        public override string OnClientClick {
+            get { return string.IsNullOrEmpty(clientSideEvents.Click) ? base.OnClientClick : "var e = { processOnServer: true }; (" + clientSideEvents.Click + ")(this, e); if (!e.processOnServer) return false;" + base.OnClientClick; }
+            set { base.OnClientClick = value; }
+        }
         protected override void AddAttributesToRender(HtmlTextWriter writer) {
-            clientSideEvents.AddTo(writer);
+            clientSideEvents.AddTo(writer, "Click");
             if (!ClientEnabled) writer.AddAttribute(HtmlTextWriterAttribute.Disabled, "disabled");
             base.AddAttributesToRender(writer);
         }

@@ -54,8 +54,9 @@ namespace DevExpress.ExpressApp.Web.Editors.ASPx {
             get { return hidden.Value; }
             set { hidden.Value = value; }
         }
+        // The script alone posts (the button's own postback after it would be the one the browser sends).
         public void SetFindButtonClientScript(string script) {
-            findButton.OnClientClick = script;
+            findButton.OnClientClick = script + " return false;";
         }
     }
 }
