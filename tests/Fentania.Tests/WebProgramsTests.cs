@@ -1550,6 +1550,23 @@ namespace Fentania.Tests {
             Assert.Contains("<Value Name=\"DemoDropDownRows\">" + key + "</Value>", File.ReadAllText(Path.Combine(servers.Get(FeatureCenter).AppFolder, "App_Data", "FeatureCenter.Data.xml")));
         }
 
+        /// <summary>087's quick choice demo: each combo's New posts its own popup action's key; the popup's OK stores the new item
+        /// alone, and the container's choice made and not saved is not stored with it.</summary>
+        [Fact]
+        public void FeatureCenterQuickChoiceNewStoresTheNewItemAlone() {
+            var browser = LoggedOn(FeatureCenter);
+            browser.Click("Quick Choice Property Editor");
+            browser.Click("New");
+            var keys = Regex.Matches(browser.Page, "&#39;PopupWindowManager&#39; \\+ &#39;:&#39; \\+ &#39;([\\w-]+)&#39;").Cast<Match>().Select(m => m.Groups[1].Value).ToList();
+            Assert.Equal(4, keys.Distinct().Count());
+            var choice = Regex.Match(browser.Page, "<select name=\"Xaf\\$DemoIncrementalFilteringMode\\$ctl02\"[^>]*>\\s*<option .*?</option><option value=\"([^\"]+)\"", RegexOptions.Singleline).Groups[1].Value;
+            browser.Post("Xaf$DemoIncrementalFilteringMode$ctl02", choice, "__EVENTTARGET", "CallbackManager", "__EVENTARGUMENT", "PopupWindowManager:" + keys[1]);
+            browser.Get("Default.aspx?" + Regex.Match(browser.Page, "PopupWindowId=[0-9a-f]+").Value);
+            browser.Post("Xaf$Name$Editor", "QC84e", ButtonIn(browser, "Xaf$EditModeActions2", "OK"), "OK");
+            Assert.Contains("QC84e", FeatureCenterData());
+            Assert.DoesNotContain("<Value Name=\"DemoIncrementalFilteringMode\">" + choice + "</Value>", FeatureCenterData());
+        }
+
         /// <summary>087's geo point demo draws each point as a map centred on it with its marker (the map's script is the page's:
         /// no map service is reached here).</summary>
         [Fact]

@@ -33,7 +33,7 @@ namespace DevExpress.ExpressApp.Web {
         // The editors make their actions anew with their controls on each request: one handler of the manager
         // finds the action a page's script names among the session's.
         public string GenerateModalOpeningScript(System.Web.UI.Control control, DevExpress.ExpressApp.Actions.PopupWindowShowAction action, int width, int height, bool isSizeable, string callbackScript) {
-            string id = action.Id ?? "PopupAction" + action.GetHashCode();
+            string id = GetKey(action);
             ActivePopupWindowActions[id] = action;
             // A control not yet on its page (an editor's CreateControlCore) posts through the page serving the request.
             DevExpress.ExpressApp.Web.Templates.ICallbackManagerHolder holder = (control != null && control.Page != null ? control.Page : WebWindow.CurrentRequestPage) as DevExpress.ExpressApp.Web.Templates.ICallbackManagerHolder;
@@ -41,6 +41,18 @@ namespace DevExpress.ExpressApp.Web {
             if (showPopupHandler == null) showPopupHandler = new ShowPopupHandler(this);
             holder.CallbackManager.RegisterHandler("PopupWindowManager", showPopupHandler);
             return holder.CallbackManager.GetScript("PopupWindowManager", "'" + id + "'");
+        }
+        // An action's key is its id; another action with the same id in the same request (each Quick Choice combo's "New") gets
+        // "<id>-<n>". Editors register in the same order at each request, so the key a page's script names is its editor's on the next post.
+        private readonly Dictionary<DevExpress.ExpressApp.Actions.PopupWindowShowAction, string> requestKeys = new Dictionary<DevExpress.ExpressApp.Actions.PopupWindowShowAction, string>();
+        private object keysRequest;
+        private string GetKey(DevExpress.ExpressApp.Actions.PopupWindowShowAction action) {
+            string id = action.Id ?? "PopupAction" + action.GetHashCode(), key;
+            if (keysRequest != System.Web.HttpContext.Current) requestKeys.Clear();
+            keysRequest = System.Web.HttpContext.Current;
+            if (requestKeys.TryGetValue(action, out key)) return key;
+            int taken = action.Id == null ? 0 : requestKeys.Keys.Count(a => a.Id == action.Id);
+            return requestKeys[action] = taken == 0 ? id : id + "-" + (taken + 1);
         }
         private ShowPopupHandler showPopupHandler;
         private class ShowPopupHandler : DevExpress.ExpressApp.Web.Templates.IXafCallbackHandler {

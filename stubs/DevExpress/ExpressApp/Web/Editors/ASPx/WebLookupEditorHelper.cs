@@ -18,9 +18,10 @@ namespace DevExpress.ExpressApp.Web.Editors.ASPx {
         public Type LookupObjectType {
             get { return LookupObjectTypeInfo.Type; }
         }
-        // The lookup list view of the lookup class's objects (the editing object is not used here).
+        // The lookup list view of the lookup class's objects (the editing object is not used here); a root view, not nested in the
+        // editor's view, so New there makes its object in a space of its own, which the popup's OK stores alone.
         public ListView CreateListView(object editingObject) {
-            return Application.CreateListView(LookupListViewModel, CreateCollectionSource(), false);
+            return Application.CreateListView(LookupListViewModel, CreateCollectionSource(), true);
         }
         public string GetObjectKey(object obj) {
             return obj == null ? null : ObjectSpace.GetKeyValueAsString(obj);
