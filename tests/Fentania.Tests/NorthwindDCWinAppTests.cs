@@ -582,6 +582,34 @@ namespace Fentania.Tests {
             Assert.Empty(messages);
         }
 
+        /// <summary>A set whose Customers hold In 23 and Out 23, both stored; the customers' Delete on In 23: the data file keeps the
+        /// set's link to Out 23 and none to a customer that no record has.</summary>
+        [Fact]
+        public void DeletingASetsCustomerLeavesNoLinkToIt() {
+            var application = SetUp();
+            WinProgramsTests.Run(application, window => {
+                using (var objectSpace = application.CreateObjectSpace()) {
+                    var set = objectSpace.CreateObject<IOrderXafParameters>();
+                    set.Name = "Par23a";
+                    foreach (var code in new[] { "In 23", "Out 23" }) {
+                        set.Customers.Add(objectSpace.CreateObject<Customer>());
+                        set.Customers.Last().Code = code;
+                    }
+                    objectSpace.CommitChanges();
+                }
+                OpenArmItem(window, "Northwind/Customers");
+                var list = (DevExpress.ExpressApp.ListView)window.View;
+                list.SetSelectedObjects(list.CollectionSource.List.Cast<Customer>().Where(c => c.Code == "In 23").ToList());
+                NorthwindWinAppTests.Click(window, "Delete");
+            });
+            var records = XDocument.Load(Path.Combine(folder, "Data.xml")).Root.Elements("Object").ToList();
+            var keys = records.Where(o => o.Elements("Value").Any(v => (string)v.Attribute("Name") == "AssociationName" && v.Value.EndsWith("IOrderXafParameters.Customers")))
+                .SelectMany(l => l.Elements("Value").Where(v => ((string)v.Attribute("Name")).EndsWith("Key")).Select(v => v.Value));
+            Assert.Equal(new[] { "Out 23", "Par23a" }, keys.Select(k => records.SingleOrDefault(o => (string)o.Attribute("Key") == k)).Select(o => o == null ? "no record" : o.Elements("Value")
+                .Single(v => (string)v.Attribute("Name") == (((string)o.Attribute("Class")).StartsWith("Customer") ? "Code" : "Name")).Value).OrderBy(n => n));
+            Assert.Empty(messages);
+        }
+
         /// <summary>Runs show, which opens a modal window; once that window is idle, answer gets it.</summary>
         static void Answer(Action show, Action<Window> answer, WinApplication application) {
             Exception failure = null;

@@ -379,6 +379,9 @@ namespace DevExpress.Xpo {
             }
             // So do the links that other objects' many-to-many lists (a one-way list too) made to it in this session.
             foreach (Helpers.IntermediateObject link in newObjects.OfType<Helpers.IntermediateObject>().Where(l => l.Holds(theObject)).ToList()) DeleteCore(link);
+            // And the stored links that other objects' one-way lists hold to a stored object (it has no list of its own to clear).
+            if (stored) foreach (string relation in DevExpress.ExpressApp.DC.ClassGeneration.DomainLogicInvoker.OneWayRelations(theObject.GetType()))
+                foreach (Helpers.IntermediateObject link in Helpers.IntermediateObject.Find(this, relation, theObject, false)) DeleteCore(link);
             if (baseObject != null) baseObject.RaiseDeleted();
         }
         // An association list, or a stored list of a domain component's class (the back reference or link lists it makes,

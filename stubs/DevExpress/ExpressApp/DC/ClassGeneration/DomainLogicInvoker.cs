@@ -217,6 +217,13 @@ namespace DevExpress.ExpressApp.DC.ClassGeneration {
             list.SetManyToMany(instance, alias.RelationName, string.CompareOrdinal(otherEnd != null ? otherEnd.EndName : string.Empty, alias.EndName) < 0, provider.Session.GetClassInfo(itemClass), itemType);
             return list;
         }
+        // The names under which the one-way lists (above) that may hold an object of the type keep their links, the item on the right
+        // (the names of the other lists of such items, taken too, name no link).
+        internal static IEnumerable<string> OneWayRelations(Type type) {
+            return ((TypesInfo)XafTypesInfo.Instance).EntityInterfaces.SelectMany(i => new[] { i }.Concat(i.GetInterfaces())).Distinct().SelectMany(i => i.GetProperties())
+                .Where(p => p.PropertyType.IsGenericType && p.PropertyType.GetGenericArguments()[0].IsInterface && p.PropertyType.GetGenericArguments()[0].IsAssignableFrom(type))
+                .Select(p => p.DeclaringType.FullName + "." + p.Name).ToList();
+        }
         // A read-only [BackReferenceProperty] list of a stored object: the objects whose reference
         // member of that name is the object; adding one sets its reference.
         private static object CreateBackReferenceList(object instance, PropertyInfo property) {
