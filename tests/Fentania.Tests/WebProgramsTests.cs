@@ -1049,6 +1049,23 @@ namespace Fentania.Tests {
             Assert.Contains("<span id=\"Xaf_Country_Editor\">", browser.Page);
         }
 
+        /// <summary>A popup opened from a popup closes back to it: a region's Children ▸ New (a popup) ▸ Cities ▸ New (a second
+        /// popup) ▸ OK sends the browser to the child region's popup, which lists the new city.</summary>
+        [Fact]
+        public void BCDemoPopupOpenedFromAPopupClosesBackToIt() {
+            var browser = LoggedOn(BCDemo);
+            New(browser, "Region");
+            browser.Post("Xaf$Code$Editor", "Z87", "Xaf$Name$Editor", "Zeta87", browser.Button("Save"), "Save");
+            browser.Post(ButtonIn(browser, "Xaf$ChildrenRegions$", "Region"), "Region");
+            browser.RunPageScripts();
+            browser.Post("Xaf$Code$Editor", "R87", "Xaf$Name$Editor", "Rho87", ButtonIn(browser, "Xaf$Cities$", "City"), "City");
+            browser.RunPageScripts();
+            browser.Post("Xaf$Code$Editor", "Q87", "Xaf$Name$Editor", "Quay87", browser.Button("OK"), "OK");
+            browser.RunPageScripts();
+            Assert.Contains("value=\"Rho87\" name=\"Xaf$Name$Editor\"", browser.Page);
+            Assert.Contains("<td>Quay87</td>", browser.Page);
+        }
+
         /// <summary>The page drawn after an address's Country ▸ Save offers as Region the regions of the country that post stored
         /// (068's [DataSourceProperty] path), not those of the country before.</summary>
         [Fact]

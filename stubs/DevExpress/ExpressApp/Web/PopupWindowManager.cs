@@ -16,6 +16,7 @@ namespace DevExpress.ExpressApp.Web {
             PopupWindow popup = window as PopupWindow;
             if (popup == null || windows.Contains(popup)) return;
             if (popup.SourceActionId == null) popup.SourceActionId = SourceActionId;
+            if (popup.Opener == null) popup.Opener = WebWindow.CurrentRequestWindow;
             windows.Add(popup);
             popup.Disposed += delegate { windows.Remove(popup); };
         }

@@ -101,6 +101,16 @@ namespace DevExpress.ExpressApp.Web {
         public string Id { get; private set; }
         // The popup action that opened it, if any.
         public string SourceActionId { get; internal set; }
+        // The window whose request opened it (a popup or the main window).
+        public WebWindow Opener { get; internal set; }
+        // The window its page goes back to when it closes: its opener while open, else the nearest open one that opened that one, else the main window.
+        internal WebWindow ReturnWindow {
+            get {
+                WebWindow window = Opener;
+                while (window is PopupWindow && window.IsDisposed) window = ((PopupWindow)window).Opener;
+                return window != null && !window.IsDisposed ? window : Application.MainWindow as WebWindow;
+            }
+        }
         // Script for the opener page when the popup closes.
         public string ClosureScript { get; set; }
     }

@@ -106,14 +106,18 @@ namespace DevExpress.ExpressApp.Web.Templates {
             DetailView.EndApplyingPostedValues();
             base.OnLoadComplete(e);
         }
-        // The window's scripts of this request go into the page; a closed popup's page goes back to the main one,
-        // unless it opens a popup that its OK handed on.
+        // The window's scripts of this request go into the page; a closed popup's page goes back to the window that opened
+        // it (ReturnWindow), unless it opens a popup that its OK handed on.
         protected override void OnPreRender(EventArgs e) {
             base.OnPreRender(e);
             ClientScript.GetPostBackEventReference(CallbackManager, string.Empty);
             if (window == null) return;
             window.RaisePagePreRender();
-            if (window is PopupWindow && window.IsDisposed && !window.StartupScripts.ContainsKey("OpenPopupWindow")) window.RegisterStartupScript("ClosePopupWindow", "window.location.href='?';", true);
+            PopupWindow closed = window as PopupWindow;
+            if (closed != null && closed.IsDisposed && !window.StartupScripts.ContainsKey("OpenPopupWindow")) {
+                PopupWindow back = closed.ReturnWindow as PopupWindow;
+                window.RegisterStartupScript("ClosePopupWindow", "window.location.href='?" + (back != null ? DefaultHttpRequestManager.PopupWindowIdParamName + "=" + back.Id : "") + "';", true);
+            }
             foreach (KeyValuePair<string, string> script in window.ClientScripts) ClientScript.RegisterClientScriptBlock(GetType(), script.Key, script.Value, false);
             foreach (KeyValuePair<string, string> script in window.StartupScripts) ClientScript.RegisterStartupScript(GetType(), script.Key, script.Value, false);
         }
