@@ -202,13 +202,14 @@ namespace Fentania.Tests {
                 if (post != null) return Post(post);
                 return submits && Attribute(button, "type") == "submit" ? Post(name, Attribute(button, "value")) : Page;
             }
-            // Runs the page's script blocks in order, as a browser does when the page loads; the last postback they make is
+            // Runs the page's script blocks in order (but the one defining the page's __doPostBack, which the engine's stands
+            // for), as a browser does when the page loads; the last postback they make is
             // posted, else the address they send the browser to (this page's own query, as the pages write it) is opened.
             public string RunPageScripts() {
                 string[] post;
                 string location;
                 RunScripts(out post, out location, Regex.Matches(Page, "<script type=\"text/javascript\">(.*?)</script>", RegexOptions.Singleline).Cast<Match>()
-                    .Select(m => m.Groups[1].Value).Where(script => !script.Contains("function __doPostBack")).ToArray());
+                    .Select(m => m.Groups[1].Value).Where(script => !script.Contains("__doPostBack = function")).ToArray());
                 return post != null ? Post(post) : location != null ? Get("Default.aspx" + location) : Page;
             }
             // Runs scripts in a script engine over the page's fields (by id or name; a value set is posted back), timers after
@@ -935,11 +936,7 @@ namespace Fentania.Tests {
             var browser = LoggedOn(FeatureCenter);
             browser.Click("Expression Object");
             browser.Post(Regex.Match(browser.Page, "<td>\\[Helper.Name\\]</td>.*?name=\"(Xaf\\$o\\d+)\"").Groups[1].Value, "Open");
-            Func<string, string> callback = script => {
-                var posted = Regex.Match(browser.Page, Regex.Escape(script) + "[^\"]*__doPostBack\\(&#39;CallbackManager&#39;, &#39;(\\w+)&#39; \\+ &#39;:&#39; \\+ &#39;([\\w-]+)&#39;\\);");
-                browser.Post("__EVENTTARGET", "CallbackManager", "__EVENTARGUMENT", posted.Groups[1].Value + ":" + posted.Groups[2].Value);
-                return browser.Get("Default.aspx?" + Regex.Matches(browser.Page, "PopupWindowId=[0-9a-f]+").Cast<Match>().Last().Value);
-            };
+            Func<string, string> callback = script => OpenScriptedPopup(browser, script);
             var editor = callback("data-client-click=\"function(sender, e) {window.setTimeout(function(){");
             Assert.Contains("id=\"Xaf_Expression_ctl03\" style=\"height:40px;width:638px;\">[Helper.Name]</textarea>", editor);
             var popup = Regex.Match(editor, "<form [^>]*action=\"(?:\\./)?([^\"]*)\"").Groups[1].Value;
@@ -954,6 +951,31 @@ namespace Fentania.Tests {
             Assert.Contains("value=\"[Name] + &#39;r84&#39;\" name=\"Xaf$Expression$ctl00$Editor\"", browser.Get("Default.aspx"));
             browser.Click("Save");
             Assert.Contains("<Value Name=\"Expression\">[Name] + 'r84'</Value>", FeatureCenterData());
+        }
+
+        // Posts the callback of the popup-opening script that follows the text in the page, as its click does, and opens the popup.
+        static string OpenScriptedPopup(Browser browser, string script) {
+            var posted = Regex.Match(browser.Page, Regex.Escape(script) + "[^\"]*__doPostBack\\(&#39;CallbackManager&#39;, &#39;(\\w+)&#39; \\+ &#39;:&#39; \\+ &#39;([\\w-]+)&#39;\\);");
+            browser.Post("__EVENTTARGET", "CallbackManager", "__EVENTARGUMENT", posted.Groups[1].Value + ":" + posted.Groups[2].Value);
+            return browser.Get("Default.aspx?" + Regex.Matches(browser.Page, "PopupWindowId=[0-9a-f]+").Cast<Match>().Last().Value);
+        }
+
+        /// <summary>087's full expression editor: find ▸ an object ▸ OK hands the object back to the full editor, whose page the
+        /// browser lands on: its scripts show the object's name in the find box and post its handle, and the open-object button
+        /// then opens that object.</summary>
+        [Fact]
+        public void FeatureCenterFullEditorsFindHandsTheObjectChosenBack() {
+            var browser = LoggedOn(FeatureCenter);
+            browser.Click("Expression Object");
+            browser.Post(Regex.Match(browser.Page, "<td>\\[Helper.Name\\]</td>.*?name=\"(Xaf\\$o\\d+)\"").Groups[1].Value, "Open");
+            OpenScriptedPopup(browser, "function(sender, e) {window.setTimeout(function(){");
+            OpenScriptedPopup(browser, "name=\"Xaf$Expression$findEdit$F\" value=\"...\" onclick=\"");
+            browser.Post("__EVENTTARGET", "Xaf$s1", "Xaf$s1", "on");
+            browser.Post("Xaf$s1", "on", ButtonIn(browser, "Xaf$EditModeActions2", "OK"), "OK");
+            browser.RunPageScripts();
+            browser.RunPageScripts();
+            Assert.Contains("value=\"CategoriesObject_2\" readonly=\"ReadOnly\" name=\"Xaf$Expression$findEdit$T\"", browser.Page);
+            Assert.Contains("CategoriesObject_2", OpenScriptedPopup(browser, "function(sender, e) {window.setTimeout(function(){"));
         }
 
         /// <summary>The BC demo's start page is its logon page.</summary>

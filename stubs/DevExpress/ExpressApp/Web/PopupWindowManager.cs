@@ -12,11 +12,15 @@ namespace DevExpress.ExpressApp.Web {
         }
         // The action whose execution is showing a view now (a popup registered meanwhile was opened by it).
         internal string SourceActionId { get; set; }
+        // The callback script of the opening script being run (a popup registered meanwhile was opened by it).
+        private string openingCallbackScript;
+        private readonly Dictionary<string, string> callbackScripts = new Dictionary<string, string>();
         public void RegisterWindow(WebWindow window) {
             PopupWindow popup = window as PopupWindow;
             if (popup == null || windows.Contains(popup)) return;
             if (popup.SourceActionId == null) popup.SourceActionId = SourceActionId;
             if (popup.Opener == null) popup.Opener = WebWindow.CurrentRequestWindow;
+            if (popup.CallbackScript == null) popup.CallbackScript = openingCallbackScript;
             windows.Add(popup);
             popup.Disposed += delegate { windows.Remove(popup); };
         }
@@ -30,12 +34,14 @@ namespace DevExpress.ExpressApp.Web {
         // Popup actions that editors open by script (GenerateModalOpeningScript), by id.
         public Dictionary<string, DevExpress.ExpressApp.Actions.PopupWindowShowAction> ActivePopupWindowActions { get; } = new Dictionary<string, DevExpress.ExpressApp.Actions.PopupWindowShowAction>();
         // A script that posts back through the page's callback manager and shows the action's popup;
-        // the popup's Execute (on accept) runs the action; the callback script is kept for the popup's closure.
+        // the popup's Execute (on accept) runs the action; the callback script is kept for the popup's closure (by the id
+        // the script names; the popup it opens takes it when it registers).
         // The editors make their actions anew with their controls on each request: one handler of the manager
         // finds the action a page's script names among the session's.
         public string GenerateModalOpeningScript(System.Web.UI.Control control, DevExpress.ExpressApp.Actions.PopupWindowShowAction action, int width, int height, bool isSizeable, string callbackScript) {
             string id = action.Id ?? "PopupAction" + action.GetHashCode();
             ActivePopupWindowActions[id] = action;
+            callbackScripts[id] = callbackScript;
             // A control not yet on its page (an editor's CreateControlCore) posts through the page serving the request.
             DevExpress.ExpressApp.Web.Templates.ICallbackManagerHolder holder = (control != null && control.Page != null ? control.Page : WebWindow.CurrentRequestPage) as DevExpress.ExpressApp.Web.Templates.ICallbackManagerHolder;
             if (holder == null) return string.Empty;
@@ -53,7 +59,13 @@ namespace DevExpress.ExpressApp.Web {
                 DevExpress.ExpressApp.Actions.PopupWindowShowAction action;
                 if (!manager.ActivePopupWindowActions.TryGetValue(parameter, out action)) return;
                 if (action.Application == null) action.Application = WebApplication.Instance;
-                action.ShowPopupWindow();
+                manager.openingCallbackScript = manager.callbackScripts[parameter];
+                try {
+                    action.ShowPopupWindow();
+                }
+                finally {
+                    manager.openingCallbackScript = null;
+                }
             }
         }
         public void CloseAll() {

@@ -14,6 +14,7 @@ namespace DevExpress.ExpressApp.Web {
         [ThreadStatic] private static Page requestPageWithoutContext;
         private readonly Dictionary<string, string> clientScripts = new Dictionary<string, string>();
         private readonly Dictionary<string, string> startupScripts = new Dictionary<string, string>();
+        private readonly Dictionary<string, string> nextPageStartupScripts = new Dictionary<string, string>();
 
         public WebWindow(XafApplication application, TemplateContext context, ICollection<Controller> controllers, bool isMain)
             : base(application, context, controllers, isMain, true) {
@@ -55,6 +56,8 @@ namespace DevExpress.ExpressApp.Web {
             }
             clientScripts.Clear();
             startupScripts.Clear();
+            foreach (KeyValuePair<string, string> script in nextPageStartupScripts) startupScripts.Add(script.Key, script.Value);
+            nextPageStartupScripts.Clear();
         }
         // The main window stays when its view closes (e.g. Save and Close): it shows the view before it in the
         // history (WebViewNavigationController), else the first navigation item's view.
@@ -90,6 +93,10 @@ namespace DevExpress.ExpressApp.Web {
         public void RegisterStartupScript(string key, string script) {
             RegisterStartupScript(key, script, true);
         }
+        // A startup script (with its tags) for the window's next page, registered by another window's request.
+        internal void RegisterNextPageStartupScript(string key, string script) {
+            nextPageStartupScripts[key] = script;
+        }
     }
 
     // A window shown over the main one (a dialog); the page shows it when the request names its Id.
@@ -97,7 +104,21 @@ namespace DevExpress.ExpressApp.Web {
         public PopupWindow(XafApplication application, TemplateContext context, ICollection<Controller> controllers)
             : base(application, context, controllers, false) {
             Id = Guid.NewGuid().ToString("N");
+            // Closing on OK (with a closure script), it hands its result back: the page of the window it goes back to runs,
+            // each in its own block, the stand-in's hand-back functions, the closure script with that window as dialogOpener,
+            // then the callback script of the opening script.
+            Closed += delegate {
+                if (ClosureScript != null && ReturnWindow != null) ReturnWindow.RegisterNextPageStartupScript("PopupClosure", string.Concat(new[] { HandBackFunctions,
+                    "window.dialogOpener = window;", ClosureScript, CallbackScript }.Select(script => "<script type=\"text/javascript\">" + script + "</script>")));
+            };
         }
+        // The stand-in's client functions that the editors' callback scripts call: the found object's key into the find
+        // edit's hidden field, posted with the find edit's callback "found" (its text of the object), and the new object's
+        // key into the drop-down (the page drawn after the popup lists it), posted.
+        private const string HandBackFunctions = "function xafFindLookupProcessFindObject(uniqueId, hiddenClientId, result, callback) {"
+            + " document.getElementById(hiddenClientId).value = result; __doPostBack('CallbackManager', uniqueId + ':found' + result); }"
+            + " function xafDropDownLookupProcessNewObject(dropDownUniqueId) {"
+            + " document.getElementsByName(dropDownUniqueId)[0].value = window.ddLookupResult; __doPostBack(dropDownUniqueId, ''); }";
         public string Id { get; private set; }
         // The popup action that opened it, if any.
         public string SourceActionId { get; internal set; }
@@ -113,5 +134,7 @@ namespace DevExpress.ExpressApp.Web {
         }
         // Script for the opener page when the popup closes.
         public string ClosureScript { get; set; }
+        // The callback script given with the script that opened it (GenerateModalOpeningScript).
+        internal string CallbackScript { get; set; }
     }
 }

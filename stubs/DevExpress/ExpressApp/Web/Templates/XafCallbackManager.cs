@@ -63,8 +63,13 @@ namespace DevExpress.ExpressApp.Web.Templates {
             if (separator < 0) return;
             List<IXafCallbackHandler> list;
             string handlerId = eventArgument.Substring(0, separator);
-            // A handler not registered is the page's control of that UniqueID, when it is one.
-            if (!handlers.TryGetValue(handlerId, out list)) list = new List<IXafCallbackHandler> { Page != null ? Page.FindControl(handlerId) as IXafCallbackHandler : null };
+            // A handler not registered is the page's control of that UniqueID, when it is one; a control that answers client
+            // callbacks takes the parameter as its callback (a find edit asked for the text of the object a popup handed back).
+            if (!handlers.TryGetValue(handlerId, out list)) {
+                Control control = Page != null ? Page.FindControl(handlerId) : null;
+                if (control is ICallbackEventHandler) ((ICallbackEventHandler)control).RaiseCallbackEvent(eventArgument.Substring(separator + 1));
+                list = new List<IXafCallbackHandler> { control as IXafCallbackHandler };
+            }
             foreach (IXafCallbackHandler handler in list.ToArray()) if (handler != null) handler.ProcessAction(eventArgument.Substring(separator + 1));
         }
     }

@@ -57,5 +57,11 @@ namespace DevExpress.ExpressApp.Web.Editors.ASPx {
         public void SetFindButtonClientScript(string script) {
             findButton.OnClientClick = script;
         }
+        // The text box's client object, which a found object's hand-back calls: SetValue shows the text, posted with the page.
+        protected override void OnPreRender(EventArgs e) {
+            base.OnPreRender(e);
+            Page.ClientScript.RegisterClientScriptBlock(GetType(), textBox.ClientID, "window." + textBox.ClientID + " = { SetValue: function(value) { document.getElementById('"
+                + textBox.ClientID + "').value = value; }, RaiseValueChangedEvent: function() { } };", true);
+        }
     }
 }
