@@ -178,13 +178,14 @@ namespace Fentania.Tests {
                 if (post != null) return Post(post);
                 return submits && Attribute(button, "type") == "submit" ? Post(name, Attribute(button, "value")) : Page;
             }
-            // Runs the page's script blocks in order, as a browser does when the page loads; the last postback they make is
+            // Runs the page's script blocks in order (but the one defining the page's __doPostBack, which the engine's stands
+            // for), as a browser does when the page loads; the last postback they make is
             // posted, else the address they send the browser to (this page's own query, as the pages write it) is opened.
             public string RunPageScripts() {
                 string[] post;
                 string location;
                 RunScripts(out post, out location, Regex.Matches(Page, "<script type=\"text/javascript\">(.*?)</script>", RegexOptions.Singleline).Cast<Match>()
-                    .Select(m => m.Groups[1].Value).Where(script => !script.Contains("function __doPostBack")).ToArray());
+                    .Select(m => m.Groups[1].Value).Where(script => !script.Contains("__doPostBack = function")).ToArray());
                 return post != null ? Post(post) : location != null ? Get("Default.aspx" + location) : Page;
             }
             // Runs scripts in a script engine over the page's fields (by id or name; a value set is posted back), timers after
@@ -911,24 +912,45 @@ namespace Fentania.Tests {
             var browser = LoggedOn(FeatureCenter);
             browser.Click("Expression Object");
             browser.Post(Regex.Match(browser.Page, "<td>\\[Helper.Name\\]</td>.*?name=\"(Xaf\\$o\\d+)\"").Groups[1].Value, "Open");
-            Func<string, string> click = name => {
-                browser.ClickScripted(name);
-                return browser.Get("Default.aspx?" + Regex.Matches(browser.Page, "PopupWindowId=[0-9a-f]+").Cast<Match>().Last().Value);
-            };
-            var editor = click("Xaf$Expression$ctl00$ctl02");
+            var editor = ClickPopup(browser, "Xaf$Expression$ctl00$ctl02");
             Assert.Contains("id=\"Xaf_Expression_ctl03\" style=\"height:40px;width:638px;\">[Helper.Name]</textarea>", editor);
             var popup = Regex.Match(editor, "<form [^>]*action=\"(?:\\./)?([^\"]*)\"").Groups[1].Value;
-            Assert.Contains("<td>CategoriesObject_1</td>", click("Xaf$Expression$findEdit$F"));
+            Assert.Contains("<td>CategoriesObject_1</td>", ClickPopup(browser, "Xaf$Expression$findEdit$F"));
             browser.Get(HttpUtility.HtmlDecode(popup));
             browser.Post("Xaf$Expression$ctl03", "[Name] == (", ButtonIn(browser, "Xaf$EditModeActions2", "OK"), "OK");
             Assert.Contains("Syntax error at line 1, column 11", browser.Page);
             browser.Post(ButtonIn(browser, "Xaf$EditModeActions2", "Cancel"), "Cancel");
             Assert.Contains("value=\"[Helper.Name]\" name=\"Xaf$Expression$ctl00$Editor\"", browser.Get("Default.aspx"));
-            click("Xaf$Expression$ctl00$ctl02");
+            ClickPopup(browser, "Xaf$Expression$ctl00$ctl02");
             browser.Post("Xaf$Expression$ctl03", "[Name] + 'r84'", ButtonIn(browser, "Xaf$EditModeActions2", "OK"), "OK");
             Assert.Contains("value=\"[Name] + &#39;r84&#39;\" name=\"Xaf$Expression$ctl00$Editor\"", browser.Get("Default.aspx"));
             browser.Click("Save");
             Assert.Contains("<Value Name=\"Expression\">[Name] + 'r84'</Value>", FeatureCenterData());
+        }
+
+        // Clicks the button of that name, whose script opens a popup, and opens the popup.
+        static string ClickPopup(Browser browser, string name) {
+            browser.ClickScripted(name);
+            return browser.Get("Default.aspx?" + Regex.Matches(browser.Page, "PopupWindowId=[0-9a-f]+").Cast<Match>().Last().Value);
+        }
+
+        /// <summary>087's full expression editor: find ▸ an object ▸ OK hands the object back to the full editor, whose page the
+        /// browser lands on: its scripts show the object's name in the find box and post its handle, and the open-object button
+        /// then opens that object.</summary>
+        [Fact]
+        public void FeatureCenterFullEditorsFindHandsTheObjectChosenBack() {
+            var browser = LoggedOn(FeatureCenter);
+            browser.Click("Expression Object");
+            browser.Post(Regex.Match(browser.Page, "<td>\\[Helper.Name\\]</td>.*?name=\"(Xaf\\$o\\d+)\"").Groups[1].Value, "Open");
+            ClickPopup(browser, "Xaf$Expression$ctl00$ctl02");
+            ClickPopup(browser, "Xaf$Expression$findEdit$F");
+            browser.Post("__EVENTTARGET", "Xaf$s1", "Xaf$s1", "on");
+            browser.Post("Xaf$s1", "on", ButtonIn(browser, "Xaf$EditModeActions2", "OK"), "OK");
+            browser.RunPageScripts();
+            browser.RunPageScripts();
+            Assert.Contains("value=\"CategoriesObject_2\" readonly=\"ReadOnly\" name=\"Xaf$Expression$findEdit$T\"", browser.Page);
+            var openObject = Regex.Match(browser.Page, "name=\"([^\"]+)\" value=\"\" onclick=\"var e = \\{ processOnServer: true \\}; \\(function\\(sender, e\\) \\{window.setTimeout").Groups[1].Value;
+            Assert.Contains("CategoriesObject_2", ClickPopup(browser, openObject));
         }
 
         /// <summary>The BC demo's start page is its logon page.</summary>
@@ -1022,6 +1044,23 @@ namespace Fentania.Tests {
             Assert.Contains("<span id=\"Xaf_Country_Editor\">", browser.Page);
             browser.Click("Save");
             Assert.Contains("<span id=\"Xaf_Country_Editor\">", browser.Page);
+        }
+
+        /// <summary>A popup opened from a popup closes back to it: a region's Children ▸ New (a popup) ▸ Cities ▸ New (a second
+        /// popup) ▸ OK sends the browser to the child region's popup, which lists the new city.</summary>
+        [Fact]
+        public void BCDemoPopupOpenedFromAPopupClosesBackToIt() {
+            var browser = LoggedOn(BCDemo);
+            New(browser, "Region");
+            browser.Post("Xaf$Code$Editor", "Z87", "Xaf$Name$Editor", "Zeta87", browser.Button("Save"), "Save");
+            browser.Post(ButtonIn(browser, "Xaf$ChildrenRegions$", "Region"), "Region");
+            browser.RunPageScripts();
+            browser.Post("Xaf$Code$Editor", "R87", "Xaf$Name$Editor", "Rho87", ButtonIn(browser, "Xaf$Cities$", "City"), "City");
+            browser.RunPageScripts();
+            browser.Post("Xaf$Code$Editor", "Q87", "Xaf$Name$Editor", "Quay87", browser.Button("OK"), "OK");
+            browser.RunPageScripts();
+            Assert.Contains("value=\"Rho87\" name=\"Xaf$Name$Editor\"", browser.Page);
+            Assert.Contains("<td>Quay87</td>", browser.Page);
         }
 
         /// <summary>The page drawn after an address's Country ▸ Save offers as Region the regions of the country that post stored
