@@ -1624,9 +1624,7 @@ namespace Fentania.Tests {
             var browser = LoggedOn(FeatureCenter);
             browser.Click("Quick Choice Property Editor");
             browser.Click("New");
-            browser.ClickScripted("Xaf$DemoDropDownRows$ctl03");
-            browser.Get("Default.aspx?" + Regex.Match(browser.Page, "PopupWindowId=[0-9a-f]+").Value);
-            Assert.Contains("name=\"Xaf$Position$Editor\"", browser.Page);
+            Assert.Contains("name=\"Xaf$Position$Editor\"", ClickPopup(browser, "Xaf$DemoDropDownRows$ctl03"));
         }
 
         /// <summary>087's quick choice demo: each combo's New posts its own popup action's key; the popup's OK stores the new item
