@@ -115,9 +115,9 @@ namespace Fentania.Tests {
             readonly CookieContainer cookies = new CookieContainer();
             readonly int port;
             public string Page;
-            // The last response's bytes and Content-Disposition (a download's file name).
+            // The last response's bytes, Content-Disposition (a download's file name) and Content-Type.
             public byte[] Body;
-            public string Disposition;
+            public string Disposition, ContentType;
             public Browser(int port) {
                 this.port = port;
             }
@@ -156,6 +156,7 @@ namespace Fentania.Tests {
                     response.GetResponseStream().CopyTo(body);
                     Body = body.ToArray();
                     Disposition = response.Headers["Content-Disposition"];
+                    ContentType = response.ContentType;
                     return Encoding.UTF8.GetString(Body);
                 }
             }
@@ -972,6 +973,15 @@ namespace Fentania.Tests {
             Assert.Contains("value=\"840\" name=\"Xaf$ISOName$Editor\"", browser.Page);
             browser.Click("Currency");
             Assert.Contains("<td>840</td>", browser.Page);
+        }
+
+        /// <summary>The BC demo's pages say they are UTF-8, so a browser shows their Russian text as Russian and posts what is
+        /// typed as UTF-8.</summary>
+        [Fact]
+        public void BCDemoServesItsPagesAsUtf8() {
+            var browser = LoggedOn(BCDemo);
+            browser.Click("Currency");
+            Assert.Equal("text/html; charset=utf-8", browser.ContentType);
         }
 
         // Opens a new object of the type by the New action of its list.

@@ -199,7 +199,10 @@ namespace DevExpress.ExpressApp.Web {
             PopupWindowManager.CloseAll();
             ShowViewStrategy.CloseAllWindows();
         }
+        // What every page (and the error page) runs first: its answer names the charset it is written in (UTF-8), so a
+        // browser reads it and posts back in it (Mono writes the charset only once it is read or set).
         public void InitializeCulture() {
+            if (HttpContext.Current != null) HttpContext.Current.Response.Charset = HttpContext.Current.Response.ContentEncoding.WebName;
         }
     }
 

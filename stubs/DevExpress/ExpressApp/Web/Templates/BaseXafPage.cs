@@ -59,6 +59,9 @@ namespace DevExpress.ExpressApp.Web.Templates {
         protected virtual ContextActionsMenu CreateContextActionsMenu() {
             return new ContextActionsMenu(this, RowContextMenuTemplate.Categories);
         }
+        protected override void InitializeCulture() {
+            if (WebApplication.Instance != null) WebApplication.Instance.InitializeCulture();
+        }
         protected override void OnInit(EventArgs e) {
             base.OnInit(e);
             ShowRequestWindow();
