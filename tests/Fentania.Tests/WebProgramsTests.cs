@@ -904,6 +904,16 @@ namespace Fentania.Tests {
             Assert.Contains("Slot18w", FeatureCenterData());
         }
 
+        /// <summary>087's group property editor demo: each group's switcher is a picture a browser can click (its address
+        /// answers an image).</summary>
+        [Fact]
+        public void FeatureCenterGroupDemoDrawsItsSwitchersAsPictures() {
+            var browser = LoggedOn(FeatureCenter);
+            NewDemoObject(browser, "Group Property Editor");
+            browser.Get(HttpUtility.HtmlDecode(Regex.Match(browser.Page, "id=\"Xaf_StringProperties_ctl00_hideShowImage\"[^>]* src=\"([^\"]*)\"").Groups[1].Value));
+            Assert.Equal("image/png", browser.ContentType);
+        }
+
         /// <summary>087's expression demo: a click on the button beside an object's Expression box runs its script, which opens
         /// the full expression editor on the box's text in a popup, whose find button's click opens its lookup list; an invalid expression's OK
         /// is refused with its message and the popup stays, Cancel leaves the box, a valid one's OK writes it into the box
