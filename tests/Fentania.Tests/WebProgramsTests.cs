@@ -115,9 +115,9 @@ namespace Fentania.Tests {
             readonly CookieContainer cookies = new CookieContainer();
             readonly int port;
             public string Page;
-            // The last response's bytes and Content-Disposition (a download's file name).
+            // The last response's bytes, Content-Disposition (a download's file name) and Content-Type.
             public byte[] Body;
-            public string Disposition;
+            public string Disposition, ContentType;
             public Browser(int port) {
                 this.port = port;
             }
@@ -156,6 +156,7 @@ namespace Fentania.Tests {
                     response.GetResponseStream().CopyTo(body);
                     Body = body.ToArray();
                     Disposition = response.Headers["Content-Disposition"];
+                    ContentType = response.ContentType;
                     return Encoding.UTF8.GetString(Body);
                 }
             }
@@ -903,6 +904,16 @@ namespace Fentania.Tests {
             Assert.Contains("Slot18w", FeatureCenterData());
         }
 
+        /// <summary>087's group property editor demo: each group's switcher is a picture a browser can click (its address
+        /// answers an image).</summary>
+        [Fact]
+        public void FeatureCenterGroupDemoDrawsItsSwitchersAsPictures() {
+            var browser = LoggedOn(FeatureCenter);
+            NewDemoObject(browser, "Group Property Editor");
+            browser.Get(HttpUtility.HtmlDecode(Regex.Match(browser.Page, "id=\"Xaf_StringProperties_ctl00_hideShowImage\"[^>]* src=\"([^\"]*)\"").Groups[1].Value));
+            Assert.Equal("image/png", browser.ContentType);
+        }
+
         /// <summary>087's expression demo: a click on the button beside an object's Expression box runs its script, which opens
         /// the full expression editor on the box's text in a popup, whose find button's click opens its lookup list; an invalid expression's OK
         /// is refused with its message and the popup stays, Cancel leaves the box, a valid one's OK writes it into the box
@@ -972,6 +983,15 @@ namespace Fentania.Tests {
             Assert.Contains("value=\"840\" name=\"Xaf$ISOName$Editor\"", browser.Page);
             browser.Click("Currency");
             Assert.Contains("<td>840</td>", browser.Page);
+        }
+
+        /// <summary>The BC demo's pages say they are UTF-8, so a browser shows their Russian text as Russian and posts what is
+        /// typed as UTF-8.</summary>
+        [Fact]
+        public void BCDemoServesItsPagesAsUtf8() {
+            var browser = LoggedOn(BCDemo);
+            browser.Click("Currency");
+            Assert.Equal("text/html; charset=utf-8", browser.ContentType);
         }
 
         // Opens a new object of the type by the New action of its list.
