@@ -939,18 +939,42 @@ namespace Fentania.Tests {
         /// then opens that object.</summary>
         [Fact]
         public void FeatureCenterFullEditorsFindHandsTheObjectChosenBack() {
+            AssertFullEditorFindsAndOpens(FullEditorWithAnObjectFound(), "CategoriesObject_2");
+        }
+
+        /// <summary>087's full expression editor: with an object found, a find whose popup is cancelled (the browser goes back
+        /// to the full editor's page, drawn anew) leaves that object in the find box, and the open-object button opens it.</summary>
+        [Fact]
+        public void FeatureCenterFullEditorsFindKeepsTheObjectFoundWhenAFindIsCancelled() {
+            var browser = FullEditorWithAnObjectFound();
+            FindInFullEditor(browser, "Xaf$s3", "Cancel");
+            AssertFullEditorFindsAndOpens(browser, "CategoriesObject_2");
+        }
+
+        // 087's full expression editor opened on the Expression Object of CategoriesObject (whose expression another test
+        // changes), find ▸ CategoriesObject_2 ▸ OK handed back.
+        Browser FullEditorWithAnObjectFound() {
             var browser = LoggedOn(FeatureCenter);
             browser.Click("Expression Object");
-            browser.Post(Regex.Match(browser.Page, "<td>\\[Helper.Name\\]</td>.*?name=\"(Xaf\\$o\\d+)\"").Groups[1].Value, "Open");
+            browser.Post(Regex.Match(browser.Page, "<td>Fentania.FeatureCenter.Categories.CategoriesObject</td>.*?name=\"(Xaf\\$o\\d+)\"").Groups[1].Value, "Open");
             ClickPopup(browser, "Xaf$Expression$ctl00$ctl02");
+            FindInFullEditor(browser, "Xaf$s1", "OK");
+            browser.RunPageScripts();
+            return browser;
+        }
+
+        // In the full expression editor: find, the row's tick, the popup's button, then the page the browser goes back to.
+        static void FindInFullEditor(Browser browser, string tick, string button) {
             ClickPopup(browser, "Xaf$Expression$findEdit$F");
-            browser.Post("__EVENTTARGET", "Xaf$s1", "Xaf$s1", "on");
-            browser.Post("Xaf$s1", "on", ButtonIn(browser, "Xaf$EditModeActions2", "OK"), "OK");
+            browser.Post("__EVENTTARGET", tick, tick, "on");
+            browser.Post(tick, "on", ButtonIn(browser, "Xaf$EditModeActions2", button), button);
             browser.RunPageScripts();
-            browser.RunPageScripts();
-            Assert.Contains("value=\"CategoriesObject_2\" readonly=\"ReadOnly\" name=\"Xaf$Expression$findEdit$T\"", browser.Page);
+        }
+
+        static void AssertFullEditorFindsAndOpens(Browser browser, string name) {
+            Assert.Contains("value=\"" + name + "\" readonly=\"ReadOnly\" name=\"Xaf$Expression$findEdit$T\"", browser.Page);
             var openObject = Regex.Match(browser.Page, "name=\"([^\"]+)\" value=\"\" onclick=\"var e = \\{ processOnServer: true \\}; \\(function\\(sender, e\\) \\{window.setTimeout").Groups[1].Value;
-            Assert.Contains("CategoriesObject_2", ClickPopup(browser, openObject));
+            Assert.Contains(name, ClickPopup(browser, openObject));
         }
 
         /// <summary>The BC demo's start page is its logon page.</summary>

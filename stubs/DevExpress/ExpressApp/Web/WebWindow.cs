@@ -15,6 +15,8 @@ namespace DevExpress.ExpressApp.Web {
         private readonly Dictionary<string, string> clientScripts = new Dictionary<string, string>();
         private readonly Dictionary<string, string> startupScripts = new Dictionary<string, string>();
         private readonly Dictionary<string, string> nextPageStartupScripts = new Dictionary<string, string>();
+        private readonly Dictionary<string, string[]> keptValues = new Dictionary<string, string[]>();
+        private View keptValuesView;
 
         public WebWindow(XafApplication application, TemplateContext context, ICollection<Controller> controllers, bool isMain)
             : base(application, context, controllers, isMain, true) {
@@ -92,6 +94,17 @@ namespace DevExpress.ExpressApp.Web {
         }
         public void RegisterStartupScript(string key, string script) {
             RegisterStartupScript(key, script, true);
+        }
+        // What a control that no object holds (a find edit's object) last showed, by its UniqueID, kept while the window shows
+        // the same view: a page drawn anew for it (the way back from a closed popup is a GET) shows it again.
+        internal void KeepValues(string uniqueId, params string[] values) {
+            if (keptValuesView != View) keptValues.Clear();
+            keptValuesView = View;
+            keptValues[uniqueId] = values;
+        }
+        internal string[] GetKeptValues(string uniqueId) {
+            string[] values;
+            return keptValuesView == View && keptValues.TryGetValue(uniqueId, out values) ? values : null;
         }
         // A startup script (with its tags) for the window's next page, registered by another window's request.
         internal void RegisterNextPageStartupScript(string key, string script) {

@@ -59,9 +59,20 @@ namespace DevExpress.ExpressApp.Web.Editors.ASPx {
         public void SetFindButtonClientScript(string script) {
             findButton.OnClientClick = script + " return false;";
         }
+        // Its object and text are kept by the request's window, as an editor's value is by its object: a page of the window drawn
+        // anew (not posted) shows them as last drawn.
+        protected override void OnLoad(EventArgs e) {
+            base.OnLoad(e);
+            WebWindow window = WebWindow.CurrentRequestWindow;
+            string[] kept = Page.IsPostBack || window == null ? null : window.GetKeptValues(UniqueID);
+            if (kept == null) return;
+            Value = kept[0];
+            textBox.Text = kept[1];
+        }
         // The text box's client object, which a found object's hand-back calls: SetValue shows the text, posted with the page.
         protected override void OnPreRender(EventArgs e) {
             base.OnPreRender(e);
+            if (WebWindow.CurrentRequestWindow != null) WebWindow.CurrentRequestWindow.KeepValues(UniqueID, Value, textBox.Text);
             Page.ClientScript.RegisterClientScriptBlock(GetType(), textBox.ClientID, "window." + textBox.ClientID + " = { SetValue: function(value) { document.getElementById('"
                 + textBox.ClientID + "').value = value; }, RaiseValueChangedEvent: function() { } };", true);
         }
