@@ -178,15 +178,28 @@ namespace Fentania.Tests {
                 if (post != null) return Post(post);
                 return submits && Attribute(button, "type") == "submit" ? Post(name, Attribute(button, "value")) : Page;
             }
-            // Runs the page's script blocks in order (but the one defining the page's __doPostBack, which the engine's stands
-            // for), as a browser does when the page loads; the last postback they make is
+            // Clicks the link showing the text as a browser does, on the page its scripts have loaded: its onclick runs, then,
+            // unless that returns false, its address's script; the last postback they make is posted.
+            public string ClickLink(string text) {
+                var link = Regex.Match(Page, "<a ([^>]*)>(?:<[^>]*>)*" + Regex.Escape(HttpUtility.HtmlEncode(text)) + "<").Groups[1].Value;
+                string[] post;
+                string location;
+                RunScripts(out post, out location, PageScripts().Concat(new[] { "if ((function() {" + Attribute(" " + link, "onclick") + "\n})() !== false) "
+                    + Attribute(" " + link, "href").Substring("javascript:".Length) }).ToArray());
+                return post != null ? Post(post) : Page;
+            }
+            // Runs the page's script blocks in order, as a browser does when the page loads; the last postback they make is
             // posted, else the address they send the browser to (this page's own query, as the pages write it) is opened.
             public string RunPageScripts() {
                 string[] post;
                 string location;
-                RunScripts(out post, out location, Regex.Matches(Page, "<script type=\"text/javascript\">(.*?)</script>", RegexOptions.Singleline).Cast<Match>()
-                    .Select(m => m.Groups[1].Value).Where(script => !script.Contains("__doPostBack = function")).ToArray());
+                RunScripts(out post, out location, PageScripts());
                 return post != null ? Post(post) : location != null ? Get("Default.aspx" + location) : Page;
+            }
+            // The page's script blocks but the one defining the page's __doPostBack, which the engine's stands for.
+            string[] PageScripts() {
+                return Regex.Matches(Page, "<script type=\"text/javascript\">(.*?)</script>", RegexOptions.Singleline).Cast<Match>()
+                    .Select(m => m.Groups[1].Value).Where(script => !script.Contains("__doPostBack = function")).ToArray();
             }
             // Runs scripts in a script engine over the page's fields (by id or name; a value set is posted back), timers after
             // them; __doPostBack gives the post to make (the last one, as a browser's form submits once). An error ends only its
@@ -856,6 +869,17 @@ namespace Fentania.Tests {
             Assert.Contains("Tab18w", FeatureCenterData());
         }
 
+        /// <summary>087's tabbed editor demo: a click on the Contacts tab runs the tabs' script, whose callback shows that tab's
+        /// form; what is typed there is stored by Save.</summary>
+        [Fact]
+        public void FeatureCenterTabbedDemoShowsTheTabClicked() {
+            var browser = LoggedOn(FeatureCenter);
+            NewDemoObject(browser, "Tabbed Detail Property Editor Object");
+            browser.ClickLink("Contacts");
+            browser.Post("Xaf$ThisObject$ctl00$ThisObject_splitter$ViewPanel$ctl00$Organization$Editor", "Org26w", browser.Button("Save"), "Save");
+            Assert.Contains("Org26w", FeatureCenterData());
+        }
+
         /// <summary>087's vertical grid demo: a new object's page shows its members (but ThisObject) in the grid's rows; what is
         /// typed there is stored by Save.</summary>
         [Fact]
@@ -1464,18 +1488,15 @@ namespace Fentania.Tests {
             Assert.Contains("name=\"Login$Logon\"", browser.Page);
         }
 
-        /// <summary>Administrator Settings shows the settings groups: a group focused in the tree, the tree's script asks the
-        /// settings panel for it (a callback with the focused group and slice), and the panel shows that group's settings.</summary>
+        /// <summary>Administrator Settings shows the settings groups: a click on a group in the tree runs the tree's script, which
+        /// asks the settings panel for it (a callback with the focused group and slice), and the panel shows that group's settings.</summary>
         [Fact]
         public void BCDemoShowsTheSettingsOfTheGroupChosen() {
-            const string groups = "Xaf$Keys$Keys_settingsSplitter$Keys_settingsGroupsTreeList";
             var browser = LoggedOn(BCDemo);
             browser.Click("Administrator Settings");
             Assert.DoesNotContain("NationalCurrency", browser.Page);
-            browser.Post("__EVENTTARGET", groups, "__EVENTARGUMENT", "expand:ID: Settings");
-            var group = HttpUtility.HtmlDecode(Regex.Match(browser.Page, "focus:([^&]*FentaniaCommonData[^&]*)&#39;").Groups[1].Value).Replace("\\\\", "\\");
-            browser.Post("__EVENTTARGET", groups, "__EVENTARGUMENT", "focus:" + group);
-            browser.Post("__EVENTTARGET", "Xaf$Keys$Keys_settingsSplitter$Keys_settingsViewPanel", "__EVENTARGUMENT", group + "-&&-Default");
+            browser.Post("__EVENTTARGET", "Xaf$Keys$Keys_settingsSplitter$Keys_settingsGroupsTreeList", "__EVENTARGUMENT", "expand:ID: Settings");
+            browser.ClickLink("FentaniaCommonData");
             Assert.Contains("NationalCurrency", browser.Page);
         }
 

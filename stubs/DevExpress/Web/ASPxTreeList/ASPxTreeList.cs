@@ -18,7 +18,10 @@ namespace DevExpress.Web.ASPxTreeList {
     // each node's text is a link that posts the first, a node with children has a [+]/[-] link for the others.
     // The keys of the focused node (empty while none is) and of the expanded ones go back with every postback
     // (hidden fields), so the tree made for it has them focused and expanded; with AllowFocusedNode the first
-    // node is focused while no other is.
+    // node is focused while no other is (a browser posts the expanded keys' line breaks as CR LF).
+    // Named by ClientInstanceName, it has a client object (GetFocusedNodeKey/SetFocusedNodeKey on the focused node's field;
+    // its client Init runs as the page loads); with a client FocusedNodeChanged handler a node's link focuses the node
+    // in the page and runs the handler with the object instead of posting.
     public class ASPxTreeList : ASPxWebControl, INamingContainer, IPostBackEventHandler, IPostBackDataHandler {
         private readonly TreeListNode root;
         private readonly Collection<TreeListColumn> columns = new Collection<TreeListColumn>();
@@ -65,7 +68,7 @@ namespace DevExpress.Web.ASPxTreeList {
             set { focusedNode = value; }
         }
         bool IPostBackDataHandler.LoadPostData(string postDataKey, System.Collections.Specialized.NameValueCollection postCollection) {
-            postedExpandedKeys = (postCollection[postDataKey + "$Expanded"] ?? string.Empty).Split('\n');
+            postedExpandedKeys = (postCollection[postDataKey + "$Expanded"] ?? string.Empty).Split(new[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries);
             foreach (TreeListNode node in All(Nodes).ToList()) if (postedExpandedKeys.Contains(node.Key)) node.Expanded = true;
             TreeListNode posted = FindNodeByKeyValue(postCollection[postDataKey]);
             if (posted != null) focusedNode = posted;
@@ -186,6 +189,14 @@ namespace DevExpress.Web.ASPxTreeList {
             clientSideEvents.AddTo(writer);
             base.AddAttributesToRender(writer);
         }
+        protected override void OnPreRender(EventArgs e) {
+            base.OnPreRender(e);
+            if (string.IsNullOrEmpty(ClientInstanceName)) return;
+            string field = "document.getElementsByName('" + UniqueID + "')[0]";
+            Page.ClientScript.RegisterStartupScript(GetType(), ClientID, "window['" + ClientInstanceName + "'] = { GetFocusedNodeKey: function() { return "
+                + field + ".value; }, SetFocusedNodeKey: function(key) { " + field + ".value = key; }, FocusedNodeChanged: "
+                + (clientSideEvents.FocusedNodeChanged ?? "null") + " };" + (clientSideEvents.Init != null ? " (" + clientSideEvents.Init + ")(window['" + ClientInstanceName + "'], {});" : ""), true);
+        }
         protected override void Render(HtmlTextWriter writer) {
             EnsureVirtualNodes();
             base.Render(writer);
@@ -218,6 +229,10 @@ namespace DevExpress.Web.ASPxTreeList {
                     writer.Write(node.Expanded ? "[-]" : "[+]");
                     writer.RenderEndTag();
                     writer.Write(" ");
+                }
+                if (!string.IsNullOrEmpty(ClientInstanceName) && clientSideEvents.FocusedNodeChanged != null) {
+                    writer.AddAttribute(HtmlTextWriterAttribute.Onclick, "var s = window['" + ClientInstanceName + "']; s.SetFocusedNodeKey('"
+                        + HttpUtility.JavaScriptStringEncode(node.Key) + "'); s.FocusedNodeChanged(s, {}); return false;");
                 }
                 writer.AddAttribute(HtmlTextWriterAttribute.Href, PostBackLink("focus:" + node.Key));
                 writer.RenderBeginTag(HtmlTextWriterTag.A);

@@ -28,6 +28,7 @@ namespace DevExpress.ExpressApp.Web.Templates {
 
     // A page's postback target: the script of GetScript posts "handlerId:parameter" back to it and
     // the registered handler with that id (else the page's handler control of that UniqueID) processes the parameter.
+    // It is the page's global callback control, whose client object's InCallback is false (its scripts post the page).
     public class XafCallbackManager : Control, IPostBackEventHandler {
         // Several handlers may share an id (each takes the parameters it knows); each is registered once.
         private readonly Dictionary<string, List<IXafCallbackHandler>> handlers = new Dictionary<string, List<IXafCallbackHandler>>();
@@ -57,6 +58,10 @@ namespace DevExpress.ExpressApp.Web.Templates {
             ScriptCreatingEventArgs args = new ScriptCreatingEventArgs("'" + handlerId + "'", parameters, confirmation);
             if (ScriptCreating != null) ScriptCreating(this, args);
             return args;
+        }
+        protected override void OnPreRender(EventArgs e) {
+            base.OnPreRender(e);
+            Page.ClientScript.RegisterClientScriptBlock(GetType(), "globalCallbackControl", "window.globalCallbackControl = { InCallback: function() { return false; } };", true);
         }
         public void RaisePostBackEvent(string eventArgument) {
             int separator = (eventArgument ?? string.Empty).IndexOf(':');
