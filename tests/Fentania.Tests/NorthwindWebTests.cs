@@ -227,6 +227,26 @@ namespace Fentania.Tests {
             Assert.Contains("<InfoType>Dimension</InfoType><CubeName>Sales</CubeName><DimensionName>[Product]</DimensionName>", closure);
         }
 
+        /// <summary>006: the OLAP chooser's list shows no collection of the object it is opened from: its page offers no Link or
+        /// Unlink.</summary>
+        [Fact]
+        public void OlapChooserOffersNoLinkOrUnlink() {
+            RunInAspNet(nameof(OpenCubeChooser));
+        }
+
+        static void OpenCubeChooser(string folder) {
+            var session = Session("link");
+            var application = Start(folder, session, new NorthwindWebModule());
+            var objectSpace = application.CreateObjectSpace();
+            var test = objectSpace.CreateObject<TestOlapControls>();
+            objectSpace.CommitChanges();
+            var query = "ViewID=TestOlapControls_DetailView&ObjectKey=" + test.Oid;
+            var popup = Find(application, session, query, Serve(session, query, null), "Cube");
+            var html = Serve(session, "PopupWindowId=" + popup.Id, null);
+            Assert.Contains("<div id=\"silverlightControlHost\">", html);
+            Assert.DoesNotMatch("value=\"(Link|Unlink)\"", html);
+        }
+
         /// <summary>006: the OLAP info editor writes the posted id as the cube the connection's metadata holds (a metadata
         /// member) or as the id itself (an id member), and shows the cube's caption.</summary>
         [Fact]

@@ -28,7 +28,7 @@ namespace DevExpress.ExpressApp.SystemModule {
         protected override void OnViewChanged() {
             base.OnViewChanged();
             PropertyCollectionSource source = View != null ? View.CollectionSource as PropertyCollectionSource : null;
-            Active["Aggregated"] = source == null || source.MemberInfo == null || !source.MemberInfo.IsAggregated;
+            Active["Aggregated"] = source != null && (source.MemberInfo == null || !source.MemberInfo.IsAggregated);
         }
         // Both are enabled while the list is editable (not while its master's view is not).
         protected override void OnActivated() {
