@@ -492,13 +492,20 @@ namespace Fentania.Tests {
                 var listView = (ListView)Navigate(window, "ManagedOperationStorage_ListView");
                 var menu = (SingleChoiceAction)Action(window, "ManagedOperations");
                 Assert.Equal(new[] { "Asynchronous, global", "Asynchronous, local", "Synchronous, global", "Synchronous, local" }, menu.Items.Select(i => i.Caption));
+                Fentania.ManagedOperations.ManagedOperation operation = null;
                 Answer(application, () => menu.DoExecute(menu.Items[0].Items.Single(i => i.Id == "ASyncGlobPopupWindowOperation")), popup => {
                     Editor((DetailView)popup.View, "Count").Text = "2";
                     Editor((DetailView)popup.View, "Timeout").Text = "0";
-                    popup.GetController<DialogController>().AcceptAction.DoExecute();
+                    // The operation stores Completed before its last writes (its log, its Finalized state), so the test waits
+                    // for it to end; the list of running operations is held until it is taken, so the operation is still in it.
+                    lock (Fentania.ManagedOperations.ManagedOperation.MOList) {
+                        popup.GetController<DialogController>().AcceptAction.DoExecute();
+                        operation = Fentania.ManagedOperations.ManagedOperation.MOList[application].Single();
+                    }
                 });
-                Assert.True(System.Threading.SpinWait.SpinUntil(() => application.CreateObjectSpace().GetObjects<Fentania.ManagedOperations.ManagedOperationStorage>()
-                    .Any(m => m.NameProcess == "Глобальный процесс 1" && m.Status == Fentania.ManagedOperations.ManagedOperationStatus.Completed), Programs.BusyMachineWait));
+                Assert.True(System.Threading.SpinWait.SpinUntil(() => operation.IsFinalized, Programs.BusyMachineWait));
+                Assert.Contains(application.CreateObjectSpace().GetObjects<Fentania.ManagedOperations.ManagedOperationStorage>(),
+                    m => m.NameProcess == "Глобальный процесс 1" && m.Status == Fentania.ManagedOperations.ManagedOperationStatus.Completed);
                 ((SimpleAction)Action(window, "Refresh")).DoExecute();
                 var tree = ((DevExpress.ExpressApp.TreeListEditors.Win.TreeListEditor)listView.Editor).TreeList;
                 Assert.Contains("Глобальный процесс 1", tree.Nodes.Cast<TreeNode>().Select(n => n.Text));
