@@ -1050,17 +1050,36 @@ namespace Fentania.Tests {
         /// popup) ▸ OK sends the browser to the child region's popup, which lists the new city.</summary>
         [Fact]
         public void BCDemoPopupOpenedFromAPopupClosesBackToIt() {
-            var browser = LoggedOn(BCDemo);
-            New(browser, "Region");
-            browser.Post("Xaf$Code$Editor", "Z87", "Xaf$Name$Editor", "Zeta87", browser.Button("Save"), "Save");
-            browser.Post(ButtonIn(browser, "Xaf$ChildrenRegions$", "Region"), "Region");
-            browser.RunPageScripts();
-            browser.Post("Xaf$Code$Editor", "R87", "Xaf$Name$Editor", "Rho87", ButtonIn(browser, "Xaf$Cities$", "City"), "City");
-            browser.RunPageScripts();
-            browser.Post("Xaf$Code$Editor", "Q87", "Xaf$Name$Editor", "Quay87", browser.Button("OK"), "OK");
-            browser.RunPageScripts();
+            var browser = RegionWithAChildsCity("87", "Zeta87", "Rho87", "Quay87");
             Assert.Contains("value=\"Rho87\" name=\"Xaf$Name$Editor\"", browser.Page);
             Assert.Contains("<td>Quay87</td>", browser.Page);
+        }
+
+        /// <summary>A popup's Cancel also undoes what its own nested lists added: a region's Children ▸ New (a popup) ▸ Cities ▸
+        /// New (a second popup) ▸ OK ▸ the first popup's Cancel ▸ the region's Save stores neither the child region nor its city.</summary>
+        [Fact]
+        public void BCDemoPopupsCancelDropsTheCityItsCitiesAdded() {
+            var browser = RegionWithAChildsCity("90", "Zeta90", "Sigma90", "Cove90");
+            browser.Post(browser.Button("Cancel"), "Cancel");
+            browser.RunPageScripts();
+            browser.Click("Save");
+            var stored = File.ReadAllText(Path.Combine(servers.Get(BCDemo).AppFolder, "App_Data", "BCDemo.Data.xml"));
+            Assert.Contains(">Zeta90<", stored);
+            Assert.DoesNotContain(">Cove90<", stored);
+        }
+
+        // A new region saved; its Children ▸ New (a popup) filled ▸ Cities ▸ New (a second popup) filled ▸ OK, which goes back to the first popup.
+        Browser RegionWithAChildsCity(string number, string region, string child, string city) {
+            var browser = LoggedOn(BCDemo);
+            New(browser, "Region");
+            browser.Post("Xaf$Code$Editor", "Z" + number, "Xaf$Name$Editor", region, browser.Button("Save"), "Save");
+            browser.Post(ButtonIn(browser, "Xaf$ChildrenRegions$", "Region"), "Region");
+            browser.RunPageScripts();
+            browser.Post("Xaf$Code$Editor", "R" + number, "Xaf$Name$Editor", child, ButtonIn(browser, "Xaf$Cities$", "City"), "City");
+            browser.RunPageScripts();
+            browser.Post("Xaf$Code$Editor", "Q" + number, "Xaf$Name$Editor", city, browser.Button("OK"), "OK");
+            browser.RunPageScripts();
+            return browser;
         }
 
         /// <summary>The page drawn after an address's Country ▸ Save offers as Region the regions of the country that post stored

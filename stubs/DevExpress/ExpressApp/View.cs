@@ -75,9 +75,14 @@ namespace DevExpress.ExpressApp {
         internal bool InMasterObjectSpace {
             get { return NestedList != null && !NestedList.IsDisposed; }
         }
-        // Cancel from now on sets back the current object's stored members as they are now (the view's
-        // changes so far are kept, for its master's Save to store).
+        // Cancel from now on sets the object space back as it is now (the view's changes so far are kept, for its master's Save to
+        // store): what the view and its nested lists (and the views they open) add, link, unlink or change later is undone; in a space
+        // that is not XPO's, the current object's stored members are set back.
         internal void TakeUndoState() {
+            if (ObjectSpace is Xpo.XPObjectSpace) {
+                CancelChanges = ((Xpo.XPObjectSpace)ObjectSpace).Session.Mark();
+                return;
+            }
             object obj = CurrentObject;
             IMemberInfo[] members = ObjectSpace.TypesInfo.FindTypeInfo(obj.GetType()).Members.Where(m => m.IsPersistent && !m.IsReadOnly).ToArray();
             object[] values = members.Select(m => m.GetValue(obj)).ToArray();

@@ -402,6 +402,35 @@ namespace DevExpress.Xpo {
             DropChanges();
         }
 
+        // A mark to go back to: the action returned deletes the objects made since, sets every object held at the mark back to its
+        // values then (the lists that hold it follow), reads the other objects changed since again, and takes back the new, changed
+        // and deleted objects the session held then.
+        internal Action Mark() {
+            Dictionary<object, object[]> marked = loaded.Values.Concat(newObjects).Distinct(ReferenceComparer.Instance).ToDictionary(o => o, MarkedValues, ReferenceComparer.Instance);
+            List<object> markedNew = newObjects.ToList(), markedToSave = objectsToSave.ToList(), markedDeleted = objectsToDelete.ToList();
+            return () => {
+                foreach (object theObject in newObjects.Where(o => !marked.ContainsKey(o)).Reverse()) DeleteCore(theObject);
+                foreach (KeyValuePair<object, object[]> mark in marked) {
+                    if (mark.Key is XPBaseObject) ((XPBaseObject)mark.Key).IsDeleted = markedDeleted.Contains(mark.Key);
+                    object[] values = MarkedValues(mark.Key);
+                    for (int i = 0; i < values.Length; i++) if (!Equals(values[i], mark.Value[i])) WritableMembers(mark.Key)[i].SetValue(mark.Key, mark.Value[i]);
+                }
+                foreach (object theObject in objectsToSave.Concat(objectsToDelete).Where(o => !marked.ContainsKey(o)).ToList()) Reload(theObject);
+                foreach (ObjectList list in new[] { newObjects, objectsToSave, objectsToDelete }) list.Clear();
+                markedNew.ForEach(newObjects.Add);
+                markedToSave.ForEach(objectsToSave.Add);
+                markedDeleted.ForEach(objectsToDelete.Add);
+                // The lists read since drop the objects deleted since; those deleted no more come back.
+                foreach (XPBaseObject baseObject in marked.Keys.OfType<XPBaseObject>()) baseObject.ReloadCollections(new object[0]);
+            };
+        }
+        object[] MarkedValues(object theObject) {
+            return WritableMembers(theObject).Select(m => m.GetValue(theObject)).ToArray();
+        }
+        XPMemberInfo[] WritableMembers(object theObject) {
+            return GetClassInfo(theObject).PersistentProperties.Where(m => !m.IsReadOnly).ToArray();
+        }
+
         // Restores an object's stored values, dropping its unsaved changes.
         public void Reload(object theObject) {
             XPClassInfo classInfo = GetClassInfo(theObject);

@@ -38,7 +38,7 @@ namespace DevExpress.ExpressApp.SystemModule {
             IObjectSpace objectSpace = View.IsRoot ? Application.CreateObjectSpace() : ObjectSpace;
             object obj = objectSpace.GetObject(View.CurrentObject);
             e.ShowViewParameters.CreatedView = Application.CreateDetailView(objectSpace, obj, View);
-            // From a nested list in its master's object space, Cancel sets back the stored members that were changed.
+            // From a nested list in its master's object space, Cancel sets the space back as it was when the view opened.
             if (!View.IsRoot && View.HasMaster) {
                 e.ShowViewParameters.CreatedView.TakeUndoState();
                 e.ShowViewParameters.CreatedView.NestedList = View;

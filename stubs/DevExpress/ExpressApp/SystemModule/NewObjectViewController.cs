@@ -80,9 +80,12 @@ namespace DevExpress.ExpressApp.SystemModule {
             }
             if (creatingArgs.ShowDetailView) {
                 showViewParameters.CreatedView = Application.CreateDetailView(objectSpace, newObject, true);
-                // From a nested list in its master's object space, Cancel deletes the new object, which takes it off the list.
+                // From a nested list in its master's object space, Cancel undoes what the view did after it opened, and deletes the
+                // new object, which takes it off the list.
                 if (listView != null && !listView.IsRoot && listView.HasMaster) {
-                    showViewParameters.CreatedView.CancelChanges = () => objectSpace.Delete(newObject);
+                    showViewParameters.CreatedView.TakeUndoState();
+                    Action undo = showViewParameters.CreatedView.CancelChanges;
+                    showViewParameters.CreatedView.CancelChanges = () => { undo(); objectSpace.Delete(newObject); };
                     showViewParameters.CreatedView.NestedList = listView;
                 }
                 // A list in a space of its own (no master) opens a root view, whose Save stores the object; its Cancel
