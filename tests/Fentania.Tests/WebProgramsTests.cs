@@ -1136,6 +1136,28 @@ namespace Fentania.Tests {
             Assert.DoesNotContain(">Cove90<", stored);
         }
 
+        /// <summary>Link in a nested list of regions inside a popup opens its list: a region's Children ▸ New (a popup) ▸ its
+        /// Children ▸ Link ▸ a region clicked ▸ OK ▸ the popup's OK ▸ Save stores that region under the new child.</summary>
+        [Fact]
+        public void BCDemoLinksARegionInAPopupsNestedList() {
+            var browser = LoggedOn(BCDemo);
+            foreach (var name in new[] { "Lone93", "Zeta93" }) {
+                New(browser, "Region");
+                browser.Post("Xaf$Code$Editor", name.Substring(0, 1) + "93", "Xaf$Name$Editor", name, browser.Button("Save"), "Save");
+            }
+            browser.Post(ButtonIn(browser, "Xaf$ChildrenRegions$", "Region"), "Region");
+            browser.RunPageScripts();
+            browser.Post("Xaf$Code$Editor", "S93", "Xaf$Name$Editor", "Sigma93", ButtonIn(browser, "Xaf$ChildrenRegions$", "Link"), "Link");
+            browser.RunPageScripts();
+            browser.ClickLink("Lone93");
+            browser.Click("OK");
+            browser.RunPageScripts();
+            browser.Click("OK");
+            browser.RunPageScripts();
+            browser.Click("Save");
+            Assert.Contains(">Zeta93/Sigma93/Lone93<", File.ReadAllText(Path.Combine(servers.Get(BCDemo).AppFolder, "App_Data", "BCDemo.Data.xml")));
+        }
+
         // A new region saved; its Children ▸ New (a popup) filled ▸ Cities ▸ New (a second popup) filled ▸ OK, which goes back to the first popup.
         Browser RegionWithAChildsCity(string number, string region, string child, string city) {
             var browser = LoggedOn(BCDemo);

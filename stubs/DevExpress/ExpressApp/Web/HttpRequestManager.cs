@@ -32,8 +32,11 @@ namespace DevExpress.ExpressApp.Web {
             foreach (string key in values.AllKeys.Where(k => k != null)) shortcut[key] = values[key];
             return shortcut;
         }
-        // The id of the popup action whose window the request shows; null when it shows none.
+        // The id of the popup action whose window the request shows; null when it shows none. While a view is shown, the key
+        // of the editor's action whose popup window is made now (ActivePopupWindowActions), null for any other view.
         public virtual string GetPopupWindowShowActionId() {
+            PopupWindowManager manager = WebApplication.Instance != null ? WebApplication.Instance.PopupWindowManager : null;
+            if (manager != null && manager.ShowingView) return manager.OpeningActionKey;
             return HttpContext.Current != null ? HttpContext.Current.Request.QueryString[ActionIdParamName] : null;
         }
         // The requested popup window's context, else the main window's.

@@ -12,6 +12,10 @@ namespace DevExpress.ExpressApp.Web {
         }
         // The action whose execution is showing a view now (a popup registered meanwhile was opened by it).
         internal string SourceActionId { get; set; }
+        // While a view is shown, a popup window may be made: the request's ActionID names the action that opened the page it
+        // comes from, so the action whose window is made now is the editor's action the handler opens (its key), else none.
+        internal bool ShowingView { get; set; }
+        internal string OpeningActionKey { get; private set; }
         // The callback script of the opening script being run (a popup registered meanwhile was opened by it).
         private string openingCallbackScript;
         private readonly Dictionary<string, string> callbackScripts = new Dictionary<string, string>();
@@ -72,11 +76,13 @@ namespace DevExpress.ExpressApp.Web {
                 if (!manager.ActivePopupWindowActions.TryGetValue(parameter, out action)) return;
                 if (action.Application == null) action.Application = WebApplication.Instance;
                 manager.openingCallbackScript = manager.callbackScripts[parameter];
+                manager.OpeningActionKey = parameter;
                 try {
                     action.ShowPopupWindow();
                 }
                 finally {
                     manager.openingCallbackScript = null;
+                    manager.OpeningActionKey = null;
                 }
             }
         }

@@ -22,11 +22,13 @@ namespace DevExpress.ExpressApp.Web {
             showViewSource = showViewSource ?? new ShowViewSource(null, null);
             Frame source = showViewSource.SourceFrame;
             Application.PopupWindowManager.SourceActionId = showViewSource.SourceAction != null ? showViewSource.SourceAction.Id : null;
+            Application.PopupWindowManager.ShowingView = true;
             try {
                 ShowViewCore(parameters, showViewSource, source);
             }
             finally {
                 Application.PopupWindowManager.SourceActionId = null;
+                Application.PopupWindowManager.ShowingView = false;
             }
         }
         private void ShowViewCore(ShowViewParameters parameters, ShowViewSource showViewSource, Frame source) {
