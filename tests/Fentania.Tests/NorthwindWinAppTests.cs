@@ -216,6 +216,31 @@ namespace Fentania.Tests {
             }));
         }
 
+        /// <summary>A department's Children ▸ New ▸ window A left open ▸ New ▸ window B ▸ Save and Close ▸ the department's Name typed ▸
+        /// A's Cancel: only A's child is dropped; the department's Save stores its Name and B's child.</summary>
+        [Fact]
+        public void ACancelInANestedWindowKeepsWhatTheMasterAndAnotherWindowDidMeanwhile() {
+            var application = SetUp();
+            Assert.True(WinProgramsTests.Run(application, window => {
+                var list = OpenArmItem(window, "Northwind/Departments");
+                list.Editor.FocusedObject = list.CollectionSource.List[0];
+                Action<SimpleAction>(window, "ListViewShowObject").DoExecute();
+                var detail = application.ShowViewStrategy.Windows.Last();
+                var newAction = Action<SingleChoiceAction>(((DetailView)detail.View).GetItems<ListPropertyEditor>().Single(e => e.PropertyName == "Children").Frame, "New");
+                var windows = new[] { "P93a", "P93b" }.Select(code => {
+                    newAction.DoExecute(newAction.Items.First());
+                    Editor((DetailView)application.ShowViewStrategy.Windows.Last().View, "Code").Text = code;
+                    return application.ShowViewStrategy.Windows.Last();
+                }).ToList();
+                Click(windows[1], "SaveAndClose");
+                Editor((DetailView)detail.View, "Name").Text = "Head93";
+                Click(windows[0], "Cancel");
+                Click(detail, "Save");
+                using (var objectSpace = application.CreateObjectSpace())
+                    Assert.Equal(new[] { "00 Head93", "P93b " }, objectSpace.GetObjects<Department>().OrderBy(d => d.Code).Select(d => d.Code + " " + (d.Code == "00" ? d.Name : null)));
+            }));
+        }
+
         /// <summary>A department's Children ▸ Link of the department itself ▸ OK: 025's setter refuses it with its own message (a
         /// message box), the popup stays and the Children list leaves it out; another department picked there and OK, the department's Save stores that one only.</summary>
         [Fact]

@@ -75,6 +75,7 @@ namespace DevExpress.ExpressApp {
             // The view being replaced keeps its settings in the model first.
             if (oldView != null && !oldView.IsDisposed) oldView.SaveModel();
             View = view;
+            if (view != null && this is NestedFrame && ((NestedFrame)this).ViewItem != null) view.Master = ((NestedFrame)this).ViewItem.View;
             if (updateControllers) {
                 List<ViewController> viewControllers = controllers.OfType<ViewController>().ToList();
                 foreach (ViewController controller in viewControllers) controller.BeginUpdate();

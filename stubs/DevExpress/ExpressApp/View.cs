@@ -75,12 +75,39 @@ namespace DevExpress.ExpressApp {
         internal bool InMasterObjectSpace {
             get { return NestedList != null && !NestedList.IsDisposed; }
         }
-        // Cancel from now on sets the object space back as it is now (the view's changes so far are kept, for its master's Save to
-        // store): what the view and its nested lists (and the views they open) add, link, unlink or change later is undone; in a space
-        // that is not XPO's, the current object's stored members are set back.
+        // The log of this view's window (see DevExpress.Xpo.ChangeLog): set where a nested list opens the view in its master's XPO space.
+        internal DevExpress.Xpo.ChangeLog UndoLog;
+        // The view whose nested frame shows this view (a nested list's or nested detail's master view).
+        internal View Master;
+        internal DevExpress.Xpo.ChangeLog WindowLog {
+            get { return UndoLog ?? (Master != null ? Master.WindowLog : null); }
+        }
+        // Runs what the view's window does (its editors' writing, its actions) with the window's log acting in its XPO session.
+        internal static void InWindowOf(View view, Action action) {
+            Xpo.XPObjectSpace objectSpace = view != null ? view.ObjectSpace as Xpo.XPObjectSpace : null;
+            if (objectSpace == null) {
+                action();
+                return;
+            }
+            DevExpress.Xpo.ChangeLog acting = objectSpace.Session.ActingLog;
+            objectSpace.Session.ActingLog = view.WindowLog;
+            try {
+                action();
+            }
+            finally {
+                objectSpace.Session.ActingLog = acting;
+            }
+        }
+        // Cancel from now on undoes what is done from now on in the view's window and the windows opened from it (the view's changes
+        // so far are kept, for its master's Save to store; so is what the master's and other windows do): what the view and its
+        // nested lists (and the views they open) add, link, unlink or change later; in a space that is not XPO's, the current
+        // object's stored members are set back. NestedList is set first: the log's parent is the log of that list's window; at Save
+        // the log starts again (what it held stays in its parent's).
         internal void TakeUndoState() {
             if (ObjectSpace is Xpo.XPObjectSpace) {
-                CancelChanges = ((Xpo.XPObjectSpace)ObjectSpace).Session.Mark();
+                if (UndoLog != null) UndoLog.Changes.Clear();
+                else UndoLog = new DevExpress.Xpo.ChangeLog(((Xpo.XPObjectSpace)ObjectSpace).Session, NestedList.WindowLog);
+                CancelChanges = UndoLog.Undo;
                 return;
             }
             object obj = CurrentObject;

@@ -322,9 +322,13 @@ namespace DevExpress.Xpo {
         internal void RegisterNewObject(object theObject) {
             newObjects.Add(theObject);
             objectsToSave.Add(theObject);
+            Record(theObject, () => DeleteCore(theObject));
         }
         internal void OnObjectChanged(object theObject, string propertyName, object oldValue, object newValue) {
             if (!IsObjectMarkedDeleted(theObject)) objectsToSave.Add(theObject);
+            // A stored member's value set (a change reported with no values tells nothing to set back).
+            XPMemberInfo member = GetClassInfo(theObject).FindMember(propertyName);
+            if (member != null && member.IsPersistent && !member.IsReadOnly && (oldValue != null || newValue != null)) Record(theObject, () => member.SetValue(theObject, oldValue));
             if (ObjectChanged != null) ObjectChanged(this, new ObjectChangeEventArgs(theObject, propertyName, oldValue, newValue));
         }
         #endregion
@@ -364,9 +368,15 @@ namespace DevExpress.Xpo {
                 baseObject.RaiseDeleting();
                 baseObject.IsDeleted = true;
             }
-            objectsToSave.Remove(theObject);
+            bool toSave = objectsToSave.Remove(theObject);
             bool stored = !newObjects.Remove(theObject);
             if (stored) objectsToDelete.Add(theObject);
+            Record(theObject, () => {
+                if (baseObject != null) baseObject.IsDeleted = false;
+                objectsToDelete.Remove(theObject);
+                if (!stored) newObjects.Add(theObject);
+                if (toSave) objectsToSave.Add(theObject);
+            });
             System.Threading.Interlocked.Increment(ref Deletions);
             // Its [Aggregated] parts go with it (a collection's objects, a reference's object), and so do its many-to-many links;
             // a new object's one-to-many lists let their objects go at once (a stored object's at the commit of its delete).
@@ -402,33 +412,33 @@ namespace DevExpress.Xpo {
             DropChanges();
         }
 
-        // A mark to go back to: the action returned deletes the objects made since, sets every object held at the mark back to its
-        // values then (the lists that hold it follow), reads the other objects changed since again, and takes back the new, changed
-        // and deleted objects the session held then.
-        internal Action Mark() {
-            Dictionary<object, object[]> marked = loaded.Values.Concat(newObjects).Distinct(ReferenceComparer.Instance).ToDictionary(o => o, MarkedValues, ReferenceComparer.Instance);
-            List<object> markedNew = newObjects.ToList(), markedToSave = objectsToSave.ToList(), markedDeleted = objectsToDelete.ToList();
-            return () => {
-                foreach (object theObject in newObjects.Where(o => !marked.ContainsKey(o)).Reverse()) DeleteCore(theObject);
-                foreach (KeyValuePair<object, object[]> mark in marked) {
-                    if (mark.Key is XPBaseObject) ((XPBaseObject)mark.Key).IsDeleted = markedDeleted.Contains(mark.Key);
-                    object[] values = MarkedValues(mark.Key);
-                    for (int i = 0; i < values.Length; i++) if (!Equals(values[i], mark.Value[i])) WritableMembers(mark.Key)[i].SetValue(mark.Key, mark.Value[i]);
+        // The log of the window that is acting now (set around its editors' writing and its actions), which records the changes
+        // made in this session for the window's Cancel; none (the master's window, or no window) records nothing.
+        internal ChangeLog ActingLog;
+        bool undoing;
+        void Record(object theObject, Action undo) {
+            if (undoing) return;
+            ChangeLog.Change change = new ChangeLog.Change { Object = theObject, Undo = undo };
+            for (ChangeLog log = ActingLog; log != null && log.Session == this; log = log.Parent) log.Changes.Add(change);
+        }
+        // Undoes the changes in reverse (those another log undid already are left): the objects made are deleted, the values set back
+        // (the lists that hold them follow), the deletions taken back; an object they set back to its stored values is not saved.
+        internal void Undo(IList<ChangeLog.Change> changes) {
+            List<ChangeLog.Change> undone = changes.Reverse().Where(c => !c.Done).ToList();
+            undoing = true;
+            try {
+                foreach (ChangeLog.Change change in undone) {
+                    change.Done = true;
+                    change.Undo();
                 }
-                foreach (object theObject in objectsToSave.Concat(objectsToDelete).Where(o => !marked.ContainsKey(o)).ToList()) Reload(theObject);
-                foreach (ObjectList list in new[] { newObjects, objectsToSave, objectsToDelete }) list.Clear();
-                markedNew.ForEach(newObjects.Add);
-                markedToSave.ForEach(objectsToSave.Add);
-                markedDeleted.ForEach(objectsToDelete.Add);
-                // The lists read since drop the objects deleted since; those deleted no more come back.
-                foreach (XPBaseObject baseObject in marked.Keys.OfType<XPBaseObject>()) baseObject.ReloadCollections(new object[0]);
-            };
-        }
-        object[] MarkedValues(object theObject) {
-            return WritableMembers(theObject).Select(m => m.GetValue(theObject)).ToArray();
-        }
-        XPMemberInfo[] WritableMembers(object theObject) {
-            return GetClassInfo(theObject).PersistentProperties.Where(m => !m.IsReadOnly).ToArray();
+            }
+            finally {
+                undoing = false;
+            }
+            DataRecord original;
+            foreach (object theObject in undone.Select(c => c.Object).Where(o => objectsToSave.Contains(o) && !newObjects.Contains(o) && originals.TryGetValue(o, out original) && SameValues(original, BuildRecord(o, GetClassInfo(o).PersistentProperties))).ToList()) objectsToSave.Remove(theObject);
+            // The lists read since drop the objects deleted since; those deleted no more come back.
+            foreach (XPBaseObject baseObject in loaded.Values.Concat(newObjects).OfType<XPBaseObject>().ToList()) baseObject.ReloadCollections(new object[0]);
         }
 
         // Restores an object's stored values, dropping its unsaved changes.

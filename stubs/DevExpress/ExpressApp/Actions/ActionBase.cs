@@ -213,7 +213,8 @@ namespace DevExpress.ExpressApp.Actions {
                 if (ExecuteCanceled != null) ExecuteCanceled(this, args);
                 return;
             }
-            raiseExecute(args);
+            // What the handler does is done in the frame's window (see View.InWindowOf).
+            ExpressApp.View.InWindowOf(frame != null ? frame.View : null, () => raiseExecute(args));
             if (Executed != null) Executed(this, args);
             if (args.ShowViewParameters.CreatedView != null && Application != null) {
                 Application.ShowViewStrategy.ShowView(args.ShowViewParameters, new ShowViewSource(frame, this));

@@ -47,7 +47,7 @@ namespace DevExpress.ExpressApp.Editors {
         public void WriteValue() {
             IsWritingValue = true;
             try {
-                WriteValueCore();
+                ExpressApp.View.InWindowOf(View, WriteValueCore);
             }
             finally {
                 IsWritingValue = false;

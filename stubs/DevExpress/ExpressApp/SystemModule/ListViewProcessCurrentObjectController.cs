@@ -38,10 +38,10 @@ namespace DevExpress.ExpressApp.SystemModule {
             IObjectSpace objectSpace = View.IsRoot ? Application.CreateObjectSpace() : ObjectSpace;
             object obj = objectSpace.GetObject(View.CurrentObject);
             e.ShowViewParameters.CreatedView = Application.CreateDetailView(objectSpace, obj, View);
-            // From a nested list in its master's object space, Cancel sets the space back as it was when the view opened.
+            // From a nested list in its master's object space, Cancel undoes what was done in the view's window (and those it opened) since it opened.
             if (!View.IsRoot && View.HasMaster) {
-                e.ShowViewParameters.CreatedView.TakeUndoState();
                 e.ShowViewParameters.CreatedView.NestedList = View;
+                e.ShowViewParameters.CreatedView.TakeUndoState();
             }
             // From a list in a space of its own (no master), a root view: Cancel drops the unsaved changes and reads the list again.
             else if (!View.IsRoot) e.ShowViewParameters.CreatedView.CancelChanges = () => objectSpace.Refresh();

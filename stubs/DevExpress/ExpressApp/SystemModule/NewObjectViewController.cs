@@ -83,10 +83,10 @@ namespace DevExpress.ExpressApp.SystemModule {
                 // From a nested list in its master's object space, Cancel undoes what the view did after it opened, and deletes the
                 // new object, which takes it off the list.
                 if (listView != null && !listView.IsRoot && listView.HasMaster) {
+                    showViewParameters.CreatedView.NestedList = listView;
                     showViewParameters.CreatedView.TakeUndoState();
                     Action undo = showViewParameters.CreatedView.CancelChanges;
                     showViewParameters.CreatedView.CancelChanges = () => { undo(); objectSpace.Delete(newObject); };
-                    showViewParameters.CreatedView.NestedList = listView;
                 }
                 // A list in a space of its own (no master) opens a root view, whose Save stores the object; its Cancel
                 // drops the unsaved changes and reads the list again, so an unsaved new object leaves it.
