@@ -834,6 +834,28 @@ namespace Fentania.Tests {
             });
         }
 
+        /// <summary>028: a currency's window, opened from the currencies and closed, leaves nothing of its form behind: the
+        /// drop-downs of its menus and tool bar (each a window on the display) are disposed with it, as its view's controls.</summary>
+        [Fact]
+        public void BCDemoClosedWindowLeavesNoDropDownOfItsMenusOrToolBarBehind() {
+            var application = BCDemo();
+            Run(application, window => {
+                window.SetView(application.CreateListView(application.CreateObjectSpace(), typeof(Fentania.BC.CD.Currency), true));
+                ((ListView)window.View).Editor.FocusedObject = ((ListView)window.View).CollectionSource.List.Cast<object>().First();
+                ((SimpleAction)Action(window, "ListViewShowObject")).DoExecute();
+                var detail = application.ShowViewStrategy.Windows.Last();
+                var form = (FormTemplate)WinShowViewStrategy.GetForm(detail);
+                var control = (Control)detail.View.Control;
+                var dropDowns = form.MainMenuBar.ToolStrip.Items.Cast<ToolStripItem>().Concat(form.ToolBar.ToolStrip.Items.Cast<ToolStripItem>())
+                    .OfType<ToolStripDropDownItem>().Select(i => i.DropDown).ToList();
+                Assert.NotEmpty(dropDowns);
+                form.Close();
+                Assert.True(form.IsDisposed && control.IsDisposed);
+                Assert.All(dropDowns, d => Assert.True(d.IsDisposed));
+                Assert.Empty(messages);
+            });
+        }
+
         /// <summary>028: the Currency Conversion list shows a rate's Rate Date and Value in their model display formats
         /// (068's "G" and "###########0.00", format strings of the values), as its window does.</summary>
         [Fact]

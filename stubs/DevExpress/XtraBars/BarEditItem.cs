@@ -32,8 +32,9 @@ namespace DevExpress.XtraBars {
                 };
                 return button;
             }
-            // The editor's other buttons are the items of a split button's drop-down.
+            // The editor's other buttons are the items of a split button's drop-down, which goes with it (Mono's leaves it behind).
             ToolStripSplitButton split = new ToolStripSplitButton();
+            split.Disposed += delegate { split.DropDown.Dispose(); };
             split.ButtonClick += delegate {
                 editor.ShowPopup(split);
                 OnClick(link);

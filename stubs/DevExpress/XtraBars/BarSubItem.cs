@@ -16,7 +16,8 @@ namespace DevExpress.XtraBars {
             };
 
             ItemLinks.Changed += refill;
-            stripItem.Disposed += delegate { ItemLinks.Changed -= refill; };
+            // Its drop-down (a window of its own) goes with it: Mono's item leaves it behind.
+            stripItem.Disposed += delegate { ItemLinks.Changed -= refill; stripItem.DropDown.Dispose(); };
             return stripItem;
         }
     }
