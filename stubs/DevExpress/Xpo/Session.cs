@@ -326,8 +326,8 @@ namespace DevExpress.Xpo {
         }
         internal void OnObjectChanged(object theObject, string propertyName, object oldValue, object newValue) {
             if (!IsObjectMarkedDeleted(theObject)) objectsToSave.Add(theObject);
-            // A stored member's value set (a change reported with no values tells nothing to set back).
-            XPMemberInfo member = GetClassInfo(theObject).FindMember(propertyName);
+            // A stored member's value set while a window's log is acting (a change reported with no values tells nothing to set back).
+            XPMemberInfo member = ActingLog != null && !undoing ? GetClassInfo(theObject).FindMember(propertyName) : null;
             if (member != null && member.IsPersistent && !member.IsReadOnly && (oldValue != null || newValue != null)) Record(theObject, () => member.SetValue(theObject, oldValue));
             if (ObjectChanged != null) ObjectChanged(this, new ObjectChangeEventArgs(theObject, propertyName, oldValue, newValue));
         }
