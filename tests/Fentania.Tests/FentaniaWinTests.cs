@@ -474,6 +474,31 @@ namespace Fentania.Tests {
             }, "ann");
         }
 
+        /// <summary>A user's Roles ▸ a role's window ▸ two items ticked in its Navigation Item Access tree (which writes the role
+        /// from the tree's own event) ▸ Cancel: the role's Navigation is as it was, and the user's Save stores none of it.</summary>
+        [Fact]
+        public void ARolesCancelInAUsersWindowUndoesTheNavigationItemsTickedInIt() {
+            var application = SetUp();
+            Func<string> stored = () => string.Join(",", application.CreateObjectSpace().GetObjects<FentaniaSecuritySystemRole>().Select(r => r.Name + ":" + r.Navigation));
+            Run(application, window => {
+                string before = stored();
+                var user = Open(application, window, "Users", u => ((SecuritySystemUser)u).UserName == WindowsIdentity.GetCurrent().Name);
+                var roles = ((DetailView)user.View).GetItems<ListPropertyEditor>().Single(e => e.PropertyName == "Roles");
+                var role = roles.ListView.CollectionSource.List.Cast<FentaniaSecuritySystemRole>().First();
+                string navigation = role.Navigation;
+                roles.ListView.Editor.FocusedObject = role;
+                roles.Frame.GetController<ListViewProcessCurrentObjectController>().ProcessCurrentObjectAction.DoExecute();
+                var roleWindow = application.ShowViewStrategy.Windows.Last();
+                var tree = (TreeList)((DetailView)roleWindow.View).GetItems<PropertyEditor>().Single(e => e.PropertyName == "Navigation").Control;
+                foreach (TreeListNode node in tree.Nodes.Cast<TreeListNode>().Take(2)) node.Checked = true;
+                Assert.NotEqual(navigation, role.Navigation);
+                Click(roleWindow, "Cancel");
+                Assert.Equal(navigation, role.Navigation);
+                Click(user, "Save");
+                Assert.Equal(before, stored());
+            });
+        }
+
         /// <summary>A role's Deny is shown in its grid and kept for the role's Save: nothing is stored before it, and the
         /// role's Cancel undoes the Deny and the name typed.</summary>
         [Fact]

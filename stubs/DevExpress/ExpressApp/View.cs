@@ -82,21 +82,34 @@ namespace DevExpress.ExpressApp {
         internal DevExpress.Xpo.ChangeLog WindowLog {
             get { return UndoLog ?? (Master != null ? Master.WindowLog : null); }
         }
-        // Runs what the view's window does (its editors' writing, its actions) with the window's log acting in its XPO session.
+        // Runs what the view's window does (its editors' writing, its actions) with the window's log acting in its XPO session (the
+        // log's, for a view in a space of its own in the window, e.g. the list in 043's multiple lookup, whose OK writes the editor's object).
         internal static void InWindowOf(View view, Action action) {
+            DevExpress.Xpo.ChangeLog log = view != null ? view.WindowLog : null;
             Xpo.XPObjectSpace objectSpace = view != null ? view.ObjectSpace as Xpo.XPObjectSpace : null;
-            if (objectSpace == null) {
+            DevExpress.Xpo.Session session = log != null ? log.Session : objectSpace != null ? objectSpace.Session : null;
+            if (session == null) {
                 action();
                 return;
             }
-            DevExpress.Xpo.ChangeLog acting = objectSpace.Session.ActingLog;
-            objectSpace.Session.ActingLog = view.WindowLog;
+            DevExpress.Xpo.ChangeLog acting = session.ActingLog;
+            session.ActingLog = log;
             try {
                 action();
             }
             finally {
-                objectSpace.Session.ActingLog = acting;
+                session.ActingLog = acting;
             }
+        }
+        // Writes a member of an object in the view's window (an editor's writing, by whichever path: WriteValue, PropertyValue, its
+        // control's own event): its log also records the value the member had, which a plain property (e.g. 099's role Navigation)
+        // does not report.
+        internal static void WriteInWindowOf(View view, object obj, string memberName, object oldValue, object newValue, Action write) {
+            InWindowOf(view, () => {
+                write();
+                DevExpress.Xpo.ISessionProvider provider = obj as DevExpress.Xpo.ISessionProvider;
+                if (provider != null && provider.Session != null && !Equals(oldValue, newValue)) provider.Session.RecordValue(obj, memberName, oldValue, newValue);
+            });
         }
         // Cancel from now on undoes what is done from now on in the view's window and the windows opened from it (the view's changes
         // so far are kept, for its master's Save to store; so is what the master's and other windows do): what the view and its

@@ -326,10 +326,15 @@ namespace DevExpress.Xpo {
         }
         internal void OnObjectChanged(object theObject, string propertyName, object oldValue, object newValue) {
             if (!IsObjectMarkedDeleted(theObject)) objectsToSave.Add(theObject);
-            // A stored member's value set while a window's log is acting (a change reported with no values tells nothing to set back).
+            RecordValue(theObject, propertyName, oldValue, newValue);
+            if (ObjectChanged != null) ObjectChanged(this, new ObjectChangeEventArgs(theObject, propertyName, oldValue, newValue));
+        }
+        // A stored member's value set while a window's log is acting (a change reported with no values tells nothing to set back); a
+        // window's editor tells it too (View.WriteInWindowOf), since a plain property reports none (a member that reports it is then
+        // recorded twice: set back twice to the same value).
+        internal void RecordValue(object theObject, string propertyName, object oldValue, object newValue) {
             XPMemberInfo member = ActingLog != null && !undoing ? GetClassInfo(theObject).FindMember(propertyName) : null;
             if (member != null && member.IsPersistent && !member.IsReadOnly && (oldValue != null || newValue != null)) Record(theObject, () => member.SetValue(theObject, oldValue));
-            if (ObjectChanged != null) ObjectChanged(this, new ObjectChangeEventArgs(theObject, propertyName, oldValue, newValue));
         }
         #endregion
 

@@ -88,7 +88,9 @@ namespace DevExpress.XtraVerticalGrid {
             DevExpress.ExpressApp.Win.Editors.LookupEditorHelper lookup = Lookup(row);
             if (lookup != null && value is string) value = lookup.GetObjects(Record).Cast<object>().FirstOrDefault(o => lookup.GetDisplayText(o) == (string)value);
             if (value is string && descriptor.PropertyType != typeof(string)) value = ((string)value).Length == 0 ? null : descriptor.Converter.ConvertFromString((string)value);
-            descriptor.SetValue(owner, value);
+            // Written in the grid's window, as its editor writes (043's VerticalGridPropertyEditor edits the object its property holds).
+            DevExpress.ExpressApp.Win.Templates.FormTemplate form = FindForm() as DevExpress.ExpressApp.Win.Templates.FormTemplate;
+            DevExpress.ExpressApp.View.WriteInWindowOf(form != null ? form.View : null, owner, descriptor.Name, descriptor.GetValue(owner), value, () => descriptor.SetValue(owner, value));
             if (CellValueChanged != null) CellValueChanged(this, new Events.CellValueChangedEventArgs(row, 0, value));
         }
         public override bool PostEditor() {

@@ -85,12 +85,13 @@ namespace DevExpress.ExpressApp.Editors {
         }
         public object PropertyValue {
             get { return MemberInfo != null && CurrentObject != null ? MemberInfo.GetValue(CurrentObject) : null; }
-            // A changed value marks the object modified in the view's object space (a plain property tells no one).
+            // A changed value marks the object modified in the view's object space (a plain property tells no one). It is written in
+            // the view's window, also where the editor sets it from its control's own event (see View.WriteInWindowOf).
             set {
                 if (MemberInfo == null || CurrentObject == null) return;
-                bool changed = !Equals(MemberInfo.GetValue(CurrentObject), value);
-                MemberInfo.SetValue(CurrentObject, value);
-                if (changed && View != null && View.ObjectSpace != null) View.ObjectSpace.SetModified(CurrentObject);
+                object obj = CurrentObject, oldValue = MemberInfo.GetValue(obj);
+                ExpressApp.View.WriteInWindowOf(View, obj, PropertyName, oldValue, value, () => MemberInfo.SetValue(obj, value));
+                if (!Equals(oldValue, value) && View != null && View.ObjectSpace != null) View.ObjectSpace.SetModified(obj);
             }
         }
     }
