@@ -241,6 +241,63 @@ namespace Fentania.Tests {
             }));
         }
 
+        /// <summary>A department's Children tree, a child's node expanded ▸ the child's window ▸ its Children ▸ Delete of a
+        /// child, Link of the department's other child and of a top department, Unlink of a child: the master's tree shows
+        /// the children's moves at once; the child window's Cancel: it shows at once what the space holds again.</summary>
+        [Fact]
+        public void TheMastersTreeShowsAChildWindowsChangesAndWhatItsCancelTookBack() {
+            var application = SetUp();
+            Assert.True(WinProgramsTests.Run(application, window => {
+                using (var objectSpace = application.CreateObjectSpace()) {
+                    Func<string, Department, Department> make = (code, parent) => {
+                        var department = objectSpace.CreateObject<Department>();
+                        department.Code = department.Name = code;
+                        department.Parent = parent;
+                        return department;
+                    };
+                    var cove = make("Cove", null);
+                    var kelp = make("Kelp", cove);
+                    make("Bay", cove);
+                    make("Sea", kelp);
+                    make("Pod", kelp);
+                    make("Dune", null);
+                    objectSpace.CommitChanges();
+                }
+                var list = OpenArmItem(window, "Northwind/Departments");
+                list.Editor.FocusedObject = list.CollectionSource.List.Cast<Department>().Single(d => d.Code == "Cove");
+                Action<SimpleAction>(window, "ListViewShowObject").DoExecute();
+                var master = ((DetailView)application.ShowViewStrategy.Windows.Last().View).GetItems<ListPropertyEditor>().Single(e => e.PropertyName == "Children");
+                var tree = (TreeView)((DevExpress.ExpressApp.TreeListEditors.Win.TreeListEditor)master.ListView.Editor).TreeList;
+                Func<TreeNodeCollection, string> shown = null;
+                shown = nodes => string.Join(" ", nodes.OfType<DevExpress.ExpressApp.TreeListEditors.Win.ObjectTreeListNode>().Select(n => n.Text + (n.IsExpanded ? "(" + shown(((TreeNode)n).Nodes) + ")" : "")));
+                var kelpNode = tree.Nodes.OfType<DevExpress.ExpressApp.TreeListEditors.Win.ObjectTreeListNode>().Single(n => n.Text == "Kelp");
+                kelpNode.Expanded = true;
+                master.ListView.Editor.FocusedObject = kelpNode.Object;
+                Action<SimpleAction>(master.Frame, "ListViewShowObject").DoExecute();
+                var child = application.ShowViewStrategy.Windows.Last();
+                var children = ((DetailView)child.View).GetItems<ListPropertyEditor>().Single(e => e.PropertyName == "Children");
+                Func<string, Department[]> picked = code => ((ListView)children.ListView).CollectionSource.List.Cast<Department>().Where(d => d.Code == code).ToArray();
+                children.ListView.SetSelectedObjects(picked("Pod"));
+                Action<SimpleAction>(children.Frame, "Delete").DoExecute();
+                EventHandler idle = null;
+                idle = delegate {
+                    System.Windows.Forms.Application.Idle -= idle;
+                    var picker = application.ShowViewStrategy.Windows.Last();
+                    var all = (ListView)picker.View;
+                    all.SetSelectedObjects(all.CollectionSource.List.Cast<Department>().Where(d => d.Code == "Bay" || d.Code == "Dune").ToList());
+                    ((Button)((DetailViewForm)WinShowViewStrategy.GetForm(picker)).ButtonsContainer.Controls["DialogOK"]).PerformClick();
+                };
+                System.Windows.Forms.Application.Idle += idle;
+                children.Frame.GetController<DevExpress.ExpressApp.SystemModule.LinkUnlinkController>().LinkAction.ShowPopupWindow();
+                children.ListView.SetSelectedObjects(picked("Sea"));
+                Action<SimpleAction>(children.Frame, "Unlink").DoExecute();
+                Assert.Equal("Kelp(Bay Dune)", shown(tree.Nodes));
+                Click(child, "Cancel");
+                Assert.Equal("Kelp(Sea Pod) Bay", shown(tree.Nodes));
+                Assert.Empty(messages);
+            }));
+        }
+
         /// <summary>A department's Children ▸ Link of the department itself ▸ OK: 025's setter refuses it with its own message (a
         /// message box), the popup stays and the Children list leaves it out; another department picked there and OK, the department's Save stores that one only.</summary>
         [Fact]

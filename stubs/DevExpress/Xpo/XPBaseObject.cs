@@ -13,7 +13,8 @@ namespace DevExpress.Xpo {
     public abstract class XPBaseObject : IXPObject, IXPInvalidateableObject, INotifyPropertyChanged, IXPReceiveOnChangedFromXPPropertyDescriptor {
         readonly Dictionary<string, object> values = new Dictionary<string, object>();
         readonly Dictionary<string, XPBaseCollection> collections = new Dictionary<string, XPBaseCollection>();
-        // A domain component's back reference lists, made anew at each read: those still held follow their items' references too.
+        // Lists made anew at each read (a domain component's back reference lists, CreateCollection's): those still held follow their
+        // items' references too, and are read again with the cached ones.
         readonly List<WeakReference> backReferenceLists = new List<WeakReference>();
         readonly Session session;
 
@@ -100,14 +101,18 @@ namespace DevExpress.Xpo {
             return (XPCollection<T>)collection;
         }
 
-        // The association collections are read again (the session dropped its changes); true when one held a dropped object.
+        // The association collections (and the lists made anew still held) are read again (the session dropped or undid changes); true when
+        // a cached one held a dropped object.
         internal bool ReloadCollections(ICollection<object> dropped) {
             bool held = dropped.Count > 0 && collections.Values.Any(collection => collection.Cast<object>().Any(dropped.Contains));
-            foreach (XPBaseCollection collection in collections.Values) collection.Reload();
+            foreach (XPBaseCollection collection in HeldLists()) collection.Reload();
             return held;
         }
         void FollowReference(object item, string referenceName, bool add) {
-            foreach (XPBaseCollection collection in collections.Values.Concat(backReferenceLists.Select(r => r.Target).OfType<XPBaseCollection>()).ToList()) collection.FollowReference(item, referenceName, add);
+            foreach (XPBaseCollection collection in HeldLists()) collection.FollowReference(item, referenceName, add);
+        }
+        List<XPBaseCollection> HeldLists() {
+            return collections.Values.Concat(backReferenceLists.Select(r => r.Target).OfType<XPBaseCollection>()).ToList();
         }
         internal void AddBackReferenceList(XPBaseCollection list) {
             backReferenceLists.RemoveAll(r => !r.IsAlive);
@@ -122,9 +127,11 @@ namespace DevExpress.Xpo {
             }
             return (XPCollection)collection;
         }
-        // A new (uncached) collection of the association member.
+        // A new (uncached) collection of the association member; while held, it follows its items' references as a cached one does.
         protected XPCollection<T> CreateCollection<T>(XPMemberInfo property) where T : class {
-            return new XPCollection<T>(session, this, property);
+            XPCollection<T> collection = new XPCollection<T>(session, this, property);
+            AddBackReferenceList(collection);
+            return collection;
         }
         // Delayed members are kept in memory like the others.
         protected object GetDelayedPropertyValue(string propertyName) {

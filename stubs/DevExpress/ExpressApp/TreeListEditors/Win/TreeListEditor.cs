@@ -14,7 +14,8 @@ namespace DevExpress.ExpressApp.TreeListEditors.Win {
     // A list view's objects as a tree (ObjectTreeList) read through an adapter (CreateAdapter;
     // ITreeNode objects by default): the children of the adapter's RootValue, else the listed objects
     // with no listed parent; a node's children are read when it is expanded. The selected node is the
-    // view's current object (one set whose node is not read yet has the nodes above it expanded); a double click opens it. The adapter's Changed and the list's ListChanged read the tree again,
+    // view's current object (one set whose node is not read yet has the nodes above it expanded); a double click opens it. The adapter's Changed
+    // and the ListChanged of its list or of a children list read for its nodes (e.g. one a child window's Link changed) read the tree again,
     // keeping the expanded nodes expanded and the focused one focused where they are still shown; a focused object no longer
     // shown is focused no more, and the view's current and selected objects follow.
     public class TreeListEditor : ListEditor {
@@ -40,7 +41,7 @@ namespace DevExpress.ExpressApp.TreeListEditors.Win {
             };
             TreeList.BeforeExpand += (sender, e) => {
                 ObjectTreeListNode node = e.Node as ObjectTreeListNode;
-                if (node != null && node.Nodes.Count == 0) AddNodes(node, Adapter.GetChildren(node.Object));
+                if (node != null && node.Nodes.Count == 0) AddNodes(node, Follow(Adapter.GetChildren(node.Object)));
             };
             TreeList.NodeMouseDoubleClick += delegate { OnProcessSelectedItem(); };
             return TreeList;
@@ -48,24 +49,24 @@ namespace DevExpress.ExpressApp.TreeListEditors.Win {
         private void adapter_Changed(object sender, EventArgs e) {
             AssignDataSourceToControl(DataSource);
         }
-        private IBindingList followedList;
+        private readonly List<IBindingList> followedLists = new List<IBindingList>();
         private bool reading;
         private void followedList_ListChanged(object sender, ListChangedEventArgs e) {
             if (!TreeList.IsDisposed) AssignDataSourceToControl(DataSource);
         }
         protected override void AssignDataSourceToControl(object dataSource) {
             if (TreeList == null) return;
-            // The tree is read again when its list tells of a change (an object joined or left it), as the grid's rows are.
-            if (followedList != null) followedList.ListChanged -= followedList_ListChanged;
-            followedList = dataSource as IBindingList;
-            if (followedList != null) followedList.ListChanged += followedList_ListChanged;
+            // The tree is read again when its list or a children list it reads tells of a change (an object joined or left it), as the grid's rows are.
+            foreach (IBindingList list in followedLists) list.ListChanged -= followedList_ListChanged;
+            followedLists.Clear();
+            Follow(dataSource);
             IList objects = dataSource as IList ?? new object[0];
             object focused = FocusedObject;
             HashSet<object> expanded = new HashSet<object>(TreeList.AllNodes().Where(n => n.IsExpanded).Select(n => n.Object));
             reading = true;
             TreeList.BeginUpdate();
             TreeList.ClearNodes();
-            if (Adapter.RootValue != null) AddNodes(null, Adapter.GetChildren(Adapter.RootValue));
+            if (Adapter.RootValue != null) AddNodes(null, Follow(Adapter.GetChildren(Adapter.RootValue)));
             else AddNodes(null, objects.Cast<object>().Where(obj => {
                 object parent = Adapter.GetParent(obj);
                 return parent == null || !objects.Contains(parent);
@@ -79,6 +80,14 @@ namespace DevExpress.ExpressApp.TreeListEditors.Win {
                 OnFocusedObjectChanged();
             }
             TreeList.RaiseNodesReloaded();
+        }
+        private IEnumerable Follow(object list) {
+            IBindingList bindingList = list as IBindingList;
+            if (bindingList != null && !followedLists.Contains(bindingList)) {
+                followedLists.Add(bindingList);
+                bindingList.ListChanged += followedList_ListChanged;
+            }
+            return list as IEnumerable;
         }
         private void AddNodes(ObjectTreeListNode parent, IEnumerable objects) {
             if (objects == null) return;
