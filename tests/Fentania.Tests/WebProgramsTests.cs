@@ -656,6 +656,17 @@ namespace Fentania.Tests {
             Assert.Contains("<td>Name_10</td>", panel);
         }
 
+        /// <summary>087's docking demo: Close All Dock Panels hides the Persons panel on the page it answers (the panel's client
+        /// object runs the Init that hides it as the page loads), which defines the client panel bag before its script resets it.</summary>
+        [Fact]
+        public void FeatureCenterClosesTheDockPanelOnThePageItAnswers() {
+            var browser = LoggedOn(FeatureCenter);
+            browser.Click("Docking");
+            browser.Click("Close All Dock Panels");
+            Assert.Matches("getElementById\\('Xaf_dp_6f1c3d0e8a2b4c559e0f2d7b1a4c9e31'\\);[^<]*s\\.SetVisible\\(false\\);[^<]*\\(s, \\{\\}\\);", browser.Page);
+            Assert.InRange(browser.Page.IndexOf("window.ASPxClientDockPanelBag = "), 0, browser.Page.IndexOf("if (ASPxClientDockPanelBag)"));
+        }
+
         /// <summary>087's status demo: a selected draft is published by the Status menu; a published object is no longer a draft.</summary>
         [Fact]
         public void FeatureCenterPublishesTheSelectedDraft() {

@@ -1,4 +1,5 @@
 // Stand-in for the DevExpress framework, which is not available here.
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Web.UI;
@@ -6,8 +7,13 @@ using DevExpress.Web.ASPxClasses;
 
 namespace DevExpress.Web.ASPxDocking {
     // The page's docking manager: renders nothing; its panels are the dock panels of the control
-    // tree it is in.
+    // tree it is in. At its Init it writes the client panel bag, ASPxClientDockPanelBag, into the page
+    // ahead of the window's scripts (which may reset it): its instance holds the client panels by id.
     public class ASPxDockManager : ASPxWebControl {
+        protected override void OnInit(EventArgs e) {
+            base.OnInit(e);
+            Page.ClientScript.RegisterClientScriptBlock(typeof(ASPxDockManager), "ASPxClientDockPanelBag", "window.ASPxClientDockPanelBag = { instance: null };", true);
+        }
         public IList<ASPxDockPanel> Panels {
             get {
                 Control root = this;
@@ -23,7 +29,9 @@ namespace DevExpress.Web.ASPxDocking {
     }
 
     // A panel: a <div> with a header line (its text) and its controls; hidden on the client when not
-    // ClientVisible; its settings and client handlers are written as data-* attributes.
+    // ClientVisible; its settings and client handlers are written as data-* attributes. Its client
+    // object (SetVisible, Show), put in the client panel bag's instance, runs its client Init as the
+    // page loads.
     public class ASPxDockPanel : ASPxWebControl {
         private readonly ClientSideEvents clientSideEvents = new ClientSideEvents();
         public ASPxDockPanel() {
@@ -51,6 +59,13 @@ namespace DevExpress.Web.ASPxDocking {
             foreach (var setting in settings) writer.AddAttribute("data-" + setting.Key, setting.Value ? "true" : "false");
             writer.AddAttribute("data-resizing", ResizingMode.ToString());
             clientSideEvents.AddTo(writer);
+        }
+        protected override void OnPreRender(EventArgs e) {
+            base.OnPreRender(e);
+            Page.ClientScript.RegisterStartupScript(GetType(), ClientID, "(function() { var element = document.getElementById('" + ClientID + "');"
+                + " var s = { SetVisible: function(visible) { element.style.display = visible ? '' : 'none'; }, Show: function() { this.SetVisible(true); } };"
+                + " var bag = ASPxClientDockPanelBag; (bag.instance = bag.instance || {})['" + ClientID + "'] = s;"
+                + (clientSideEvents.Init != null ? " (" + clientSideEvents.Init + ")(s, {});" : "") + " })();", true);
         }
         protected override void RenderContents(HtmlTextWriter writer) {
             if (ShowHeader) {
