@@ -241,16 +241,21 @@ namespace Fentania.Tests {
             }));
         }
 
+        /// <summary>Department 01 made and saved, the default department 00 opened from the list: 00's window.</summary>
+        static Window OpenDefaultDepartmentBesideANewOne(NorthwindApplication application, Window window) {
+            Click(NewDepartment(application, window, "01"), "SaveAndClose");
+            ((ListView)window.View).Editor.FocusedObject = ((ListView)window.View).CollectionSource.List.Cast<Department>().Single(d => d.Code == "00");
+            Action<SimpleAction>(window, "ListViewShowObject").DoExecute();
+            return application.ShowViewStrategy.Windows.Last();
+        }
+
         /// <summary>A department's Children ▸ Link of the department itself ▸ OK: 025's setter refuses it with its own message (a
         /// message box), the popup stays and the Children list leaves it out; another department picked there and OK, the department's Save stores that one only.</summary>
         [Fact]
         public void LinkingADepartmentIntoItsOwnChildrenTellsTheRefusalAndAnotherIsStored() {
             var application = SetUp();
             Assert.True(WinProgramsTests.Run(application, window => {
-                Click(NewDepartment(application, window, "01"), "SaveAndClose");
-                ((ListView)window.View).Editor.FocusedObject = ((ListView)window.View).CollectionSource.List.Cast<Department>().Single(d => d.Code == "00");
-                Action<SimpleAction>(window, "ListViewShowObject").DoExecute();
-                var detail = application.ShowViewStrategy.Windows.Last();
+                var detail = OpenDefaultDepartmentBesideANewOne(application, window);
                 var children = ((DetailView)detail.View).GetItems<ListPropertyEditor>().Single(e => e.PropertyName == "Children");
                 EventHandler idle = null;
                 idle = delegate {
@@ -269,6 +274,28 @@ namespace Fentania.Tests {
                 Assert.Equal("Нельзя выбрать самого себя в вышестоящие", Assert.Single(messages));
                 using (var objectSpace = application.CreateObjectSpace())
                     Assert.Equal(new[] { null, "00" }, objectSpace.GetObjects<Department>().OrderBy(d => d.Code).Select(d => d.Parent == null ? null : d.Parent.Code));
+            }));
+        }
+
+        /// <summary>A department's Children ▸ Link ▸ Cancel, then Link ▸ OK with another department: each closed list's form
+        /// (windows on the display) is disposed with its view's controls, and OK's department is in Children.</summary>
+        [Fact]
+        public void LinksListClosedByCancelOrOKLeavesNoFormAndOKStillLinks() {
+            var application = SetUp();
+            Assert.True(WinProgramsTests.Run(application, window => {
+                var children = ((DetailView)OpenDefaultDepartmentBesideANewOne(application, window).View).GetItems<ListPropertyEditor>().Single(e => e.PropertyName == "Children");
+                var closed = new List<Control>();
+                foreach (var button in new[] { "DialogCancel", "DialogOK" })
+                    WinProgramsTests.WhenModal(() => children.Frame.GetController<DevExpress.ExpressApp.SystemModule.LinkUnlinkController>().LinkAction.ShowPopupWindow(), () => {
+                        var picker = application.ShowViewStrategy.Windows.Last();
+                        var form = (DetailViewForm)WinShowViewStrategy.GetForm(picker);
+                        closed.AddRange(new[] { form, (Control)picker.View.Control });
+                        ((ListView)picker.View).SetSelectedObjects(((ListView)picker.View).CollectionSource.List.Cast<Department>().Where(d => d.Code == "01").ToList());
+                        ((Button)form.ButtonsContainer.Controls[button]).PerformClick();
+                    });
+                Assert.All(closed, c => Assert.True(c.IsDisposed));
+                Assert.Equal(new[] { "01" }, ((ListView)children.ListView).CollectionSource.List.Cast<Department>().Select(d => d.Code));
+                Assert.Empty(messages);
             }));
         }
 

@@ -96,6 +96,11 @@ namespace DevExpress.XtraEditors {
             toolTipControl.SetToolTip(this, text);
             foreach (Control control in Controls) toolTipControl.SetToolTip(control, text);
         }
+        // The tool tip's window (one of its own on the display) goes with the editor.
+        protected override void Dispose(bool disposing) {
+            if (disposing && toolTipControl != null) toolTipControl.Dispose();
+            base.Dispose(disposing);
+        }
     }
 
     // A text box; a typed value is read from the text by ParseText.

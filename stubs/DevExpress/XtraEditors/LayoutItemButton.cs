@@ -13,5 +13,10 @@ namespace DevExpress.XtraEditors {
             get { return toolTip.Active; }
             set { toolTip.Active = value; }
         }
+        // The tool tip's window (one of its own on the display) goes with the button.
+        protected override void Dispose(bool disposing) {
+            if (disposing) toolTip.Dispose();
+            base.Dispose(disposing);
+        }
     }
 }

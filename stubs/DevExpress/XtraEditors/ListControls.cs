@@ -31,6 +31,11 @@ namespace DevExpress.XtraEditors {
         }
         public DefaultBoolean AllowHtmlTextInToolTip { get; set; }
         public ToolTipController ToolTipController { get; set; }
+        // The tool tip's window (one of its own on the display) goes with the label.
+        protected override void Dispose(bool disposing) {
+            if (disposing) toolTipControl.Dispose();
+            base.Dispose(disposing);
+        }
     }
     public enum LabelAutoSizeMode { Default, None, Horizontal, Vertical }
 

@@ -170,11 +170,13 @@ namespace DevExpress.ExpressApp.Win {
             if (CustomHandleException != null) CustomHandleException(this, args);
             if (!args.Handled) Messaging.Show(Title ?? ApplicationName, e);
         }
-        // Detail views are edited (their Save and Cancel act on what their editors change).
+        // Detail views are edited (their Save and Cancel act on what their editors change). Controls a view drops
+        // (BreakLinksToControls, e.g. a wizard's step left) are disposed: no form would free them.
         protected override void OnViewCreated(View view) {
             base.OnViewCreated(view);
             DetailView detailView = view as DetailView;
             if (detailView != null) detailView.ViewEditMode = DevExpress.ExpressApp.Editors.ViewEditMode.Edit;
+            view.ControlsDestroying += delegate { if (view.Control is Control) ((Control)view.Control).Dispose(); };
         }
         protected override ShowViewStrategyBase CreateShowViewStrategy() {
             return new WinShowViewStrategy(this);

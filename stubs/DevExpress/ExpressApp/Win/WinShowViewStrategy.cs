@@ -33,8 +33,12 @@ namespace DevExpress.ExpressApp.Win {
             Form owner = MainWindow != null ? GetForm(MainWindow) : null;
             // Code that drives the application without Start() never gets here (see Started); the
             // logon window is modal before the main window's message loop runs.
-            if (modal) form.ShowDialog(owner != null && owner.Visible ? owner : null);
-
+            if (modal) {
+                form.ShowDialog(owner != null && owner.Visible ? owner : null);
+                // Windows Forms disposes no form shown modally: once it closed (what it hands back was read while its
+                // window was open), it is freed with the view's controls in it, its windows leaving the display.
+                form.Dispose();
+            }
             else form.Show();
         }
         // What one window saved shows in the root lists of the others (those with unsaved changes
