@@ -243,7 +243,8 @@ namespace Fentania.Tests {
 
         /// <summary>A department's Children tree, a child's node expanded ▸ the child's window ▸ its Children ▸ Delete of a
         /// child, Link of the department's other child and of a top department, Unlink of a child: the master's tree shows
-        /// the children's moves at once; the child window's Cancel: it shows at once what the space holds again.</summary>
+        /// the children's moves at once; the child window's Cancel: it shows at once what the space holds again. A collapsed
+        /// leaf's window ▸ Link: the leaf shows its expander, and loses it on that window's Cancel.</summary>
         [Fact]
         public void TheMastersTreeShowsAChildWindowsChangesAndWhatItsCancelTookBack() {
             var application = SetUp();
@@ -269,30 +270,41 @@ namespace Fentania.Tests {
                 var master = ((DetailView)application.ShowViewStrategy.Windows.Last().View).GetItems<ListPropertyEditor>().Single(e => e.PropertyName == "Children");
                 var tree = (TreeView)((DevExpress.ExpressApp.TreeListEditors.Win.TreeListEditor)master.ListView.Editor).TreeList;
                 Func<TreeNodeCollection, string> shown = null;
-                shown = nodes => string.Join(" ", nodes.OfType<DevExpress.ExpressApp.TreeListEditors.Win.ObjectTreeListNode>().Select(n => n.Text + (n.IsExpanded ? "(" + shown(((TreeNode)n).Nodes) + ")" : "")));
-                var kelpNode = tree.Nodes.OfType<DevExpress.ExpressApp.TreeListEditors.Win.ObjectTreeListNode>().Single(n => n.Text == "Kelp");
-                kelpNode.Expanded = true;
-                master.ListView.Editor.FocusedObject = kelpNode.Object;
-                Action<SimpleAction>(master.Frame, "ListViewShowObject").DoExecute();
-                var child = application.ShowViewStrategy.Windows.Last();
-                var children = ((DetailView)child.View).GetItems<ListPropertyEditor>().Single(e => e.PropertyName == "Children");
-                Func<string, Department[]> picked = code => ((ListView)children.ListView).CollectionSource.List.Cast<Department>().Where(d => d.Code == code).ToArray();
-                children.ListView.SetSelectedObjects(picked("Pod"));
-                Action<SimpleAction>(children.Frame, "Delete").DoExecute();
-                EventHandler idle = null;
-                idle = delegate {
-                    System.Windows.Forms.Application.Idle -= idle;
-                    var picker = application.ShowViewStrategy.Windows.Last();
-                    var all = (ListView)picker.View;
-                    all.SetSelectedObjects(all.CollectionSource.List.Cast<Department>().Where(d => d.Code == "Bay" || d.Code == "Dune").ToList());
-                    ((Button)((DetailViewForm)WinShowViewStrategy.GetForm(picker)).ButtonsContainer.Controls["DialogOK"]).PerformClick();
+                shown = nodes => string.Join(" ", nodes.OfType<DevExpress.ExpressApp.TreeListEditors.Win.ObjectTreeListNode>().Select(n => n.Text + (n.IsExpanded ? "(" + shown(((TreeNode)n).Nodes) + ")" : n.HasChildren ? "+" : "")));
+                Func<string, Window> open = name => {
+                    master.ListView.Editor.FocusedObject = tree.Nodes.OfType<DevExpress.ExpressApp.TreeListEditors.Win.ObjectTreeListNode>().Single(n => n.Text == name).Object;
+                    Action<SimpleAction>(master.Frame, "ListViewShowObject").DoExecute();
+                    return application.ShowViewStrategy.Windows.Last();
                 };
-                System.Windows.Forms.Application.Idle += idle;
-                children.Frame.GetController<DevExpress.ExpressApp.SystemModule.LinkUnlinkController>().LinkAction.ShowPopupWindow();
-                children.ListView.SetSelectedObjects(picked("Sea"));
-                Action<SimpleAction>(children.Frame, "Unlink").DoExecute();
+                Func<Window, ListPropertyEditor> childrenOf = w => ((DetailView)w.View).GetItems<ListPropertyEditor>().Single(e => e.PropertyName == "Children");
+                Action<ListPropertyEditor, string[]> link = (children, codes) => {
+                    EventHandler idle = null;
+                    idle = delegate {
+                        System.Windows.Forms.Application.Idle -= idle;
+                        var picker = application.ShowViewStrategy.Windows.Last();
+                        var all = (ListView)picker.View;
+                        all.SetSelectedObjects(all.CollectionSource.List.Cast<Department>().Where(d => codes.Contains(d.Code)).ToList());
+                        ((Button)((DetailViewForm)WinShowViewStrategy.GetForm(picker)).ButtonsContainer.Controls["DialogOK"]).PerformClick();
+                    };
+                    System.Windows.Forms.Application.Idle += idle;
+                    children.Frame.GetController<DevExpress.ExpressApp.SystemModule.LinkUnlinkController>().LinkAction.ShowPopupWindow();
+                };
+                tree.Nodes.OfType<DevExpress.ExpressApp.TreeListEditors.Win.ObjectTreeListNode>().Single(n => n.Text == "Kelp").Expanded = true;
+                var child = open("Kelp");
+                var kelpChildren = childrenOf(child);
+                Func<string, Department[]> picked = code => ((ListView)kelpChildren.ListView).CollectionSource.List.Cast<Department>().Where(d => d.Code == code).ToArray();
+                kelpChildren.ListView.SetSelectedObjects(picked("Pod"));
+                Action<SimpleAction>(kelpChildren.Frame, "Delete").DoExecute();
+                link(kelpChildren, new[] { "Bay", "Dune" });
+                kelpChildren.ListView.SetSelectedObjects(picked("Sea"));
+                Action<SimpleAction>(kelpChildren.Frame, "Unlink").DoExecute();
                 Assert.Equal("Kelp(Bay Dune)", shown(tree.Nodes));
                 Click(child, "Cancel");
+                Assert.Equal("Kelp(Sea Pod) Bay", shown(tree.Nodes));
+                var bay = open("Bay");
+                link(childrenOf(bay), new[] { "Dune" });
+                Assert.Equal("Kelp(Sea Pod) Bay+", shown(tree.Nodes));
+                Click(bay, "Cancel");
                 Assert.Equal("Kelp(Sea Pod) Bay", shown(tree.Nodes));
                 Assert.Empty(messages);
             }));
