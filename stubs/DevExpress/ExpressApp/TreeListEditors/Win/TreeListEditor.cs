@@ -49,7 +49,7 @@ namespace DevExpress.ExpressApp.TreeListEditors.Win {
         private void adapter_Changed(object sender, EventArgs e) {
             AssignDataSourceToControl(DataSource);
         }
-        private readonly List<IBindingList> followedLists = new List<IBindingList>();
+        private readonly HashSet<IBindingList> followedLists = new HashSet<IBindingList>();
         private bool reading;
         private void followedList_ListChanged(object sender, ListChangedEventArgs e) {
             if (!TreeList.IsDisposed) AssignDataSourceToControl(DataSource);
@@ -83,10 +83,7 @@ namespace DevExpress.ExpressApp.TreeListEditors.Win {
         }
         private IEnumerable Follow(object list) {
             IBindingList bindingList = list as IBindingList;
-            if (bindingList != null && !followedLists.Contains(bindingList)) {
-                followedLists.Add(bindingList);
-                bindingList.ListChanged += followedList_ListChanged;
-            }
+            if (bindingList != null && followedLists.Add(bindingList)) bindingList.ListChanged += followedList_ListChanged;
             return list as IEnumerable;
         }
         private void AddNodes(ObjectTreeListNode parent, IEnumerable objects) {
