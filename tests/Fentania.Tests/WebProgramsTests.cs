@@ -566,11 +566,14 @@ namespace Fentania.Tests {
             Assert.Contains("<span id=\"Xaf_Text\">Settings Object</span>", browser.Page);
         }
 
-        /// <summary>087's auto-refresh list posts itself back every 3 seconds and then shows the rows its controller added.</summary>
+        /// <summary>087's auto-refresh list posts itself back every 3 seconds (its script asks the page for an open popup
+        /// first, which the page must define) and then shows the rows its controller added.</summary>
         [Fact]
         public void FeatureCenterAutoRefreshListRereadsItself() {
             var browser = LoggedOn(FeatureCenter);
             browser.Click("Auto Refresh");
+            Assert.Contains("var popupControl = GetActivePopupControl(window);", browser.Page);
+            Assert.Contains("window.GetActivePopupControl = function", browser.Page);
             var refresh = Regex.Match(browser.Page, "timeout: 3000,.*?__doPostBack\\('CallbackManager', '(\\w+)' \\+ ':' \\+ 'AutoRefresh'\\)", RegexOptions.Singleline).Groups[1].Value;
             Thread.Sleep(4000);
             browser.Post("__EVENTTARGET", "CallbackManager", "__EVENTARGUMENT", refresh + ":AutoRefresh");

@@ -114,6 +114,8 @@ namespace DevExpress.ExpressApp.Web.Templates {
         protected override void OnPreRender(EventArgs e) {
             base.OnPreRender(e);
             ClientScript.GetPostBackEventReference(CallbackManager, string.Empty);
+            // A popup window is shown as a page of its own, never in a popup control, so no window has an active one.
+            ClientScript.RegisterClientScriptBlock(typeof(BaseXafPage), "GetActivePopupControl", "window.GetActivePopupControl = function(w) { return null; };", true);
             if (window == null) return;
             window.RaisePagePreRender();
             PopupWindow closed = window as PopupWindow;
