@@ -42,8 +42,9 @@ namespace Fentania.ManagedOperations
             if (Operation != null)
             {
                 Operation.Finalized += ManagedOperation_Finalized;                
-                // An operation that ended before its dialog opened raises Finalized no more.
-                if (Operation.IsFinalized)
+                // An operation that ended before its dialog opened, or whose Finalized handlers
+                // are running, raises Finalized no more; its stored status tells it has ended.
+                if (Operation.IsFinalized || OperationManager.IsFinalized())
                     IsOperationFinalized = true;
             }
             else if (OperationManager != null)

@@ -50,6 +50,19 @@ namespace Fentania.Tests {
             return window;
         }
 
+        /// <summary>The operation's progress dialog, shown as the programs show it.</summary>
+        static SyncManagedOperationDialogController ShowProgressDialog(XafApplication application, ManagedOperation operation) {
+            var helper = SyncManagedOperationHelper.CreateHelper(operation);
+            var parameters = new ShowViewParameters();
+            helper.InitShowViewParametersProgress(parameters, false);
+            var dialog = application.CreateController<SyncManagedOperationDialogController>();
+            dialog.Operation = operation;
+            dialog.OperationManager = helper.OperationManager;
+            parameters.Controllers.Add(dialog);
+            application.ShowViewStrategy.ShowView(parameters, new ShowViewSource(null, null));
+            return dialog;
+        }
+
         static ActionBase Action(Frame frame, string id) {
             var action = frame.Controllers.SelectMany(c => c.Actions).Single(a => a.Id == id);
             Assert.True(action.Active, id);
@@ -200,21 +213,31 @@ namespace Fentania.Tests {
             var application = Setup("mo-dialog");
             var operation = new ManagedOperation(application) { Name = "Long", CheckInterval = 0 };
             operation.Start(Ticks);
-            var helper = SyncManagedOperationHelper.CreateHelper(operation);
-            var parameters = new ShowViewParameters();
-            helper.InitShowViewParametersProgress(parameters, false);
-            var dialog = application.CreateController<SyncManagedOperationDialogController>();
-            dialog.Operation = operation;
-            dialog.OperationManager = helper.OperationManager;
-            parameters.Controllers.Add(dialog);
-            application.ShowViewStrategy.ShowView(parameters, new ShowViewSource(null, null));
-            Assert.Equal("Long", parameters.CreatedView.Caption);
+            var dialog = ShowProgressDialog(application, operation);
+            Assert.Equal("Long", dialog.Frame.View.Caption);
             Assert.False(dialog.AcceptAction.Enabled);
             Assert.True(dialog.CancelAction.Enabled);
 
             dialog.CancelAction.DoExecute();
             Assert.True(Finishes(operation));
             Assert.Equal(ManagedOperationStatus.Cancelled, Storage(application, operation).Status);
+        }
+
+        /// <summary>A progress dialog opened while the operation's Finalized handlers run, which reach it no more, counts the operation ended.</summary>
+        [Fact]
+        public void ProgressDialogOpenedWhileTheOperationFinalizesCountsItEnded() {
+            var application = Setup("mo-finalizing");
+            var operation = new ManagedOperation(application) { Name = "Short", CheckInterval = 0 };
+            using (var finalizing = new ManualResetEventSlim())
+            using (var opened = new ManualResetEventSlim()) {
+                operation.Finalized += (sender, e) => { finalizing.Set(); opened.Wait(Programs.BusyMachineWait); };
+                operation.Start(o => { });
+                Assert.True(finalizing.Wait(Programs.BusyMachineWait));
+                var dialog = ShowProgressDialog(application, operation);
+                opened.Set();
+                Assert.True(Finishes(operation));
+                Assert.True(dialog.IsOperationFinalized);
+            }
         }
 
         /// <summary>A failing step completes the operation with errors; a second operation with a running one's id is refused.</summary>

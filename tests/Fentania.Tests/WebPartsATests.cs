@@ -54,6 +54,16 @@ namespace Fentania.Tests {
             return application;
         }
 
+        /// <summary>Operations start their threads on a request of the application's session.</summary>
+        static void InARequest(WebApplication application, Action action) {
+            HttpContext.Current = new HttpContext(new SimpleWorkerRequest("Default.aspx", "", new StringWriter()));
+            SessionStateUtility.AddHttpSessionStateToContext(HttpContext.Current, new HttpSessionStateContainer("mo", new SessionStateItemCollection(),
+                new HttpStaticObjectsCollection(), 20, true, HttpCookieMode.UseCookies, SessionStateMode.InProc, false));
+            WebApplication.SetInstance(HttpContext.Current.Session, application);
+            action();
+            HttpContext.Current = null;
+        }
+
         public void Dispose() {
             WebTestStatics.Reset();
             Directory.Delete(folder, true);
@@ -182,18 +192,34 @@ namespace Fentania.Tests {
             window.SetView(listView);
             listView.SetSelectedObjects(listView.CollectionSource.List);
 
-            // Operations start their threads on a request of the application's session.
-            HttpContext.Current = new HttpContext(new SimpleWorkerRequest("Default.aspx", "", new StringWriter()));
-            SessionStateUtility.AddHttpSessionStateToContext(HttpContext.Current, new HttpSessionStateContainer("mo", new SessionStateItemCollection(),
-                new HttpStaticObjectsCollection(), 20, true, HttpCookieMode.UseCookies, SessionStateMode.InProc, false));
-            WebApplication.SetInstance(HttpContext.Current.Session, application);
-            window.GetController<DeleteObjectsViewController>().DeleteAction.DoExecute();
-            HttpContext.Current = null;
+            InARequest(application, window.GetController<DeleteObjectsViewController>().DeleteAction.DoExecute);
             var dialog = application.PopupWindowManager.Windows.Single().GetController<WebSyncManagedOperationDialogController>();
             Assert.True(SpinWait.SpinUntil(() => dialog.IsOperationFinalized, Programs.BusyMachineWait));
             dialog.CancelAction.DoExecute();
             Assert.Contains("alert('Операция завершенна.')", window.ClientScripts["MessageEndOperation"]);
             Assert.Single(application.PopupWindowManager.Windows);
+        }
+
+        /// <summary>A web progress dialog rereads itself while its operation runs; the reread after the end enables Close.</summary>
+        [Fact]
+        public void WebProgressDialogRereadsItselfUntilItsOperationEnds() {
+            var application = Start("web-mo-progress", new FentaniaManagedOperationsWebModule());
+            var operation = new ManagedOperation(application) { Name = "Long", CheckInterval = 0 };
+            using (var go = new ManualResetEventSlim()) {
+                InARequest(application, () => operation.Start(o => go.Wait(Programs.BusyMachineWait)));
+                var parameters = new ShowViewParameters();
+                SyncManagedOperationHelper.CreateHelper(operation).InitShowViewParametersProgress(parameters, false);
+                application.ShowViewStrategy.ShowView(parameters, new ShowViewSource(application.MainWindow, null));
+                var popup = application.PopupWindowManager.Windows.Single();
+                var refresh = popup.GetController<WebAutoRefreshViewController>();
+                var dialog = popup.GetController<WebSyncManagedOperationDialogController>();
+                Assert.True(refresh.AutoRefreshActive);
+                Assert.False(dialog.AcceptAction.Enabled);
+                go.Set();
+                Assert.True(SpinWait.SpinUntil(() => operation.IsFinalized, Programs.BusyMachineWait));
+                refresh.ProcessAction("AutoRefresh");
+                Assert.True(dialog.AcceptAction.Enabled);
+            }
         }
     }
 }
