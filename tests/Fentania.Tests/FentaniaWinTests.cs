@@ -643,8 +643,8 @@ namespace Fentania.Tests {
             });
         }
 
-        /// <summary>A managed delete's progress window shows how its operation ended (one that ends before the window
-        /// shows included), Close closes it, and the row has left the list.</summary>
+        /// <summary>A managed delete's progress window shows how its operation ended (one that ends while the window
+        /// is made included), Close is enabled and closes it, and the row has left the list.</summary>
         [Fact]
         public void ManagedDeleteShowsTheEndedOperationInItsProgressWindow() {
             var application = SetUp();
@@ -653,16 +653,21 @@ namespace Fentania.Tests {
                 ((Fentania.ManagedOperations.Model.IModelManagedDeleteOptionsNode)application.Model.Options).ManagedDelete.UseManagedDeleteInApp = true;
                 var listView = Navigate(window, "Rules");
                 listView.Editor.FocusedObject = listView.CollectionSource.List[0];
+                // The operation is held while its window's controllers start, and ends before the window shows.
+                Fentania.ManagedOperations.ManagedOperation operation = null;
+                application.DetailViewCreating += (sender, e) => { if (operation == null) System.Threading.Monitor.Enter(operation = Fentania.ManagedOperations.ManagedOperation.MOList[application].Single()); };
+                application.CreateCustomTemplate += (sender, e) => { if (System.Threading.Monitor.IsEntered(operation)) { System.Threading.Monitor.Exit(operation); System.Threading.SpinWait.SpinUntil(() => operation.IsFinalized, Programs.BusyMachineWait); } };
                 string shown = null;
                 WhenIdle(() => {
                     var dialog = application.ShowViewStrategy.Windows.Last();
                     Func<string, string> text = name => ((Control)Editor<PropertyEditor>((DetailView)dialog.View, name).Control).Text;
                     for (var end = DateTime.Now.AddMilliseconds(Programs.BusyMachineWait); text("Status") != "Completed" && DateTime.Now < end; System.Threading.Thread.Sleep(10)) System.Windows.Forms.Application.DoEvents();
-                    shown = text("Status") + " " + text("CurrentStep") + "/" + text("TotalStep");
-                    ((Button)((DetailViewForm)WinShowViewStrategy.GetForm(dialog)).ButtonsContainer.Controls["DialogOK"]).PerformClick();
+                    var close = (Button)((DetailViewForm)WinShowViewStrategy.GetForm(dialog)).ButtonsContainer.Controls["DialogOK"];
+                    shown = text("Status") + " " + text("CurrentStep") + "/" + text("TotalStep") + (close.Enabled ? " Close" : "");
+                    if (close.Enabled) close.PerformClick(); else WinShowViewStrategy.GetForm(dialog).Close();
                 });
                 Click(window, "Delete");
-                Assert.Equal("Completed 1/1", shown);
+                Assert.Equal("Completed 1/1 Close", shown);
                 Assert.Equal(1, listView.CollectionSource.List.Count);
             });
         }

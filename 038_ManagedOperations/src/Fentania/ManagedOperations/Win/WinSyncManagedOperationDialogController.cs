@@ -26,8 +26,9 @@ namespace Fentania.ManagedOperations.Win
 				Operation.StatusChanged += operation_NextStepDone;
 			}
 			ViewQueryCanClose += WinSyncManagedOperationDialogController_ViewQueryCanClose;
-			// An operation may have moved on, or ended, before its window is shown: the window reads it once shown.
-			WindowTemplateChanged += (sender, e) => { var form = Frame.Template as Form; if (form != null) form.Shown += (s, a) => ARefresh(); };
+			// An operation may have moved on, or ended, before its window is shown: the window reads it once shown, and
+			// its actions follow the status (an end that came before the window had a handle reached no UpdateActions).
+			WindowTemplateChanged += (sender, e) => { var form = Frame.Template as Form; if (form != null) form.Shown += (s, a) => { ARefresh(); UpdateActions(); }; };
             // Auto refresh is turned off under this key so it does not compete with the throttled
             // refresh.
             var refresh = Frame.GetController<Fentania.AutoRefreshViewController>();
