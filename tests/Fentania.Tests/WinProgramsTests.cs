@@ -635,6 +635,13 @@ namespace Fentania.Tests {
             Assert.Empty(messages);
         }
 
+        /// <summary>058's Roles lists the roles stored of the role type its security names: Administrator and Users.</summary>
+        [Fact]
+        public void FeatureCenterRolesListsTheStoredRoles() {
+            Assert.True(Run(FeatureCenter(true), window => Assert.Equal(new[] { "Administrator", "Users" },
+                ((ListView)Navigate(window, "Roles")).CollectionSource.List.Cast<DevExpress.ExpressApp.Security.Strategy.SecuritySystemRole>().Select(r => r.Name).OrderBy(n => n))));
+        }
+
         /// <summary>058: Delete in the Roles list takes the role's permissions and its users' links to it along: no row of the
         /// data file names it.</summary>
         [Fact]
