@@ -1,4 +1,6 @@
 using System;
+using System.ComponentModel;
+using System.Data;
 using System.IO;
 using System.Linq;
 using System.Threading;
@@ -109,6 +111,34 @@ namespace Fentania.Tests {
             Execute(window, "CancelManagedOperation");
             Assert.True(Finishes(operation));
             Assert.Equal(ManagedOperationStatus.Cancelled, Storage(application, operation).Status);
+        }
+
+        /// <summary>A Suspend from the operations list stored while the operation's own save writes (between its statements) is kept, not overwritten by the status the save read.</summary>
+        [Fact]
+        public void SuspendStoredDuringTheOperationsOwnSaveIsKept() {
+            var application = Setup("mo-suspend-in-save");
+            var operation = new ManagedOperation(application) { Name = "Saving", ZoneType = ManagedOperationZoneTypes.Local, CheckInterval = 0, Interval = 0 };
+            var window = ShowOperations(application);
+            var zone = (SingleChoiceAction)Action(window, "ManagedOperationZone");
+            zone.DoExecute(zone.Items.Single(i => ManagedOperationZoneTypes.Local.Equals(i.Data)));
+            ((ListView)window.View).SetSelectedObjects(new[] { window.View.ObjectSpace.GetObjectByKey<ManagedOperationStorage>(operation.OperationStorageId) });
+            // The operation's first log save writes its new log record, then its own record: the list's Suspend is stored in between.
+            int suspended = 0;
+            DataRowChangeEventHandler suspend = (sender, e) => {
+                if (e.Action == DataRowAction.Add && e.Row.Table.TableName.Contains(nameof(LogStorage)) && Interlocked.Exchange(ref suspended, 1) == 0) Execute(window, "SuspendManagedOperation");
+            };
+            var tables = ManagedOperation.LocalData.Tables;
+            CollectionChangeEventHandler added = (sender, e) => ((DataTable)e.Element).RowChanged += suspend;
+            foreach (DataTable table in tables) table.RowChanged += suspend;
+            tables.CollectionChanged += added;
+            operation.Start(Ticks);
+
+            Assert.True(SpinWait.SpinUntil(() => operation.Status == ManagedOperationStatus.Suspended, Programs.BusyMachineWait));
+            Execute(window, "ResumeManagedOperation");
+            Execute(window, "CancelManagedOperation");
+            Assert.True(Finishes(operation));
+            tables.CollectionChanged -= added;
+            foreach (DataTable table in tables) table.RowChanged -= suspend;
         }
 
         /// <summary>With managed delete on, Delete of a list hands the selected objects to a background operation.</summary>

@@ -555,7 +555,7 @@ namespace DevExpress.Xpo {
         // Writes saved and deleted objects to the store; a nested unit of work writes to its parent.
         protected virtual void WriteChanges(IList<object> saved, IList<object> deleted) {
             List<ModificationStatement> statements = new List<ModificationStatement>();
-            foreach (object theObject in saved) statements.Add(new InsertStatement(RecordToWrite(theObject)));
+            foreach (object theObject in saved) statements.Add(StatementToWrite(theObject));
             foreach (object theObject in deleted) statements.Add(new DeleteStatement(ClassName(theObject.GetType()), new[] { KeyText(theObject) }));
             if (statements.Count > 0) dataLayer.ModifyData(statements.ToArray());
         }
@@ -566,21 +566,13 @@ namespace DevExpress.Xpo {
             return record.Values.Keys.Where(name => !originals.TryGetValue(theObject, out original) || !original.Values.TryGetValue(name, out value) || value != record.Values[name]).Select(name => name.Split('.')[0]).Distinct();
         }
         // A loaded object writes the members this session changed; the others keep what the store
-        // holds now, so changes another session made to them meanwhile stay.
-        DataRecord RecordToWrite(object theObject) {
+        // holds as it writes (an update), so changes another session made to them meanwhile stay.
+        ModificationStatement StatementToWrite(object theObject) {
             DataRecord record = BuildRecord(theObject, GetClassInfo(theObject).PersistentProperties);
             DataRecord original;
             bool loadedBefore = originals.TryGetValue(theObject, out original);
             originals[theObject] = record;
-            DataRecord stored = loadedBefore ? FindRecord(GetClassInfo(theObject), record.Key) : null;
-            if (stored == null) return record;
-            DataRecord result = new DataRecord(record.ClassName, record.Key);
-            foreach (KeyValuePair<string, string> value in record.Values) {
-                string originalValue, storedValue;
-                original.Values.TryGetValue(value.Key, out originalValue);
-                result.Values[value.Key] = value.Value == originalValue && stored.Values.TryGetValue(value.Key, out storedValue) ? storedValue : value.Value;
-            }
-            return result;
+            return loadedBefore ? (ModificationStatement)new UpdateStatement(record, original) : new InsertStatement(record);
         }
 
         void AssignKeys(IList<object> objects) {

@@ -30,7 +30,7 @@ namespace DevExpress.Xpo.DB {
             lock (Data) {
                 foreach (ModificationStatement statement in dmlStatements) {
                     DataRecord record = statement is InsertStatement ? ((InsertStatement)statement).Record
-                        : statement is UpdateStatement ? ((UpdateStatement)statement).Record : null;
+                        : statement is UpdateStatement ? ((UpdateStatement)statement).Merge(this) : null;
                     if (record != null) {
                         DataTable table = Data.Tables[record.ClassName] ?? Data.Tables.Add(record.ClassName);
                         if (!table.Columns.Contains(KeyColumn)) table.Columns.Add(KeyColumn, typeof(string));

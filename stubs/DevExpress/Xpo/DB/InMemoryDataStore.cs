@@ -79,7 +79,7 @@ namespace DevExpress.Xpo.DB {
                 EnsureLoaded();
                 foreach (ModificationStatement statement in dmlStatements) {
                     DataRecord record = statement is InsertStatement ? ((InsertStatement)statement).Record
-                        : statement is UpdateStatement ? ((UpdateStatement)statement).Record : null;
+                        : statement is UpdateStatement ? ((UpdateStatement)statement).Merge(this) : null;
                     if (record != null) {
                         Remove(record.ClassName, record.Key);
                         Add(record);
