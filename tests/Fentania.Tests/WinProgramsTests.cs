@@ -1312,6 +1312,32 @@ namespace Fentania.Tests {
             Assert.Empty(messages);
         }
 
+        /// <summary>028: root's window ▸ DC Roles ▸ Administrator's window ▸ Grant ▸ Read on City ▸ Cancel; that window again ▸ the
+        /// same Grant ▸ Save and Close ▸ the user's Save stores the grant.</summary>
+        [Fact]
+        public void BCDemoStoresARolesGrantMadeAfterACancelledGrantOfTheSameRow() {
+            var application = BCDemo();
+            Run(application, window => {
+                var objectSpace = application.CreateObjectSpace();
+                window.SetView(application.CreateDetailView(objectSpace, objectSpace.FindObject<Fentania.BCDemo.Security.IDCSecurityUser>(new DevExpress.Data.Filtering.BinaryOperator("UserName", WindowsIdentity.GetCurrent().Name)), true));
+                var roles = ((DetailView)window.View).GetItems<ListPropertyEditor>().Single(e => e.PropertyName == "DCRoles");
+                foreach (string close in new[] { "Cancel", "SaveAndClose" }) {
+                    roles.ListView.Editor.FocusedObject = roles.ListView.CollectionSource.List.Cast<Fentania.Security.Strategy.DC.IDCSecuritySystemRole>().Single(r => r.Name == "Administrator");
+                    roles.Frame.GetController<ListViewProcessCurrentObjectController>().ProcessCurrentObjectAction.DoExecute();
+                    var role = application.ShowViewStrategy.Windows.Last();
+                    var types = ((DetailView)role.View).GetItems<ListPropertyEditor>().Single(e => e.PropertyName == "TypePermissionMatrix");
+                    types.ListView.SetSelectedObjects(types.ListView.CollectionSource.List.Cast<Fentania.Security.Strategy.DC.PermissionMatrix.DCTypePermissionMatrixItem>().Where(i => i.TargetType == typeof(Fentania.BC.CD.City)).ToList());
+                    var grant = types.Frame.GetController<Fentania.Security.Strategy.DC.PermissionMatrix.DCPermissionMatrixGrantDenyController>().GrantAction;
+                    grant.DoExecute(grant.Items.Single(i => i.Caption == "Read"));
+                    ((SimpleAction)Action(role, close)).DoExecute();
+                }
+                ((SimpleAction)Action(window, "Save")).DoExecute();
+                var stored = application.CreateObjectSpace().FindObject<Fentania.Security.Strategy.DC.IDCSecuritySystemRole>(new DevExpress.Data.Filtering.BinaryOperator("Name", "Administrator"));
+                Assert.True(stored.TypePermissions.Single(p => p.TargetType == typeof(Fentania.BC.CD.City)).AllowRead);
+            });
+            Assert.Empty(messages);
+        }
+
         /// <summary>028: a user of a role that only reads and navigates the currencies gets no New and no Delete in their list and
         /// no Delete in a currency's window, whose editors are read-only; the administrator has them all.</summary>
         [Fact]

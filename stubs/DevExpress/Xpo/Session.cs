@@ -427,9 +427,12 @@ namespace DevExpress.Xpo {
             for (ChangeLog log = ActingLog; log != null && log.Session == this; log = log.Parent) log.Changes.Add(change);
         }
         // Undoes the changes in reverse (those another log undid already are left): the objects made are deleted, the values set back
-        // (the lists that hold them follow), the deletions taken back; an object they set back to its stored values is not saved.
+        // (the lists that hold them follow), the deletions taken back; an object they set back to its stored values is not saved. An
+        // object that a new object undone referred to raises OnLoading and OnLoaded (its values kept), so what it built on its lists is made anew.
         internal void Undo(IList<ChangeLog.Change> changes) {
             List<ChangeLog.Change> undone = changes.Reverse().Where(c => !c.Done).ToList();
+            List<XPBaseObject> owners = undone.Select(c => c.Object).Where(newObjects.Contains).Distinct().SelectMany(o => GetClassInfo(o).PersistentProperties
+                .Where(m => m.ReferenceType != null).Select(m => m.GetValue(o))).OfType<XPBaseObject>().Distinct().ToList();
             undoing = true;
             try {
                 foreach (ChangeLog.Change change in undone) {
@@ -444,6 +447,10 @@ namespace DevExpress.Xpo {
             foreach (object theObject in undone.Select(c => c.Object).Where(o => objectsToSave.Contains(o) && !newObjects.Contains(o) && originals.TryGetValue(o, out original) && SameValues(original, BuildRecord(o, GetClassInfo(o).PersistentProperties))).ToList()) objectsToSave.Remove(theObject);
             // The lists read since drop the objects deleted since; those deleted no more come back.
             foreach (XPBaseObject baseObject in loaded.Values.Concat(newObjects).OfType<XPBaseObject>().ToList()) baseObject.ReloadCollections(new object[0]);
+            foreach (XPBaseObject owner in owners) {
+                owner.RaiseLoading();
+                owner.RaiseLoaded();
+            }
         }
 
         // Restores an object's stored values, dropping its unsaved changes.
