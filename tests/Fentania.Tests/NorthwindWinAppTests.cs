@@ -241,6 +241,18 @@ namespace Fentania.Tests {
             }));
         }
 
+        /// <summary>A tree's nodes as shown: an expanded node's children in brackets, a collapsed node with children marked +.</summary>
+        internal static string Shown(TreeNodeCollection nodes) {
+            return string.Join(" ", nodes.OfType<DevExpress.ExpressApp.TreeListEditors.Win.ObjectTreeListNode>().Select(n => n.Text + (n.IsExpanded ? "(" + Shown(((TreeNode)n).Nodes) + ")" : n.HasChildren ? "+" : "")));
+        }
+        /// <summary>The window of a master's nested tree's top node of that text, opened from the tree.</summary>
+        internal static Window OpenNode(XafApplication application, ListPropertyEditor master, string text) {
+            var tree = (TreeView)((DevExpress.ExpressApp.TreeListEditors.Win.TreeListEditor)master.ListView.Editor).TreeList;
+            master.ListView.Editor.FocusedObject = tree.Nodes.OfType<DevExpress.ExpressApp.TreeListEditors.Win.ObjectTreeListNode>().Single(n => n.Text == text).Object;
+            Action<SimpleAction>(master.Frame, "ListViewShowObject").DoExecute();
+            return application.ShowViewStrategy.Windows.Last();
+        }
+
         /// <summary>A department's Children tree, a child's node expanded ▸ the child's window ▸ its Children ▸ Delete of a
         /// child, Link of the department's other child and of a top department, Unlink of a child: the master's tree shows
         /// the children's moves at once; the child window's Cancel: it shows at once what the space holds again. A collapsed
@@ -269,13 +281,8 @@ namespace Fentania.Tests {
                 Action<SimpleAction>(window, "ListViewShowObject").DoExecute();
                 var master = ((DetailView)application.ShowViewStrategy.Windows.Last().View).GetItems<ListPropertyEditor>().Single(e => e.PropertyName == "Children");
                 var tree = (TreeView)((DevExpress.ExpressApp.TreeListEditors.Win.TreeListEditor)master.ListView.Editor).TreeList;
-                Func<TreeNodeCollection, string> shown = null;
-                shown = nodes => string.Join(" ", nodes.OfType<DevExpress.ExpressApp.TreeListEditors.Win.ObjectTreeListNode>().Select(n => n.Text + (n.IsExpanded ? "(" + shown(((TreeNode)n).Nodes) + ")" : n.HasChildren ? "+" : "")));
-                Func<string, Window> open = name => {
-                    master.ListView.Editor.FocusedObject = tree.Nodes.OfType<DevExpress.ExpressApp.TreeListEditors.Win.ObjectTreeListNode>().Single(n => n.Text == name).Object;
-                    Action<SimpleAction>(master.Frame, "ListViewShowObject").DoExecute();
-                    return application.ShowViewStrategy.Windows.Last();
-                };
+                Func<TreeNodeCollection, string> shown = Shown;
+                Func<string, Window> open = name => OpenNode(application, master, name);
                 Func<Window, ListPropertyEditor> childrenOf = w => ((DetailView)w.View).GetItems<ListPropertyEditor>().Single(e => e.PropertyName == "Children");
                 Action<ListPropertyEditor, string[]> link = (children, codes) => {
                     EventHandler idle = null;

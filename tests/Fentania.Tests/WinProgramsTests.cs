@@ -973,6 +973,39 @@ namespace Fentania.Tests {
             });
         }
 
+        /// <summary>028: a country's Regions tree (043's hierarchy editor) ▸ R27_02's window ▸ Parent Region R27_01: the tree shows
+        /// R27_02 at the top again after the window's Cancel, and under R27_01 after its Save and Close.</summary>
+        [Fact]
+        public void BCDemoRegionsTreeShowsARegionWhoseParentItsWindowSet() {
+            var application = BCDemo();
+            Run(application, window => {
+                var objectSpace = application.CreateObjectSpace();
+                var terra = objectSpace.CreateObject<Fentania.BC.CD.Country>();
+                terra.Name = "Terra27";
+                foreach (var name in new[] { "R27_01", "R27_02" }) {
+                    var region = objectSpace.CreateObject<Fentania.BC.CD.Region>();
+                    region.Name = name;
+                    region.Country = terra;
+                }
+                objectSpace.CommitChanges();
+                window.SetView(application.CreateListView(application.CreateObjectSpace(), typeof(Fentania.BC.CD.Country), true));
+                ((ListView)window.View).Editor.FocusedObject = ((ListView)window.View).CollectionSource.List.Cast<Fentania.BC.CD.Country>().Single(c => c.Name == "Terra27");
+                ((SimpleAction)Action(window, "ListViewShowObject")).DoExecute();
+                var master = ((DetailView)application.ShowViewStrategy.Windows.Last().View).GetItems<ListPropertyEditor>().Single(e => e.PropertyName == "Regions");
+                var tree = ((DevExpress.ExpressApp.TreeListEditors.Win.TreeListEditor)master.ListView.Editor).TreeList;
+                Func<string, string> move = button => {
+                    var parent = tree.Nodes.Cast<DevExpress.ExpressApp.TreeListEditors.Win.ObjectTreeListNode>().Single(n => n.Text == "R27_01").Object;
+                    var region = NorthwindWinAppTests.OpenNode(application, master, "R27_02");
+                    ((DetailView)region.View).GetItems<PropertyEditor>().Single(e => e.PropertyName == "ParentRegion").PropertyValue = parent;
+                    NorthwindWinAppTests.Click(region, button);
+                    return NorthwindWinAppTests.Shown(((TreeView)tree).Nodes);
+                };
+                Assert.Equal("R27_01 R27_02", move("Cancel"));
+                Assert.Equal("R27_01+", move("SaveAndClose"));
+                Assert.Empty(messages);
+            });
+        }
+
         /// <summary>028: a city's Region picked with PickObjects in its pick list is set, and the pick list's window (061's
         /// lookup template, a control in a form of its own) leaves the screen with it.</summary>
         [Fact]

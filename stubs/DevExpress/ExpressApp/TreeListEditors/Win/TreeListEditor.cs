@@ -92,8 +92,8 @@ namespace DevExpress.ExpressApp.TreeListEditors.Win {
                 ObjectTreeListNode node = new ObjectTreeListNode(TreeList, obj, Adapter.GetDisplayPropertyValue(obj));
                 if (parent == null) TreeList.Nodes.Add(node);
                 else parent.AddChild(node);
-                // The default adapter's expander is read from the node's children list, which is followed too: a collapsed leaf that gains a child shows its expander.
-                IList children = Adapter is TreeNodeAdapter ? Follow(Adapter.GetChildren(obj)) as IList : null;
+                // The expander is read from the node's children list (whatever the adapter), which is followed too: a collapsed leaf that gains a child shows its expander.
+                IList children = Follow(Adapter.GetChildren(obj)) as IList;
                 node.HasChildren = children != null ? children.Count > 0 : Adapter.HasChildren(obj);
                 CustomizeNodeAppearance(node);
                 // A shown object that tells of its changes has its node's text read again when one of its values changes.
