@@ -143,6 +143,28 @@ namespace Fentania.Tests {
             return detailWindow;
         }
 
+        /// <summary>SyncLocalSubWithExceptions: the progress window of an operation that ends with errors enables Close at the
+        /// end (the search for an open Cancel confirmation reads the program's forms where user32 has no FindWindow).</summary>
+        [Fact]
+        public void ProgressWindowOfAnOperationEndingWithErrorsEnablesClose() {
+            var application = SetUp();
+            Assert.True(WinProgramsTests.Run(application, window => {
+                bool closable = false;
+                EventHandler idle = null;
+                idle = delegate {
+                    System.Windows.Forms.Application.Idle -= idle;
+                    var form = (DetailViewForm)WinShowViewStrategy.GetForm(application.ShowViewStrategy.Windows.Last());
+                    var close = (Button)form.ButtonsContainer.Controls["DialogOK"];
+                    for (var end = DateTime.Now.AddMilliseconds(Programs.BusyMachineWait); !close.Enabled && DateTime.Now < end; System.Threading.Thread.Sleep(10)) System.Windows.Forms.Application.DoEvents();
+                    closable = close.Enabled;
+                    if (closable) close.PerformClick(); else form.Close();
+                };
+                System.Windows.Forms.Application.Idle += idle;
+                Action<SimpleAction>(window, "SyncLocalSubWithExceptions").DoExecute();
+                Assert.True(closable);
+            }));
+        }
+
         /// <summary>A new department with the code of the default one breaks 025's unique-Code rule: Save shows the rule's
         /// message, nothing is stored, and the window stays open with what was typed.</summary>
         [Fact]

@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using System.Linq;
 using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
@@ -75,7 +76,13 @@ namespace Fentania.ManagedOperations.Win
 			SetProgressBarControl100(container);
 
 			//показываем завершено только если нет других закрывалок
-			var result = FindWindowByCaption(IntPtr.Zero, CancelAction.Caption);
+			IntPtr result;
+			try { result = FindWindowByCaption(IntPtr.Zero, CancelAction.Caption); }
+			// Mono has no user32 FindWindow (its library or its entry point is not found): there the program's open forms are
+			// searched by caption.
+			catch (TypeLoadException) {
+				result = (bool)container.Invoke(new Func<bool>(() => System.Windows.Forms.Application.OpenForms.Cast<Form>().Any(f => f.Text == CancelAction.Caption))) ? new IntPtr(1) : IntPtr.Zero;
+			}
 			if (result != IntPtr.Zero)
 				Messaging.ConfirmationDialogClosed += Messaging_ConfirmationDialogClosed;
 			else
