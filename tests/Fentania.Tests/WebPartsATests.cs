@@ -221,5 +221,35 @@ namespace Fentania.Tests {
                 Assert.True(dialog.AcceptAction.Enabled);
             }
         }
+
+        /// <summary>With another operation running and its progress dialog left, a finished operation's dialog opens with Close
+        /// enabled; Close ends it, and a refresh its page posts after the Close shows the main window.</summary>
+        [Fact]
+        public void ProgressDialogsPagePostedAfterItsCloseShowsTheMainWindow() {
+            var application = Start("web-mo-close", new FentaniaManagedOperationsWebModule());
+            Func<ManagedOperation, ActionBase, PopupWindow> show = (operation, action) => {
+                var parameters = new ShowViewParameters();
+                SyncManagedOperationHelper.CreateHelper(operation).InitShowViewParametersProgress(parameters, false);
+                InARequest(application, () => application.ShowViewStrategy.ShowView(parameters, new ShowViewSource(application.MainWindow, action)));
+                return application.PopupWindowManager.Windows.Last();
+            };
+            using (var go = new ManualResetEventSlim()) {
+                var running = new ManagedOperation(application) { Name = "Long", CheckInterval = 0 };
+                InARequest(application, () => running.Start(o => go.Wait(Programs.BusyMachineWait)));
+                var left = show(running, null);
+                var done = new ManagedOperation(application) { Name = "Short", CheckInterval = 0 };
+                InARequest(application, () => done.Start(o => { }));
+                Assert.True(SpinWait.SpinUntil(() => done.IsFinalized, Programs.BusyMachineWait));
+                var refresh = application.MainWindow.GetController<RefreshController>().RefreshAction;
+                var popup = show(done, refresh);
+                var dialog = popup.GetController<WebSyncManagedOperationDialogController>();
+                Assert.True(dialog.AcceptAction.Enabled);
+                InARequest(application, dialog.AcceptAction.DoExecute);
+                Assert.Equal(new[] { left }, application.PopupWindowManager.Windows);
+                HttpContext.Current = new HttpContext(new SimpleWorkerRequest("Default.aspx", "PopupWindowId=" + popup.Id + "&ActionID=" + refresh.Id, new StringWriter()));
+                Assert.Equal(TemplateContext.ApplicationWindow, ((IHttpRequestManager)new FentaniaHttpRequestManager()).GetTemplateContext());
+                go.Set();
+            }
+        }
     }
 }

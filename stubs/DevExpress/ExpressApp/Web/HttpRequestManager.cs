@@ -37,6 +37,9 @@ namespace DevExpress.ExpressApp.Web {
         public virtual string GetPopupWindowShowActionId() {
             PopupWindowManager manager = WebApplication.Instance != null ? WebApplication.Instance.PopupWindowManager : null;
             if (manager != null && manager.ShowingView) return manager.OpeningActionKey;
+            // A request naming a popup that has closed (its page's auto refresh posted after its Close) shows the main window.
+            string popupId = HttpContext.Current != null ? HttpContext.Current.Request.QueryString[PopupWindowIdParamName] : null;
+            if (popupId != null && manager != null && manager.FindWindow(popupId) == null) return null;
             return HttpContext.Current != null ? HttpContext.Current.Request.QueryString[ActionIdParamName] : null;
         }
         // The requested popup window's context, else the main window's.
