@@ -68,6 +68,9 @@ namespace Fentania.BC.Win {
         protected override void OnDeactivated() {
             if(dockPanelItem != null) {
                 dockPanelItem.Active.ResultValueChanged -= Active_ResultValueChanged;
+                if(dockPanelItem.Frame != null) {
+                    dockPanelItem.Frame.ViewChanged -= Frame_ViewChanged;
+                }
                 dockPanelItem = null;
             }
             DisposeRelation();
