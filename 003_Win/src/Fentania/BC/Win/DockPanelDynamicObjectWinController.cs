@@ -40,9 +40,11 @@ namespace Fentania.BC.Win {
         protected override void OnDeactivated() {
             if(_dockPanelItem != null) {
                 _dockPanelItem.Active.ResultValueChanged -= Active_ResultValueChanged;
+                if(_dockPanelItem.Frame != null) {
+                    _dockPanelItem.Frame.ViewChanged -= Frame_ViewChanged;
+                }
                 _dockPanelItem = null;
             }
-            DisposeRelation();
             if(_dockingController != null) {
                 _dockingController.AddCustomDockPanels -= controller_AddCustomDockPanels;
                 _dockingController.DockPanelFrameCreated -= controller_DockPanelFrameCreated;
@@ -53,6 +55,7 @@ namespace Fentania.BC.Win {
                 _relation.ContextChanging -= relation_ContextChanging;
                 _relation.Active.Changed -= Active_Changed;
             }
+            DisposeRelation();
             // Property handlers are detached here because they outlive the relation.
             if(DynamicObjectBySelected != null) {
                 foreach(KeyValuePair<string, IDynamicProperty> item in DynamicObjectBySelected.DPObject.DpoProperties) {
