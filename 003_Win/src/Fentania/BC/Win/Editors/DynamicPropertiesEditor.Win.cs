@@ -52,7 +52,9 @@ namespace Fentania.BC.Win.Editors {
         /// </summary>
         void control_RecordCellStyle(object sender, GetCustomRowCellStyleEventArgs e) {
             if(_flags.ContainsKey(e.Row.Name)) {
-                e.Row.Appearance.Font = new Font(e.Row.Appearance.Font, FontStyle.Bold);
+                if(!e.Row.Appearance.Font.Bold) {
+                    e.Row.Appearance.Font = new Font(e.Row.Appearance.Font, FontStyle.Bold);
+                }
             } else if(e.Row.Appearance.Font.Bold) {
                 e.Row.Appearance.Font = new Font(e.Row.Appearance.Font, FontStyle.Regular);
             }
