@@ -556,10 +556,10 @@ namespace Fentania.BC.Settings {
                 if(object.Equals(SliceObject, default(TKey)) || SliceObject.GetHierarchyParent(null) == null) {
                     return ((IPrevSliceSupport<TPrevSlice>)this).GetParentFromPrevSlice();
                 }
-                // The key is cloned before position 0 is replaced, so this slice's own key stays
-                // as it is. Position 0 is taken to hold the hierarchical object.
+                // The key is cloned before the last position is replaced, so this slice's own key stays
+                // as it is. The last position holds the hierarchical object.
                 var key = (object[])SliceKey.Clone();
-                key[0] = SliceObject.GetHierarchyParent(null);
+                key[key.Length - 1] = SliceObject.GetHierarchyParent(null);
                 return Accessor.GetSliceInternal(key);
             }
         } 
@@ -569,7 +569,7 @@ namespace Fentania.BC.Settings {
                 var childSlices = new List<SettingsValueSlice>();
                 foreach(var child in SliceObject.GetHierarchyChildren(null)) {
                     var key = (object[])SliceKey.Clone();
-                    key[0] = child;
+                    key[key.Length - 1] = child;
                     childSlices.Add(Accessor.GetSliceInternal(key));
                 }
                 return childSlices;
