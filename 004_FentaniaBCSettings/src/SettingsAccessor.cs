@@ -4,6 +4,7 @@ using System.Linq.Expressions;
 using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Globalization;
 using System.Runtime.Caching;
 using DevExpress.Data.Filtering;
 using DevExpress.ExpressApp;
@@ -637,7 +638,7 @@ namespace Fentania.BC.Settings {
 					Tracer.LogWarning("An object of type {0} can not convert from object of type {1}.", modelValueInfo.PropertyType, typeof(string));
 					continue;
 				}
-				var objectConvert = converter.ConvertFrom(curentAttribute.PropertyValue);
+				var objectConvert = converter.ConvertFrom(null, CultureInfo.InvariantCulture, curentAttribute.PropertyValue);
 				// A null conversion result is skipped so that the existing value is not cleared.
 				if (objectConvert == null) {
 					Tracer.LogWarning("The result of conversion of {0} to type {1} is null.", typeof(string), modelValueInfo.PropertyType);
