@@ -36,7 +36,7 @@ namespace Fentania.Editors
         public override object GetParent(object nodeObject)
         {
             if (nodeObject == null)
-                return false;
+                return null;
             return ((IHierarchyNode)nodeObject).GetHierarchyParent(_currentHierarchyName.CurrentHierarchyName);
         }
         public override IEnumerable GetChildren(object nodeObject)
