@@ -29,7 +29,7 @@ namespace Fentania.Editors
         /// </summary>
         public string ActiveHierarchyName
         {
-            get { return changeCurrentHierarchyAction.SelectedItem.Id; }
+            get { return changeCurrentHierarchyAction.SelectedItem == null ? null : changeCurrentHierarchyAction.SelectedItem.Id; }
             set
             {
                 if (changeCurrentHierarchyAction.SelectedItem == null || value == changeCurrentHierarchyAction.SelectedItem.Id)
