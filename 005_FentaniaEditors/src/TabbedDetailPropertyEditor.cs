@@ -268,6 +268,8 @@ namespace Fentania.Editors
         {
             if (detailView == null) throw new ArgumentNullException("detailView");
             DetailView view = _application.CreateDetailView(_objectSpace, detailView.Id, false);
+            view.AllowEdit[GetType().FullName] = (bool)AllowEdit;
+            view.ViewEditMode = base.ViewEditMode;
             // Add throws on a duplicate id, so callers must check the cache first, as
             // GetDetailView does.
             _detailViewCache.Add(detailView.Id, view);
