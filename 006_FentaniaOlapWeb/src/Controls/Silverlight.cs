@@ -28,8 +28,8 @@ namespace Fentania.Olap.Web.Controls
 
         /// <summary>
         /// Client-side error handler registered once per page under the key "onSilverlightError";
-        /// every rendered object tag points its onError param at this name, so renaming either side
-        /// breaks the link. Image and media errors are ignored; all others are thrown as a script
+        /// rendered object tags point their onError param at this name unless OnPluginError is set,
+        /// so renaming either side breaks the link. Image and media errors are ignored; all others are thrown as a script
         /// error.
         /// </summary>
         private const string _script =
@@ -146,13 +146,20 @@ namespace Fentania.Olap.Web.Controls
             // Source and onError always come first; the optional params follow from
             // GetSilverlightParameters.
             RenderAddParam(writer, "source", ResolveClientUrl(Source));
-            RenderAddParam(writer, "onError", "onSilverlightError");
+            RenderAddParam(writer, "onError", String.IsNullOrEmpty(OnPluginError) ? "onSilverlightError" : OnPluginError);
             
             AddParametersToRender(writer, GetSilverlightParameters());
 
             // Markup inside the object tag is shown only by browsers that cannot start the
-            // plug-in, so the install link must sit inside it, after the params.
-            RenderDefaultTemplate(writer);
+            // plug-in, so the fallback content must sit inside it, after the params.
+            if (PluginNotInstalledTemplate != null)
+            {
+                RenderChildren(writer);
+            }
+            else
+            {
+                RenderDefaultTemplate(writer);
+            }
 
             writer.RenderEndTag(); // end of object tag
 
@@ -239,6 +246,12 @@ namespace Fentania.Olap.Web.Controls
             // Zero means no limit and is not written.
             if (MaxFrameRate != 0) results.Add("MaxFrameRate", MaxFrameRate.ToString(CultureInfo.InvariantCulture));
             if (Windowless) results.Add("Windowless", "True");
+            if (!String.IsNullOrEmpty(OnPluginFullScreenChanged)) results.Add("onFullScreenChanged", OnPluginFullScreenChanged);
+            if (!String.IsNullOrEmpty(OnPluginLoaded)) results.Add("onLoad", OnPluginLoaded);
+            if (!String.IsNullOrEmpty(OnPluginResized)) results.Add("onResize", OnPluginResized);
+            if (!String.IsNullOrEmpty(OnPluginSourceDownloadComplete)) results.Add("onSourceDownloadComplete", OnPluginSourceDownloadComplete);
+            if (!String.IsNullOrEmpty(OnPluginSourceDownloadProgressChanged)) results.Add("onSourceDownloadProgressChanged", OnPluginSourceDownloadProgressChanged);
+            if (!String.IsNullOrEmpty(SplashScreenSource)) results.Add("splashScreenSource", ResolveClientUrl(SplashScreenSource));
             return results;
         }
         #endregion
