@@ -65,10 +65,9 @@ namespace Fentania.Olap.Web.Editors {
 			Rows[0].Cells[1].Attributes["valign"] = "middle";
 			Rows[0].Cells[1].Controls.Add(findButton);
 
-			// These two lines set cell 1 a second time, so cell 2 (Clear) keeps its default
-			// alignment.
-			Rows[0].Cells[1].Attributes["align"] = "right";
-			Rows[0].Cells[1].Attributes["valign"] = "middle";
+			// These two lines give cell 2 (Clear) the same alignment as cell 1.
+			Rows[0].Cells[2].Attributes["align"] = "right";
+			Rows[0].Cells[2].Attributes["valign"] = "middle";
 			Rows[0].Cells[2].Controls.Add(clearButton);
 		}
 
