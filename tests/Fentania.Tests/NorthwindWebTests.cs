@@ -248,7 +248,7 @@ namespace Fentania.Tests {
         }
 
         /// <summary>006: the OLAP info editor writes the posted id as the cube the connection's metadata holds (a metadata
-        /// member) or as the id itself (an id member), and shows the cube's caption.</summary>
+        /// member) or as the id itself (an id member), and shows the cube's caption; Clear (an empty id) empties the id member.</summary>
         [Fact]
         public void OlapInfoEditorWritesThePostedIdAndShowsTheCaption() {
             var application = Start(folder, null, new NorthwindWebModule());
@@ -265,6 +265,8 @@ namespace Fentania.Tests {
 
             Post(view.GetItems<ASPxOlapInfoPropertyEditor>().Single(e => e.PropertyName == "Measure"), id);
             Assert.Equal("Sales", test.Measure.ShortId);
+            Post(view.GetItems<ASPxOlapInfoPropertyEditor>().Single(e => e.PropertyName == "Measure"), "");
+            Assert.Null(test.Measure);
         }
 
         /// <summary>006: the OLAP member editor (picked in the model for a text member) keeps the MDX of the posted member set

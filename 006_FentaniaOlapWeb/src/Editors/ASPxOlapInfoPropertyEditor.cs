@@ -43,11 +43,10 @@ namespace Fentania.Olap.Web.Editors {
                 if (typeof(InfoBase).IsAssignableFrom(MemberInfo.MemberType)) {
                     return GetObjectByKey(stringKey);
                 } else if (MemberInfo.MemberType == typeof(OlapInfoId)) {
-                    return OlapInfoId.Parse(stringKey);
+                    return GetObjectByKey(stringKey);
                 } else if (MemberInfo.MemberType == typeof(string)) {
-                    // Unlike GetObjectByKey, this parses even a blank key, so blank input goes
-                    // straight to OlapInfoId.Parse.
-                    return OlapInfoId.Parse(stringKey).ShortId;
+                    // GetObjectByKey returns null for a blank key instead of parsing it.
+                    return GetObjectByKey(stringKey);
                 }
             }
             return MemberInfo.GetValue(CurrentObject);
@@ -125,8 +124,12 @@ namespace Fentania.Olap.Web.Editors {
             if (CurrentObject == null) return;
 
             OnValueStoring(GetDisplayText(val, WebPropertyEditor.EmptyValue, DisplayFormat));
-            // The value is brought into this editor's object space before being assigned.
-            MemberInfo.SetValue(CurrentObject, objectSpace.GetObject<InfoBase>(val));
+            // An InfoBase value is brought into this editor's object space before being assigned;
+            // string and OlapInfoId properties receive its id.
+            object newValue = typeof(InfoBase).IsAssignableFrom(MemberInfo.MemberType)
+                ? objectSpace.GetObject<InfoBase>(val)
+                : GetObjectByKey(GetStringFromObjectKey(val));
+            MemberInfo.SetValue(CurrentObject, newValue);
             OnValueStored();
             ReadValue();
         }
