@@ -312,10 +312,10 @@ namespace Fentania.Olap.Web.Editors {
         }
 
         /// <summary>
-        /// Only single quotes are escaped; backslashes in the key pass through unchanged.
+        /// Backslashes and single quotes are escaped for the JS string literal.
         /// </summary>
         private string EscapeObjectKey(string key) {
-            return key.Replace("'", "\\'");
+            return key.Replace("\\", "\\\\").Replace("'", "\\'");
         }
 
         protected override void ReadViewModeValueCore() {
