@@ -72,9 +72,9 @@ namespace Lanvafen.Charting
             {
                 Properties.XAxisTitle = txt_AxisX.Text;
                 Properties.YAxisTitle = txt_AxisY.Text;
-                // int.Parse reads the decimal's text in the current culture and accepts only a
-                // whole number; spinning by the increment of 10 from 0 keeps the value whole.
-                Properties.LabelsAngle = int.Parse(num_Angle.Value.ToString());
+                // The cast drops any fractional part the user typed, so the angle is stored
+                // as a whole number.
+                Properties.LabelsAngle = (int)num_Angle.Value;
             }
         }
 
