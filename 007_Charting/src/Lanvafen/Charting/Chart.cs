@@ -77,6 +77,7 @@ namespace Lanvafen.Charting
 			}
 			set
 			{
+				m_Properties.PropertyUpdated -= new EventHandler(this_RefreshChart);
 				m_Properties = value;
 				// A replacement settings object gets its own redraw subscription.
 				m_Properties.PropertyUpdated += new EventHandler(this_RefreshChart);
@@ -92,10 +93,10 @@ namespace Lanvafen.Charting
 			}
 			set
 			{
+				ReleaseBinding();
 				m_DataSource = value;
 				// A DataSet cannot be read until a table is named. With no DataMember the binding
-				// and drawing wait. The DataMember setter then only refreshes; it does not
-				// subscribe to row events.
+				// and drawing wait. The DataMember setter then binds the table and refreshes.
 				if (m_DataSource is DataSet)
 				{
 					if (m_DataMember == null || m_DataMember == "")
@@ -117,10 +118,13 @@ namespace Lanvafen.Charting
 			}
 			set
 			{
+				if (m_DataSource is DataSet)
+					ReleaseBinding();
 				m_DataMember = value;
 				if ( m_DataSource == null || !(m_DataSource is DataSet))
 					return;
 
+				InitializeBinding();
 				RefreshChart();
 			}
 		}
@@ -148,13 +152,32 @@ namespace Lanvafen.Charting
 			else if (DataSource is DataSet)
 			{
 				DataTable dt = ((DataSet)DataSource).Tables[this.DataMember];
-				dt.RowChanged += new DataRowChangeEventHandler(DataTable_Changed);
-				dt.RowDeleted += new DataRowChangeEventHandler(DataTable_Changed);
+				if (dt != null)
+				{
+					dt.RowChanged += new DataRowChangeEventHandler(DataTable_Changed);
+					dt.RowDeleted += new DataRowChangeEventHandler(DataTable_Changed);
+				}
 			}
 			else if (DataSource is IChartDataProvider)
 			{
 				IChartDataProvider provider = (IChartDataProvider )DataSource;
 				provider.DataUpdated += new EventHandler(this_RefreshChart);
+			}
+		}
+
+		private void ReleaseBinding()
+		{
+			DataTable dt = null;
+			if (m_DataSource is DataTable)
+				dt = (DataTable)m_DataSource;
+			else if (m_DataSource is DataSet && m_DataMember != null && m_DataMember != "")
+				dt = ((DataSet)m_DataSource).Tables[m_DataMember];
+			else if (m_DataSource is IChartDataProvider)
+				((IChartDataProvider)m_DataSource).DataUpdated -= new EventHandler(this_RefreshChart);
+			if (dt != null)
+			{
+				dt.RowChanged -= new DataRowChangeEventHandler(DataTable_Changed);
+				dt.RowDeleted -= new DataRowChangeEventHandler(DataTable_Changed);
 			}
 		}
 
@@ -249,7 +272,10 @@ namespace Lanvafen.Charting
 		private void RefreshData()
 		{
 			if (m_DataSource == null)
+			{
+				m_Data = null;
 				return;
+			}
 
 			if (m_DataSource is DataTable)
 			{
@@ -323,7 +349,7 @@ namespace Lanvafen.Charting
 				// If each label would get more than 15 pixels, the chart fills the control.
 				// Otherwise it widens to 15 pixels per label plus the margins. For example, 30
 				// labels in 300 px gives 10 per label, so the width becomes 450 + margins.
-				m_Properties.Width = this.Width / m_Labels.Length > 15 ? this.Width : 
+				m_Properties.Width = m_Labels.Length == 0 || this.Width / m_Labels.Length > 15 ? this.Width : 
                     m_Labels.Length*15 + this.Width * m_Properties.LeftSpace / 100 +
                     this.Width * m_Properties.RightSpace / 100;
 				m_Properties.m_IsUpdating = false;
@@ -377,6 +403,9 @@ namespace Lanvafen.Charting
 
 		private void DrawPieChart()
 		{
+			m_Properties.BeginUpdate();
+			m_Properties.Width = this.Width;
+			m_Properties.m_IsUpdating = false;
 			m_BaseChart = new PieChart(m_Properties.Width, m_Properties.Height);
 			PieChart chart = (PieChart)m_BaseChart;
 			// The radius is 70% of the smaller half-dimension, so the pie fits the shorter side
@@ -410,6 +439,9 @@ namespace Lanvafen.Charting
 
 		private void DrawPolarChart()
 		{
+			m_Properties.BeginUpdate();
+			m_Properties.Width = this.Width;
+			m_Properties.m_IsUpdating = false;
 			m_BaseChart = new PolarChart(m_Properties.Width, m_Properties.Height);
 			PolarChart chart = (PolarChart)m_BaseChart;
 			int centerX = m_Properties.Width / 2;
@@ -425,16 +457,18 @@ namespace Lanvafen.Charting
 				// The colour index is advanced once per series, so series colours follow series
 				// order.
 				int c = chart.getColor(color++);
-				chart.addAreaLayer(data, unchecked((int)0xAAFFFFFF + c), m_Labels2[index++]);
+				chart.addAreaLayer(data, unchecked((int)0xAA000000) | (c & 0xFFFFFF), m_Labels2[index++]);
 				chart.addLineLayer(data);
 			}
 		}
 
 		public void ShowPropertiesDialog()
 		{
-			Form frm = new ChartPropertiesForm(m_Properties);
-			if (frm != null)
-				frm.ShowDialog();
+			using (Form frm = new ChartPropertiesForm(m_Properties))
+			{
+				if (frm != null)
+					frm.ShowDialog();
+			}
 		}
 		
 		private void bar_Click(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
