@@ -628,7 +628,7 @@ endCallback:
                                                                                    var value = detailViewModelHandler.ModelClass.FindMember(item.Id).
                                 IsVisibleInDetailView;
                                                                                    return (!value.HasValue || value.Value);
-            })) {
+            }).ToList()) {
                 //Create action container view for current editor
                 ((IModelPropertyEditor)item).ImmediatePostData = true;
                 // The action container is tied to its editor by the "SettingItemId" value and the
