@@ -92,9 +92,8 @@ namespace Fentania.BC.Settings.Web {
             if (action == null)
                 return;
             // Action ids are built as "<settingId>_reset" or "<settingId>_getParentValue", so the
-            // text before the first underscore is the setting id; an id that itself holds an
-            // underscore would be cut short.
-            string idValue = action.Id.Split('_')[0];
+            // text before the last underscore is the setting id.
+            string idValue = action.Id.Substring(0, action.Id.LastIndexOf('_'));
             if (((Fentania.BC.DynamicProperties.DynamicPropertiesObject)View.CurrentObject).DpoProperties[idValue] != null) {
                 ((Fentania.BC.DynamicProperties.DynamicPropertiesObject)View.CurrentObject).DpoProperties[idValue].Value = null;
                 // The editors show the value that now applies at once.
@@ -107,7 +106,7 @@ namespace Fentania.BC.Settings.Web {
             var action = sender as ActionBase;
             if (action == null)
                 return;
-            string idValue = action.Id.Split('_')[0];
+            string idValue = action.Id.Substring(0, action.Id.LastIndexOf('_'));
             if (((Fentania.BC.DynamicProperties.DynamicPropertiesObject)View.CurrentObject).DpoProperties[idValue] == null)
                 return;
             var value = ((Fentania.BC.DynamicProperties.DynamicPropertiesObject)View.CurrentObject).DpoProperties[idValue].Value;
@@ -119,6 +118,7 @@ namespace Fentania.BC.Settings.Web {
         /// </summary>
         protected override void OnViewChanging(View view) {
             base.OnViewChanging(view);
+            Active[settingsObjectFlag] = true;
             if (!(view is DetailView)) return;
             Fentania.BC.DynamicProperties.DynamicPropertiesObject dynamicPropertiesObject = view.CurrentObject as Fentania.BC.DynamicProperties.DynamicPropertiesObject;
             if (dynamicPropertiesObject == null) return;
