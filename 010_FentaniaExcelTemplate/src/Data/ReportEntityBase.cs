@@ -64,9 +64,9 @@ namespace Fentania.Excel.Template.Data
 		/// <returns>Возвращает <see langword="true"/>, если объекты имеют одинаковые названия, иначе - <see langword="false"/></returns>
 		public bool Equals(ReportEntityBase other)
 		{
-			// Compares by Name only and is case-sensitive. A null other or a null Name throws.
+			// Compares by Name only and is case-sensitive. A null other gives false.
 			// GetHashCode is not overridden to match.
-			return Name.Equals(other.Name);
+			return other != null && string.Equals(Name, other.Name);
 		}
 
 
