@@ -149,6 +149,18 @@ namespace Fentania.Tests {
         }
 
         [Fact]
+        public void ATableFieldAddedByItsNameIsNamedSoInTheTemplate() {
+            SetUp("excel-template-field-name");
+            var data = new ReportData();
+            data.TableList.Add("Lines").FieldList.Add("Product");
+            var path = Path.Combine(FolderExcelReportUIService.Folder, "lines.xlsx");
+            new XltReport(data, new ExcelReportTemplate(path)).CreateTemplate();
+
+            using (var workbook = new XLWorkbook(path))
+                Assert.Equal(new[] { "Lines_Product" }, workbook.Worksheet("Gal_TblSheet").DefinedNames.DefinedName("GalDBTbl_Lines").Ranges.Single().Cells().Select(c => c.GetString()));
+        }
+
+        [Fact]
         public void AReportFillsTheNamedCellsAndRepeatsTheTableBlockPerRecord() {
             var application = SetUp("excel-template-report");
             var template = new ExcelReportTemplate(CreateDesignedTemplate(application));

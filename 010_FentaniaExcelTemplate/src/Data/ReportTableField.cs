@@ -27,6 +27,7 @@ namespace Fentania.Excel.Template.Data
 			: base(name)
 		{
 			RepTable = tableReport;
+			_dataColumn = new DataColumn(name);
 		}
 
 
@@ -62,9 +63,8 @@ namespace Fentania.Excel.Template.Data
 		/// </summary>
 		public override string Name
 		{
-			// Name is held by the DataColumn, not by the base field. A field made with the
-			// name-only constructor therefore loses that name and reports the lazily created
-			// column's default name.
+			// Name is held by the DataColumn, not by the base field. The name-only constructor
+			// therefore also gives its name to the column.
 			get { return DataColumn.ColumnName; }
 			set { DataColumn.ColumnName = value; }
 		}
