@@ -98,8 +98,9 @@ namespace Fentania.Excel.Template.Data
 		public object FindById(string id)
 		{
 			// Removes the "<table ExcelId>_" part. For table "Orders" and id "Orders_Sum" the
-			// field name is "Sum". Every occurrence is removed, not just a leading one.
-			var fieldName = id.Replace(Table.ExcelId + "_", "");
+			// field name is "Sum". Only a leading occurrence is removed.
+			var prefix = Table.ExcelId + "_";
+			var fieldName = id.StartsWith(prefix, StringComparison.Ordinal) ? id.Substring(prefix.Length) : id;
 
 			return this[fieldName];
 		}
