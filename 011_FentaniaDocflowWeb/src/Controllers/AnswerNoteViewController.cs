@@ -87,9 +87,9 @@ namespace Fentania.Docflow.Web.Controllers {
         /// </summary>
         protected override void OnActivated() {
             base.OnActivated();
-            // Re-enables the shared add-note controller under the "DisabledInDocflowWeb" key when
-            // the view's type can be assigned from the notes-support interface.
-            if (View != null && View.ObjectTypeInfo.Type.IsAssignableFrom(typeof(IDocflowNotesSupport))) {
+            // Turns off the shared add-note controller under the "DisabledInDocflowWeb" key when
+            // the view's type can be assigned to the notes-support interface.
+            if (View != null && typeof(IDocflowNotesSupport).IsAssignableFrom(View.ObjectTypeInfo.Type)) {
                 DocflowAddNoteViewController DocflowAddNote = Frame.GetController<DocflowAddNoteViewController>();
                 DocflowAddNote.Active.SetItemValue("DisabledInDocflowWeb", false);
             }
@@ -103,6 +103,11 @@ namespace Fentania.Docflow.Web.Controllers {
                 CreateNewNote.Active.SetItemValue("CorrectView", nestedFrame.ViewItem.View.ObjectTypeInfo.Type == typeof(IDocflowSupport));
             else
                 CreateNewNote.Active.SetItemValue("CorrectView", false);
+        }
+        protected override void OnDeactivated() {
+            // The add-note controller is turned off only while this view is shown.
+            Frame.GetController<DocflowAddNoteViewController>().Active.RemoveItem("DisabledInDocflowWeb");
+            base.OnDeactivated();
         }
         private void AnswerNoteCustomizePopupWindowParams(object sender, CustomizePopupWindowParamsEventArgs e) {
             // Each note opens in its own object space so that cancelling the popup discards the
