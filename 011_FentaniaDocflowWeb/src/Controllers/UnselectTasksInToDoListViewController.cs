@@ -40,6 +40,17 @@ namespace Fentania.Docflow.Web.Controllers {
         }
 
         /// <summary>
+        /// Unsubscribes from the completion of the task actions.
+        /// </summary>
+        protected override void OnDeactivated() {
+            if (ApprovalTaskViewController.executeTaskAction != null)
+                ApprovalTaskViewController.executeTaskAction.ExecuteCompleted -= new EventHandler<ActionBaseEventArgs>(ExecuteTaskActionExecuteCompleted);
+            if (ApprovalTaskViewController.succeededTaskAction != null)
+                ApprovalTaskViewController.succeededTaskAction.ExecuteCompleted -= new EventHandler<ActionBaseEventArgs>(ExecuteTaskActionExecuteCompleted);
+            base.OnDeactivated();
+        }
+
+        /// <summary>
         /// Runs after a task action completes in the root task list so acted-on rows are
         /// deselected.
         /// </summary>
