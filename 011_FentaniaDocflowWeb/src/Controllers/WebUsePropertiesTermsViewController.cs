@@ -54,16 +54,16 @@ namespace Fentania.Docflow.Web.Controllers
                     var task = View.CurrentObject as IDocflowTask;
                     if (task == null) return;
                     // Each task property is matched to the view item with the same name; any
-                    // property without a model, term or matching item ends the whole loop, so
-                    // later properties are left unset.
+                    // property without a model, term or matching item is skipped, and the
+                    // remaining properties are still set.
                     foreach (IDocflowProperty property in task.Properties)
                     {
-                        if (property.Model == null) return;
-                        if (property.Model.Term == null) return;
+                        if (property.Model == null) continue;
+                        if (property.Model.Term == null) continue;
                         var term = (IModelBCTerm)property.Model.Term;
                         var viewItem =
                             args.DetailView.Model.Items.FirstOrDefault(x => x.Id == property.Name) as IModelPropertyEditor;
-                        if (viewItem == null) return;
+                        if (viewItem == null) continue;
                         SetViewItemProperties(viewItem, term);
                     }
                 }
