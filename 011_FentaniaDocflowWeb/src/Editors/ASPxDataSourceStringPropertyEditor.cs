@@ -65,7 +65,7 @@ namespace Fentania.Docflow.Web.Editors {
                 (webControl as ASPxDropDownEditBase).ShowShadow = true;
                 (webControl as ASPxDropDownEditBase).AllowMouseWheel = true;
                 if (webControl is ASPxComboBox)
-                    (webControl as ASPxComboBox).DropDownStyle = DropDownStyle.DropDown;
+                    (webControl as ASPxComboBox).DropDownStyle = DropDownStyle.DropDownList;
             }
             return webControl;
         }
