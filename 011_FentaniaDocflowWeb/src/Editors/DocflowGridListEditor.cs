@@ -50,7 +50,7 @@ namespace Fentania.Docflow.Web.Editors {
                 SaveStateToCookies = true,
                 SaveStateToCookiesID = "ApprovalEditor",
                 ClientInstanceName = "approvalSplitter",
-                Orientation = Orientation.Vertical
+                Orientation = Orientation.Horizontal
             };
             // Pane names leftPane and rightPane are matched by string in the client handler
             // script, so they must stay in step with it.
