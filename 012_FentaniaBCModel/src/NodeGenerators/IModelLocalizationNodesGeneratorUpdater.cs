@@ -42,7 +42,7 @@ namespace Fentania.BC.Model.NodeGenerators {
 				// IModelLayers gets the caption "Layers".
 				caption = (caption.StartsWith("IModel")) ? caption.Substring("IModel".Length) : caption;
 				{
-					var attr = System.Attribute.GetCustomAttribute(@interface, typeof(ModelDefaultAttribute)) as ModelDefaultAttribute;
+					var attr = System.Attribute.GetCustomAttributes(@interface, typeof(ModelDefaultAttribute)).OfType<ModelDefaultAttribute>().FirstOrDefault(a => a.PropertyName == "NodeCaption");
 					// A NodeCaption default on the interface takes precedence over the derived
 					// name, unless it is blank.
 					if(attr != null && attr.PropertyName == "NodeCaption" && !string.IsNullOrWhiteSpace(attr.PropertyValue))
