@@ -90,12 +90,15 @@ namespace Fentania.BC.Model.Utils
            try
             {
                 AssemblyName name = result.GetName();
-                AssemblyDict[name.FullName] = result;
-                // Satellite assemblies are kept only under their full name so they never answer a
-                // plain-name lookup for the main assembly.
-                if (name.CultureInfo.Name == String.Empty)
+                lock (AssemblyDict)
                 {
-                    AssemblyDict[name.Name] = result;
+                    AssemblyDict[name.FullName] = result;
+                    // Satellite assemblies are kept only under their full name so they never answer a
+                    // plain-name lookup for the main assembly.
+                    if (name.CultureInfo.Name == String.Empty)
+                    {
+                        AssemblyDict[name.Name] = result;
+                    }
                 }
             }
             catch (Exception e)
@@ -110,6 +113,14 @@ namespace Fentania.BC.Model.Utils
             AddAssemblyToCache(args.LoadedAssembly);
         }
 
+        private static bool TryGetFromCache(string name, out Assembly assembly)
+        {
+            lock (AssemblyDict)
+            {
+                return AssemblyDict.TryGetValue(name, out assembly);
+            }
+        }
+
 
         private static Assembly CurrentDomain_AssemblyResolve(object sender, ResolveEventArgs args)
         {
@@ -118,7 +129,7 @@ namespace Fentania.BC.Model.Utils
                 string name = args.Name;
                 Assembly assembly;
 
-                if (AssemblyDict.TryGetValue(name, out assembly))
+                if (TryGetFromCache(name, out assembly))
                 {
                     return assembly;
                 }
@@ -129,7 +140,7 @@ namespace Fentania.BC.Model.Utils
                     name = name.Substring(0, index);
                 }
 
-                if (AssemblyDict.TryGetValue(name, out assembly))
+                if (TryGetFromCache(name, out assembly))
                 {
                     return assembly;
                 }
