@@ -16,7 +16,7 @@ namespace Fentania.BC.Model.Utils
         #region protected methods
 
         /// <summary>
-        /// Loads one assembly by name and adds every ModuleBase-derived type in it; failures are
+        /// Loads one assembly by name and adds every non-abstract ModuleBase-derived type in it; failures are
         /// traced and never thrown.
         /// </summary>
         private static void AppendDependencyModule(ModuleTypeList list, string module)
@@ -43,7 +43,7 @@ namespace Fentania.BC.Model.Utils
 
                 // GetTypes throws if any type cannot load, in which case no module from that
                 // assembly is added.
-                list.AddRange(assembly.GetTypes().Where(t => typeof(ModuleBase).IsAssignableFrom(t)));
+                list.AddRange(assembly.GetTypes().Where(t => !t.IsAbstract && typeof(ModuleBase).IsAssignableFrom(t)));
             }
             catch (Exception e)
             {
