@@ -16,13 +16,23 @@ namespace Fentania.BC.Model.Utils {
             } catch(Exception) {
             }
 		}
+        [ThreadStatic]
+        private static bool reportingFailure;
+
         public static void Log(string Msg) {
             try {
                 Trace.WriteLine(Msg);
             } catch (Exception E) {
                 // If tracing fails, the error is logged again through the same writer; should that
-                // also throw, the outer overload swallows it.
-                Log(E);
+                // also throw, it is swallowed without another attempt.
+                if (!reportingFailure) {
+                    reportingFailure = true;
+                    try {
+                        Log(E);
+                    } finally {
+                        reportingFailure = false;
+                    }
+                }
             }
         }
 	}
