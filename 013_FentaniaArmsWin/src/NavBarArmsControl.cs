@@ -178,10 +178,11 @@ namespace Fentania.Arms.Win {
             return ret;
         }
         void treeList1_KeyDown(object sender, KeyEventArgs e) {
-            if (e.KeyData == Keys.Return) {
-                // Selection[0] throws if nothing is selected, which can happen when a tree has no
+            TreeList treeList = (TreeList)sender;
+            if (e.KeyData == Keys.Return && treeList.Selection.Count > 0 && treeList.Selection[0] != null) {
+                // Nothing is executed if nothing is selected, which can happen when a tree has no
                 // focused node.
-                Execute(((TreeList)sender).Selection[0]);
+                Execute(treeList.Selection[0]);
             }
         }
         void TreeList1MouseDoubleClick(object sender, MouseEventArgs e) {
