@@ -70,6 +70,7 @@ namespace Fentania.Arms.Win.Old {
         /// </summary>
         public void SetNavigationActionItems(ChoiceActionItemCollection actionItems, SingleChoiceAction action) {
             Guard.ArgumentNotNull(action, "action");
+            this.action = action;
             this.actionItems = actionItems;
             BuildControl();
         }
