@@ -108,7 +108,8 @@ namespace Fentania.Northwind.Commands
         {
             Out.WriteLine("Список пользователей:");
             // A fresh object space per call; the listed objects come from it and are only read.
-            foreach (SecuritySystemUser u in Application.CreateObjectSpace().GetObjects<SecuritySystemUser>())
+            using (IObjectSpace os = Application.CreateObjectSpace())
+            foreach (SecuritySystemUser u in os.GetObjects<SecuritySystemUser>())
             {
                 Out.WriteLine("  {0}", u.UserName);
             }
@@ -120,7 +121,8 @@ namespace Fentania.Northwind.Commands
         private void ListRoles()
         {
             Out.WriteLine("Список ролей:");
-            foreach (SecuritySystemRole r in Application.CreateObjectSpace().GetObjects<SecuritySystemRole>())
+            using (IObjectSpace os = Application.CreateObjectSpace())
+            foreach (SecuritySystemRole r in os.GetObjects<SecuritySystemRole>())
             {
                 Out.WriteLine("  {0}", r.Name);
             }
@@ -133,13 +135,16 @@ namespace Fentania.Northwind.Commands
         {
             Out.WriteLine("Справочник 'Категории':");
             // Fetched before the header is printed, so any load failure happens before output.
-            var categories = Application.CreateObjectSpace().GetObjects<Category>();
-            // Columns are padded to 4 and 20 characters; longer codes or names push later columns
-            // right rather than being cut.
-            Out.WriteLine("  {0,-4} {1,-20} {2}", "Код:", "Наименование:", "Описание:");
-            foreach (Category c in categories)
+            using (IObjectSpace os = Application.CreateObjectSpace())
             {
-                Out.WriteLine("  {0,-4} {1,-20} {2}", c.Code, c.Name, c.Description);
+                var categories = os.GetObjects<Category>();
+                // Columns are padded to 4 and 20 characters; longer codes or names push later columns
+                // right rather than being cut.
+                Out.WriteLine("  {0,-4} {1,-20} {2}", "Код:", "Наименование:", "Описание:");
+                foreach (Category c in categories)
+                {
+                    Out.WriteLine("  {0,-4} {1,-20} {2}", c.Code, c.Name, c.Description);
+                }
             }
         }
         #endregion
