@@ -18,16 +18,16 @@ namespace Fentania.Northwind.Win {
             RegisterActions(components);
         }
         protected override void Save(SimpleActionExecuteEventArgs args) {
-            // A duplicated-key or bundled exception from the commit is dropped, and the refresh
-            // and close steps below still run.
+            // A duplicated-key or bundled exception from the commit is rethrown, and the refresh
+            // steps below then do not run.
             try {
                 ObjectSpace.CommitChanges();
             }
-            catch(LightDictionary<IBindingList, object>.DuplicatedKeyException ex) {
-                _ = ex.Message;
+            catch(LightDictionary<IBindingList, object>.DuplicatedKeyException) {
+                throw;
             }
-            catch(ExceptionBundleException ex) {
-                _ = ex.Message;
+            catch(ExceptionBundleException) {
+                throw;
             }
             View.Refresh();
             this.UpdateActionState();
@@ -43,18 +43,17 @@ namespace Fentania.Northwind.Win {
             try {
                 ObjectSpace.CommitChanges();
             }
-            catch(LightDictionary<IBindingList, object>.DuplicatedKeyException ex) {
-                _ = ex.Message;
+            catch(LightDictionary<IBindingList, object>.DuplicatedKeyException) {
+                throw;
             }
-            catch(ExceptionBundleException ex) {
-                _ = ex.Message;
+            catch(ExceptionBundleException) {
+                throw;
             }
             if(Application.MainWindow.View is ListView && (Application.MainWindow.View as ListView).Editor is TreeListEditor) {
                 Application.MainWindow.View.ObjectSpace.Refresh();
                 Application.MainWindow.View.Refresh();
             }
-            // Closes even if the commit threw one of the caught exceptions, so those changes may
-            // not be saved.
+            // Closes only after the commit has succeeded; a commit exception is rethrown above.
             View.Close();
         }
         protected override void SaveAndNew(SingleChoiceActionExecuteEventArgs args) {
