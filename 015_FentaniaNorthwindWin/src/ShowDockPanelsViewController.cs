@@ -30,6 +30,12 @@ namespace Fentania.Northwind.Win {
                 categoriesController.Active.ResultValueChanged += new EventHandler<BoolValueChangedEventArgs>(Active_ResultValueChanged);
             }
         }
+        protected override void OnDeactivated() {
+            if(categoriesController != null) {
+                categoriesController.Active.ResultValueChanged -= new EventHandler<BoolValueChangedEventArgs>(Active_ResultValueChanged);
+            }
+            base.OnDeactivated();
+        }
         void Active_ResultValueChanged(object sender, BoolValueChangedEventArgs e) {
             // Runs only after the subscription in OnActivated, so categoriesController is not null
             // here.
