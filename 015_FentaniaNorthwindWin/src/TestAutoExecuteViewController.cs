@@ -16,7 +16,7 @@ namespace Fentania.Northwind.Win {
 			base.OnViewChanged();
 			// Only views whose current object is a NorthwindParametersObject get the countdown;
 			// every other view is left alone.
-			if (View.CurrentObject is NorthwindParametersObject) {
+			if (View != null && View.CurrentObject is NorthwindParametersObject) {
 				WinAutoExecuteController controller = Frame.GetController<WinAutoExecuteController>();
 				if (controller != null) {
 					DialogController dialogController = Frame.GetController<DialogController>();
