@@ -35,7 +35,7 @@ namespace Fentania.Filters {
         /// (3) goes back 2 days. The time of day is kept.
         /// </summary>
         public static DateTime GetStartOfWeek(DateTime date) {
-            return date.AddDays(-(Int32)date.DayOfWeek + 1);
+            return date.AddDays(-(((Int32)date.DayOfWeek + 6) % 7));
         }
         public static DateTime GetStartOfDay(DateTime date) {
             return new DateTime(date.Year, date.Month, date.Day, 0, 0, 0);
@@ -72,7 +72,7 @@ namespace Fentania.Filters {
         /// Monday (1) goes forward 6 days to Sunday, and the time is set to 23:59:59.
         /// </summary>
         public static DateTime GetEndOfWeek(DateTime date) {
-            DateTime endOfWeek = date.AddDays(7 - (Int32)date.DayOfWeek);
+            DateTime endOfWeek = date.AddDays((7 - (Int32)date.DayOfWeek) % 7);
             return new DateTime(endOfWeek.Year, endOfWeek.Month, endOfWeek.Day, 23, 59, 59);
         }
         public static DateTime GetEndOfDay(DateTime date) {
@@ -236,7 +236,7 @@ namespace Fentania.Filters {
 
         public static Boolean IsBeginOfWeek(DateTime? date, DateTime currentDate) {
             if (date.HasValue)
-                return (date == GetStartOfWeek(currentDate));
+                return (date == GetStartOfDay(GetStartOfWeek(currentDate)));
             return false;
         }
 

@@ -204,6 +204,19 @@ namespace Fentania.Tests {
             Assert.True(Find<RadioButton>(control, "radioButtonPeriod_Year").Visible);
         }
 
+        /// <summary>On a Sunday the week's bounds are the Monday before and that Sunday.</summary>
+        [Fact]
+        public void TheIntervalPagesWeekBoundsOfASundayAreItsOwnWeek() {
+            PeriodStructEditorObject obj;
+            var control = OpenComplexEditor(out obj);
+            control.WorkingDate = new DateTime(2024, 6, 9);
+
+            Find<RadioButton>(control, "radioButtonIntervalStart_BeginOfWeek").Checked = true;
+            Find<RadioButton>(control, "radioButtonIntervalEnd_EndOfWeek").Checked = true;
+            Assert.Equal(new DateTime(2024, 6, 3), obj.Period.Start);
+            Assert.Equal(new DateTime(2024, 6, 9, 23, 59, 59), obj.Period.End);
+        }
+
         [Fact]
         public void StepsOfTheQuarterPastTheFourthGoToTheFirstQuarterOfTheNextYear() {
             PeriodStructEditorObject obj;
