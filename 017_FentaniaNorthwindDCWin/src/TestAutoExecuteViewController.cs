@@ -21,7 +21,7 @@ namespace Fentania.Northwind.DC.Win {
 			base.OnViewChanged();
 			// The countdown is set up only when the current object is a NorthwindParametersObject;
 			// any other view leaves auto-execution untouched.
-			if(base.View.CurrentObject is NorthwindParametersObject) {
+			if(base.View != null && base.View.CurrentObject is NorthwindParametersObject) {
 				WinAutoExecuteController controller = Frame.GetController<WinAutoExecuteController>();
 				if(controller != null) {
 					var myController = Frame.GetController<DialogController>();
