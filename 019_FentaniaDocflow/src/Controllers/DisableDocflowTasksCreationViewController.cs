@@ -40,6 +40,7 @@ namespace Fentania.Docflow.Controllers{
         protected override void OnActivated(){
             base.OnActivated();
             if (NewObjectViewController != null) {
+                NewObjectViewController.CollectDescendantTypes -= NewObjectViewController_CollectDescendantTypes;
                 NewObjectViewController.CollectDescendantTypes += NewObjectViewController_CollectDescendantTypes;
             }
         }
