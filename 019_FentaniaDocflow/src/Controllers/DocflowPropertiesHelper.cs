@@ -78,7 +78,7 @@ namespace Fentania.Docflow.Controllers {
 			}
 			
 			// Fallback order: current selection, computed default, fixed default, then the first
-			// schema. With no schemas at all schemaModel is null and the loop below throws.
+			// schema. With no schemas at all schemaModel is null and the list stays empty.
 			var actualSchemaModel = DocumentModel.Schemas.FirstOrDefault(x => x.Id == CurrentSchema) ??
 			                        schemaModelFromDefault ?? DocumentModel.DefaultSchema;
 			if (actualSchemaModel == null) {
@@ -87,6 +87,7 @@ namespace Fentania.Docflow.Controllers {
 			var schemaModel = actualSchemaModel;
 
 			PropertiesList.Clear();
+			if (schemaModel == null) return;
 			foreach (var pair in
 				schemaModel.Properties
 				           .Where(x => x.IsInput && x.Term != null && x.Term.Type != null)
