@@ -102,9 +102,14 @@ namespace Fentania.Docflow.Controllers {
 
 
         private void FrameViewChanged(object sender, ViewChangedEventArgs e) {
-            // A new relation is added on every view change in the panel frame, each with its own
-            // ContextChanged subscription.
+            // A new relation is added on every view change in the panel frame; the previous one is
+            // unsubscribed and disposed.
+            if (_viewsRelation != null) {
+                _viewsRelation.ContextChanged -= NewRelationContextChanged;
+                _viewsRelation.Dispose();
+            }
             ViewsRelation newRelation = RelationsController.AddRelation(View, _dockPanelItem.Frame.View, null, false, null);
+            _viewsRelation = newRelation;
             newRelation.ContextChanged += NewRelationContextChanged;
         }
 
