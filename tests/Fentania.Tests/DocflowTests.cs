@@ -131,6 +131,22 @@ namespace Fentania.Tests {
             Assert.Equal("Sign - No", Saved(application).CurrentState);
         }
 
+        /// <summary>Yes on two selected signatures signs both.</summary>
+        [Fact]
+        public void YesSignsEverySelectedSignature() {
+            var application = SetUp("docflow-sign-selected");
+            DescribeContract(application);
+            NewContract(application);
+            NewContract(application);
+
+            var listView = application.CreateListView(application.CreateObjectSpace(), typeof(IDocflowApprovalSignature), true);
+            var window = application.CreateWindow(TemplateContext.View, null, true);
+            window.SetView(listView);
+            listView.SetSelectedObjects(listView.CollectionSource.List.Cast<object>().ToList());
+            window.GetController<SignatureViewController>().YesAction.DoExecute();
+            Assert.All(application.CreateObjectSpace().GetObjects<IDocflowApprovalSignature>(), s => Assert.Equal(SignatureStatus.Yes, s.SignatureStatus));
+        }
+
         /// <summary>Execute Task on the to-do list runs the task's own executor: the Review task shows the
         /// contracts, filtered as its model says.</summary>
         [Fact]

@@ -97,12 +97,19 @@ namespace Fentania.Docflow.Controllers
 
         private void YesActionExecute(object sender, SimpleActionExecuteEventArgs e)
         {
-            var docflowSignature = e.CurrentObject as IDocflowSignature;
-            // Only the current object is changed; if it is not a signature, nothing is set or
-            // committed.
-            if (docflowSignature == null)
+            // Every selected signature (with none selected, the current object) is changed; if none
+            // is a signature, nothing is set or committed.
+            var changed = false;
+            foreach (var selectedObject in e.SelectedObjects.Count > 0 ? e.SelectedObjects : new[] { e.CurrentObject })
+            {
+                var docflowSignature = selectedObject as IDocflowSignature;
+                if (docflowSignature == null)
+                    continue;
+                docflowSignature.SignatureStatus = SignatureStatus.Yes;
+                changed = true;
+            }
+            if (!changed)
                 return;
-            docflowSignature.SignatureStatus = SignatureStatus.Yes;
             // Commits the whole view object space at once, saving any other pending edits with the
             // status.
             ObjectSpace.CommitChanges();
@@ -110,10 +117,17 @@ namespace Fentania.Docflow.Controllers
 
         private void NoActionExecute(object sender, SimpleActionExecuteEventArgs e)
         {
-            var docflowSignature = e.CurrentObject as IDocflowSignature;
-            if (docflowSignature == null)
+            var changed = false;
+            foreach (var selectedObject in e.SelectedObjects.Count > 0 ? e.SelectedObjects : new[] { e.CurrentObject })
+            {
+                var docflowSignature = selectedObject as IDocflowSignature;
+                if (docflowSignature == null)
+                    continue;
+                docflowSignature.SignatureStatus = SignatureStatus.No;
+                changed = true;
+            }
+            if (!changed)
                 return;
-            docflowSignature.SignatureStatus = SignatureStatus.No;
             ObjectSpace.CommitChanges();
         }
     }
