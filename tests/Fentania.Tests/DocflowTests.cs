@@ -131,6 +131,25 @@ namespace Fentania.Tests {
             Assert.Equal("Sign - No", Saved(application).CurrentState);
         }
 
+        /// <summary>Two documents made by New Document before either is saved: saving the first starts its own tasks
+        /// and leaves the second unsaved.</summary>
+        [Fact]
+        public void SavingTheFirstOfTwoNewDocumentsStartsItsTasks() {
+            var application = SetUp("docflow-two-new");
+            DescribeContract(application);
+            var window = application.CreateWindow(TemplateContext.View, null, true);
+            application.ShowViewStrategy.ShowMainWindow(window);
+            window.SetView(application.CreateListView(application.CreateObjectSpace(), typeof(IDocflowTestContract), true));
+            var newDocument = (DevExpress.ExpressApp.Actions.SimpleAction)window.GetController<WizardsViewController>().Actions["NewDocument"];
+            newDocument.DoExecute();
+            var first = application.ShowViewStrategy.Windows.Last().View;
+            newDocument.DoExecute();
+            first.ObjectSpace.CommitChanges();
+
+            var contract = Saved(application);
+            Assert.Equal(WorkflowTaskStates.InProcess, contract.TasksGroups.Single().State);
+        }
+
         /// <summary>Yes on two selected signatures signs both.</summary>
         [Fact]
         public void YesSignsEverySelectedSignature() {

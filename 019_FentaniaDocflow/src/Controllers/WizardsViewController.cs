@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
@@ -33,6 +34,7 @@ namespace Fentania.Docflow.Controllers
 		private System.ComponentModel.IContainer components;
 		private DevExpress.ExpressApp.Actions.SimpleAction NewDocument;
         private IDocflowSupport _newDocument = null; 
+        private readonly Dictionary<IObjectSpace, IDocflowSupport> _newDocuments = new Dictionary<IObjectSpace, IDocflowSupport>();
         protected WizardDialogController Controller;
         
         protected override void Dispose(bool disposing)
@@ -106,7 +108,7 @@ namespace Fentania.Docflow.Controllers
 
 	        var docType =
 	            Fentania.Docflow.Model.DocflowModelHelper.GetRootNode().Fentania().Docflow().Documents.FirstOrDefault(
-	                x => x.ModelClass.TypeInfo.Type == documentType);
+	                x => x.ModelClass != null && x.ModelClass.TypeInfo.Type == documentType);
 	        if (docType == null)
 	            return true;
 
@@ -137,7 +139,7 @@ namespace Fentania.Docflow.Controllers
             // document.
             if(((ActionBase)sender).Controller is WizardsViewController)
             {
-                var document =  Fentania.Docflow.Model.DocflowModelHelper.GetRootNode().Fentania().Docflow().Documents.FirstOrDefault(x => x.ModelClass.TypeInfo == View.ObjectTypeInfo);
+                var document =  Fentania.Docflow.Model.DocflowModelHelper.GetRootNode().Fentania().Docflow().Documents.FirstOrDefault(x => x.ModelClass != null && x.ModelClass.TypeInfo == View.ObjectTypeInfo);
                 var helper = new DocflowPropertiesHelper(document);
 
                 //если документа нет в модели
@@ -193,6 +195,7 @@ namespace Fentania.Docflow.Controllers
 
 	        // Reached on wizard accept, or directly when no wizard was needed, using the helper
 	        // left in the controller.
+	        objectSpace.Dispose();
 	        var currentHelper = Controller.CurrentObject as DocflowPropertiesHelper;
             if(currentHelper == null)
                 return;
@@ -209,6 +212,7 @@ namespace Fentania.Docflow.Controllers
 	        // The document is kept in a field so that its workflow can be started once the object
 	        // space commits.
 	        _newDocument = (IDocflowSupport) objectSpace.CreateObject(currentHelper.DocumentTypeObject);
+	        _newDocuments[objectSpace] = _newDocument;
 
 	        if(currentHelper.CurrentSchema != null)
 	        {
@@ -234,12 +238,14 @@ namespace Fentania.Docflow.Controllers
 	    private void ObjectSpaceCommitted(object sender, EventArgs e)
 	    {
 	        var space = sender as IObjectSpace;
-	        if (space == null || _newDocument == null)
+	        IDocflowSupport document;
+	        if (space == null || !_newDocuments.TryGetValue(space, out document))
 	            return;
 	        // Unsubscribes first so that later saves of the same document do not start its
 	        // workflow again.
 	        space.Committed -= ObjectSpaceCommitted;
-	        _newDocument.Start();
+	        _newDocuments.Remove(space);
+	        document.Start();
 	    }
 
         protected override void OnDeactivated()
