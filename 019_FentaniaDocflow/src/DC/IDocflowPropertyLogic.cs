@@ -117,9 +117,9 @@ namespace Fentania.Docflow.DC
 
             var captionProperty = new DynamicProperty("Caption", typeof(string), Instance.Caption, false, null, CaptionHelper.GetMemberCaption(typeof(IDocflowProperty), "Caption"));
             properties.Add(captionProperty);
-            // Value is editable only for properties that are not calculated; this dereferences
-            // Model, so a property without a model node throws here.
-            var valueProperty = new DynamicProperty("Value", Instance.PropertyType, Instance.Value, !Instance.Model.IsCalculated, null, CaptionHelper.GetMemberCaption(typeof(IDocflowProperty), "Value"));
+            // Value is editable only for properties that are not calculated; a property without a
+            // model node is treated as not calculated.
+            var valueProperty = new DynamicProperty("Value", Instance.PropertyType, Instance.Value, !(Instance.Model != null && Instance.Model.IsCalculated), null, CaptionHelper.GetMemberCaption(typeof(IDocflowProperty), "Value"));
             valueProperty.PropertyChanged += DynamicPropertyPropertyChanged;
             properties.Add(valueProperty);
 
@@ -216,7 +216,7 @@ namespace Fentania.Docflow.DC
                         List<object> memberList = !string.IsNullOrEmpty(propertyModel.FieldInCollection) ? list.Cast<object>().Select(value => ((PropertyInfo)value.GetType().GetMember(aggregatedField).First()).GetValue(value, null)).ToList() : list.OfType<object>().ToList();
 
                         if (!string.IsNullOrEmpty(propertyModel.ValueExpression))
-                            return memberList.Select(x => ModelExpressionCalculator.GetValue(propertyModel.ValueExpression, x));
+                            return memberList.Select(x => ModelExpressionCalculator.GetValue(propertyModel.ValueExpression, x)).ToList();
                         else
                             return memberList;
                     }
@@ -260,8 +260,9 @@ namespace Fentania.Docflow.DC
             if ((Instance.Model != null && Instance.Model.IsCalculated) || value == null || Instance.PropertyType == null)
                 return;
 
-            // A binding property writes to the document field, then still goes on to store the
-            // value below.
+            // A binding property writes the parsed value to the document field, then still goes on
+            // to store the value below.
+            IMemberInfo bindingMember = null;
             if (Instance.Model is IModelDocflowBindingProperty)
             {
                 string bindignField = ((IModelDocflowBindingProperty)Instance.Model).FieldName;
@@ -277,13 +278,13 @@ namespace Fentania.Docflow.DC
                 // ValueType takes the bound member's type, so PropertyType checks that follow see
                 // that type.
                 Instance.ValueType = propertyInfo.MemberType;
-                propertyInfo.SetValue(Instance.Document, value);
+                bindingMember = propertyInfo;
             }
 
             ITypeInfo typeInfo = XafTypesInfo.Instance.FindTypeInfo(Instance.PropertyType);
 
             // A string aimed at a domain component type is treated as a key and replaced by the
-            // object; if the lookup throws, the value becomes null.
+            // object; if the lookup throws, nothing is stored.
             if (value is string && !Instance.PropertyType.IsAssignableFrom(typeof(string)) && typeInfo != null && typeInfo.IsDomainComponent)
             {
                 try
@@ -292,7 +293,7 @@ namespace Fentania.Docflow.DC
                     if (key != null)
                         value = this.ObjectSpace.GetObjectByKey(Instance.PropertyType, key);
                 }
-                catch (Exception) { value = null; }
+                catch (Exception ex) { Tracing.Tracer.LogError(ex); return; }
             }
 
             // Text is parsed with the current culture into the target primitive; text that fails
@@ -359,6 +360,9 @@ namespace Fentania.Docflow.DC
                         value = number;
                 }
             }
+
+            if (bindingMember != null)
+                bindingMember.SetValue(Instance.Document, value);
 
             // Storage failures are swallowed, so a rejected value leaves the old value without any
             // error.
