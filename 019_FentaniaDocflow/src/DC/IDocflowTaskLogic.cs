@@ -47,7 +47,9 @@ namespace Fentania.Docflow.DC {
         public IList<IDocflowProperty> Get_AllProperties() {
             List<IDocflowProperty> res = new List<IDocflowProperty>();
             res.AddRange(Instance.LocalProperties);
-            res.AddRange(((IDocflowTasksHierarchy)Instance.TasksGroup).AllProperties.Where(x => Instance.LocalProperties.All(z => z.Name != x.Name)));
+            if (Instance.TasksGroup != null) {
+                res.AddRange(((IDocflowTasksHierarchy)Instance.TasksGroup).AllProperties.Where(x => Instance.LocalProperties.All(z => z.Name != x.Name)));
+            }
             return res;
         }
 
