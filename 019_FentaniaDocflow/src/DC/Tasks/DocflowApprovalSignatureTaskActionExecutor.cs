@@ -46,6 +46,7 @@ namespace Fentania.Docflow.DC.Tasks {
     #region Overrides of ActionExecutor
 
         public override void Execute(SimpleAction sender, SimpleActionExecuteEventArgs e) {
+            _signatureChanged = false;
             var wizardModel = Application.Model.Fentania().Wizards.GetWizard("SignatureApprovalHelper");
             var objectSpace = Application.CreateObjectSpace();
             _wizardDialogController = FentaniaModule.CreateWizardDialogController(Application);
@@ -122,7 +123,7 @@ namespace Fentania.Docflow.DC.Tasks {
         }
         
         private void DetailViewClosed(object sender, EventArgs e) {
-            ((DetailView) sender).Closed -= DetailViewClosed;
+            _wizardDialogController.ViewClosed -= DetailViewClosed;
             if(Application.MainWindow.View!=null)
                 Application.MainWindow.View.ObjectSpace.Refresh();
         }
