@@ -73,7 +73,7 @@ namespace Fentania.Docflow.DC.Tasks {
                 var controller = Application.CreateController<DialogController>();
                 // Accepting runs the operation in a fresh object space, not the one used only for
                 // the dialog view.
-                controller.Accepting += (sender, args) => StartBusinessOperationCore(Application.CreateObjectSpace(), args.ShowViewParameters);
+                controller.Accepting += (sender, args) => StartBusinessOperationCore(_runObjectSpace = Application.CreateObjectSpace(), args.ShowViewParameters);
                 // Only Execute calls this method, passing the action's non-null parameters.
                 showViewParameters.CreatedView = parametersDetailView;
                 showViewParameters.TargetWindow = TargetWindow.NewModalWindow;
@@ -85,7 +85,7 @@ namespace Fentania.Docflow.DC.Tasks {
                 
                 showViewParameters.Controllers.Add(controller);
             } else
-                StartBusinessOperationCore(Application.CreateObjectSpace(), showViewParameters);
+                StartBusinessOperationCore(_runObjectSpace = Application.CreateObjectSpace(), showViewParameters);
         }
 
         private DynamicPropertiesObject CreateWithParametersOf(IBusinessOperation businessOperation, BOParameterType parameterType, IEnumerable<IModelDocflowInitItem> propertiesMapping) {
@@ -143,8 +143,10 @@ namespace Fentania.Docflow.DC.Tasks {
             }
             var businessOperarion = managedBusinessOperation.ExecuteManaged() as ManagedOperation;
             // Any other result leaves the task not completed.
-            if (businessOperarion == null)
+            if (businessOperarion == null) {
+                ReleaseRunObjectSpace(objectSpace);
                 return;
+            }
             businessOperarion.Finalized += (sender, args) => SetTaskSucceeded(objectSpace);
             var managedOperationHelper = SyncManagedOperationHelper.CreateHelper(businessOperarion);
             if (showViewParameters != null) {
@@ -176,10 +178,19 @@ namespace Fentania.Docflow.DC.Tasks {
             // Only a user-started run refreshes the main window so it shows the new state.
             if(_executedByUser && Application.MainWindow.View != null)
                 Application.MainWindow.View.ObjectSpace.Refresh();
+            ReleaseRunObjectSpace(objectSpace);
             OnFinalized(new EventArgs());
         }
 
         bool _executedByUser;
+
+        private IObjectSpace _runObjectSpace;
+
+        private void ReleaseRunObjectSpace(IObjectSpace objectSpace) {
+            if(objectSpace == null || objectSpace != _runObjectSpace) return;
+            _runObjectSpace = null;
+            objectSpace.Dispose();
+        }
 
         public override void Execute(SimpleAction sender, SimpleActionExecuteEventArgs e)
         {
