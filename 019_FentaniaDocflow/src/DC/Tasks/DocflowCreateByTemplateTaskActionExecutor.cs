@@ -58,13 +58,13 @@ namespace Fentania.Docflow.DC.Tasks
             // Only init items that have a source, either a document property or an expression,
             // take part.
             var mapping = ((IModelDocflowCreateByTemplateTask)TaskOwner.Model).InitProperties.Where(x => x.CurrentProperty != null || !string.IsNullOrEmpty(x.Expression)).ToList();
-            // Only template properties whose init item asks for user acceptance are collected
+            // Template properties that have an init item are collected
             // here. The dialog starts from the task group's current values and editability for
             // these properties.
-            var properties = Template.LocalProperties.Where(x => mapping.Any(z => z.NeedUserAcceptance && x.Id == z.PropertyInNewObject.Id));
+            var properties = Template != null ? Template.LocalProperties.Where(x => mapping.Any(z => x.Id == z.PropertyInNewObject.Id)) : null;
             var collectedProperties =
                 TaskOwner.TasksGroup.Properties
-                    .Where(x => properties.Any(z => z.Id == x.Name))
+                    .Where(x => properties != null && properties.Any(z => z.Id == x.Name))
                     .Select(
                         property =>
                             new DynamicProperty(property.Name, property.PropertyType, property.Value,
