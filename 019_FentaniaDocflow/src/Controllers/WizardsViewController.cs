@@ -221,7 +221,7 @@ namespace Fentania.Docflow.Controllers
 	            {
 	                var docflowParameter = dynamicProperty;
 	                var genParameter =
-	                    _newDocument.Properties.FirstOrDefault(x => x.ModelId.Contains(docflowParameter.Name));
+	                    _newDocument.Properties.FirstOrDefault(x => x.Name == docflowParameter.Name);
 
 	                if(genParameter != null)
 	                    genParameter.Value = dynamicProperty.Value;

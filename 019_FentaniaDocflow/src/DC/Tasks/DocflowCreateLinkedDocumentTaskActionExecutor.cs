@@ -180,6 +180,7 @@ namespace Fentania.Docflow.DC.Tasks
             else
             {
                 ControllerAccepting(dialog, new DialogControllerAcceptingEventArgs(e.ShowViewParameters, e));
+                objectSpace.Dispose();
             }
         }
 
@@ -212,9 +213,8 @@ namespace Fentania.Docflow.DC.Tasks
             items.AddRange(obj.NotVisibleProperties.Select(x => x.Value));
             foreach (var docflowParameter in obj.DynamicObject.DpoProperties.Values)
             {
-                // Matching uses Contains on ModelId, so a parameter name that is a substring of
-                // another property's id can hit the wrong property.
-                var newDocProperty = newDoc.Properties.FirstOrDefault(x => x.ModelId.Contains(docflowParameter.Name));
+                // Matching uses the exact property name.
+                var newDocProperty = newDoc.Properties.FirstOrDefault(x => x.Name == docflowParameter.Name);
                 if (newDocProperty != null)
                 {
                     newDocProperty.Value = docflowParameter.Value;
@@ -260,10 +260,10 @@ namespace Fentania.Docflow.DC.Tasks
                 return null;
             }
             IDocflowSupport newDoc = null;
-            // With duplicates disallowed, any existing object that has a parent and, if set, the
-            // same schema is reused; the filter does not restrict to this task's document.
-            var criteria = "[ParentDocument] is not null";
-            var criteriaParameters = new List<object>();
+            // With duplicates disallowed, an existing child of this task's document with, if set,
+            // the same schema is reused.
+            var criteria = "[ParentDocument] = ?";
+            var criteriaParameters = new List<object> { objectSpace.GetObject(TaskOwner.Document) };
             if (model.LinkedDocument.DocumentSchema != null)
             {
                 criteria += " AND [CurrentSchemaName] = ?";
