@@ -49,6 +49,8 @@ namespace Fentania.Docflow.DC.Tasks
             }
             catch (Exception ex)
             {
+                    _newObjectSpace.Dispose();
+                    _newObjectSpace = null;
                     // Any lookup failure is reported with the exception text appended, so the user
                     // sees why.
                     throw new UserFriendlyException(_canNotGetObject + '\n' + ex);
