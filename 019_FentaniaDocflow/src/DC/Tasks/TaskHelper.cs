@@ -303,10 +303,10 @@ namespace Fentania.Docflow.DC.Tasks
                 {
                     // In a sequential group, only the task with the lowest priority among
                     // unstarted ones is started. The rest wait for ExecuteNextItem.
-                    var minPriority = ((IDocflowTasksHierarchy)(IDocflowTasksGroup)owner).TasksHierarchy.Where(x => ((DCWorkflowTask)x).State == WorkflowTaskStates.None).Select(z => ((DCWorkflowTask)z).Priority).Min();
-                    // The lookup matches priority over all tasks, not just unstarted ones, so two
-                    // tasks sharing the minimum priority resolve to the first in the hierarchy.
-                    var priorityTask = ((IDocflowTasksHierarchy)(IDocflowTasksGroup)owner).TasksHierarchy.FirstOrDefault(x => ((DCWorkflowTask)x).Priority == minPriority);
+                    var minPriority = ((IDocflowTasksHierarchy)(IDocflowTasksGroup)owner).TasksHierarchy.Where(x => ((DCWorkflowTask)x).State == WorkflowTaskStates.None).Select(z => ((DCWorkflowTask)z).Priority).DefaultIfEmpty().Min();
+                    // The lookup matches priority over unstarted tasks only, so two such tasks
+                    // sharing the minimum priority resolve to the first in the hierarchy.
+                    var priorityTask = ((IDocflowTasksHierarchy)(IDocflowTasksGroup)owner).TasksHierarchy.FirstOrDefault(x => ((DCWorkflowTask)x).State == WorkflowTaskStates.None && ((DCWorkflowTask)x).Priority == minPriority);
                     if (priorityTask != null)
                     {
                         ((DCWorkflowTask)priorityTask).State = WorkflowTaskStates.InProcess;
