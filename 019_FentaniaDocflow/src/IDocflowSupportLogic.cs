@@ -130,9 +130,10 @@ namespace Fentania.Docflow {
                     }
                 }
                 Instance.Name = Instance.CurrentSchemaName;
-                // This assumes a schema was resolved. If the model defines no schemas,
-                // CurrentSchema is null here.
-                Instance.CurrentStage = Instance.CurrentSchema.StartStage;
+                // If the model defines no schemas, CurrentSchema is null here and the stage is
+                // left unset.
+                if(Instance.CurrentSchema != null)
+                    Instance.CurrentStage = Instance.CurrentSchema.StartStage;
             }
 
             // Project.Instance may throw. Failures are swallowed, so ProjectInstance can stay

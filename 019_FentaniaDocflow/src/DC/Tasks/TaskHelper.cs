@@ -315,7 +315,7 @@ namespace Fentania.Docflow.DC.Tasks
             }
             else if(owner is IDocflowSupport)
             {
-                if (((IDocflowSupport) owner).Model == null)
+                if (((IDocflowSupport) owner).Model == null || ((IDocflowSupport) owner).CurrentSchema == null)
                 {
                     return;
                 }
