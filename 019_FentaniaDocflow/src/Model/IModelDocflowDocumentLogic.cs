@@ -29,6 +29,7 @@ namespace Fentania.Docflow.Model
             // most one document; this node's own class stays available.
             IEnumerable<string> usedModelClasses = ((IModelDocflowDocument)instance).Application.Fentania().Docflow().Documents.Where( z => !ReferenceEquals( z, instance ) )
                 .Select( x => x.ModelClass )
+                .Where( k => k != null )
                 .Select( k => k.TypeInfo.FullName );
 
             // Only business classes that implement IDocflowSupport are offered; the interface
