@@ -60,7 +60,7 @@ namespace Fentania.Docflow.Model{
         /// </summary>
         public static Type Get_CollectionType(IModelDocflowCollectionProperty instance){
             var docflowDocument = DocflowModelHelper.GetDocflowDocument(instance);
-            if (docflowDocument != null){
+            if (docflowDocument != null && docflowDocument.ModelClass != null){
                 var memberInfo = docflowDocument.ModelClass.TypeInfo.Members
                     .FirstOrDefault(x => x.Name == instance.CollectionName);
                 return memberInfo == null ? null : memberInfo.ListElementType;

@@ -21,7 +21,7 @@ namespace Fentania.Docflow.Model{
         public static IList<String> Get_AvailableFields(IModelDocflowBindingProperty instance) {
             var availableFields = new List<string>(1);
             IModelDocflowDocument docflowDocument = DocflowModelHelper.GetDocflowDocument(instance);
-            if (docflowDocument != null){
+            if (docflowDocument != null && docflowDocument.ModelClass != null){
                 var classInfo = docflowDocument.ModelClass;
                 availableFields.AddRange(classInfo.TypeInfo.Members
                     .Select(x=>x.Name));
