@@ -29,7 +29,7 @@ namespace Fentania.Docflow.Model
 			instance.SetValue("CurrentProperty", value);
 			// The Id reads as a mapping, for example "Amount = Total", or "Amount= f(x)" when
 			// nothing is chosen.
-			instance.SetValue("Id", instance.PropertyInNewObject.Id + (value == null ? "= f(x)" : " = " + value.Id));
+			instance.SetValue("Id", (instance.PropertyInNewObject == null ? null : instance.PropertyInNewObject.Id) + (value == null ? "= f(x)" : " = " + value.Id));
 		}
 		/// <summary>
 		/// The parameter is stored as a node path and looked up from the application root on each
