@@ -28,15 +28,25 @@ namespace Fentania.Docflow.Model
 			else
 			{
 				IModelDocflowSchemaRepository rep = instance.Application.Fentania().Docflow().SchemasRepository;
-				// Falls back to the repository item whose node path is a substring of this node's
-				// path, so the first item containing this node wins.
-				IModelDocflowSchemaRepositoryItem repositoryItem = rep.FirstOrDefault(x => instancePath.Contains(ModelEditorHelper.GetModelNodePath((ModelNode)x)));
+				// Falls back to the repository item that is an ancestor of this node in the model tree.
+				IModelDocflowSchemaRepositoryItem repositoryItem = rep.FirstOrDefault(x => IsDescendantOf(instance, x));
 				if (repositoryItem != null)
 				{
 					result.AddRange(repositoryItem.Properties);
 				}
 			}
 			return result;
+		}
+		private static bool IsDescendantOf(IModelNode node, IModelNode ancestor)
+		{
+			for (IModelNode current = node; current != null; current = current.Parent)
+			{
+				if (ReferenceEquals(current, ancestor))
+				{
+					return true;
+				}
+			}
+			return false;
 		}
 		/// <summary>
 		/// The Id follows the chosen property so the node is named after it; clearing the property
