@@ -73,8 +73,8 @@ namespace Fentania.Docflow
                     }
                     propIndex++;
 
-                    // When no property matches, the placeholder is not replaced and the loop keeps
-                    // finding the same text, so an unknown name never lets the loop end.
+                    // When no property matches, the placeholder cannot be replaced, so evaluation
+                    // stops with an error and GetValue then returns null.
                     var objProp = ( contextInst != null ) ? contextInst.Properties.FirstOrDefault( x => x.Name == prop ) : docflowInst.AllProperties.FirstOrDefault( x => x.Name == prop );
                     if ( objProp != null )
                     {
@@ -84,7 +84,7 @@ namespace Fentania.Docflow
                         if ( exclutedProp.Length > propIndex && exclutedProp.Length > propIndex + 1 && exclutedProp[propIndex - 1] == '.' )
                         {
                             prop = string.Empty;
-                            while ( exclutedProp[propIndex] != ']' || propIndex < exclutedProp.Length - 1 )
+                            while ( exclutedProp[propIndex] != ']' )
                             {
                                 if ( exclutedProp[propIndex] != ']' )
                                 {
@@ -108,16 +108,20 @@ namespace Fentania.Docflow
                             }
                             else
                             {
-                                strReplace = string.Format( "'{0}'", objProp.Value );
+                                strReplace = string.Format( "'{0}'", Convert.ToString( (object)objProp.Value ).Replace( "'", "''" ) );
                             }
                         }
                         else
                         {
                             // Without a model type the runtime value decides; bool is not tested
                             // here, so a bool is quoted.
-                            strReplace = objProp.Value is int || objProp.Value is decimal ? string.Format( "{0}", ( (object)objProp.Value ).ToString().Replace( ",", "." ) ) : string.Format( "'{0}'", objProp.Value );
+                            strReplace = objProp.Value is int || objProp.Value is decimal ? string.Format( "{0}", ( (object)objProp.Value ).ToString().Replace( ",", "." ) ) : string.Format( "'{0}'", Convert.ToString( (object)objProp.Value ).Replace( "'", "''" ) );
                         }
                         exclutedProp = exclutedProp.Replace( "[Property." + prop + "]", strReplace );
+                    }
+                    else
+                    {
+                        throw new InvalidOperationException( string.Format( "Property '{0}' not found", prop ) );
                     }
                 }
             }
@@ -136,7 +140,7 @@ namespace Fentania.Docflow
                     valueStr = Convert.ToString( value, CultureInfo.InvariantCulture );
                 }
 
-                exclutedProp = exclutedProp.Replace( pair.Key, value is string ? string.Format( "'{0}'", valueStr ) : valueStr );
+                exclutedProp = exclutedProp.Replace( pair.Key, value is string ? string.Format( "'{0}'", valueStr.Replace( "'", "''" ) ) : valueStr );
             }
 
             // если в качестве контекса выступает задача, то вычисляем от главного объекта
@@ -179,7 +183,7 @@ namespace Fentania.Docflow
                 // The first segment is removed from the bracketed string, so "[A.B]" becomes "[B]"
                 // for the next level; only persistent XPO objects are followed, and any other
                 // value gives null.
-                string pathForSubObject = field.Replace( props[0] + ".", string.Empty );
+                string pathForSubObject = "[" + path.Substring( props[0].Length + 1 ) + "]";
                 object nextInstance = GetObjectForName( instance, props[0] );
                 if ( nextInstance is XPCustomObject )
                     return GetValueField( nextInstance, pathForSubObject );
