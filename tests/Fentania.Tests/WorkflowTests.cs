@@ -158,6 +158,20 @@ namespace Fentania.Tests {
             if (!HasWindowsWorkflow) Assert.Contains("System.Activities", Assert.ThrowsAny<Exception>(() => objectSpace.Delete(process)).Message);
         }
 
+        /// <summary>Create reuses a stage of the process not saved yet; a stage's planned output is its input plan plus the
+        /// normative duration, its latest output the input plan plus the maximum duration.</summary>
+        [Fact]
+        public void AStageIsMadeOnceAndPlannedByItsDurations() {
+            var objectSpace = SetUp("workflow-stage").CreateObjectSpace();
+            var process = objectSpace.CreateObject<DCBusinessProcess>();
+            var draft = DCWorkflowStageLogic.Create(process, "Draft", StageStatus.Current);
+            Assert.Same(draft, DCWorkflowStageLogic.Create(process, "Draft", StageStatus.Current));
+            Assert.Equal(1, process.Stages.Count);
+            draft.SetOutputPlan(2, 5);
+            Assert.Equal(draft.InputPlan.AddDays(2), draft.OutputPlan);
+            Assert.Equal(draft.InputPlan.AddDays(5), draft.OutputMax);
+        }
+
         /// <summary>WorkflowHelper queues a start request for a definition and target object and control command requests for
         /// a running instance (none for no instance), and finds an object's running or ended instance. Starting a workflow
         /// inline runs its XAML through System.Activities, which Mono lacks.</summary>

@@ -55,7 +55,7 @@ namespace Fentania.Workflow.DC {
                 status, 
                 name, 
                 objectSpace.GetKeyValue(businessProcess)
-            ));
+            ), true);
             if (stage == null) {
                 stage = objectSpace.CreateObject<DCDocflowStage>();
                 stage.Name            = name;
@@ -71,18 +71,18 @@ namespace Fentania.Workflow.DC {
         }
 
         public void SetOutputPlan(DCDocflowStage instance, int normativeDuration, int maxDuration) {
-            instance.OutputPlan = instance.InputPlan.AddDays(maxDuration);
+            instance.OutputPlan = instance.InputPlan.AddDays(normativeDuration);
             instance.OutputMax = instance.OutputPlan;
             if (normativeDuration < maxDuration) {
-                instance.OutputMax = instance.OutputMax.AddDays(maxDuration);
+                instance.OutputMax = instance.InputPlan.AddDays(maxDuration);
             }
         }
 
         public void SetOutputPlan(DCDocflowStage instance, TimeSpan normativeDuration, TimeSpan maxDuration) {
-            instance.OutputPlan = instance.InputPlan.Add(maxDuration);
+            instance.OutputPlan = instance.InputPlan.Add(normativeDuration);
             instance.OutputMax = instance.OutputPlan;
             if (normativeDuration < maxDuration) {
-                instance.OutputMax = instance.OutputMax.Add(maxDuration);
+                instance.OutputMax = instance.InputPlan.Add(maxDuration);
             }
         }
 
