@@ -65,14 +65,19 @@ namespace Fentania.Workflow.Helpers {
         /// <param name="senderObjectId"></param>
         /// <param name="eventName"></param>
         public static void SendAnyEvent(IWorkflowDefinition definition, string processId, string senderObjectId, string eventName, string param) {
-            // A new channel is created on every call and is not closed or reused here.
+            // A new channel is created on every call and is closed after use.
             IWorkflowEventService workflow = null;
             // Получить обьект сервисного канала.
             workflow = GetWorkflowEventServiceClient(definition);
             // The channel is null only when the definition is null, in which case the event is
             // silently dropped.
             if (workflow != null) {
-                workflow.AnyEvent(processId, senderObjectId, eventName, param);
+                try {
+                    workflow.AnyEvent(processId, senderObjectId, eventName, param);
+                }
+                finally {
+                    CloseChannel(workflow);
+                }
             }
         }
 
@@ -97,15 +102,20 @@ namespace Fentania.Workflow.Helpers {
             if (workflowInstance == null || !IsWorkflowInstanceStarted(workflowInstance)) return;
             // Получить обьект сервисного канала.
             workflow = GetWorkflowEventServiceClient(objectSpace, wfDefinitionName);
-            if (workflow != null && workflowInstance != null) {
-                // The instance's target object handle is turned back into a key; the key text is
-                // passed as both the process id and the sender id.
-                if (!String.IsNullOrWhiteSpace(workflowInstance.TargetObjectHandle)) {
-                    object oid = XPWeakReference.StringToKey(workflowInstance.TargetObjectHandle);
-                    if (oid != null) {
-                        workflow.StageComplete(oid.ToString(), oid.ToString(), stageName, succeeded);
+            try {
+                if (workflow != null && workflowInstance != null) {
+                    // The instance's target object handle is turned back into a key; the key text is
+                    // passed as both the process id and the sender id.
+                    if (!String.IsNullOrWhiteSpace(workflowInstance.TargetObjectHandle)) {
+                        object oid = XPWeakReference.StringToKey(workflowInstance.TargetObjectHandle);
+                        if (oid != null) {
+                            workflow.StageComplete(oid.ToString(), oid.ToString(), stageName, succeeded);
+                        }
                     }
                 }
+            }
+            finally {
+                CloseChannel(workflow);
             }
         }
 
@@ -121,14 +131,19 @@ namespace Fentania.Workflow.Helpers {
             IWorkflowEventService workflow = null;
             // Получить обьект сервисого канала.
             workflow = GetWorkflowEventServiceClient(objectSpace, wfDefinitionName);
-            if (workflow != null && workflowInstance != null) {
-                if (!String.IsNullOrWhiteSpace(workflowInstance.TargetObjectHandle)) {
-                    object oid = XPWeakReference.StringToKey(workflowInstance.TargetObjectHandle);
-                    // No message is sent when the handle is empty or does not convert to a key.
-                    if (oid != null) {
-                        workflow.Cancel(oid.ToString());
+            try {
+                if (workflow != null && workflowInstance != null) {
+                    if (!String.IsNullOrWhiteSpace(workflowInstance.TargetObjectHandle)) {
+                        object oid = XPWeakReference.StringToKey(workflowInstance.TargetObjectHandle);
+                        // No message is sent when the handle is empty or does not convert to a key.
+                        if (oid != null) {
+                            workflow.Cancel(oid.ToString());
+                        }
                     }
                 }
+            }
+            finally {
+                CloseChannel(workflow);
             }
         }
         #endregion
@@ -151,17 +166,37 @@ namespace Fentania.Workflow.Helpers {
 
         /// <summary>
         /// Looks the definition up by name. If no definition matches, the address is null and
-        /// EndpointAddress throws.
+        /// null is returned.
         /// </summary>
         public static IWorkflowEventService GetWorkflowEventServiceClient(IObjectSpace objectSpace, string definitionName) {
             IWorkflowEventService result = null;
             if (!String.IsNullOrWhiteSpace(definitionName)) {
                 // Определить имя сервиса.
                 string server = GetServerAddress(objectSpace.FindObject<XpoWorkflowDefinition>(CriteriaOperator.Parse("Name=?", definitionName)));
-                result = ServiceModel.ChannelFactory<IWorkflowEventService>.CreateChannel(new ServiceModel.BasicHttpBinding(),
-                                                                                           new ServiceModel.EndpointAddress(server));
+                if (server != null) {
+                    result = ServiceModel.ChannelFactory<IWorkflowEventService>.CreateChannel(new ServiceModel.BasicHttpBinding(),
+                                                                                               new ServiceModel.EndpointAddress(server));
+                }
             }
             return result;
+        }
+
+        private static void CloseChannel(IWorkflowEventService channel) {
+            ServiceModel.ICommunicationObject communicationObject = channel as ServiceModel.ICommunicationObject;
+            if (communicationObject == null) return;
+            if (communicationObject.State == ServiceModel.CommunicationState.Faulted) {
+                communicationObject.Abort();
+                return;
+            }
+            try {
+                communicationObject.Close();
+            }
+            catch (ServiceModel.CommunicationException) {
+                communicationObject.Abort();
+            }
+            catch (TimeoutException) {
+                communicationObject.Abort();
+            }
         }
         /// <summary>
         /// Same as the overload below with started set to true, which returns the first live
