@@ -109,6 +109,11 @@ namespace Fentania.Workflow.Server {
                 _starter.Start_(appInit, serverInit ?? DefaultServerInit);
             } catch (Exception ex) {
                 DevExpress.Persistent.Base.Tracing.Tracer.LogError(ex);
+                _starter = null;
+                if (_domain != null) {
+                    AppDomain.Unload(_domain);
+                    _domain = null;
+                }
                 if (OnCustomHandleException != null) {
                     OnCustomHandleException(null, new ExceptionEventArgs("Exception occurs:" + "\r\n" + "\r\n" + ex.Message));
                 }
@@ -137,9 +142,11 @@ namespace Fentania.Workflow.Server {
         public void Stop() {
             if (_starter != null) {
                 _starter.Stop_();
+                _starter = null;
             }
             if (_domain != null) {
                 AppDomain.Unload(_domain);
+                _domain = null;
             }
         }
     }
