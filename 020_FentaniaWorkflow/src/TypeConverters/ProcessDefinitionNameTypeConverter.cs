@@ -46,7 +46,7 @@ namespace Fentania.Workflow.TypeConverters {
                 // definitions in the database at that moment.
                 XafApplication app = (XafApplication)FentaniaModule.Application;
                 if (app != null) {
-                    IObjectSpace objectSpace = app.CreateObjectSpace();
+                    using (IObjectSpace objectSpace = app.CreateObjectSpace()) {
                     IList<DCProcessDefinition> xpoProcessList = objectSpace.GetObjects<DCProcessDefinition>();
                     list = new ArrayList(xpoProcessList.Count);
                     // The empty entry lets the property be cleared; after sorting it comes first.
@@ -55,6 +55,7 @@ namespace Fentania.Workflow.TypeConverters {
                         list.Add(process.Name);
                     }
                     list.Sort();
+                    }
                 }
                 // When the application is null, the collection is built from a null list.
                 svc = new StandardValuesCollection(list);
