@@ -311,9 +311,9 @@ namespace Fentania.Actions.Fakes
             IStubObserver observer = ((IStubObservable) this).InstanceObserver;
             if (observer != null)
             {
-                // Unlike the other members, this binds to the overriding ToString, so replaying
-                // the recorded call goes back through the stub's own dispatch.
-                FakesDelegates.Func<string> d = new FakesDelegates.Func<string>(this.ToString);
+                // Like the other members, this binds to the base ToString, so replaying
+                // the recorded call runs the real implementation.
+                FakesDelegates.Func<string> d = new FakesDelegates.Func<string>(base.ToString);
                 observer.Enter(typeof(Component), d);
             }
 
