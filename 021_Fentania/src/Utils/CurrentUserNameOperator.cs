@@ -35,10 +35,11 @@ namespace Fentania.Utils {
 				return SecuritySystem.CurrentUserName;
 			// FindTypeInfo resolves the operand as a type name; the user's record key is returned
 			// only if the current user is that type.
-			Type type = XafTypesInfo.Instance.FindTypeInfo(operand).Type;
+			var typeInfo = XafTypesInfo.Instance.FindTypeInfo(operand);
+			Type type = typeInfo != null ? typeInfo.Type : null;
 			object result = SecuritySystem.CurrentUser;
 			// When the user is not of that type, the result is an empty string rather than null.
-			return type.IsInstanceOfType(result) ? ((XPBaseObject)result).Session.GetKeyValue(result).ToString() : String.Empty;
+			return type != null && type.IsInstanceOfType(result) ? ((XPBaseObject)result).Session.GetKeyValue(result).ToString() : String.Empty;
 		}
 
 		public Type ResultType(params Type[] operands) {
