@@ -18,10 +18,14 @@ namespace Fentania.BC.BusinessOperations
         {
             if(showViewParameters.CreatedView != null)
             {
-                // A new controller created here is not added to showViewParameters.Controllers,
-                // unlike the execute runner.
-                DialogController dialogController = showViewParameters.Controllers.OfType<DialogController>().FirstOrDefault() ??
-                                                    Application.CreateController<DialogController>();
+                // A new controller created here is added to showViewParameters.Controllers,
+                // as in the execute runner.
+                DialogController dialogController = showViewParameters.Controllers.OfType<DialogController>().FirstOrDefault();
+                if(dialogController == null)
+                {
+                    dialogController = Application.CreateController<DialogController>();
+                    showViewParameters.Controllers.Add(dialogController);
+                }
 
                 dialogController.Accepting += (sender, args) =>
                                               RunOperationCore(createResultViewParameters, businessOperation, args.ShowViewParameters);
