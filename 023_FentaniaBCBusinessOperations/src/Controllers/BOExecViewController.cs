@@ -194,8 +194,12 @@ namespace Fentania.BC.BusinessOperations.Controllers
 
             if (isAllDisabled)
             {
-                // Items are never disabled under this key; a key is only set to true here.
+                // The action is enabled under this key when any item is enabled, and disabled otherwise.
                 _executeContextBusinessOperation.Enabled["AllItemsDisabled"] = true;
+            }
+            else
+            {
+                _executeContextBusinessOperation.Enabled["AllItemsDisabled"] = false;
             }
         }
         /// <summary>
