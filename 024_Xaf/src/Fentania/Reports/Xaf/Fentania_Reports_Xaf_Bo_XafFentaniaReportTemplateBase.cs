@@ -118,6 +118,7 @@ namespace Fentania.Reports.Xaf
             }
             catch (Exception ex)
             {
+                objectSpace.Rollback();
                 Trace.TraceWarning("Отчет [{0}] не установлен. [{1}]", reportName, ex.ToString());
             }
         }
@@ -127,7 +128,8 @@ namespace Fentania.Reports.Xaf
             using (var report = new XafReport())
             {
                 report.ReportName = reportName;
-                report.LoadLayout(assembly.GetManifestResourceStream(reportResourceName));
+                using (var layoutStream = assembly.GetManifestResourceStream(reportResourceName))
+                    report.LoadLayout(layoutStream);
                 reportData.IsInplaceReport = inplace;
                 reportData.SaveReport(report);
                 reportData.Save();
