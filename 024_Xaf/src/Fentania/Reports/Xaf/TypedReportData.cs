@@ -55,9 +55,9 @@ namespace Fentania.Reports.Xaf
                     CriteriaOperator.Parse("Oid <> ? AND DataTypeName = ? ", this.Oid, this.DataTypeName));
                 foreach (var item in reports)
                 {
-                    // The backing field is written directly so that OnChanged does not run again
-                    // for the other reports.
-                    item._isMain = false;
+                    // The property is set so that the change is tracked and saved; clearing the
+                    // flag does not run this logic again for the other reports.
+                    item.IsMain = false;
                 }
             }
         }
