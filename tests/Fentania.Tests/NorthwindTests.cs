@@ -226,6 +226,26 @@ namespace Fentania.Tests {
             Assert.Equal(18m, row.Details.Single().UnitPrice);
         }
 
+        /// <summary>An employee put under a superior whose own chain of superiors loops is refused on saving (the check
+        /// ends).</summary>
+        [Fact]
+        public void AnEmployeeUnderALoopingChainIsRefused() {
+            var application = Start();
+            var objectSpace = application.CreateObjectSpace();
+            var boss = objectSpace.CreateObject<Employee>();
+            boss.Code = "E1";
+            var clerk = objectSpace.CreateObject<Employee>();
+            clerk.Code = "E2";
+            clerk.Parent = boss;
+            boss.Parent = clerk;
+            var trainee = objectSpace.CreateObject<Employee>();
+            trainee.Code = "E3";
+            trainee.Parent = clerk;
+            var check = System.Threading.Tasks.Task.Run(() => Assert.Throws<ValidationException>(() => Validator.RuleSet.Validate(objectSpace, trainee, "Save")).Message);
+            Assert.True(check.Wait(TimeSpan.FromSeconds(30)), "the check does not end");
+            Assert.Contains("Нельзя выбрать самого себя в вышестоящие", check.Result);
+        }
+
         /// <summary>Error paths the classifiers rest on: a department may not sit under itself, an employee's chain of
         /// superiors may not loop, and a category whose code was numbered can be deleted, while a cleared code is refused.</summary>
         [Fact]

@@ -48,8 +48,8 @@ namespace Fentania.Northwind.Classifiers
         }
 
         /// <summary>
-        /// Save-time rule: fails when the reporting chain loops back to this employee or hits a
-        /// node that is its own parent, which also keeps the walk finite.
+        /// Save-time rule: fails when the reporting chain loops back to this employee, hits a
+        /// node that is its own parent or revisits any node, which also keeps the walk finite.
         /// </summary>
         [NonPersistent]
         [MemberDesignTimeVisibility(false)]
@@ -59,9 +59,10 @@ namespace Fentania.Northwind.Classifiers
             get
             {
                 Employee curNode = this.Parent;
+                HashSet<Employee> visited = new HashSet<Employee>();
                 while (curNode != null)
                 {
-                    if (curNode == this || curNode == curNode.Parent)
+                    if (curNode == this || curNode == curNode.Parent || !visited.Add(curNode))
                     {
                         return false;
                     }

@@ -122,13 +122,14 @@ namespace Fentania.Northwind.DC.Classifiers {
 			return DevExpress.ExpressApp.Utils.ImageLoader.Instance.GetImageInfo(imageName).Image;
 		}
 		/// <summary>
-		/// True for a null parent. False when the chain reaches this employee or a node that is its
-		/// own parent.
+		/// True for a null parent. False when the chain reaches this employee, a node that is its
+		/// own parent or a node met before.
 		/// </summary>
 		public static bool Get_IsValidParent(Fentania.Northwind.DC.Classifiers.Employee instance) {
 			Fentania.Northwind.DC.Classifiers.Employee tmp = instance.MainParent;
+			var visited = new System.Collections.Generic.HashSet<Fentania.Northwind.DC.Classifiers.Employee>();
 			while(tmp != null) {
-				if(ReferenceEquals(tmp, instance) || ReferenceEquals(tmp, tmp.MainParent)) {
+				if(ReferenceEquals(tmp, instance) || ReferenceEquals(tmp, tmp.MainParent) || !visited.Add(tmp)) {
 					return false;
 				}
 				tmp = tmp.MainParent;

@@ -40,8 +40,8 @@ namespace Fentania.FeatureCenter.Editors
 			}
 		}
 		/// <summary>
-		/// Walks up from Parent. It fails on reaching this object or a node that is its own parent,
-		/// so such a chain cannot be saved.
+		/// Walks up from Parent. It fails on reaching this object, a node that is its own parent
+		/// or a node met before, so such a chain cannot be saved.
 		/// </summary>
 		[RuleFromBoolProperty("IsValidParent", DefaultContexts.Save, "Нельзя выбрать самого себя в вышестоящие")]
 		[MemberDesignTimeVisibility(false)]
@@ -51,9 +51,10 @@ namespace Fentania.FeatureCenter.Editors
 			get
 			{
 				AspExplorerListEditorObjects aParent = Parent;
+				var visited = new System.Collections.Generic.HashSet<AspExplorerListEditorObjects>();
 				while (aParent != null)
 				{
-					if (aParent == this)
+					if (aParent == this || !visited.Add(aParent))
 					{
 						return false;
 					}

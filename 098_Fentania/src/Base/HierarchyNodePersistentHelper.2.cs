@@ -57,11 +57,12 @@ namespace Fentania.Base {
             if (obj == null) {
                 throw new ArgumentNullException("obj");
             }
-            // Walks up from the parent and stops at a node whose Parent is itself, so a
-            // self-parented ancestor cannot loop forever; either case counts as a cycle and
-            // returns false.
+            // Walks up from the parent and stops at a node whose Parent is itself or at a node met
+            // before, so a looping ancestor chain cannot run forever; each case counts as a cycle
+            // and returns false.
+            var visited = new HashSet<DevExpress.Persistent.Base.General.ITreeNode>();
             for (DevExpress.Persistent.Base.General.ITreeNode parent = obj.Parent; parent != null; parent = parent.Parent) {
-                if (parent == obj || parent == parent.Parent) {
+                if (parent == obj || parent == parent.Parent || !visited.Add(parent)) {
                     return false;
                 }
             }
@@ -282,10 +283,11 @@ namespace Fentania.Base {
             if (obj == null) {
                 throw new ArgumentNullException("obj");
             }
+            var visited = new HashSet<IHierarchyNode>();
             for (var parent = GetParent(obj, hierarchyName); parent != null; parent = GetParent(parent, hierarchyName)) {
-                // Same rule as the ITreeNode overload: reaching obj again, or a node that is its
-                // own parent, means a cycle and returns false.
-                if (parent == obj || parent == GetParent(parent, hierarchyName)) {
+                // Same rule as the ITreeNode overload: reaching obj again, a node that is its
+                // own parent, or a node met before, means a cycle and returns false.
+                if (parent == obj || parent == GetParent(parent, hierarchyName) || !visited.Add(parent)) {
                     return false;
                 }
             }
