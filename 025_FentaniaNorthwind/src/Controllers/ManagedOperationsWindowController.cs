@@ -37,10 +37,11 @@ namespace Fentania.Northwind.Controllers
         {
             ManagedOperation process = new ManagedOperation(Application);
             process.Name = "Глобальный процесс 1";
-            // The lambda reads the field when each step runs, so it uses whatever Operation1 the
-            // popup last created, not a copy taken here.
-            process.ProcessCode = item => operation.Stage1(item);
-            process.TotalStep = operation.Count;
+            // The lambda uses a local copy taken here, so it keeps the Operation1 this popup
+            // created even if the popup is opened again while the process runs.
+            var currentOperation = operation;
+            process.ProcessCode = item => currentOperation.Stage1(item);
+            process.TotalStep = currentOperation.Count;
             process.Start();
         }
 
