@@ -43,11 +43,12 @@ namespace Fentania.Northwind
                 return;
 
             // Only the first logon creates the settings accessor; later logons in the same process
-            // keep the existing accessor and its slice.
-            if (SettingsAccessor.Instance != null)
+            // keep the existing accessor but get their own slice. An accessor that another module
+            // made is left with its own slice.
+            if (SettingsAccessor.Instance == null)
+                SettingsAccessor.Instance = new NorthwindSettingsAccessor(app);
+            else if (!(SettingsAccessor.Instance is NorthwindSettingsAccessor))
                 return;
-
-            SettingsAccessor.Instance = new NorthwindSettingsAccessor(app);
 
             // The current slice is keyed by the user's department and the user itself. The cast
             // assumes the logged-on user is an InheritedUser and throws otherwise.

@@ -127,6 +127,19 @@ namespace Fentania.Tests {
             Assert.Equal(new DateTime(2024, 5, 1), order.ShippedDate);
         }
 
+        /// <summary>After Log Off the next user ("bob" of department "D2") reads the settings through his own slice.</summary>
+        [Fact]
+        public void TheNextUserAfterLogOffGetsHisOwnSlice() {
+            var application = Start();
+            application.LogOff();
+            var parameters = (FentaniaAuthenticationLogonParameters)SecuritySystem.LogonParameters;
+            parameters.UserName = "bob";
+            parameters.Password = "secret";
+            application.Logon(null);
+            var bob = Assert.IsType<NorthwindSettingsInheritedUser>(SettingsAccessor.Instance.CurrentSlice);
+            Assert.Equal("D2", Assert.IsType<NorthwindSettingsDepartment>(bob.ParentSlice).SliceObject.Code);
+        }
+
         /// <summary>Orders opened and saved in their detail view are numbered by the module's OrderNumerator; the number
         /// of a deleted order is given again. Choice Products adds a line per chosen product at its price.</summary>
         [Fact]
