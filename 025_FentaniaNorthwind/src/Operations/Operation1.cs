@@ -43,9 +43,10 @@ namespace Fentania.Northwind.Operations
                 }
                 catch (Exception ex)
                 {
-                    // A caption lookup failure is wrapped but neither thrown nor traced, so the
-                    // step still continues.
+                    // A caption lookup failure is wrapped and thrown, so the operation stops and
+                    // reports it.
                     var newEx = new InvalidOperationException("CaptionHelper is unaccessable", ex);
+                    throw newEx;
                 }
 
                 Thread.Sleep(Timeout * 1000);
