@@ -34,8 +34,12 @@ namespace Fentania.Northwind
             if (useRole == null)
                 return;
 
-            // A new permission object is created on every update run, so running the updater again
-            // adds the same Department permission again.
+            // A new permission object is created only when the role has no Department permission yet,
+            // so running the updater again leaves the existing Department permission as it is.
+            foreach (SecuritySystemTypePermissionObject existing in useRole.TypePermissions)
+                if (existing.TargetType == typeof(Fentania.Northwind.Classifiers.Department))
+                    return;
+
             var permission = ObjectSpace.CreateObject<SecuritySystemTypePermissionObject>();
 
             permission.TargetType = typeof(Fentania.Northwind.Classifiers.Department);

@@ -239,6 +239,15 @@ namespace Fentania.Tests {
             Assert.Equal(18m, row.Details.Single().UnitPrice);
         }
 
+        /// <summary>The store updated again (a later start) keeps role "Users" with one permission for departments.</summary>
+        [Fact]
+        public void AnotherUpdateAddsNoSecondDepartmentPermission() {
+            var application = Start();
+            application.CreateDatabaseUpdater(application.ObjectSpaceProvider).Update();
+            var users = application.CreateObjectSpace().FindObject<InheritedRole>(new BinaryOperator("Name", "Users"));
+            Assert.Single(users.TypePermissions, p => p.TargetType == typeof(Department));
+        }
+
         /// <summary>An employee put under a superior whose own chain of superiors loops is refused on saving (the check
         /// ends).</summary>
         [Fact]
