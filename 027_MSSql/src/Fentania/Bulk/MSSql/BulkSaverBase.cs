@@ -128,9 +128,11 @@ namespace Fentania.Bulk.MSSql {
                         // Pass 0 inserts new objects straight into the real table; pass 1 loads
                         // changed objects into a temp table and applies them with one UPDATE.
                         for (int i = 0; i < 2; i++) {
+                            if (bk != null) ((IDisposable)bk).Dispose();
                             bk = new SqlBulkCopy(sqlCon);
                             bk.BulkCopyTimeout = this.BulkCopyTimeout;
 
+                            if (cmd != null) cmd.Dispose();
                             cmd = null;
                             if (i == 1) {
                                 // From here on the bulk copy targets the session temp table
@@ -206,6 +208,8 @@ namespace Fentania.Bulk.MSSql {
             } finally {
                 // Runs on success and failure alike, so subclasses clear their pending-change
                 // state even when saving fails part way.
+                if (bk != null) ((IDisposable)bk).Dispose();
+                if (cmd != null) cmd.Dispose();
                 Finally();
             }
         }
