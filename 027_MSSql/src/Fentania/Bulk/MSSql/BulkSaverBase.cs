@@ -170,7 +170,7 @@ namespace Fentania.Bulk.MSSql {
                                     // in the join, so key values are never rewritten.
                                     keyPropPersistName = GetKeyPropertyName(type);
                                     for (int z = 0; z < objsDR.FieldCount; z++) {
-                                        keyPropClsPersistName = objsDR.GetName(z);
+                                        keyPropClsPersistName = bk.ColumnMappings[z].DestinationColumn;
                                         if (keyPropClsPersistName != keyPropPersistName) {
                                             redFldName += string.Format("[{0}] = tbl.[{0}],", keyPropClsPersistName);
                                         }

@@ -45,7 +45,7 @@ namespace Fentania.Bulk.MSSql {
                         //По-сути одну и туже секцию выполняем два раза - один раз с операцией вставки, второй - update'а
                         tmpStr = string.Empty;
                         for (int i = 0; i < 2; i++) {
-                            bk = new SqlBulkCopy(sqlCon);
+                            using (bk = new SqlBulkCopy(sqlCon)) {
                             bk.BulkCopyTimeout = this.BulkCopyTimeout;
                             
                             SqlCommand cmd = null;
@@ -69,7 +69,7 @@ namespace Fentania.Bulk.MSSql {
                                 if (i == 1) {
                                     //Для обновления создаем строку запроса
                                     tmpStr = string.Empty;
-                                    string keyPropPersistName = ses.GetClassInfo(type).KeyProperty.Name;
+                                    string keyPropPersistName = ses.GetClassInfo(type).KeyProperty.MappingField;
                                     foreach (string str in objsDR.HTOrdNumsFields.Values) {
                                         if (str != keyPropPersistName) {
                                             tmpStr += string.Format("[{0}] = tbl.[{0}],", str);
@@ -84,6 +84,7 @@ namespace Fentania.Bulk.MSSql {
                                     recordsToProceccCnt = cmd.ExecuteNonQuery();
                                     Trace.WriteLine(string.Format("Объект типа \"{0}\"; записей обработано: {1}", type, recordsToProceccCnt));
                                 }
+                            }
                             }
                         }
                     }
@@ -119,8 +120,8 @@ namespace Fentania.Bulk.MSSql {
         /// <param name="type">Для какого типа объекта</param>
         /// <returns></returns>
         protected override string   GetKeyPropertyName( Type type ){
-            // Returns the key member name, which the UPDATE uses as the column name in the join.
-            return m_Session.GetClassInfo(type).KeyProperty.Name;
+            // Returns the key's database column name, which the UPDATE uses in the join.
+            return m_Session.GetClassInfo(type).KeyProperty.MappingField;
         }
         /// <summary>
         /// Получить DataReader для перекачки в DB таблицу 
