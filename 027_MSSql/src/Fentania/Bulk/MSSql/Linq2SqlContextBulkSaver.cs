@@ -46,7 +46,7 @@ namespace Fentania.Bulk.MSSql {
                     // first attribute's Name.
                     if (attrs.Length > 0) {
                         m_htTypesToProces.Add(obj.GetType()
-                            , ((TableAttribute)attrs[0]).Name);
+                            , ((TableAttribute)attrs[0]).Name ?? obj.GetType().Name);
                     }
                 }
             }
