@@ -73,18 +73,18 @@ namespace Fentania.Docflow.Win.Controllers
             var tasksHierarchy = (IDocflowTasksHierarchy) documentTypeTask;
             foreach (var docflowProperty1 in tasksHierarchy.Properties)
             {
-                // The first property with no model, no term or no matching view item ends the
-                // whole loop, so the properties after it are left unset.
+                // A property with no model, no term or no matching view item is skipped, and the
+                // properties after it are still set.
                 if (docflowProperty1.Model == null)
-                    return;
+                    continue;
                 if (docflowProperty1.Model.Term == null)
-                    return;
+                    continue;
 
                 var term1 = docflowProperty1.Model.Term;
                 var viewItem1 = args.ModelDetailView.Items.FirstOrDefault(x => x.Id == docflowProperty1.Name) 
                     as IModelPropertyEditor;
                 if (viewItem1 == null)
-                    return;
+                    continue;
                 
                 SetViewItemProperties(viewItem1, term1);
             }
