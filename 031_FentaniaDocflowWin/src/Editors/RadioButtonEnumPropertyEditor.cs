@@ -55,9 +55,10 @@ namespace Fentania.Docflow.Win.Editors
 
         protected override object GetControlValueCore()
         {
-            // Returns the enum value of the first item whose Value is true; items are created with
-            // Value false, so this is null unless something sets it.
-            return Editor.Properties.Items.Cast<RadioGroupItem>().Where(radioButton => ((bool)radioButton.Value)).Select(radioButton => this._controlsHash[radioButton]).FirstOrDefault();
+            // Returns the enum value of the selected item, or null when nothing is selected.
+            if (Editor.SelectedIndex < 0)
+                return null;
+            return this._controlsHash[Editor.Properties.Items[Editor.SelectedIndex]];
         }
 
         protected override object CreateControlCore()
