@@ -96,7 +96,7 @@ namespace Fentania.Docflow.Win.Model.Editors
             var path = ModelEditorHelper.GetModelNodePath((ModelNode) context.Instance);
             // The parent document is found by path containment: the edited node's path has to
             // contain the document node's path.
-            var parent = ((IModelNode)context.Instance).Application.Fentania().Docflow().Documents.FirstOrDefault(x => path.Contains(ModelEditorHelper.GetModelNodePath((ModelNode)x)));
+            var parent = ((IModelNode)context.Instance).Application.Fentania().Docflow().Documents.Where(x => path.Contains(ModelEditorHelper.GetModelNodePath((ModelNode)x))).OrderByDescending(x => ModelEditorHelper.GetModelNodePath((ModelNode)x).Length).FirstOrDefault();
             // Null is returned when no document encloses the node, which clears the edited value
             // instead of keeping it.
             if (parent == null)
@@ -105,7 +105,7 @@ namespace Fentania.Docflow.Win.Model.Editors
             var typeInfo = XafTypesInfo.Instance.FindTypeInfo(parent.ModelClass.TypeInfo.Type);
             // When no schema encloses the node, DocflowDocumentProperties stays null and the
             // editor falls back to parameters.
-            var schema = parent.Schemas.FirstOrDefault(x => path.Contains(ModelEditorHelper.GetModelNodePath((ModelNode)x)));
+            var schema = parent.Schemas.Where(x => path.Contains(ModelEditorHelper.GetModelNodePath((ModelNode)x))).OrderByDescending(x => ModelEditorHelper.GetModelNodePath((ModelNode)x).Length).FirstOrDefault();
             if (schema != null)
                 info.DocflowDocumentProperties = schema.Properties;
             foreach (var dataColumnInfo in typeInfo.Members.Select(m => new XafPropertyDescriptor(m, m.Name))
