@@ -155,7 +155,7 @@ namespace Fentania.Tests {
         }
 
         /// <summary>Lock For Other Users gives the selected tasks to the logged-on participant. Anchor User is
-        /// checked for a task with an original executor; run unchecked it pins the task to the participant,
+        /// unchecked for a task with no anchor executor (its original executor is set); run unchecked it pins the task to the participant,
         /// run checked it unpins it.</summary>
         [Fact]
         public void LockAndAnchorGiveTasksToTheLoggedOnParticipant() {
@@ -168,7 +168,7 @@ namespace Fentania.Tests {
             Assert.Equal("Ann", Saved(application, "Write").Executor.ParticipantName);
 
             var anchor = (CheckAction)controller.Actions["AnchorUser"];
-            Assert.True(anchor.Checked);
+            Assert.False(anchor.Checked);
             anchor.Checked = false;
             anchor.DoExecute();
             Assert.Equal("bob", Saved(application, "Call").AnchorExecutor.ParticipantName);

@@ -54,8 +54,8 @@ namespace Fentania.BC.ToDoList.Controllers
         {
             if (View != null && View.CurrentObject != null)
             {
-                // Checked means the task has an original executor stored.
-                AnchorUser.Checked = ((DCWorkflowTask)View.CurrentObject).OriginalExecutor != null;
+                // Checked means the task has an anchor executor set.
+                AnchorUser.Checked = ((DCWorkflowTask)View.CurrentObject).AnchorExecutor != null;
             }
         }
         protected override void OnDeactivated()
