@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using DevExpress.ExpressApp;
 using DevExpress.ExpressApp.DC;
 using DevExpress.Data.Filtering;
@@ -56,7 +57,8 @@ namespace Fentania.Reports.File
             }
             // Existing template for the same report and generator pair is reused, so calling this
             // repeatedly never creates duplicates.
-            var templates = objectSpace.GetObjects<FileFentaniaReportTemplate>(CriteriaOperator.Parse("[ReportType] = ? And [GeneratorType] = ?", reportType, generatorType));
+            var templates = objectSpace.GetObjects<FileFentaniaReportTemplate>((CriteriaOperator)null, true)
+                .Where(t => t.ReportType == reportType && t.GeneratorType == generatorType).ToList();
             FileFentaniaReportTemplate template;
             if (templates.Count == 0)
             {
