@@ -83,6 +83,7 @@ namespace Fentania.Data.Commands {
             OperationLog logConsole = new OperationLog(Out);
 
             System.IO.StreamWriter w = null;
+            try {
 
             string protocol = "";
             string protocolFile = "";
@@ -206,9 +207,8 @@ namespace Fentania.Data.Commands {
                         foreach (KeyValuePair<string, object> entry in row.Values)
                         {
                             colName += "<|>" + entry.Key;
-                            // A null field value throws here, which stops the import while the
-                            // ObjectCreating level is active.
-                            val += "<|>" + entry.Value.ToString();
+                            // A null field value is written as an empty string.
+                            val += "<|>" + Convert.ToString(entry.Value);
                         }
                         logFile.WriteInfo(string.Format("[col]: {0}", colName));
                         logFile.WriteInfo(string.Format("[val]: {0}", val));
@@ -238,9 +238,10 @@ namespace Fentania.Data.Commands {
             {
                 op.ObjectCreated -= evHandlers.ObjectCreated;
                 op.DataSource.Opened -= evHandlers.Opened;
-                op.DataSource.Closed -= evHandlers.Started;
+                op.DataSource.Closed -= evHandlers.Closed;
                 op.ObjectCreating -= evHandlers.ObjectCreating;
                 op.Started -= evHandlers.Started;
+                op.Finished -= evHandlers.Finished;
             }
 	           
           
@@ -254,11 +255,14 @@ namespace Fentania.Data.Commands {
                 Out.WriteLine("--------------------------------------------------");
             }
 
+            }
+            finally {
             if (parameters.Keys.Contains("protocolfile"))
             {
-                // The protocol file is closed only after the operation and statistics have
-                // finished; an exception earlier leaves it open.
+                // The protocol file is closed after the operation and statistics have
+                // finished, or when an exception ends the command early.
                 if ((Out != null) && (w != null)) w.Close();
+            }
             }
         }
 
