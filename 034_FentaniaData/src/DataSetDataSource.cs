@@ -37,8 +37,8 @@ namespace Fentania.Data
 
 		public ITable GetTable (string tableName)
 		{
-			// A table that has not been loaded is created from the schema, which needs Schema set
-			// and a type map for that name.
+			// A table that has not been loaded is created from the schema, which needs Schema set;
+			// a name with no type map gives a table with no columns.
 			ITable table = Tables.FirstOrDefault (t => t.Name == tableName);
 			
 			if (table == null) {
@@ -54,16 +54,21 @@ namespace Fentania.Data
 			
 			ITypeMap tm = this.Schema.TypeMapping.FirstOrDefault (t => t.TableName == tableName);
 			
-			// tm is null for a name with no mapping, and this loop then throws.
-			foreach (IMemberMap mm in tm.MemberMapping) {
-				dt.Columns.Add (mm.ColumnName);
+			// tm is null for a name with no mapping, and no columns are added then.
+			if (tm != null) {
+				foreach (IMemberMap mm in tm.MemberMapping) {
+					dt.Columns.Add (mm.ColumnName);
+				}
 			}
 			
 			dataSet.Tables.Add (dt);
 			
-			// A new wrapper is returned but not added to Tables, so a later lookup builds another
-			// one; the DataSet then holds the name already and Add throws.
-			return new Table (this, dataSet, tableName);
+			// The new wrapper is added to Tables, so a later lookup finds it.
+			Table table = new Table (this, dataSet, tableName);
+			
+			Tables.Add (table);
+			
+			return table;
 		}
 
 		public void Open ()
