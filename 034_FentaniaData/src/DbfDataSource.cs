@@ -25,30 +25,29 @@ namespace Fentania.Data
             this.Tables = new List<ITable>();
         }
         /// <summary>
-        /// tableName only names the DataTable; the query always reads SourceFile. The reader and
-        /// command are never disposed.
+        /// tableName names the DataTable and the table file that the query reads.
         /// </summary>
         public DataTable GetDataTable(string tableName)
         {
             DataTable dataTable = new DataTable(tableName);
 
-            string query = CreateSelectQuery();
+            string query = CreateSelectQuery(tableName);
 
-            OdbcCommand command = new OdbcCommand(query, Connection);
+            using (OdbcCommand command = new OdbcCommand(query, Connection))
+            using (OdbcDataReader dataReader = command.ExecuteReader())
+            {
+                CreateColumns(dataTable, dataReader);
 
-            OdbcDataReader dataReader = command.ExecuteReader();
-
-            CreateColumns(dataTable, dataReader);
-
-            FillTable(dataTable, dataReader);
+                FillTable(dataTable, dataReader);
+            }
 
             return dataTable;
         }
 
-        private string CreateSelectQuery()
+        private string CreateSelectQuery(string tableName)
         {
             // Backticks quote the path so that spaces in it do not break the statement.
-            return string.Format("SELECT * FROM `{0}\\{1}`", SourceDirectory, this.SourceFile);
+            return string.Format("SELECT * FROM `{0}\\{1}`", SourceDirectory, tableName);
         }
 
         private void CreateColumns(DataTable table, OdbcDataReader dataReader)
@@ -148,7 +147,8 @@ namespace Fentania.Data
 
         private void CreateDbf(string tabName)
         {
-            OdbcCommand command = new OdbcCommand("", Connection);
+            using (OdbcCommand command = new OdbcCommand("", Connection))
+            {
 			
 			// Создание Dbf файла
 			ITable table = Tables.FirstOrDefault (t => t.Name == tabName);
@@ -186,6 +186,7 @@ namespace Fentania.Data
 			command.CommandType = CommandType.Text;
 			
 			command.ExecuteNonQuery ();
+            }
         }
         
         /// <summary>
@@ -264,13 +265,17 @@ namespace Fentania.Data
 			DataRow[] rowsTables = this.GetSchema("Tables").Select("TABLE_NAME like '" + (tableName ?? string.Empty).Replace("'", "''") + "'");
             if (rowsTables.Any())
             {
-                // A table that exists is loaded whole into its own DataSet and added to Tables on
-                // every call, with no check for duplicates.
+                // A table that exists is loaded whole into its own DataSet on every call; its
+                // wrapper replaces any earlier one of the same name in Tables.
                 dataSet.Tables.Add(this.GetDataTable(tableName));
                 dataSet.AcceptChanges();
                 
                 ITable tableOdbc = new DbfTable(this, dataSet, tableName);
-                this.Tables.Add(tableOdbc);
+                int index = this.Tables.IndexOf(this.Tables.FirstOrDefault(t => t.Name == tableName));
+                if (index >= 0)
+                    this.Tables[index] = tableOdbc;
+                else
+                    this.Tables.Add(tableOdbc);
 
                 return tableOdbc;
             }
@@ -304,7 +309,7 @@ namespace Fentania.Data
         private OdbcConnection Connection { get; set; }
 
         /// <summary>
-        /// Open and Close never raise Opened or Closed.
+        /// Open and Close raise Opened and Closed.
         /// </summary>
         public void Open()
         {
@@ -312,11 +317,13 @@ namespace Fentania.Data
                 string.Format(DefaultConnectionString, this.SourceDirectory));
             
             Connection.Open();
+            OnOpened();
 		}
 
         public void Close()
         {
             Connection.Close();
+            OnClosed();
         }
 		
         public event EventHandler<EventArgs> Opened;
