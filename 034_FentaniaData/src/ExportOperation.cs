@@ -46,7 +46,8 @@ namespace Fentania.Data
             using (var objectSpace = Application.CreateObjectSpace())
             {
                 DataSource.Open();
-
+                try
+                {
                 var schema = Settings.Schema;
 
                 foreach (var typeMap in schema.TypeMapping)
@@ -111,9 +112,13 @@ namespace Fentania.Data
                     }
                 }
 
-                // Close is reached only when every row was added; an exception skips it and also
-                // skips Finished.
-                DataSource.Close();
+                }
+                finally
+                {
+                    // Close is reached whether or not every row was added; an exception still
+                    // skips Finished.
+                    DataSource.Close();
+                }
             }
 
             OnOperationFinished();
