@@ -63,8 +63,7 @@ namespace Fentania.Data
 
         public void ReadXml(XmlReader reader)
         {
-            // Children may appear in any order; unknown elements are not consumed by the default
-            // case.
+            // Children may appear in any order; unknown elements are skipped by the default case.
             reader.ReadStartElement("ExportSettings");
             while (reader.IsStartElement())
             {
@@ -88,8 +87,7 @@ namespace Fentania.Data
                         reader.ReadStartElement("Parameters");
                         while (reader.NodeType != XmlNodeType.EndElement && reader.NodeType != XmlNodeType.None)
                         {
-                            // Non-Item children are not consumed, so such content in Parameters
-                            // would keep this loop from advancing.
+                            // Non-Item children are skipped so that this loop keeps advancing.
                             if (reader.Name == "Item")
                             {
                                 reader.ReadStartElement("Item");
@@ -109,6 +107,9 @@ namespace Fentania.Data
                                             parameterValueTypeName = reader.GetAttribute("type");
                                             parameterValueXml = reader.ReadInnerXml();
                                             break;
+                                        default:
+                                            reader.Skip();
+                                            break;
                                     }
                                 }
                                 // Items missing a key or a type name are dropped silently. A
@@ -124,9 +125,15 @@ namespace Fentania.Data
                                 }
                                 reader.ReadEndElement();
                             }
+                            else
+                            {
+                                reader.Skip();
+                            }
                         }
+                        reader.ReadEndElement();
                         break;
                     default:
+                        reader.Skip();
                         break;
                 }
             }

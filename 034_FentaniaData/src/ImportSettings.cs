@@ -100,6 +100,9 @@ namespace Fentania.Data
                                             parameterValueTypeName = reader.GetAttribute("type");
                                             parameterValueXml = reader.ReadInnerXml();
                                             break;
+                                        default:
+                                            reader.Skip();
+                                            break;
                                     }
                                 }
                                 // Items missing a key or a type name are dropped silently. A
