@@ -122,15 +122,22 @@ namespace Fentania.Data
             XDocument document = new XDocument();
             XElement rootElement = new XElement(RootElementName);
             document.Add(rootElement);
+            referencedObjects.Clear();
             foreach (object item in objectsToExport)
             {
                 ExportObject(item, rootElement);
             }
+            HashSet<object> exportedObjects = new HashSet<object>(objectsToExport.Cast<object>());
+            object[] pendingObjects;
             // ToArray takes a copy because ExportObject adds to referencedObjects while this loop
             // runs; changing the set during enumeration would throw.
-            foreach (object item in referencedObjects.ToArray())
+            while ((pendingObjects = referencedObjects.Where(o => !exportedObjects.Contains(o)).ToArray()).Length > 0)
             {
-                ExportObject(item, rootElement);
+                foreach (object item in pendingObjects)
+                {
+                    exportedObjects.Add(item);
+                    ExportObject(item, rootElement);
+                }
             }
             return document;
         }
