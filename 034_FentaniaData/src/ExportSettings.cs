@@ -221,7 +221,7 @@ namespace Fentania.Data
 
         public static ExportSettings LoadFromXml(string fileName)
         {
-            using (FileStream fs = new FileStream(fileName, FileMode.Open))
+            using (FileStream fs = new FileStream(fileName, FileMode.Open, FileAccess.Read))
             {
                 // DTDs and external resolution are turned off, and whitespace is dropped so the
                 // NodeType checks in ReadXml see elements rather than whitespace nodes.

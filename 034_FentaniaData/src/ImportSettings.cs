@@ -119,9 +119,15 @@ namespace Fentania.Data
                                 }
                                 reader.ReadEndElement();
                             }
+                            else
+                            {
+                                reader.Skip();
+                            }
                         }
+                        reader.ReadEndElement();
                         break;
                     default:
+                        reader.Skip();
                         break;
                 }
             }
@@ -235,7 +241,7 @@ namespace Fentania.Data
         /// <returns>Параметры импорта</returns>
         public static ImportSettings LoadFromXml(string fileName)
         {
-            using (FileStream fs = new FileStream(fileName, FileMode.Open))
+            using (FileStream fs = new FileStream(fileName, FileMode.Open, FileAccess.Read))
             {
                 // DTDs and external resolution are turned off, and whitespace is dropped so the
                 // NodeType checks in ReadXml see elements rather than whitespace nodes.

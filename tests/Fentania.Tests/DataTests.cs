@@ -77,6 +77,18 @@ namespace Fentania.Tests {
             Assert.Equal(2, application.CreateObjectSpace().GetObjects<ExternalKeyPair>().Count);
         }
 
+        /// <summary>Settings whose Parameters come before their Schema import by that schema.</summary>
+        [Fact]
+        public void SettingsWithParametersBeforeTheSchemaImportTheSample() {
+            var application = Start("parameters.xml");
+            var sample = Path.Combine(Programs.Root, "034_FentaniaData", "sample");
+            string settings = Temp("parameters-import.xml");
+            File.WriteAllText(settings, File.ReadAllText(Path.Combine(sample, "items-import.xml")).Replace("<Schema>",
+                "<Parameters><Item><Key>threshold</Key><Value type=\"System.Int32\"><int>1</int></Value></Item></Parameters><Schema>"));
+            Assert.Contains("Object created: 2", Run(application, "import", "settings:" + settings, "sourcepath:" + Path.Combine(sample, "items.xml"),
+                "datasourcetype:Fentania.Data.DataSetDataSource", "keyssave:0"));
+        }
+
         [Fact]
         public void ParametersTypesAndFilesAreCheckedBeforeAnythingIsRead() {
             var application = Start("errors.xml");
