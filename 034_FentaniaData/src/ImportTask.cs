@@ -24,7 +24,7 @@ namespace Fentania.Data
         private ImportOptions options;
         private KeyManager keyManager;
         /// <summary>
-        /// Keyed by the referenced object's key; the inner map holds the referring object's key and
+        /// Keyed by the referenced object's type and key; the inner map holds the referring object's key and
         /// the member to fill in once the referenced object can be loaded after the first commit.
         /// </summary>
         private Dictionary<object, Dictionary<object, IMemberInfo>> lostObjects = new Dictionary<object, Dictionary<object, IMemberInfo>>();
@@ -150,8 +150,7 @@ namespace Fentania.Data
             }
 
             // Member values are parsed with the current culture, so it is swapped for one built
-            // from the options and restored at the end. An exception thrown before the restore
-            // leaves the swapped culture on the thread.
+            // from the options and restored at the end, also when an exception is thrown.
             CultureInfo oldCultureInfo = Thread.CurrentThread.CurrentCulture;
             // Starts from the invariant culture, so only the decimal separators and the short date
             // pattern differ from it.
@@ -161,6 +160,8 @@ namespace Fentania.Data
             cultureInfo.DateTimeFormat.ShortDatePattern = this.Options.DatePattern;
             Thread.CurrentThread.CurrentCulture = cultureInfo;
 
+            try
+            {
             if (document.Root != null)
             {
                 // Elements without a type attribute, or naming an unknown type, are skipped.
@@ -179,7 +180,7 @@ namespace Fentania.Data
                 foreach (KeyValuePair<object, Dictionary<object, IMemberInfo>> pair in this.lostObjects)
                 {
                     // Referenced keys that still match no object are left unset.
-                    object associationObject = this.ObjectSpace.GetObjectByKey(this.lostObjectsTypes[pair.Key].Type, pair.Key);
+                    object associationObject = this.ObjectSpace.GetObjectByKey(this.lostObjectsTypes[pair.Key].Type, ((Tuple<Type, object>)pair.Key).Item2);
                     if (associationObject != null)
                     {
                         Dictionary<object, IMemberInfo> itemDictionary = pair.Value;
@@ -198,8 +199,11 @@ namespace Fentania.Data
                 // Second commit saves the references filled in by the pass above.
                 this.ObjectSpace.CommitChanges();
             }
-
-            Thread.CurrentThread.CurrentCulture = oldCultureInfo;
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = oldCultureInfo;
+            }
         }
 
         /// <summary>
@@ -224,6 +228,11 @@ namespace Fentania.Data
             object obj;
             if (key == null)
             {
+                if (this.Mode == ImportMode.UpdateOnly)
+                {
+                    return;
+                }
+
                 obj = this.objectSpace.CreateObject(typeInfo.Type);
                 this.objectSpace.CommitChanges();
                 key = typeInfo.KeyMember.GetValue(obj);
@@ -324,13 +333,14 @@ namespace Fentania.Data
                 return;
             }
 
-            if (!this.lostObjects.ContainsKey(associationKey))
+            object lostKey = Tuple.Create(memberInfo.MemberTypeInfo.Type, associationKey);
+            if (!this.lostObjects.ContainsKey(lostKey))
             {
-                this.lostObjects[associationKey] = new Dictionary<object, IMemberInfo>();
+                this.lostObjects[lostKey] = new Dictionary<object, IMemberInfo>();
             }
 
-            Dictionary<object, IMemberInfo> item = this.lostObjects[associationKey];
-            this.lostObjectsTypes[associationKey] = memberInfo.MemberTypeInfo;
+            Dictionary<object, IMemberInfo> item = this.lostObjects[lostKey];
+            this.lostObjectsTypes[lostKey] = memberInfo.MemberTypeInfo;
             item[refObject] = memberInfo;
         }
 
@@ -379,7 +389,7 @@ namespace Fentania.Data
             }
 
             // Matches isKey="true" in lower case only. First throws when no key property exists.
-            XElement keyElement = element.Elements("Property").First((e) => e.Attribute("isKey").Value == true.ToString(CultureInfo.InvariantCulture).ToLower());
+            XElement keyElement = element.Elements("Property").First((e) => (string)e.Attribute("isKey") == true.ToString(CultureInfo.InvariantCulture).ToLower());
             return keyElement;
         }
 
