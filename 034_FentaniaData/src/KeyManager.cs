@@ -100,8 +100,8 @@ namespace Fentania.Data
 							// Type.GetType resolves only names it can find, such as names from
 							// mscorlib or assembly-qualified names; an unresolved name yields null
 							// instead of an exception.
-							var typeOfTarget = Type.GetType(keys[sourceKeyDescriptor].TypeName);
-							if (typeOfTarget == null)
+							var typeOfTarget = keys[sourceKeyDescriptor].TypeName == null ? null : Type.GetType(keys[sourceKeyDescriptor].TypeName);
+							if (typeOfTarget == null || keys[sourceKeyDescriptor].Value == null)
 							{
 								return (null);
 							}
@@ -118,8 +118,8 @@ namespace Fentania.Data
 			}
 			else if (keys != null && keys.ContainsKey(sourceKeyDescriptor))
 			{
-				var typeOfTarget = Type.GetType(keys[sourceKeyDescriptor].TypeName);
-				if (typeOfTarget == null)
+				var typeOfTarget = keys[sourceKeyDescriptor].TypeName == null ? null : Type.GetType(keys[sourceKeyDescriptor].TypeName);
+				if (typeOfTarget == null || keys[sourceKeyDescriptor].Value == null)
 				{
 					return (null);
 				}
@@ -164,17 +164,16 @@ namespace Fentania.Data
 						{
 							Type typeOfTarget;
 							// A target type name of "CriteriaOperator" is returned as its string
-							// text and is not converted, but only on the store path; a cached hit
-							// below goes through Type.GetType.
+							// text and is not converted.
 							if (keys[sourceKeyDescriptor].TypeName == "CriteriaOperator")
 							{
 								typeOfTarget = Type.GetType("System.String");
 							}
 							else
 							{
-								typeOfTarget = Type.GetType(keys[sourceKeyDescriptor].TypeName);
+								typeOfTarget = keys[sourceKeyDescriptor].TypeName == null ? null : Type.GetType(keys[sourceKeyDescriptor].TypeName);
 							}
-							if (typeOfTarget == null)
+							if (typeOfTarget == null || keys[sourceKeyDescriptor].Value == null)
 							{
 								return (null);
 							}
@@ -188,8 +187,8 @@ namespace Fentania.Data
 			}
 			else if (keys != null && keys.ContainsKey(sourceKeyDescriptor))
 			{
-				var typeOfTarget = Type.GetType(keys[sourceKeyDescriptor].TypeName);
-				if (typeOfTarget == null)
+				var typeOfTarget = keys[sourceKeyDescriptor].TypeName == "CriteriaOperator" ? Type.GetType("System.String") : keys[sourceKeyDescriptor].TypeName == null ? null : Type.GetType(keys[sourceKeyDescriptor].TypeName);
+				if (typeOfTarget == null || keys[sourceKeyDescriptor].Value == null)
 				{
 					return (null);
 				}
@@ -229,6 +228,7 @@ namespace Fentania.Data
 			var sourceKeyDescriptor = new KeyDescriptor(sourceKeyTypeName, sourceKeyName, sourceKeyValue);
 			var targetKeyDescriptor = new KeyDescriptor(targetKeyTypeName, targetKeyName, targetKeyValue);
 			var keys = GetKeysForType(typeOfKey);
+			var wasCached = keys.ContainsKey(sourceKeyDescriptor);
 			// The cache is updated before the store, so a later lookup sees the new pair even
 			// before Save commits it.
 			keys[sourceKeyDescriptor] = targetKeyDescriptor;
@@ -240,9 +240,15 @@ namespace Fentania.Data
 			}
 			else
 			{
-				// In KeysSavePreCached mode no lookup is made, so setting the same source key
-				// twice creates two stored pairs.
-				keyPair = _objectSpace.CreateObject<ExternalKeyPair>();
+				// In KeysSavePreCached mode the store is searched only for a source key that is
+				// already in the cache.
+				keyPair = null;
+				if (wasCached)
+				{
+					var filter = DevExpress.Data.Filtering.CriteriaOperator.Parse("[ObjectType] = ? AND [SourceKeyTypeName] = ? AND [SourceKeyName] = ? AND [SourceKeyValue] = ?", typeOfKey.FullName, sourceKeyTypeName, sourceKeyName, sourceKeyValue);
+					keyPair = _objectSpace.FindObject<ExternalKeyPair>(filter, true);
+				}
+				keyPair = keyPair ?? _objectSpace.CreateObject<ExternalKeyPair>();
 			}
 			// The pair is written only when some field differs, so resetting an unchanged pair
 			// leaves the object space unmodified.
