@@ -66,7 +66,7 @@ namespace Fentania.Data
                 string fileName = rowExportPath + "\\" + tableName;
                 // The file is opened for appending, though it is only reached when the file does
                 // not yet exist.
-                _xmlWriter = new System.IO.StreamWriter(fileName, true);
+                _xmlWriter = new System.IO.StreamWriter(fileName, true, System.Text.Encoding.GetEncoding(866));
                 _xmlWriter.WriteLine("<?xml version=\"1.0\" encoding=\"CP866\"?>");
                 _xmlWriter.WriteLine("<TABLE>");
 
@@ -75,6 +75,8 @@ namespace Fentania.Data
             }
             else
             {
+                if (_xmlReader != null)
+                    _xmlReader.Close();
                 _xmlReader = new System.Xml.XmlTextReader(rowExportPath + "\\" + tableName);
                 if (_xmlReader != null)
                 {
@@ -106,6 +108,10 @@ namespace Fentania.Data
                 // GetTable.
                 _xmlWriter.WriteLine("</TABLE>");
                 _xmlWriter.Close();
+            }
+
+            if (_xmlReader != null) {
+                _xmlReader.Close();
             }
         }
         public event EventHandler<EventArgs> Opened;
