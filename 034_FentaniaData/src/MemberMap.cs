@@ -109,6 +109,7 @@ namespace Fentania.Data
                         MemberExpression = reader.ReadElementString();
                         break;
                     default:
+                        reader.Skip();
                         break;
                 }
             }
