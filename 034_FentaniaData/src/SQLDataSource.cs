@@ -26,10 +26,11 @@ namespace Fentania.Data
         public IList<ITable> Tables { get; private set; }
 
         /// <summary>
-        /// This constructor leaves the DataSet null, so Open fails until it is set.
+        /// This constructor starts with an empty DataSet; SourcePath must be set before Open.
         /// </summary>
         public SQLDataSource()
         {
+            this.dataSet = new DataSet();
         }
 
         public SQLDataSource(string sourcePath)
@@ -54,40 +55,46 @@ namespace Fentania.Data
                 // The name is embedded in a bracketed identifier with "]" doubled, so it cannot
                 // close the brackets. For "A]B" the query reads [T$EAM_A]]B].
                 string sql = string.Format("select * from [T$EAM_{0}]", tableName == null ? null : tableName.Replace("]", "]]"));
-                IDbCommand command = this.connection.CreateCommand();
-                command.CommandType = CommandType.Text;
-                command.CommandText = sql;
-                IDataReader reader = command.ExecuteReader();
-                if (reader != null)
+                using (IDbCommand command = this.connection.CreateCommand())
                 {
-                    DataTable localTable = new DataTable(tableName);
-                    DataTable schemaTable = reader.GetSchemaTable();
-                    for (int i = 0; i < reader.FieldCount; i++)
+                    command.CommandType = CommandType.Text;
+                    command.CommandText = sql;
+                    using (IDataReader reader = command.ExecuteReader())
                     {
-                        if (schemaTable != null)
+                        if (reader != null)
                         {
-                            // Columns are untyped strings by name; values stay as the reader
-                            // returned them.
-                            localTable.Columns.Add(new DataColumn(schemaTable.Rows[i]["ColumnName"].ToString()));
+                            DataTable localTable = new DataTable(tableName);
+                            DataTable schemaTable = reader.GetSchemaTable();
+                            for (int i = 0; i < reader.FieldCount; i++)
+                            {
+                                if (schemaTable != null)
+                                {
+                                    // Columns are untyped strings by name; values stay as the reader
+                                    // returned them.
+                                    localTable.Columns.Add(new DataColumn(schemaTable.Rows[i]["ColumnName"].ToString()));
+                                }
+                            }
+
+                            while (reader.Read())
+                            {
+                                DataRow dataRow = localTable.NewRow();
+                                for (int i = 0; i < reader.FieldCount; i++)
+                                {
+                                    dataRow[i] = reader.GetValue(i);
+                                }
+
+                                localTable.Rows.Add(dataRow);
+                            }
+
+                            reader.Close();
+                            this.dataSet.Tables.Add(localTable);
+                            // The new table goes into both the DataSet and Tables, so later calls
+                            // return it from the cache.
+                            ITable newTable = new Table(this, this.dataSet, tableName);
+                            this.Tables.Add(newTable);
+                            return newTable;
                         }
                     }
-
-                    while (reader.Read())
-                    {
-                        DataRow dataRow = localTable.NewRow();
-                        for (int i = 0; i < reader.FieldCount; i++)
-                        {
-                            dataRow[i] = reader.GetValue(i);
-                        }
-
-                        localTable.Rows.Add(dataRow);
-                    }
-
-                    reader.Close();
-                    this.dataSet.Tables.Add(localTable);
-                    // The new table goes into the DataSet but not into Tables, so each call reads
-                    // it again and adds a DataTable with the same name.
-                    return new Table(this, this.dataSet, tableName);
                 }
             }
 
