@@ -28,10 +28,10 @@ namespace Fentania.Data {
         /// </summary>
         public IEnumerable<IRow> Rows {            
              get {
-                // One row instance is reused for every record; callers must copy values before
-                // moving to the next row.
+                // A new row instance is created for every record.
                 XmlRow row = new XmlRow();
                 while (XmlReader.IsStartElement()) {
+                    row = new XmlRow();
                     XmlReader.ReadStartElement("RECORD");
                     while (XmlReader.IsStartElement()) {
                         string attributeName = XmlReader.GetAttribute("NAME");
@@ -70,13 +70,13 @@ namespace Fentania.Data {
         public void AddRow(IRow row)
         {
             var singlerow = (XmlRow)row;
-            // Values are written without XML escaping, and keys are upper-cased to match the NAME
+            // Values are written with XML escaping, and keys are upper-cased to match the NAME
             // attributes that Rows reads.
             XmlWriter.WriteLine("<RECORD>");
             foreach (var item in singlerow.Values)
             {
                 XmlWriter.WriteLine(string.Format("<FIELD NAME=\"{0}\">{1}</FIELD>", item.Key.ToUpper(),
-                                                  row.GetValue(item.Key).ToString()));
+                                                  System.Security.SecurityElement.Escape(row.GetValue(item.Key).ToString())));
             }
 
             XmlWriter.WriteLine("</RECORD>");
