@@ -37,16 +37,15 @@ namespace Fentania.DockPanels {
 			_lockRefreshItems++;
 		}
 		protected void UnlockRefreshItems() {
-			// The pending refresh runs on every unlock, even while still nested; the counter is
-			// not checked here.
+			// The pending refresh runs only when the outermost lock is released.
 			_lockRefreshItems--;
-			if(_needRefreshItems) {
+			if(_lockRefreshItems <= 0 && _needRefreshItems) {
 				RefreshActionItems(false);
 			}
 		}
 		protected override void OnWindowChanging(Window window) {
 			base.OnWindowChanging(window);
-			Frame.TemplateChanged += window_TemplateChanged;
+			window.TemplateChanged += window_TemplateChanged;
 			Active.BeginUpdate();
 			try {
 				Active.SetItemValue(Key1, false);
