@@ -45,9 +45,12 @@ namespace Fentania.Northwind.Web.App.Templates
                 }
                 String currencySymbol = nfi.CurrencySymbol;
                 // The "n" format uses the current culture's separators and two decimals, for
-                // example 1234.5 becomes "1,234.50" under an English culture. The value is unboxed
-                // with no null check here.
-                lbl.Text = String.Format("{0:n}", (decimal)Editor.PropertyValue);
+                // example 1234.5 becomes "1,234.50" under an English culture. A null value leaves
+                // the label text as it is.
+                if (Editor.PropertyValue != null)
+                {
+                    lbl.Text = String.Format("{0:n}", (decimal)Editor.PropertyValue);
+                }
                 var image = new ASPxImage();
                 var cell = new TableCell();
                 cell.Controls.Add(image);
