@@ -87,14 +87,14 @@ namespace Fentania.Northwind.Web.App.Templates
                 unitCombo.ID = "unitComboBoxID";
                 unitCombo.ClientInstanceName = "unitComboBox" + Editor.PropertyName;
 
-                // Runs on label init. It sets the global script variable value, which the change
+                // Runs on label init. It stores the value on the label's client object, which the change
                 // handler reuses. If a unit other than item 0 is already selected, the text is
                 // rescaled; for example 2500 with item 1 becomes 2.5.
                 string initunitComboScript = String.Format(@"
                 function(s,e) {{
                     var unit = {0};
                     var item = unit.GetItem(0);
-                    value = parseFloat(s.GetValue().replace(',', '.'));
+                    var value = s.baseValue = parseFloat(s.GetValue().replace(',', '.'));
                     if (unit.GetValue() != item.value) {{
                         var intVal = value;
                         item = unit.GetItem(1);
@@ -123,8 +123,9 @@ namespace Fentania.Northwind.Web.App.Templates
                 function(s,e)
                 {{
                     var floatLabel = {0};
+                    var value = floatLabel.baseValue;
                     if (value == 0) {{ 
-                        value = parseFloat(floatLabel.GetValue().replace(',', '.')); 
+                        value = floatLabel.baseValue = parseFloat(floatLabel.GetValue().replace(',', '.')); 
                     }}
                     if (s.GetSelectedIndex() == 0) {{
                         floatLabel.SetText(value.toString());
