@@ -100,7 +100,6 @@ namespace Fentania.ManagedOperations.Win
 							e.CanClose = true;
 							return;
 						case System.Windows.Forms.DialogResult.No:
-							e.CanClose = true;
 							continue;
 						case System.Windows.Forms.DialogResult.Yes:
                             e.CanClose = false;
