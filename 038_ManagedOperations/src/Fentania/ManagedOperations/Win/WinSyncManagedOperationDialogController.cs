@@ -69,9 +69,11 @@ namespace Fentania.ManagedOperations.Win
 				if (container.IsHandleCreated) container.BeginInvoke(new Action(UpdateActions));
 				return; // обработка сообщения о окончании не ошибочных операций должно быть в другом месте
 			}
-			// Invoke needs a window handle, so this waits in 100 ms steps until the handle exists.
-			while (!container.IsHandleCreated)
+			// Invoke needs a window handle, so this waits in 100 ms steps until the handle exists
+			// or the form is disposed.
+			while (!container.IsHandleCreated && !container.IsDisposed)
 				System.Threading.Thread.Sleep(100);
+			if (container.IsDisposed) return;
 
 			SetProgressBarControl100(container);
 
