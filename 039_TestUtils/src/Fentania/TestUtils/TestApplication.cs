@@ -53,9 +53,12 @@ namespace Fentania.TestUtils {
                 // cannot affect later logons.
                 LoggingOn += logonAction.Invoke; 
             }
-            Logon((PopupWindowShowActionExecuteEventArgs)null);
-            if (logonAction != null) {
-                LoggingOn -= logonAction.Invoke;
+            try {
+                Logon((PopupWindowShowActionExecuteEventArgs)null);
+            } finally {
+                if (logonAction != null) {
+                    LoggingOn -= logonAction.Invoke;
+                }
             }
         }
 
