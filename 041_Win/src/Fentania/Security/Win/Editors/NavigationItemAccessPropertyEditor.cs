@@ -53,12 +53,14 @@ namespace Fentania.Security.Win.Editors
 
             tl.Columns.Add();
             tl.Columns[1].Caption = IsNotVisible;
+            tl.Columns[1].FieldName = IsNotVisible;
             // Unbound Boolean column, so the tick box keeps its value without a data source.
             tl.Columns[1].UnboundType = UnboundColumnType.Boolean;
             tl.Columns[1].VisibleIndex = 1;
 
             tl.Columns.Add();
             tl.Columns[2].Caption = id;
+            tl.Columns[2].FieldName = id;
             tl.Columns[2].VisibleIndex = 2;
             tl.Columns[2].Visible = false;
 
