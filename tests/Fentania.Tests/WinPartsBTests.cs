@@ -220,5 +220,18 @@ namespace Fentania.Tests {
                 Assert.Equal("Default/Rules\r\n", stored.Navigation);
             });
         }
+
+        [Fact]
+        public void RoleNavigationStaysHiddenAfterTheMainWindowShowsAnotherView() {
+            var application = SetUp("Fentania.Security.Win");
+            Run(application, window => {
+                var role = ((ISecurityUserWithRoles)SecuritySystem.CurrentUser).Roles.OfType<FentaniaSecuritySystemRole>().First();
+                role.Navigation = "Default/Rules";
+                for (var i = 0; i < 2; i++) window.SetView(application.CreateListView(application.CreateObjectSpace(), typeof(FentaniaSecuritySystemRole), true));
+                var navigation = window.GetController<ShowNavigationItemController>();
+                navigation.RecreateNavigationItems();
+                Assert.False(navigation.ShowNavigationItemAction.Items.Single(i => i.Id == "Default").Items.Single(i => i.Id == "Rules").Active);
+            });
+        }
     }
 }

@@ -33,6 +33,8 @@ namespace Fentania.Security.Win
                 return;
 
             target = Frame.GetController<ShowNavigationItemController>();
+            if (target == null)
+                return;
             // ItemsInitialized fires each time the navigation action items are rebuilt, so hiding
             // is reapplied every time.
             target.ItemsInitialized += new EventHandler<EventArgs>(Controller_ItemsInitialized);
@@ -41,6 +43,11 @@ namespace Fentania.Security.Win
         protected override void OnActivated()
         {
             base.OnActivated();
+            if (target != null)
+            {
+                target.ItemsInitialized -= new EventHandler<EventArgs>(Controller_ItemsInitialized);
+                target.ItemsInitialized += new EventHandler<EventArgs>(Controller_ItemsInitialized);
+            }
         }
         protected override void OnViewControlsCreated()
         {
