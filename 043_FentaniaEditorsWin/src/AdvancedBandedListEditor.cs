@@ -188,7 +188,7 @@ namespace Fentania.Editors.Win {
 				GridHitInfo gridInfo = GridView.CalcHitInfo(ea.Location);
 				// A click opens the record only when it lands on a plain row cell. Clicks on a
 				// header, indicator or other area are not handled.
-				if (gridInfo.InRow && (gridInfo.HitTest == GridHitTest.Row)) {
+				if (gridInfo.InRow && (gridInfo.HitTest == GridHitTest.RowCell)) {
 					ea.Handled = true;
 					OnProcessSelectedItem();
 				}

@@ -2,7 +2,7 @@
 using DevExpress.XtraGrid.Columns;
 
 namespace DevExpress.XtraGrid.Views.Grid.ViewInfo {
-    // What a point of the grid is over: a column header, a row, or neither.
+    // What a point of the grid is over: a column header, a row's cell, a row, or neither.
     public class GridHitInfo {
         public GridHitInfo(GridColumn column, bool inColumn, int rowHandle) {
             Column = column;
@@ -19,7 +19,7 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo {
             get { return InRow && Column != null; }
         }
         public GridHitTest HitTest {
-            get { return InColumn ? GridHitTest.Column : InRow ? GridHitTest.Row : GridHitTest.None; }
+            get { return InColumn ? GridHitTest.Column : InRowCell ? GridHitTest.RowCell : InRow ? GridHitTest.Row : GridHitTest.None; }
         }
     }
 }
