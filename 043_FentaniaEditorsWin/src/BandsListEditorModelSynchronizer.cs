@@ -61,6 +61,7 @@ namespace Fentania.Editors.Win {
                                     continue;
                                 // Columns are matched by name to the settings' property name;
                                 // unmatched ones are skipped.
+                                if (bColumn.Column == null) continue;
                                 var bandedColumn = gridView.Columns.ColumnByName(bColumn.Column.PropertyName);
                                 if (bandedColumn == null) continue;
                                 bandedColumn.RowIndex = rowIndex;

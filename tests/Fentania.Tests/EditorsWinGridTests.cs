@@ -157,6 +157,15 @@ namespace Fentania.Tests {
         }
 
         [Fact]
+        public void ABandColumnSavedWithoutItsColumnIsLeftOutOfTheBand() {
+            SetUp("first");
+            var band = ((IModelListViewAdvancedBanded)application.Model.Views["AdvancedBandedListEditorObject_ListView"]).Bands["Band_1"];
+            band.First().AddNode<IModelListViewBandColumn>("Unlinked");
+
+            Assert.Equal(new[] { "Name1", "Name2" }, Band(View(Open()), "Band_1"));
+        }
+
+        [Fact]
         public void RemoveColumnTakesTheColumnOutOfTheGridAndTheModelAndAddColumnBringsItBack() {
             SetUp("first");
             var listView = Open();
