@@ -16,7 +16,7 @@ namespace Fentania.Editors.Win
 	public class CheckComboBoxEdit : CheckedComboBoxEdit
 	{
 		private PopupContainerControl _result;
-		private object _propertyValues;
+		private object _propertyValues = 0;
 		public CheckedListBoxControl Control;
 		public bool Multicolumn = true;
 		public bool ItemInclude = true;
@@ -119,7 +119,7 @@ namespace Fentania.Editors.Win
 				var objectArray = Control.Items.GetCheckedValues();
 				_propertyValues = 0;
 				int i;
-				for (i = 0; i < Control.CheckedItemsCount; i++)
+				for (i = 0; i < objectArray.Count; i++)
 				{
 					// A value whose bits are partly set already is unchecked; one fully covered is
 					// kept without adding twice.

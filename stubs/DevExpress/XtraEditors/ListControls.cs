@@ -227,8 +227,8 @@ namespace DevExpress.XtraEditors {
         public IEnumerator GetEnumerator() {
             return ((CheckedListBox)owner).Items.GetEnumerator();
         }
-        public object[] GetCheckedValues() {
-            return ((CheckedListBox)owner).CheckedItems.Cast<object>().Select(i => i is CheckedListBoxItem ? ((CheckedListBoxItem)i).Value : i).ToArray();
+        public List<object> GetCheckedValues() {
+            return ((CheckedListBox)owner).CheckedItems.Cast<object>().Select(i => i is CheckedListBoxItem ? ((CheckedListBoxItem)i).Value : i).ToList();
         }
         public int IndexOf(object value) {
             for (int i = 0; i < Count; i++) if (Equals(owner.GetItemValue(i), value)) return i;
