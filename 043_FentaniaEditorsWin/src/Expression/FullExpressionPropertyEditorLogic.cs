@@ -47,9 +47,9 @@ namespace Fentania.Editors.Win.Expression
                     }
 
                     // A key match here means the bracket text is already a caption that the cache
-                    // knows, so it is swapped for the cached value.
-                    if (PropertiesNames.ContainsKey(property)) {
-                        expression = expression.Replace(string.Format("[{0}]", property), PropertiesNames[property]);
+                    // knows, so it is left as it is.
+                    if (PropertiesNames.ContainsKey(string.Format("[{0}]", property))) {
+                        continue;
                     }
                     else if (!string.IsNullOrWhiteSpace(property)) {
                         

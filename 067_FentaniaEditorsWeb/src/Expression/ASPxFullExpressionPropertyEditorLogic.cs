@@ -41,10 +41,9 @@ namespace Fentania.Editors.Web.Expression {
                         ++i;
                     }
                     string caption = property;
-                    // A cached name is replaced without adjusting i, so if the caption differs in
-                    // length the scan position drifts from the original text.
-                    if (PropertiesNames.ContainsKey(property))
-                        expression = expression.Replace($"[{property}]", PropertiesNames[property]);
+                    // A cached caption is already shown as a caption, so it is left as it is.
+                    if (PropertiesNames.ContainsKey($"[{property}]"))
+                        continue;
                     else if (!string.IsNullOrWhiteSpace(property)) {
                         var length = expression.Length;
                         caption = string.Empty;
