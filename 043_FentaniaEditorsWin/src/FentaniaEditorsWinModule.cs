@@ -42,7 +42,7 @@ namespace Fentania.Editors.Win
 					string currentEditorName = parameters.Values[nameOfPropertyName];
 					if (currentEditorName.Contains("AdvBandedListEditor"))
 					{
-						parameters.Values[nameOfPropertyName] = typeof(AdvancedBandedListEditor).Name;
+						parameters.Values[nameOfPropertyName] = typeof(AdvancedBandedListEditor).FullName;
 					}
 				}
 			}
