@@ -40,6 +40,7 @@ namespace Fentania.Editors.Win {
       IObjectSpace os = Properties.Helper.Application.CreateObjectSpace();
       if (e.Button.Kind == ButtonPredefines.Glyph) {
         if (EditValue == null) {
+          os.Dispose();
           return;
         }
         // EditValue belongs to the editor's object space. GetObject loads it into the new space,
@@ -54,6 +55,7 @@ namespace Fentania.Editors.Win {
         Properties.Helper.Application.ShowViewStrategy.ShowView(svpDetail, new ShowViewSource(null, null));
       } else if (e.Button.Kind == ButtonPredefines.Close) {
         ShowLookupList(os);
+        os.Dispose();
       }
     }
 
