@@ -31,6 +31,7 @@ namespace Fentania.Editors.Win {
         private object createdObject = null;
         private NewObjectViewController contr;
         private List<IObjectSpace> newObjectSpaces = new List<IObjectSpace>();
+        private Dictionary<IObjectSpace, object> createdObjects = new Dictionary<IObjectSpace, object>();
 
         // Methods...
         public FentaniaLookupEditor(Type objectType, IModelMemberViewItem info)
@@ -83,10 +84,10 @@ namespace Fentania.Editors.Win {
         }
 
         private void Properties_ButtonClick(object sender, ButtonPressedEventArgs e) {
-            IObjectSpace os = Helper.Application.CreateObjectSpace();
             // Buttons are matched by reference, not by Kind.
             if (e.Button == DetailButton) {
                 if (ControlValue != null) {
+                    IObjectSpace os = Helper.Application.CreateObjectSpace();
                     object obj = os.GetObject(ControlValue);
                     DevExpress.ExpressApp.View view = null;
                     if (Model != null) {
@@ -186,11 +187,12 @@ namespace Fentania.Editors.Win {
         }
 
         /// <summary>
-        /// Only the last created object is kept. Every object space is recorded, so Dispose can
+        /// Each created object is kept with its object space. Every object space is recorded, so Dispose can
         /// detach ModifiedChanged from each one.
         /// </summary>
         void contr_ObjectCreated(object sender, ObjectCreatedEventArgs e) {
             createdObject = e.CreatedObject;
+            createdObjects[e.ObjectSpace] = e.CreatedObject;
             e.ObjectSpace.ModifiedChanged += ObjectSpace_ModifiedChanged;
             newObjectSpaces.Add(e.ObjectSpace);
             e.ObjectSpace.ObjectSaved += new EventHandler<ObjectManipulatingEventArgs>(contr_CreatedObjectSaved);
@@ -206,7 +208,7 @@ namespace Fentania.Editors.Win {
         void ObjectSpace_ModifiedChanged(object sender, EventArgs e) {
             // The created object is mapped into the view's object space before it becomes the edit
             // value.
-            Control.EditValue = View.ObjectSpace.GetObject(createdObject);
+            Control.EditValue = View.ObjectSpace.GetObject(createdObjects[(IObjectSpace)sender]);
             // Pushes the value to the data binding at once instead of waiting for focus to leave.
             BindingHelper.EndCurrentEdit(Control);
         }
@@ -231,6 +233,7 @@ namespace Fentania.Editors.Win {
                     os.ModifiedChanged -= ObjectSpace_ModifiedChanged;
                 }
                 newObjectSpaces.Clear();
+                createdObjects.Clear();
             }
             base.Dispose(disposing);
         }
