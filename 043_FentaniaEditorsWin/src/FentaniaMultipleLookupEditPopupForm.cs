@@ -65,6 +65,9 @@ namespace Fentania.Editors.Win
             _listView = (ListView)_ownerEditFrame.View;
             LookupWindowController lookupWindowController = _ownerEditFrame.GetController<LookupWindowController>();
             NewObjectViewController newObjectViewController = _ownerEditFrame.GetController<NewObjectViewController>();
+            if (newObjectViewController != null) {
+                newObjectViewController.ObjectCreated += newObjectViewController_ObjectCreated;
+            }
             _application = ownerEdit.Application;
             _application.ViewShowing += application_ViewShowing;
             _processCurrentObjectController = _ownerEditFrame.GetController<ListViewProcessCurrentObjectController>();
@@ -126,8 +129,7 @@ namespace Fentania.Editors.Win
                 if (_ownerEditFrame != null) {
                     NewObjectViewController newObjectViewController = _ownerEditFrame.GetController<NewObjectViewController>();
                     if (newObjectViewController != null) {
-                        // Detached here although this form never attaches it; removing a handler
-                        // that was never added does nothing.
+                        // Detached here because the constructor attaches it.
                         newObjectViewController.ObjectCreated -= newObjectViewController_ObjectCreated;
                     }
                     _ownerEditFrame = null;
@@ -344,8 +346,8 @@ namespace Fentania.Editors.Win
                             else {
                                 // The start is never moved here, so only the width is trimmed
                                 // before the OK button.
-                                if (!SizeGripRect.IsEmpty && !IsLeftSizeGrip) width = OkButtonRect.X - SizeGripRect.Right;
-                                else width = OkButtonRect.X - SizeBarRect.Right;
+                                if (!SizeGripRect.IsEmpty && !IsLeftSizeGrip) width = OkButtonRect.X - x;
+                                else width = OkButtonRect.X - x;
                             }
                         }
                     }

@@ -18,7 +18,7 @@ namespace DevExpress.ExpressApp.SystemModule {
             return new[] { typeof(DialogController), typeof(ModificationsController), typeof(NewObjectViewController), typeof(RefreshController),
                 typeof(ListViewProcessCurrentObjectController), typeof(DeleteObjectsViewController), typeof(LinkUnlinkController), typeof(ShowNavigationItemController),
                 typeof(ViewNavigationController), typeof(DiagnosticInfoController), typeof(RecordsNavigationController),
-                typeof(WindowTemplateController), typeof(LogoffController) };
+                typeof(WindowTemplateController), typeof(LogoffController), typeof(DetailViewLinkController) };
 
         }
     }
