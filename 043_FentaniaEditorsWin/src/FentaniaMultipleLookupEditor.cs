@@ -31,6 +31,7 @@ namespace Fentania.Editors.Win
       // The popup lists the element type of the collection, not the type of the property itself.
       Type objectType = Model.ModelMember.MemberInfo.ListElementType;
       Control = new FentaniaMultipleLookupEdit(Application, ObjectSpace, this, objectType);
+      ControlCreated -= OnControlCreated;
       ControlCreated += OnControlCreated;
       return Control;
     }
@@ -45,6 +46,7 @@ namespace Fentania.Editors.Win
     private void OnControlCreated(object sender, EventArgs e)
     {
       AllowEdit.SetItemValue("MemberIsNotReadOnly", true);
+      ObjectSpace.Reloaded -= ObjectSpaceOnReloaded;
       ObjectSpace.Reloaded += ObjectSpaceOnReloaded;
       Control.ShowToolTips = true;
       Control.TextChanged += ControlOnTextChanged;
@@ -99,10 +101,23 @@ namespace Fentania.Editors.Win
     }
 
     /// <summary>
-    /// Left empty so the base class never writes a value to the control; the text is set only by
-    /// the summary methods.
+    /// The base class never writes a value to the control; the text is set only by the summary
+    /// methods, refreshed here for the current collection.
     /// </summary>
-    protected override void ReadValueCore() { }
+    protected override void ReadValueCore()
+    {
+      if (Control != null) UpdateTextAndTooltip(PropertyValue as IList);
+    }
+
+    protected override void Dispose(bool disposing)
+    {
+      if (disposing)
+      {
+        ControlCreated -= OnControlCreated;
+        if (ObjectSpace != null) ObjectSpace.Reloaded -= ObjectSpaceOnReloaded;
+      }
+      base.Dispose(disposing);
+    }
 
     public void UpdateTextAndTooltip(IList collection)
     {
