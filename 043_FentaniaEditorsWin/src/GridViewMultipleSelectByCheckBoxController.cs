@@ -198,6 +198,8 @@ namespace Fentania.Editors.Win {
                     if (e.Shift) {
                         int pFocusedRowHandle = pView.FocusedRowHandle;
                         object pSelected = pView.GetRowCellValue(pFocusedRowHandle, SelectedColumnName);
+                        if (pSelected == null)
+                            break;
                         // pSelected holds the value from before the toggle. A row that was
                         // unticked becomes ticked and gets selected.
                         pView.SetRowCellValue(pFocusedRowHandle, SelectedColumnName, !(bool) pSelected);
@@ -215,6 +217,8 @@ namespace Fentania.Editors.Win {
                     if (e.Shift) {
                         int pFocusedRowHandle = pView.FocusedRowHandle;
                         object pSelected = pView.GetRowCellValue(pFocusedRowHandle, SelectedColumnName);
+                        if (pSelected == null)
+                            break;
                         pView.SetRowCellValue(pFocusedRowHandle, SelectedColumnName, !(bool) pSelected);
                         if (!(bool) pSelected)
                             pView.SelectRow(pFocusedRowHandle);
@@ -227,6 +231,8 @@ namespace Fentania.Editors.Win {
                     int pFocusedRowHandleSpace = pView.FocusedRowHandle;
                     object pSelectedRow =
                         pView.GetRowCellValue(pFocusedRowHandleSpace, SelectedColumnName);
+                    if (pSelectedRow == null)
+                        break;
                     pView.SetRowCellValue(pFocusedRowHandleSpace, SelectedColumnName, !(bool) pSelectedRow);
                     if (!(bool) pSelectedRow)
                         pView.SelectRow(pFocusedRowHandleSpace);
@@ -380,6 +386,8 @@ namespace Fentania.Editors.Win {
                     // follow the sort or filter order.
                     int pVisibleRowHandle = GridListEditor.GridView.GetVisibleRowHandle(i);
                     object pRow = GridListEditor.GridView.GetRow(pVisibleRowHandle);
+                    if (pRow == null)
+                        continue;
                     object pKeyValue = ObjectSpace.GetKeyValue(pRow);
                     if (_selectedObjects.ContainsKey(pKeyValue))
                         GridListEditor.GridView.SelectRow(pVisibleRowHandle);
