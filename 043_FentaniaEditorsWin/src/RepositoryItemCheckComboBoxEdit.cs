@@ -47,7 +47,7 @@ namespace Fentania.Editors.Win {
                     _descriptor = new EnumDescriptor(editValue.GetType());
                 if ((_descriptor == null) && (Items.Count > 0))
                     _descriptor = new EnumDescriptor(Items[0].Value.GetType());
-                if ((_descriptor != null) && (editValue == _descriptor.Values.GetValue(0)))
+                if ((_descriptor != null) && object.Equals(editValue, _descriptor.Values.GetValue(0)))
                     result = _descriptor.GetCaption(0);
             }
             // No item matched, so the text comes from the enum captions.
