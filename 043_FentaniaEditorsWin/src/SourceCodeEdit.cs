@@ -47,10 +47,10 @@ namespace Fentania.Editors.Win {
     }
     void UpdateSizes() {
             // 20 pixels per row, so 5 rows give a minimum editor height of 100. The control adds
-            // the bottom dock height on top of that.
+            // the top and bottom dock heights on top of that.
             syntaxEdit1.MinimumSize = new Size(0, rowCount * 20);
             this.MinimumSize = new Size(syntaxEdit1.MinimumSize.Width,
-                barDockControlBottom.Size.Height + syntaxEdit1.MinimumSize.Height);
+                barDockControlTop.Size.Height + barDockControlBottom.Size.Height + syntaxEdit1.MinimumSize.Height);
       // Changed tells the layout host to read MinSize again.
       OnChanged(EventArgs.Empty);
     }
