@@ -182,6 +182,7 @@ namespace Fentania.Editors.Win
         private void CreateRows(IModelDetailView detailView, Type objectType)
         {
             Grid.Rows.Clear();
+            Grid.RepositoryItems.Clear();
             // The category cache is cleared with the rows; otherwise stale CategoryRow instances
             // from a previous view would be reused.
             _categories.Clear();
@@ -251,7 +252,12 @@ namespace Fentania.Editors.Win
         /// </summary>
         protected string GetDisplayablePropertyName(string memberName)
         {
-            IMemberInfo mi = ReflectionHelper.FindDisplayableMemberDescriptor(ObjectTypeInfo, memberName);
+            return GetDisplayablePropertyName(ObjectTypeInfo, memberName);
+        }
+
+        private static string GetDisplayablePropertyName(ITypeInfo typeInfo, string memberName)
+        {
+            IMemberInfo mi = ReflectionHelper.FindDisplayableMemberDescriptor(typeInfo, memberName);
             return mi == null ? memberName : mi.BindingName;
         }
 
@@ -298,7 +304,7 @@ namespace Fentania.Editors.Win
                 // List members are never shown as rows, even when the model asks for them.
                 row.Visible = row.Visible && (!item.IsList && !typeof(IList).IsAssignableFrom(item.MemberType)) && item.IsPublic && item.IsVisible;
                 if (itemInfo.ModelMember != null && itemInfo.ModelMember.IsVisibleInDetailView != null)
-                    row.Visible = itemInfo.ModelMember.IsVisibleInDetailView.Value;
+                    row.Visible = row.Visible && itemInfo.ModelMember.IsVisibleInDetailView.Value;
                 if (row.Visible)
                 {
                     // Rows with an empty or whitespace category go straight to the grid root
@@ -346,7 +352,7 @@ namespace Fentania.Editors.Win
                     if (row.Properties.RowEdit == null && !typeof(IList).IsAssignableFrom(item.MemberType))
                     {
                         row.Properties.ReadOnly = true;
-                        row.Properties.FieldName = GetDisplayablePropertyName(itemInfo.PropertyName);
+                        row.Properties.FieldName = GetDisplayablePropertyName(XafTypesInfo.Instance.FindTypeInfo(objectType), itemInfo.PropertyName);
                     }
                 }
             }
@@ -463,7 +469,7 @@ namespace Fentania.Editors.Win
                     // block is flushed.
                     Grid.SaveLayoutToStream(zip);
                 }
-                ((IModelWinVerticalGridPropertyEditor)Model).VerticalGridLayout = System.Convert.ToBase64String(stream.GetBuffer());
+                ((IModelWinVerticalGridPropertyEditor)Model).VerticalGridLayout = System.Convert.ToBase64String(stream.ToArray());
             }
 
         }
