@@ -232,12 +232,16 @@ namespace Fentania.Editors.Win {
             }
             else {
                 object value = PropertyValue;
+                if (value == null) {
+                    value = GetNoneValue();
+                }
                 // j is the checklist index that matches the current enum value. It starts at 1
                 // when "All" takes index 0.
                 int j = 0;
                 if (_itemInclude.AllItemsInclude == true) {
                     j = 1;
                 }
+                _checkListControl.ItemCheck -= new DevExpress.XtraEditors.Controls.ItemCheckEventHandler(checkListControl_ItemCheck);
                 _checkListControl.BeginUpdate();
                 foreach(object enumItem in _enumDescriptor.Values){
                     // Zero and null values are skipped here just as when the items were built, so
@@ -269,6 +273,9 @@ namespace Fentania.Editors.Win {
                     }
                 }
                 // "All" is checked once every other item is checked.
+                if (_itemInclude.AllItemsInclude == true) {
+                    _checkListControl.SetItemCheckState(0, CheckState.Unchecked);
+                }
                 if (_checkListControl.CheckedItemsCount == (_checkListControl.ItemCount - 1) && _itemInclude.AllItemsInclude == true) {
                     _checkListControl.SetItemCheckState(0, CheckState.Checked);
                 }
@@ -286,6 +293,7 @@ namespace Fentania.Editors.Win {
                 // zero.
                 if ((_checkListControl.SelectedIndex == 0) && (_checkListControl.GetItemCheckState(0) == CheckState.Unchecked) && (_checkListControl.CheckedItemsCount == (_checkListControl.ItemCount - 1))) {
                     PropertyValue = Enum.ToObject(GetUnderlyingType(), 0);
+                    ReadValueCore();
                 }
                 else {
                     if ((_checkListControl.SelectedIndex == 0) && (_checkListControl.GetItemCheckState(0) == CheckState.Checked)) {
@@ -363,7 +371,7 @@ namespace Fentania.Editors.Win {
         protected override void Dispose(bool disposing) {
             try {
                 if (disposing) {
-                    if (this.Control != null) {
+                    if (this.Control is BaseEdit) {
                         BaseControl.EditValueChanged-=new EventHandler(Editor_EditValueChanged);
                     }
                 }
@@ -465,6 +473,7 @@ namespace Fentania.Editors.Win {
             // instead of null.
             if (string.IsNullOrEmpty(Convert.ToString(e.Value)) && (_noneValue != null)) {
                 ((CheckComboBoxEdit)sender).EditValue = _noneValue;
+                e.Value = _noneValue;
                 e.Handled = true;
             }
         }

@@ -355,6 +355,20 @@ namespace Fentania.Tests {
             Assert.Equal(MyDaysOfWeek.Monday | MyDaysOfWeek.Friday, obj.Day);
         }
 
+        [Fact]
+        public void AViewShowingTheFlagsEnumAsACheckedListCloses() {
+            SetUp();
+            var objectSpace = application.CreateObjectSpace();
+            var obj = objectSpace.CreateObject<EnumPropertyEditorObject>();
+            obj.Day = MyDaysOfWeek.Monday;
+            var model = (IModelDetailView)application.Model.Views[application.FindDetailViewId(typeof(EnumPropertyEditorObject))];
+            ((IModelEditorTypeExtension)model.Items["Day"]).EnumViewType = enumViewType.CheckedList;
+            var view = Open(objectSpace, obj, "Day", typeof(WinEnumPropertyEditor));
+            Assert.IsType<CheckedListBoxControl>(((PropertyEditor)view.FindItem("Day")).Control);
+
+            view.Dispose();
+        }
+
         static int Index(CheckedListBoxControl list, object value) {
             return Enumerable.Range(0, list.ItemCount).Single(i => Equals(list.GetItemValue(i), value));
         }
