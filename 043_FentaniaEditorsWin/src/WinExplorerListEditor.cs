@@ -84,7 +84,7 @@ namespace Fentania.Editors.Win {
             var hit = view.CalcHitInfo(eventArgs.X, eventArgs.Y);
             // Only a click on the folder cell descends into that row; clicks elsewhere keep normal
             // grid behaviour.
-            if (hit.Column != null && hit.Column.FieldName == "Folder") {
+            if (hit.InRowCell && hit.Column != null && hit.Column.FieldName == "Folder") {
                 var obj = view.GetRow(hit.RowHandle);
                 CurrentNode = obj;
                 UpdateCriteria();
