@@ -68,15 +68,15 @@ namespace Fentania.Editors.Win
             base.SaveModelCore();
             if (Control == null || Control.layoutControl1 == null)
                 return;
-            // The GZip stream is closed before GetBuffer so the compressed data is complete; the
-            // whole buffer, unused tail included, is encoded.
+            // The GZip stream is closed before ToArray so the compressed data is complete; only
+            // the written bytes are encoded.
             using (var stream = new MemoryStream())
             {
                 using (var zip = new GZipStream(stream, CompressionMode.Compress))
                 {
                     Control.layoutControl1.SaveLayoutToStream(zip);
                 }
-                ((IModelTabbedDetailPropertyEditor)Model).Tabs.TabsLayout = Convert.ToBase64String(stream.GetBuffer());
+                ((IModelTabbedDetailPropertyEditor)Model).Tabs.TabsLayout = Convert.ToBase64String(stream.ToArray());
             }
 
         }
