@@ -89,6 +89,20 @@ namespace Fentania.Tests {
         }
 
         [Fact]
+        public void DbUpdateLeavesAStoreOfNewerModulesAsItIs() {
+            var folder = Install("newer");
+            Run(folder, "/dbupdate silent");
+            var file = Path.Combine(folder, "RunCmd.Data.xml");
+            // The store as a newer FentaniaModule left it.
+            File.WriteAllText(file, File.ReadAllText(file).Replace("<Value Name=\"Name\">FentaniaModule</Value>\n    <Value Name=\"Version\">0.0.0.0</Value>",
+                "<Value Name=\"Name\">FentaniaModule</Value>\n    <Value Name=\"Version\">9.9.9.9</Value>"));
+            var output = Run(folder, "/dbupdate silent");
+            Assert.Contains("Module 'FentaniaModule' is older than the database (0.0.0.0 < 9.9.9.9).", output);
+            Assert.DoesNotContain("Database successfully updated.", output);
+            Assert.Contains("<Value Name=\"Version\">9.9.9.9</Value>", File.ReadAllText(file));
+        }
+
+        [Fact]
         public void ACommandRunsAfterLogonOnlyOnAnUpToDateStore() {
             var folder = Install("logon");
             Assert.Contains("database has been upgraded to version", Run(folder, "/l /c Purge"));

@@ -34,9 +34,9 @@ namespace Fentania.Tools.RunCmd.ProgramActions
             Console.WriteLine(Properties.Resources.UpdatingDatabaseViaConnectionString);
             Console.WriteLine(Application.ObjectSpaceProvider.ConnectionString);
             Console.WriteLine();
-            var error = dbUpdater.CheckCompatibility();
             try
             {
+                var error = dbUpdater.CheckCompatibility();
                 // A null error means the database already matches the modules.
                 if (error != null)
                 {
@@ -90,9 +90,9 @@ namespace Fentania.Tools.RunCmd.ProgramActions
                 }
                 else
                 {
-                    // Other version errors print that no update is needed but still fall through
-                    // to Update below.
+                    // Other version errors print that no update is needed and skip Update below.
                     Console.WriteLine(Properties.Resources.UpdateNotNeded);
+                    return;
                 }
             }
             else if (!silent)
