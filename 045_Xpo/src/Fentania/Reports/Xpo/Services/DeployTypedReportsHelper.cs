@@ -30,10 +30,10 @@ namespace Fentania.Reports.Xpo.Services
         {
             // The name is taken before the try block so a failure can still be logged under it.
             var reportName = ExtractReportName(reportResourceName);
+            DevExpress.Persistent.BaseImpl.ReportData reportData = null;
             
             try
             {
-                DevExpress.Persistent.BaseImpl.ReportData reportData = null;
                 Fentania.Reports.Xaf.XafFentaniaReportTemplate template = null;
 
                 // For a typed layout the first template with this name is kept and the others are
@@ -87,6 +87,10 @@ namespace Fentania.Reports.Xpo.Services
                 // A report that fails to install is logged as a warning and does not stop the
                 // remaining resources.
                 System.Diagnostics.Trace.TraceWarning("Отчет [{0}] не установлен. [{1}]", reportName, ex.ToString());
+                // Only the new row of the failed report is taken back: the updating object space
+                // also holds the other updaters' work, which is committed after them all.
+                if (reportData != null && reportData.Session.IsNewObject(reportData))
+                    reportData.Delete();
             }
         }
 
@@ -95,7 +99,8 @@ namespace Fentania.Reports.Xpo.Services
             using (DevExpress.ExpressApp.Reports.XafReport rep = new DevExpress.ExpressApp.Reports.XafReport())
             {
                 rep.ReportName = reportName;
-                rep.LoadLayout(assembly.GetManifestResourceStream(reportResourceName));
+                using (var layoutStream = assembly.GetManifestResourceStream(reportResourceName))
+                    rep.LoadLayout(layoutStream);
                 reportData.IsInplaceReport = inplace;
                 reportData.SaveReport(rep);
                 reportData.Save();
