@@ -54,7 +54,7 @@ namespace Fentania.Tests {
             output = Programs.Run("Fentania.Tools.Xti", "\"" + directory + "\" \"" + list + "\" /u");
 
             // Mono's file registry keeps key names in lower case, so the installer's case-sensitive
-            // match of the assembly name removes nothing here; it runs and reports each key it visits.
+            // match of the public key token removes nothing here; it runs and reports each key it visits.
             Assert.Contains(@"Removed: HKEY_LOCAL_MACHINE\software\wow6432node\microsoft\visualstudio\11.0\toolboxcontrolsinstaller\Fentania", output);
             Assert.Contains(@"Removed: HKEY_CURRENT_USER\software\microsoft\visualstudio\11.0_config\toolboxcontrolsinstaller\Fentania", output);
         }

@@ -324,22 +324,19 @@ namespace Fentania.Tools.Xti
             if (Environment.Is64BitOperatingSystem)
             {
                 if (version == VsVersion.Vs2010 &&
-                    Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Wow6432Node\Microsoft\VisualStudio\10.0\ToolboxControlsInstaller", true) !=
-                    null)
+                    TciKeyExists(@"SOFTWARE\Wow6432Node\Microsoft\VisualStudio\10.0\ToolboxControlsInstaller"))
                 {
                     return true;
                 }
 
                 if (version == VsVersion.Vs2012 &&
-                    Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Wow6432Node\Microsoft\VisualStudio\11.0\ToolboxControlsInstaller", true) !=
-                    null)
+                    TciKeyExists(@"SOFTWARE\Wow6432Node\Microsoft\VisualStudio\11.0\ToolboxControlsInstaller"))
                 {
                     return true;
                 }
 
                 if (version == VsVersion.Vs2013 &&
-                    Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Wow6432Node\Microsoft\VisualStudio\12.0\ToolboxControlsInstaller", true) !=
-                    null)
+                    TciKeyExists(@"SOFTWARE\Wow6432Node\Microsoft\VisualStudio\12.0\ToolboxControlsInstaller"))
                 {
                     return true;
                 }
@@ -347,28 +344,33 @@ namespace Fentania.Tools.Xti
             else
             {
                 if (version == VsVersion.Vs2010 &&
-                    Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Microsoft\VisualStudio\10.0\ToolboxControlsInstaller", true) !=
-                    null)
+                    TciKeyExists(@"SOFTWARE\Microsoft\VisualStudio\10.0\ToolboxControlsInstaller"))
                 {
                     return true;
                 }
 
                 if (version == VsVersion.Vs2012 &&
-                    Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Microsoft\VisualStudio\11.0\ToolboxControlsInstaller", true) !=
-                    null)
+                    TciKeyExists(@"SOFTWARE\Microsoft\VisualStudio\11.0\ToolboxControlsInstaller"))
                 {
                     return true;
                 }
 
                 if (version == VsVersion.Vs2013 &&
-                    Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Microsoft\VisualStudio\12.0\ToolboxControlsInstaller", true) !=
-                    null)
+                    TciKeyExists(@"SOFTWARE\Microsoft\VisualStudio\12.0\ToolboxControlsInstaller"))
                 {
                     return true;
                 }
             }
 
             return false;
+        }
+
+        private static bool TciKeyExists(string path)
+        {
+            using (var key = Registry.LocalMachine.OpenSubKey(path, true))
+            {
+                return key != null;
+            }
         }
 
         private void InstallControlsInAllVs()
@@ -415,6 +417,7 @@ namespace Fentania.Tools.Xti
         private void RegisterAssembliesForSpecificVs(VsVersion vsVersion)
         {
             Console.WriteLine("\nAdding registry keys...\n");
+            var cleaned = new HashSet<string>();
 
             switch (vsVersion)
             {
@@ -504,10 +507,12 @@ namespace Fentania.Tools.Xti
 
                             try
                             {
-                                RemoveRegistryKeys(hklm2012, asmName, publicKey);
+                                if (cleaned.Add(asmName + "," + publicKey))
+                                {
+                                    RemoveRegistryKeys(hklm2012, asmName, publicKey);
+                                    RemoveRegistryKeys(hkcu2012, asmName, publicKey);
+                                }
                                 AddRegistryKeys(hklm2012, codeBase, fullName, asmName, tabName, name);
-
-                                RemoveRegistryKeys(hkcu2012, asmName, publicKey);
                                 AddRegistryKeys(hkcu2012, codeBase, fullName, asmName, tabName, name);
 
                                 Console.WriteLine("Added: {0}\\{1}", hklm2012, asmName);
@@ -557,10 +562,12 @@ namespace Fentania.Tools.Xti
 
                         try
                         {
-                            RemoveRegistryKeys(hklm2012, asmName, publicKey);
+                            if (cleaned.Add(asmName + "," + publicKey))
+                            {
+                                RemoveRegistryKeys(hklm2012, asmName, publicKey);
+                                RemoveRegistryKeys(hkcu2012, asmName, publicKey);
+                            }
                             AddRegistryKeys(hklm2012, codeBase, fullName, asmName, tabName, name);
-
-                            RemoveRegistryKeys(hkcu2012, asmName, publicKey);
                             AddRegistryKeys(hkcu2012, codeBase, fullName, asmName, tabName, name);
 
                             Console.WriteLine("Added: {0}\\{1}", hklm2012, asmName);
@@ -585,7 +592,7 @@ namespace Fentania.Tools.Xti
         }
 
         /// <summary>
-        /// Only 2010 and 2012 are handled; for 2013 nothing is removed.
+        /// 2010, 2012 and 2013 are handled.
         /// </summary>
         private void UnregisterAssembliesForSpecificVs(VsVersion vsVersion)
         {
@@ -652,7 +659,7 @@ namespace Fentania.Tools.Xti
                     hkcu2012 = Registry.CurrentUser.OpenSubKey
                         (@"SOFTWARE\Microsoft\VisualStudio\11.0_Config\ToolboxControlsInstaller", true);
 
-                    if (hklm2012 == null || hkcu2012 == null)
+                    if (hklm2012 == null && hkcu2012 == null)
                         return;
 
                     foreach (var compRow in _dataSet.Tables["Components"].Rows)
@@ -667,8 +674,8 @@ namespace Fentania.Tools.Xti
 
                         try
                         {
-                            RemoveRegistryKeys(hklm2012, asmName, publicKey);
-                            RemoveRegistryKeys(hkcu2012, asmName, publicKey);
+                            if (hklm2012 != null) RemoveRegistryKeys(hklm2012, asmName, publicKey);
+                            if (hkcu2012 != null) RemoveRegistryKeys(hkcu2012, asmName, publicKey);
 
                             Console.WriteLine("Removed: {0}\\{1}", hklm2012, asmName);
                             Console.WriteLine("Removed: {0}\\{1}", hkcu2012, asmName);
@@ -680,8 +687,53 @@ namespace Fentania.Tools.Xti
                         }
                     }
 
-                    hklm2012.Close();
-                    hkcu2012.Close();
+                    if (hklm2012 != null) hklm2012.Close();
+                    if (hkcu2012 != null) hkcu2012.Close();
+                    break;
+                case VsVersion.Vs2013:
+                    if (Environment.Is64BitOperatingSystem)
+                    {
+                        hklm2012 = Registry.LocalMachine.OpenSubKey
+                            (@"SOFTWARE\Wow6432Node\Microsoft\VisualStudio\12.0\ToolboxControlsInstaller", true);
+                    }
+                    else
+                    {
+                        hklm2012 = Registry.LocalMachine.OpenSubKey
+                            (@"SOFTWARE\Microsoft\VisualStudio\12.0\ToolboxControlsInstaller", true);
+                    }
+                    hkcu2012 = Registry.CurrentUser.OpenSubKey
+                        (@"SOFTWARE\Microsoft\VisualStudio\12.0_Config\ToolboxControlsInstaller", true);
+
+                    if (hklm2012 == null && hkcu2012 == null)
+                        return;
+
+                    foreach (var compRow in _dataSet.Tables["Components"].Rows)
+                    {
+                        var row = compRow as DataRow;
+
+                        if (row == null)
+                            continue;
+
+                        var asmName = row["ComponentAssembly"].ToString();
+                        var publicKey = row["ComponentAssemblyPublicKeyToken"].ToString();
+
+                        try
+                        {
+                            if (hklm2012 != null) RemoveRegistryKeys(hklm2012, asmName, publicKey);
+                            if (hkcu2012 != null) RemoveRegistryKeys(hkcu2012, asmName, publicKey);
+
+                            Console.WriteLine("Removed: {0}\\{1}", hklm2012, asmName);
+                            Console.WriteLine("Removed: {0}\\{1}", hkcu2012, asmName);
+                        }
+                        catch (Exception ex)
+                        {
+                            Console.WriteLine("Not removed: {0}\\{1}{2}\tReason: {3}", hklm2012, 
+                                asmName, Environment.NewLine, ex.Message);
+                        }
+                    }
+
+                    if (hklm2012 != null) hklm2012.Close();
+                    if (hkcu2012 != null) hkcu2012.Close();
                     break;
             }
         }
@@ -690,14 +742,16 @@ namespace Fentania.Tools.Xti
         {
             RegistryKey keyAssemblyFullName = null;
 
-            // The read-only probe handle is not closed; the key is then reopened writable or
+            // The read-only probe handle is closed; the key is then reopened writable or
             // created.
-            if (root.OpenSubKey(fullName) == null)
+            var probe = root.OpenSubKey(fullName);
+            if (probe == null)
             {
                 keyAssemblyFullName = root.CreateSubKey(fullName);
             }
             else
             {
+                probe.Close();
                 keyAssemblyFullName = root.OpenSubKey(fullName, true);
             }
 
@@ -708,21 +762,24 @@ namespace Fentania.Tools.Xti
                     String.Empty + ProductInfo.AssemblyTrademark + " " + ProductInfo.MajorMinorVersion,
                     RegistryValueKind.String /* Value Kind */);
                 keyAssemblyFullName.SetValue("CodeBase", codeBase);
+                var itemCategories = keyAssemblyFullName.CreateSubKey("ItemCategories");
+                keyAssemblyFullName.Close();
                 // The variable is reused and now refers to the ItemCategories subkey.
-                keyAssemblyFullName = keyAssemblyFullName.CreateSubKey("ItemCategories");
+                keyAssemblyFullName = itemCategories;
 
                 if (keyAssemblyFullName != null)
                 {
                     // The value name is the component's full type name and the data is its toolbox
                     // tab; a null tab becomes an empty string through ToString in the caller.
                     keyAssemblyFullName.SetValue(componentName, tabName, RegistryValueKind.String);
+                    keyAssemblyFullName.Close();
                 }
             }
         }
 
         /// <summary>
-        /// Substring matching: a key for "Foo.Bar" also matches "Foo", and an empty token matches
-        /// every key containing the assembly name.
+        /// The key must start with the assembly name and a comma, and an empty token matches
+        /// every such key.
         /// </summary>
         private void RemoveRegistryKeys(RegistryKey root, string assemblyName, string publicKey)
         {
@@ -730,7 +787,7 @@ namespace Fentania.Tools.Xti
 
             foreach (var key in keyNames)
             {
-                if (key.Contains(assemblyName) && key.Contains(publicKey))
+                if (key.StartsWith(assemblyName + ",", StringComparison.OrdinalIgnoreCase) && key.Contains(publicKey))
                 {
                     root.DeleteSubKeyTree(key);
                 }
