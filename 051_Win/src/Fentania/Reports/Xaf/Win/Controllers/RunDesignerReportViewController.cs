@@ -37,6 +37,8 @@ namespace Fentania.Reports.Xaf.Win.Controllers {
             if (trd.TypedReportData == null) {
                 // The handlers are attached only on the wizard path, so closing a designer opened
                 // for an existing report never relinks the template.
+                _controller.CustomShowDesignForm -= ControllerCustomShowDesignForm;
+                _controller.NewXafReportWizardShowing -= c_NewXafReportWizardShowing;
                 _controller.CustomShowDesignForm += ControllerCustomShowDesignForm;
                 _controller.NewXafReportWizardShowing += c_NewXafReportWizardShowing;
                 _controller.ShowWizard(typeof(TypedReportData));
