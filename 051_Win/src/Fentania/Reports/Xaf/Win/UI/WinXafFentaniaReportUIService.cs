@@ -67,7 +67,7 @@ namespace Fentania.Reports.Xaf.Win.UI {
 		/// directory afterwards.
 		/// </summary>
 		private bool ShowSaveFileDialog(FentaniaReportExportFormat format, out string fileName) {
-			SaveFileDialog dialog = new SaveFileDialog {
+			using(SaveFileDialog dialog = new SaveFileDialog {
 				FileName = GetFileNameToSave(format),
 				CheckPathExists = true,
 				OverwritePrompt = true,
@@ -75,10 +75,11 @@ namespace Fentania.Reports.Xaf.Win.UI {
 				Filter = GetSaveFileDialogFilter(format),
 				InitialDirectory = Environment.GetFolderPath(Environment.SpecialFolder.Personal),
 				RestoreDirectory = true
-			};
-			DialogResult dialogResult = dialog.ShowDialog();
-			fileName = dialog.FileName;
-			return dialogResult == DialogResult.OK;
+			}) {
+				DialogResult dialogResult = dialog.ShowDialog();
+				fileName = dialog.FileName;
+				return dialogResult == DialogResult.OK;
+			}
 		}
 
 		/// <summary>

@@ -58,6 +58,7 @@ namespace Fentania.Reports.Excel.Win.UI
             {
                 FentaniaReportBuilder.ExportToXlsx(dialog.FileName);
             }
+            dialog.Dispose();
         }
 
         protected override void PreviewCore(string filePath)

@@ -35,6 +35,7 @@ namespace Fentania.Reports.File.Win.UI {
             if(res == DialogResult.OK) {
                 FentaniaReportBuilder.ExportToZip(dlg.FileName, null);
             }
+            dlg.Dispose();
         }
     }
 }
