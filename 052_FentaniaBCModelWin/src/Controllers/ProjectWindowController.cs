@@ -10,7 +10,7 @@ using Fentania.BC.Model.Win.ProjectEditor;
 namespace Fentania.BC.Model.Win.Controllers {
     public partial class ProjectWindowController : WindowController {
         private void openProjectAction_Execute(object sender, SimpleActionExecuteEventArgs e){
-            var dialog = new OpenFileDialog();
+            using (var dialog = new OpenFileDialog()){
             // Starts browsing in the process working directory; only .xafml files are offered.
             dialog.InitialDirectory = Directory.GetCurrentDirectory();
             dialog.Filter = "Projects (*.xafml)|*.xafml";
@@ -18,6 +18,7 @@ namespace Fentania.BC.Model.Win.Controllers {
                 // Loading goes through the shared SafeThreadProjectLoader instance with no
                 // application passed, the same call reload uses.
                 SafeThreadProjectLoader.Instance.LoadProject(dialog.FileName, (XafApplication)null);
+            }
             }
         }
 

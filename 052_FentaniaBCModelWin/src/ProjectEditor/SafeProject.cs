@@ -136,13 +136,14 @@ namespace Fentania.BC.Model.Win.ProjectEditor {
 				if (isRebuildOnly)
 					this.Project.Rebuild();
 				else {
-					var odlg = new OpenFileDialog { Filter = "*.xafml|*.xafml|All Files|*.*", FileName = this.Project.ProjectFile.FullName };
+					using (var odlg = new OpenFileDialog { Filter = "*.xafml|*.xafml|All Files|*.*", FileName = this.Project.ProjectFile.FullName }) {
 					if (odlg.ShowDialog() != DialogResult.OK)
 						return;
 					var fileName = odlg.FileName;
 					// Opening a file replaces the editor's project with a new one on the same XAF
 					// application.
 					this.Project = new Project(this.Project.XafApplication,fileName);
+					}
 
 				}
 				projectEditorForm1.Refresh();
