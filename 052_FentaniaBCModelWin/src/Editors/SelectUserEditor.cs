@@ -28,9 +28,13 @@ namespace Fentania.BC.Model.Win.Editors {
 			f.ShowDialog();
 			// A current object is taken even if the form was closed without confirming; with no
 			// current object the old value is kept.
+			object result = value;
 			if (lv1.CurrentObject != null)
-				return lv1.CurrentObject.ToString();
-			return value;
+				result = lv1.CurrentObject.ToString();
+			f.Dispose();
+			lv1.Dispose();
+			os.Dispose();
+			return result;
 		}
 		public override bool GetPaintValueSupported(System.ComponentModel.ITypeDescriptorContext context) {
 			return false;
