@@ -72,18 +72,23 @@ namespace Fentania.BC.Model.Win.ProjectEditor {
 			grid.DataSource = project.ProjectLayers;
 
 			Form popupForm = CreateForm(grid, "Select Layer", null);
+			try {
+				if (popupForm.ShowDialog() != DialogResult.OK)
+					return null;
 
-			if (popupForm.ShowDialog() != DialogResult.OK)
-				return null;
-
-			var selrows = gridView.GetSelectedRows();
-			if (selrows == null)
-				return null;
-			if (selrows.Length == 0)
-				return null;
-			// Row handles index ProjectLayers directly, which holds only while the grid is neither
-			// sorted nor filtered.
-			return project.ProjectLayers[selrows[0]];
+				var selrows = gridView.GetSelectedRows();
+				if (selrows == null)
+					return null;
+				if (selrows.Length == 0)
+					return null;
+				// Row handles are mapped to data source indices so sorting or filtering the grid
+				// still yields the selected layer.
+				return project.ProjectLayers[gridView.GetDataSourceRowIndex(selrows[0])];
+			}
+			finally {
+				popupForm.Dispose();
+				barManager1.Dispose();
+			}
 		}
 
 		/// <summary>
