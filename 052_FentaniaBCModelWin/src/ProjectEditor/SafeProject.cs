@@ -128,8 +128,12 @@ namespace Fentania.BC.Model.Win.ProjectEditor {
 				// The flag makes the open handler rebuild the current project instead of asking
 				// for a file; it must be cleared afterwards so that a real Open still prompts.
 				isRebuildOnly = true;
-				OpenAction.DoExecute();
-				isRebuildOnly = false;
+				try {
+					OpenAction.DoExecute();
+				}
+				finally {
+					isRebuildOnly = false;
+				}
 			}
 			bool isRebuildOnly;
 			void controller_CustomLoadModel(object sender, CustomLoadModelEventArgs e) {
