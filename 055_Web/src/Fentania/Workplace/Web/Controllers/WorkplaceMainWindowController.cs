@@ -38,6 +38,7 @@ namespace Fentania.Workplace.Web.Controllers {
             this.SwitchWorkplaceAction.Execute += new SingleChoiceActionExecuteEventHandler(this.SwitchWorkplaceAction_Execute);
             this.TargetWindowType = WindowType.Main;
             this.Activated += new EventHandler(this.MainWindowController_Activated);
+            this.Deactivated += new EventHandler(this.MainWindowController_Deactivated);
         }
         public WorkplaceMainWindowController() {
             InitializeComponent();
@@ -47,10 +48,12 @@ namespace Fentania.Workplace.Web.Controllers {
             get { return WorkplaceManager.Instance; }
         }
         private void MainWindowController_Activated(object sender, EventArgs e) {
-            // Subscribes on every activation and never unsubscribes, so repeated activation adds
-            // further handlers.
+            // Subscribes on every activation; the handler is removed again on deactivation.
             Manager.WorkplaceSelected += new EventHandler<WorkplaceSelectedEventArgs>(Manager_WorkplaceSelected);
             UpdateListInSwitchWorkplaceAction();
+        }
+        private void MainWindowController_Deactivated(object sender, EventArgs e) {
+            Manager.WorkplaceSelected -= new EventHandler<WorkplaceSelectedEventArgs>(Manager_WorkplaceSelected);
         }
         private void UpdateListInSwitchWorkplaceAction() {
             SwitchWorkplaceAction.Items.Clear();
