@@ -19,6 +19,10 @@ namespace Fentania.Workplace {
         IContainer components = null;
 
         protected override void Dispose(bool disposing) {
+            if(disposing) {
+                ModelDifferenceStoreManager.Instance.BeforeChangeUserModelDifferenceStoreFactory -= new EventHandler<ChangeStoreFactoryEventArgs>(BeforeChangeUserModelDifferenceStoreFactory);
+                ModelDifferenceStoreManager.Instance.AfterChangeUserModelDifferenceStoreFactory -= new EventHandler<ChangeStoreFactoryEventArgs>(AfterChangeUserModelDifferenceStoreFactory);
+            }
             if(disposing && components != null) {
                 components.Dispose();
             }
