@@ -188,9 +188,10 @@ namespace Fentania.Workplace {
                 // Role listing needs a security system that exposes a role type.
                 throw new NotSupportedException("Системы без поддержки ролей не поддерживаются.");
             }
-            IObjectSpace os = Application.CreateObjectSpace();
-            IEnumerable<ISecurityRole> roles = os.GetObjects(roleTypeProvider.RoleType).Cast<ISecurityRole>();
-            AddRoleBasedWorkplacesToList(list, roles, workplaceFileHaveToExist);
+            using (IObjectSpace os = Application.CreateObjectSpace()) {
+                IEnumerable<ISecurityRole> roles = os.GetObjects(roleTypeProvider.RoleType).Cast<ISecurityRole>();
+                AddRoleBasedWorkplacesToList(list, roles, workplaceFileHaveToExist);
+            }
         }
 
         protected void AddRoleBasedWorkplacesToList(IList<WorkplaceDescriptor> list, IEnumerable<ISecurityRole> roles, bool workplaceFileHaveToExist) {
