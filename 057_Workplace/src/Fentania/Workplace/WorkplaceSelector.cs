@@ -37,6 +37,7 @@ namespace Fentania.Workplace
         /// </summary>
         void selectorWindow_OnCustomizePopupWindowParams(object sender, CustomizePopupWindowParamsEventArgs args)
         {
+            IsAccepted = false;
             IObjectSpace os = ObjectSpaceInMemory.CreateNew();
             string workPlaceName = string.Empty;
             if (Manager.HaveAvailableWorkplaces)
