@@ -22,6 +22,7 @@ namespace Fentania.Win.Templates.ActionContainers
         {
             // Unsubscribing keeps the action from refreshing this item after it is disposed.
             Action.ItemsChanged -= singleChoiceAction_Changed;
+            ClearTree();
             base.Dispose();
         }
         void ClearTree()
