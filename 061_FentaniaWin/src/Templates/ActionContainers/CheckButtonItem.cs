@@ -53,11 +53,14 @@ namespace Fentania.Win.Templates.ActionContainers{
         }
 
         /// <summary>
-        /// Only the control's handler is detached here; the handler on the action stays attached.
+        /// Both the control's handler and the handler on the action are detached here.
         /// </summary>
         public override void Dispose(){
             if (Control != null){
                 Control.CheckedChanged -= new ItemClickEventHandler(CheckButtonItem_CheckedChanged);
+            }
+            if (Action != null){
+                Action.CheckedChanged -= new EventHandler<EventArgs>(Action_CheckedChanged);
             }
             base.Dispose();
         }
