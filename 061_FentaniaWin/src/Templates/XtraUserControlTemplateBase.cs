@@ -290,6 +290,10 @@ namespace Fentania.Win.Templates
                     base.Dispose(disposing);
                 }
             }
+            else
+            {
+                base.Dispose(disposing);
+            }
         }
 
         #region Component Designer generated code
