@@ -178,6 +178,32 @@ namespace Fentania.Tests {
             Assert.Equal(OrderState.Registrating, orders[0].OrderDetails.Single().DetailsState);
         }
 
+        /// <summary>Choice Products is offered on an order's lines and adds a line per chosen product at its price.</summary>
+        [Fact]
+        public void ChoiceProductsOnAnOrdersLinesAddsALinePerChosenProduct() {
+            var application = SetUp("northwind-dc-choice");
+            var objectSpace = application.CreateObjectSpace();
+            var chai = objectSpace.CreateObject<Product>();
+            chai.Code = "P1";
+            chai.UnitPrice = 18m;
+            var chang = objectSpace.CreateObject<Product>();
+            chang.Code = "P2";
+            chang.UnitPrice = 19m;
+            var order = AddOrder(objectSpace, AddCustomer(objectSpace, "A"), 10m);
+            objectSpace.CommitChanges();
+            var detailView = application.CreateDetailView(objectSpace, order);
+            Show(application, detailView);
+            detailView.CreateControls();
+            var lines = detailView.GetItems<DevExpress.ExpressApp.Editors.ListPropertyEditor>().Single(e => e.PropertyName == "OrderDetails");
+            var choice = (PopupWindowShowAction)lines.Frame.GetController<Fentania.Northwind.DC.Controllers.ChoicePoductsViewController>().Actions["FillOrdersDetailsFromProducts"];
+            Assert.True(choice.Active, "Choice Products is not offered on the order's lines");
+            choice.ShowPopupWindow();
+            var popup = application.ShowViewStrategy.Windows.Last();
+            ((ListView)popup.View).SetSelectedObjects(new[] { popup.View.ObjectSpace.GetObject(chai), popup.View.ObjectSpace.GetObject(chang) });
+            Accept(application);
+            Assert.Equal(new[] { 18m, 19m }, order.OrderDetails.Select(d => d.UnitPrice).OrderBy(p => p));
+        }
+
         [Fact]
         public void CalcOrderTotalShowsTheOrdersTotalWithoutOrWithDiscount() {
             var application = SetUp("northwind-dc-total");

@@ -77,7 +77,7 @@ namespace Fentania.Northwind.DC.Controllers
             base.LookupObjectsAction = this.fillOrderDetailsFromProductsAction;
             base.LookupObjectType = typeof(Product);
             base.TargetObjectType = typeof(OrderDetails);
-            base.TargetViewNesting = Nesting.Root;
+            base.TargetViewNesting = Nesting.Nested;
             base.TargetViewType = ViewType.ListView;
             base.TypeOfView = typeof(ListView);
         }
