@@ -35,13 +35,13 @@ namespace Fentania.Northwind.DC.Controllers
         }
 
         private void popupWindowShowAction1_Execute(object sender, DevExpress.ExpressApp.Actions.PopupWindowShowActionExecuteEventArgs e) {
-            // The lambda reads the operation field when it runs, not when it is created. Opening
-            // the popup again replaces the field, so a process that is still running would then
-            // use the newer parameter object.
+            // The lambda uses a local copy of the operation field. Opening the popup again replaces
+            // the field, but a process that is still running keeps its own parameter object.
+            var currentOperation = operation;
             var process = new ManagedOperation(Application) {
                 Name = "Глобальный процесс 1",
-                ProcessCode = (item) => operation.Stage1(item),
-                TotalStep = operation.Count
+                ProcessCode = (item) => currentOperation.Stage1(item),
+                TotalStep = currentOperation.Count
             };
             process.Start();
 

@@ -32,11 +32,12 @@ namespace Fentania.FeatureCenter.ManagedOperations
         private void popupWindowShowAction1_Execute(object sender, PopupWindowShowActionExecuteEventArgs e)
         {
             // ZoneType is not set here, so this run keeps the ManagedOperation default zone.
+            var currentOperation = operation;
             var oper = new ManagedOperation(Application)
             {
                 Name = "Глобальный процесс 1",
-                ProcessCode =  item => operation.Stage1(item) ,
-                TotalStep = operation.Count,
+                ProcessCode =  item => currentOperation.Stage1(item) ,
+                TotalStep = currentOperation.Count,
             };
             oper.Start();
         }
