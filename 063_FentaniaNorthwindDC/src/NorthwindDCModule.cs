@@ -111,9 +111,11 @@ namespace Fentania.Northwind.DC {
             Fentania.BC.Numerators.NumeratorManager.Instance.AddLink(new Fentania.BC.Numerators.NumeratorLink(numerator, typeof(Documents.Order), "Number"));
             if (Fentania.Utils.DatabaseHelper.IsDatabaseCompatible(application))
             {
-                var os = application.CreateObjectSpace();
-                Fentania.ManagedOperations.OperationManager.SetManagedOperationsTimeExpired(os, 10);
-                os.CommitChanges();
+                using (var os = application.CreateObjectSpace())
+                {
+                    Fentania.ManagedOperations.OperationManager.SetManagedOperationsTimeExpired(os, 10);
+                    os.CommitChanges();
+                }
             }
         }
 
