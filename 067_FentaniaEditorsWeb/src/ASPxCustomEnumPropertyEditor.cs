@@ -208,9 +208,9 @@ namespace Fentania.Editors.Web
                 var template = new MyListBoxTemplate();
 
                 _dropDownControl.DropDownWindowTemplate =template;
-                // Relies on MyListBoxTemplate giving its list the ID "listbox". If that ID
-                // changes, this lookup finds nothing.
-                _checkListBox = (ASPxCheckBoxList)_dropDownControl.FindControl("listbox");
+                // Takes the list straight from MyListBoxTemplate, which creates it before the
+                // template is instantiated.
+                _checkListBox = template.Listbox;
 
                 _checkListBox.ClientInstanceName = "checklistbox";
 
@@ -577,13 +577,13 @@ namespace Fentania.Editors.Web
         public MyListBoxTemplate()
         {
             Listbox = new ASPxCheckBoxList();
+            Listbox.ClientInstanceName = "listbox";
         }
 
         public void InstantiateIn(Control container)
         {
 
             Listbox.ID = "listbox";
-            Listbox.ClientInstanceName = "listbox";
             container.Controls.Add(Listbox);
 
         }
