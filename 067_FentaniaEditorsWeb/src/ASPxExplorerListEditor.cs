@@ -204,7 +204,7 @@ namespace Fentania.Editors.Web {
         /// An empty id navigates to the top level.
         /// </summary>
         public void ProcessAction(string parameter) {
-            string[] strings = parameter.Split(':');
+            string[] strings = parameter.Split(new char[] { ':' }, 2);
             if(strings.Length < 2) {
                 return;
             }
