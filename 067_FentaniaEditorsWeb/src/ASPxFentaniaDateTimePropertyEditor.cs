@@ -54,7 +54,7 @@ namespace Fentania.Editors.Web {
                 if(dateEdit == null)
                     return;
 
-                // The Init script builds the shared window.DateEdit state from the current UI
+                // The Init script builds the shared window.DateEdit state from the current
                 // culture's separator and short date pattern. With "/" and "M/d/yyyy", periods
                 // becomes ["M","d","yyyy"]. The helpers are placed on window, so every editor on
                 // the page shares one DateEdit object and the last one initialised wins.
@@ -168,8 +168,8 @@ namespace Fentania.Editors.Web {
 
                                                                             return textBoxValue;
                                                                         }}
-                                                                  }}", CultureInfo.CurrentUICulture.DateTimeFormat.DateSeparator,
-                                                                       CultureInfo.CurrentUICulture.DateTimeFormat.ShortDatePattern);
+                                                                  }}", CultureInfo.CurrentCulture.DateTimeFormat.DateSeparator,
+                                                                       CultureInfo.CurrentCulture.DateTimeFormat.ShortDatePattern);
 
 
                 // The KeyDown handler runs on every key. F12 (123) passes untouched, Backspace and
@@ -178,6 +178,7 @@ namespace Fentania.Editors.Web {
                 // current period.
                 dateEdit.ClientSideEvents.KeyDown = String.Format(@"function(sender, e) {{  var keyPressed = e.htmlEvent.keyCode;
                                                                                             var textBox = sender.inputElement;
+                                                                                            DateEdit.currentCheckingPeriod = sender.skipSeparatorPeriod || null;
 
                                                                                             if (keyPressed == '123')
                                                                                                 return;
@@ -194,6 +195,7 @@ namespace Fentania.Editors.Web {
                                                                                                 DateEdit.currentCheckingPeriod = DateEdit.periods[0];
 
                                                                                             textBox.value = ProcessPeriod(textBox.value, e.htmlEvent);
+                                                                                            sender.skipSeparatorPeriod = DateEdit.currentCheckingPeriod;
                                                                                         }}");
             }
         }
