@@ -249,6 +249,8 @@ namespace Fentania.Tests {
                 HttpContext.Current = new HttpContext(new SimpleWorkerRequest("Default.aspx", "PopupWindowId=" + popup.Id + "&ActionID=" + refresh.Id, new StringWriter()));
                 Assert.Equal(TemplateContext.ApplicationWindow, ((IHttpRequestManager)new FentaniaHttpRequestManager()).GetTemplateContext());
                 go.Set();
+                // The left operation stores its end in the test's folder, which is deleted after the test.
+                SpinWait.SpinUntil(() => running.IsFinalized, Programs.BusyMachineWait);
             }
         }
     }
