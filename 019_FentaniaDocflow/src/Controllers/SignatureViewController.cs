@@ -97,6 +97,16 @@ namespace Fentania.Docflow.Controllers
 
         private void YesActionExecute(object sender, SimpleActionExecuteEventArgs e)
         {
+            SetSignatureStatus(e, SignatureStatus.Yes);
+        }
+
+        private void NoActionExecute(object sender, SimpleActionExecuteEventArgs e)
+        {
+            SetSignatureStatus(e, SignatureStatus.No);
+        }
+
+        private void SetSignatureStatus(SimpleActionExecuteEventArgs e, SignatureStatus status)
+        {
             // Every selected signature (with none selected, the current object) is changed; if none
             // is a signature, nothing is set or committed.
             var changed = false;
@@ -105,29 +115,13 @@ namespace Fentania.Docflow.Controllers
                 var docflowSignature = selectedObject as IDocflowSignature;
                 if (docflowSignature == null)
                     continue;
-                docflowSignature.SignatureStatus = SignatureStatus.Yes;
+                docflowSignature.SignatureStatus = status;
                 changed = true;
             }
             if (!changed)
                 return;
             // Commits the whole view object space at once, saving any other pending edits with the
             // status.
-            ObjectSpace.CommitChanges();
-        }
-
-        private void NoActionExecute(object sender, SimpleActionExecuteEventArgs e)
-        {
-            var changed = false;
-            foreach (var selectedObject in e.SelectedObjects.Count > 0 ? e.SelectedObjects : new[] { e.CurrentObject })
-            {
-                var docflowSignature = selectedObject as IDocflowSignature;
-                if (docflowSignature == null)
-                    continue;
-                docflowSignature.SignatureStatus = SignatureStatus.No;
-                changed = true;
-            }
-            if (!changed)
-                return;
             ObjectSpace.CommitChanges();
         }
     }

@@ -644,65 +644,23 @@ namespace Fentania.Tools.Xti
                     root2010.Close();
                     break;
                 case VsVersion.Vs2012:
+                case VsVersion.Vs2013:
                     RegistryKey hklm2012;
                     RegistryKey hkcu2012;
+                    // 2012 and 2013 differ only in their registry version.
+                    var vsKey = vsVersion == VsVersion.Vs2013 ? "12.0" : "11.0";
                     if (Environment.Is64BitOperatingSystem)
                     {
                         hklm2012 = Registry.LocalMachine.OpenSubKey
-                            (@"SOFTWARE\Wow6432Node\Microsoft\VisualStudio\11.0\ToolboxControlsInstaller", true);
+                            (@"SOFTWARE\Wow6432Node\Microsoft\VisualStudio\" + vsKey + @"\ToolboxControlsInstaller", true);
                     }
                     else
                     {
                         hklm2012 = Registry.LocalMachine.OpenSubKey
-                            (@"SOFTWARE\Microsoft\VisualStudio\11.0\ToolboxControlsInstaller", true);
+                            (@"SOFTWARE\Microsoft\VisualStudio\" + vsKey + @"\ToolboxControlsInstaller", true);
                     }
                     hkcu2012 = Registry.CurrentUser.OpenSubKey
-                        (@"SOFTWARE\Microsoft\VisualStudio\11.0_Config\ToolboxControlsInstaller", true);
-
-                    if (hklm2012 == null && hkcu2012 == null)
-                        return;
-
-                    foreach (var compRow in _dataSet.Tables["Components"].Rows)
-                    {
-                        var row = compRow as DataRow;
-
-                        if (row == null)
-                            continue;
-
-                        var asmName = row["ComponentAssembly"].ToString();
-                        var publicKey = row["ComponentAssemblyPublicKeyToken"].ToString();
-
-                        try
-                        {
-                            if (hklm2012 != null) RemoveRegistryKeys(hklm2012, asmName, publicKey);
-                            if (hkcu2012 != null) RemoveRegistryKeys(hkcu2012, asmName, publicKey);
-
-                            Console.WriteLine("Removed: {0}\\{1}", hklm2012, asmName);
-                            Console.WriteLine("Removed: {0}\\{1}", hkcu2012, asmName);
-                        }
-                        catch (Exception ex)
-                        {
-                            Console.WriteLine("Not removed: {0}\\{1}{2}\tReason: {3}", hklm2012, 
-                                asmName, Environment.NewLine, ex.Message);
-                        }
-                    }
-
-                    if (hklm2012 != null) hklm2012.Close();
-                    if (hkcu2012 != null) hkcu2012.Close();
-                    break;
-                case VsVersion.Vs2013:
-                    if (Environment.Is64BitOperatingSystem)
-                    {
-                        hklm2012 = Registry.LocalMachine.OpenSubKey
-                            (@"SOFTWARE\Wow6432Node\Microsoft\VisualStudio\12.0\ToolboxControlsInstaller", true);
-                    }
-                    else
-                    {
-                        hklm2012 = Registry.LocalMachine.OpenSubKey
-                            (@"SOFTWARE\Microsoft\VisualStudio\12.0\ToolboxControlsInstaller", true);
-                    }
-                    hkcu2012 = Registry.CurrentUser.OpenSubKey
-                        (@"SOFTWARE\Microsoft\VisualStudio\12.0_Config\ToolboxControlsInstaller", true);
+                        (@"SOFTWARE\Microsoft\VisualStudio\" + vsKey + @"_Config\ToolboxControlsInstaller", true);
 
                     if (hklm2012 == null && hkcu2012 == null)
                         return;
