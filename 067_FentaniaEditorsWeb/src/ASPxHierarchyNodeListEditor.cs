@@ -151,20 +151,15 @@ namespace Fentania.Editors.Web
          }
          else
          {
-            int index = -1;
             IMemberInfo member = XafTypesInfo.Instance.FindTypeInfo(e.NodeObject.GetType()).FindMember("Oid");
-            // Only the last child whose key is a root key is removed, so a node already shown as a
+            // Every child whose key is a root key is removed, so a node already shown as a
             // root does not also appear under a parent.
-            for (int i = 0; i < e.Children.Count; i++)
+            for (int i = e.Children.Count - 1; i >= 0; i--)
             {
                if (_rootKeyList.Contains(member.GetValue(e.Children[i]).ToString()))
                {
-                  index = i;
+                  e.Children.RemoveAt(i);
                }
-            }
-            if (index != -1)
-            {
-               e.Children.RemoveAt(index);
             }
          }
       }
