@@ -490,12 +490,11 @@ namespace Fentania.Editors.Web {
             if (AllowEdit) {
                 this.newBtn.ClientEnabled = AddingEnabled;
                 this.clrBtn.ClientEnabled = ClearingEnabled;
-                // The new-button script is wired up only when clearing is enabled, so turning off
-                // clearing also leaves the new button without a click script.
-                if (!ClearingEnabled) {
-                    return;
+                // The clear-button script is wired up only when clearing is enabled; the new
+                // button gets its click script either way.
+                if (ClearingEnabled) {
+                    SetClientClearButtonScript();
                 }
-                SetClientClearButtonScript();
                 // The popup size comes from the static windowWidth and windowHeight fields, which
                 // every instance of this editor shares.
                 string script = Application.PopupWindowManager.GenerateModalOpeningScript(
