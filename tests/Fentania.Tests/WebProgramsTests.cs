@@ -955,7 +955,7 @@ namespace Fentania.Tests {
         /// <summary>087's expression demo: a click on the button beside an object's Expression box runs its script, which opens
         /// the full expression editor on the box's text in a popup, whose find button's click opens its lookup list; an invalid expression's OK
         /// is refused with its message and the popup stays, Cancel leaves the box, a valid one's OK writes it into the box
-        /// and Save stores it.</summary>
+        /// and Save stores it; text typed into the box afterwards is what the next Save stores.</summary>
         [Fact]
         public void FeatureCenterExpressionButtonOpensTheFullEditorWhoseOKWritesTheBox() {
             var browser = LoggedOn(FeatureCenter);
@@ -975,6 +975,8 @@ namespace Fentania.Tests {
             Assert.Contains("value=\"[Name] + &#39;r84&#39;\" name=\"Xaf$Expression$ctl00$Editor\"", browser.Get("Default.aspx"));
             browser.Click("Save");
             Assert.Contains("<Value Name=\"Expression\">[Name] + 'r84'</Value>", FeatureCenterData());
+            browser.Post("Xaf$Expression$ctl00$Editor", "[Name] + 'r85'", browser.Button("Save"), "Save");
+            Assert.Contains("<Value Name=\"Expression\">[Name] + 'r85'</Value>", FeatureCenterData());
         }
 
         // Clicks the button of that name, whose script opens a popup, and opens the popup.

@@ -135,6 +135,9 @@ namespace Fentania.Editors.Web.Expression
             else
             {
                 e.CanCloseWindow = false;
+                // The window stays open, so the handlers detached on accept are attached again.
+                editor.CollectParametersValues += EditorCollectParametersValues;
+                e.PopupWindow.GetController<DialogController>().Accepting += DialogControllerAccepting;
             }
         }
 
@@ -150,9 +153,9 @@ namespace Fentania.Editors.Web.Expression
                 ContextObject = CurrentObject,
                 Parameters = _parameters
             };
-            // _expression is reset to the stored value on every open, so a cancelled popup does
+            // _expression is cleared on every open, so a cancelled popup does
             // not leave an earlier accepted text behind.
-            _expression = (XafVariantString)PropertyValue;
+            _expression = null;
             var dv = _application.CreateDetailView(os, helper);
             dv.Caption = Model.Caption;
             if (helper.ObjectType != null)
@@ -193,6 +196,7 @@ namespace Fentania.Editors.Web.Expression
         protected override void WriteValueCore()
         {
             PropertyValue = (String.IsNullOrWhiteSpace(_expression)) ? GetControlValueCore() : _expression;
+            _expression = null;
         }
 
         /// <summary>
