@@ -66,7 +66,7 @@ namespace Fentania.Editors.Web {
 			editorDescriptors.Add(new ListEditorDescriptor(new EditorTypeRegistration("TreeListEditor", typeof(Fentania.Base.IHierarchyNode), typeof(ASPxExplorerListEditor), false)));
 			editorDescriptors.Add(new ListEditorDescriptor(new EditorTypeRegistration("TreeListEditor", typeof(Fentania.Base.IHierarchyNode), typeof(ASPxHierarchyNodeListEditor), true)));
             editorDescriptors.Add(new PropertyEditorDescriptor(new EditorTypeRegistration("StringPropertyEditor", typeof(string), typeof(WebViewIdPropertyEditor), false)));
-			editorDescriptors.Add(new PropertyEditorDescriptor(new EditorTypeRegistration("LookupProperty", typeof(object), typeof(ASPxQuickChoicePropertyEditor), true)));
+			editorDescriptors.Add(new PropertyEditorDescriptor(new EditorTypeRegistration("LookupProperty", typeof(object), typeof(ASPxQuickChoicePropertyEditor), false)));
 			editorDescriptors.Add(new PropertyEditorDescriptor(new EditorTypeRegistration("GeoPointPropertyEditor", typeof(Fentania.Base.GeoPoint), typeof(ASPxGoogleMapsPropertyEditor), true)));
 			editorDescriptors.Add(new PropertyEditorDescriptor(new EditorTypeRegistration("PropertyGridEditor", typeof(object), typeof(WebVerticalGridPropertyEditor), false)));
             editorDescriptors.Add(new PropertyEditorDescriptor(new EditorTypeRegistration("EnumPropertyEditor", typeof(System.Enum), typeof(ASPxCustomEnumPropertyEditor), false)));
