@@ -85,9 +85,9 @@ namespace Fentania.Editors.Web {
                 return;
             }
 
-            // Looks the editor's property up among the popup view class's own members; an
-            // inherited member is not found, and nothing is changed.
-            var memberViewItem = View.Model.ModelClass.OwnMembers[editor.PropertyName];
+            // Takes the model member of the editor's property on the owning object; without one,
+            // nothing is changed.
+            var memberViewItem = editor.Model == null ? null : editor.Model.ModelMember;
 
             if (memberViewItem == null) {
                 return;
