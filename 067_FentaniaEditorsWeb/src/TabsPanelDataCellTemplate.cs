@@ -16,8 +16,7 @@ namespace Fentania.Editors.Web {
 
 		public void InstantiateIn(Control container) {
 			TreeListDataCellTemplateContainer cell = (TreeListDataCellTemplateContainer)container;
-			// Assumes the node has both ImageField and Caption values; a null Caption throws when
-			// it is converted to text.
+			// ImageField and Caption values may be null; a null Caption is shown as empty text.
 			TreeListNode node = cell.TreeList.FindNodeByKeyValue(cell.NodeKey);
 
 			// 1 row x 2 columns table for node controls
@@ -50,7 +49,7 @@ namespace Fentania.Editors.Web {
 			Literal textLiteral = new Literal();
 			// Encode mode HTML-escapes the caption, so markup in the data is shown as text.
 			textLiteral.Mode = LiteralMode.Encode;
-			textLiteral.Text = node["Caption"].ToString();
+			textLiteral.Text = node["Caption"] != null ? node["Caption"].ToString() : string.Empty;
 
 			textCell.Controls.Add(textLiteral);
 		}
