@@ -420,7 +420,11 @@ namespace Fentania.Editors.Web
         private Control FindCardListEditorTemplateByTemplateResolvers()
         {
             IModelTemplateResolverOptions templateResolverOptions = _iModelApplication.Options.TemplateResolverOptions();
-            // No null check on the options, unlike the other resolvers. The first non-empty rule
+            if (templateResolverOptions == null)
+            {
+                return null;
+            }
+            // Without options there is no template. The first non-empty rule
             // either loads its control or throws; it never falls through to a later rule.
             foreach (IModelResolver templateResolver in templateResolverOptions.CustomTemplates.CardListEditor.OrderBy(a => a.Index))
             {
