@@ -198,12 +198,13 @@ namespace Fentania.Editors.Web {
             if (WebWindow.CurrentRequestWindow == null) {
                 return;
             }
-            WebWindow.CurrentRequestWindow.RegisterClientScript("FocusedChangeFunction", GetScript(), true);
+            WebWindow.CurrentRequestWindow.RegisterClientScript(string.Format("{0}_FocusedChangeFunction", TabsPanel.ClientInstanceName), GetScript(), true);
             TabsPanel.ClientSideEvents.FocusedNodeChanged = GetHandlerScript(string.Format("{0}_FocusedNodeChanged", TabsPanel.ClientInstanceName));
             ViewPanel.ClientSideEvents.EndCallback = GetHandlerScript(string.Format("{0}_EndCallback", ViewPanel.ClientInstanceName));
-            // Restores the server-side focused node on the client after load; the server must
-            // already have a focused node when this runs.
-            TabsPanel.ClientSideEvents.Init = $"function (s,e) {{s.SetFocusedNodeKey('{TabsPanel.FocusedNode.Key}'); }}";
+            // Restores the server-side focused node on the client after load, when the server has
+            // a focused node.
+            if (TabsPanel.FocusedNode != null)
+                TabsPanel.ClientSideEvents.Init = $"function (s,e) {{s.SetFocusedNodeKey('{TabsPanel.FocusedNode.Key}'); }}";
         }
 
         public void SetFrameTemplate(object template) {
