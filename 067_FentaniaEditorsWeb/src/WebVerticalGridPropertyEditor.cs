@@ -72,9 +72,10 @@ namespace Fentania.Editors.Web {
                     detailViewModelHandler(node as IModelDetailView);
             }
             IModelDetailView modelDetailView = CreateModelDetailView(obj, node as IModelDetailView);
-            // Builds a new view on every read, bound to this editor's object space and application
-            // from Setup.
-            _detailView = new DetailView(modelDetailView, ObjectSpace, obj, Application, false);
+            // Builds a new view when the view id changes, bound to this editor's object space and
+            // application from Setup.
+            if (_detailView == null || _detailView.Id != modelDetailView.Id)
+                _detailView = new DetailView(modelDetailView, ObjectSpace, obj, Application, false);
 
             if (_detailView != null) {
                 _detailView.CurrentObject = PropertyValue;
@@ -98,7 +99,7 @@ namespace Fentania.Editors.Web {
 
             modelDetailView.Layout.ClearNodes();
             // List property editors are removed, so the grid shows only flat fields.
-            foreach (var modelViewItem in modelDetailView.Items) {
+            foreach (var modelViewItem in new List<IModelViewItem>(modelDetailView.Items)) {
                 if (((IModelPropertyEditor)modelViewItem).PropertyEditorType == typeof(ListPropertyEditor))
                     modelDetailView.Items[modelViewItem.Id].Remove();
             }
