@@ -57,6 +57,7 @@ namespace Fentania.BC.CD.ITM
 
             // The group's base unit takes the rate entered in the popup; every other unit gets its
             // group rate scaled by that rate.
+            if (helper.UOM == null || helper.UOM.BaseUOM == null) return;
             UOM baseUOM = helper.UOM.BaseUOM;
             UOMConversion conversion = ObjectSpace.CreateObject<UOMConversion>();
             // The base unit comes from the popup's object space and is brought into this one
@@ -69,7 +70,7 @@ namespace Fentania.BC.CD.ITM
             foreach (UOM uom in helper.UOM.UOMs.Where(x => x != baseUOM))
             {
                 conversion = ObjectSpace.CreateObject<UOMConversion>();
-                conversion.SourceUOM = uom;
+                conversion.SourceUOM = ObjectSpace.GetObject(uom);
                 conversion.UOMObject = uomObject;
                 // Convert returns -1 when a unit has no group rate, and that value is then stored
                 // as the rate.
@@ -92,7 +93,7 @@ namespace Fentania.BC.CD.ITM
                 if (uomObject != null)
                 {
                     // The group already used by the item's base unit is left out of the choices.
-                    list.Remove(uomObject.BaseUOM.Group);
+                    list.Remove(directObjectSpace.GetObject(uomObject.BaseUOM.Group));
                 }
             }
             AddUOMHelper helper = new AddUOMHelper(list);
