@@ -233,10 +233,12 @@ namespace Fentania.Tests {
         }
 
         /// <summary>AddUOM links another group to the product at the entered rate, its other units scaled by their
-        /// group rates; RemoveUOM unlinks the selected units.</summary>
+        /// group rates; RemoveUOM unlinks the selected units. A new product, with no base unit yet, shows no units.</summary>
         [Fact]
         public void AddUOMAndRemoveUOMLinkAndUnlinkAGroupOfUnits() {
             var application = Start();
+            var newSpace = application.CreateObjectSpace();
+            Assert.Empty(ShowProduct(application, newSpace, newSpace.CreateObject<Product>()).ListView.CollectionSource.List);
             var objectSpace = application.CreateObjectSpace();
             var mass = objectSpace.CreateObject<GroupUOM>();
             var kg = NewUnit(objectSpace, mass, "kg");

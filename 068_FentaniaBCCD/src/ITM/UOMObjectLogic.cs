@@ -35,7 +35,10 @@ namespace Fentania.BC.CD.ITM
         public IList<UOM> Get_AvailableUOMs()
         {
             List<UOM> result = new List<UOM>();
-            result.AddRange(Instance.BaseUOM.Group.UOMs);
+            if (Instance.BaseUOM != null && Instance.BaseUOM.Group != null)
+            {
+                result.AddRange(Instance.BaseUOM.Group.UOMs);
+            }
 
             if (ObjectSpace != null)
             {
