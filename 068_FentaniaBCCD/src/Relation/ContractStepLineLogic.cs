@@ -31,12 +31,11 @@ namespace Fentania.BC.CD.Relation {
         }
 
         /// <summary>
-        /// Returns the parent's full name whenever a parent exists, so a child ends up with its
-        /// root's name, not its own.
+        /// Returns the parent's full name followed by this node's own name whenever a parent exists.
         /// </summary>
         public string GetHierarchyNodeFullName(string hierarchyName = null) {
             if (Instance.ParentStepLine != null) {
-                return Instance.ParentStepLine.GetHierarchyNodeFullName();
+                return Instance.ParentStepLine.GetHierarchyNodeFullName() + "/" + Instance.GetHierarchyNodeName();
             }
             return Instance.GetHierarchyNodeName();
         }
