@@ -153,7 +153,7 @@ namespace Fentania.BC {
                     // Default becomes null and that field is skipped by the null check below.
                     if (prop.Value.PropertyType == typeof(DefaultBoolean) ||
                         prop.Value.PropertyType == typeof(DefaultBoolean?))
-                        value = ConvertEnumToBool((DefaultBoolean)prop.Value.Value);
+                        value = value == null ? null : ConvertEnumToBool((DefaultBoolean)value);
                     if (value == null) continue;
                     // With ObjectFieldsPriority the real member and the dynamic property are both
                     // written; otherwise the real member is set only if the record does not
