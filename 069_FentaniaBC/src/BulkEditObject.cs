@@ -16,8 +16,6 @@ namespace Fentania.BC {
 
     [NonPersistent]
     public class BulkEditObject {
-        readonly DynamicPropertyList _dPList = new DynamicPropertyList();
-
         private bool _objectFieldsPriority;
         private bool _readOnlyFieldsIsVisible;
 
@@ -384,6 +382,7 @@ namespace Fentania.BC {
             if (SelectedObjects == null || SelectedObjects.Count < 1 || Application == null) {
                 return new DynamicPropertyList();
             }
+            var dPList = new DynamicPropertyList();
             var fieldsFirst = GetFieldsFromObject(SelectedObjects[0]);
             MembersInfo = fieldsFirst.AsEnumerable();
             IQueryable<object> query = SelectedObjects.AsQueryable();
@@ -430,10 +429,10 @@ namespace Fentania.BC {
                 var tmp = new DynamicProperty(member.Name, memberType, value, allowEdit, attributes, displayName);
                 // Read-only fields are kept only when readOnlyFieldsIsVisible is set.
                 if (tmp.AllowEdit || (!tmp.AllowEdit && _readOnlyFieldsIsVisible))
-                    _dPList.Add(tmp);
+                    dPList.Add(tmp);
             }
 
-            return _dPList;
+            return dPList;
         }
 
         private List<ContextInfo> GetFieldsFromObject(object obj) {
