@@ -106,6 +106,7 @@ namespace Fentania.BC
             ModelCategories.CurrentCategory = (IModelCategory)e.SelectedChoiceActionItem.Data;
             // Setting the view raises ViewChanged, which applies the permissions again.
             Frame.SetView(CreateCurrentCategoryListView());
+            OnCurrentCategoryChanged(EventArgs.Empty);
         }
 
         #endregion
