@@ -31,7 +31,7 @@ namespace Fentania.BC.DC {
             set {
                 // Only the state's name is stored, so reading it back depends on names being
                 // unique within States.
-                Instance.DCCurrentState = ObjectSpace.GetObject(value).Name;
+                Instance.DCCurrentState = value != null ? ObjectSpace.GetObject(value).Name : null;
             }
         }
         public IList<IState> States {
