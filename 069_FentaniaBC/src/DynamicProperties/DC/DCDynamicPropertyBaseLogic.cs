@@ -52,6 +52,18 @@ namespace Fentania.BC.DynamicProperties.DC
         {
             PersistentPropertyValueHelper.OnValueChanged(Instance);
         }
+        public void AfterChange_ValueFloat()
+        {
+            PersistentPropertyValueHelper.OnValueChanged(Instance);
+        }
+        public void AfterChange_ValueDouble()
+        {
+            PersistentPropertyValueHelper.OnValueChanged(Instance);
+        }
+        public void AfterChange_ValueDecimal()
+        {
+            PersistentPropertyValueHelper.OnValueChanged(Instance);
+        }
 
 
         public IInstancePropertiesSupport PropertyOwner
