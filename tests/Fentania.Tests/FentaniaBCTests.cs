@@ -81,6 +81,11 @@ namespace Fentania.Tests {
                 new DynamicProperty("Weight", typeof(int), 5, false)
             }));
             Assert.NotEqual(typeof(DynamicPropertiesObject), dpo.GetType());
+            // A business operation's parameters of the same names and types get a type of their own class.
+            Assert.NotNull(DynamicPropertiesObject.CreateObject<Fentania.BC.BusinessOperations.BODynamicPropertiesObject>(new DynamicPropertyList(new IDynamicProperty[] {
+                new DynamicProperty("Color", typeof(string), "Red", true, null, "Colour"),
+                new DynamicProperty("Weight", typeof(int), 5, false)
+            })));
 
             var color = TypeDescriptor.GetProperties(dpo)["Color"];
             Assert.Equal("Red", color.GetValue(dpo));

@@ -21,8 +21,8 @@ namespace Fentania.BC.DynamicProperties
         /// </summary>
         private readonly ModuleBuilder _moduleBuilder;
         /// <summary>
-        /// Caches generated types by key, so objects created with the same key share one runtime
-        /// type; a null key is never cached.
+        /// Caches generated types by base type and key, so objects created with the same key and
+        /// base type share one runtime type; a null key is never cached.
         /// </summary>
         private readonly Dictionary<Object, Type> _map = new Dictionary<object, Type>();
 
@@ -88,11 +88,11 @@ namespace Fentania.BC.DynamicProperties
 
         private Type GenerateType(Type baseType, object key)
         {
-            // A key seen before returns the cached type even if a different base type is passed
-            // this time.
-            if (key != null && _map.ContainsKey(key))
+            // A key seen before with the same base type returns the cached type.
+            var mapKey = key != null ? Tuple.Create(baseType, key) : null;
+            if (mapKey != null && _map.ContainsKey(mapKey))
             {
-                return _map[key];
+                return _map[mapKey];
             }
 
             // A new Guid in the name keeps every emitted type name unique within the module, so
@@ -101,9 +101,9 @@ namespace Fentania.BC.DynamicProperties
 
             var type = typeBuilder.CreateType();
 
-            if (key != null)
+            if (mapKey != null)
             {
-                _map[key] = type;
+                _map[mapKey] = type;
             }
 
             return type;
