@@ -28,6 +28,10 @@ namespace Fentania.BC.DynamicProperties
         /// TypeDescriptor once and never removed here.
         /// </summary>
         private static readonly Dictionary<Type, DynamicPropertiesObjectProvider> descriptorProvider = new Dictionary<Type, DynamicPropertiesObjectProvider>();
+        /// <summary>
+        /// Members of runtime types whose attributes have already been attached.
+        /// </summary>
+        private static readonly HashSet<Tuple<Type, string>> attributedMembers = new HashSet<Tuple<Type, string>>();
 
         private bool _isDisposed;
 
@@ -81,7 +85,7 @@ namespace Fentania.BC.DynamicProperties
             {
                 // Properties with no matching member get no attributes.
                 memberInfo = typeInfo.FindMember(prop.Name);
-                if (memberInfo != null)
+                if (memberInfo != null && attributedMembers.Add(Tuple.Create(dataType, prop.Name)))
                     foreach (var attribute in prop.Attributes)
                         memberInfo.AddAttribute(attribute);
             }
