@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using DevExpress.ExpressApp.Utils;
 
@@ -9,6 +10,8 @@ namespace Fentania.BC.DynamicProperties
         #region Members
 
         private readonly IDynamicProperty _dynamicProperty;
+
+        private readonly HashSet<object> _components = new HashSet<object>();
 
         /// <summary>
         /// property.Name is read in the base constructor call, before the Guard runs, so a null
@@ -33,7 +36,8 @@ namespace Fentania.BC.DynamicProperties
         /// </summary>
         private void _dynamicProperty_PropertyChanged(object sender, PropertyChangedEventArgs e)
         {
-            OnValueChanged(this, EventArgs.Empty);          
+            foreach (var component in new List<object>(_components))
+                OnValueChanged(component, EventArgs.Empty);
         }
 
         #region Methods
@@ -41,6 +45,14 @@ namespace Fentania.BC.DynamicProperties
         public override void AddValueChanged(object component, EventHandler handler)
         {
             base.AddValueChanged(component, handler);
+            _components.Add(component);
+        }
+
+        public override void RemoveValueChanged(object component, EventHandler handler)
+        {
+            base.RemoveValueChanged(component, handler);
+            if (GetValueChangedHandler(component) == null)
+                _components.Remove(component);
         }
 
         public override bool CanResetValue(object component)
