@@ -200,10 +200,9 @@ namespace Fentania.BC.DynamicProperties
             }
             if (instance.PropertyInfo.PropertyType.IsEnum)
             {
-                // An enum property with no stored integer returns null rather than the enum's zero
-                // member.
+                // An enum property with no stored integer returns the enum's zero value.
                 if (instance.ValueInteger == null)
-                    return null;
+                    return Enum.ToObject(instance.PropertyInfo.PropertyType, 0);
                 return Enum.ToObject(instance.PropertyInfo.PropertyType, instance.ValueInteger);
             }
             if (instance.PropertyInfo.PropertyType.IsGenericType && instance.PropertyInfo.PropertyType.GetGenericTypeDefinition() == typeof(Nullable<>) && instance.PropertyInfo.PropertyType.GetGenericArguments()[0].IsEnum)
