@@ -470,7 +470,9 @@ namespace Fentania.BC.Entities {
 						_generatedAssembly = compiler.Compile(sourceCode,ReferencedAssemblies, fileName);
 						// The compiled assembly is recorded so that ReferencedAssemblies leaves it
 						// out when a later build in this AppDomain collects references.
-						compiledAssemblies.Add(_generatedAssembly);
+						lock (compiledAssemblies) {
+							compiledAssemblies.Add(_generatedAssembly);
+						}
 					}
 				}
 			}
