@@ -22,7 +22,7 @@ namespace Fentania.BC.Model.NodeGenerators {
                 var typeInfo = imodelClassCategories.TypeInfo;
                 var items = typeInfo.FindAttributes<BOCategoryAttribute>();
                 foreach (var item in items.Cast<BOCategoryAttribute>()) {
-                    var modelNode = imodelClassCategories.GetNode(item.Id);
+                    var modelNode = imodelClassCategories.Categories.GetNode(item.Id);
                     if (modelNode != null) 
                         continue;
                     var category = imodelClassCategories.Categories.AddNode<IModelCategory>(item.Id);
