@@ -7,7 +7,7 @@ using DevExpress.Xpo;
 namespace Fentania.BC.Parameters
 {
     [DefaultProperty("Context")]
-    [AppearanceAttribute("HasErrors.Image",AppearanceItemType.LayoutItem, "HasErrors=false", Visibility = ViewItemVisibility.Show, Context = "DetailView", TargetItems = "ErrorImage")]
+    [AppearanceAttribute("HasErrors.Image",AppearanceItemType.LayoutItem, "HasErrors=false", Visibility = ViewItemVisibility.Hide, Context = "DetailView", TargetItems = "ErrorImage")]
     [NonPersistent]
     public class ParameterCalculatorView
     {
