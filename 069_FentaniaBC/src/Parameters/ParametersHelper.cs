@@ -34,7 +34,7 @@ namespace Fentania.BC.Parameters {
             if (string.IsNullOrEmpty(format)) return format;
             // A leading '=' (after trimming) marks a formula evaluated against the context; for
             // example "=Name" formats Name of the context, while "Name" is returned as is.
-            var result = (format.Trim().StartsWith("=") ? FentaniaObjectFormatter.Format(format.Substring(1), context) : format);
+            var result = (format.Trim().StartsWith("=") ? FentaniaObjectFormatter.Format(format.TrimStart().Substring(1), context) : format);
             Tracing.Tracer.LogVerboseText("Calculate format '{0}', context '{1}': '{2}'", format, context, result ?? "null");
             return result;
         }
