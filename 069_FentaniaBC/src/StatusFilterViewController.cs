@@ -139,8 +139,10 @@ namespace Fentania.BC
 
             // Setting Checked may raise CheckedChanged, which refilters the view and writes the
             // same values back to the model.
-            ShowArchiveAction.Checked = modelListView.ShowArchive;
-            ShowDraftAction.Checked = modelListView.ShowDraft;
+            var showArchive = modelListView.ShowArchive;
+            var showDraft = modelListView.ShowDraft;
+            ShowArchiveAction.Checked = showArchive;
+            ShowDraftAction.Checked = showDraft;
         }
 
         /// <summary>

@@ -216,6 +216,16 @@ namespace Fentania.Tests {
             filter.ShowArchiveAction.Checked = true;
             filter.ShowDraftAction.Checked = false;
             Assert.Equal("Archive,Published", codes());
+            // A list whose model keeps archive shown and draft hidden opens, in a window, with both.
+            var model = (IModelListViewStatusFilter)listView.Model;
+            model.ShowArchive = true;
+            model.ShowDraft = false;
+            var window = application.CreateWindow(TemplateContext.View, null, true);
+            window.CreateTemplate();
+            window.SetView(application.CreateListView(application.CreateObjectSpace(), typeof(IBCTestGadget), true));
+            var next = window.GetController<StatusFilterViewController>();
+            Assert.True(next.ShowArchiveAction.Checked);
+            Assert.False(next.ShowDraftAction.Checked);
         }
 
         /// <summary>Categories come from BOCategory; choosing one shows the list of its class.</summary>
