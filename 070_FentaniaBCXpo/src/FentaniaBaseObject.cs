@@ -82,7 +82,10 @@ namespace Fentania.BC.Xpo
 
 		public void ResetDpo()
 		{
+			var old = _dp;
 			_dp = CreateDP();
+			if (old != null)
+				old.Dispose();
 		}
 
 		/// <summary>
