@@ -24,8 +24,8 @@ namespace Fentania.Northwind.Reports.DataSourceObjects
             "Не заполнено поле Заказчик")]
         public Customer AObject
         {
-            get;
-            set;
+            get { return GetPropertyValue<Customer>("AObject"); }
+            set { SetPropertyValue("AObject", value); }
         }
 
         #region Important Props

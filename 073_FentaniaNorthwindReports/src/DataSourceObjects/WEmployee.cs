@@ -28,8 +28,8 @@ namespace Fentania.Northwind.Reports.DataSourceObjects
             "Не заполнено поле Сотрудник")]
         public Employee AObject
         {
-            get;
-            set;
+            get { return GetPropertyValue<Employee>("AObject"); }
+            set { SetPropertyValue("AObject", value); }
         }
 
         #region Important Props

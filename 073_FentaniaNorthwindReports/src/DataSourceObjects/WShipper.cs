@@ -29,8 +29,8 @@ namespace Fentania.Northwind.Reports.DataSourceObjects
             "Не заполнено поле Грузоотправитель")]
         public Shipper AObject
         {
-            get;
-            set;
+            get { return GetPropertyValue<Shipper>("AObject"); }
+            set { SetPropertyValue("AObject", value); }
         }
 
         #region Important Props
