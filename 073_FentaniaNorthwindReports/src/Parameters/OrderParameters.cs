@@ -77,7 +77,10 @@ namespace Fentania.Northwind.Reports.Parameters
 
             var os = ObjectSpaceInMemory.CreateNew();
             if (os != null)
+            {
                 os.ReloadObject(this);
+                os.Dispose();
+            }
             // DateTime.MinValue means the bound is open; setting only DateBegin gives every order
             // on or after that date.
             if (DateBegin != DateTime.MinValue)
