@@ -56,13 +56,17 @@ namespace Fentania.FeatureCenter.DynamicProperties {
             _defaultValueObject = objectSpace.GetObject<Fentania.BC.Xpo.DynamicProperties.XpoPersistentDynamicProperty>(view.CurrentObject as Fentania.BC.Xpo.DynamicProperties.XpoPersistentDynamicProperty);
             var selectedPersistentFentaniaBaseObject = (Application.MainWindow.View).CurrentObject as Fentania.BC.Xpo.PersistentFentaniaBaseObject;
             _detailView = simpleActionForDynamicParameter.SelectionContext as DevExpress.ExpressApp.DetailView;
-            if(selectedPersistentFentaniaBaseObject == null || _detailView == null) return;
+            if(selectedPersistentFentaniaBaseObject == null || _detailView == null) {
+                objectSpace.Dispose();
+                return;
+            }
             selectedPersistentFentaniaBaseObject.AddProperty(_defaultValueObject.Name, _defaultValueObject.PropertyType);
             selectedPersistentFentaniaBaseObject.Session.CommitTransaction();
             foreach(var property in selectedPersistentFentaniaBaseObject.Dpo.DpoProperties.Values.Where(property => property.PropertyType == _defaultValueObject.PropertyType && property.Name == _defaultValueObject.Name)) {
                 property.Value = _defaultValueObject.Value;
             }
             selectedPersistentFentaniaBaseObject.Session.CommitTransaction();
+            objectSpace.Dispose();
             (ObjectSpace).Refresh();
         }
         private void simpleActionForDynamicParameter_Execute(object sender, DevExpress.ExpressApp.Actions.SimpleActionExecuteEventArgs e) {
