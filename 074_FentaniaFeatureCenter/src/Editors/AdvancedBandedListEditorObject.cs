@@ -21,40 +21,38 @@ namespace Fentania.FeatureCenter.Editors {
         /// </summary>
         [CustomAttribute("Band", "Band_1")]
         public string Name1 {
-            // Plain field properties without SetPropertyValue raise no change notification, so
-            // edits go unnoticed by XPO change tracking.
             get { return _name1;}
-            set { _name1 = value; }
+            set { SetPropertyValue("Name1", ref _name1, value); }
         }
         private string _name2;
         [CustomAttribute("Band", "Band_1")]
         public string Name2 {
             get { return _name2; }
-            set { _name2 = value; }
+            set { SetPropertyValue("Name2", ref _name2, value); }
         }
         private string _name3;
         [CustomAttribute("Band", "Band_2")]
         public string Name3 {
             get { return _name3; }
-            set { _name3 = value; }
+            set { SetPropertyValue("Name3", ref _name3, value); }
         }
         private string _name4;
         [CustomAttribute("Band", "Band_2")]
         public string Name4 {
             get { return _name4; }
-            set { _name4 = value; }
+            set { SetPropertyValue("Name4", ref _name4, value); }
         }
         private string _name5;
         [CustomAttribute("Band", "Band_3")]
         public string Name5 {
             get { return _name5; }
-            set { _name5 = value; }
+            set { SetPropertyValue("Name5", ref _name5, value); }
         }
         private string _name6;
         [CustomAttribute("Band", "Band_3")]
         public string Name6 {
             get { return _name6; }
-            set { _name6 = value; }
+            set { SetPropertyValue("Name6", ref _name6, value); }
         }
     }
 }
