@@ -17,7 +17,7 @@ namespace Fentania.FeatureCenter.Editors {
         public bool IsValidOperandType(int operandIndex, int operandCount, Type type) {
             if(operandCount != 2)
                 return false;
-            return operandIndex == 0 || operandIndex == 1 && type == typeof(int);
+            return (operandIndex == 0 || operandIndex == 1) && type == typeof(int);
         }
 
         public int MinOperandCount { get { return 2; } }
