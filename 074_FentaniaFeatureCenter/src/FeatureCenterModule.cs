@@ -62,6 +62,8 @@ namespace Fentania.FeatureCenter {
             AuditTrailService.Instance.TimestampStrategy =
                 new LocalAuditTimestampStrategy();
 
+            AuditTrailService.Instance.QueryCurrentUserName -=
+                AuditTrailServiceInstance_QueryCurrentUserName;
             AuditTrailService.Instance.QueryCurrentUserName +=
                 AuditTrailServiceInstance_QueryCurrentUserName;
 
@@ -143,7 +145,7 @@ namespace Fentania.FeatureCenter {
         private void Application_CustomizeFormattingCulture(object sender, CustomizeFormattingCultureEventArgs e) {
             e.FormattingCulture.NumberFormat.CurrencySymbol = CultureInfo.GetCultureInfo("en-US").NumberFormat.CurrencySymbol;
         }
-        private void AuditTrailServiceInstance_QueryCurrentUserName(object sender, QueryCurrentUserNameEventArgs e) {
+        private static void AuditTrailServiceInstance_QueryCurrentUserName(object sender, QueryCurrentUserNameEventArgs e) {
             // The name is that of the Windows account running the process, not an application
             // login; if no identity is returned, CurrentUserName is left untouched.
             WindowsIdentity identity = WindowsIdentity.GetCurrent();
@@ -231,11 +233,7 @@ namespace Fentania.FeatureCenter {
                         // their parameterless constructor outside the object space.
                         if (typeof (XPBaseObject).IsAssignableFrom(typeInfo.Type))
                         {
-                            try {
-                                _obj = space.FindObject(typeInfo.Type, null);
-                                } catch (Exception) {
-                                _obj = null;
-                            }
+                            _obj = space.FindObject(typeInfo.Type, null);
                             if (_obj == null)
                                 _obj = space.CreateObject(typeInfo.Type);
                         }
