@@ -84,7 +84,10 @@ namespace Fentania.FeatureCenter.Settings
         protected override void OnDeactivated()
         {
             if (SettingsAccessor.Instance == null)
+            {
+                base.OnDeactivated();
                 return;
+            }
             // The accessor is a shared instance; without unsubscribing it keeps calling into this
             // controller after deactivation.
             SettingsAccessor.Instance.SettingValueChanging -= Instance_SettingChanging;
@@ -109,7 +112,6 @@ namespace Fentania.FeatureCenter.Settings
                 return;
 
             //получить значение настрйоки
-            IObjectSpace os = Application.CreateObjectSpace();
             PersistensObject persistentObject = SettingsAccessor.Instance.GetRootSettings().KeysFCSettings().FeatureCenterSettings.Group1.PesistentObject.Value;
             bool usePersistentObj = SettingsAccessor.Instance.GetRootSettings().KeysFCSettings().FeatureCenterSettings.Group1.KeyBool.Value;
             // Repeats the Active-state checks, so nothing opens if the settings changed after the
@@ -120,6 +122,7 @@ namespace Fentania.FeatureCenter.Settings
                 {
                     // The stored record belongs to another object space; GetObject loads it into
                     // the new space so the detail view edits it there.
+                    IObjectSpace os = Application.CreateObjectSpace();
                     e.ShowViewParameters.CreatedView = Application.CreateDetailView(os, os.GetObject<PersistensObject>(persistentObject));
                 }
             }
