@@ -1176,7 +1176,7 @@ namespace Fentania.FeatureCenter
             // create any.
             if (ObjectSpace.GetObjects<InheritedObjectSecond>().Count > 0)
             {
-                for (var i = 1; i <= 10; i++)
+                for (var i = 1; i <= 10 && i <= ObjectSpace.GetObjects<InheritedObjectSecond>().Count; i++)
                 {
                     var objCommon2 = ObjectSpace.GetObject(ObjectSpace.GetObjects<InheritedObjectSecond>()[i - 1]);
                     objCommon2.CommonBool = (i % 2 == 0) ? false : true;
@@ -1783,7 +1783,7 @@ namespace Fentania.FeatureCenter
                 kinop19.Cover =
                     GetImageFromWeb(
                         "http://upload.wikimedia.org/wikipedia/ru/thumb/d/de/%D0%A4%D0%BE%D1%80%D1%80%D0%B5%D1%81%D1%82_%D0%93%D0%B0%D0%BC%D0%BF.jpg/250px-%D0%A4%D0%BE%D1%80%D1%80%D0%B5%D1%81%D1%82_%D0%93%D0%B0%D0%BC%D0%BF.jpg");
-                kinop19.Director = "Кристофер Нолан";
+                kinop19.Director = "Роберт Земекис";
                 kinop19.Save();
             }
 
@@ -2067,7 +2067,12 @@ namespace Fentania.FeatureCenter
             using (var stream = WebRequest.Create(url).GetResponse().GetResponseStream())
             {
                 if (stream != null)
-                    return Image.FromStream(stream);
+                {
+                    var memoryStream = new MemoryStream();
+                    stream.CopyTo(memoryStream);
+                    memoryStream.Position = 0;
+                    return Image.FromStream(memoryStream);
+                }
             }
             return null;
         }

@@ -97,8 +97,9 @@ namespace Fentania.Tests {
         }
 
         /// <summary>The demo data update: when a cover download fails, nothing catches it, so the update stops there,
-        /// after the demo data before it was committed, and writes no module versions; the next update adds what is
-        /// missing, the cards with their covers, sets the settings key and completes.</summary>
+        /// after the demo data before it was committed, and writes no module versions; the next update (the store now
+        /// holding three Bulk Edit objects that a user made) adds what is missing, the cards with their covers, sets the
+        /// settings key and completes.</summary>
         [Fact]
         public void UpdateStopsAtAFailedCoverDownloadAndCompletesWhenTheDownloadsAnswer() {
             var application = Start();
@@ -118,6 +119,9 @@ namespace Fentania.Tests {
                 var expression = objectSpace.GetObjects<ExpressionObject>().Single(e => e.DescriptionId == "CustomFunctionExpression");
                 Assert.Equal("AddNumbers(10, 20)", expression.Expression);
                 Assert.NotNull(objectSpace.FindObject<PersistensObject>(null));
+                for (var i = 0; i < 3; i++)
+                    objectSpace.CreateObject<Fentania.FeatureCenter.DockPanelBulkEdit.InheritedObjectSecond>();
+                objectSpace.CommitChanges();
             }
 
             byte[] png;
