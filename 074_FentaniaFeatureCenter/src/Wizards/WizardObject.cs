@@ -10,6 +10,7 @@ namespace Fentania.FeatureCenter.Wizards
         public string String1;
         public int Int1;
         public DateTime DateTime1;
+        private static readonly Random random = new Random();
 
         /// <summary>
         /// Fills the fields with random sample data so each new wizard object starts with different
@@ -17,12 +18,15 @@ namespace Fentania.FeatureCenter.Wizards
         /// </summary>
         public WizardObject(Session session) : base(session) 
         {
-            // Separate Random instances made back to back may share a time-based seed and give the
-            // same sequence.
-            String1 = new Random().Next(1000).ToString();
-            Int1 = new Random().Next(1000);
-            // Offset is from -100 to 99 days, because the upper bound of Next is exclusive.
-            DateTime1 = DateTime.Today.AddDays(new Random().Next(-100, 100));
+            // One generator for all objects (Random is not thread-safe, hence the lock), so objects
+            // made back to back get different values.
+            lock (random)
+            {
+                String1 = random.Next(1000).ToString();
+                Int1 = random.Next(1000);
+                // Offset is from -100 to 99 days, because the upper bound of Next is exclusive.
+                DateTime1 = DateTime.Today.AddDays(random.Next(-100, 100));
+            }
         }
     }
 }
