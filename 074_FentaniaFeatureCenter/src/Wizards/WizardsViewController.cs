@@ -85,7 +85,7 @@ namespace Fentania.FeatureCenter.Wizards {
             e.DialogController = dc;
             // Step 0 again supplies the first view; the view is forced into edit mode so the new
             // object can be filled in at once.
-            var view = Application.CreateDetailView(os, ((IList<IModelWizardStep>)dc.Model)[0].View, false, wizardObject);
+            var view = Application.CreateDetailView(os, ((IList<IModelWizardStep>)dc.Model)[0].View, true, wizardObject);
             view.ViewEditMode = ViewEditMode.Edit;
             e.View = view;
             e.Context = (TemplateContext)dc.Model.TemplateContext;
