@@ -1,5 +1,6 @@
 namespace Fentania.BC.Settings.Win {
     using System;
+    using System.Collections.Generic;
     using System.Linq;
     using DevExpress.Utils;
     using DevExpress.Utils.Menu;
@@ -42,6 +43,18 @@ namespace Fentania.BC.Settings.Win {
         private int _focusedSliceNodeId;
 
         private SettingControl _settingControl;
+
+        private readonly Dictionary<string, Font> _fonts = new Dictionary<string, Font>();
+
+        private Font GetFont(Font baseFont, FontStyle style) {
+            string key = baseFont.Name + "|" + baseFont.Size + "|" + baseFont.Unit + "|" + style;
+            Font font;
+            if (!_fonts.TryGetValue(key, out font)) {
+                font = new Font(baseFont, style);
+                _fonts[key] = font;
+            }
+            return font;
+        }
 
         public static string RootSliceImage = "OpenRootFolder";
 
@@ -217,15 +230,15 @@ namespace Fentania.BC.Settings.Win {
             if (node != null) {
                 var modified = node.GetValue("IsModified");
                 if ((bool)modified) {
-                    e.Appearance.Font = new Font(e.Appearance.Font, FontStyle.Bold);
+                    e.Appearance.Font = GetFont(e.Appearance.Font, FontStyle.Bold);
                 } else {
-                    e.Appearance.Font = new Font(e.Appearance.Font, FontStyle.Regular);
+                    e.Appearance.Font = GetFont(e.Appearance.Font, FontStyle.Regular);
                 }
             }
         }
 
         /// <summary>
-        /// Modified values get a highlighted background and bold text. A new Font is set in both
+        /// Modified values get a highlighted background and bold text. A font is set in both
         /// branches so that a reused appearance never keeps a bold font from an earlier row.
         /// </summary>
         private void WinSettingsPropertyEditor_RecordCellStyle(object sender, GetCustomRowCellStyleEventArgs e) {
@@ -244,10 +257,10 @@ namespace Fentania.BC.Settings.Win {
                 var modified = node.GetValue("IsModified");
                 if ((bool)modified) {
                     e.Appearance.BackColor = Color.LightGoldenrodYellow;
-                    e.Appearance.Font = new Font(e.Appearance.Font, FontStyle.Bold);
+                    e.Appearance.Font = GetFont(e.Appearance.Font, FontStyle.Bold);
                 } else {
                     e.Appearance.BackColor = Color.White;
-                    e.Appearance.Font = new Font(e.Appearance.Font, FontStyle.Regular);
+                    e.Appearance.Font = GetFont(e.Appearance.Font, FontStyle.Regular);
                 }
             }
         }
@@ -270,7 +283,7 @@ namespace Fentania.BC.Settings.Win {
                 return;
             }
             var node = ((ModelNode)groupNode).GetNode(e.Row.Properties.FieldName);
-            if (!(bool)node.GetValue("AllowWrite") && !((SettingsObject)CurrentObject).IsAdministrator) {
+            if (node == null || (!(bool)node.GetValue("AllowWrite") && !((SettingsObject)CurrentObject).IsAdministrator)) {
                 return;
             }
             if (obj0 != null && e.Row != null && !(e.Row is CategoryRow)) {
@@ -633,6 +646,10 @@ namespace Fentania.BC.Settings.Win {
                 _vGridControl.Dispose();
                 _vGridControl = null;
             }
+            foreach (Font font in _fonts.Values) {
+                font.Dispose();
+            }
+            _fonts.Clear();
             if (_sliceTreeList != null) {
                 _sliceTreeList.FocusedNodeChanged -= _sliceTreeList_FocusedNodeChanged;
                 _sliceTreeList.BeforeExpand -= _sliceTreeList_BeforeExpand;
