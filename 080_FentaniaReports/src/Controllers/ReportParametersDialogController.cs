@@ -41,7 +41,7 @@ namespace Fentania.Reports.Controllers
             if (Frame != null && Frame.Context == TemplateContext.PopupWindow)
             {
                 var modificationsController = Frame.GetController<ModificationsController>();
-                if (modificationsController != null && modificationsController.SaveAction.Active != null && modificationsController.SaveAction.Enabled)
+                if (modificationsController != null && modificationsController.SaveAction.Active.ResultValue && modificationsController.SaveAction.Enabled)
                 {
                     modificationsController.SaveAction.DoExecute();
                 }
