@@ -204,21 +204,23 @@ namespace Fentania.Reports
             var subject = string.Format(Resources.SmtpMailToSubjectText, reportName);
             var body = string.Format(Resources.SmtpMailToBodyText, reportName);
 
-            var mailMessage = new MailMessage(@from, to) { Subject = subject, Body = body };
-
-            foreach (var attachment in attachments)
+            using (var mailMessage = new MailMessage(@from, to) { Subject = subject, Body = body })
             {
-                mailMessage.Attachments.Add(attachment);
+                foreach (var attachment in attachments)
+                {
+                    mailMessage.Attachments.Add(attachment);
+                }
+
+                using (var smtpClient = new SmtpClient(host, port))
+                {
+                    if (customizeMailOptionsCallback != null)
+                    {
+                        customizeMailOptionsCallback(smtpClient, mailMessage);
+                    }
+
+                    smtpClient.Send(mailMessage);
+                }
             }
-
-            var smtpClient = new SmtpClient(host, port);
-
-            if (customizeMailOptionsCallback != null)
-            {
-                customizeMailOptionsCallback(smtpClient, mailMessage);
-            }
-
-            smtpClient.Send(mailMessage);
         }
     }
 }
