@@ -79,6 +79,7 @@ namespace Fentania.Reports
             {
                 return _reportType;
             }
+            _model = null;
             _reportType = Model != null ? Model.Type : null;
             return _reportType;
         }
@@ -172,25 +173,29 @@ namespace Fentania.Reports
     {
         private static EnumDescriptor _featuresEnumDescriptor;
         private static Dictionary<FentaniaReportUIServiceFeatures, TemplateActionUIItem> _actionUIItems;
+        private static readonly object _actionUIItemsLock = new object();
         private string _name;
         
         /// <summary>
-        /// Lazy static cache with no locking; concurrent first calls may build separate instances,
-        /// but Equals compares by Feature so they still match.
+        /// Lazy static cache guarded by a lock; Equals compares by Feature, so items for the same
+        /// feature always match.
         /// </summary>
         public static TemplateActionUIItem GetTemplateActionUIItem(FentaniaReportUIServiceFeatures feature)
         {
-            if (_actionUIItems == null)
+            lock (_actionUIItemsLock)
             {
-                _actionUIItems = new Dictionary<FentaniaReportUIServiceFeatures, TemplateActionUIItem>();
+                if (_actionUIItems == null)
+                {
+                    _actionUIItems = new Dictionary<FentaniaReportUIServiceFeatures, TemplateActionUIItem>();
+                }
+                TemplateActionUIItem result;
+                if (!_actionUIItems.TryGetValue(feature, out result))
+                {
+                    result = new TemplateActionUIItem(feature);
+                    _actionUIItems[feature] = result;
+                }
+                return result;
             }
-            TemplateActionUIItem result;
-            if (!_actionUIItems.TryGetValue(feature, out result))
-            {
-                result = new TemplateActionUIItem(feature);
-                _actionUIItems[feature] = result;
-            }
-            return result;
         }
         
         [XafDisplayName("Template Action")]

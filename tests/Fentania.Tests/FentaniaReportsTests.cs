@@ -110,6 +110,10 @@ namespace Fentania.Tests {
             var template = objectSpace.CreateObject<ITextTemplate>();
             var parameters = objectSpace.CreateObject<ISalesParameters>();
             Assert.Equal(typeof(SalesReport).FullName, parameters.ReportId);
+            Assert.Equal(typeof(SalesReport), parameters.ReportType);
+            parameters.ReportId = typeof(TurnoverReport).FullName;
+            Assert.Equal(typeof(TurnoverReport), parameters.ReportType);
+            parameters.ReportType = typeof(SalesReport);
             parameters.Name = "First quarter";
             parameters.DefaultTemplate = template;
             Assert.Equal(new[] { FentaniaReportUIServiceFeatures.None, FentaniaReportUIServiceFeatures.SaveToFile }, parameters.AvailableActions.Select(a => a.Feature).ToArray());
