@@ -19,23 +19,23 @@ namespace Fentania.Reports.File.Win.UI {
         /// </summary>
         public override void SaveToFile(FentaniaReportExportFormat format) {
             base.SaveToFile(format);
-            SaveFileDialog dlg = new SaveFileDialog();
-            dlg.FileName = FentaniaReportBuilder.ZipFileName;
-            dlg.CheckPathExists = true;
-            // The user must confirm before an existing archive is replaced.
-            dlg.OverwritePrompt = true;
-            dlg.DefaultExt = ".zip";
-            dlg.Filter = "Zip archive files (*.zip)|*.zip|All files (*.*)|*.*";
-            dlg.InitialDirectory = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
-            // Puts the process working directory back after the dialog closes, so relative paths
-            // elsewhere are unaffected.
-            dlg.RestoreDirectory = true;
-            DialogResult res = dlg.ShowDialog();
-            // Cancel or close writes nothing and raises no error.
-            if(res == DialogResult.OK) {
-                FentaniaReportBuilder.ExportToZip(dlg.FileName, null);
+            using(SaveFileDialog dlg = new SaveFileDialog()) {
+                dlg.FileName = FentaniaReportBuilder.ZipFileName;
+                dlg.CheckPathExists = true;
+                // The user must confirm before an existing archive is replaced.
+                dlg.OverwritePrompt = true;
+                dlg.DefaultExt = ".zip";
+                dlg.Filter = "Zip archive files (*.zip)|*.zip|All files (*.*)|*.*";
+                dlg.InitialDirectory = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
+                // Puts the process working directory back after the dialog closes, so relative paths
+                // elsewhere are unaffected.
+                dlg.RestoreDirectory = true;
+                DialogResult res = dlg.ShowDialog();
+                // Cancel or close writes nothing and raises no error.
+                if(res == DialogResult.OK) {
+                    FentaniaReportBuilder.ExportToZip(dlg.FileName, null);
+                }
             }
-            dlg.Dispose();
         }
     }
 }
