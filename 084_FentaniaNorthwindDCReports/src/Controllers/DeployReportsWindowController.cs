@@ -66,7 +66,7 @@ namespace Fentania.Northwind.DC.Reports.Controllers {
 				if (reportResourceName.ToLower().EndsWith("_typed.repx") == false)
 					return;
 
-				IObjectSpace os = Application.CreateObjectSpace();
+				using (IObjectSpace os = Application.CreateObjectSpace()) {
 
 				// удаляем существующие объекты
 				IList<XafFentaniaReportTemplate> templates = os.GetObjects<XafFentaniaReportTemplate>(CriteriaOperator.Parse("Name=?", reportName));
@@ -121,6 +121,7 @@ namespace Fentania.Northwind.DC.Reports.Controllers {
 
 				// записываем в базу
 				os.CommitChanges();
+				}
 			}
 			catch (Exception ex) {
                 System.Diagnostics.Trace.TraceWarning("Report [{0}] non set. [{1}]", reportName, ex.ToString());
@@ -196,8 +197,8 @@ namespace Fentania.Northwind.DC.Reports.Controllers {
 
 				Assembly ass = GetType().Assembly;
 				report.ReportName = reportName;
-				Stream stream = ass.GetManifestResourceStream(reportResourceName);
-				report.LoadLayout(stream); // c потока
+				using (Stream stream = ass.GetManifestResourceStream(reportResourceName))
+					report.LoadLayout(stream); // c потока
 				reportData.IsInplaceReport = inplace;
 				reportData.SaveReport(report);
 				reportData.Save();
