@@ -181,10 +181,9 @@ namespace Fentania.Arms.Web {
 			} else {
 				IModelArm modelArmDesign = ((XafApplication)WebApplication.Instance).Model.Fentania().Arms().ArmDesign.StartupArmItem;
 				if (modelArmDesign != null && !string.IsNullOrEmpty(((ModelNode)modelArmDesign).Id)) {
-					// This name must match the one built in CreateOneArm. Spaces are not stripped
-					// here, so an Id with spaces will not be found and the active tab stays
-					// unchanged.
-					string startingArmName = "Arm_" + ((ModelNode)modelArmDesign).Id;
+					// This name must match the one built in CreateOneArm, so spaces are stripped
+					// here in the same way.
+					string startingArmName = "Arm_" + ((ModelNode)modelArmDesign).Id.Replace(" ", "");
 					var startTab = TabPages.FindByName(startingArmName);
 					if (startTab != null) {
 						ActiveTabPage = startTab;
@@ -313,9 +312,8 @@ namespace Fentania.Arms.Web {
 				return;
 			foreach (var item in choiceActionItem.Items.Where(a => a.Active)) {
 				MenuItem node = null;
-				// Both checks run. If an item is both types, the folder node replaces the first
-				// one, whose map entries are still kept.
-				if (item is ArmItemBase) {
+				// A folder item is also an ArmItemBase, so it is built only by the folder branch.
+				if (item is ArmItemBase && !(item is ArmFolderItem)) {
 					node = CreateMenuArmItemBase(menu, item as ArmItemBase);
 				}
 				if (item is ArmFolderItem) {
@@ -389,7 +387,7 @@ namespace Fentania.Arms.Web {
 				return;
 			foreach (var item in items.Where(a => a.Active).Where(item => item != null)) {
 				MenuItem node = null;
-				if (item is ArmItemBase) {
+				if (item is ArmItemBase && !(item is ArmFolderItem)) {
 					node = CreateMenuArmItemBase(menu, item as ArmItemBase);
 					_menuItemToParentMap[node] = parentNode;
 					_menuItemToMenu[node] = menu;
