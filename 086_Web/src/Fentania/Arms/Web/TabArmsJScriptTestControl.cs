@@ -92,7 +92,7 @@ for( var i = 0; i < count; i++)
         break;
     }
 }
-return mi;
+return i < count ? mi : null;
 "
 					),
 					new JSFunctionDeclaration(
