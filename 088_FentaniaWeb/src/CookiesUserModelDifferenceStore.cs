@@ -86,7 +86,7 @@ namespace Fentania.Web {
             string cookieNameOriginal = SessionUserModelDifferenceStore.GetOriginalUserDiffName(aspect);
             string cookieNameUser = SessionUserModelDifferenceStore.GetUserDiffCookieName(aspect, _code);
             HttpCookie userCookie = HttpContext.Current.Request.Cookies[cookieNameUser];
-            HttpCookie origCookie = HttpContext.Current.Response.Cookies[cookieNameOriginal];
+            HttpCookie origCookie = HttpContext.Current.Response.Cookies.AllKeys.Contains(cookieNameOriginal) ? HttpContext.Current.Response.Cookies[cookieNameOriginal] : null;
             // With no original cookie in the response, the user cookie is cleared and dated
             // yesterday so the browser drops it.
             if(origCookie == null) {
