@@ -51,11 +51,10 @@ namespace Fentania.Web {
             Active[NotifySupportedKey] = Frame.Template is INotifyUserVisibilityChanged;
         }
         /// <summary>
-        /// A random three-digit suffix, 100 to 999, so each controller's script object and
-        /// registration key get their own name on the page. Two controllers could still draw the
-        /// same value.
+        /// A unique suffix, so each controller's script object and
+        /// registration key get their own name on the page.
         /// </summary>
-        string Id = string.Format("s{0}", new Random().Next(100, 1000));
+        string Id = string.Format("s{0}", Guid.NewGuid().ToString("N"));
         void Window_ViewChanged(object sender, ViewChangedEventArgs e) {
             if (Window.View != null) {
                 Window.View.ControlsCreated += View_ControlsCreated;

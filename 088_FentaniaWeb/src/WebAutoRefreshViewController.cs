@@ -10,11 +10,10 @@ namespace Fentania.Web
 	public class WebAutoRefreshViewController : AutoRefreshViewController, IXafCallbackHandler
 	{
 		/// <summary>
-		/// The random suffix keeps script names and window variables apart when several instances
-		/// are on one page, e.g. "s482_autoRefresh". Values run from s100 to s999, so two instances
-		/// can still collide.
+		/// The unique suffix keeps script names and window variables apart when several instances
+		/// are on one page: "s", 32 hex digits, then "_autoRefresh".
 		/// </summary>
-		private readonly string Id = string.Format("s{0}", new Random().Next(100, 1000));
+		private readonly string Id = string.Format("s{0}", Guid.NewGuid().ToString("N"));
 
 		private const string Command = "AutoRefresh";
 		protected override void StartAutoRefreshCore()
