@@ -49,6 +49,9 @@ namespace Fentania.Web.Templates.ActionContainers {
             if(singleChoiceAction != null) {
                 BeginUpdate();
                 try {
+                    if(m_ArmAction != null) {
+                        m_ArmAction.SelectedItemChanged -= new EventHandler(OnSelectedItemChanged);
+                    }
                     m_ArmAction = singleChoiceAction;
                     CreateArmTree();
                     m_ArmAction.SelectedItemChanged += new EventHandler(OnSelectedItemChanged);
@@ -56,6 +59,13 @@ namespace Fentania.Web.Templates.ActionContainers {
                     EndUpdate();
                 }
             }
+        }
+
+        public override void Dispose() {
+            if(m_ArmAction != null) {
+                m_ArmAction.SelectedItemChanged -= new EventHandler(OnSelectedItemChanged);
+            }
+            base.Dispose();
         }
 
         void OnSelectedItemChanged(object sender, EventArgs e) {
