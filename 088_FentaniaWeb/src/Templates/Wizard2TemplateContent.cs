@@ -103,7 +103,8 @@ namespace Fentania.Web.Templates {
         /// </summary>
         void IWizardTemplate.SetCurrentStepDescription(string description) {
             WSD.InnerHtml = description;
-            if (WSD.InnerHtml != null) {
+            if (description != null) {
+                WSD.Visible = true;
                 WSD.InnerHtml = WSD.InnerHtml.Replace("\r", "<br/>");
             } else {
                 WSD.Visible = false;
