@@ -271,7 +271,8 @@ namespace Fentania.Web.Templates {
             // The description is set as HTML unencoded; each carriage return becomes a line break,
             // so "a\r\nb" renders as "a<br/>\nb".
             this.WSD.InnerHtml = description;
-            if(this.WSD.InnerHtml  != null) {
+            if(description != null) {
+                this.WSD.Visible = true;
                 this.WSD.InnerHtml = this.WSD.InnerHtml.Replace("\r", "<br/>");
             } else {
                 // A null description hides the description span instead of rendering an empty one.
