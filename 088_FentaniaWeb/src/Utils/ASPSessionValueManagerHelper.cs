@@ -18,16 +18,19 @@ namespace Fentania.Web.Utils
         {
             // Registration reads HttpContext.Current, so it must run on a request thread; the
             // entry holds the current session, which may be null.
-            ThreadRegistering += (sender, args) => storage[(Thread)sender] = HttpContext.Current.Session;
-            ThreadUnregistering += (sender, args) => { if (storage.ContainsKey((Thread)sender)) { storage.Remove((Thread)sender); } };
+            ThreadRegistering += (sender, args) => { HttpSessionState session = HttpContext.Current.Session; lock (storage) { storage[(Thread)sender] = session; } };
+            ThreadUnregistering += (sender, args) => { lock (storage) { if (storage.ContainsKey((Thread)sender)) { storage.Remove((Thread)sender); } } };
         }
 
         static public HttpSessionState GetSession(Thread thread = null)
         {
             // Unregistered threads, or those already unregistered, get null; null for thread means
             // the calling thread.
-            if (!storage.ContainsKey(thread ?? Thread.CurrentThread)) return null;
-            return storage[thread ?? Thread.CurrentThread];
+            lock (storage)
+            {
+                if (!storage.ContainsKey(thread ?? Thread.CurrentThread)) return null;
+                return storage[thread ?? Thread.CurrentThread];
+            }
         }
     }
 }
