@@ -18,6 +18,8 @@ using DevExpress.ExpressApp.Editors;
 namespace Fentania.Web {
     public class WebAppearanceCriteriaValueParserViewController : ViewController {
         private System.ComponentModel.IContainer components;
+        private IObjectSpace parseCriteriaObjectSpace;
+        private IDisposable parseCriteriaScope;
 
         public WebAppearanceCriteriaValueParserViewController() {
             InitializeComponent();
@@ -74,16 +76,23 @@ namespace Fentania.Web {
             }
             editor.PropertyValue = value;
         }
+        private void ReleaseParseCriteriaScope() {
+            if (parseCriteriaScope != null) { parseCriteriaScope.Dispose(); parseCriteriaScope = null; }
+            if (parseCriteriaObjectSpace != null) { parseCriteriaObjectSpace.Dispose(); parseCriteriaObjectSpace = null; }
+        }
         void CriteriaEditorControlCreated(object sender, EventArgs e) {
             // Sets up the session scope that criteria parsing uses to resolve object references,
             // built from a new object space.
-            XpoObjectInCriteriaProcessingHelper.CreateParseCriteriaSessionScope(((XPObjectSpace)Application.CreateObjectSpace()).Session);
+            ReleaseParseCriteriaScope();
+            parseCriteriaObjectSpace = Application.CreateObjectSpace();
+            parseCriteriaScope = XpoObjectInCriteriaProcessingHelper.CreateParseCriteriaSessionScope(((XPObjectSpace)parseCriteriaObjectSpace).Session);
         }
         protected override void OnViewControlsDestroying() {
             var editor = ((DetailView)View).Items.OfType<ASPxCriteriaPropertyEditor>().FirstOrDefault();
-            if (editor == null) { return; }
+            if (editor == null) { base.OnViewControlsDestroying(); return; }
             editor.ControlCreated -= CriteriaEditorControlCreated;
             editor.ValueRead -= CriteriaEditorValueRead;
+            ReleaseParseCriteriaScope();
             base.OnViewControlsDestroying();
         }
 
