@@ -47,6 +47,13 @@ namespace Fentania.Web
             ((WebLayoutManager)dv.LayoutManager).ItemCreated += new EventHandler<ItemCreatedEventArgs>(WebToolTipViewController_ItemCreated);
         }
 
+        protected override void OnDeactivated()
+        {
+            DetailView dv = (View as DetailView);
+            ((WebLayoutManager)dv.LayoutManager).ItemCreated -= new EventHandler<ItemCreatedEventArgs>(WebToolTipViewController_ItemCreated);
+            base.OnDeactivated();
+        }
+
         void WebToolTipViewController_ItemCreated(object sender, ItemCreatedEventArgs e)
         {
             DetailView dv = Frame.View as DetailView;
