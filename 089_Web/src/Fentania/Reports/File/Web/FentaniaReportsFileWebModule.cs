@@ -28,7 +28,7 @@ namespace Fentania.Reports.File.Web {
                 if(fentaniaReport != null) {
                     // A report id with no model gives no match.
                     IModelFentaniaReport reportModel = TypeFentaniaReport.TryGetReportModel(fentaniaReport.ReportId);
-                    if(reportModel != null && type.BaseType != null && type.BaseType.GetGenericTypeDefinition() == typeof(FentaniaFileReportGenerator<,>)) {
+                    if(reportModel != null && type.BaseType != null && type.BaseType.IsGenericType && type.BaseType.GetGenericTypeDefinition() == typeof(FentaniaFileReportGenerator<,>)) {
                         Type[] genericArguments = type.BaseType.GetGenericArguments();
                         if(genericArguments.Length == 2) {
                             return (reportModel.DataSourceType == genericArguments[0]) && (reportModel.ParameterType == genericArguments[1]);
