@@ -359,6 +359,7 @@ namespace Lanvafen.FlowChart.Core
             // Если точки лежат почти на одной прямой (угол между векторами AB и BC
             // отличается от 180 градусов менее чем на 10 градусов) - удаляем эту точку.
             //
+            BeginChange();
             int i = 1;
             // Count shrinks on removal, so i only advances when the point is kept; after a removal
             // the new neighbour at i is tested against the same previous point. The first and last
@@ -372,20 +373,21 @@ namespace Lanvafen.FlowChart.Core
                 double a = Math.Abs(Geometry.GetAngleBetween(pt1, pt2, pt3));
 
                 // Points whose angle differs from a straight line by less than ten degrees are
-                // dropped. Points are removed directly, so isChanged stays unset and no repaint
-                // happens.
+                // dropped, and each removal marks the curve changed.
                 if (Math.Abs(a - 180) < 10)
                 {
                     //
                     // Удаляем точку
                     //
                     points.RemoveAt(i);
+                    isChanged = true;
                 }
                 else
                 {
                     i++;
                 }
             }
+            EndChange();
         }
         /// <summary>
         /// Добавляет новую точку в массив кривой, вычисляя ее позицию как
