@@ -53,7 +53,7 @@ namespace Lanvafen.FlowChart.Core
 			// ToArray is called on Parent before the null test after it, so that test never guards
 			// this call.
 			Point[] pts = Parent.ToArray(); 
-			if (Parent != null && pts.Length > 0)
+			if (Parent != null && pts.Length > 1)
 				g.DrawLines(pen, pts);
 		}
         protected virtual void DrawBullet(Graphics g, Pen bulletPen, Rectangle r)
