@@ -66,6 +66,7 @@ namespace Lanvafen.FlowChart.Core
 			finally
 			{
 				g.Transform = matrix;
+				matrix.Dispose();
 			}
 		}
 		
