@@ -22,11 +22,11 @@ namespace Lanvafen.FlowChart.Core
 		/// <param name="c"></param>
 		private static void LineABC(PointF p0, PointF p1, out double a, out double b, out double c)
 		{
-			// This is the slope form y = a*x + c with b = -1. A vertical segment, with equal X
-			// values, divides by zero and gives infinite or NaN coefficients.
-			a = (p1.Y - p0.Y)/(p1.X - p0.X);
-			b = -1;
-			c = p0.Y - p0.X*a;
+			// This is the general form a*x + b*y + c = 0, which also holds for a vertical segment
+			// with equal X values.
+			a = p1.Y - p0.Y;
+			b = p0.X - p1.X;
+			c = -(a*p0.X + b*p0.Y);
 		}
 		/// <summary>
 		/// Расстояние от точки до прямой, проходящей через две точки
@@ -71,8 +71,8 @@ namespace Lanvafen.FlowChart.Core
 			LineABC(f0, f1, out a0, out b0, out a2);
 			LineABC(g0, g1, out a1, out b1, out b2);
 			// Расчет по Крамеру
-			y = (a2*a1/a0 - b2)/(b1 - b0*a1/a0);
-			x = (-y*b0 - a2)/a0;
+			y = (a1*a2 - a0*b2)/(a0*b1 - a1*b0);
+			x = (b0*b2 - b1*a2)/(a0*b1 - a1*b0);
 			// The crossing point must fall inside the bounding boxes of both segments. These are
 			// inclusive, so a touch at an endpoint counts.
 			return (y >= Math.Min(f0.Y, f1.Y) && y <= Math.Max(f0.Y, f1.Y) && y >= Math.Min(g0.Y, g1.Y) && y <= Math.Max(g0.Y, g1.Y)) &&
@@ -221,11 +221,15 @@ namespace Lanvafen.FlowChart.Core
 			lengthAB = LineLength(a,b);
 			lengthBC = LineLength(b,c);
 			lengthCA = LineLength(c,a);
+			// A zero-length side has no direction, so the three points count as a straight line.
+			if (lengthAB == 0 || lengthBC == 0)
+				return 180;
 
 			// Now we can find B by using a variant of the cosine rule:
 			cosB =
 				((lengthAB * lengthAB)+(lengthBC * lengthBC)-(lengthCA * lengthCA))
 				/ (2 * lengthAB * lengthBC);
+			cosB = Math.Max(-1.0, Math.Min(1.0, cosB));
 			return Math.Acos(cosB)*180/Math.PI;
 		}
 		/// <summary>
