@@ -28,12 +28,14 @@ namespace Lanvafen.FlowChart.Core
 				return;
 			// создаем отображаемый в боксе текст
 			string resStr = Geometry.CreateDisplayText(text, g, font, rect.Size);
-			StringFormat format = new StringFormat();
+			using (StringFormat format = new StringFormat())
+			{
 			// устанавливаем выравнивание вдоль и поперек строки
 			format.Alignment = StringAlignment.Center;
 			format.LineAlignment = StringAlignment.Center;
 			//  отрисовываем текст в боксе
 			g.DrawString(resStr, font, brush, rect, format);
+			}
 		}
 		/// <summary>
 		/// Отрисовка прямоугольника со скругленными углами 
