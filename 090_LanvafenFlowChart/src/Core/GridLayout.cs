@@ -55,8 +55,9 @@ namespace Lanvafen.FlowChart.Core
 				//получаем список всех блоков, в которые входит данный
 				box.FillInBox(inBoxes);
 				// A box's column is one more than the rightmost box feeding it, and a box with no
-				// inputs goes in column 0. A cycle between boxes would recurse without end,
-				// because a box is added to the grid only after its inputs are.
+				// inputs goes in column 0. A box is entered in the grid before its inputs are
+				// visited, so a cycle between boxes does not recurse without end.
+				grid.Add(new Cell(box, 0));
 				int inX = -1;
 				foreach (Box box1 in inBoxes) 
 				{
@@ -146,9 +147,8 @@ namespace Lanvafen.FlowChart.Core
 			{
 				if (cell.X > maxX) 
 					maxX = cell.X;
-				// Hashtable.Add throws if the same box is added twice; the Contains check in
-				// InsertBoxInGrid prevents that.
-				cells.Add(cell.block, cell);
+				// Adding the same box again replaces its earlier cell.
+				cells[cell.block] = cell;
 			}
 			/// <summary>
 			/// построение координат по вертикали
