@@ -176,7 +176,7 @@ namespace Lanvafen.FlowChart.Core.Grids2
 							vStub = Vertex.Create(this, pt.X, edgeBottom.V0.Y);
 							edgeBottom.DivBy(vStub);
 						}
-						Edge.Create(this, vStub, vexRes, !edgeBottom.IsVert);
+						Edge.Create(this, vexRes, vStub, !edgeBottom.IsVert);
 					}
 				}
 			}
