@@ -125,17 +125,16 @@ namespace Lanvafen.FlowChart.Core
 			set
 			{
 				Size sz = Size;
-				// The position is the site's bottom centre. Note that the getter subtracts half
-				// the width from Y, so setting and then reading Location gives the same value only
-				// when the site is square and has zero height.
-				Position = new Point( value.X + sz.Width / 2, value.Y + sz.Height );
+				// The position is the site's centre, as for handles. The getter subtracts the same
+				// offsets, so setting and then reading Location gives the same value.
+				Position = new Point( value.X + sz.Width / 2, value.Y + sz.Height / 2 );
 			}
 			get
 			{
 				Size sz = Size;
 				Point p = Position;
 
-				return new Point( p.X - sz.Width / 2, Position.Y - sz.Width / 2 );
+				return new Point( p.X - sz.Width / 2, p.Y - sz.Height / 2 );
 			}
 		}
 		
