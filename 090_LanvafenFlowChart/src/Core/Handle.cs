@@ -18,7 +18,7 @@ namespace Lanvafen.FlowChart.Core
 			{
 				throw new ArgumentNullException("owner");
 			}
-            Pen = new Pen(Color.Black, 1.0f);
+            Pen = Pens.Black;
             Brush = Brushes.LightGreen;
 
 			m_Owner = owner;

@@ -12,6 +12,8 @@ namespace Lanvafen.FlowChart.Core
 		private Line owner;
 		private Size size;
 		private StringFormat format;
+		private static readonly Font tagFont = new Font( "Arial", 8 );
+		private static readonly StringFormat tagFormat = new StringFormat { Alignment = StringAlignment.Center };
 		
 		public Tag( ITagSource tagable, Line owner ) : base ( owner )
 		{
@@ -21,10 +23,9 @@ namespace Lanvafen.FlowChart.Core
 			
 			Brush = Brushes.Transparent;
 			Pen = Pens.Black;
-			Font = new Font( "Arial", 8 );
+			Font = tagFont;
 			
-			format = new StringFormat();
-			format.Alignment = StringAlignment.Center;
+			format = tagFormat;
 
 			Show();
 		}
