@@ -472,6 +472,7 @@ namespace Lanvafen.FlowChart
 				PageSetupDialog setupDlg = new PageSetupDialog();
                 setupDlg.Document = Document;
 				setupDlg.ShowDialog();
+				setupDlg.Dispose();
 				// Page settings can change layout, so the cached page images are redrawn.
 				m_PrintPreviewControl.InvalidatePreview();
 			}
@@ -530,8 +531,8 @@ namespace Lanvafen.FlowChart
 			}
 			else if ( e.Button == tbtnLastPage )
 			{
-				// Needs a Document. With zero pages this sets -1.
-				m_PrintPreviewControl.StartPage = Document.PageCount - 1;
+				// Needs a Document. With zero pages this stays at 0.
+				m_PrintPreviewControl.StartPage = Math.Max(0, Document.PageCount - 1);
 			}
 			else if ( e.Button == tbtnScaleDiagram )
 			{
