@@ -382,12 +382,12 @@ namespace Lanvafen.FlowChart
             m_Curve.Draw(g);
         }
         /// <summary>
-        /// Handles are rebuilt only when the handle count differs from the curve point count;
+        /// Handles are rebuilt only when the handle count differs from the curve interior point count;
         /// otherwise this returns early.
         /// </summary>
         protected virtual void RecreateHandles()
         {
-            if (m_PointHandles.Count == Curve.Count)
+            if (m_PointHandles.Count == Curve.Count - 2)
             {
                 return;
             }
