@@ -288,9 +288,9 @@ namespace Lanvafen.FlowChart
             get { return UseGrid && m_ShowGrid; }
             set
             {
-                // Compares against the combined getter, so when UseGrid is false, setting true
-                // stores the flag without forcing a repaint.
-                if (ShowGrid != value)
+                // Compares against the stored flag, so the setting is kept even when UseGrid is
+                // false.
+                if (m_ShowGrid != value)
                 {
                     m_ShowGrid = value;
                     Invalidate();
@@ -576,7 +576,16 @@ namespace Lanvafen.FlowChart
 
         protected virtual void SetToolTipText(MouseEventArgs e)
         {
-            ToolTipItem = FindItem(new Point(e.X, e.Y), false);
+            ToolTipItem = ShowToolTips ? FindItem(new Point(e.X, e.Y), false) : null;
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && components != null)
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
         }
 
         private void InitializeComponent()
