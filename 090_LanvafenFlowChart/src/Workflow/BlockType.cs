@@ -116,6 +116,7 @@ namespace Lanvafen.FlowChart.Workflow
 			// роль
 			string dispStr = Geometry.CreateDisplayText(Performer , g, Parent.PerformerFont , r.Size );
 			g.DrawString(dispStr, Parent.PerformerFont , Brushes.Black, r , sf );
+			sf.Dispose();
 
 			// рамка
 			g.DrawRectangle( Parent.Pen , r );
