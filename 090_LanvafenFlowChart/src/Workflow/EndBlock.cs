@@ -10,10 +10,10 @@ namespace Lanvafen.FlowChart.Workflow
         static readonly Size minimalSize = new Size(30, 30);
 
         /// <summary>
-        /// The kind passed to the base is Begin, not End.
+        /// The kind passed to the base is End.
         /// </summary>
         public EndBlock(Block parent)
-            : base(parent, BlockKind.Begin)
+            : base(parent, BlockKind.End)
         {
         }
 
