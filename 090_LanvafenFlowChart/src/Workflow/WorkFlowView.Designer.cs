@@ -323,6 +323,7 @@ namespace Lanvafen.FlowChart.Workflow
 			// 
 			this.tbtnZoomSelect.ImageIndex = 25;
 			this.tbtnZoomSelect.Style = System.Windows.Forms.ToolBarButtonStyle.DropDownButton;
+			this.tbtnZoomSelect.DropDownMenu = this.zoomMenu;
 			this.tbtnZoomSelect.ToolTipText = "Выбор масштаба";
 			// 
 			// tbtnZoomIn
@@ -427,6 +428,14 @@ namespace Lanvafen.FlowChart.Workflow
 		{
 			if(diagramView.Page == null)
 				return;
+			if (e.Button.Style == System.Windows.Forms.ToolBarButtonStyle.ToggleButton)
+			{
+				foreach (System.Windows.Forms.ToolBarButton button in drawBar.Buttons)
+				{
+					if (button != e.Button && button.Style == System.Windows.Forms.ToolBarButtonStyle.ToggleButton)
+						button.Pushed = false;
+				}
+			}
 			if (e.Button == btnBeginBlock) 
 			{
 				diagramView.Page.ActiveTool = diagramView.Page.ToolBox.DrawBegin;
