@@ -198,6 +198,9 @@ namespace Fentania.Tests {
             Assert.Equal(new DateTime(today.Year, 1, 1), obj.Period.Start);
             Assert.Equal(new DateTime(today.Year, today.Month, 1).AddMonths(1).AddTicks(-1).Date, obj.Period.End.Value.Date);
             Assert.Equal(obj.Period.ToString(), Find<Label>(control, "labelPeriod").Text);
+            Find<SpinEdit>(control, "spinEditInterval_NDaysBeforeWorkDate").Value = 3;
+            Find<RadioButton>(control, "radioButtonIntervalStart_NDays").Checked = true;
+            Assert.Equal(today.AddDays(-3), obj.Period.Start);
 
             periodTab.PerformClick();
             Assert.False(start.Visible);
@@ -231,6 +234,21 @@ namespace Fentania.Tests {
             Assert.Equal(new DateTime(2024, 3, 31), obj.Period.End.Value.Date);
             quarter.DoSpin(false);
             Assert.Equal(42023m, quarter.Value);
+        }
+
+        [Fact]
+        public void StepsOfTheMonthPastDecemberGoToJanuaryOfTheNextYear() {
+            PeriodStructEditorObject obj;
+            var control = OpenComplexEditor(out obj);
+            control.SetCurrentDate(new DateTime(2023, 12, 15));
+            Find<RadioButton>(control, "radioButtonPeriod_Month").Checked = true;
+            var month = Find<SpinEdit>(control, "spinEditPeriod_Month");
+
+            month.DoSpin(true);
+            Assert.Equal(new DateTime(2024, 1, 1), obj.Period.Start);
+            Assert.Equal(new DateTime(2024, 1, 31), obj.Period.End.Value.Date);
+            month.DoSpin(false);
+            Assert.Equal(new DateTime(2023, 12, 1), obj.Period.Start);
         }
     }
 }

@@ -1027,9 +1027,11 @@ namespace Fentania.Filters.Win {
             // Quarter
             spinEditPeriod_Quarter.EditValue = ((now.Year) + 10000 * (nowQuarter));
             // Month
+            _controlOpening = true;
             spinEditPeriod_Month.Tag = now.Month;
             // The year must be set after the Tag; see the month Changing handler.
             spinEditPeriod_Month.EditValue = now.Year;
+            _controlOpening = false;
             // Day
             dateEditPeriod_Day.DateTime = now;
             // Custom date
@@ -1455,13 +1457,13 @@ namespace Fentania.Filters.Win {
                 // value.
                 e.NewValue = newValue;
 
-                // The period is rebuilt while the new value is still pending, so
-                // spinEditPeriod_Month.Value is read before the change is applied.
+                // The period is rebuilt while the new value is still pending, so the corrected
+                // year is taken from newValue rather than spinEditPeriod_Month.Value.
                 Value = new PeriodStruct(
-                                PeriodHelper.GetPeriodStartMonth((int)spinEditPeriod_Month.Value,
+                                PeriodHelper.GetPeriodStartMonth(newValue,
                                     (int)(spinEditPeriod_Month.Tag),
                                     checkEditPeriod_FromYear.Checked, checkEditPeriod_FromQuarter.Checked),
-                                PeriodHelper.GetPeriodEndMonth((int)spinEditPeriod_Month.Value,
+                                PeriodHelper.GetPeriodEndMonth(newValue,
                                     (int)(spinEditPeriod_Month.Tag)));
             }
         }
@@ -1521,11 +1523,11 @@ namespace Fentania.Filters.Win {
 
             if (!enabled) return;
 
-            // The start uses the same GetNDaysAfter helper as the end, with the value from the
-            // NDaysBeforeWorkDate spin editor.
+            // The start uses the same GetNDaysAfter helper as the end, with the negated value
+            // from the NDaysBeforeWorkDate spin editor.
             _value = new PeriodStruct(
                             PeriodHelper.GetNDaysAfter(WorkingDate,
-                                    (int)spinEditInterval_NDaysBeforeWorkDate.Value),
+                                    -(int)spinEditInterval_NDaysBeforeWorkDate.Value),
                             Value.End);
 
             OnValueChanged(EventArgs.Empty);
@@ -1537,7 +1539,7 @@ namespace Fentania.Filters.Win {
         private void spinEditInterval_NDaysBeforeWorkDate_EditValueChanged(object sender, EventArgs e) {
             _value = new PeriodStruct(
                             PeriodHelper.GetNDaysAfter(WorkingDate,
-                                    (int)spinEditInterval_NDaysBeforeWorkDate.Value),
+                                    -(int)spinEditInterval_NDaysBeforeWorkDate.Value),
                             Value.End);
 
             OnValueChanged(EventArgs.Empty);
