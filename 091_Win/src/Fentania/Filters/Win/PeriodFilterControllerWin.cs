@@ -35,6 +35,7 @@ namespace Fentania.Filters.Win {
             // are added before it, so it never sits at index 0.
             _buttonIndex = _edit.Buttons.Add(new EditorButton(ButtonPredefines.Delete));
             _edit.ButtonClick += edit_ButtonClick;
+            PeriodFilterAction.ValueChanged -= PeriodFilterAction_ValueChanged;
             PeriodFilterAction.ValueChanged += PeriodFilterAction_ValueChanged;
         }
 
@@ -52,6 +53,7 @@ namespace Fentania.Filters.Win {
 
         protected override void Dispose(bool disposing) {
             BarActionItemsFactory.CustomizeActionControl -= BarActionItemsFactory_CustomizeActionControl;
+            PeriodFilterAction.ValueChanged -= PeriodFilterAction_ValueChanged;
             base.Dispose(disposing);
         }
     }
