@@ -151,9 +151,19 @@ namespace Fentania.Filters.Win {
         /// object. The frame itself is created once and reused.
         /// </summary>
         protected override PopupBaseForm CreatePopupForm() {
+            IObjectSpace oldObjectSpace = _objectSpace;
             _objectSpace = Application.CreateObjectSpace();
             DetailView dv = Application.CreateDetailView(ObjectSpace, _periodObject, true);
             Frame.SetView(dv);
+            if (oldObjectSpace != null) {
+                oldObjectSpace.Dispose();
+            }
+            if (_popupControl != null) {
+                if (Control != null) {
+                    _popupControl.Controls.Remove(Control);
+                }
+                _popupControl.Dispose();
+            }
             _popupControl = new PopupContainerControl();
             Control = Frame.Template as System.Windows.Forms.Control;
             if (Control != null) {
@@ -184,16 +194,16 @@ namespace Fentania.Filters.Win {
             ClosePopup();
         }
         /// <summary>
-        /// The event handlers are detached before the frame is disposed. Reading Frame here creates
-        /// one if it was never created.
+        /// The event handlers are detached before the frame is disposed. The frame is disposed only
+        /// if it was created.
         /// </summary>
         protected override void Dispose(bool disposing) {
             if (DialogController != null) {
                 DialogController.Accepting -= DialogController_Accepting;
                 DialogController.Cancelling -= DialogController_Cancelling;
             }
-            if (Frame != null) {
-                Frame.Dispose();
+            if (_frame != null) {
+                _frame.Dispose();
             }
             base.Dispose(disposing);
         }
