@@ -35,7 +35,7 @@ namespace Fentania.BC.Numerators
             /// <para>
             ///     <list type="bullet">
             ///         <item><para>Сравнивает объекты по индексу;</para></item>
-            ///         <item><para>Если индексы равны, типы не равны и тип y является наследником типа x, возвращает 1;</para></item>
+            ///         <item><para>Если индексы равны, типы не равны и тип y является наследником типа x, возвращает 1, а если x является наследником y, возвращает -1;</para></item>
             ///         <item><para>Иначе возвращает разность индексов.</para></item>
             ///     </list>
             /// </para>
@@ -47,11 +47,13 @@ namespace Fentania.BC.Numerators
             {
                 // When both links have no index, each counts as 0 and the difference is 0.
                 var num = x.Index - y.Index;
-                // At equal index, a link whose type derives from x's type is ordered after x, so
-                // the base-type link is applied first. Links of unrelated types still compare as
-                // equal.
+                // At equal index, a link whose type derives from x's type is ordered before x, so
+                // the derived-type link is applied first (a number once given is kept). Links of
+                // unrelated types still compare as equal.
                 if (num == 0 && x.PersistentType != y.PersistentType && y.PersistentType.IsSubclassOf(x.PersistentType))
                     num = 1;
+                else if (num == 0 && x.PersistentType != y.PersistentType && x.PersistentType.IsSubclassOf(y.PersistentType))
+                    num = -1;
                 // The subtraction can overflow when the indices are far apart, for example
                 // int.MaxValue minus a negative value, and then the sign comes out wrong.
                 return num;
