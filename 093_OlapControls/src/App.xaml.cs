@@ -28,16 +28,16 @@ namespace OlapControls {
 
 			// Culture is applied before any control is created, so the controls format and load
 			// resources with it.
-			if ( !string.IsNullOrWhiteSpace( e.InitParams[ "culture" ] ) ) {
+			if ( e.InitParams.ContainsKey( "culture" ) && !string.IsNullOrWhiteSpace( e.InitParams[ "culture" ] ) ) {
 				Thread.CurrentThread.CurrentCulture = new CultureInfo( e.InitParams[ "culture" ] );
 			}
-			if ( !string.IsNullOrWhiteSpace( e.InitParams[ "uiCulture" ] ) ) {
+			if ( e.InitParams.ContainsKey( "uiCulture" ) && !string.IsNullOrWhiteSpace( e.InitParams[ "uiCulture" ] ) ) {
 				Thread.CurrentThread.CurrentUICulture = new CultureInfo( e.InitParams[ "uiCulture" ] );
 			}
 
 			// Without a connection no chooser can load, so a plain message becomes the root visual
 			// and startup stops here.
-			if ( string.IsNullOrWhiteSpace( e.InitParams[ "connection" ] ) ) {
+			if ( !e.InitParams.ContainsKey( "connection" ) || string.IsNullOrWhiteSpace( e.InitParams[ "connection" ] ) ) {
 				this.RootVisual = new TextBlock() { Text = "Connection not defined", VerticalAlignment = VerticalAlignment.Center, HorizontalAlignment = HorizontalAlignment.Center };
 				return;
 			}
