@@ -14,6 +14,7 @@ namespace Fentania.Workplace.Win.Controllers {
     public class WorkplaceWindowController : WindowController {
         private readonly SimpleAction _editWorkplaceModelAction;
         private readonly SingleChoiceAction _switchWorkplaceAction;
+        private string _editWorkplaceModelCaption;
         public WorkplaceWindowController() {
             TargetWindowType = WindowType.Main;
 
@@ -41,11 +42,18 @@ namespace Fentania.Workplace.Win.Controllers {
             }
             SetupSwitchWorkplaceAction();
             SetupStatusMessageCustomization();
-            // The caption is extended on each activation, so repeated activation appends the
-            // workplace name again.
+            // The caption is reset to the one it had at the first activation (the model's) and
+            // then extended with the current workplace name on each activation.
+            if (_editWorkplaceModelCaption == null) _editWorkplaceModelCaption = _editWorkplaceModelAction.Caption;
+            _editWorkplaceModelAction.Caption = _editWorkplaceModelCaption;
             if (IsEditWorkplaceModelAllowed() && Manager.CurrentWorkplace != null) {
                 _editWorkplaceModelAction.Caption += " " + string.Format(Resources.Workplace_Caption, Manager.CurrentWorkplace.Name);
             }
+        }
+        protected override void OnDeactivated() {
+            WindowTemplateController controller = Frame.GetController<WindowTemplateController>();
+            controller.CustomizeWindowStatusMessages -= new EventHandler<CustomizeWindowStatusMessagesEventArgs>(WindowTemplateController_CustomizeWindowStatusMessages);
+            base.OnDeactivated();
         }
         /// <summary>
         /// Permissions are reloaded and checked before editing; a failed demand throws and the
@@ -117,7 +125,7 @@ namespace Fentania.Workplace.Win.Controllers {
             }
         }
         /// <summary>
-        /// Each activation adds another handler to the template controller.
+        /// Each activation adds a handler to the template controller; deactivation removes it.
         /// </summary>
         private void SetupStatusMessageCustomization() {
             WindowTemplateController controller = Frame.GetController<WindowTemplateController>();
