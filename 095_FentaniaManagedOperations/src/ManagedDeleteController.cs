@@ -71,9 +71,15 @@ namespace Fentania.ManagedOperations
         protected override void OnDeactivated()
         {
             if (_deleteController != null)
-                _deleteController.Active.Changed -= _deleteControllerActive_Changed;
+                _deleteController.Deleting -= _deleteController_Deleting;
 
             base.OnDeactivated();
+        }
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && _deleteController != null)
+                _deleteController.Active.Changed -= _deleteControllerActive_Changed;
+            base.Dispose(disposing);
         }
         /// <summary>
         /// Small selections go through the normal delete. Otherwise the selection is copied and the
@@ -122,9 +128,9 @@ namespace Fentania.ManagedOperations
                 {
                     ProcessCode = (operation_) =>
                     {
-                        ManagedDeleteCore(_deleteObjects, type, operation_);
+                        ManagedDeleteCore(deleteArgs, type, operation_);
                     },
-                    TotalStep = _deleteObjects.Count,
+                    TotalStep = deleteArgs.Count,
                     ZoneType = ManagedOperationZoneTypes.Local,
                     Name = e.Action.Caption
                 };
