@@ -27,6 +27,9 @@ namespace Fentania.ManagedOperations {
         [DllImport("advapi32.dll", SetLastError = true, CharSet = CharSet.Auto)]
         static extern int DuplicateToken(IntPtr hToken, int impersonationLevel, ref IntPtr hNewToken);
 
+        [DllImport("kernel32.dll", SetLastError = true)]
+        static extern bool CloseHandle(IntPtr handle);
+
         /// <summary>
         /// Registered operations of each application.
         /// </summary>
@@ -105,7 +108,10 @@ namespace Fentania.ManagedOperations {
             if (windowsIdentity != null) {
                 userToken = windowsIdentity.Token;
             }
-            _mainThread = new Thread(RunInternalWithImpersonation);
+            _mainThread = new Thread(state => {
+                RunInternalWithImpersonation(state);
+                GC.KeepAlive(windowsIdentity);
+            });
             ValueManagerHelper.RegisterThread(_mainThread);
             _mainThread.Name = string.Format("Main: {0}", Name);
             // The caller's UI culture is passed in so that localized messages on the worker thread
@@ -188,13 +194,15 @@ namespace Fentania.ManagedOperations {
         private void RunInternalWithImpersonation(object state) {
             Thread.CurrentThread.CurrentUICulture = (System.Globalization.CultureInfo) state;
             WindowsImpersonationContext impersonation = null;
+            WindowsIdentity identity = null;
             try {
                 if (userToken.ToInt32() != 0) {
                     IntPtr dupUser = IntPtr.Zero;
                     // Impersonation level 2 requests an impersonation-level duplicate. When
                     // duplication fails, the fallback branches try other tokens.
                     if (DuplicateToken(userToken, 2, ref dupUser) != 0) {
-                        var identity = new WindowsIdentity(dupUser);
+                        identity = new WindowsIdentity(dupUser);
+                        CloseHandle(dupUser);
                         impersonation = identity.Impersonate();
                     }
                     else {
@@ -218,6 +226,8 @@ namespace Fentania.ManagedOperations {
             finally {
                 if (impersonation != null)
                     impersonation.Undo();
+                if (identity != null)
+                    identity.Dispose();
                 ValueManagerHelper.UnregisterThread();
             }
         }
