@@ -149,6 +149,7 @@ namespace Fentania.ManagedOperations {
             // Blocks the worker thread, polling the store every IntervalSec seconds, until another
             // party writes Running, Cancelled or TimeExpired there.
             while (true) {
+                ProcessInternalStatus();
                 SynchronizeStore(false);
                 if (Status == ManagedOperationStatus.Running) {
                     return;
@@ -253,10 +254,10 @@ namespace Fentania.ManagedOperations {
         /// </summary>
         public ICollection<ManagedOperationItem> SubProcesses { get { var list = _subProcesses; return list; } }
         /// <summary>
-        /// Throws when no sub-process was ever added, because the list is only created by
+        /// Empty when no sub-process was ever added, because the list is only created by
         /// CreateSubProcess.
         /// </summary>
-        ICollection<IManagedOperation> IManagedOperation.SubProcesses { get { return _subProcesses.ToArray(); } }
+        ICollection<IManagedOperation> IManagedOperation.SubProcesses { get { return _subProcesses == null ? new IManagedOperation[0] : _subProcesses.ToArray(); } }
         /// <summary>
         /// Internal operation status.
         /// </summary>

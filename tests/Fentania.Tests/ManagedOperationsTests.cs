@@ -108,6 +108,12 @@ namespace Fentania.Tests {
             int suspendedAt = operation.CurrentStep;
             Execute(window, "ResumeManagedOperation");
             Assert.True(SpinWait.SpinUntil(() => operation.CurrentStep > suspendedAt, Programs.BusyMachineWait));
+            // The operation's own Suspend and Resume work the same way.
+            operation.Suspend();
+            Assert.True(SpinWait.SpinUntil(() => operation.Status == ManagedOperationStatus.Suspended, Programs.BusyMachineWait));
+            suspendedAt = operation.CurrentStep;
+            operation.Resume();
+            Assert.True(SpinWait.SpinUntil(() => operation.CurrentStep > suspendedAt, Programs.BusyMachineWait));
             Execute(window, "CancelManagedOperation");
             Assert.True(Finishes(operation));
             Assert.Equal(ManagedOperationStatus.Cancelled, Storage(application, operation).Status);
