@@ -91,7 +91,7 @@ namespace Fentania.ManagedOperations {
         }
         [Browsable(false)]
         public ManagedOperationRuntimeStatus? RuntimeStatus {
-            get { return GetPropertyValue<ManagedOperationRuntimeStatus>("RuntimeStatus"); }
+            get { return GetPropertyValue<ManagedOperationRuntimeStatus?>("RuntimeStatus"); }
             set { SetPropertyValue<ManagedOperationRuntimeStatus?>("RuntimeStatus", value); }
         }
         /// <summary>
