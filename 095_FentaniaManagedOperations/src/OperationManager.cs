@@ -15,6 +15,8 @@ namespace Fentania.ManagedOperations {
     public class OperationManager : IOperationManager, IDisposable, IObjectSpaceHolder {
         private int _errorsCount;
         private int _warningCount;
+        private int _itemErrorsCount;
+        private int _itemWarningCount;
         private OperationTraceItem _operationTraceItem;
         private DateTime _createdTraceItemDateTime = DateTime.MinValue;
 
@@ -327,6 +329,7 @@ namespace Fentania.ManagedOperations {
                 // The newest non-empty message becomes the storage message. If every message is
                 // empty, the old one is kept.
                 storage.Message = GetLastMessage(tiArray) ?? storage.Message;
+                lock (Cash) {
                 foreach (TraceItem traceItem in tiArray) {
                     // Items with an empty message are neither counted nor cached.
                     if (string.IsNullOrEmpty(traceItem.Message)) { continue; }
@@ -336,6 +339,7 @@ namespace Fentania.ManagedOperations {
                         ? string.Format("{0},MessageType={1},Message={2}", traceItem.Time, traceItem.MessageType, traceItem.Message)
                         : string.Format("{0},MessageType={1},Message={2}\nDetails:{3}", traceItem.Time, traceItem.MessageType, traceItem.Message, traceItem.Details);
                     Cash.Add(msg);                   
+                }
                 }
                 storage.Progress = CalculateProgress(CurrentStep, TotalStep, storage.Status);
                 storage.CurrentStep = CurrentStep;
@@ -363,10 +367,9 @@ namespace Fentania.ManagedOperations {
         public int CalculateProgress(int currentStep, int lastStep, ManagedOperationStatus status) {
             currentStep = Math.Max(1, currentStep);
             lastStep = Math.Max(1, lastStep);
-            // When any of the lowest three status bits are set, an overshooting step stretches the
-            // last step, so the result is 100.
+            // When any of the lowest three status bits are set, an overshooting step gives 100.
             if (currentStep > lastStep && ((int)status & 7) > 0) {
-                lastStep = currentStep;
+                return 100;
             }
             return (currentStep <= lastStep && (status & ManagedOperationStatus.Completed) != ManagedOperationStatus.Completed) ? ((currentStep - 1) * 100 / lastStep) : 100;
         }
@@ -501,19 +504,27 @@ namespace Fentania.ManagedOperations {
                     }
                     if (split) {
                         if (cascLog.Count > count) {
+                            _itemErrorsCount += errors;
+                            _itemWarningCount += warnings;
                             _operationTraceItem.Log += builder.ToString();
                             _operationTraceItem.RecordsCount += cascLog.Count;
-                            _operationTraceItem.MessageType = GetMessageType(errors, warnings);
-                            _operationTraceItem.ExceptionsCount = GetExceptionsCountString(errors, warnings);
+                            _operationTraceItem.MessageType = GetMessageType(_itemErrorsCount, _itemWarningCount);
+                            _operationTraceItem.ExceptionsCount = GetExceptionsCountString(_itemErrorsCount, _itemWarningCount);
                             _operationTraceItem = CreateOperationTraceItem(logStorage);
+                            _itemErrorsCount = 0;
+                            _itemWarningCount = 0;
                         } else {
                             if (_operationTraceItem.RecordsCount > count) {
                                 _operationTraceItem = CreateOperationTraceItem(logStorage);
+                                _itemErrorsCount = 0;
+                                _itemWarningCount = 0;
                             }
+                            _itemErrorsCount += errors;
+                            _itemWarningCount += warnings;
                             _operationTraceItem.Log += builder.ToString();
                             _operationTraceItem.RecordsCount += cascLog.Count;
-                            _operationTraceItem.MessageType = GetMessageType(errors, warnings);
-                            _operationTraceItem.ExceptionsCount = GetExceptionsCountString(errors, warnings);
+                            _operationTraceItem.MessageType = GetMessageType(_itemErrorsCount, _itemWarningCount);
+                            _operationTraceItem.ExceptionsCount = GetExceptionsCountString(_itemErrorsCount, _itemWarningCount);
                         }
                     } else {
                         // Without split, the counters are never reset, so the count text covers
