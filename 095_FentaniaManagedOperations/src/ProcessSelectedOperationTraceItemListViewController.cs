@@ -48,6 +48,7 @@ namespace Fentania.ManagedOperations {
             // in-memory store.
             if(mTraceItem == null) {
 
+                os.Dispose();
                 os = ObjectSpaceInMemory.CreateNew(ManagedOperation.LocalData);
                 mTraceItem = os.GetObject((View.SelectedObjects[0] as OperationTraceItem));
                 ShowViewParameters parameters = new ShowViewParameters();
@@ -74,7 +75,8 @@ namespace Fentania.ManagedOperations {
         #region Override
         protected override void OnDeactivated() {
             // Runs before base deactivation; the field is null if OnActivated found no controller.
-            _processController.CustomProcessSelectedItem -= ProcessControllerOnCustomProcessSelectedItem;
+            if(_processController != null)
+                _processController.CustomProcessSelectedItem -= ProcessControllerOnCustomProcessSelectedItem;
             base.OnDeactivated();
         }
         #endregion
