@@ -23,6 +23,7 @@ namespace Fentania.ManagedOperations {
 
             if(mOperation == null) {
 
+                os.Dispose();
                 os = ObjectSpaceInMemory.CreateNew(ManagedOperation.LocalData);
                 mOperation = os.GetObject<ManagedOperationStorage>((View.CurrentObject as ManagedOperationStorage));
                 LogStorage logStorage = os.GetObject(mOperation.LogStorage);
