@@ -74,7 +74,7 @@ namespace Fentania.ManagedOperations
             }
             if (AutoRefreshController != null)
             {
-                AutoRefreshController.Active.RemoveItem(StopAutoRefreshViewController.Key);
+                AutoRefreshController.AutoRefreshActive.RemoveItem(StopAutoRefreshViewController.Key);
             }
             base.OnDeactivated();
         }
