@@ -27,6 +27,16 @@ namespace Fentania.ManagedOperations
                     controller_CustomProcessSelectedItem;
         }
 
+        protected override void OnDeactivated()
+        {
+            var listViewProcessCurrentObjectController =
+                Frame.GetController<ListViewProcessCurrentObjectController>();
+            if(listViewProcessCurrentObjectController!=null)
+                listViewProcessCurrentObjectController.CustomProcessSelectedItem -=
+                    controller_CustomProcessSelectedItem;
+            base.OnDeactivated();
+        }
+
         IObjectSpace CreateObjectSpace()
         {
             // Takes the data layer of the current XPO session to find out which store backs this
