@@ -124,8 +124,13 @@ namespace Fentania.ManagedOperations
             // IsOperationFinalized as false.
             IsOperationFinalized = true;                     
         }
+        /// <summary>
+        /// Re-evaluates the actions; the platform dialogs override it to do so on their own thread.
+        /// </summary>
         protected virtual void ManagedOperationFinalizedCore()
-        { }        
+        {
+            UpdateActions();
+        }        
         /// <summary>
         /// Locked because Finalized can fire on the operation's worker thread while the UI reads
         /// this value.
