@@ -31,7 +31,7 @@ namespace Wizard_Ticket.Module.BusinessObjects
         [Browsable(false)]
         public int Id { get; protected set; } = 0;
 
-        public string Code { get; set; }
+        public virtual string Code { get; set; }
         #region IXafEntityObject Members
 
         void IXafEntityObject.OnCreated()
@@ -64,7 +64,7 @@ namespace Wizard_Ticket.Module.BusinessObjects
     {
         public string NamePerson { get; set; }
 
-        public string Code { get; set; }
+        public override string Code { get; set; }
 
 
         public int Number { get; set; }
