@@ -52,6 +52,14 @@ namespace Fentania.Editors.Web {
 
         }
 
+        protected override void OnActivated() {
+            base.OnActivated();
+            if (_fentaniaViewInfoController != null) {
+                _fentaniaViewInfoController.CustomizePropertyEditorNodeInfo -= _fentaniaViewInfoController_CustomizePropertyEditorNode;
+                _fentaniaViewInfoController.CustomizePropertyEditorNodeInfo += _fentaniaViewInfoController_CustomizePropertyEditorNode;
+            }
+        }
+
         /// <summary>
         /// Unsubscribes on deactivation so the handler is not kept on the view info controller.
         /// </summary>

@@ -44,6 +44,14 @@ namespace Fentania
 			}
 		}
 
+		protected override void OnActivated() {
+			base.OnActivated();
+			if(_fentaniaActionsInfoController != null) {
+				_fentaniaActionsInfoController.CustomizeActionNodeInfo -= _fentaniaActionsInfoController_CustomizeActionNodeInfo;
+				_fentaniaActionsInfoController.CustomizeActionNodeInfo += _fentaniaActionsInfoController_CustomizeActionNodeInfo;
+			}
+		}
+
 		/// <summary>
 		/// Unsubscribes so that a controller reused in a later frame does not add the attribute
 		/// twice.

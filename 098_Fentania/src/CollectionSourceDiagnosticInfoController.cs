@@ -60,10 +60,17 @@ namespace Fentania {
             }
         }
 
+        protected override void OnActivated() {
+            base.OnActivated();
+            if(_fentaniaViewInfoController != null) {
+                _fentaniaViewInfoController.CustomizeListViewNodeInfo-=_fentaniaViewInfoController_CustomizeListViewNodeInfo;
+                _fentaniaViewInfoController.CustomizeListViewNodeInfo+=_fentaniaViewInfoController_CustomizeListViewNodeInfo;
+            }
+        }
+
         protected override void OnDeactivated() {
             base.OnDeactivated();
-            // The handler is removed on deactivation, yet it is added in OnFrameAssigned, which
-            // runs once per frame.
+            // The handler is removed on deactivation and added again on activation.
             if(_fentaniaViewInfoController != null)
                 _fentaniaViewInfoController.CustomizeListViewNodeInfo-=_fentaniaViewInfoController_CustomizeListViewNodeInfo;
         }
