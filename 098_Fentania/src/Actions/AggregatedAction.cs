@@ -72,6 +72,9 @@ namespace Fentania.Actions {
         /// are gone.
         /// </summary>
         internal void ClearMenuActions() {
+            foreach (SingleChoiceAction singleChoice in m_MenuActions.Keys.OfType<SingleChoiceAction>()) {
+                singleChoice.ItemsChanged -= singleChoice_ItemsChanged;
+            }
             UnsubscribeMenuItems();
             m_MenuActions.Clear();
         }
@@ -115,8 +118,8 @@ namespace Fentania.Actions {
         }
 
         /// <summary>
-        /// ItemsChanged handlers are attached in AddMenuItem but not removed by ClearMenuActions,
-        /// so they are detached here while the keys still exist.
+        /// ItemsChanged handlers attached in AddMenuItem are also detached here while the keys
+        /// still exist.
         /// </summary>
         protected override void Dispose(bool disposing) {
             SingleChoiceAction singleChoice;
@@ -252,6 +255,7 @@ namespace Fentania.Actions {
             ChoiceActionItem item = new ChoiceActionItem();
             SingleChoiceAction singleChoice = action as SingleChoiceAction;
             if (singleChoice != null) {
+                singleChoice.ItemsChanged -= singleChoice_ItemsChanged;
                 singleChoice.ItemsChanged += singleChoice_ItemsChanged;
                 SingleChoiceAddChildren(singleChoice.Items, item);
             }
@@ -273,14 +277,12 @@ namespace Fentania.Actions {
             }
             if (m_MenuActions.ContainsKey(singleChoiceAction)) {
                 var list = m_MenuActions[singleChoiceAction];
-                // Finds the entry by action id, which UpdateActionItem gives every entry. Only the
-                // first match is refreshed when an action appears more than once.
-                var item = list.Find(a => a.Id == singleChoiceAction.Id);
-                if (item == null) {
-                    return;
+                // Finds the entries by action id, which UpdateActionItem gives every entry. Every
+                // match is refreshed when an action appears more than once.
+                foreach (var item in list.FindAll(a => a.Id == singleChoiceAction.Id)) {
+                    item.Items.Clear();
+                    SingleChoiceAddChildren(singleChoiceAction.Items, item);
                 }
-                item.Items.Clear();
-                SingleChoiceAddChildren(singleChoiceAction.Items, item);
             }
         }
 
@@ -289,8 +291,10 @@ namespace Fentania.Actions {
         /// recursively.
         /// </summary>
         private void SingleChoiceAddChildren(IEnumerable<ChoiceActionItem> items, ChoiceActionItem parent) {
-            foreach (ChoiceActionItem item in items) {
-                parent.Items.Add(item);
+            foreach (ChoiceActionItem item in items.ToList()) {
+                if (!parent.Items.Contains(item)) {
+                    parent.Items.Add(item);
+                }
                 if (item.Items.Any()) {
                     SingleChoiceAddChildren(item.Items, item);
                 }
