@@ -89,7 +89,7 @@ namespace Fentania.Actions {
         }
         /// <summary>
         /// Building items and recording the action happen together, so the list matches what was
-        /// built; a controller processed twice adds its actions twice.
+        /// built; a controller processed twice records each action only once.
         /// </summary>
         private void processController(Controller controller) {
             if(controller==null) {
@@ -98,7 +98,9 @@ namespace Fentania.Actions {
             IEnumerable<AggregatedAction> aggregateActions = GetAggregatedSingleChoiceActions(controller);
             foreach(AggregatedAction action in aggregateActions) {
                 action.BuildItems();
-                aggregatedActions.Add(action);
+                if(!aggregatedActions.Contains(action)) {
+                    aggregatedActions.Add(action);
+                }
             }
         }
         void controller_Activated(object sender, EventArgs e) {
