@@ -33,6 +33,7 @@ namespace Fentania.Actions {
             // the object to be created.
             object obj = args.Object ?? os.CreateObject(ObjectType);
             WizardDialogController dc = Fentania.FentaniaModule.CreateWizardDialogController(Application);
+            dc.Disposed += (s, ea) => os.Dispose();
             dc.Model = ModelWizard;
             dc.CurrentObject = obj;
             e.DialogController = dc;
