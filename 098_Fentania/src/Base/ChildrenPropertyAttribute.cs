@@ -22,10 +22,10 @@ namespace Fentania.Base
         public DeletingMode DeletingMode { get; set; }
 
         /// <summary>
-        /// The default value is given as a DeletingMode constant while the property is
-        /// GetChildrenCountMode.
+        /// The default value is the default GetChildrenCountMode value, matching the
+        /// property's initial value.
         /// </summary>
-        [DefaultValue(DeletingMode.Default)]
+        [DefaultValue(default(GetChildrenCountMode))]
         public GetChildrenCountMode GetChildrenCountMode { get; set; }
     }
 }
