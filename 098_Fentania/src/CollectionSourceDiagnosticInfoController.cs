@@ -32,9 +32,9 @@ namespace Fentania {
             var list = e.Context as ListView;
             if(list == null)
                 return;
-            // The CollectionSource element is created here but is not appended to e.Node in this
-            // method.
+            // The CollectionSource element is created here and appended to e.Node.
             XmlNode collectionSourceNode = viewInfoController.CreateNode(XmlNodeType.Element, "CollectionSource", "");
+            e.Node.AppendChild(collectionSourceNode);
             if (collectionSourceNode.Attributes != null) 
             {
                 collectionSourceNode.Attributes.Append(viewInfoController.CreateAttribute("ObjectType",list.CollectionSource.ObjectTypeInfo.FullName));
