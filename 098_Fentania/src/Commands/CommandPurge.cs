@@ -13,8 +13,10 @@ namespace Fentania.Commands
         /// </summary>
         protected override void ExecuteCore(IDictionary<string, object> parameters)
         {
-            var objectSpace = Application.CreateObjectSpace();
-            XpoPurgeHelper.PowerPurge(objectSpace);
+            using (var objectSpace = Application.CreateObjectSpace())
+            {
+                XpoPurgeHelper.PowerPurge(objectSpace);
+            }
             Out.WriteLine( "Success" );
         }
 
