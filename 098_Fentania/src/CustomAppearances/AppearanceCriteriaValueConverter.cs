@@ -13,7 +13,10 @@ namespace Fentania.CustomAppearances
         /// </summary>
         public override object ConvertToStorageType(object value)
         {
-            return CriteriaStringHelper.ConvertFromOldFormat((string)value, FentaniaModule.Application.CreateObjectSpace(), CustomAppearanceViewController.TypeInfo);
+            using (IObjectSpace objectSpace = FentaniaModule.Application.CreateObjectSpace())
+            {
+                return CriteriaStringHelper.ConvertFromOldFormat((string)value, objectSpace, CustomAppearanceViewController.TypeInfo);
+            }
         }
 
         /// <summary>
