@@ -31,6 +31,7 @@ namespace Fentania.CustomAppearances {
         }
 
         protected override void OnActivated() {
+            base.OnActivated();
             // Subscribed on activation and removed on deactivation, so the handler is attached
             // only while the view is active.
             NewObjectViewController.ObjectCreated += NewObjectViewControllerObjectCreated;
