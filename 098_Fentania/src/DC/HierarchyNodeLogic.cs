@@ -26,8 +26,8 @@ namespace Fentania.DC
 		}
 
 		/// <summary>
-		/// Guards only the first-time building of the shared per-type dictionaries below; reads
-		/// after that are not locked.
+		/// Guards the first-time building of the shared per-type dictionaries below and the
+		/// lookups of a type's entries in them.
 		/// </summary>
 		public static object locker = new object();
 
@@ -40,6 +40,8 @@ namespace Fentania.DC
 
 		private void UpdateFullNameOrAndFullName(string propertyName)
 		{
+			Dictionary<string, List<string>> nameProperties;
+			Dictionary<string, string> parentProperties;
 			lock (locker)
 			{
 				// The dictionaries are filled together on first use for a type, so a type missing
@@ -48,20 +50,22 @@ namespace Fentania.DC
 				{
 					InitPropertyDictionary();
 				}
+				nameProperties = NameProperties[TypeInfo];
+				parentProperties = ParentProperties[TypeInfo];
 			}
 			// A name property takes priority: when a member is both a name and a parent property,
 			// only the full names are refreshed and the full path is left as is.
-			if (NameProperties[TypeInfo].ContainsKey(propertyName))
+			if (nameProperties.ContainsKey(propertyName))
 			{
-				foreach (var hierarchyName in NameProperties[TypeInfo][propertyName])
+				foreach (var hierarchyName in nameProperties[propertyName])
 				{
 					HierarchyNodePersistentHelper.UpdateFullName(Instance, hierarchyName);
 				}
 				return;
 			}
-			if (ParentProperties[TypeInfo].ContainsKey(propertyName))
+			if (parentProperties.ContainsKey(propertyName))
 			{
-				HierarchyNodePersistentHelper.UpdateFullNameAndFullPath(Instance, ParentProperties[TypeInfo][propertyName]);
+				HierarchyNodePersistentHelper.UpdateFullNameAndFullPath(Instance, parentProperties[propertyName]);
 			}
 		}
 
@@ -111,9 +115,13 @@ namespace Fentania.DC
 				})
 				.ToList();
 			
-			// A type with no name members gets no entry here, so the NameProperties lookup in
-			// UpdateFullNameOrAndFullName will throw for it.
-			if(namePropertyMembers.Count == 0) return;
+			// A type with no name members gets an empty entry here, so only its parent properties
+			// trigger updates.
+			if(namePropertyMembers.Count == 0)
+			{
+				NameProperties.Add(TypeInfo, new Dictionary<string, List<string>>());
+				return;
+			}
 
 			var hierarchies = Fentania.Base.TypeExtensions.GetHierarchies(TypeInfo.Type);
 
