@@ -145,7 +145,9 @@ namespace Fentania {
 			base.OnDeactivated();
 		}
 		private void View_CurrentObjectChanged(object sender, EventArgs e) {
-			LoadDefaultValues();
+			if(View.CurrentObject != null && (!IsPersistentObject || View.ObjectSpace.IsNewObject(View.CurrentObject))) {
+				LoadDefaultValues();
+			}
 		}
 		protected virtual IModelDetailView GetStorageInfo() {
 			// Defaults live on the application's model node with this view's id, so they are
