@@ -37,9 +37,9 @@ namespace Fentania.DeveloperLicense {
 		List<PermissionChecker> checkers = new List<PermissionChecker>();
 		PermissionChecker GetChecker(IPermission permission) {
 			foreach (PermissionChecker checker in checkers) {
-				// Reuses an existing checker of the same permission type whose permission covers
-				// the requested one.
-				if (checker.Permission.GetType() == permission.GetType() && permission.IsSubsetOf(checker.Permission)) {
+				// Reuses an existing checker of the same permission type: a granted one whose permission
+				// covers the requested one, or a denied one whose permission is covered by it.
+				if (checker.Permission.GetType() == permission.GetType() && (checker.IsPermissionGranted ? permission.IsSubsetOf(checker.Permission) : checker.Permission.IsSubsetOf(permission))) {
 					return checker;
 				}
 			}
