@@ -21,7 +21,7 @@ namespace Fentania.LogicController {
 		public static void Register<T>(Type logicControllerType, LogicControllerBase.CreateLogicControllerInstance createLogicControllerInstance) {
 			if (logicControllerType == null || createLogicControllerInstance == null)
 				return;
-			if (LogicControllers.ContainsKey(typeof(T)))
+			if (LogicControllers.Values.Any(i => i.BusinessObjectType == typeof(T)))
 				return;
 			bool notExistInherited = true;
 			// Registry keys are controller types. A subclass replaces a registered base
