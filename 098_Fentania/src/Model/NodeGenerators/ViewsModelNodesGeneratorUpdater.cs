@@ -44,6 +44,9 @@ namespace Fentania.Model.NodeGenerators {
 						if((listAttribute.ListViewType == ListViewType.LookupListView) || (listAttribute.Id == classInfo.DefaultLookupListView.Id)) {
 							listViewInfo = classInfo.DefaultLookupListView;
 						}
+						if(listViewInfo == null && string.IsNullOrEmpty(listAttribute.Id)) {
+							listViewInfo = classInfo.DefaultListView;
+						}
 					}
 					// listViewInfo can still be null here, for example with a new id whose node
 					// generation failed; UpdateListEditorType then throws through its guard.
