@@ -85,8 +85,10 @@ namespace Fentania.Utils {
 					// previous resultValue is kept.
 					if (result.HasValue)
 						resultValue = result.Value;
-					if (oldResultValue != resultValue)
-						OnResultValueChanged(oldResultValue, ResultValue);
+					bool previousResultValue = oldResultValue;
+					oldResultValue = resultValue;
+					if (previousResultValue != resultValue)
+						OnResultValueChanged(previousResultValue, ResultValue);
 				}
 				// Changed fires on every EndUpdate, nested ones included, even when the result did
 				// not change.
@@ -167,6 +169,8 @@ namespace Fentania.Utils {
 				// The key is removed from the flat list first so a child tree replaces a plain
 				// value under the same key.
 				innerBoolList.RemoveItem(key);
+				if (list.ContainsKey(key))
+					list[key].ResultValueChanged -= BoolTree_ResultValueChanged;
 				list[key] = value;
 				// Unsubscribing first keeps the handler attached once when the same tree is set
 				// again.
