@@ -167,12 +167,10 @@ namespace Fentania.Utils
                     group.SetValue("IsHeaderVisible", true);
                 }
 
-                // The item is looked up by Id, which matches the member name only when the layout
-                // item id equals the member name.
-                var value = mylist2.FirstOrDefault(a => a.Id == category.Key) as ModelNode;
-                // This returns rather than continues, so the first item not found stops the
-                // processing of every later category.
-                if (value == null || group == null) return;
+                // The item is looked up by its member name, the same key used in the dictionary.
+                var value = mylist2.FirstOrDefault(a => a.ViewItem.ModelMember.Name == category.Key) as ModelNode;
+                // An item not found is skipped and the later categories are still processed.
+                if (value == null || group == null) continue;
 
                 var currLayoutViewItem = group.AddClonedNode(value, category.Key + "_copy");
 
