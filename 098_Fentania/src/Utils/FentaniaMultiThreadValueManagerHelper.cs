@@ -30,6 +30,7 @@ namespace Fentania.Utils {
         }
 
         public T GetOrAddValue(System.Threading.Thread thread, Type type) {
+          lock (_storage) {
             if (_storage.ContainsKey(thread))
                 return _storage[thread];
             
@@ -43,6 +44,7 @@ namespace Fentania.Utils {
                 return value;
             }
             throw new NullReferenceException("Add creator delegate");
+          }
         }
 
         public void RemoveValue(System.Threading.Thread thread) {
