@@ -122,11 +122,11 @@ namespace Fentania.BC {
                         try {
                             // Lists are matched by item name first. The cast throws if an item
                             // lacks INameSupport, and then only a numeric index is tried. A number
-                            // outside the list's range throws from the indexer.
+                            // outside the list's range gives null.
                             value = (propValue as IList).Cast<Fentania.Base.INameSupport>().FindByName(indexStr);
                         } catch(InvalidCastException) { }
                         int intIndex;
-                        if(value == null && int.TryParse(indexStr, out intIndex)) {
+                        if(value == null && int.TryParse(indexStr, out intIndex) && intIndex >= 0 && intIndex < (propValue as IList).Count) {
                             value = (propValue as IList)[intIndex];
                         }
                         propValue = value;

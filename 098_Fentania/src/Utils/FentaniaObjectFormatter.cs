@@ -152,7 +152,7 @@ namespace Fentania.Utils
                         }
                         if (nameSupport == null) {
                             int intIndex;
-                            if (int.TryParse(index, out intIndex))
+                            if (int.TryParse(index, out intIndex) && intIndex >= 0 && intIndex < (result as IList).Count)
                                 nameSupport = (result as IList)[intIndex];
                         }
                         result = nameSupport;
@@ -197,7 +197,7 @@ namespace Fentania.Utils
                                 object item = null;
                                 long intIndex;
                                 if (long.TryParse(index, out intIndex)) {
-                                    item = propertyInfo.GetValue(result, new object[] { intIndex });
+                                    item = propertyInfo.GetValue(result, new object[] { Convert.ChangeType(intIndex, propertyIndexParameterInfo.ParameterType) });
                                 }
                                 result = item;
                             }
