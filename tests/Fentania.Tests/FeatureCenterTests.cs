@@ -259,6 +259,11 @@ namespace Fentania.Tests {
                 Assert.Equal(kind, text.Caption);
                 Assert.Equal(kind + " Message", text.Text);
             }
+            // A caption with braces is shown as it is, not read as a format string.
+            var info = (SimpleAction)controller.Actions["infoMessage"];
+            info.Caption = "Info {Message}";
+            info.DoExecute();
+            Assert.Equal("Info {Message}", ((MessageObject)application.ShowViewStrategy.Windows.Last().View.CurrentObject).Text);
         }
 
         /// <summary>Add Dynamic Parameter asks for the property in a dialog and, on OK, adds it with its value to the

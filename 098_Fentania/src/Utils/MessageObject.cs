@@ -22,9 +22,9 @@ namespace Fentania.Utils
         public MessageObject(string caption, string text, params object[] pars)
         {
             Caption = caption;
-            // The text is a composite format string; braces in text with no matching argument make
-            // String.Format throw FormatException.
-            Text = String.Format(text, pars);
+            // With arguments the text is a composite format string; braces in text with no matching
+            // argument make String.Format throw FormatException. Without arguments it is used as is.
+            Text = pars == null || pars.Length == 0 ? text : String.Format(text, pars);
         }
 
         public MessageObject(string caption, string text)
