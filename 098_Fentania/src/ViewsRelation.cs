@@ -227,7 +227,7 @@ namespace Fentania
                     {
                         // The view is refreshed only when it already showed the master object,
                         // because assigning the same object may not redraw it.
-                        refreshView = detailsDetailView.CurrentObject == MasterView.CurrentObject;
+                        refreshView = detailsDetailView.CurrentObject == detailsDetailView.ObjectSpace.GetObject(MasterView.CurrentObject);
                         if ((bool) Active)
                         {
                             detailsDetailView.CurrentObject = detailsDetailView.ObjectSpace.GetObject(MasterView.CurrentObject);
