@@ -269,9 +269,11 @@ namespace Fentania
         protected override void OnDeactivated()
         {
             Window.ViewChanging -= new EventHandler<ViewChangingEventArgs>(Window_ViewChanging);
+            Window.TemplateChanged -= new EventHandler(Window_TemplateChanged);
 
             Frame.GetController<ModificationsController>().Active.RemoveItem("Wizard");
             _stepHistory.Clear();
+            _currentStep = null;
             base.OnDeactivated();
         }
 
