@@ -26,7 +26,7 @@ namespace Fentania.Security.DC.PermissionMatrix {
                     // After commit, the item is pointed at the saved permission so the matrix
                     // shows it without reloading.
                     e.ObjectSpace.Committed += ((committedOs, args) => permissionsObject.Source =
-                        e.View.ObjectSpace.GetObject(source));
+                        ObjectSpace.GetObject(source));
                 }
             }
         }
