@@ -26,6 +26,7 @@ namespace Fentania.Security.Web {
 		private ASPxEnumPropertyEditor authenticationTypeItem;
 		private ASPxStringPropertyEditor userNameItem;
 		private ASPxStringPropertyEditor passwordItem;
+		private FentaniaAuthenticationLogonParameters subscribedLogonParameters;
 		private static string CurrentUser {
 			get { return WindowsIdentity.GetCurrent().Name; }
 		}
@@ -126,15 +127,20 @@ namespace Fentania.Security.Web {
 			if(LogonParameters != null) {
 				LogonParameters.PropertyChanged += LogonParameters_PropertyChanged;
 			}
+			subscribedLogonParameters = LogonParameters;
 		}
 		/// <summary>
 		/// A new current object needs its own PropertyChanged subscription; the previous object is
-		/// not unsubscribed here.
+		/// unsubscribed here.
 		/// </summary>
 		private void View_CurrentObjectChanged(object sender, EventArgs e) {
+			if(subscribedLogonParameters != null) {
+				subscribedLogonParameters.PropertyChanged -= LogonParameters_PropertyChanged;
+			}
 			if(LogonParameters != null) {
 				LogonParameters.PropertyChanged += LogonParameters_PropertyChanged;
 			}
+			subscribedLogonParameters = LogonParameters;
 		}
 		private void WebFentaniaAuthenticationViewController_Deactivated(object sender, EventArgs e) {
 			userNameItem = null;
