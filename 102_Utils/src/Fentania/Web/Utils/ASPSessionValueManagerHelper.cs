@@ -27,6 +27,7 @@ namespace Fentania.Web.Utils
 
         static void ASPSessionValueManagerHelper_ThreadUnregistering(object sender, System.EventArgs args)
         {
+            lock(storage)
             if(storage.ContainsKey((Thread)sender)){
                 storage.Remove((Thread) sender);
             }            
@@ -38,7 +39,7 @@ namespace Fentania.Web.Utils
         /// </summary>
         static void ASPSessionValueManagerHelper_ThreadRegistering(object sender, System.EventArgs args)
         {
-            storage[(Thread) sender] = HttpContext.Current.Session;
+            lock(storage) storage[(Thread) sender] = HttpContext.Current.Session;
         }
 
         static readonly Dictionary<Thread, HttpSessionState> storage = new Dictionary<Thread, System.Web.SessionState.HttpSessionState>();
@@ -48,11 +49,12 @@ namespace Fentania.Web.Utils
         /// </summary>
         public static void RegisterThreadWithContext(Thread thread, HttpSessionState session)
         {
-            storage[thread] = session;
+            lock(storage) storage[thread] = session;
         }
 
         public static void UnRegisterThreadWithContext(Thread thread)
         {
+            lock(storage)
             if(storage.ContainsKey(thread)){
                 storage.Remove(thread);
             }
@@ -63,7 +65,7 @@ namespace Fentania.Web.Utils
         /// </summary>
         public static HttpSessionState GetSession(Thread thread=null)
         {
-            return storage.ContainsKey(thread ?? Thread.CurrentThread) ? storage[thread ?? Thread.CurrentThread] : null;
+            lock(storage) return storage.ContainsKey(thread ?? Thread.CurrentThread) ? storage[thread ?? Thread.CurrentThread] : null;
         }    
     }
 }
