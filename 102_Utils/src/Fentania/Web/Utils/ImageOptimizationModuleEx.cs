@@ -157,16 +157,13 @@ namespace Fentania.Web.Utils
                         }
                         catch (System.Runtime.InteropServices.ExternalException)
                         {
-                            // When saving in the original format fails, the image is redrawn into
+                            // When saving in the original format fails, the image is copied into
                             // a new Bitmap and saved without an explicit format.
-                            var btmap = image.Value as Bitmap;
-                            Graphics gr = Graphics.FromImage(btmap);
-                            var btmap2 = new Bitmap(btmap);
-                            gr.DrawImage(btmap2, new Point(0, 0));
-                            gr.Dispose();
-                            btmap.Dispose();
-                            image.Value.Dispose();
-                            btmap2.Save(path);
+                            using (var btmap2 = new Bitmap(image.Value))
+                            {
+                                image.Value.Dispose();
+                                btmap2.Save(path);
+                            }
                         }
                     }
                 }
