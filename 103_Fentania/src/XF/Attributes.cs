@@ -75,7 +75,7 @@ namespace Fentania.XF {
                     return null;
                 }
                 if( ei.IsPersistent ) {
-                    path=path+"."+ei.PropertyName;
+                    path=path.Insert("Exts".Length,"."+ei.PropertyName);
                 }
                 if( ei.EntityInfo.EntityType==tEntity ) {
                     // Returns an empty string, not null, when no step was persistent. Empty
