@@ -92,14 +92,17 @@ namespace Fentania.XF
              } else {
                  currentObject = obj;
              }
-             // The detail view id is looked up from the view's current object, not from the object
-             // resolved above.
-             string detailViewId = this.FindDetailViewId(View.CurrentObject, View);
+             // The detail view id is looked up from the object resolved above, not from the view's
+             // current object.
+             string detailViewId = this.FindDetailViewId(obj, View);
              if (!String.IsNullOrEmpty(detailViewId)){
                  // The detail view owns its object space as root only when that space differs from
                  // the list's own space.
                  bool isRoot = sourceView.ObjectSpace != objectSpace;
                  showViewParameters.CreatedView = application.CreateDetailView(objectSpace, detailViewId, isRoot, currentObject);
+             }
+             else if (objectSpace != sourceView.ObjectSpace) {
+                 objectSpace.Dispose();
              }
          }
         string FindDetailViewId(object obj, View sourceView) {
