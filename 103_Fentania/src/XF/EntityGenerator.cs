@@ -332,9 +332,11 @@ namespace Fentania.XF {
             var generatedAssemblyFile = runTimeMode ? GetXFAssemblyFilePath() : null;
             // A module version change deletes the cached assembly file before the existence check
             // below, so the stale file is recompiled rather than loaded. If the delete fails, the
-            // old file stays and is loaded as up to date.
-            if(!Application.IsActualModulesVersionInfo()) {
-                ResetGeneratedAssembly(generatedAssemblyFile);
+            // old file stays and the code is compiled in memory instead.
+            if(Application != null && !Application.IsActualModulesVersionInfo()) {
+                if(!ResetGeneratedAssembly(generatedAssemblyFile)) {
+                    generatedAssemblyFile = null;
+                }
             }
             if(NeedToBuild) {
                 // In design mode the path is null, File.Exists returns false for null, and the
@@ -445,8 +447,8 @@ namespace Fentania.XF {
         }
 
         /// <summary>
-        /// Returns false if the file exists but cannot be deleted; the caller ignores the result
-        /// and goes on.
+        /// Returns false if the file exists but cannot be deleted; the caller then compiles in
+        /// memory.
         /// </summary>
         private bool ResetGeneratedAssembly(string generatedAssemblyFile) {
             if(File.Exists(generatedAssemblyFile)) {
