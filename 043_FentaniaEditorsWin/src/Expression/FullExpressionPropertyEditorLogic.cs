@@ -86,9 +86,9 @@ namespace Fentania.Editors.Win.Expression
                             PropertiesNames[string.Format("[{0}]", caption)] = string.Format("[{0}]", property);
                         }
 
-                        // Replace rewrites every occurrence of this bracketed path, not only the
-                        // one at the scan position.
-                        expression = expression.Replace(string.Format("[{0}]", property), string.Format("[{0}]", caption));
+                        // Only the occurrence at the scan position is rewritten.
+                        if (i < expression.Length)
+                            expression = expression.Substring(0, i - property.Length - 1) + string.Format("[{0}]", caption) + expression.Substring(i + 1);
                         // If the caption is longer than the path the index jumps ahead by the
                         // difference; if shorter, it moves back.
                         i += expression.Length - start;
@@ -112,16 +112,12 @@ namespace Fentania.Editors.Win.Expression
                     for (; i < expression.Length && expression[i] != ']'; i++) {
                         excludedProperty += expression[i];
                     }
-                    if (PropertiesNames.ContainsKey(string.Format("[{0}]", excludedProperty))) {
+                    // Only the occurrence at the scan position is rewritten, and i moves to its end.
+                    if (i < expression.Length && PropertiesNames.ContainsKey(string.Format("[{0}]", excludedProperty))) {
                         var property = PropertiesNames[string.Format("[{0}]", excludedProperty)];
                         var start = expression.Length;
-                        expression = expression.Replace(string.Format("[{0}]", excludedProperty), property);
+                        expression = expression.Substring(0, i - excludedProperty.Length - 1) + property + expression.Substring(i + 1);
                         i += expression.Length - start;
-                        // A large shrink can push the index below zero; -1 makes the loop's
-                        // increment restart the scan at 0.
-                        if (i < 0) {
-                            i = -1;
-                        }
                     }
                 }
             }
@@ -307,7 +303,7 @@ namespace Fentania.Editors.Win.Expression
                     selectionStart += base.ExpressionMemoEdit.GetLineLength(i);
                 }
 
-                base.ExpressionMemoEdit.SelectionStart = selectionStart + e.Column;
+                base.ExpressionMemoEdit.SelectionStart = selectionStart + Math.Max(e.Column - 1, 0);
                 base.ExpressionMemoEdit.SelectionLength = 1;
 
                 return false;

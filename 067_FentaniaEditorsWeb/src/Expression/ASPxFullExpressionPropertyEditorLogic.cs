@@ -73,10 +73,10 @@ namespace Fentania.Editors.Web.Expression {
                         if (!PropertiesNames.ContainsKey(captionString)) {
                             PropertiesNames[$"[{caption}]"] = $"[{property}]";
                         }
-                        // Replace rewrites every occurrence, not only the current one; the shift
-                        // in length is added to i to keep the scan aligned, e.g. "[A]" to
-                        // "[Alpha]" moves i forward by 4.
-                        expression = expression.Replace($"[{property}]", $"[{caption}]");
+                        // Only the current occurrence is rewritten; the shift in length is added
+                        // to i to keep the scan aligned, e.g. "[A]" to "[Alpha]" moves i forward by 4.
+                        if (i < expression.Length)
+                            expression = expression.Substring(0, i - property.Length - 1) + $"[{caption}]" + expression.Substring(i + 1);
                         i += expression.Length - length;
                     }
                 }
@@ -98,16 +98,12 @@ namespace Fentania.Editors.Web.Expression {
                         property += expression[i];
                         ++i;
                     }
-                    if (PropertiesNames.ContainsKey($"[{property}]")) {
+                    // Only the current occurrence is rewritten, and i moves to its end.
+                    if (i < expression.Length && PropertiesNames.ContainsKey($"[{property}]")) {
                         var replace = PropertiesNames[$"[{property}]"];
                         var length = expression.Length;
-                        expression = expression.Replace($"[{property}]", replace);
+                        expression = expression.Substring(0, i - property.Length - 1) + replace + expression.Substring(i + 1);
                         i += expression.Length - length;
-                        // A shrinking replacement can pull i below zero; -1 makes the loop restart
-                        // at index 0 after its increment.
-                        if (i < 0) {
-                            i = -1;
-                        }
                     }
                 }
             }
@@ -275,7 +271,7 @@ namespace Fentania.Editors.Web.Expression {
                 for (int i = 0; i < exception.Line; i++) {
                     position += ExpressionMemoEdit.GetLineLength(i);
                 }
-                ExpressionMemoEdit.SelectionStart = position + exception.Column;
+                ExpressionMemoEdit.SelectionStart = position + Math.Max(exception.Column - 1, 0);
                 ExpressionMemoEdit.SelectionLength = 1;
                 return false;
             } catch (Exception exception) {
