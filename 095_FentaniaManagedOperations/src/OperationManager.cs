@@ -367,10 +367,6 @@ namespace Fentania.ManagedOperations {
         public int CalculateProgress(int currentStep, int lastStep, ManagedOperationStatus status) {
             currentStep = Math.Max(1, currentStep);
             lastStep = Math.Max(1, lastStep);
-            // When any of the lowest three status bits are set, an overshooting step gives 100.
-            if (currentStep > lastStep && ((int)status & 7) > 0) {
-                return 100;
-            }
             return (currentStep <= lastStep && (status & ManagedOperationStatus.Completed) != ManagedOperationStatus.Completed) ? ((currentStep - 1) * 100 / lastStep) : 100;
         }
 

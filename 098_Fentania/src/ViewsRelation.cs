@@ -227,10 +227,11 @@ namespace Fentania
                     {
                         // The view is refreshed only when it already showed the master object,
                         // because assigning the same object may not redraw it.
-                        refreshView = detailsDetailView.CurrentObject == detailsDetailView.ObjectSpace.GetObject(MasterView.CurrentObject);
+                        var detailsObject = detailsDetailView.ObjectSpace.GetObject(MasterView.CurrentObject);
+                        refreshView = detailsDetailView.CurrentObject == detailsObject;
                         if ((bool) Active)
                         {
-                            detailsDetailView.CurrentObject = detailsDetailView.ObjectSpace.GetObject(MasterView.CurrentObject);
+                            detailsDetailView.CurrentObject = detailsObject;
                         }
                     }
                     else if ((bool) Active && ReferenceEquals(criteriaOperator, null) == false)
