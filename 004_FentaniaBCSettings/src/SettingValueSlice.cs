@@ -256,7 +256,7 @@ namespace Fentania.BC.Settings {
             get {
                 // Merged result cached by the accessor under the slice key string;
                 // GetResultStorage builds it only when nothing is cached.
-                return (ModelNode)Accessor.GetItemCache(SliceKeyString, idResult + ID, GetResultStorage);
+                return Accessor.GetItemCache(SliceKeyString, idResult + ID, GetResultStorage);
             }
         }
 

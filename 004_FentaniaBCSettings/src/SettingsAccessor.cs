@@ -628,7 +628,7 @@ namespace Fentania.BC.Settings {
 			foreach (var curentAttribute in modelDefaultAttributes) {
 				ModelValueInfo modelValueInfo = ((ModelNode)node).GetValueInfo(curentAttribute.PropertyName);
 				if (modelValueInfo == null) {
-					Tracer.LogWarning("Could not find a property named '{0}' in the node type '{1}'.", curentAttribute.PropertyName,((object)node).GetType());
+					Tracer.LogWarning("Could not find a property named '{0}' in the node type '{1}'.", curentAttribute.PropertyName, node.GetType());
 					continue;
 				}
 				TypeConverter converter = TypeDescriptor.GetConverter(modelValueInfo.PropertyType);

@@ -303,7 +303,7 @@ namespace Fentania.BC.Settings
         /// </summary>
         protected override T GetObjectFromString(string value)
         {
-            return (T)((object[])PersistentConvertHelper.GetXPObjectsById(value, Instance.RootSettings.OwnerSlice.ObjectSpace))[0];
+            return (T)PersistentConvertHelper.GetXPObjectsById(value, Instance.RootSettings.OwnerSlice.ObjectSpace)[0];
         }
 
         /// <summary>

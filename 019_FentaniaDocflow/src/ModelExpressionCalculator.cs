@@ -104,18 +104,18 @@ namespace Fentania.Docflow
                             // quoted as a string literal.
                             if ( typeof( int ).IsAssignableFrom( objProp.Model.Type ) || typeof( decimal ).IsAssignableFrom( objProp.Model.Type ) || typeof( bool ).IsAssignableFrom( objProp.Model.Type ) )
                             {
-                                strReplace = string.Format( "{0}", ( (object)objProp.Value ).ToString().Replace( ",", "." ) );
+                                strReplace = string.Format( "{0}", objProp.Value.ToString().Replace( ",", "." ) );
                             }
                             else
                             {
-                                strReplace = string.Format( "'{0}'", Convert.ToString( (object)objProp.Value ).Replace( "'", "''" ) );
+                                strReplace = string.Format( "'{0}'", Convert.ToString( objProp.Value ).Replace( "'", "''" ) );
                             }
                         }
                         else
                         {
                             // Without a model type the runtime value decides; bool is not tested
                             // here, so a bool is quoted.
-                            strReplace = objProp.Value is int || objProp.Value is decimal ? string.Format( "{0}", ( (object)objProp.Value ).ToString().Replace( ",", "." ) ) : string.Format( "'{0}'", Convert.ToString( (object)objProp.Value ).Replace( "'", "''" ) );
+                            strReplace = objProp.Value is int || objProp.Value is decimal ? string.Format( "{0}", objProp.Value.ToString().Replace( ",", "." ) ) : string.Format( "'{0}'", Convert.ToString( objProp.Value ).Replace( "'", "''" ) );
                         }
                         exclutedProp = exclutedProp.Replace( "[Property." + prop + "]", strReplace );
                     }

@@ -62,7 +62,7 @@ namespace Fentania.BC.Versioning {
         [Obsolete]
         public static IVersionSupport GetLatestVersion(Type type, IObjectSpace objectSpace, object versionId) {
             // The type argument is ignored; the lookup runs for TBusinessObject.
-            return (IVersionSupport)GetLatestVersion(objectSpace, (Guid?)versionId);
+            return GetLatestVersion(objectSpace, (Guid?)versionId);
         }
         #endregion
 

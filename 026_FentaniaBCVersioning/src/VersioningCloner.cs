@@ -64,7 +64,7 @@ namespace Fentania.BC.Versioning {
 		public VersioningCloner() : base(typeof(T)) { }
 
 		public T CloneTo(T sourceObject, DateTime? date = null, string comment = null) {
-			return (T)base.CloneTo((IVersionSupport)sourceObject, date, comment);
+			return (T)base.CloneTo(sourceObject, date, comment);
 		}
 	}
 }

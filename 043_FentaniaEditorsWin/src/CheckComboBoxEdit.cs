@@ -52,11 +52,11 @@ namespace Fentania.Editors.Win
 				if (e.State == CheckState.Checked)
 				{
 					// Checking ORs in the flag, e.g. 1 | 4 gives 5.
-					_propertyValues = (int)(int)_propertyValues | (int)Control.GetItemValue(e.Index);
+					_propertyValues = (int)_propertyValues | (int)Control.GetItemValue(e.Index);
 				}
 				else if ((int)Control.GetItemValue(e.Index) == ((int)_propertyValues & (int)Control.GetItemValue(e.Index)))
 				{
-					_propertyValues = (int)(int)_propertyValues - (int)Control.GetItemValue(e.Index);
+					_propertyValues = (int)_propertyValues - (int)Control.GetItemValue(e.Index);
 				}
 
 				var count = 0;
@@ -103,7 +103,7 @@ namespace Fentania.Editors.Win
 
 			// Read when the popup is built, so changes to SelectAllItemVisible take effect on the
 			// next popup.
-			ItemInclude = (Properties as RepositoryItemCheckComboBoxEdit).SelectAllItemVisible;
+			ItemInclude = Properties.SelectAllItemVisible;
 			_result.VisibleChanged += new EventHandler(result_VisibleChanged);
 			Control.ItemCheck += new DevExpress.XtraEditors.Controls.ItemCheckEventHandler(control_ItemCheck);
 
@@ -125,7 +125,7 @@ namespace Fentania.Editors.Win
 					// kept without adding twice.
 					if (((int)_propertyValues & (int)objectArray[i]) == 0)
 					{
-						_propertyValues = (int)(int)_propertyValues + (int)objectArray[i];
+						_propertyValues = (int)_propertyValues + (int)objectArray[i];
 					}
 					else if (((int)_propertyValues & (int)objectArray[i]) != (int)objectArray[i])
 					{

@@ -25,7 +25,7 @@ namespace Fentania.BC.CD
 
         public void AfterChange_Country()
         {
-            ((AsStringSupport)Instance).UpdateAsStringValue();
+            Instance.UpdateAsStringValue();
         }
 
         /// <summary>
@@ -38,7 +38,7 @@ namespace Fentania.BC.CD
             {
                 Instance.Country = Instance.Region.Country;
             }
-            ((AsStringSupport)Instance).UpdateAsStringValue();
+            Instance.UpdateAsStringValue();
         }
 
         /// <summary>
@@ -52,22 +52,22 @@ namespace Fentania.BC.CD
                 Instance.Region = Instance.City.Region;
                 Instance.Country = Instance.City.Country;
             }
-            ((AsStringSupport)Instance).UpdateAsStringValue();
+            Instance.UpdateAsStringValue();
         }
 
         public void AfterChange_Address1()
         {
-            ((AsStringSupport)Instance).UpdateAsStringValue();
+            Instance.UpdateAsStringValue();
         }
 
         public void AfterChange_Address2()
         {
-            ((AsStringSupport)Instance).UpdateAsStringValue();
+            Instance.UpdateAsStringValue();
         }
 
         public void AfterChange_PostZip()
         {
-            ((AsStringSupport)Instance).UpdateAsStringValue();
+            Instance.UpdateAsStringValue();
         }
     }
 }

@@ -34,7 +34,7 @@ namespace Fentania.BC.CD
             {
                 if (context != null)
                 {
-                    ((Region)node).Country = context.Country;
+                    node.Country = context.Country;
                 }
 
                 return node;
@@ -44,12 +44,12 @@ namespace Fentania.BC.CD
         public void AfterChange_ParentRegion()
         {
             // Re-parenting a region changes the country of the whole subtree.
-            UpdateCountry(((Region)this.Instance));
+            UpdateCountry(Instance);
         }
 
         public void AfterChange_Country()
         {
-            UpdateCountry(((Region)this.Instance));
+            UpdateCountry(Instance);
         }
     }
 }

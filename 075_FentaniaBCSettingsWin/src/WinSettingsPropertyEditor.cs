@@ -203,7 +203,7 @@ namespace Fentania.BC.Settings.Win {
                 }
                 IModelBCSettingsItem item = ((ModelNode)obj).GetNode(hitInfo.Row.Properties.FieldName) as IModelBCSettingsItem;
                 if ((item != null) && !string.IsNullOrEmpty(item.ToolTip)) {
-                    e.Info = new ToolTipControlInfo(hitInfo.Row, string.Format("{0}", (object)item.ToolTip));
+                    e.Info = new ToolTipControlInfo(hitInfo.Row, string.Format("{0}", item.ToolTip));
                 }
             }
         }

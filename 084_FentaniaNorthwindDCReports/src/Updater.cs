@@ -24,7 +24,7 @@ namespace Fentania.Northwind.DC.Reports
             base.UpdateDatabaseAfterUpdateSchema();
             // Registers the Orders file template with its generator; the cast needs that call to
             // return a FileFentaniaReportTemplate.
-            var fentaniaReportTemplate = (FileFentaniaReportTemplate)ObjectSpace.RegisterFileReportTemplate<OrderXafReport, OrderFileReportGenerator>();
+            var fentaniaReportTemplate = ObjectSpace.RegisterFileReportTemplate<OrderXafReport, OrderFileReportGenerator>();
             // Each placeholder formats one parameter date, so a range from 1 to 31 March 2024
             // gives the name Orders_01.03.2024-31.03.2024.
             fentaniaReportTemplate.TemplateFileName = "Orders_{0:Parameters.DateBegin:dd.MM.yyyy}-{0:Parameters.DateEnd:dd.MM.yyyy}";

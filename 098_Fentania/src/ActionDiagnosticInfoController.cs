@@ -40,7 +40,7 @@ namespace Fentania
 			}
 			if(e.Node.Attributes != null) {
 				e.Node.Attributes.Append(_fentaniaActionsInfoController.CreateAttribute
-				("Checked", ((CheckAction)e.Context).Checked.ToString((IFormatProvider)CultureInfo.InvariantCulture)));
+				("Checked", ((CheckAction)e.Context).Checked.ToString(CultureInfo.InvariantCulture)));
 			}
 		}
 

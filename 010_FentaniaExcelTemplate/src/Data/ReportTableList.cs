@@ -48,7 +48,7 @@ namespace Fentania.Excel.Template.Data
 			var table = Add(name);
 			// Columns are taken from the first element's properties; an empty list adds no
 			// columns, and its records are not filled.
-			table.FieldList.AddList((object)list.FirstOrDefault());
+			table.FieldList.AddList(list.FirstOrDefault());
 			table.RecordList.AddList(list);
 
 			return table;

@@ -62,8 +62,8 @@ namespace Fentania.Docflow.Controllers {
             item.MaxLength = term.MaxLength;
             item.ImageSizeMode = term.ImageSizeMode;
             if (item is IModelToolTipOptions) {
-                ((IModelToolTipOptions)item).ToolTipIconType = ((IModelToolTipOptions)term).ToolTipIconType;
-                ((IModelToolTipOptions)item).ToolTipTitle = ((IModelToolTipOptions)term).ToolTipTitle;
+                ((IModelToolTipOptions)item).ToolTipIconType = term.ToolTipIconType;
+                ((IModelToolTipOptions)item).ToolTipTitle = term.ToolTipTitle;
             }
         }
 

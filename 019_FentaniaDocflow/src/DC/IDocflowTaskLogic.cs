@@ -48,7 +48,7 @@ namespace Fentania.Docflow.DC {
             List<IDocflowProperty> res = new List<IDocflowProperty>();
             res.AddRange(Instance.LocalProperties);
             if (Instance.TasksGroup != null) {
-                res.AddRange(((IDocflowTasksHierarchy)Instance.TasksGroup).AllProperties.Where(x => Instance.LocalProperties.All(z => z.Name != x.Name)));
+                res.AddRange(Instance.TasksGroup.AllProperties.Where(x => Instance.LocalProperties.All(z => z.Name != x.Name)));
             }
             return res;
         }
@@ -92,7 +92,7 @@ namespace Fentania.Docflow.DC {
         /// returns null.
         /// </summary>
         public IEnumerable<IInstanceProperty> Get_InstanceProperties() {
-            return ((IDocflowTasksHierarchy)Instance).Properties;
+            return Instance.Properties;
         }
 
         public IInstanceProperty AddProperty(string name, Type propertyType) {
@@ -156,7 +156,7 @@ namespace Fentania.Docflow.DC {
             var localPropertiesNames = Instance.LocalProperties.Select(x => x.Name);
             if (Instance.Model != null && Instance.TasksGroup != null) {
                 // Without a model or a group, only local properties are returned.
-                res.AddRange(((IDocflowTasksHierarchy)Instance.TasksGroup).Properties.Where(x =>
+                res.AddRange(Instance.TasksGroup.Properties.Where(x =>
                     Instance.Model.ViewProperties.Any(z => z.Property == x.Model) &&                                                                          !localPropertiesNames.Contains(x.Name)));
             }
             return res;
@@ -194,7 +194,7 @@ namespace Fentania.Docflow.DC {
             if (newState != WorkflowTaskStates.Done || Instance.Model == null) {
                 return;
             }
-            if (((IDocflowTask)Instance).Notes.Cast<IDocflowNote>().Any(x => x.ToEliminate)) {
+            if (Instance.Notes.Cast<IDocflowNote>().Any(x => x.ToEliminate)) {
                 throw new UserFriendlyException(CaptionHelper.GetLocalizedText("Messages\\DocflowMessages", "TaskHaveEliminateNotes"));
             }
             // Criteria are evaluated in Index order, so the note text lists errors in that order,
@@ -312,7 +312,7 @@ namespace Fentania.Docflow.DC {
                 // Action tasks run immediately on becoming Available; CreateActionExecutor also
                 // sets RealStartDate if it is unset.
                 if (Instance.ExecutorType == ExecutorType.ExecuteAction) {
-                    ((IActionExecutorProvider)Instance).CreateActionExecutor().DoExecute();
+                    Instance.CreateActionExecutor().DoExecute();
                 }
             }
         }
@@ -322,7 +322,7 @@ namespace Fentania.Docflow.DC {
         /// gone.
         /// </summary>
         public void OnDeleting() {
-            foreach (IDocflowNote docflowNote in ((IDocflowTask)Instance).Notes.OfType<IDocflowNote>()) {
+            foreach (IDocflowNote docflowNote in Instance.Notes.OfType<IDocflowNote>()) {
                 docflowNote.Task = null;
             }
             Instance.TasksGroup = null;

@@ -63,7 +63,7 @@ namespace Fentania.Docflow.DC
 			var res = new List<IDocflowProperty>();
 			res.AddRange( Instance.LocalProperties );
 			res.AddRange( Instance.ParentTaskGroup != null
-						  ? ( ( IDocflowTasksHierarchy )Instance.ParentTaskGroup ).AllProperties.Where( x => Instance.LocalProperties.All( z => z.Name != x.Name ) )
+						  ? Instance.ParentTaskGroup.AllProperties.Where( x => Instance.LocalProperties.All( z => z.Name != x.Name ) )
 						  : Instance.Document.Properties.Where( x => Instance.LocalProperties.All( z => z.Name != x.Name ) ) );
 			return res;
 		}
@@ -79,7 +79,7 @@ namespace Fentania.Docflow.DC
 			var localPropertiesNames = Instance.LocalProperties.Select( x => x.Name );
 			if ( Instance.Model != null )
 				res.AddRange( Instance.ParentTaskGroup != null
-							  ? ( ( IDocflowTasksHierarchy )Instance.ParentTaskGroup ).Properties.Where( x => !localPropertiesNames.Contains( x.Name ) )
+							  ? Instance.ParentTaskGroup.Properties.Where( x => !localPropertiesNames.Contains( x.Name ) )
 							  : Instance.Document.Properties.Where( x => !localPropertiesNames.Contains( x.Name ) ) );
 			return res;
 		}
@@ -126,7 +126,7 @@ namespace Fentania.Docflow.DC
 		public void AfterConstruction()
 		{
 			if ( Instance.Model != null )
-				( ( NameSupport )Instance ).Name = Instance.Model.Id;
+				Instance.Name = Instance.Model.Id;
 			try
 			{
 				if ( _projectInstance == null )
@@ -339,7 +339,7 @@ namespace Fentania.Docflow.DC
 					signature.SignatureTask = newTask;
 				// A dependent signature that is already signed or otherwise resolved gives a task
 				// that starts out Executed.
-				if ( ( ( IDocflowTask )newTask ).Signature.SignatureStatus != SignatureStatus.NotSigned )
+				if ( newTask.Signature.SignatureStatus != SignatureStatus.NotSigned )
 					newTask.State = WorkflowTaskStates.Executed;
 				return newTask;
 			}
@@ -424,10 +424,10 @@ namespace Fentania.Docflow.DC
 				// Children that are not required never hold it open.
 				if ( Instance.ParentTaskGroup != null && !Instance.ParentTaskGroup.IsSequential )
 				{
-					if ( ( ( IDocflowTasksHierarchy )Instance.ParentTaskGroup ).TasksHierarchy.Count( x => ( x.State == WorkflowTaskStates.Active || x.State == WorkflowTaskStates.Free ) && x.IsRequired ) <= 0 )
+					if ( Instance.ParentTaskGroup.TasksHierarchy.Count( x => ( x.State == WorkflowTaskStates.Active || x.State == WorkflowTaskStates.Free ) && x.IsRequired ) <= 0 )
 						Instance.ParentTaskGroup.State = WorkflowTaskStates.Executed;
 				}
-				foreach ( IDocflowTasksHierarchy task in ( ( IDocflowTasksHierarchy )Instance ).TasksHierarchy.Where( x => x.State == WorkflowTaskStates.Active || x.State == WorkflowTaskStates.Free ).ToList() )
+				foreach ( IDocflowTasksHierarchy task in Instance.TasksHierarchy.Where( x => x.State == WorkflowTaskStates.Active || x.State == WorkflowTaskStates.Free ).ToList() )
 					task.State = Instance.State;
 			}
 			// Cancelling or closing, but not normal execution, activates the first child group
@@ -442,14 +442,14 @@ namespace Fentania.Docflow.DC
 
 		public string GetHierarchyNodeName( string hierarchyName = null )
 		{
-			return ( ( NameSupport )Instance ).Name;
+			return Instance.Name;
 		}
 
 		public string GetHierarchyNodeFullName( string hierarchyName = null )
 		{
 			// Only the immediate parent's name is prefixed, for example "Route.Approve", not the
 			// full ancestor path.
-			return Instance.ParentTaskGroup != null ? ( ( NameSupport )Instance.ParentTaskGroup ).Name + "." + ( ( NameSupport )Instance ).Name : ( ( NameSupport )Instance ).Name;
+			return Instance.ParentTaskGroup != null ? Instance.ParentTaskGroup.Name + "." + Instance.Name : Instance.Name;
 		}
 
 		public IHierarchyNode GetHierarchyParent( string hierarchyName = null )
@@ -459,7 +459,7 @@ namespace Fentania.Docflow.DC
 
 		public IList GetHierarchyChildren( string hierarchyName = null )
 		{
-			return ( ( IDocflowTasksHierarchy )Instance ).TasksHierarchy.ToList();
+			return Instance.TasksHierarchy.ToList();
 		}
 	}
 }

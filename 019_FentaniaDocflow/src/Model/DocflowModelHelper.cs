@@ -13,16 +13,16 @@ namespace Fentania.Docflow.Model {
             // With a null project instance, this falls back to the application model even when the
             // switch is on.
             if (UseProjectInstance && projectInstanceProvider.ProjectInstance != null) {
-                return (IModelApplication)((IModelNode)projectInstanceProvider.ProjectInstance.Model).Root;
+                return (IModelApplication)projectInstanceProvider.ProjectInstance.Model.Root;
             }
-            return (IModelApplication)((IModelNode)FentaniaModule.Application.Model).Root;
+            return (IModelApplication)FentaniaModule.Application.Model.Root;
         }
 
         public static IModelApplication GetRootNode() {
             if (UseProjectInstance) {
-                return (IModelApplication)((IModelNode)Fentania.BC.Project.Instance.Model).Root;
+                return (IModelApplication)Fentania.BC.Project.Instance.Model.Root;
             }
-            return (IModelApplication)((IModelNode)FentaniaModule.Application.Model).Root;
+            return (IModelApplication)FentaniaModule.Application.Model.Root;
         }
 
         public static IModelDocflowDocument GetDocflowDocument(this IModelNode currentNode) {

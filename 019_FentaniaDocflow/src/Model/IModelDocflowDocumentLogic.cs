@@ -27,7 +27,7 @@ namespace Fentania.Docflow.Model
 
             // Classes already bound to other document nodes are excluded, so each class serves at
             // most one document; this node's own class stays available.
-            IEnumerable<string> usedModelClasses = ((IModelDocflowDocument)instance).Application.Fentania().Docflow().Documents.Where( z => !ReferenceEquals( z, instance ) )
+            IEnumerable<string> usedModelClasses = instance.Application.Fentania().Docflow().Documents.Where( z => !ReferenceEquals( z, instance ) )
                 .Select( x => x.ModelClass )
                 .Where( k => k != null )
                 .Select( k => k.TypeInfo.FullName );
@@ -35,7 +35,7 @@ namespace Fentania.Docflow.Model
             // Only business classes that implement IDocflowSupport are offered; the interface
             // itself is excluded.
             IEnumerable<ITypeInfo> types =
-               ((IModelDocflowDocument)instance).Application.BOModel.Select( x => x.TypeInfo ).Where( 
+               instance.Application.BOModel.Select( x => x.TypeInfo ).Where( 
                     z => !usedModelClasses.Contains( z.FullName ) && z.Implements<IDocflowSupport>() && z.Type != typeof( IDocflowSupport ) );
 
             result.AddRange( types.Select( x => x.FullName ) );
@@ -52,7 +52,7 @@ namespace Fentania.Docflow.Model
         {
             // The stored identifier is resolved each time against the BO model; an unknown id
             // gives null.
-            return ((IModelDocflowDocument)instance).Application.BOModel.GetNode( instance.ModelClassId ) as IModelClass;
+            return instance.Application.BOModel.GetNode( instance.ModelClassId ) as IModelClass;
         }
 
         #endregion
@@ -66,8 +66,8 @@ namespace Fentania.Docflow.Model
         /// <param name="value">Значение модели, привязанной к документу.</param>
         public static void Set_ModelClassId( IModelDocflowDocument instance, string value )
         {
-            ( (IModelNode)instance ).SetValue( "ModelClassId", value );
-            ( (IModelNode)instance ).SetValue( "Id", value );
+            instance.SetValue( "ModelClassId", value );
+            instance.SetValue( "Id", value );
         }
 
         #endregion

@@ -23,7 +23,7 @@ namespace Fentania.Docflow.Model
             var result = new CalculatedModelNodeList<IModelDocflowParticipantUser>();
             // Every participant defined as a user is offered, including users already in this
             // group.
-            result.AddRange( ((IModelDocflowParticipantUserGroup)instance).Application.Fentania().Docflow().Participants.OfType<IModelDocflowParticipantUser>() );
+            result.AddRange( instance.Application.Fentania().Docflow().Participants.OfType<IModelDocflowParticipantUser>() );
 
             return result;
         }

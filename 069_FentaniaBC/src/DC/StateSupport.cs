@@ -24,7 +24,7 @@ namespace Fentania.BC.DC {
                 if (Instance.States != null) {
                     // The state is looked up by the stored name and brought into this object
                     // space; it is null when States is null.
-                    return ObjectSpace.GetObject((IState)Instance.States.FindByName(Instance.DCCurrentState));
+                    return ObjectSpace.GetObject(Instance.States.FindByName(Instance.DCCurrentState));
                 }
                 return null;
             }

@@ -126,7 +126,7 @@ namespace Fentania.BC.Parameters
         {
             // The formula is the raw instance value of the parameter; a value that is not a string
             // reads as null.
-            get { return ((IInstanceProperty)Parameter).Value as string; }
+            get { return Parameter.Value as string; }
         }
 
         [Custom("RowCount", "6")]
@@ -143,7 +143,7 @@ namespace Fentania.BC.Parameters
 
         public string Name
         {
-            get { return ((INameSupport)Parameter).Name; }
+            get { return Parameter.Name; }
             // Read-only: a setter is present only because the interface requires one.
             set { throw new NotSupportedException(); }
         }
@@ -185,12 +185,12 @@ namespace Fentania.BC.Parameters
 
         IInstancePropertiesSupport IInstanceProperty.PropertyOwner
         {
-            get { return ((IInstanceProperty)Parameter).PropertyOwner; }
+            get { return Parameter.PropertyOwner; }
         }
 
         object IInstanceProperty.Value
         {
-            get { return ((IInstanceProperty)Parameter).Value; }
+            get { return Parameter.Value; }
             set { throw new NotSupportedException(); }
         }
 

@@ -227,7 +227,7 @@ namespace Wizard_Ticket.Module.Controllers
             // After step 1, goes to step 2 when the check passes for the entered code, otherwise
             // back to step 0.
             if (e.CurrentStep.Index == 1)
-                e.NextStep = UndoActionCheckCodeUnique(ObjectContext.GetObjectType(((object)detailView.CurrentObject).GetType()), e.WizardObject<DcDomainCodeEntity>())
+                e.NextStep = UndoActionCheckCodeUnique(ObjectContext.GetObjectType(detailView.CurrentObject.GetType()), e.WizardObject<DcDomainCodeEntity>())
                     ? e.CurrentStep.Wizard[2]
                     : e.CurrentStep.Wizard[0];
 

@@ -158,7 +158,7 @@ namespace Fentania.DC
             var action = AfterChange(propertyName);
             if (action is Action<string>)
             {
-                ((Action<string>) action)(propertyName);
+                action(propertyName);
             }
         }
 

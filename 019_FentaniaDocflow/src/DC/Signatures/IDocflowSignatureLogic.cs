@@ -122,7 +122,7 @@ namespace Fentania.Docflow.DC.Signatures
 			// zero leaves the property untouched.
 			if((int)Instance.SignatureStatus != 0 && resultProperty != null && task != null)
 			{
-				var properties = ((IDocflowTasksHierarchy) task).AllProperties;
+				var properties = task.AllProperties;
 				var property = properties.FirstOrDefault(x => x.Name == Instance.Model.ResultingProperty.Id);
 
 				if(property != null)
@@ -205,7 +205,7 @@ namespace Fentania.Docflow.DC.Signatures
 		{
 			if(Instance.ParentSignature != null)
 			{
-				return ((IHierarchyNode) Instance).GetHierarchyNodeName(null);
+				return Instance.GetHierarchyNodeName(null);
 			}
 			else
 			{

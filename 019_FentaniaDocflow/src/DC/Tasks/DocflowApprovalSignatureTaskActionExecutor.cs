@@ -58,7 +58,7 @@ namespace Fentania.Docflow.DC.Tasks {
             var criteriaHelper = new SignatureApprovalHelper
                                  {
                                      ApprovementDocument = objectSpace.GetObject(TaskOwner.Document),
-                                     Signature = (IDocflowApprovalSignature) objectSpace.GetObject((IDocflowSignature) TaskOwner.Signature)
+                                     Signature = (IDocflowApprovalSignature) objectSpace.GetObject(TaskOwner.Signature)
                                  };
             // The status is reset each time the wizard opens, so the signer starts from NotViewed
             // rather than from an earlier choice.

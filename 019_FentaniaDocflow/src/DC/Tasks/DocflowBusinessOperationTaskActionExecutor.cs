@@ -172,7 +172,7 @@ namespace Fentania.Docflow.DC.Tasks {
             }
             
             // Loaded into the same object space as the output values, so one commit saves both.
-            var task = objectSpace.GetObject((IDocflowBusinessOperationTask)TaskOwner);
+            var task = objectSpace.GetObject(TaskOwner);
             task.State = WorkflowTaskStates.Completed;
             objectSpace.CommitChanges();
             // Only a user-started run refreshes the main window so it shows the new state.

@@ -58,7 +58,7 @@ namespace Fentania.Docflow.DC.Tasks
         {
             // A ShowForm signature opens a modal popup in a separate object space so the user can
             // confirm; otherwise the condition is applied at once.
-            if ( ( (IDocflowConditionalSignature)( (IDocflowTask)TaskOwner ).Signature ).ShowForm )
+            if ( ( (IDocflowConditionalSignature)TaskOwner.Signature ).ShowForm )
             {
                 _objectSpace = Application.CreateObjectSpace();
                 _signatureController = new SignatureViewController();
@@ -68,7 +68,7 @@ namespace Fentania.Docflow.DC.Tasks
                 // The No button is hidden through the "Disable" key, so only confirmation is
                 // offered.
                 _signatureController.NoAction.Active.SetItemValue( "Disable", false );
-                var docflowSignature = _objectSpace.GetObject( ( (IDocflowTask)TaskOwner ).Signature );
+                var docflowSignature = _objectSpace.GetObject( TaskOwner.Signature );
                 // The status is reset before display; it changes only if the user confirms.
                 docflowSignature.SignatureStatus = SignatureStatus.NotViewed;
                 e.ShowViewParameters.Controllers.Add( _signatureController );
@@ -103,7 +103,7 @@ namespace Fentania.Docflow.DC.Tasks
             // Works in the object space that already holds the task, so the changes are committed
             // together with it.
             var objectSpace = XPObjectSpace.FindObjectSpaceByObject( TaskOwner );
-            var conditionalSignatureObj = (IDocflowConditionalSignature)objectSpace.GetObject( ( (IDocflowTask)TaskOwner ).Signature );
+            var conditionalSignatureObj = (IDocflowConditionalSignature)objectSpace.GetObject( TaskOwner.Signature );
             conditionalSignatureObj.SignatureStatus = SignatureStatus.NotViewed;
             SetSignature( conditionalSignatureObj, objectSpace );
             OnFinalized( new EventArgs() );

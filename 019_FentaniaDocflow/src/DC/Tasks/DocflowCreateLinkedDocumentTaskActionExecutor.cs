@@ -42,7 +42,7 @@ namespace Fentania.Docflow.DC.Tasks
             {
                 // When the iterated property is missing from the task group, a single document is
                 // still created rather than none.
-                var property = ((IDocflowTasksHierarchy) TaskOwner.TasksGroup).Properties.FirstOrDefault(x => x.Name == taskModel.Iterator.CurrentProperty.Id);
+                var property = TaskOwner.TasksGroup.Properties.FirstOrDefault(x => x.Name == taskModel.Iterator.CurrentProperty.Id);
                 if (property == null)
                 {
                     var newDoc = CreateDocument(objectSpace);

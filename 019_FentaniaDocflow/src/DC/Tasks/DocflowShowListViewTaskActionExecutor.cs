@@ -63,7 +63,7 @@ namespace Fentania.Docflow.DC.Tasks
         {
             // The task owner must be an IDocflowTask whose model node is a show-list-view node;
             // any other node is reported as missing rather than cast.
-            var docflowModelNode = ( (IDocflowTask)TaskOwner ).Model as IModelDocflowShowListViewTask;
+            var docflowModelNode = TaskOwner.Model as IModelDocflowShowListViewTask;
             if ( docflowModelNode == null )
             {
                 throw new UserFriendlyException( _noModelMessage );

@@ -228,7 +228,7 @@ namespace Fentania.Docflow.DC.Tasks
 						// A docflow task reads its own property set, including values inherited
 						// through the hierarchy; other tasks read the document's properties.
 						var property = task is IDocflowTask 
-									? ((IDocflowTasksHierarchy) (IDocflowTask) task).Properties.FirstOrDefault(prop => prop.ModelId == propertyExecutor.NodePath) 
+									? ((IDocflowTask)task).Properties.FirstOrDefault(prop => prop.ModelId == propertyExecutor.NodePath) 
 									: contextDocument.Properties.FirstOrDefault(prop => prop.ModelId == propertyExecutor.NodePath);
 						if (property != null && property.Value != null)
 						{
@@ -294,22 +294,22 @@ namespace Fentania.Docflow.DC.Tasks
                 //Запуск задач
                 if (!((IDocflowTasksGroup)owner).IsSequential)
                 {
-                    foreach (var task in ((IDocflowTasksHierarchy)(IDocflowTasksGroup)owner).TasksHierarchy.Where(x => ((DCWorkflowTask)x).State == WorkflowTaskStates.None).ToList())
+                    foreach (var task in ((IDocflowTasksGroup)owner).TasksHierarchy.Where(x => x.State == WorkflowTaskStates.None).ToList())
                     {
-                        ((DCWorkflowTask)objectSpace.GetObject(task)).State = WorkflowTaskStates.InProcess;
+                        objectSpace.GetObject(task).State = WorkflowTaskStates.InProcess;
                     }
                 }
                 else
                 {
                     // In a sequential group, only the task with the lowest priority among
                     // unstarted ones is started. The rest wait for ExecuteNextItem.
-                    var minPriority = ((IDocflowTasksHierarchy)(IDocflowTasksGroup)owner).TasksHierarchy.Where(x => ((DCWorkflowTask)x).State == WorkflowTaskStates.None).Select(z => ((DCWorkflowTask)z).Priority).DefaultIfEmpty().Min();
+                    var minPriority = ((IDocflowTasksGroup)owner).TasksHierarchy.Where(x => x.State == WorkflowTaskStates.None).Select(z => z.Priority).DefaultIfEmpty().Min();
                     // The lookup matches priority over unstarted tasks only, so two such tasks
                     // sharing the minimum priority resolve to the first in the hierarchy.
-                    var priorityTask = ((IDocflowTasksHierarchy)(IDocflowTasksGroup)owner).TasksHierarchy.FirstOrDefault(x => ((DCWorkflowTask)x).State == WorkflowTaskStates.None && ((DCWorkflowTask)x).Priority == minPriority);
+                    var priorityTask = ((IDocflowTasksGroup)owner).TasksHierarchy.FirstOrDefault(x => x.State == WorkflowTaskStates.None && x.Priority == minPriority);
                     if (priorityTask != null)
                     {
-                        ((DCWorkflowTask)priorityTask).State = WorkflowTaskStates.InProcess;
+                        priorityTask.State = WorkflowTaskStates.InProcess;
                     }
                 }
             }
@@ -323,20 +323,20 @@ namespace Fentania.Docflow.DC.Tasks
                 // every unstarted group and starting only the first one.
                 if (((IDocflowSupport)owner).CurrentSchema.Tasks.IsParallel)
                 {
-                    foreach (var task in ((IDocflowSupport)owner).TasksGroups.Where(x => ((DCWorkflowTask)x).State == WorkflowTaskStates.None))
+                    foreach (var task in ((IDocflowSupport)owner).TasksGroups.Where(x => x.State == WorkflowTaskStates.None))
                     {
-                        ((DCWorkflowTask)objectSpace.GetObject(task)).State = WorkflowTaskStates.InProcess;
+                        objectSpace.GetObject(task).State = WorkflowTaskStates.InProcess;
                     }
                 }
                 else
                 {
                     // Rollback groups are excluded from the sequential start. They run only
                     // through an explicit rollback path.
-                    var orderedTasks = ((IDocflowSupport)owner).TasksGroups.Where(x => x.Model.TasksGroupType != Model.TasksGroupType.Rollback && ((DCWorkflowTask)x).State == WorkflowTaskStates.None).OrderBy(x => ((DCWorkflowTask)x).Priority);
+                    var orderedTasks = ((IDocflowSupport)owner).TasksGroups.Where(x => x.Model.TasksGroupType != Model.TasksGroupType.Rollback && x.State == WorkflowTaskStates.None).OrderBy(x => x.Priority);
                     var firstTask = orderedTasks.FirstOrDefault();
                     if (firstTask != null)
                     {
-                        ((DCWorkflowTask)objectSpace.GetObject(firstTask)).State = WorkflowTaskStates.InProcess;
+                        objectSpace.GetObject(firstTask).State = WorkflowTaskStates.InProcess;
                     }                    
                 }
             }
@@ -419,11 +419,11 @@ namespace Fentania.Docflow.DC.Tasks
                 }
                 //Выполняем след задачу
                 index++;
-                for (; index < task.Document.CurrentSchema.Tasks.Count && ((Fentania.Docflow.Model.IModelDocflowTasksGroupMember)task.Document.CurrentSchema.Tasks[index]).IsTemplate; index++) ;
+                for (; index < task.Document.CurrentSchema.Tasks.Count && task.Document.CurrentSchema.Tasks[index].IsTemplate; index++) ;
                 Fentania.Docflow.Model.IModelDocflowTasksGroupMember nextModel = null;
                 if (index < task.Document.CurrentSchema.Tasks.Count)
                 {
-                    nextModel = task.Document.CurrentSchema.Tasks[index] as Fentania.Docflow.Model.IModelDocflowTasksGroupMember;
+                    nextModel = task.Document.CurrentSchema.Tasks[index];
                     if (nextModel is Fentania.Docflow.Model.IModelDocflowSchemaRepositoryItemLink)
                     {
                         // A repository link is resolved to its definition before the group is
@@ -688,15 +688,15 @@ namespace Fentania.Docflow.DC.Tasks
 			// other type create nothing and return null.
 			if (model is Fentania.Docflow.Model.IModelDocflowSchemaRepositoryItemLink)
 			{
-				t = (task as IDocflowTasksGroup).CreateTasksGroup(((Fentania.Docflow.Model.IModelDocflowSchemaRepositoryItemLink)model).RepositoryItem.Definition);
+				t = task.CreateTasksGroup(((Fentania.Docflow.Model.IModelDocflowSchemaRepositoryItemLink)model).RepositoryItem.Definition);
 			}
 			else if (model is Fentania.Docflow.Model.IModelDocflowTasksGroup)
 			{
-				t = (task as IDocflowTasksGroup).CreateTasksGroup(model as Fentania.Docflow.Model.IModelDocflowTasksGroup);
+				t = task.CreateTasksGroup(model as Fentania.Docflow.Model.IModelDocflowTasksGroup);
 			}
 			else if (model is Fentania.Docflow.Model.IModelDocflowTask)
 			{
-				t = (task as IDocflowTasksGroup).CreateTask(model as Fentania.Docflow.Model.IModelDocflowTask);
+				t = task.CreateTask(model as Fentania.Docflow.Model.IModelDocflowTask);
 			}
 			if (t != null)
 			{
@@ -750,7 +750,7 @@ namespace Fentania.Docflow.DC.Tasks
 			// signature leaves it running.
 			if (signature.SignatureTask != null && signature.SignatureStatus != SignatureStatus.NotViewed)
 			{
-			    ((DCWorkflowTask)signature.SignatureTask).State = WorkflowTaskStates.Completed;
+			    signature.SignatureTask.State = WorkflowTaskStates.Completed;
 			}
 		}
     }

@@ -78,7 +78,7 @@ namespace Fentania.BCDemo.DatabaseUpdate
                     var parentMatterGrade = ObjectSpace.FindClassifierItem<DemoMatterGrade>( matterGradeValues.ParentCode, true );
                     if( parentMatterGrade != null )
                     {
-                        ((MatterGrade)parentMatterGrade).MatterGrades.Add(  (MatterGrade)matterGrade );
+                        parentMatterGrade.MatterGrades.Add(matterGrade);
                     }
                     var parentMatterGrade2 = ObjectSpace.FindClassifierItem<DemoMatterGrade>( matterGradeValues.ParentCode2, true );
                     if( parentMatterGrade2 != null )

@@ -34,7 +34,7 @@ namespace Fentania.Reports.Xaf
 
         protected override XafReport CreateReport()
         {
-            return new TypedXafReport() as XafReport;
+            return new TypedXafReport();
         }
 
         public TypedXafReport GetNewReport()

@@ -166,7 +166,7 @@ namespace Fentania.Reports.Xpo
             if (SecuritySystem.CurrentUserId != null)
             {
                 var ss = SecuritySystem.CurrentUserId.ToString();
-                this._editorUser = (string)ss;
+                this._editorUser = ss;
             }
         }
 
@@ -226,8 +226,8 @@ namespace Fentania.Reports.Xpo
             if (SecuritySystem.CurrentUserId != null)
             {
                 var ss = SecuritySystem.CurrentUserId.ToString();
-                this._creator = (string)ss;
-                this._editorUser = (string)ss;
+                this._creator = ss;
+                this._editorUser = ss;
             }
         }
 
