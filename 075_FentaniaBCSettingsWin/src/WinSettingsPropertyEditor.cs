@@ -270,7 +270,7 @@ namespace Fentania.BC.Settings.Win {
         /// setting does not allow writing and the user is not an administrator.
         /// </summary>
         private void WinSettingsPropertyEditor_PopupMenuShowing(object sender, DevExpress.XtraVerticalGrid.Events.PopupMenuShowingEventArgs e) {
-            VGridControl obj0 = sender as VGridControl;
+            VGridControl grid = sender as VGridControl;
             var group = _groupTreeList.FocusedNode.Tag;
             object groupNode;
             if (string.IsNullOrEmpty((string)group)) {
@@ -286,7 +286,7 @@ namespace Fentania.BC.Settings.Win {
             if (node == null || (!(bool)node.GetValue("AllowWrite") && !((SettingsObject)CurrentObject).IsAdministrator)) {
                 return;
             }
-            if (obj0 != null && e.Row != null && !(e.Row is CategoryRow)) {
+            if (grid != null && e.Row != null && !(e.Row is CategoryRow)) {
                 DXMenuItem objResetValue = new DXMenuItem(CaptionHelper.GetLocalizedText("Settings", "Reset"));
                 objResetValue.Click += itemReset_Click;
                 // The row goes in Tag so the click handler knows which cell to act on.

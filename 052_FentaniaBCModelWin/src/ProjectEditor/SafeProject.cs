@@ -178,8 +178,8 @@ namespace Fentania.BC.Model.Win.ProjectEditor {
 		/// finally, even if showing fails.
 		/// </summary>
 		public static void Show() {
-			var lahomee = ExtendModelInterfaceAdapter.LinksEnabled;
-			var ddcd = DevExpress.ExpressApp.Model.Core.DesignerOnlyCalculator.IsRunFromDesigner;
+			var linksEnabled = ExtendModelInterfaceAdapter.LinksEnabled;
+			var isRunFromDesigner = DevExpress.ExpressApp.Model.Core.DesignerOnlyCalculator.IsRunFromDesigner;
 			lock (typeof(ProjectEditor)) {
 				if (instance != null)
 					throw new Exception("Project Editor is already shown");
@@ -193,8 +193,8 @@ namespace Fentania.BC.Model.Win.ProjectEditor {
 			}
 			finally {
 				IsModelMembersVisible = 1;
-				ExtendModelInterfaceAdapter.LinksEnabled = lahomee;
-				DevExpress.ExpressApp.Model.Core.DesignerOnlyCalculator.IsRunFromDesigner = ddcd;
+				ExtendModelInterfaceAdapter.LinksEnabled = linksEnabled;
+				DevExpress.ExpressApp.Model.Core.DesignerOnlyCalculator.IsRunFromDesigner = isRunFromDesigner;
 				lock (typeof(ProjectEditor)) {
 					instance = null;
 

@@ -27,8 +27,8 @@ namespace Fentania.Northwind.DC.Controllers
         {
             // The action caption fills the placeholder of the localized text. An in-memory object
             // space means nothing is stored.
-            MessageObject obj2 = new MessageObject(CaptionHelper.GetLocalizedText("Messages", "Message"), CaptionHelper.GetLocalizedText(@"Messages\Confirmations", "PopupWindowActionIsExecuted."), new object[] { this.MessageAction.Caption });
-            args.View = base.Application.CreateDetailView(DevExpress.ExpressApp.ObjectSpaceInMemory.CreateNew(), obj2.GetDetailViewId(MessageType.Info), true, obj2);
+            MessageObject message = new MessageObject(CaptionHelper.GetLocalizedText("Messages", "Message"), CaptionHelper.GetLocalizedText(@"Messages\Confirmations", "PopupWindowActionIsExecuted."), new object[] { this.MessageAction.Caption });
+            args.View = base.Application.CreateDetailView(DevExpress.ExpressApp.ObjectSpaceInMemory.CreateNew(), message.GetDetailViewId(MessageType.Info), true, message);
         }
 
         private void DoNothingAction_Execute(object sender, SimpleActionExecuteEventArgs e)
@@ -41,8 +41,8 @@ namespace Fentania.Northwind.DC.Controllers
             // A separate object space holds the new IOlapElements, so it is edited and saved apart
             // from the current view.
             DevExpress.ExpressApp.IObjectSpace objectSpace = base.Application.CreateObjectSpace();
-            IOlapElements obj2 = objectSpace.CreateObject<IOlapElements>();
-            e.ShowViewParameters.CreatedView = base.Application.CreateDetailView(objectSpace, obj2);
+            IOlapElements olapElements = objectSpace.CreateObject<IOlapElements>();
+            e.ShowViewParameters.CreatedView = base.Application.CreateDetailView(objectSpace, olapElements);
         }
 
         protected override void Dispose(bool disposing)

@@ -27,7 +27,7 @@ namespace Fentania.Security.Strategy
         {
             if (string.IsNullOrEmpty(operation))
                 return;
-            string[] operations = operation.Split(new[] { ' ', ',', ';' }, StringSplitOptions.RemoveEmptyEntries).Where(str2 => str2 != null).ToArray();
+            string[] operations = operation.Split(new[] { ' ', ',', ';' }, StringSplitOptions.RemoveEmptyEntries).Where(name => name != null).ToArray();
             foreach (var item in operations)
             {
                 switch (item)

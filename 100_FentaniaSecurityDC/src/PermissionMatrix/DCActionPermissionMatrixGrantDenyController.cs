@@ -25,7 +25,7 @@ namespace Fentania.Security.DC.PermissionMatrix {
             if (string.IsNullOrEmpty(operation)) return;
             // Operations can be given as a list split by spaces, commas or semicolons, for example
             // "Execute, Execute".
-            var operationArr = operation.Split(new[] { ' ', ',', ';' }, StringSplitOptions.RemoveEmptyEntries).Where(str2 => str2 != null);
+            var operationArr = operation.Split(new[] { ' ', ',', ';' }, StringSplitOptions.RemoveEmptyEntries).Where(name => name != null);
             foreach (var operationStr in operationArr)
             {
                 // Only Execute is recognised; any other name is ignored.

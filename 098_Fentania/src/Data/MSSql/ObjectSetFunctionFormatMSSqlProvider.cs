@@ -46,31 +46,30 @@ namespace Fentania.Data.MSSql
             }
             // Table and column names come from the XPO dictionary when it has them, and otherwise
             // from the class and member names.
-            var classInfo1 = DevExpress.ExpressApp.Xpo.XpoTypesInfoHelper.GetXpoTypeInfoSource().XPDictionary.QueryClassInfo(typeof(XPObjectSetItem));
-            var tableName1 = classInfo1 != null ? classInfo1.TableName : "XPObjectSetItem";
-            var persistentMember1 = classInfo1 != null ? classInfo1.GetPersistentMember("XPObjectSet") : null;
-            var mappigField1 = persistentMember1 != null ? persistentMember1.MappingField : "XPObjectSet";
-            var persistentMember2 = classInfo1 != null ? classInfo1.GetPersistentMember(keyFieldName) : null;
-            var mappingField2 = persistentMember2 != null ? persistentMember2.MappingField : keyFieldName;
-            var classInfo2 = DevExpress.ExpressApp.Xpo.XpoTypesInfoHelper.GetXpoTypeInfoSource().XPDictionary.QueryClassInfo(typeof(XPObjectSet));
-            var tableName2 = classInfo2 != null ? classInfo2.TableName : "XPObjectSet";
-            var keyProperty = classInfo2 != null ? classInfo2.KeyProperty : null;
-            var mappingField3 = keyProperty != null ? keyProperty.MappingField : "Oid";
-            var persistentMember3 = classInfo2 != null ? classInfo2.GetPersistentMember("GlobalContext") : null;
-            var mappingField4 = persistentMember3 != null ? persistentMember3.MappingField : "GlobalContext";
-            var persistentMember4 = classInfo2 != null ? classInfo2.GetPersistentMember("CurrentUserName") : null;
-            var mappingField5 = persistentMember4 != null ? persistentMember4.MappingField : "CurrentUserName";
-            var persistentMember5 = classInfo2 != null ? classInfo2.GetPersistentMember("LocalContext") : null;
-            var mappingField6 = persistentMember5 != null ? persistentMember5.MappingField : "LocalContext";
-            var persistentMember6 = classInfo2 != null ? classInfo2.GetPersistentMember("OwnerId") : null;
-            var mappingField7 = persistentMember6 != null ? persistentMember6.MappingField : "OwnerId";
+            var itemClassInfo = DevExpress.ExpressApp.Xpo.XpoTypesInfoHelper.GetXpoTypeInfoSource().XPDictionary.QueryClassInfo(typeof(XPObjectSetItem));
+            var itemTableName = itemClassInfo != null ? itemClassInfo.TableName : "XPObjectSetItem";
+            var objectSetMember = itemClassInfo != null ? itemClassInfo.GetPersistentMember("XPObjectSet") : null;
+            var objectSetField = objectSetMember != null ? objectSetMember.MappingField : "XPObjectSet";
+            var itemKeyMember = itemClassInfo != null ? itemClassInfo.GetPersistentMember(keyFieldName) : null;
+            var itemKeyField = itemKeyMember != null ? itemKeyMember.MappingField : keyFieldName;
+            var objectSetClassInfo = DevExpress.ExpressApp.Xpo.XpoTypesInfoHelper.GetXpoTypeInfoSource().XPDictionary.QueryClassInfo(typeof(XPObjectSet));
+            var objectSetTableName = objectSetClassInfo != null ? objectSetClassInfo.TableName : "XPObjectSet";
+            var keyProperty = objectSetClassInfo != null ? objectSetClassInfo.KeyProperty : null;
+            var objectSetKeyField = keyProperty != null ? keyProperty.MappingField : "Oid";
+            var globalContextMember = objectSetClassInfo != null ? objectSetClassInfo.GetPersistentMember("GlobalContext") : null;
+            var globalContextField = globalContextMember != null ? globalContextMember.MappingField : "GlobalContext";
+            var userNameMember = objectSetClassInfo != null ? objectSetClassInfo.GetPersistentMember("CurrentUserName") : null;
+            var userNameField = userNameMember != null ? userNameMember.MappingField : "CurrentUserName";
+            var localContextMember = objectSetClassInfo != null ? objectSetClassInfo.GetPersistentMember("LocalContext") : null;
+            var localContextField = localContextMember != null ? localContextMember.MappingField : "LocalContext";
+            var ownerIdMember = objectSetClassInfo != null ? objectSetClassInfo.GetPersistentMember("OwnerId") : null;
+            var ownerIdField = ownerIdMember != null ? ownerIdMember.MappingField : "OwnerId";
             // The literal N'null' becomes an IS NULL test, because "= null" never matches in SQL.
-            var str1 = operands[1] == "N'null'" ? (object)string.Format("X2.[{0}] is null", (object)mappingField6) : (object)string.Format("X2.[{0}] = {1}", (object)mappingField6, (object)operands[1]);
-            var str2 = operands[2] == "N'null'" ? (object)string.Format("X2.[{0}] is null", (object)mappingField7) : (object)string.Format("X2.[{0}] = {1}", (object)mappingField7, (object)operands[2]);
+            var localContextCondition = operands[1] == "N'null'" ? string.Format("X2.[{0}] is null", localContextField) : string.Format("X2.[{0}] = {1}", localContextField, operands[1]);
+            var ownerIdCondition = operands[2] == "N'null'" ? string.Format("X2.[{0}] is null", ownerIdField) : string.Format("X2.[{0}] = {1}", ownerIdField, operands[2]);
             // Context and user are embedded with quotes doubled; operands 0 to 2 go into the SQL
             // as they are passed.
-            var str3 = string.Format("EXISTS(SELECT * FROM ([dbo].[{0}] X1 INNER JOIN [dbo].[{1}] X2 ON (X1.[{2}] = X2.[{3}])) WHERE ((X1.[{4}] = {5}) AND (X2.[{6}] = N'{7}') AND (X2.[{8}] = N'{9}') AND ({10}) AND ({11})))", (object)tableName1, (object)tableName2, (object)mappigField1, (object)mappingField3, (object)mappingField2, (object)operands[0], (object)mappingField4, (object)EscapeSqlLiteral(ObjectSet.GetGlobalContext()), (object)mappingField5, (object)EscapeSqlLiteral(DevExpress.ExpressApp.SecuritySystem.CurrentUserName), (object)str1, (object)str2);
-            return str3;
+            return string.Format("EXISTS(SELECT * FROM ([dbo].[{0}] X1 INNER JOIN [dbo].[{1}] X2 ON (X1.[{2}] = X2.[{3}])) WHERE ((X1.[{4}] = {5}) AND (X2.[{6}] = N'{7}') AND (X2.[{8}] = N'{9}') AND ({10}) AND ({11})))", itemTableName, objectSetTableName, objectSetField, objectSetKeyField, itemKeyField, operands[0], globalContextField, EscapeSqlLiteral(ObjectSet.GetGlobalContext()), userNameField, EscapeSqlLiteral(DevExpress.ExpressApp.SecuritySystem.CurrentUserName), localContextCondition, ownerIdCondition);
         }
     }
 }

@@ -24,7 +24,7 @@ namespace Fentania.Security.Strategy.DC.PermissionMatrix {
 				return;
 			// Accepts several operations separated by spaces, commas or semicolons; names other
 			// than "Execute" are ignored.
-			var operations = operation.Split(new char[] { ' ', ',', ';' }, StringSplitOptions.RemoveEmptyEntries).Where(str2 => str2 != null);
+			var operations = operation.Split(new char[] { ' ', ',', ';' }, StringSplitOptions.RemoveEmptyEntries).Where(name => name != null);
 			foreach (string operation2 in operations) {
 				switch (operation2) {
 					case "Execute":

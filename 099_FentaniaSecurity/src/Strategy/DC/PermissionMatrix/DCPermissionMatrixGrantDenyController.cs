@@ -46,7 +46,7 @@ namespace Fentania.Security.Strategy.DC.PermissionMatrix {
             }
             // Accepts a list split by spaces, commas or semicolons, such as "Read, Write"; unknown
             // names are ignored.
-            foreach (String operationName in operation.Split(new char[] { ' ', ',', ';' }, StringSplitOptions.RemoveEmptyEntries).Where((str2) => str2 != null)) {
+            foreach (String operationName in operation.Split(new char[] { ' ', ',', ';' }, StringSplitOptions.RemoveEmptyEntries).Where((name) => name != null)) {
                 switch (operationName) {
                     case "Read":
                         permissionMatrixItem.Read = modifier;

@@ -101,7 +101,7 @@ namespace Fentania.Web.Utils
 
                             // Only the first ImageNamesMapTable.txt resource is read, because of
                             // the break below.
-                            foreach (string resourcename in resourceNames.Where(str2 => str2.EndsWith(".Resources.ImageNamesMapTable.txt")))
+                            foreach (string resourcename in resourceNames.Where(name => name.EndsWith(".Resources.ImageNamesMapTable.txt")))
                             {
                                 using (Stream manifestResourceStream = imageAssembly.GetManifestResourceStream(resourcename))
                                 {
@@ -113,9 +113,9 @@ namespace Fentania.Web.Utils
                                         // lines with exactly two fields are used, and only when
                                         // the first field has no backslash. That first field is
                                         // added as an image name.
-                                        var strtemp = Encoding.UTF8.GetString(buffer).Split(new[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries);
-                                        foundImages.AddRange(from str3 in strtemp select str3.Split(new[] { '\t' }, StringSplitOptions.RemoveEmptyEntries)
-                                                    into strArray where strArray.Length == 2 && !strArray[0].Contains(@"\") select strArray[0]);
+                                        var lines = Encoding.UTF8.GetString(buffer).Split(new[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries);
+                                        foundImages.AddRange(from line in lines select line.Split(new[] { '\t' }, StringSplitOptions.RemoveEmptyEntries)
+                                                    into fields where fields.Length == 2 && !fields[0].Contains(@"\") select fields[0]);
                                     }
                                     break;
                                 }
