@@ -98,8 +98,7 @@ namespace Fentania.BC.Settings
             {
                 var nullableEnumType = typeof(Nullable<>);
                 var genericTypeArgs = new Type[] { type };
-                var newType = nullableEnumType.MakeGenericType(genericTypeArgs);
-                return newType;
+                return nullableEnumType.MakeGenericType(genericTypeArgs);
             }
             return type;
         }

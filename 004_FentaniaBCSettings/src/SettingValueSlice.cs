@@ -187,8 +187,7 @@ namespace Fentania.BC.Settings {
         /// <returns>xml в строковом формате</returns>
         string ModelToString(IModelNode modelNode) {
             ModelXmlWriter writer = new ModelXmlWriter();
-            string data = writer.WriteToString(modelNode, 0);
-            return data;
+            return writer.WriteToString(modelNode, 0);
         }
         /// <summary>
         /// Преобразует строку в модель

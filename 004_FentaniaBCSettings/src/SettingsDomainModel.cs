@@ -60,8 +60,7 @@ namespace Fentania.BC.Settings
             if (node == null)
                 return null;
 
-            var model = node as IModelBCSettingsItem;
-            return model;
+            return node as IModelBCSettingsItem;
         }
 
         public IModelBCSettingsGroup FindGroupNodeByPath(string path)
@@ -71,8 +70,7 @@ namespace Fentania.BC.Settings
             if (node == null)
                 return null;
 
-            var model = node as IModelBCSettingsGroup;
-            return model;
+            return node as IModelBCSettingsGroup;
         }
     }
 

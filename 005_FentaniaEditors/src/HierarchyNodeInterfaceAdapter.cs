@@ -41,8 +41,7 @@ namespace Fentania.Editors
         }
         public override IEnumerable GetChildren(object nodeObject)
         {
-            var children = HierarchyNodePersistentHelper.GetChildren((IHierarchyNode)nodeObject, _currentHierarchyName.CurrentHierarchyName, _criteria);
-            return children;
+            return HierarchyNodePersistentHelper.GetChildren((IHierarchyNode)nodeObject, _currentHierarchyName.CurrentHierarchyName, _criteria);
         }
         public override string GetDisplayPropertyValue(object nodeObject)
         {

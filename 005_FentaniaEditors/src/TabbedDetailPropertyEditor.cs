@@ -232,8 +232,7 @@ namespace Fentania.Editors
             if (rootModelTab == null) return null;
             if (rootModelTab.DetailView != null) return rootModelTab;
             if (rootModelTab.DefaultTab != null && rootModelTab.DefaultTab.DetailView != null) return rootModelTab.DefaultTab;
-            var foundTab = RecursiveHelper.RecursiveFind<IModelTabbedDetailPropertyEditorTab>(rootModelTab, a => a, a => a.DetailView != null);
-            return foundTab;
+            return RecursiveHelper.RecursiveFind<IModelTabbedDetailPropertyEditorTab>(rootModelTab, a => a, a => a.DetailView != null);
         }
         private DetailView GetDetailView(IModelTabbedDetailPropertyEditorTab modelTab)
         {

@@ -26,8 +26,7 @@ namespace Fentania.Olap
         /// </summary>
         public override object ConvertFrom(ITypeDescriptorContext context, CultureInfo culture, object value)
         {
-            var res = XmlSerializationUtility.XmlStr2Obj<T>((string) value);
-            return res;
+            return XmlSerializationUtility.XmlStr2Obj<T>((string) value);
         }
 
         public override bool CanConvertTo(ITypeDescriptorContext context, Type destinationType)
@@ -44,8 +43,7 @@ namespace Fentania.Olap
         /// </summary>
         public override object ConvertTo(ITypeDescriptorContext context, CultureInfo culture, object value, Type destinationType)
         {
-            string res = XmlSerializationUtility.Obj2XmlStr(value);
-            return res;
+            return XmlSerializationUtility.Obj2XmlStr(value);
         }
     }
 }

@@ -235,8 +235,7 @@ namespace Fentania.Data
 
         private DataTable GetSchema(string nameschema)
         {
-            DataTable dataTable = Connection.GetSchema(nameschema);
-            return dataTable;
+            return Connection.GetSchema(nameschema);
         }
 
 		public ISchema Schema {get; set; }
@@ -346,20 +345,17 @@ namespace Fentania.Data
 
         private DataTable GetTables()
         {
-            DataTable dataTable = Connection.GetSchema("Tables");
-            return dataTable;
+            return Connection.GetSchema("Tables");
         }
 
         private DataTable GetColumns()
         {
-            DataTable dataTable = Connection.GetSchema("Columns");
-            return dataTable;
+            return Connection.GetSchema("Columns");
         }
 
         private DataTable GetIndexes()
         {
-            DataTable dataTable = Connection.GetSchema("Indexes");
-            return dataTable;
+            return Connection.GetSchema("Indexes");
         }
 
         private string SourceDirectory { get; set; }

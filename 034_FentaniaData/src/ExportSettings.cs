@@ -234,8 +234,7 @@ namespace Fentania.Data
                 using (XmlReader xmlReader = XmlReader.Create(fs, readerSettings))
                 {
                     XmlSerializer serializer = new XmlSerializer(typeof(ExportSettings));
-                    ExportSettings settings = (ExportSettings)serializer.Deserialize(xmlReader);
-                    return settings;
+                    return (ExportSettings)serializer.Deserialize(xmlReader);
                 }
             }
         }

@@ -254,8 +254,7 @@ namespace Fentania.Data
                 using (XmlReader xmlReader = XmlReader.Create(fs, readerSettings))
                 {
                     XmlSerializer serializer = new XmlSerializer(typeof(ImportSettings));
-                    ImportSettings settings = (ImportSettings)serializer.Deserialize(xmlReader);
-                    return settings;
+                    return (ImportSettings)serializer.Deserialize(xmlReader);
                 }
             }
         }

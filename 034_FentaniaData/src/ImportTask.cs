@@ -377,8 +377,7 @@ namespace Fentania.Data
                 return null;
             }
 
-            ITypeInfo result = XafTypesInfo.Instance.FindTypeInfo(typeAttribute.Value);
-            return result;
+            return XafTypesInfo.Instance.FindTypeInfo(typeAttribute.Value);
         }
 
         private XElement GetKeyElement(XElement element)
@@ -389,8 +388,7 @@ namespace Fentania.Data
             }
 
             // Matches isKey="true" in lower case only. First throws when no key property exists.
-            XElement keyElement = element.Elements("Property").First((e) => (string)e.Attribute("isKey") == true.ToString(CultureInfo.InvariantCulture).ToLower());
-            return keyElement;
+            return element.Elements("Property").First((e) => (string)e.Attribute("isKey") == true.ToString(CultureInfo.InvariantCulture).ToLower());
         }
 
         private string GetKeyName(XElement element)

@@ -70,8 +70,7 @@ namespace Fentania.Data
                 _xmlWriter.WriteLine("<?xml version=\"1.0\" encoding=\"CP866\"?>");
                 _xmlWriter.WriteLine("<TABLE>");
 
-                ITable res = new XmlTable(_xmlWriter);
-                return res;
+                return new XmlTable(_xmlWriter);
             }
             else
             {
@@ -83,8 +82,7 @@ namespace Fentania.Data
                     // Positions the reader inside the root element so XmlTable.Rows starts at the
                     // first RECORD.
                     _xmlReader.ReadStartElement("TABLE");
-                    ITable res = CreateTable(tableName);
-                    return res;
+                    return CreateTable(tableName);
                 }
                 return null;
             }

@@ -254,8 +254,7 @@ namespace Fentania.Editors.Win
 		protected override Size MinFormSize {
 			get { 
                 // Built from the minimum size of the frame template.
-                Size minFormResult = CalcFormSize(((Control)((Frame)OwnerEdit.Frame).Template).MinimumSize);
-                return minFormResult;
+                return CalcFormSize(((Control)((Frame)OwnerEdit.Frame).Template).MinimumSize);
 			}
 		}
 		public FentaniaMultipleLookupEdit OwnerEdit {

@@ -240,8 +240,7 @@ namespace Fentania.Editors.Win
             // Throws if objectType is unknown to the types info, since the result is used without
             // a null check.
             ITypeInfo typeInfo = XafTypesInfo.Instance.FindTypeInfo(objectType);
-            var result = typeInfo.FindMember(itemInfo.PropertyName);
-            return result;
+            return typeInfo.FindMember(itemInfo.PropertyName);
         }
         #endregion
 

@@ -73,8 +73,7 @@ namespace Fentania.Tools.RunCmd
             var allText = File.ReadAllText(optionFileName);
             // A null separator array splits on any whitespace, so quoted values holding spaces are
             // broken into separate arguments.
-            var arguments = allText.Split((char[]) null, StringSplitOptions.RemoveEmptyEntries);
-            return arguments;
+            return allText.Split((char[]) null, StringSplitOptions.RemoveEmptyEntries);
         }
     }
 }

@@ -55,8 +55,7 @@ namespace Fentania.Editors.Web {
 
         public virtual IMemberInfo ParentMember {
             get {
-                var result = ObjectType.GetParentMember(CurrentHierarchyName);
-                return result;
+                return ObjectType.GetParentMember(CurrentHierarchyName);
             }
         }
 

@@ -21,8 +21,7 @@ namespace Fentania.Editors.Web
 
         protected override object CreateControlsCore()
         {
-            var result = Helper.CreateListEditorTemplate();
-            return result;
+            return Helper.CreateListEditorTemplate();
         }
 
         /// <summary>

@@ -335,8 +335,7 @@ namespace Fentania.Editors.Web
                     string actualTemplatePath = GetActualTemplatePath(modifiedTemplatePath, GetDefaultFolderPath(_iModelApplication));
                     if (!string.IsNullOrEmpty(actualTemplatePath))
                     {
-                        object template = CreateEditorTemplateByPath(actualTemplatePath);
-                        return template;
+                        return CreateEditorTemplateByPath(actualTemplatePath);
                     }
                 }
             }
@@ -409,8 +408,7 @@ namespace Fentania.Editors.Web
                     string actualTemplatePath = GetActualTemplatePath(modifiedTemplatePath, GetDefaultFolderPath(_iModelApplication));
                     if (!string.IsNullOrEmpty(actualTemplatePath))
                     {
-                        object template = CreateEditorTemplateByPath(actualTemplatePath);
-                        return template;
+                        return CreateEditorTemplateByPath(actualTemplatePath);
                     }
                 }
             }
@@ -447,8 +445,7 @@ namespace Fentania.Editors.Web
                     }
                     if (!string.IsNullOrEmpty(actualTemplatePath))
                     {
-                        Control template = CreateCardListEditorTemplateByPath(actualTemplatePath);
-                        return template;
+                        return CreateCardListEditorTemplateByPath(actualTemplatePath);
                     }
                 }
             }

@@ -127,8 +127,7 @@ namespace Fentania.BC {
             if (type.IsEnum) {
                 Type t1 = typeof(Nullable<>);
                 Type[] typeArgs = { type};
-                Type instance = t1.MakeGenericType(typeArgs);
-                return instance;
+                return t1.MakeGenericType(typeArgs);
             }
             return type;
         }

@@ -60,8 +60,7 @@ namespace Fentania.Web {
         /// or aspect it is "Model.User".
         /// </summary>
         internal static string GetUserDiffCookieName(string aspect, string code) {
-            string text = "Model.User" + ((SecuritySystem.CurrentUserId == null) ? string.Empty : ("." + SecuritySystem.CurrentUserId)) + (string.IsNullOrEmpty(code) ? string.Empty : ("." + code)) + (string.IsNullOrEmpty(aspect) ? string.Empty : ("_" + aspect));
-            return text;
+            return "Model.User" + ((SecuritySystem.CurrentUserId == null) ? string.Empty : ("." + SecuritySystem.CurrentUserId)) + (string.IsNullOrEmpty(code) ? string.Empty : ("." + code)) + (string.IsNullOrEmpty(aspect) ? string.Empty : ("_" + aspect));
         }
 
         /// <summary>
@@ -73,8 +72,7 @@ namespace Fentania.Web {
             if(method == null) {
                 throw new InvalidOperationException("CookiesModelDifferenceStore.GetCookieName(string aspect) method not found.");
             }
-            string text = (string)method.Invoke(null, new object[] { aspect });
-            return text;
+            return (string)method.Invoke(null, new object[] { aspect });
         }
 
         private readonly string _code;

@@ -306,8 +306,7 @@ namespace Fentania.BC.Numerators
                 throw new ArgumentNullException("obj");
 
             var template = Template;
-            var number = String.Format(new NumeratorFormatter(this), template, obj);
-            return number;
+            return String.Format(new NumeratorFormatter(this), template, obj);
         }
 
         /// <summary>

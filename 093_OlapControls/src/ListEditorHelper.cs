@@ -7,16 +7,14 @@ namespace OlapControls {
 		/// Calls the page's itemClick function with the control id and the action name selectItem.
 		/// </summary>
 		public static object ItemClick( string controlId ) {
-			var scriptObject = HtmlPage.Window.Invoke( "itemClick", controlId, "selectItem" );
-			return scriptObject;
+			return HtmlPage.Window.Invoke( "itemClick", controlId, "selectItem" );
 		}
 		/// <summary>
 		/// Calls the page function named after the control id, so each plug-in on a page reaches
 		/// its own handler.
 		/// </summary>
 		public static object OlapItemSelected( string controlId, string selectedObject, bool readyToSelect = false ) {
-			var scriptObject = HtmlPage.Window.Invoke( $"{controlId}_OlapItemSelected", selectedObject, readyToSelect );
-			return scriptObject;
+			return HtmlPage.Window.Invoke( $"{controlId}_OlapItemSelected", selectedObject, readyToSelect );
 		}
 		/// <summary>
 		/// Serialises the object to XML and HTML-encodes it; a null object passes null to the page.

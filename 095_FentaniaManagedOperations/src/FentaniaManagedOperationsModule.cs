@@ -19,8 +19,7 @@ namespace Fentania.ManagedOperations {
     public sealed class FentaniaManagedOperationsModule : ModuleBase {
         private IContainer components;
         public override ICollection<Type> GetXafResourceLocalizerTypes() {
-            var types = new Type[] { typeof(ManagedOperationXafLocalizer) };
-            return types;
+            return new Type[] { typeof(ManagedOperationXafLocalizer) };
         }
         public override void Setup(XafApplication application) {
             base.Setup(application);

@@ -401,8 +401,7 @@ namespace Fentania.ManagedOperations {
 
         private static List<Guid> FindTimeExpiredRootOperations(int dateTimeExpiredSec, IEnumerable<ManagedOperationStorage> listMO) {
             var dict = GetAllRootOperations(listMO);
-            var listRootGuids = GetListRootOperations(dateTimeExpiredSec, dict);
-            return listRootGuids;
+            return GetListRootOperations(dateTimeExpiredSec, dict);
         }
 
         private static List<Guid> GetListRootOperations(int dateTimeExpiredSec, Dictionary<Guid, ManagedOperationStorage> dict) {

@@ -48,8 +48,7 @@ namespace Fentania.ManagedOperations
             // database.
             if (dataStore!=null)
             {
-                var os = ObjectSpaceInMemory.CreateNew(ManagedOperation.LocalData);                
-                return os;
+                return ObjectSpaceInMemory.CreateNew(ManagedOperation.LocalData);
             }
             return Application.CreateObjectSpace();
         }

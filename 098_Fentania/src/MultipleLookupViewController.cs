@@ -200,8 +200,7 @@ namespace Fentania
                 collectionSource = Application.CreateCollectionSource(ObjectSpace, LookupObjectType, lookupListViewId);
                 collectionSource.Criteria.Add("PermanentLookupCriteria", Criteria);
             }
-            var lv = Application.CreateListView(lookupListViewId, collectionSource, false);
-            return lv;
+            return Application.CreateListView(lookupListViewId, collectionSource, false);
         }
 
         protected virtual void CustomizeLookupTemplate(IFrameTemplate template)

@@ -416,8 +416,7 @@ namespace Fentania {
 			var memberInfo = objTypeInfo.FindMember(propertyName);
 			if (memberInfo == null)
 				return null;
-			var r = memberInfo.GetValue(obj) as TExtension;
-			return r;
+			return memberInfo.GetValue(obj) as TExtension;
 		}
 
 		public static TEntity GetEntity<TEntity>(this IXFEntityExtension extension) where TEntity : class, IXFEntity {

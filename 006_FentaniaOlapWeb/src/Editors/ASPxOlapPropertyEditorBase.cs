@@ -244,8 +244,7 @@ namespace Fentania.Olap.Web.Editors {
         /// </summary>
         IList<string> IDependentPropertyEditor.MasterProperties {
             get {
-                List<string> result = new List<string>();
-                return result;
+                return new List<string>();
             }
         }
 

@@ -20,8 +20,7 @@ namespace Fentania.Arms.Win.Editors {
 			this.ControlBindingProperty = "Info";
 		}
 		protected override object CreateControlCore() {
-			NavigationPermissionEditControl control = new NavigationPermissionEditControl();
-			return control;
+			return new NavigationPermissionEditControl();
 		}
 		public NavigationPermissionEditControl EditControl {
 			get {

@@ -123,8 +123,7 @@ namespace Fentania.Docflow.DC
             valueProperty.PropertyChanged += DynamicPropertyPropertyChanged;
             properties.Add(valueProperty);
 
-            DynamicPropertiesObject result = DynamicPropertiesObject.CreateObject<DynamicPropertiesObject>(properties, null);
-            return result;
+            return DynamicPropertiesObject.CreateObject<DynamicPropertiesObject>(properties, null);
         }
 
         /// <summary>
@@ -232,8 +231,7 @@ namespace Fentania.Docflow.DC
                         if (propertyInfo == null)
                             return null;
 
-                        object value = propertyInfo.GetValue(Instance.Document);
-                        return value;
+                        return propertyInfo.GetValue(Instance.Document);
                     }
                     else if (Instance.Model.IsCalculated)
                     {

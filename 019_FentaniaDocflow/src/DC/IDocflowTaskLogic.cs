@@ -36,8 +36,7 @@ namespace Fentania.Docflow.DC {
         }
 
         public IDocflowTasksHierarchy Get_Parent() {
-            var result = Instance.ParentTask as IDocflowTasksHierarchy ?? Instance.TasksGroup;
-            return result;
+            return Instance.ParentTask as IDocflowTasksHierarchy ?? Instance.TasksGroup;
         }
 
         /// <summary>
@@ -71,8 +70,7 @@ namespace Fentania.Docflow.DC {
             if (!Instance.RealStartDate.HasValue) {
                 Instance.RealStartDate = DateTime.Now;
             }
-            IActionExecutor result = new DocflowStandardActionExecutor(Instance);
-            return result;
+            return new DocflowStandardActionExecutor(Instance);
         }
 
         public string Get_Stage() {

@@ -128,8 +128,7 @@ namespace Fentania.Editors.Web.Expression {
         /// The value written back comes from EditorLogic, not straight from the memo text.
         /// </summary>
         protected override object GetControlValueCore() {
-            var value = EditorLogic.GetExpression();
-            return value;
+            return EditorLogic.GetExpression();
         }
         protected override WebControl CreateEditModeControlCore() {
             // Prefix keeps client instance names distinct per editor on one page: a caption "Price

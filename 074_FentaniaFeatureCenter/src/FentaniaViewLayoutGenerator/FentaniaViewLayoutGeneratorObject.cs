@@ -99,8 +99,7 @@ namespace Fentania.FeatureCenter.FentaniaViewLayoutGenerator {
         {
             get
             {
-                XPCollection<FentaniaViewLayoutGeneratorObject> _objects = new XPCollection<FentaniaViewLayoutGeneratorObject>(Session);
-                return _objects;
+                return new XPCollection<FentaniaViewLayoutGeneratorObject>(Session);
             }
         }
     }

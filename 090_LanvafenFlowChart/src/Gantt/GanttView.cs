@@ -393,8 +393,7 @@ namespace Lanvafen.FlowChart.Gantt
 				x2 = x1 + y2 - y1;
 			}
 
-			Rectangle r = new Rectangle(x1, y1, x2 - x1, y2 - y1);
-			return r;
+			return new Rectangle(x1, y1, x2 - x1, y2 - y1);
 		}
 
 		private void RelocateBoxes()

@@ -56,8 +56,7 @@ namespace Lanvafen.FlowChart.Workflow
         /// </summary>
         public override System.Collections.IList GetOutputSites(Core.SiteCollection list)
         {
-            Core.Site[] arr = new Lanvafen.FlowChart.Core.Site[0];
-            return arr;
+            return new Lanvafen.FlowChart.Core.Site[0];
         }
     }
 }

@@ -52,8 +52,7 @@ namespace Fentania.LogicController {
 			foreach (var info in LogicControllers.Values) {
 				Type logicType = info.BusinessObjectType;
 				if (logicType != null && logicType.IsAssignableFrom(businessObjType)) {
-					LogicControllerBase controller = info.CreateInstance();
-					return controller;
+					return info.CreateInstance();
 				}
 			}
 			return null;

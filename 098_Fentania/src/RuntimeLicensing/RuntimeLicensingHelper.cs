@@ -25,8 +25,7 @@ namespace Fentania.RuntimeLicensing {
                     return string.Format(messageTemplate, name);
             }catch {
             }
-            var message = "There are no license for " + name;
-            return message;
+            return "There are no license for " + name;
         }
         /// <summary>
         /// With no default, the id itself is returned when localization has no entry or throws.

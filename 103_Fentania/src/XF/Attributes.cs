@@ -175,8 +175,7 @@ namespace Fentania.XF {
                 // The operand text and the suffix are parsed together. For example, "[Order]" plus
                 // ".Exts.P" gives "[Order].Exts.P".
                 var operand0asString = operand0.LegacyToString();
-                var r=CriteriaOperator.Parse(operand0asString+_criteriaSuffix);
-                return r;
+                return CriteriaOperator.Parse(operand0asString+_criteriaSuffix);
             }
         }
     }

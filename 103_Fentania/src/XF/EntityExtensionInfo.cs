@@ -72,8 +72,7 @@ namespace Fentania.XF {
 			// spacing or alias counts as absent.
 			var expressionValue = string.Format("<{0}>[{1}]", RealExtensionType.Name, BackPropertyName);
 			var memberInfo = modelClass.TypeInfo.FindMember(BackPropertyName);
-			var result = memberInfo != null && memberInfo.Expression == expressionValue;
-			return result;
+			return memberInfo != null && memberInfo.Expression == expressionValue;
 		}
 	}
 }

@@ -35,8 +35,7 @@ namespace Fentania.XF {
             var scrExpr=string.Format("<{0}>This",RealEntityType.Name);
             // True only if one of the EntityFactory names exists on the class with the exact
             // "<RealType>This" expression used when the member is generated.
-            var result=EntityFactory.Names.Any(x => modelClass.TypeInfo.FindMember(x)!=null&&modelClass.TypeInfo.FindMember(x).Expression==scrExpr);
-            return result;
+            return EntityFactory.Names.Any(x => modelClass.TypeInfo.FindMember(x)!=null&&modelClass.TypeInfo.FindMember(x).Expression==scrExpr);
         }
     }
 }

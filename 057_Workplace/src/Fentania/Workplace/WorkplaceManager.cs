@@ -358,8 +358,7 @@ namespace Fentania.Workplace {
             if (mi == null) {
                 throw new InvalidOperationException("XafApplication.CreateLogonParameterStore() method not found.");
             }
-            var result = ((SettingsStorage)mi.Invoke(Application, null));
-            return result;
+            return (SettingsStorage)mi.Invoke(Application, null);
         }
 
         public event EventHandler<WorkplaceSelectedEventArgs> WorkplaceSelected;

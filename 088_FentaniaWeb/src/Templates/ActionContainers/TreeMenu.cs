@@ -85,8 +85,7 @@ namespace Fentania.Web.Templates.ActionContainers {
             if(actionItem == null) {
                 throw new ArgumentNullException("actionItem");
             }
-            TreeNode res = FindNodeByAction(Nodes, actionItem);
-            return res;
+            return FindNodeByAction(Nodes, actionItem);
         }
 
         /// <summary>

@@ -29,8 +29,7 @@ namespace Fentania.ManagedOperations.Web {
         private string GetScript() {
             // Shows an alert that the operation finished, then forces an auto-refresh so the page
             // shows the final state.
-            string result = @"alert('Операция завершенна.');" + ((WebAutoRefreshViewController)AutoRefreshViewController).GetForceRefreshScript();
-            return result;
+            return @"alert('Операция завершенна.');" + ((WebAutoRefreshViewController)AutoRefreshViewController).GetForceRefreshScript();
         }
 
         /// <summary>

@@ -173,8 +173,7 @@ namespace Fentania.Filters.Win {
                 _popupControl.Controls.Add(Control);
             }
             Properties.PopupControl = _popupControl;
-            PopupContainerForm form = new PopupContainerForm(this);
-            return form;
+            return new PopupContainerForm(this);
         }
         void DialogController_Cancelling(object sender, EventArgs e) {
             ClosePopup();
