@@ -67,7 +67,7 @@ namespace Fentania.BC.Versioning {
 
         [Category("Version")]
         [VisibleInDetailView(false)]
-        [FieldSize(1000)]
+        [FieldSize(VersionCommentObject.VersionCommentSize)]
         [VisibleInLookupListView(false)]
         [VisibleInListView(false)]
         [NonCloneable]

@@ -279,7 +279,7 @@ namespace Fentania.Data {
 
             // If the parameter is missing or not an integer, keyssave stays 0 and is handed to
             // KeyManager as the mode value.
-            int keyssave = 0;
+            int keyssave = KeyManager.KeysSaveDefault;
             
             if (Settings.Parameters.Keys.Contains("keyssave"))
             {

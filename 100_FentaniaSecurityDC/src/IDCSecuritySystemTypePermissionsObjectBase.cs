@@ -55,7 +55,7 @@ namespace Fentania.Security.DC {
         /// a type whose name is longer cannot be saved.
         /// </summary>
         [ValueConverter(typeof(TypeToStringConverter)),
-        Size(1000), RuleRequiredField(),
+        Size(FentaniaConstants.TypeNameFieldSize), RuleRequiredField(),
         TypeConverter(typeof(DevExpress.ExpressApp.Security.Strategy.SecurityStrategyTargetTypeConverter)),
         VisibleInDetailView(false), VisibleInListView(false)]
         Type TargetType { get; set; }

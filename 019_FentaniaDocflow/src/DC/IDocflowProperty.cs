@@ -122,7 +122,7 @@ namespace Fentania.Docflow.DC {
 		/// </summary>
 		[ValueConverter(typeof(TypeToStringConverter))]
 		[Browsable(false)]
-		[FieldSize(1000)]
+		[FieldSize(FentaniaConstants.TypeNameFieldSize)]
 		new Type ValueType { get; set; }
 	}
 	#endregion

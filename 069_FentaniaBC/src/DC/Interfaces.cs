@@ -373,7 +373,7 @@ namespace Fentania.BC.DC
         /// The full name of the item including all
         /// tag name of hierarchy.
         /// </summary>
-        [FieldSize(1000)]
+        [FieldSize(FentaniaConstants.HierarchyFullName)]
         [ModelDefault("AllowEdit", "false")]
         [HierarchyFullNameProperty]
         [ModelDefault("RowCount", "0")]
@@ -389,7 +389,7 @@ namespace Fentania.BC.DC
         /// Path counterpart of HierarchyFullName. It is hidden and kept for lookups, not for
         /// display.
         /// </summary>
-        [FieldSize(1000)]
+        [FieldSize(FentaniaConstants.HierarchyFullPath)]
         [ModelDefault("AllowEdit", "false")]
         [HierarchyFullPathProperty]
         [ModelDefault("RowCount", "0")]

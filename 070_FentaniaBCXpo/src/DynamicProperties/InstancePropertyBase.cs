@@ -52,7 +52,7 @@ namespace Fentania.BC.Xpo.DynamicProperties
 		[ValueConverter(typeof (TypeToStringConverter))]
 		[TypeConverter(typeof (StandardTypesLocalizedClassInfoTypeConverter))]
 		[RuleRequiredField()]
-		[Size(1000)]
+		[Size(FentaniaConstants.TypeNameFieldSize)]
 		public Type PropertyType
 		{
 			get { return GetPropertyValue<Type>("PropertyType"); }

@@ -39,7 +39,7 @@ namespace Fentania.BC.Xpo.DynamicProperties
 		/// Records which typed column holds the current value.
 		/// </summary>
 		[ValueConverter(typeof(TypeToStringConverter))]
-		[Size(1000)]
+		[Size(FentaniaConstants.TypeNameFieldSize)]
 		[VisibleInLookupListView(false)]
 		[VisibleInListView(false)]	
 		public Type ValueType

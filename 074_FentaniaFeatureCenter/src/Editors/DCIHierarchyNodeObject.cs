@@ -44,13 +44,13 @@ namespace Fentania.FeatureCenter.Editors {
             /// trees can approach the 1000 character limit.
             /// </summary>
             [HierarchyFullNameProperty("Hierarchy1")]
-            [FieldSize(1000)]
+            [FieldSize(FentaniaConstants.HierarchyFullName)]
             [ModelDefault("AllowEdit","false")]
             [ModelDefault("RowCount", "0")]
             string HierarchyFullName1 { get; set; }
 
             [HierarchyFullPathProperty("Hierarchy1")]
-            [FieldSize(1000)]
+            [FieldSize(FentaniaConstants.HierarchyFullPath)]
             [ModelDefault("AllowEdit", "false")]
             [ModelDefault("RowCount", "0")]
             string HierarchyFullPath1 { get; set; }
@@ -66,13 +66,13 @@ namespace Fentania.FeatureCenter.Editors {
             IList<DCIHierarchyNodeObject> Children2 { get; }
 
             [HierarchyFullNameProperty("Hierarchy2")]
-            [FieldSize(1000)]
+            [FieldSize(FentaniaConstants.HierarchyFullName)]
             [ModelDefault("AllowEdit", "false")]
             [ModelDefault("RowCount", "0")]
             string HierarchyFullName2 { get; set; }
 
             [HierarchyFullPathProperty("Hierarchy2")]
-            [FieldSize(1000)]
+            [FieldSize(FentaniaConstants.HierarchyFullPath)]
             [ModelDefault("AllowEdit", "false")]
             [ModelDefault("RowCount", "0")]
             string HierarchyFullPath2 { get; set; }
@@ -88,13 +88,13 @@ namespace Fentania.FeatureCenter.Editors {
             IList<DCIHierarchyNodeObject> Children3 { get; }
 
             [HierarchyFullNameProperty("Hierarchy3")]
-            [FieldSize(1000)]
+            [FieldSize(FentaniaConstants.HierarchyFullName)]
             [ModelDefault("AllowEdit", "false")]
             [ModelDefault("RowCount", "0")]
             string HierarchyFullName3 { get; set; }
 
             [HierarchyFullPathProperty("Hierarchy3")]
-            [FieldSize(1000)]
+            [FieldSize(FentaniaConstants.HierarchyFullPath)]
             [ModelDefault("AllowEdit", "false")]
             [ModelDefault("RowCount", "0")]
             string HierarchyFullPath3 { get; set; }

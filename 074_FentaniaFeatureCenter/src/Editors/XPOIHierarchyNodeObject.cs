@@ -57,7 +57,7 @@ namespace Fentania.FeatureCenter.Editors {
         /// The full name is computed by UpdateFullNameValue rather than typed, which is why editing
         /// is switched off. FieldSize caps the stored column at 1000 characters.
         /// </summary>
-        [FieldSize(1000)]
+        [FieldSize(FentaniaConstants.HierarchyFullName)]
         [ModelDefault("RowCount", "0")]
         [ModelDefault("AllowEdit", "false")]
         [HierarchyFullNameProperty("Hierarchy1")]
@@ -83,7 +83,7 @@ namespace Fentania.FeatureCenter.Editors {
         }
 
         string _hierarchyFullName2;
-        [FieldSize(1000)]
+        [FieldSize(FentaniaConstants.HierarchyFullName)]
         [ModelDefault("RowCount", "0")]
         [ModelDefault("AllowEdit", "false")]
         [HierarchyFullNameProperty("Hierarchy2")]
@@ -110,7 +110,7 @@ namespace Fentania.FeatureCenter.Editors {
         }
 
         string _hierarchyFullName3;
-        [FieldSize(1000)]
+        [FieldSize(FentaniaConstants.HierarchyFullName)]
         [ModelDefault("RowCount", "0")]
         [ModelDefault("AllowEdit", "false")]
         [HierarchyFullNameProperty("Hierarchy3")]
@@ -136,7 +136,7 @@ namespace Fentania.FeatureCenter.Editors {
         }
 
         string _hierarchyFullName0;
-        [FieldSize(1000)]        
+        [FieldSize(FentaniaConstants.HierarchyFullName)]        
         [ModelDefault("RowCount", "0")]
         [ModelDefault("AllowEdit", "false")]
         [HierarchyFullNameProperty]

@@ -53,7 +53,7 @@ namespace Fentania.CustomAppearances
         /// leaves stored rules pointing at a type name that no longer resolves.
         /// </summary>
         [Browsable(false)]
-        [Size(1000)]
+        [Size(FentaniaConstants.TypeNameFieldSize)]
         [ValueConverter(typeof (TypeToStringConverter))]
         [Persistent]
         public Type CriteriaObjectType

@@ -35,7 +35,7 @@ namespace Fentania.BC.DynamicProperties.DC {
         [RuleRequiredField]
         [ValueConverter(typeof(TypeToStringConverter))]
         [TypeConverter(typeof(StandardTypesLocalizedClassInfoTypeConverter))]
-        [FieldSize(1000)]
+        [FieldSize(FentaniaConstants.TypeNameFieldSize)]
         Type PropertyType { get; set; }
 
         /// <summary>
@@ -63,7 +63,7 @@ namespace Fentania.BC.DynamicProperties.DC {
         /// <summary>
         /// Stored as text like PropertyType and limited to 1000 characters.
         /// </summary>
-        [FieldSize(1000)]
+        [FieldSize(FentaniaConstants.TypeNameFieldSize)]
         [VisibleInLookupListView(false), VisibleInListView(false)]
         [ValueConverter(typeof(TypeToStringConverter))]
         Type ValueType { get; set; }

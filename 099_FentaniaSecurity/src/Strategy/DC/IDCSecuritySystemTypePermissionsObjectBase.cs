@@ -29,7 +29,7 @@ namespace Fentania.Security.Strategy.DC
         [VisibleInListView(false)]
         [VisibleInDetailView(false)]
         [ValueConverter(typeof(TypeToStringConverter))]
-        [Size(1000)]
+        [Size(FentaniaConstants.TypeNameFieldSize)]
         Type TargetType { get; set; }
         [DisplayName("Create")]
         bool AllowCreate { get; set; }
