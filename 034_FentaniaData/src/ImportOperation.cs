@@ -277,8 +277,8 @@ namespace Fentania.Data {
             OnLogging("DataSource.Open");
             this.DataSource.Open();
 
-            // If the parameter is missing or not an integer, keyssave stays 0 and is handed to
-            // KeyManager as the mode value.
+            // If the parameter is missing or not an integer, keyssave stays KeysSaveDefault and
+            // is handed to KeyManager as the mode value.
             int keyssave = KeyManager.KeysSaveDefault;
             
             if (Settings.Parameters.Keys.Contains("keyssave"))

@@ -22,8 +22,8 @@ namespace Fentania.Northwind.DC.Reports
         public override void UpdateDatabaseAfterUpdateSchema()
         {
             base.UpdateDatabaseAfterUpdateSchema();
-            // Registers the Orders file template with its generator; the cast needs that call to
-            // return a FileFentaniaReportTemplate.
+            // Registers the Orders file template with its generator; the call returns a
+            // FileFentaniaReportTemplate.
             var fentaniaReportTemplate = ObjectSpace.RegisterFileReportTemplate<OrderXafReport, OrderFileReportGenerator>();
             // Each placeholder formats one parameter date, so a range from 1 to 31 March 2024
             // gives the name Orders_01.03.2024-31.03.2024.
