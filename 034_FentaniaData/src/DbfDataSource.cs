@@ -190,13 +190,13 @@ namespace Fentania.Data
         }
         
         /// <summary>
-        /// Always writes to the first table in Tables, whatever table the row came from.
+        /// Writes the row to the table it came from.
         /// </summary>
         public void Add(IRow row)
         {
             OdbcCommand command = new OdbcCommand("", Connection);
            
-			ITable table = Tables.First();
+			ITable table = Tables.First(t => t.Name == ((DbfRow)row).DataRow.Table.TableName);
 			
 			string createQuery = "INSERT INTO " + table.Name;
 			
