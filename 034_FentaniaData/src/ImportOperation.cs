@@ -290,22 +290,24 @@ namespace Fentania.Data {
             //culture for decimal separator and date pattern
             var oldCultura = Thread.CurrentThread.CurrentCulture;
             CultureInfo cultura;
-            // Either parameter alone enables the custom culture, yet both are then read by
-            // indexer. If only one is present, the missing key is looked up.
+            // Either parameter alone enables the custom culture; the one that is missing keeps the
+            // invariant culture's value.
             if (this.Settings.Parameters.ContainsKey("DatePattern") ||
                 this.Settings.Parameters.ContainsKey("DecimalSeparator"))
             {
                 // This is the invariant culture, so only the separator and date pattern differ
                 // from it. The culture applies to every conversion on this thread during the run.
                 cultura = new CultureInfo("");
+                string decimalSeparator = Settings.Parameters.ContainsKey("DecimalSeparator") ? Settings.Parameters["DecimalSeparator"].ToString() : cultura.NumberFormat.NumberDecimalSeparator;
+                string datePattern = Settings.Parameters.ContainsKey("DatePattern") ? Settings.Parameters["DatePattern"].ToString() : cultura.DateTimeFormat.ShortDatePattern;
                 OnLogging(string.Format("CultureInfo DecimalSeparator({0}) DatePattern({1})", 
-                    Settings.Parameters["DecimalSeparator"].ToString(), 
-                    Settings.Parameters["DatePattern"].ToString()));
+                    decimalSeparator, 
+                    datePattern));
                 cultura.NumberFormat.CurrencyDecimalSeparator =
-                    Settings.Parameters["DecimalSeparator"].ToString();
+                    decimalSeparator;
                 cultura.NumberFormat.NumberDecimalSeparator =
-                    Settings.Parameters["DecimalSeparator"].ToString();
-                cultura.DateTimeFormat.ShortDatePattern = Settings.Parameters["DatePattern"].ToString();
+                    decimalSeparator;
+                cultura.DateTimeFormat.ShortDatePattern = datePattern;
                 Thread.CurrentThread.CurrentCulture = cultura;
             }
 

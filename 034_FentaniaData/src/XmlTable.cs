@@ -10,11 +10,13 @@ namespace Fentania.Data {
     public class XmlTable : ITable {
         public XmlTable(XmlReader xmlReader) {
             XmlReader = xmlReader;
+            Columns = new List<IColumn>();
         }
 
         public XmlTable(StreamWriter xmlWriter)
         {
             XmlWriter = xmlWriter;
+            Columns = new List<IColumn>();
         }
 
         public string Name { get; set; }
@@ -46,6 +48,7 @@ namespace Fentania.Data {
                                 "Parameter NAME is null. NREC = {0} Try to use in query <set impex txt header=on;>", 
                                 valNrec.ToString()));
                         }
+                        if (GetColumn(attributeName) == null) Columns.Add(new Column(attributeName));
                         string value = XmlReader.ReadElementString();
                         row.SetValue(attributeName, value);
                     }

@@ -77,16 +77,28 @@ namespace Fentania.Tests {
             Assert.Equal(2, application.CreateObjectSpace().GetObjects<ExternalKeyPair>().Count);
         }
 
-        /// <summary>Settings whose Parameters come before their Schema import by that schema.</summary>
+        /// <summary>Settings whose Parameters (a decimal separator without a date pattern) come before their Schema import by that schema.</summary>
         [Fact]
         public void SettingsWithParametersBeforeTheSchemaImportTheSample() {
             var application = Start("parameters.xml");
             var sample = Path.Combine(Programs.Root, "034_FentaniaData", "sample");
             string settings = Temp("parameters-import.xml");
             File.WriteAllText(settings, File.ReadAllText(Path.Combine(sample, "items-import.xml")).Replace("<Schema>",
-                "<Parameters><Item><Key>threshold</Key><Value type=\"System.Int32\"><int>1</int></Value></Item></Parameters><Schema>"));
+                "<Parameters><Item><Key>threshold</Key><Value type=\"System.Int32\"><int>1</int></Value></Item>" +
+                "<Item><Key>DecimalSeparator</Key><Value type=\"System.String\"><string>,</string></Value></Item></Parameters><Schema>"));
             Assert.Contains("Object created: 2", Run(application, "import", "settings:" + settings, "sourcepath:" + Path.Combine(sample, "items.xml"),
                 "datasourcetype:Fentania.Data.DataSetDataSource", "keyssave:0"));
+        }
+
+        /// <summary>A table file of the XML source names its columns in the fields of its records.</summary>
+        [Fact]
+        public void XmlSourceTablesKnowTheColumnsOfTheRecordsRead() {
+            var folder = Path.Combine(Path.GetTempPath(), "fentania-data-xml");
+            Directory.CreateDirectory(folder);
+            File.WriteAllText(Path.Combine(folder, "ITEMS"), "<TABLE><RECORD><FIELD NAME=\"NREC\">7</FIELD></RECORD></TABLE>");
+            var table = new LanlerexErpDataSource(folder, "").GetTable("ITEMS");
+            Assert.Equal("7", table.Rows.Single().GetValue("NREC"));
+            Assert.Equal("NREC", table.GetColumn("NREC").Name);
         }
 
         [Fact]
