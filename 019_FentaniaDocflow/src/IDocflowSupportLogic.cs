@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
+using DevExpress.Data.Filtering;
 using DevExpress.ExpressApp;
 using DevExpress.ExpressApp.DC;
 using DevExpress.ExpressApp.Model;
@@ -40,7 +41,7 @@ namespace Fentania.Docflow {
             return InstanceId.ToString();
         }
         public IList<IDocflowDocumentVersion> Get_Versions() {
-            return ObjectSpace.GetObjects<IDocflowDocumentVersion>().ToList();
+            return ObjectSpace.GetObjects<IDocflowDocumentVersion>(CriteriaOperator.Parse("[Document] = ?", Instance)).ToList();
         }
         public IModelDocflowSchema Get_CurrentSchema() {
             if(Instance.Model == null || string.IsNullOrEmpty(Instance.CurrentSchemaName))

@@ -166,6 +166,26 @@ namespace Fentania.Tests {
             Assert.All(application.CreateObjectSpace().GetObjects<IDocflowApprovalSignature>(), s => Assert.Equal(SignatureStatus.Yes, s.SignatureStatus));
         }
 
+        /// <summary>A contract lists only its own versions, and deleting it deletes only those.</summary>
+        [Fact]
+        public void DeletingAContractDeletesItsOwnVersionsOnly() {
+            var application = SetUp("docflow-versions");
+            DescribeContract(application);
+            NewContract(application);
+            NewContract(application);
+
+            var objectSpace = application.CreateObjectSpace();
+            foreach(var contract in objectSpace.GetObjects<IDocflowTestContract>()) {
+                objectSpace.CreateObject<IDocflowDocumentVersion>().Document = contract;
+            }
+            objectSpace.CommitChanges();
+            var first = objectSpace.GetObjects<IDocflowTestContract>().First();
+            Assert.Single(first.Versions);
+            objectSpace.Delete(first);
+            objectSpace.CommitChanges();
+            Assert.Single(application.CreateObjectSpace().GetObjects<IDocflowDocumentVersion>());
+        }
+
         /// <summary>Execute Task on the to-do list runs the task's own executor: the Review task shows the
         /// contracts, filtered as its model says.</summary>
         [Fact]
