@@ -186,6 +186,21 @@ namespace Fentania.Tests {
             Assert.Single(application.CreateObjectSpace().GetObjects<IDocflowDocumentVersion>());
         }
 
+        /// <summary>A signature made from the group's template on a contract that has no signature yet gets index 0.</summary>
+        [Fact]
+        public void SignatureFromTemplateOnAContractWithoutSignatures() {
+            var application = SetUp("docflow-template-signature");
+            var model = DescribeContract(application);
+            model.Tasks["Sign"].IsTemplate = true;
+            NewContract(application);
+
+            var contract = Saved(application);
+            var task = contract.TasksGroups.Single().CreateTaskByTemplate(model.Tasks["Sign"]);
+            var signature = contract.Signatures.Single();
+            Assert.Equal(0, signature.Index);
+            Assert.Same(task, signature.SignatureTask);
+        }
+
         /// <summary>Execute Task on the to-do list runs the task's own executor: the Review task shows the
         /// contracts, filtered as its model says.</summary>
         [Fact]

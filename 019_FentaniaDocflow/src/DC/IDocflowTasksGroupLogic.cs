@@ -232,7 +232,8 @@ namespace Fentania.Docflow.DC
 		/// <summary>
 		/// Builds one child from a template member. A signature task also gets a new signature
 		/// whose index is one above the highest existing index. For example, existing indexes 1, 2
-		/// and 4 give 5. An unknown member type returns null.
+		/// and 4 give 5, and a document without signatures gives 0. An unknown member type returns
+		/// null.
 		/// </summary>
 		public IDocflowTasksHierarchy CreateTaskByTemplate( IModelDocflowTasksGroupMember template )
 		{
@@ -241,7 +242,7 @@ namespace Fentania.Docflow.DC
 				IDocflowTask newTask = CreateTask( ( IModelDocflowTask )template );
 				if ( template is IModelDocflowSignatureTask )
 				{
-					int index = Instance.ParentDocument.Signatures.Select( x => x.Index ).Max() + 1;
+					int index = Instance.ParentDocument.Signatures.Select( x => x.Index ).DefaultIfEmpty( -1 ).Max() + 1;
 					TaskHelper.AddSignature( ObjectSpace, ( IModelDocflowSignatureTask )template, Instance.ParentDocument, index, newTask );
 				}
 				return newTask;
