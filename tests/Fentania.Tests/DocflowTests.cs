@@ -201,6 +201,24 @@ namespace Fentania.Tests {
             Assert.Same(task, signature.SignatureTask);
         }
 
+        /// <summary>Create Tasks ▸ CreateSignature on a task: Next shows the page for adding to a tasks group, or the
+        /// page for adding under a signature, as chosen.</summary>
+        [Fact]
+        public void CreateSignatureShowsThePageOfTheChoice() {
+            var application = SetUp("docflow-create-signature");
+            DescribeContract(application);
+            NewContract(application);
+
+            var create = (DevExpress.ExpressApp.Actions.SingleChoiceAction)Show<IDocflowTask>(application, t => t.Name == "Review").GetController<TasksCreationViewController>().Actions["CreateTasks"];
+            foreach(var choice in new[] { SignatureCreationParameters.AddToTasksGroup, SignatureCreationParameters.AddToSignature }) {
+                create.DoExecute(create.Items.Single(i => i.Caption == "CreateSignature"));
+                var wizard = application.ShowViewStrategy.Windows.Last().GetController<Fentania.WizardDialogController>();
+                ((TaskCreationHelper)wizard.CurrentObject).SignatureCreationType = choice;
+                ((DevExpress.ExpressApp.Actions.SimpleAction)wizard.Actions["WizardNext"]).DoExecute();
+                Assert.Equal(choice == SignatureCreationParameters.AddToTasksGroup ? "TaskCreationHelper_AddSignatureToTasksGroup" : "TaskCreationHelper_AddSignature", wizard.Frame.View.Id);
+            }
+        }
+
         /// <summary>Execute Task on the to-do list runs the task's own executor: the Review task shows the
         /// contracts, filtered as its model says.</summary>
         [Fact]

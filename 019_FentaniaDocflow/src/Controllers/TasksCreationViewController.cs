@@ -176,14 +176,12 @@ namespace Fentania.Docflow.Controllers {
                 var signatureModel = (TaskCreationHelper) ((WizardDialogController) sender).CurrentObject;
                 switch (signatureModel.SignatureCreationType) {
                     case SignatureCreationParameters.AddToTasksGroup:
-                        e.NextStep = model.FirstOrDefault(x => x.View.Id.ToLower().EndsWith("addsignature"));
-                        break;
-                    // AddToSignature goes to the page whose id ends in "addsignaturetotasksgroup",
-                    // and AddToTasksGroup goes to the one ending in "addsignature". The two
-                    // suffixes overlap, so the order of items in the wizard model decides which
-                    // page FirstOrDefault returns.
-                    case SignatureCreationParameters.AddToSignature:
                         e.NextStep = model.FirstOrDefault(x => x.View.Id.ToLower().EndsWith("addsignaturetotasksgroup"));
+                        break;
+                    // AddToSignature goes to the page whose id ends in "addsignature", which the
+                    // AddToTasksGroup page's id ("...addsignaturetotasksgroup") does not end in.
+                    case SignatureCreationParameters.AddToSignature:
+                        e.NextStep = model.FirstOrDefault(x => x.View.Id.ToLower().EndsWith("addsignature"));
                         break;
                 }
                 break;
