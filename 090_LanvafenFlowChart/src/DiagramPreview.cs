@@ -541,6 +541,11 @@ namespace Lanvafen.FlowChart
 				Document.InsetDiagram = tbtnScaleDiagram.Pushed;
 				m_PrintPreviewControl.InvalidatePreview();
 			}
+			else if ( e.Button == tbtnClose )
+			{
+				// Closes the form that shows the preview.
+				ParentForm.Close();
+			}
 		}
 
         private void miAuto_Click(object sender, EventArgs e)
@@ -647,6 +652,14 @@ namespace Lanvafen.FlowChart
             m_btnClose.Location = this.tbtnClose.Rectangle.Location;
             m_btnClose.Size = new System.Drawing.Size(75, tbtnClose.Rectangle.Height);
             this.topToolbar.Controls.Add(m_btnClose);
+            // The text button covers the Close toolbar button, so its clicks are passed on as
+            // that button's.
+            m_btnClose.Click += new EventHandler(this.m_btnClose_Click);
+        }
+
+        private void m_btnClose_Click(object sender, EventArgs e)
+        {
+            topToolbar_ButtonClick(topToolbar, new ToolBarButtonClickEventArgs(tbtnClose));
         }
         
         /// <summary>
