@@ -285,7 +285,7 @@ namespace Fentania.Tests {
         }
 
         /// <summary>The main window template of the docking web programs: the plain template with a dock manager.</summary>
-        class DockingTemplateContent : DefaultTemplateContent, IDockManagerHolder {
+        internal class DockingTemplateContent : DefaultTemplateContent, IDockManagerHolder {
             public ASPxDockManager DockManager { get; private set; }
             protected override void FrameworkInitialize() {
                 base.FrameworkInitialize();

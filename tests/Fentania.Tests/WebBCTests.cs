@@ -85,6 +85,33 @@ namespace Fentania.Tests {
             Assert.False(edit.Enabled);
         }
 
+        /// <summary>065's Mass Edit panel regroups only its own toolbar: another panel docked beside it on a bulk-edit list
+        /// (here a part's detail view) keeps its Save and Close.</summary>
+        [Fact]
+        public void MassEditLeavesTheToolbarOfAnotherDockedPanel() {
+            var editors = new Fentania.Editors.Web.FentaniaEditorsWebModule();
+            editors.AdditionalExportedTypes.Add(typeof(EditorsWebGadget));
+            editors.AdditionalExportedTypes.Add(typeof(EditorsWebPart));
+            var application = Setup(null, new Fentania.DockPanels.Web.FentaniaDockPanelsWebModule(), editors, new FentaniaBCWebModule());
+            application.CreateCustomTemplate += (sender, e) => {
+                if (e.Context == TemplateContext.ApplicationWindow) e.Template = new DocflowWebTests.DockingTemplateContent();
+            };
+            application.Start();
+            var listModel = (IModelListView)application.Model.Views[application.FindListViewId(typeof(EditorsWebGadget))];
+            ((Fentania.BC.Model.IModelListViewBulkEdit)listModel).AllowBulkEdit = true;
+            var part = ((Fentania.DockPanels.Model.IModelViewDocking)listModel).DockPanels.AddNode<Fentania.DockPanels.Model.IModelViewDockPanel>("Part");
+            part.Guid = Guid.NewGuid();
+            part.View = (IModelObjectView)application.Model.Views[application.FindDetailViewId(typeof(EditorsWebPart))];
+            var window = application.MainWindow;
+            window.CreateTemplate();
+            window.SetView(application.CreateListView(application.CreateObjectSpace(), typeof(EditorsWebGadget), true));
+            window.View.CreateControls();
+            Func<Guid, Frame> panel = guid => ((Fentania.DockPanels.DockPanelItem)((SingleChoiceAction)window.GetController<Fentania.DockPanels.Web.FentaniaDockingWebWindowController>().Actions["DockManager"]).Items
+                .Single(i => i.Data is Fentania.DockPanels.DockPanelItem && ((Fentania.DockPanels.DockPanelItem)i.Data).Model.Guid == guid).Data).Frame;
+            Assert.False(panel(BulkEditDockPanelViewController.DockPanelGuid).GetController<WebModificationsController>().SaveAndCloseAction.Active);
+            Assert.True(panel(part.Guid).GetController<WebModificationsController>().SaveAndCloseAction.Active);
+        }
+
         public class Link : IUrlSupport {
             public string Url { get; set; }
             public string UrlText { get { return Url; } }

@@ -43,6 +43,9 @@ namespace Fentania.BC.Web {
 		/// detached from the previous controller to avoid rolling back twice per cancel.
 		/// </summary>
 		void _dockingController_DockPanelFrameCreated(object sender, DockPanelItemEventArgs e) {
+			if (e.DockPanelItem.Model.Guid != DockPanelGuid) {
+				return;
+			}
 			if (_detailViewController != null) {
 				_detailViewController.CancelAction.Executing -= CancelAction_Executing;
 			}
@@ -89,7 +92,9 @@ namespace Fentania.BC.Web {
 			}
 		}
 		void _dockingController_DockPanelTemplateCreated(object sender, DockPanelItemEventArgs e) {
-			ToolbarSetting(e);
+			if (e.DockPanelItem.Model.Guid == DockPanelGuid) {
+				ToolbarSetting(e);
+			}
 		}
 		private void ToolbarSetting(DockPanelItemEventArgs e) {
 			DockPanelTemplateContent template = e.DockPanelItem.Frame.Template as DockPanelTemplateContent;
