@@ -369,6 +369,22 @@ namespace Fentania.Tests {
             currency.Code = "EUR";
             Validator.RuleSet.Validate(other, currency, "Save");
         }
+        /// <summary>A new user gets the default department, made anew when none is named so; neither is stored before the
+        /// user is saved.</summary>
+        [Fact]
+        public void ANewUserAndItsDefaultDepartmentAreStoredWhenTheUserIsSaved() {
+            var application = SetUp("northwind-dc-user");
+            var objectSpace = application.CreateObjectSpace();
+            objectSpace.FindObject<Department>(CriteriaOperator.Parse("Name = ?", "Департамент по умолчанию")).Name = "Head office";
+            objectSpace.CommitChanges();
+            int users = application.CreateObjectSpace().GetObjects<IDCInheritedUser>().Count;
+            var user = objectSpace.CreateObject<IDCInheritedUser>();
+            Assert.Equal("Департамент по умолчанию", user.Department.Name);
+            Assert.Equal(users, application.CreateObjectSpace().GetObjects<IDCInheritedUser>().Count);
+            user.UserName = "ann";
+            objectSpace.CommitChanges();
+            Assert.Equal("Департамент по умолчанию", application.CreateObjectSpace().GetObjects<IDCInheritedUser>().Single(u => u.UserName == "ann").Department.Name);
+        }
         [Fact]
         public void OrdersAndClassifiersRefuseWhatTheirRulesForbid() {
             var application = SetUp("northwind-dc-rules");

@@ -11,22 +11,19 @@ namespace Fentania.Northwind.DC.Security
     public class IDCInheritedUser_Logic
     {
         /// <summary>
-        /// Gives a new user the default department. That department is found by name and created
-        /// with code "00" when missing.
+        /// Gives a new user the default department. That department is found by name (also among
+        /// unsaved ones) and created with code "00" when missing; it is saved with the user.
         /// </summary>
         public static void AfterConstruction(IDCInheritedUser instance, IObjectSpace objectSpace)
         {
             if (instance.Department != null)
                 return;
-            var defaultDepartment = objectSpace.FindObject<Classifiers.Department>(CriteriaOperator.Parse("Name = ?", "Департамент по умолчанию"));
+            var defaultDepartment = objectSpace.FindObject<Classifiers.Department>(CriteriaOperator.Parse("Name = ?", "Департамент по умолчанию"), true);
             if (defaultDepartment == null)
             {
                 defaultDepartment = objectSpace.CreateObject<Classifiers.Department>();
                 defaultDepartment.Code = "00";
                 defaultDepartment.Name = "Департамент по умолчанию";
-                // Committing here saves the new department and every other pending change in the
-                // object space, not only the department.
-                objectSpace.CommitChanges();
             }
 
             instance.Department = defaultDepartment;
