@@ -173,6 +173,12 @@ namespace Fentania.Tests {
             orders.Customers.Add(objectSpace.FindObject<Customer>(CriteriaOperator.Parse("Code = 'A'")));
             objectSpace.CommitChanges();
             Assert.Equal(new[] { "N1", "N2" }, Column(objectSpace, "List1", orders, "Number").OrderBy(n => n));
+            // Dates no order falls in give no rows, with the parameter set that asked for them.
+            var none = objectSpace.CreateObject<IOrderParameters>();
+            none.DateBegin = none.DateEnd = new DateTime(1990, 1, 1);
+            var empty = (OrderDs)new OrderDataMinerOperation().GetDataOfReport(none);
+            Assert.Empty(empty.DataObjects);
+            Assert.Same(none, empty.Parameters);
             var products = objectSpace.GetObjects<ProductParameters>().Single();
             Assert.Equal(new[] { "Beverages" }, Column(objectSpace, "Product", products, "Category"));
 

@@ -80,10 +80,8 @@ namespace Fentania.Northwind.DC.Reports.Orders
                     }
                 }
                 dS.DataObjects.Add(orderSource);
-				// Runs on every loop pass; when no order matches, Parameters stays as it was on
-				// the dataset.
-				dS.Parameters = paramObject;
             }
+            dS.Parameters = paramObject;
             return dS;
         }
 
