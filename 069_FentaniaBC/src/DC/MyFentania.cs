@@ -137,17 +137,20 @@ namespace Fentania.BC.DC
                     var b = a.FindAttribute<HierarchyNodeNamePropertyAttribute>();
                     return new MemberInfoHierarchyNamePair() { MemberInfo = a, HierarchyName = b.HierarchyName };
                 }).ToList();
-            // With no name property the type gets no entry here, so the NameProperties lookup in
-            // Update then throws a missing-key error for it.
+            // With no name property the type gets an empty entry here, so only its parent
+            // properties trigger updates.
             if (namePropertyMembers.Count == 0)
+            {
+                NameProperties.Add(TypeInfo, new Dictionary<string, List<string>>());
                 return;
+            }
             string[] hierarchyNames = TypeInfo.Type.GetHierarchies();
 
             // Each hierarchy without its own name property falls back to the member whose
-            // attribute names no hierarchy. If no such member exists, FirstOrDefault yields a
-            // default pair whose MemberInfo is null, and reading Name on it throws.
+            // attribute names no hierarchy. If no such member exists, the hierarchy has no name
+            // property and is left out.
             foreach (string hierarchyName in hierarchyNames.Where(hierarchyName =>
-                namePropertyMembers.All(a => a.HierarchyName != hierarchyName)))
+                namePropertyMembers.All(a => a.HierarchyName != hierarchyName) && namePropertyMembers.Any(a => a.HierarchyName == null)))
             {
                 namePropertyMembers.Add(new MemberInfoHierarchyNamePair()
                 {

@@ -126,9 +126,9 @@ namespace Fentania.DC
 			var hierarchies = Fentania.Base.TypeExtensions.GetHierarchies(TypeInfo.Type);
 
 			// Hierarchies with no name member of their own fall back to the member whose attribute
-			// gives no hierarchy name. If no such member exists, FirstOrDefault yields a default
-			// struct and reading its MemberInfo.Name later throws.
-			foreach (var hierarchyName in hierarchies.Where(hierarchyName => namePropertyMembers.All(a => a.HierarchyName != hierarchyName)))
+			// gives no hierarchy name. If no such member exists, the hierarchy has no name member
+			// and is left out.
+			foreach (var hierarchyName in hierarchies.Where(hierarchyName => namePropertyMembers.All(a => a.HierarchyName != hierarchyName) && namePropertyMembers.Any(a => a.HierarchyName == null)))
 			{
 				namePropertyMembers.Add(new MemberInfoHierarchyNamePair{HierarchyName = hierarchyName, 
 					MemberInfo = namePropertyMembers.FirstOrDefault(a => a.HierarchyName == null).MemberInfo});
