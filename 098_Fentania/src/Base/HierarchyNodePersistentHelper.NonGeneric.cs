@@ -389,9 +389,9 @@ namespace Fentania.Base {
             }
             var path = obj.GetHierarchyNodeFullPath(hierarchyName);
             // Matches every descendant by path prefix and leaves out the node itself. Example:
-            // path "1/5" matches "1/5/9" but not "1/5". It would also match "1/50", because the
-            // separator is not part of the prefix.
-            return CriteriaOperator.Parse(string.Format("StartsWith({0}, ?) AND {0} != ?", memberFullPath.Name), path, path);
+            // path "1/5" matches "1/5/9" but not "1/5", nor "1/50", because the separator is part
+            // of the prefix.
+            return CriteriaOperator.Parse(string.Format("StartsWith({0}, ?) AND {0} != ?", memberFullPath.Name), path + "/", path);
         }
 
         public static void UpdateFullName(IHierarchyNode obj, string hierarchyName = null, string separator = "/") {
