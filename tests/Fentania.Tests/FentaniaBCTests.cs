@@ -342,5 +342,16 @@ namespace Fentania.Tests {
             var groupClass = ((IModelApplication)application.Model).BOModel.GetClass(typeof(IBCTestGroup));
             Assert.Null(((IModelConditionalAppearance)groupClass).AppearanceRules["Status.Archive"]);
         }
+
+        /// <summary>Property rules made for each class of a contract take the class's name into their ID and name.</summary>
+        [Fact]
+        public void RuleHelperMakesAPropertyRuleForEachClassOfAContract() {
+            SetUp("bc-rule-helper");
+            var rules = new Fentania.Utils.RuleHelper().CreateRulePropertyValue<DevExpress.Persistent.Validation.RuleRequiredField, DevExpress.Persistent.Validation.RuleRequiredFieldProperties>(
+                XafTypesInfo.Instance.FindTypeInfo(typeof(NameSupport)), new DevExpress.Persistent.Validation.RuleRequiredFieldProperties { TargetPropertyName = "Name" },
+                "{0} Name required", "{0}.Name required", "A {0} needs a name.").ToList();
+            Assert.Contains(rules, r => r.Properties.TargetType == typeof(IBCTestGadget) && r.Id == "IBCTestGadget Name required");
+            Assert.Contains(rules, r => r.Properties.TargetType == typeof(IBCTestGroup) && r.Id == "IBCTestGroup Name required");
+        }
     }
 }

@@ -81,9 +81,8 @@ namespace Fentania.Utils {
             where TRule : RulePropertyValue
             where TProperties : RulePropertyValueProperties
         {
-            // Every {0} is doubled before formatting; the message pattern must not be null here,
-            // unlike in CreateRule.
-            return CreateRule<TRule, TProperties>(baseType, propertiesTemplate, idPattern.Replace("{0}", "{{0}}"), namePattern.Replace("{0}", "{{0}}"), customMessageTemplatePattern.Replace("{0}", "{{0}}"));
+            // Each {0} in the patterns takes the descendant's type name, as in CreateRule.
+            return CreateRule<TRule, TProperties>(baseType, propertiesTemplate, idPattern, namePattern, customMessageTemplatePattern);
         }
         public void AddModelRuleNodes(ModelNode node, IEnumerable<IRule> rules) {
             Assembly assembly = node.GetType().Assembly;
