@@ -71,7 +71,7 @@ namespace Fentania.Editors
 
         public class TemplateCreatingEventArgs : EventArgs
         {
-            public ITabbedDetailPropertyEditorTemplate Template { get; private set; }
+            public ITabbedDetailPropertyEditorTemplate Template { get; set; }
 
             public TemplateCreatingEventArgs(ITabbedDetailPropertyEditorTemplate _template = null)
             {
@@ -99,7 +99,7 @@ namespace Fentania.Editors
         {
             var e = new TemplateCreatingEventArgs();
             OnTemplateCreating(e);
-            // The first handler-supplied template wins over CreateEditorTemplateCore.
+            // A template set by a handler wins over CreateEditorTemplateCore.
             return e.Template ?? CreateEditorTemplateCore();
         }
         #endregion

@@ -532,6 +532,15 @@ namespace Fentania.Tests {
             editor.Control.TabsPanel.SelectedNode = editor.Control.TabsPanel.Nodes[1];
             Assert.Equal("Tab_Contacts", editor.DetailView.Id);
             Assert.Same(obj, editor.DetailView.CurrentObject);
+
+            // A template that a TemplateCreating handler supplies is the one the editor shows.
+            var own = new TabbedDetailPropertyEditorTemplate();
+            var second = application.CreateDetailView(objectSpace, (IModelDetailView)itemNode.ParentView, true, obj);
+            var secondEditor = (WinTabbedDetailPropertyEditor)second.FindItem("ThisObject");
+            secondEditor.TemplateCreating += (sender, e) => e.Template = own;
+            application.CreateWindow(TemplateContext.View, null, true).SetView(second);
+            second.CreateControls();
+            Assert.Same(own, secondEditor.Control);
         }
 
         [Fact]
