@@ -324,6 +324,19 @@ namespace Fentania.Tests {
         }
 
         [Fact]
+        public void AnEditInTheFullEditorIsReportedOnceAfterTheValueIsReadAgain() {
+            ExpressionObject obj;
+            Window dialog;
+            var full = OpenFullExpression("[Integer] + 1", out obj, out dialog);
+            full.ReadValue();
+            int changes = 0;
+            full.ControlValueChanged += delegate { changes++; };
+
+            full.ExpressionMemoEdit.Text = "[Integer] + 2";
+            Assert.Equal(1, changes);
+        }
+
+        [Fact]
         public void TheFullEditorsGreaterOrEqualButtonPastesAnOperatorThatIsAccepted() {
             ExpressionObject obj;
             Window dialog;

@@ -119,10 +119,11 @@ namespace Fentania.Editors.Win.Expression
         {
             // The stored value is shown in its localized form. MemoTextChanged writes the memo
             // text back as it stands.
+            _memo.TextChanged -= MemoTextChanged;
             ExpressionMemoEdit.Text = ((FullExpressionPropertyEditorLogic)EditorLogic).GetLocalizedExpression(
                 (string)PropertyValue);
-            // The handler is attached after the text is set, so loading the stored value does not
-            // write it straight back into PropertyValue or raise a value change.
+            // The handler is detached while the text is set and attached once after, so loading the
+            // stored value does not write it straight back into PropertyValue or raise a value change.
             _memo.TextChanged += MemoTextChanged;
 
             // The caret goes just before the last character, not after it. With an empty text this
