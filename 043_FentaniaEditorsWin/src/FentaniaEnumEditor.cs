@@ -18,6 +18,8 @@ namespace Fentania.Editors.Win
         public FentaniaEnumEditor(Type objectType, IModelMemberViewItem info) : base(objectType, info){}
         protected override void SetupRepositoryItem(RepositoryItem item)
         {
+            // The base setup runs first, so the filtering below has the last word on the list.
+            base.SetupRepositoryItem(item);
             var itemComboBox = item as RepositoryItemComboBox;
             if (item == null)
                 return;
@@ -40,9 +42,6 @@ namespace Fentania.Editors.Win
                 }
             foreach (var comboBoxItem in comboBoxItemsForRemove)
                 itemComboBox.Items.Remove(comboBoxItem);
-
-            // The base setup runs after the filtering, on the list that is already reduced.
-            base.SetupRepositoryItem(item);
         }
     }
 }
