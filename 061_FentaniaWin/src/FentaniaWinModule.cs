@@ -82,8 +82,10 @@ namespace Fentania.Win {
         }
 
         public override ICollection<Type> GetXafResourceLocalizerTypes() {
-            // Only the popup container template exposes localizable resources to the model.
+            // The module's own texts and the popup container template expose localizable resources
+            // to the model.
             List<Type> types = new List<Type>();
+            types.Add(typeof(Localization.FentaniaWinXafLocalizer));
             types.Add(typeof(PopupContainerTemplateLocalizer));
             return types;
         }

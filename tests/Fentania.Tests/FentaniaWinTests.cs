@@ -350,6 +350,7 @@ namespace Fentania.Tests {
             Assert.IsType<Wizard2Form>(application.CreateTemplate(FentaniaTemplateContext.Wizard2));
             Assert.IsType<Wizard3Form>(application.CreateTemplate(FentaniaTemplateContext.Wizard3));
             Assert.IsType<LookupPopupTemplateControl>(application.CreateTemplate(FentaniaTemplateContext.LookupPopupFrame.Name));
+            Assert.IsType<Fentania.Win.Localization.FentaniaWinXafLocalizer>(Fentania.Win.Localization.FentaniaWinLocalizer.Active);
             Run(application, window => {
                 // Partial loading needs a list loaded from the store; the report list is not.
                 var navigation = Form(window).GetContainers().OfType<NavigationActionContainer>().Single();
