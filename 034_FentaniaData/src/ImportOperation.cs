@@ -289,6 +289,8 @@ namespace Fentania.Data {
             var schema = this.Settings.Schema;
             //culture for decimal separator and date pattern
             var oldCultura = Thread.CurrentThread.CurrentCulture;
+            try
+            {
             CultureInfo cultura;
             // Either parameter alone enables the custom culture; the one that is missing keeps the
             // invariant culture's value.
@@ -506,16 +508,19 @@ namespace Fentania.Data {
                 }
             }
 
-            // Close, Finished and the culture restore run only if no exception escaped earlier.
-            // Any other exception leaves the data source open and the thread culture changed.
+            }
+            finally
+            {
+            // Close and the culture restore run also when an exception ends the import; Finished
+            // is raised only after an import that completed.
             this.DataSource.Close();
-            this.OnOperationFinished();
             // The condition matches the one used when the culture was replaced, so the previous
             // culture is restored exactly when it was changed.
             if (this.Settings.Parameters.ContainsKey("DatePattern") ||
                 this.Settings.Parameters.ContainsKey("DecimalSeparator"))
                 Thread.CurrentThread.CurrentCulture = oldCultura;
-
+            }
+            this.OnOperationFinished();
 
         }
 

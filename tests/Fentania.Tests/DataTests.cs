@@ -88,6 +88,13 @@ namespace Fentania.Tests {
                 "<Item><Key>DecimalSeparator</Key><Value type=\"System.String\"><string>,</string></Value></Item></Parameters><Schema>"));
             Assert.Contains("Object created: 2", Run(application, "import", "settings:" + settings, "sourcepath:" + Path.Combine(sample, "items.xml"),
                 "datasourcetype:Fentania.Data.DataSetDataSource", "keyssave:0"));
+            // A value that does not convert ends the import, and the thread's culture is the one it had before.
+            var culture = System.Globalization.CultureInfo.CurrentCulture;
+            string bad = Temp("parameters-bad.xml");
+            File.WriteAllText(bad, File.ReadAllText(Path.Combine(sample, "items.xml")).Replace("<IntKey>2</IntKey>", "<IntKey>two</IntKey>"));
+            Assert.ThrowsAny<Exception>(() => Run(application, "import", "settings:" + settings, "sourcepath:" + bad,
+                "datasourcetype:Fentania.Data.DataSetDataSource", "keyssave:0"));
+            Assert.Same(culture, System.Globalization.CultureInfo.CurrentCulture);
         }
 
         /// <summary>A table file of the XML source names its columns in the fields of its records.</summary>
