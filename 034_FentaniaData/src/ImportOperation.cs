@@ -489,7 +489,7 @@ namespace Fentania.Data {
                 {
                     Console.WriteLine("Дублирование---");
                 }
-
+                throw;
             }
             catch (LockingException)
             {
@@ -498,6 +498,7 @@ namespace Fentania.Data {
                 {
                     Console.WriteLine("Блокированная запись---");
                 }
+                throw;
             }
             catch (UserFriendlyException)
             {
@@ -506,6 +507,7 @@ namespace Fentania.Data {
                 {
                     Console.WriteLine("Блокированная запись---");
                 }
+                throw;
             }
 
             }

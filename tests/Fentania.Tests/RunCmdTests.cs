@@ -142,6 +142,12 @@ namespace Fentania.Tests {
 
             var target = Install("import");
             Run(target, "/dbupdate silent");
+            // Without logon nothing may be stored: the import says so rather than counting the objects as created.
+            foreach (var threshold in new[] { "0" }) {
+                var refused = Run(target, "/c import keyssave:0 threshold:" + threshold + " " + import + Path.Combine(source, "items.xml"));
+                Assert.Contains("Access is denied", refused);
+                Assert.DoesNotContain("Object created", refused);
+            }
             Assert.Contains("Object created: 2", Run(target, "/l /c import keyssave:0 " + import + Path.Combine(source, "items.xml")));
             var store = File.ReadAllText(Path.Combine(target, "RunCmd.Data.xml"));
             Assert.Contains("<Value Name=\"StringKey\">first</Value>", store);
