@@ -442,8 +442,8 @@ namespace Fentania.Data {
                         catch(ConstraintViolationException)
                         {
                             // A failed row rolls back everything uncommitted in the object space
-                            // since the last batch, not only this row. Other exception types end
-                            // the whole Execute.
+                            // since the last batch, not only this row, so the exception then ends
+                            // the whole Execute, as other exception types do.
                             objectSpace.Rollback();
                             // These console messages appear only when the protocol parameter is
                             // above 1.
@@ -451,6 +451,7 @@ namespace Fentania.Data {
                             {
                                 Console.WriteLine("Дублирование---");
                             }
+                            throw;
                         }
                         catch (LockingException)
                         {
@@ -459,6 +460,7 @@ namespace Fentania.Data {
                             {
                                 Console.WriteLine("Блокированная запись---");
                             }
+                            throw;
                         }
                         catch (UserFriendlyException)
                         {
@@ -467,6 +469,7 @@ namespace Fentania.Data {
                             {
                                 Console.WriteLine("Блокированная запись---");
                             }
+                            throw;
                         }
                     }
                 }

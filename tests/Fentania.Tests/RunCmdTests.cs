@@ -143,7 +143,7 @@ namespace Fentania.Tests {
             var target = Install("import");
             Run(target, "/dbupdate silent");
             // Without logon nothing may be stored: the import says so rather than counting the objects as created.
-            foreach (var threshold in new[] { "0" }) {
+            foreach (var threshold in new[] { "0", "1" }) {
                 var refused = Run(target, "/c import keyssave:0 threshold:" + threshold + " " + import + Path.Combine(source, "items.xml"));
                 Assert.Contains("Access is denied", refused);
                 Assert.DoesNotContain("Object created", refused);
