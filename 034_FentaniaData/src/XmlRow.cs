@@ -28,8 +28,8 @@ namespace Fentania.Data
 			if (parameters.Count > 1) {
 				value = GetValue(parameters);
 			} else {
-				// A missing column leaves value null, and the composite form then throws on
-				// ToString.
+				// A missing column leaves value null, which the composite form writes as an empty
+				// value.
 				Values.TryGetValue (columnName, out value);
 				// DBNull is reported as an empty string so that callers can call ToString without
 				// a check.
@@ -42,7 +42,8 @@ namespace Fentania.Data
 		}
 
 		/// <summary>
-		/// Each name goes back through GetValue, so each piece gets the DBNull-to-empty rule.
+		/// Each name goes back through GetValue, so each piece gets the DBNull-to-empty rule; a
+		/// missing column gives an empty piece too.
 		/// </summary>
 		object GetValue(IEnumerable<string> columnNames)
 		{
@@ -56,7 +57,7 @@ namespace Fentania.Data
 				if (!string.IsNullOrEmpty(paramValues)) {
 					paramValues += ";";
 				}
-				paramValues += string.Format("{0}={1}", parameter, GetValue(parameter).ToString());
+				paramValues += string.Format("{0}={1}", parameter, Convert.ToString(GetValue(parameter)));
 			}
 			
 			return paramValues;

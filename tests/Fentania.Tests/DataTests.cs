@@ -104,8 +104,11 @@ namespace Fentania.Tests {
             Directory.CreateDirectory(folder);
             File.WriteAllText(Path.Combine(folder, "ITEMS"), "<TABLE><RECORD><FIELD NAME=\"NREC\">7</FIELD></RECORD></TABLE>");
             var table = new LanlerexErpDataSource(folder, "").GetTable("ITEMS");
-            Assert.Equal("7", table.Rows.Single().GetValue("NREC"));
+            var row = table.Rows.Single();
+            Assert.Equal("7", row.GetValue("NREC"));
             Assert.Equal("NREC", table.GetColumn("NREC").Name);
+            // A column list naming a field the record lacks gives that field an empty value.
+            Assert.Equal("NREC=7;CODE=", row.GetValue("NREC; CODE"));
         }
 
         [Fact]
