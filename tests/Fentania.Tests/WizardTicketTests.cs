@@ -82,6 +82,24 @@ namespace Fentania.Tests {
             Assert.Equal("CodeObject1", Stored(application, "Name1").Code);
         }
 
+        /// <summary>A window that showed a deleted record and then shows a live one offers no Undo or Cancel.</summary>
+        [Fact]
+        public void ALiveRecordShownAfterADeletedOneHasNoUndo() {
+            var application = Start();
+            var objectSpace = application.CreateObjectSpace();
+            var live = objectSpace.CreateObject<TestClass1>();
+            live.NamePerson = "live";
+            live.Code = "Other";
+            live.IsDeleted = false;
+            objectSpace.CommitChanges();
+
+            var window = Show(application, objectSpace, objectSpace.FindObject<TestClass1>(new BinaryOperator("NamePerson", "Name1")));
+            window.SetView(application.CreateDetailView(objectSpace, live, true));
+            var controller = window.GetController<Wizard_Ticket.Module.Controllers.UndoWizardForDeletedEntitiesViewController>();
+            Assert.False(controller.Actions["saDeletedUndo"].Active);
+            Assert.False(controller.Actions["saDeletedCancel"].Active);
+        }
+
         /// <summary>Undo of a code that a live record holds opens the wizard (welcome, code, done: 097's model); a duplicate entered there sends it back
         /// to the start, a unique one leads on, and OK restores the record with the new code.</summary>
         [Fact]

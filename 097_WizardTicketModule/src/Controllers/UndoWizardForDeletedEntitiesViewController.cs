@@ -82,7 +82,9 @@ namespace Wizard_Ticket.Module.Controllers
             // unsubscribing is done unconditionally and is harmless when none were added.
             if (saDeletedUndo != null) saDeletedUndo.Execute -= SaDeletedUndoExecute;
             if (saDeletedCancel != null) saDeletedCancel.Execute -= SaDeletedCancelExecute;
-            
+            // The "NotDeleted" block is put back, so the frame's next record starts hidden as well.
+            saDeletedUndo.Active["NotDeleted"] = false;
+            saDeletedCancel.Active["NotDeleted"] = false;
         }
 
         private void SaDeletedUndoExecute(object sender, SimpleActionExecuteEventArgs e)
