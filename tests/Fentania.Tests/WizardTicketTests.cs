@@ -82,9 +82,9 @@ namespace Fentania.Tests {
             Assert.Equal("CodeObject1", Stored(application, "Name1").Code);
         }
 
-        /// <summary>A window that showed a deleted record and then shows a live one offers no Undo or Cancel.</summary>
+        /// <summary>A window that showed a deleted record and then shows a live one offers Refresh again and no Undo or Cancel.</summary>
         [Fact]
-        public void ALiveRecordShownAfterADeletedOneHasNoUndo() {
+        public void ALiveRecordShownAfterADeletedOneHasRefreshAndNoUndo() {
             var application = Start();
             var objectSpace = application.CreateObjectSpace();
             var live = objectSpace.CreateObject<TestClass1>();
@@ -98,6 +98,7 @@ namespace Fentania.Tests {
             var controller = window.GetController<Wizard_Ticket.Module.Controllers.UndoWizardForDeletedEntitiesViewController>();
             Assert.False(controller.Actions["saDeletedUndo"].Active);
             Assert.False(controller.Actions["saDeletedCancel"].Active);
+            Assert.True(window.GetController<RefreshController>().RefreshAction.Active);
         }
 
         /// <summary>Undo of a code that a live record holds opens the wizard (welcome, code, done: 097's model); a duplicate entered there sends it back

@@ -85,6 +85,9 @@ namespace Wizard_Ticket.Module.Controllers
             // The "NotDeleted" block is put back, so the frame's next record starts hidden as well.
             saDeletedUndo.Active["NotDeleted"] = false;
             saDeletedCancel.Active["NotDeleted"] = false;
+            // Refresh, hidden while a deleted record was shown, is given back.
+            RefreshController refreshController = this.Frame.GetController<RefreshController>();
+            if (refreshController != null) refreshController.RefreshAction.Active.RemoveItem("IsDeleted");
         }
 
         private void SaDeletedUndoExecute(object sender, SimpleActionExecuteEventArgs e)
