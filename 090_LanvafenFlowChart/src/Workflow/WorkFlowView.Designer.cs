@@ -436,7 +436,11 @@ namespace Lanvafen.FlowChart.Workflow
 						button.Pushed = false;
 				}
 			}
-			if (e.Button == btnBeginBlock) 
+			if (e.Button == btnSelect) 
+			{
+				diagramView.Page.ActiveTool = diagramView.Page.ToolBox.Select;
+			}
+			else if (e.Button == btnBeginBlock) 
 			{
 				diagramView.Page.ActiveTool = diagramView.Page.ToolBox.DrawBegin;
 			}
