@@ -201,6 +201,20 @@ namespace Fentania.Tests {
             Assert.Same(task, signature.SignatureTask);
         }
 
+        /// <summary>Cancelling a group cancels a child without a model (made by hand, or its node gone from the model),
+        /// no rollback group being started.</summary>
+        [Fact]
+        public void AGroupWithoutAModelIsCancelled() {
+            var application = SetUp("docflow-no-model");
+            var objectSpace = application.CreateObjectSpace();
+            var parent = objectSpace.CreateObject<IDocflowTasksGroup>();
+            var child = objectSpace.CreateObject<IDocflowTasksGroup>();
+            child.ParentTaskGroup = parent;
+            parent.TasksGroups.Add(child);
+            parent.State = WorkflowTaskStates.Cancelled;
+            Assert.Equal(WorkflowTaskStates.Cancelled, child.State);
+        }
+
         /// <summary>Create Tasks ▸ CreateSignature on a task: Next shows the page for adding to a tasks group, or the
         /// page for adding under a signature, as chosen.</summary>
         [Fact]

@@ -435,7 +435,7 @@ namespace Fentania.Docflow.DC
 			// whose model type is Rollback.
 			if ( state == WorkflowTaskStates.Cancelled || state == WorkflowTaskStates.Closed )
 			{
-				IDocflowTasksGroup rollbackTasksGroup = Instance.TasksGroups.FirstOrDefault( x => x.Model.TasksGroupType == TasksGroupType.Rollback );
+				IDocflowTasksGroup rollbackTasksGroup = Instance.TasksGroups.FirstOrDefault( x => x.Model != null && x.Model.TasksGroupType == TasksGroupType.Rollback );
 				if ( rollbackTasksGroup != null )
 					rollbackTasksGroup.State = WorkflowTaskStates.Active;
 			}
