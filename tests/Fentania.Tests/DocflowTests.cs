@@ -201,10 +201,10 @@ namespace Fentania.Tests {
             Assert.Same(task, signature.SignatureTask);
         }
 
-        /// <summary>Cancelling a group cancels a child without a model (made by hand, or its node gone from the model),
-        /// no rollback group being started.</summary>
+        /// <summary>A group without a model (made by hand, or its node gone from the model) starts with nothing to run,
+        /// and cancelling a group cancels such a child, no rollback group being started.</summary>
         [Fact]
-        public void AGroupWithoutAModelIsCancelled() {
+        public void AGroupWithoutAModelStartsAndIsCancelled() {
             var application = SetUp("docflow-no-model");
             var objectSpace = application.CreateObjectSpace();
             var parent = objectSpace.CreateObject<IDocflowTasksGroup>();
@@ -213,6 +213,11 @@ namespace Fentania.Tests {
             parent.TasksGroups.Add(child);
             parent.State = WorkflowTaskStates.Cancelled;
             Assert.Equal(WorkflowTaskStates.Cancelled, child.State);
+
+            var group = objectSpace.CreateObject<IDocflowTasksGroup>();
+            group.State = WorkflowTaskStates.Active;
+            Assert.Equal(WorkflowTaskStates.Active, group.State);
+            Assert.Empty(group.TasksHierarchy);
         }
 
         /// <summary>Create Tasks ▸ CreateSignature on a task: Next shows the page for adding to a tasks group, or the

@@ -392,11 +392,12 @@ namespace Fentania.Docflow.DC
 				if ( Instance.ParentTaskGroup.State == WorkflowTaskStates.Closed || Instance.ParentTaskGroup.State == WorkflowTaskStates.Cancelled || Instance.ParentTaskGroup.State == WorkflowTaskStates.Executed )
 					return;
 			WorkflowTaskStates state = Instance.State;
-			// Activation first checks the model's execution criteria. Only a result that is
-			// exactly boolean false cancels the group; null or a non-boolean result lets it run.
+			// Activation first checks the model's execution criteria, if there is a model. Only a
+			// result that is exactly boolean false cancels the group; null or a non-boolean result
+			// lets it run.
 			if ( state == WorkflowTaskStates.Active )
 			{
-				object res = ModelExpressionCalculator.GetValue( Instance.Model.TaskExecutionCriteria, Instance );
+				object res = Instance.Model != null ? ModelExpressionCalculator.GetValue( Instance.Model.TaskExecutionCriteria, Instance ) : null;
 				if ( res is bool && ( bool )res == false )
 				{
 					Instance.State = WorkflowTaskStates.Cancelled;
