@@ -173,7 +173,8 @@ namespace Fentania.Tests {
         }
 
         /// <summary>WorkflowHelper queues a start request for a definition and target object and control command requests for
-        /// a running instance (none for no instance), and finds an object's running or ended instance. Starting a workflow
+        /// a running instance (none for no instance), finds an object's running or ended instance, and sends to a definition
+        /// at the server's address + its id. Starting a workflow
         /// inline runs its XAML through System.Activities, which Mono lacks.</summary>
         [Fact]
         public void WorkflowHelperQueuesRequestsForTheServer() {
@@ -208,6 +209,9 @@ namespace Fentania.Tests {
             Assert.Same(running, WorkflowHelper.GetRunningWorkflowInstanceInfo(objectSpace, "Alpha", key));
             Assert.Same(ended, WorkflowHelper.GetRunningWorkflowInstanceInfo(objectSpace, "Alpha", key, false));
             Assert.Null(WorkflowHelper.GetRunningWorkflowInstanceInfo(objectSpace, "Beta", key));
+            var channel = (System.ServiceModel.IClientChannel)WorkflowHelper.GetWorkflowEventServiceClient(definition);
+            Assert.Equal(new Uri("http://localhost:46232/" + definition.GetUniqueId()), channel.RemoteAddress.Uri);
+            channel.Abort();
             if (!HasWindowsWorkflow) Assert.Contains("System.Activities", Assert.ThrowsAny<Exception>(() => WorkflowHelper.StartWorkflowInstanceSynch(objectSpace, definition, key)).Message);
         }
 

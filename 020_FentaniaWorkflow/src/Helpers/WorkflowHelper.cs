@@ -34,9 +34,9 @@ namespace Fentania.Workflow.Helpers {
             // Null when no definition is given, so callers must expect a null address.
             string result = null;
             if (process_definition != null) {
-                String s = "";
-                // The address is the definition's unique id converted to text; concatenating with
-                // an empty string only forces the string conversion.
+                String s = Settings.Default.WorkflowServerUri;
+                // The server hosts each definition at its base address followed by the definition's
+                // unique id.
                 result = s + process_definition.GetUniqueId();
             }
             return result;
