@@ -204,7 +204,28 @@ namespace Fentania.Tests {
 
             var product = objectSpace.CreateObject<Product>();
             product.BaseUOM = kg;
+            NewUnitRate(objectSpace, t, 1000m, 0).UOMObject = product;
+            objectSpace.CommitChanges();
             Assert.Equal(2000m, product.ToBaseUOM(t, 2m));
+        }
+
+        /// <summary>Two products with their own rates for the same unit each convert at their own rate.</summary>
+        [Fact]
+        public void EachProductConvertsAtItsOwnRate() {
+            var application = Start();
+            var objectSpace = application.CreateObjectSpace();
+            var mass = objectSpace.CreateObject<GroupUOM>();
+            var kg = NewUnit(objectSpace, mass, "kg");
+            mass.BaseUOM = kg;
+            var box = NewUnit(objectSpace, objectSpace.CreateObject<GroupUOM>(), "box");
+            var products = new[] { 2.5m, 10m }.Select(rate => {
+                var product = objectSpace.CreateObject<Product>();
+                product.BaseUOM = kg;
+                NewUnitRate(objectSpace, box, rate, 1).UOMObject = product;
+                return product;
+            }).ToList();
+            objectSpace.CommitChanges();
+            Assert.Equal(new[] { 25m, 100m }, products.Select(p => p.ToBaseUOM(box, 10m)));
         }
 
         /// <summary>No rate for the unit gives -1; a unit without a group, or a group without a base unit, is refused.</summary>

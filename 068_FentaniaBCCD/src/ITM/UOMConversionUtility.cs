@@ -47,9 +47,10 @@ namespace Fentania.BC.CD.ITM
                 return count;
             }
 
-            // The key joins the base unit and source unit text without a separator, so it is only
-            // as distinct as their ToString values.
-            string cacheRateKeyName = string.Concat(baseUOM.ToString(), sourceUOM);
+            // The key joins the item's key (none without an item), the base unit and source unit
+            // text without a separator, so it is only as distinct as their ToString values.
+            string uomObjectKey = uomObject != null ? XPObjectSpace.FindObjectSpaceByObject(uomObject).GetKeyValueAsString(uomObject) : null;
+            string cacheRateKeyName = string.Concat(uomObjectKey, baseUOM.ToString(), sourceUOM);
             var cacheRate = UOMCache.GetCacheItem(cacheRateKeyName);
             if (cacheRate != null)
             {
@@ -100,15 +101,16 @@ namespace Fentania.BC.CD.ITM
             }
 
             // The three-part key stores the combined source-to-target rate, kept apart from the
-            // two-part per-unit keys.
-            string cacheRateKeyName = string.Concat(baseUOM.ToString(), sourceUOM, targetUOM);
+            // two-part per-unit keys. Each key starts with the item's key, as above.
+            string uomObjectKey = uomObject != null ? XPObjectSpace.FindObjectSpaceByObject(uomObject).GetKeyValueAsString(uomObject) : null;
+            string cacheRateKeyName = string.Concat(uomObjectKey, baseUOM.ToString(), sourceUOM, targetUOM);
             var cacheRate = UOMCache.GetCacheItem(cacheRateKeyName);
 
             if (cacheRate == null)
             {
                 #region Get rate from source to base
                 IObjectSpace os = XPObjectSpace.FindObjectSpaceByObject(baseUOM);
-                string cacheKeyName = string.Concat(baseUOM.ToString(), sourceUOM);
+                string cacheKeyName = string.Concat(uomObjectKey, baseUOM.ToString(), sourceUOM);
                 cacheRate = UOMCache.GetCacheItem(cacheKeyName);
 
                 if (cacheRate == null)
@@ -124,7 +126,7 @@ namespace Fentania.BC.CD.ITM
                         UOMCache.Add(item, new CacheItemPolicy());
 
                         #region Get rate from target to base
-                        cacheKeyName = string.Concat(baseUOM.ToString(), targetUOM);
+                        cacheKeyName = string.Concat(uomObjectKey, baseUOM.ToString(), targetUOM);
                         cacheRate = UOMCache.GetCacheItem(cacheKeyName);
                         if (cacheRate != null)
                         {
@@ -161,7 +163,7 @@ namespace Fentania.BC.CD.ITM
                 {
                     decimal sourceToBaseRate = (decimal)cacheRate.Value;
                     #region Get rate from target to base
-                    cacheKeyName = string.Concat(baseUOM.ToString(), targetUOM);
+                    cacheKeyName = string.Concat(uomObjectKey, baseUOM.ToString(), targetUOM);
                     cacheRate = UOMCache.GetCacheItem(cacheKeyName);
                     if (cacheRate != null)
                     {
