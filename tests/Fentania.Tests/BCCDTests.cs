@@ -228,6 +228,25 @@ namespace Fentania.Tests {
             Assert.Equal(new[] { 25m, 100m }, products.Select(p => p.ToBaseUOM(box, 10m)));
         }
 
+        /// <summary>A unit's rate without an item is its group's, also where an item's own rate for the unit was stored
+        /// first (as Add UOM stores it while the group has no rate yet).</summary>
+        [Fact]
+        public void AUnitConvertsWithoutAnItemAtItsGroupsRate() {
+            var application = Start();
+            var objectSpace = application.CreateObjectSpace();
+            var packs = objectSpace.CreateObject<GroupUOM>();
+            var crate = NewUnit(objectSpace, packs, "crate");
+            var skid = NewUnit(objectSpace, packs, "skid");
+            packs.BaseUOM = crate;
+            var product = objectSpace.CreateObject<Product>();
+            product.BaseUOM = NewUnit(objectSpace, objectSpace.CreateObject<GroupUOM>(), "lb");
+            NewUnitRate(objectSpace, skid, -1m, 0).UOMObject = product;
+            NewUnitRate(objectSpace, skid, 40m, 0);
+            objectSpace.CommitChanges();
+            Assert.Equal(80m, UOMConversionUtility.Convert(null, skid, 2m));
+            Assert.Equal(80m, UOMConversionUtility.Convert(null, skid, 2m, crate));
+        }
+
         /// <summary>No rate for the unit gives -1; a unit without a group, or a group without a base unit, is refused.</summary>
         [Fact]
         public void UnitConversionErrorPaths() {

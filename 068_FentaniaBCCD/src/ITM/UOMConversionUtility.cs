@@ -62,7 +62,7 @@ namespace Fentania.BC.CD.ITM
             IObjectSpace os = XPObjectSpace.FindObjectSpaceByObject(sourceUOM);
             UOMConversion conversion = os.FindObject<UOMConversion>(uomObject != null
                                                                       ? CriteriaOperator.Parse("UOMObject = ? AND SourceUOM = ?", uomObject, sourceUOM)
-                                                                      : CriteriaOperator.Parse("SourceUOM = ?", sourceUOM));
+                                                                      : CriteriaOperator.Parse("UOMObjectKey Is Null AND SourceUOM = ?", sourceUOM));
             if (conversion == null)
             {
                 return -1;
@@ -117,7 +117,7 @@ namespace Fentania.BC.CD.ITM
                 {
                     UOMConversion conversion = os.FindObject<UOMConversion>(uomObject != null
                                                                           ? CriteriaOperator.Parse("UOMObject = ? AND SourceUOM = ?", uomObject, sourceUOM)
-                                                                          : CriteriaOperator.Parse("SourceUOM = ?", sourceUOM));
+                                                                          : CriteriaOperator.Parse("UOMObjectKey Is Null AND SourceUOM = ?", sourceUOM));
                     // The base unit itself needs no stored record and takes rate 1.
                     if (conversion != null || sourceUOM == baseUOM)
                     {
@@ -136,7 +136,7 @@ namespace Fentania.BC.CD.ITM
 
                         conversion = os.FindObject<UOMConversion>(uomObject != null
                                                                    ? CriteriaOperator.Parse("UOMObject = ? AND SourceUOM = ?", uomObject, targetUOM)
-                                                                   : CriteriaOperator.Parse("SourceUOM = ?", targetUOM));
+                                                                   : CriteriaOperator.Parse("UOMObjectKey Is Null AND SourceUOM = ?", targetUOM));
 
                         if (conversion != null || targetUOM == baseUOM)
                         {
@@ -173,7 +173,7 @@ namespace Fentania.BC.CD.ITM
 
                     UOMConversion conversion = os.FindObject<UOMConversion>(uomObject != null
                                                               ? CriteriaOperator.Parse("UOMObject = ? AND SourceUOM = ?", uomObject, targetUOM)
-                                                              : CriteriaOperator.Parse("SourceUOM = ?", targetUOM));
+                                                              : CriteriaOperator.Parse("UOMObjectKey Is Null AND SourceUOM = ?", targetUOM));
 
                     if (conversion != null || baseUOM == targetUOM)
                     {
