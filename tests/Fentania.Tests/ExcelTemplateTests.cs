@@ -182,6 +182,23 @@ namespace Fentania.Tests {
         }
 
         [Fact]
+        public void ATableNameWhoseRowsWereDeletedIsPassedOverAndTheRestIsFilled() {
+            var application = SetUp("excel-template-deleted-rows");
+            var path = CreateDesignedTemplate(application);
+            using (var workbook = new XLWorkbook(path)) {
+                var sheet = workbook.AddWorksheet("Копия");
+                // What Excel leaves of a name whose rows the user deleted.
+                sheet.DefinedNames.Add("GalRepTbl_Lines", "'Копия'!#REF!");
+                workbook.Save();
+            }
+            var stream = new MemoryStream();
+            new XltReport(Invoice(application, true), new ExcelReportTemplate(path)).CreateReport(stream, DevExpress.Spreadsheet.DocumentFormat.OpenXml);
+
+            using (var workbook = new XLWorkbook(new MemoryStream(stream.ToArray())))
+                Assert.Equal("Milk", workbook.Worksheet("Отчет").Cell("A6").GetString());
+        }
+
+        [Fact]
         public void UpdatingATemplateKeepsTheDesignedSheetAndClearsTheCellsOfFieldsThatAreGone() {
             var application = SetUp("excel-template-update");
             var path = CreateDesignedTemplate(application);

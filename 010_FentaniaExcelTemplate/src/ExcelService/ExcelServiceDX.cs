@@ -581,6 +581,8 @@ namespace Fentania.Excel.Template.ExcelService
 		{
 			foreach (var tbl in listNmTbl)
 			{
+				// A name whose range no longer resolves was not printed and is left as it is.
+				if (tbl.WorkSheet == null) continue;
 				var nm = tbl.NamedRange.Name;
 				tbl.WorkSheet.DefinedNames.Remove(nm);
 				if (tbl.RowCount != 0)
