@@ -337,6 +337,17 @@ namespace Fentania.Tests {
         }
 
         [Fact]
+        public void TheFullEditorOpensWithTheCaretAfterTheExpression() {
+            ExpressionObject obj;
+            Window dialog;
+            var full = OpenFullExpression("[Integer] + 1", out obj, out dialog);
+
+            Assert.Equal("[Integer] + 1".Length, full.ExpressionMemoEdit.SelectionStart);
+            full.ExpressionMemoEdit.Paste("0");
+            Assert.Equal("[Integer] + 10", full.ExpressionMemoEdit.Text);
+        }
+
+        [Fact]
         public void TheFullEditorsGreaterOrEqualButtonPastesAnOperatorThatIsAccepted() {
             ExpressionObject obj;
             Window dialog;

@@ -126,9 +126,8 @@ namespace Fentania.Editors.Win.Expression
             // stored value does not write it straight back into PropertyValue or raise a value change.
             _memo.TextChanged += MemoTextChanged;
 
-            // The caret goes just before the last character, not after it. With an empty text this
-            // gives -1.
-            _memo.SelectionStart = _memo.Text.Length - 1;
+            // The caret goes after the last character.
+            _memo.SelectionStart = _memo.Text.Length;
             _memo.SelectionLength = 0;
         }
 
