@@ -348,6 +348,26 @@ namespace Fentania.Tests {
         }
 
         [Fact]
+        public void TheFullEditorsLookupShowsARecordWithoutADefaultPropertyValue() {
+            SetUp();
+            var objectSpace = application.CreateObjectSpace();
+            var record = objectSpace.CreateObject<MultipleLookupByCheckBoxDetailObject>();
+            var obj = objectSpace.CreateObject<ExpressionObject>();
+            obj.Type = typeof(MultipleLookupByCheckBoxDetailObject);
+            obj.Expression = "[Name]";
+            objectSpace.CommitChanges();
+            var edit = (Control)((PropertyEditor)Open(objectSpace, obj, "Expression", null).FindItem("Expression")).Control;
+            ClickAt(edit, edit.Width - 5);
+            var dialog = application.ShowViewStrategy.Windows.Last();
+            var full = (Fentania.Editors.Win.Expression.FullExpressionPropertyEditor)((DetailView)dialog.View).FindItem("Expression");
+            ((DetailView)dialog.View).CreateControls();
+            var lookup = (SearchLookUpEdit)typeof(Fentania.Editors.Win.Expression.FullExpressionPropertyEditor).GetField("_lookupFindEdit", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(full);
+
+            lookup.EditValue = record;
+            Assert.Equal(string.Empty, lookup.Text);
+        }
+
+        [Fact]
         public void TheFullEditorsGreaterOrEqualButtonPastesAnOperatorThatIsAccepted() {
             ExpressionObject obj;
             Window dialog;

@@ -661,8 +661,8 @@ namespace Fentania.Editors.Win.Expression
             if (member != null)
             {
                 var val = member.GetValue(value);
-                // A default property whose value is null would throw here.
-                e.DisplayText = val is string ? (string)val : val.ToString();
+                // A default property whose value is null shows an empty text.
+                e.DisplayText = val is string ? (string)val : val != null ? val.ToString() : string.Empty;
             }
             else
             {
