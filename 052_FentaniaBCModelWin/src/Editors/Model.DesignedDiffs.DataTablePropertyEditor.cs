@@ -24,8 +24,8 @@ namespace Fentania.BC.Model.Win.Editors {
         }
 
         /// <summary>
-        /// Columns are bound by caption, so FieldName matches a column only when its caption equals
-        /// its ColumnName. With a null table the grid is returned with no view built here.
+        /// Columns are bound by ColumnName and headed by caption. With a null table the grid is
+        /// returned with no view built here.
         /// </summary>
         protected override object CreateControlCore() {
         	Grid = new GridControl();
@@ -34,7 +34,7 @@ namespace Fentania.BC.Model.Win.Editors {
             if (dataTable != null){
                 var gridView = new GridView(Grid);
                 foreach (var col in dataTable.Columns.Cast<DataColumn>().Select(column =>
-                                new GridColumn { Name = column.Caption, Caption = column.Caption, FieldName = column.Caption }))
+                                new GridColumn { Name = column.Caption, Caption = column.Caption, FieldName = column.ColumnName }))
                     gridView.Columns.Add(col);
                 Grid.RefreshDataSource();
             }
@@ -69,7 +69,7 @@ namespace Fentania.BC.Model.Win.Editors {
             Grid.MainView = gridView;
             if (dataTable != null)
                 foreach (var col in dataTable.Columns.Cast<DataColumn>().Select(column =>
-                                new GridColumn { Name = column.Caption, Caption = column.Caption, FieldName = column.Caption }))
+                                new GridColumn { Name = column.Caption, Caption = column.Caption, FieldName = column.ColumnName }))
                     gridView.Columns.Add(col);
             // Refreshes the view, its editor and the data source so the new columns and rows show
             // at once.
