@@ -138,11 +138,11 @@ namespace Fentania.Win
         private Fentania.Model.IModelListViewPartiallyLoading GetModelListView() {
             var viewModel = View.Model as Fentania.Model.IModelListViewPartiallyLoading;
             // Returns null, which disables partial loading, when the model lacks the interface or
-            // switches it off; as a side effect it caches the model limit in _records.
+            // switches it off; either way, as a side effect, it caches the model limit in _records.
+            _records = View.Model.TopReturnedObjects;
             if (viewModel == null || !viewModel.TopReturnedObjectsChangingEnabled) {
                 return null;
             }
-            _records = View.Model.TopReturnedObjects;
             return viewModel;
         }
 

@@ -293,6 +293,14 @@ namespace Fentania.Tests {
             });
         }
 
+        /// <summary>With partial loading off, the list loads as many records as its model's limit says.</summary>
+        [Fact]
+        public void AListWithPartialLoadingOffKeepsItsModelLimit() {
+            var application = SetUp("<ListView Id=\"CustomAppearanceRule_ListView\" TopReturnedObjects=\"100\" />");
+            AddRules(application, 300);
+            Run(application, window => Assert.Equal(100, ((GridListEditor)Navigate(window, "Rules").Editor).GridView.RowCount));
+        }
+
         /// <summary>The partial-load button names the limit that applies: 250 ▸ All ▸ another list and back shows the model's 250
         /// records and reads "Top 250", not the All chosen before.</summary>
         [Fact]
