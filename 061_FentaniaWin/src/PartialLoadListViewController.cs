@@ -290,9 +290,9 @@ namespace Fentania.Win
                 else {
                     if (behavior == LoadingBehavior.LoadAll) {
                         value = (Int32)numberResult;
-                        // After LoadAll, _records holds the total row count, so the caption and a
-                        // later refresh use it.
-                        _records = value;
+                        // After LoadAll, _records is 0 (no limit), so a later refresh also shows the
+                        // records added since.
+                        _records = 0;
                     }
                     else {
                         // A part size of 0 would never grow the limit, so the current limit stands

@@ -289,6 +289,10 @@ namespace Fentania.Tests {
                 Click(window, "partLoadAction", "All");
                 Assert.Equal(300, grid.RowCount);
                 Assert.Equal("All records", action.Caption);
+                // Records added later show on a refresh while all are shown.
+                AddRules(application, 5);
+                Click(window, "Refresh");
+                Assert.Equal(305, grid.RowCount);
                 Assert.Empty(messages);
             });
         }
