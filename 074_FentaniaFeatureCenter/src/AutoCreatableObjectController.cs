@@ -3,11 +3,15 @@ using DevExpress.ExpressApp;
 
 namespace Fentania.FeatureCenter {
 	/// <summary>
-	/// Points the detail view's shortcut at the type's list view, so a stored link reopens the list
-	/// rather than one object.
+	/// Points an auto-creatable type's detail view shortcut at the type's list view, so a stored link
+	/// opens the type's object anew rather than one stored key; other shortcuts keep their object.
 	/// </summary>
 	public class AutoCreatableObjectController : ViewController<DetailView> {
 		void view_CustomizeViewShortcut(object sender, CustomizeViewShortcutArgs e) {
+			AutoCreatableObjectAttribute autoCreatableAttribute = View.ObjectTypeInfo.FindAttribute<AutoCreatableObjectAttribute>(true);
+			if (autoCreatableAttribute == null || !autoCreatableAttribute.AutoCreatable) {
+				return;
+			}
 			e.ViewShortcut.ViewId = Application.GetListViewId(View.ObjectTypeInfo.Type);
 			e.ViewShortcut.ObjectKey = String.Empty;
 			e.ViewShortcut.Remove("mode");

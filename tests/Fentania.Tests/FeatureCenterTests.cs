@@ -213,6 +213,24 @@ namespace Fentania.Tests {
             Assert.Equal(Hints.SettingsHint, XafTypesInfo.Instance.FindTypeInfo(typeof(SettingsObject)).FindAttribute<HintAttribute>().Hint);
         }
 
+        /// <summary>A detail view's shortcut names its object again; an auto-creatable type's names its list view, which
+        /// opens its object anew.</summary>
+        [Fact]
+        public void DetailViewShortcutsNameTheirObjectUnlessItIsAutoCreatable() {
+            var application = Start();
+            var objectSpace = application.CreateObjectSpace();
+            var shown = objectSpace.CreateObject<PersistensObject>();
+            objectSpace.CommitChanges();
+            application.MainWindow.SetView(application.CreateDetailView(objectSpace, shown));
+            var shortcut = application.MainWindow.View.CreateShortcut();
+            Assert.Equal(objectSpace.GetKeyValueAsString(shown), shortcut.ObjectKey);
+            var again = (DetailView)application.ProcessShortcut(shortcut);
+            Assert.Equal(objectSpace.GetKeyValue(shown), again.ObjectSpace.GetKeyValue(again.CurrentObject));
+
+            application.MainWindow.SetView(application.ProcessShortcut(new ViewShortcut("MessageObjectFeature_DetailView", null)));
+            Assert.Equal("MessageObjectFeature_ListView", application.MainWindow.View.CreateShortcut().ViewId);
+        }
+
         /// <summary>Deleting a node of the demo hierarchies: a node that still has children in the Restrict hierarchy
         /// is not deleted; in the Clear hierarchy its children lose their parent; in the Cascade one they go with it.</summary>
         [Fact]
