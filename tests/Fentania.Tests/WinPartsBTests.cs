@@ -190,6 +190,17 @@ namespace Fentania.Tests {
             });
         }
 
+        /// <summary>099's Remember Password: the logon window of the next start shows the user and the choice again.</summary>
+        [Fact]
+        public void ARememberedLogonIsShownAgainAtTheNextStart() {
+            Run(SetUp("Fentania.Security.Win"), window => { }, logon => ((FentaniaAuthenticationLogonParameters)logon.CurrentObject).RememberPassword = true);
+            WinTestStatics.ResetModelStores();
+            Run(SetUp("Fentania.Security.Win"), window => { }, logon => {
+                Assert.Equal(WindowsIdentity.GetCurrent().Name, ((FentaniaAuthenticationLogonParameters)logon.CurrentObject).UserName);
+                Assert.True(((FentaniaAuthenticationLogonParameters)logon.CurrentObject).RememberPassword);
+            });
+        }
+
         [Fact]
         public void RoleNavigationHidesItsItemsAndTheRoleEditorTicksAndUnticksThem() {
             var application = SetUp("Fentania.Security.Win");

@@ -129,6 +129,15 @@ namespace DevExpress.ExpressApp.Win {
         public static string GetLogonParametersFileName(string userModelDifferenceFilePath) {
             return System.IO.Path.Combine(userModelDifferenceFilePath, "LogonParameters");
         }
+        private bool logonParametersFileRead;
+        // The logon options start from that file, read once.
+        protected override DevExpress.ExpressApp.Utils.SettingsStorage CreateLogonParameterStore() {
+            var storage = (DevExpress.ExpressApp.Utils.SettingsStorageOnString)base.CreateLogonParameterStore();
+            string fileName = string.IsNullOrEmpty(UserModelDifferenceFilePath) ? null : GetLogonParametersFileName(UserModelDifferenceFilePath);
+            if (!logonParametersFileRead && fileName != null && System.IO.File.Exists(fileName)) storage.SetContentFromString(System.IO.File.ReadAllText(fileName));
+            logonParametersFileRead = true;
+            return storage;
+        }
         // Without a security strategy, or with one that asks for no logon parameters, the store is
         // only checked; else a logon window edits the logon parameters until a logon succeeds or
         // the user cancels.
@@ -143,6 +152,10 @@ namespace DevExpress.ExpressApp.Win {
                 return true;
             }
             bool loggedOn = false;
+            // Logon parameters that keep options (ICustomObjectSerialize) are read from the logon options
+            // before the window, and written to them and their file after a logon.
+            ICustomObjectSerialize serializable = Security.LogonParameters as ICustomObjectSerialize;
+            if (serializable != null) serializable.ReadPropertyValues(CreateLogonParameterStore());
             IObjectSpace objectSpace = CreateObjectSpace();
             DetailView view = CreateDetailView(objectSpace, Security.LogonParameters);
             DialogController dialogController = CreateController<DialogController>();
@@ -152,6 +165,11 @@ namespace DevExpress.ExpressApp.Win {
                 try {
                     Logon(null);
                     loggedOn = true;
+                    if (serializable != null) {
+                        var storage = (DevExpress.ExpressApp.Utils.SettingsStorageOnString)CreateLogonParameterStore();
+                        serializable.WritePropertyValues(storage);
+                        if (!string.IsNullOrEmpty(UserModelDifferenceFilePath)) System.IO.File.WriteAllText(GetLogonParametersFileName(UserModelDifferenceFilePath), storage.GetContentAsString());
+                    }
                 }
                 catch (Exception exception) {
                     e.Cancel = true;
